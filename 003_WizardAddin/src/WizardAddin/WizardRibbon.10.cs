@@ -1,0 +1,6 @@
+namespace WizardAddin
+{
+    public partial class WizardRibbon
+    {
+    }
+}

@@ -1,0 +1,865 @@
+#region Directives
+
+using System;
+using System.Xml;
+using System.Linq;
+using System.Xml.XPath;
+using System.Reflection;
+using System.Drawing.Drawing2D;
+using System.Collections.Generic;
+using Microsoft.Win32;
+
+using Wizard2004;
+
+#endregion
+
+namespace ChartFactory
+{
+	public partial class ChartXmlConverter
+	{
+		#region ToChartPolicy
+
+		/// <summary>
+		/// Restores the chart from a saved definition in a fixed order: line styles and borders
+		/// first, then series, bars and segments, then sorting, growth and comparison lines, the
+		/// legend, options and finally the layout. Later steps read values set by earlier ones, so
+		/// the order matters. Loading may stop at any step boundary once cancellation is seen,
+		/// leaving the steps already applied in place.
+		/// </summary>
+		private void ToChartPolicy( XPathNavigator navigator )
+		{
+			string sValue ;
+			XPathNodeIterator iter ;
+
+			policy = chartPolicy as BarBubbleScatterChartPolicy ;
+			BarChartPolicy barPolicy = policy as BarChartPolicy ;
+
+			navigator.MoveToRoot() ;
+			XPathNavigator v = navigator.Clone() ;
+
+			//-----Chart Lines
+
+			ChartLinesController.LoadFromXml( policy.ChartAppearance.ChartLines, v, "ChartLines" ) ;
+			ChartLines lines = policy.ChartAppearance.ChartLines ;
+
+			// Files saved before this version kept widths as unscaled values and had no stored
+			// dash styles. This branch rebuilds them: it divides widths by CHART_SCALE_FACTOR and
+			// sets dash styles by property name.
+			if ( ModifiedBefore( "ChartSaveControlVersion" ) )
+			{
+				iter = v.Select( "ExternalAttributes" ) ;
+				iter.MoveNext() ;
+
+				// Default when the file has no SegmentBorderWidth. Example: with
+				// CHART_SCALE_FACTOR = 1.5 this gives 1.0.
+				float segmentBorderWidth = 1.5f / WizDrawingUtilities.CHART_SCALE_FACTOR ;
+
+				if ( policy is BarChartPolicy )
+				{
+					BarChartPolicy barChartPolicy = policy as BarChartPolicy ;
+					string sSegmentBorderWidth = iter.Current.GetAttribute( "SegmentBorderWidth", string.Empty ) ;
+
+					if ( sSegmentBorderWidth != string.Empty )
+						segmentBorderWidth = Conv.HiMetricsToPixel( XmlConvert.ToSingle( sSegmentBorderWidth ) ) ;
+
+					barChartPolicy.SegmentBorderWidth = segmentBorderWidth ;
+				}
+				else
+				if ( policy is BubbleChartPolicy )
+				{
+					BubbleChartPolicy bubbleChartPolicy = policy as BubbleChartPolicy ;
+					string sSegmentBorderWidth = iter.Current.GetAttribute( "SegmentBorderWidth", string.Empty ) ;
+
+					if ( sSegmentBorderWidth != string.Empty )
+						segmentBorderWidth = Conv.HiMetricsToPixel( XmlConvert.ToSingle( sSegmentBorderWidth ) ) ;
+
+					bubbleChartPolicy.BubbleBorderWidth = segmentBorderWidth ;
+				}
+
+				// Bar and bubble charts share one width for segment and reference-bubble borders.
+				// Other policy types get the default width.
+				lines.SegmentBorder.Width = lines.ReferenceBubbleBorder.Width = segmentBorderWidth ;
+
+				// Seeds both colours from the line style so that they are set even when neither
+				// colour node below is present.
+				chartPolicy.SegmentBorderColor = chartPolicy.DefaultSegmentBorderColor = (WizColor)lines.SegmentBorder.Color.Clone() ;
+
+				iter = v.Select( "SegmentBorderColor" ) ;
+				if ( iter.MoveNext() )
+				{
+					WizColor wizColor = AssignWizColorFromXml( iter.Current, "Color" ) ;
+					if ( wizColor != null )
+						policy.SegmentBorderColor = (WizColor)wizColor.Clone() ;
+
+					// The default colour follows the loaded colour unless a separate DefaultColor
+					// is stored.
+					policy.DefaultSegmentBorderColor = (WizColor)policy.SegmentBorderColor.Clone() ;
+
+					wizColor = AssignWizColorFromXml( iter.Current, "DefaultColor" ) ;
+					if ( wizColor != null )
+						policy.DefaultSegmentBorderColor = (WizColor)wizColor.Clone() ;
+				}
+				else
+				{
+					iter = v.Select( "ChartPolicyCharacteristics" ) ;
+					iter.MoveNext() ;
+
+					// Files without a SegmentBorderColor node may name the colour under
+					// ChartPolicyCharacteristics. An unknown name keeps the current colour.
+					string colorName = NodeExt.Get<string>( iter, "SegmentBorderColor", chartPolicy.SegmentBorderColor.Name ) ;
+					WizColor namedColor = WizColor.WizardColors.GetByName( colorName ) ;
+
+					chartPolicy.SegmentBorderColor = namedColor != null ? (WizColor)namedColor.Clone() : chartPolicy.SegmentBorderColor ;
+					chartPolicy.DefaultSegmentBorderColor = (WizColor)chartPolicy.SegmentBorderColor.Clone() ;
+				}
+
+				lines.SegmentBorder.Color = (WizColor)chartPolicy.DefaultSegmentBorderColor.Clone() ;
+
+				iter = v.Select( "ChartLines" ) ;
+
+				if ( iter.MoveNext() )
+				{
+					// Chart border width
+					string sBorderWidth = iter.Current.GetAttribute( "ReferenceBubbleBorderWidth", string.Empty ) ;
+					if ( sBorderWidth != string.Empty )
+					{
+						// The stored value is converted to pixels and then divided by the scale
+						// factor, so a 2-pixel value becomes 2 / CHART_SCALE_FACTOR.
+						lines.ChartBorder.Width = Conv.HiMetricsToPixel( System.Xml.XmlConvert.ToSingle( sBorderWidth ) ) / WizDrawingUtilities.CHART_SCALE_FACTOR ;
+					}
+				}
+
+				iter = v.Select( "ChartPolicyCharacteristics" ) ;
+				if ( iter.MoveNext() )
+				{
+					// If no ValueLinesWidth is stored, the scaled current value-axis width is used
+					// for all the axis, grid and band lines set below.
+					float width = lines.ValueAxes.Width / WizDrawingUtilities.CHART_SCALE_FACTOR ;
+
+					string sBorder = iter.Current.GetAttribute( "ValueLinesWidth", string.Empty ) ;
+					if ( sBorder != string.Empty )
+					{
+						width = Conv.HiMetricsToPixel( System.Xml.XmlConvert.ToSingle( sBorder ) ) ;
+					}
+
+					float value ;
+					ChartLineStyle style01 = lines.ValueAxes ;
+					ChartLineStyle style02 = lines.CategoricalAxes ;
+					ChartLineStyle style03 = lines.LineBelowDataNames ;
+					lines.LegendBorder.Width = lines.LineBelowDataColumn.Width = width ;
+					ChartLineStyle style04 = lines.GridLines ;
+					ChartLineStyle style05 = lines.GrowthGrowthLines ;
+					ChartLineStyle style06 = lines.GrowthShareLines ;
+					ChartLineStyle style07 = lines.NormativeBandLines ;
+					ChartLineStyle style08 = lines.QuadrantLines ;
+					ChartLineStyle style09 = lines.SegmentLinks ;
+					style09.Width = style08.Width = style07.Width = style06.Width = style05.Width = style04.Width = style03.Width = value = width ;
+					style01.Width = style02.Width = value ;
+				}
+
+				ChartLineStyle style10 = lines.AnnotationLines ;
+				// Old files have no width for these lines, so they get a fixed 1 pixel before
+				// scaling.
+				lines.SegmentComparisonProjectingLines.Width = style10.Width = 1f / WizDrawingUtilities.CHART_SCALE_FACTOR ;
+
+				// These widths keep their loaded value and are only rescaled. Running this branch
+				// twice would shrink them again.
+				lines.LineSeries.Width /= WizDrawingUtilities.CHART_SCALE_FACTOR ;
+				lines.NetLineSeries.Width /= WizDrawingUtilities.CHART_SCALE_FACTOR ;
+				lines.SegmentLinks.Width /= WizDrawingUtilities.CHART_SCALE_FACTOR ;
+				lines.DataSetRegressionLines.Width /= WizDrawingUtilities.CHART_SCALE_FACTOR ;
+
+				var attributeAttachedNames = new List<string> { "AttributesAttachedToSegments", "AttributesAttachedToBubbles", "AttributesAttachedToLines", "AttributesAttachedToTextAreas", "AttributesAttachedToXTicks" } ;
+
+				// Reflection over every ChartLineStyle property. Styles for attributes attached to
+				// segments, bubbles, lines, text areas and x-ticks become dashed, and all others
+				// become solid, whatever was loaded.
+				PropertyInfo[] objects = lines.GetType().GetProperties() ;
+				for ( int i = 0 ; i < objects.Length ; i++ )
+				{
+					PropertyInfo objectProperty = objects[ i ] ;
+					if ( objectProperty.PropertyType == typeof ( ChartLineStyle ) )
+					{
+						ChartLineStyle lineStyle = objectProperty.GetValue( lines, null ) as ChartLineStyle ;
+						if ( null != lineStyle )
+						{
+							lineStyle.DashStyle = attributeAttachedNames.Any( s => s == objectProperty.Name ) ? DashStyle.Dash : DashStyle.Solid ;
+						}
+					}
+				}
+			}
+			else
+			{
+				// Newer files store their own colours, so the default simply follows the loaded
+				// segment border.
+				policy.DefaultSegmentBorderColor = (WizColor)lines.SegmentBorder.Color.Clone() ;
+
+				iter = v.Select( "ExternalAttributes" ) ;
+				iter.MoveNext() ;
+
+				if ( policy is BarChartPolicy )
+				{
+					BarChartPolicy barChartPolicy = policy as BarChartPolicy ;
+					string sSegmentBorderWidth = iter.Current.GetAttribute( "SegmentBorderWidth", string.Empty ) ;
+
+					if ( sSegmentBorderWidth != string.Empty )
+					{
+						barChartPolicy.SegmentBorderWidth = Conv.HiMetricsToPixel( XmlConvert.ToSingle( sSegmentBorderWidth ) ) ;
+					}
+					else
+					{
+						// With no explicit width, the bar border follows the loaded segment-border
+						// line style.
+						barChartPolicy.SegmentBorderWidth = lines.SegmentBorder.Width ;
+					}
+				}
+				else
+				if ( policy is BubbleChartPolicy )
+				{
+					BubbleChartPolicy bubbleChartPolicy = policy as BubbleChartPolicy ;
+					string sSegmentBorderWidth = iter.Current.GetAttribute( "SegmentBorderWidth", string.Empty ) ;
+
+					if ( sSegmentBorderWidth != string.Empty )
+					{
+						bubbleChartPolicy.BubbleBorderWidth = Conv.HiMetricsToPixel( XmlConvert.ToSingle( sSegmentBorderWidth ) ) ;
+					}
+					else
+					{
+						bubbleChartPolicy.BubbleBorderWidth = lines.SegmentBorder.Width ;
+					}
+				}
+			}
+
+			if(ModifiedBefore("ChartSaveControlVersion"))
+			{
+				// WizBorder.defaultBorderStyle is static, so this setting affects every border
+				// created after this point. In newer files, -1 marks segment borders as not drawn.
+				WizBorder.defaultBorderStyle = 0 ;
+			}
+			else
+			{
+				bool drawSegmentBorder = true ;
+
+				if ( chartPolicy is BarChartPolicy ) 
+				{
+					drawSegmentBorder = ( chartPolicy as BarChartPolicy ).DrawSegmentBorders ;
+				}
+				else
+					if ( chartPolicy is BubbleChartPolicy ) 
+				{
+					drawSegmentBorder = ( chartPolicy as BubbleChartPolicy ).DrawBubbleBorder ;
+				}
+
+				WizBorder.defaultBorderStyle = drawSegmentBorder
+					? (int) chartPolicy.ChartAppearance.ChartLines.SegmentBorder.DashStyle
+					: -1 ;
+			}
+
+			// We are very explicit here to make sure that we don't configure other kinds of charts which we did not intend to use this code with.
+			var bubbleChart = policy as BubbleChartPolicy ;
+			if ( bubbleChart != null )
+			{
+				// Must run before the ReferenceBubble node is read, so that stored properties can
+				// override this default.
+				bubbleChart.ReferenceBubble.DefaultBorderStyle = policy.ChartAppearance.ChartLines.ReferenceBubbleBorder.GetDarkColorSubstitute() ;
+
+				iter = navigator.Select( "ChartPolicy/ReferenceBubble" ) ;
+				if ( iter.MoveNext() )
+				{
+					this.GetReferenceBubblePropertiesFromXml( bubbleChart.ReferenceBubble, policy, iter.Current ) ;
+				}
+			}
+
+			// Refreshes the border colours after the default segment border colour above has been
+			// settled.
+			if ( chartPolicy is BarChartPolicy )
+			{
+				( chartPolicy as BarChartPolicy ).UpdateBordersColors() ;
+			}
+			else
+			if ( chartPolicy is BubbleChartPolicy )
+			{
+				BubbleChartPolicy bubbleChartPolicy = chartPolicy as BubbleChartPolicy ;
+				bubbleChartPolicy.UpdateBordersColors() ;
+
+				// A custom bubble border width loaded from XML is kept, and only a non-custom one
+				// follows the line style.
+				if ( !bubbleChartPolicy.ReferenceBubble.IsBubbleBorderCustom() )
+				{
+					bubbleChartPolicy.ReferenceBubble.SetBubbleBorderWidth( policy.ChartAppearance.ChartLines.ReferenceBubbleBorder.Width ) ;
+				}
+			}
+
+			iter = navigator.Select( "AttributesAttachedToSegments/LineControl" ) ;
+			// MoveNext's result is not checked. If the LineControl node is absent, Current stays
+			// on the parent and GetAttribute returns empty, so the defaults remain.
+			iter.MoveNext() ;
+
+			sValue = iter.Current.GetAttribute( "UseColorsFromSpreadsheet", string.Empty ) ;
+			if ( sValue != string.Empty )
+				policy.UseColorsFromSpreadsheet = XmlConvert.ToBoolean( sValue ) ;
+
+			// Reads from the root clone, so it does not disturb iter, which is read again just
+			// below.
+			this.LoadTextAttributes( v ) ;
+
+			sValue = iter.Current.GetAttribute( "UserSerie100PercentColumn", string.Empty ) ;
+			string sRow = iter.Current.GetAttribute( "UserSerie100PercentRow", string.Empty ) ;
+
+			if ( sValue != string.Empty )
+			{
+				BarMekkoChartPolicy mekkoPolicy = policy as BarMekkoChartPolicy ;
+				if ( mekkoPolicy != null )
+				{
+					// The false argument is passed through as it stands. Bars and labels are then
+					// rebuilt so that the new 100% column takes effect.
+					mekkoPolicy.SetUserSerie100PercentColumn( XmlConvert.ToInt32( sValue ), false ) ;
+					mekkoPolicy.GetBarsForDisplay() ;
+					mekkoPolicy.LabelManager.CalculateLabels() ;
+				}
+			}
+
+			BarChartPolicy barChart = policy as BarChartPolicy ;
+			if ( barChart != null )
+			{
+				// An explicit 100% row takes priority. Only without one is a stored GrandTotal
+				// type applied, and Computed is left untouched.
+				if ( sRow != string.Empty )
+				{
+					barChart.SetUserSerie100PercentRow( XmlConvert.ToInt32( sRow ) ) ;
+					barChart.GetBarsForDisplay() ;
+					barChart.LabelManager.CalculateLabels() ;
+				}
+				else
+				if ( NodeExt.Get<Serie100PercentTypeEnum>( iter, "Serie100PercentType", Serie100PercentTypeEnum.Computed ) == Serie100PercentTypeEnum.GrandTotal )
+				{
+					barChart.Serie100PercentType = Serie100PercentTypeEnum.GrandTotal ;
+				}
+			}
+
+			ScatterChartPolicy scatterPolicy = policy as ScatterChartPolicy ;
+			if ( scatterPolicy != null )
+			{
+				iter = navigator.Select( "ScatterSettings" ) ;
+				iter.MoveNext() ;
+
+				if ( iter.Current != null )
+					this.LoadScatterSettings( scatterPolicy, iter.Current ) ;
+
+				XPathNodeIterator dataSetIter = navigator.Select( "DataSetSettings" ) ;
+				if ( dataSetIter.MoveNext() )
+				{
+					sValue = dataSetIter.Current.GetAttribute( "DataSetConnectionType", string.Empty ) ;
+					if ( sValue != string.Empty )
+						scatterPolicy.DataSetConnectionType = (DataSetLineEnum)Enum.Parse( typeof ( DataSetLineEnum ), sValue ) ;
+
+					XPathNodeIterator setIter = dataSetIter.Current.Select( "DataSet" ) ;
+
+					DataSets dataSets = scatterPolicy.DataSets ;
+					if ( dataSets == null )
+						dataSets = new DataSets() ;
+
+					// Only data sets that already exist on the policy are loaded. Named entries
+					// that are unknown are skipped. Remove and then Add moves each loaded set to
+					// the end, in file order.
+					while ( setIter.MoveNext() )
+					{
+						sValue = setIter.Current.GetAttribute( "Name", string.Empty ) ;
+						DataSets.DataSet dataSet = null ;
+
+						if ( sValue != string.Empty )
+						{
+							dataSet = dataSets.GetDataSet( sValue ) ;
+							dataSets.Remove( sValue ) ;
+						}
+
+						if ( dataSet != null )
+						{
+							this.LoadScatterDataSet( dataSet, scatterPolicy, setIter.Current ) ;
+							dataSets.Add( dataSet.Name, dataSet ) ;
+						}
+					}
+
+					// The collection is assigned only when it is non-empty, so an empty one never
+					// replaces the current value.
+					if ( dataSets != null && dataSets.Count > 0 )
+						scatterPolicy.DataSets = dataSets ;
+				}
+			}
+
+			iter = navigator.Select( "OtherSeries" ) ;
+			iter.MoveNext() ;
+
+			sValue = iter.Current.GetAttribute( "Number", string.Empty ) ;
+			if ( sValue != string.Empty )
+			{
+				IOtherSeries otherSeries = policy as IOtherSeries ;
+				if ( otherSeries != null )
+					otherSeries.AddOtherSeries( XmlConvert.ToInt32( sValue ) ) ;
+			}
+
+			if ( ModifiedBefore( "ChartSaveControlVersion" ) )
+			{
+				chartPolicy.DefaultCharBorderColor = (WizColor)WizColor.FieldColor.Clone() ;
+
+				// Old files get a fixed solid 1.5 border marked custom. The custom flag stops the
+				// later loading steps from overwriting its colour, width and style.
+				if ( chartPolicy.ChartBorder != null )
+				{
+					chartPolicy.ChartBorder.Color = (WizColor)chartPolicy.DefaultCharBorderColor.Clone() ;
+					chartPolicy.ChartBorder.Width = 1.5f ;
+					chartPolicy.ChartBorder.Style = DashStyle.Solid ;
+					chartPolicy.ChartBorder.IsCustom = true ;
+				}
+			}
+
+			string sChartBorderWidth = string.Empty ;
+			iter = navigator.Select( "ChartBorder" ) ;
+
+			if ( iter != null && iter.Count > 0 && iter.MoveNext() )
+			{
+				sChartBorderWidth = iter.Current.GetAttribute( "Width", string.Empty ) ;
+				WizColor borderColor = AssignWizColorFromXml( iter.Current, "Color" ) ;
+
+				// Without a stored colour, the default border colour falls back to the chart-lines
+				// border colour.
+				chartPolicy.DefaultCharBorderColor = borderColor != null ? borderColor : policy.ChartAppearance.ChartLines.ChartBorder.Color ;
+
+				if ( chartPolicy.ChartBorder != null && !chartPolicy.ChartBorder.IsCustom )
+					chartPolicy.ChartBorder.Color = (WizColor)chartPolicy.DefaultCharBorderColor.Clone() ;
+
+				iter = iter.Current.Select( "Border" ) ;
+				if ( iter.MoveNext() )
+					this.LoadBorder( chartPolicy.ChartBorder, iter.Current, policy.ChartAppearance.ChartLines.ChartBorder.Width ) ;
+			}
+
+			iter = navigator.Select( "ChartBorderStyle" ) ;
+
+			if ( iter != null && iter.Count > 0 && iter.MoveNext() )
+				this.LoadBorder( policy.ChartBorder, iter.Current, policy.ChartAppearance.ChartLines.ChartBorder.Width ) ;
+
+			// Only a non-custom border takes its width from the ChartBorder node and its style
+			// from the chart lines.
+			if ( policy.ChartBorder != null && !policy.ChartBorder.IsCustom )
+			{
+				if ( sChartBorderWidth != string.Empty )
+					policy.ChartBorder.Width = Conv.HiMetricsToPixel( XmlConvert.ToSingle( sChartBorderWidth ) ) ;
+
+				policy.ChartBorder.Style = policy.ChartAppearance.ChartLines.ChartBorder.DashStyle ;
+			}
+
+			IDataTable iChartPolicy = policy as IDataTable ;
+			if ( iChartPolicy != null )
+			{
+				iter = navigator.Select( "DataTableNumberFormat" ) ;
+				NumberFormat numberFormat = ChartComponentFactory.DataTableNumberFormat ;
+
+				if ( iter.MoveNext() && iter.Current != null )
+				{
+					this.LoadNumberFormat( numberFormat, iter.Current ) ;
+				}
+
+				iChartPolicy.DataTableNumberFormat = numberFormat ;
+			}
+
+			if ( this.IsLoadingCancelled() )
+				return ;
+
+			this.ReportLoadingStep( "Lines" ) ;
+
+			iter = navigator.Select( "AttributesAttachedToLines/AssociatedLine" ) ;
+			bool updateChartObjects = false ;
+
+			while ( iter.MoveNext() )
+			{
+				int lineNumber = ( XmlConvert.ToInt32( iter.Current.GetAttribute( "LineNumber", string.Empty ) ) ) ;
+				// LineNumber indexes policy.Series directly, so it must be a valid index.
+				// UpdateChartObjects runs once, after all lines are loaded, if any line asked for
+				// it.
+				if ( this.AttachLineAttributes( policy, (Series)policy.Series[ lineNumber ], iter.Current ) )
+					updateChartObjects = true ;
+			}
+
+			if ( updateChartObjects )
+				chartPolicy.UpdateChartObjects() ;
+
+			if ( this.IsLoadingCancelled() )
+				return ;
+
+			this.ReportLoadingStep( "Bars" ) ;
+
+			iter = navigator.Select( "AttributesAttachedToBars" ) ;
+			iter.MoveNext() ;
+
+			sValue = iter.Current.GetAttribute( "BarSortOrder", string.Empty ) ;
+			if ( sValue != string.Empty )
+			{
+				IBarSorting barSorting = policy as IBarSorting ;
+				if ( barSorting != null )
+					barSorting.BarSortOrder = (SortTypeEnum)Enum.Parse( typeof ( SortTypeEnum ), sValue ) ;
+			}
+
+			if ( barPolicy != null )
+			{
+				iter = navigator.Select( "AttributesAttachedToBars/AssociatedBar" ) ;
+
+				while ( iter.MoveNext() )
+				{
+					int barNumber = XmlConvert.ToInt32( iter.Current.GetAttribute( "BarNumber", string.Empty ) ) ;
+					// BarNumber indexes barPolicy.Bars directly and must be in range.
+					this.AttachBarAttributes( (Bar)barPolicy.Bars[ barNumber ], policy, iter.Current ) ;
+				}
+			}
+
+			if ( this.IsLoadingCancelled() )
+				return ;
+
+			this.ReportLoadingStep( "Chart" ) ;
+
+			// Recalculates before segment attributes are applied, since those look up the series
+			// and segments that the calculation produces.
+			policy.RecalculateChart() ;
+
+			navigator.MoveToRoot() ;
+
+			iter = navigator.Select( "ChartPolicyCharacteristics/SegmentBaseColor" ) ;
+			if ( iter.MoveNext() )
+			{
+				WizColor wizColor = AssignWizColorFromXml( iter.Current, "Name" ) ;
+				if ( wizColor != null )
+				{
+					// New feature:  This will be the new chart-wide base color
+					policy.SetBaseColor( (WizColor)wizColor.Clone() ) ;
+				}
+			}
+
+			iter = navigator.Select( "AttributesAttachedToSegments" ) ;
+
+			while ( iter.MoveNext() )
+			{
+				int seriesNumber = System.Xml.XmlConvert.ToInt32( iter.Current.GetAttribute( "SeriesNumber", string.Empty ) ) ;
+				this.SetSeriesLineAttachedAttributes( policy, (Series)policy.Series[ seriesNumber ], iter.Current ) ;
+			}
+
+			iter = navigator.Select( "AttributesAttachedToSegments/IndividualSegmentOverridden" ) ;
+
+			while ( iter.MoveNext() )
+			{
+				string sName = iter.Current.GetAttribute( "Name", string.Empty ) ;
+
+				// Segments that are no longer in the chart are skipped.
+				if ( policy.Segments.Contains( sName ) )
+				{
+					this.SetSegmentLineAttachedAttributes( (Segment)policy.Segments[ sName ], policy, iter.Current ) ;
+				}
+			}
+
+			if ( this.IsLoadingCancelled() )
+				return ;
+
+			this.ReportLoadingStep( "Segments" ) ;
+
+			iter = navigator.Select( "AttributesAttachedToSegments/SeriesSortOrder" ) ;
+			iter.MoveNext() ;
+			// The navigator itself is moved here, so it must be sent back to the root before the
+			// next relative select.
+			navigator.MoveTo( iter.Current ) ;
+
+			sValue = navigator.GetAttribute( "AttachedSeriesSortOrder", string.Empty ) ;
+
+			ISeriesSorting sorting = policy as ISeriesSorting ;
+			if ( sValue != string.Empty && sorting != null )
+			{
+				sorting.SeriesSortOrder = (SortTypeEnum)Enum.Parse( typeof ( SortTypeEnum ), sValue ) ;
+			}
+
+			// None is never kept as a sort order. It falls back to BiggestOnLeftBottom.
+			if ( sorting != null && sorting.SeriesSortOrder == SortTypeEnum.None )
+			{
+				sorting.SeriesSortOrder = SortTypeEnum.BiggestOnLeftBottom ;
+			}
+
+			if ( policy is BarChartPolicy )
+			{
+				string sStyle = navigator.GetAttribute( "PositiveNumbersReversedOrder", string.Empty ) ;
+				if ( sStyle != string.Empty )
+					( policy as BarChartPolicy ).PositiveNumbersReversedOrder = XmlConvert.ToBoolean( sStyle ) ;
+
+				Type barType = policy.GetType() ;
+				// Invokes the property setter with no arguments, looked up by reflection on the
+				// runtime type. The lookup returns null and nothing runs when the type exposes no
+				// public setter.
+				MethodInfo setMethod = barType.GetMethod( "set_UseColorsFromSpreadsheet" ) ;
+				if ( setMethod != null )
+				{
+					setMethod.Invoke( policy, new object[ 0 ] ) ;
+				}
+			}
+
+			navigator.MoveToRoot() ;
+
+			if ( policy is IGrowthLines )
+			{
+				// Growth lines locate their series and bars through the display lists, so these
+				// lists are built first.
+				policy.GetSeriesForDisplay() ;
+
+				if ( policy is BarChartPolicy )
+					( policy as BarChartPolicy ).GetBarsForDisplay() ;
+
+				IGrowthLines growthLines = policy as IGrowthLines ;
+				this.LoadGrowthLinesSettings( growthLines, navigator ) ;
+
+				iter = navigator.Select( "GrowthLines/GrowthLine" ) ;
+				while ( iter.MoveNext() )
+				{
+					WizardGrowthLine growthLine = new WizardGrowthLine( policy ) ;
+					this.LoadGrowthLine( growthLine, policy, iter.Current ) ;
+					growthLines.GrowthLines.Add( growthLine ) ;
+				}
+			}
+
+			if ( policy is BarChartPolicy )
+			{
+				iter = navigator.Select( "SegmentLinks" ) ;
+				if ( iter.MoveNext() )
+					this.LoadLineStyle( ( policy as BarChartPolicy ).SegmentLinksLineStyle, iter.Current, "SegmentLinks" ) ;
+			}
+
+			if ( policy is IBarComparisonLines )
+			{
+				if ( policy is BarChartPolicy )
+					( policy as BarChartPolicy ).GetBarsForDisplay() ;
+
+				IBarComparisonLines barComparisonLines = policy as IBarComparisonLines ;
+				this.LoadBarComparisonLinesSettings( barComparisonLines, navigator ) ;
+
+				iter = navigator.Select( "BarComparisonLines/BarComparisonLine" ) ;
+				while ( iter.MoveNext() )
+				{
+					BarComparisonLine comparisonLine = new BarComparisonLine( policy ) ;
+					this.LoadBarComparisonLine( comparisonLine, policy, iter.Current ) ;
+					barComparisonLines.BarComparisonLines.Add( comparisonLine ) ;
+				}
+			}
+
+			if ( policy is ISegmentComparisonLines )
+			{
+				policy.GetSeriesForDisplay() ;
+
+				if ( policy is BarChartPolicy )
+					( policy as BarChartPolicy ).GetBarsForDisplay() ;
+
+				if ( chartPolicy is LineChartPolicy )
+				{
+					// Segment comparison lines refer to segments by display position, so segments
+					// are sorted for display before the lines are loaded. Any policy that is not a
+					// LineChartPolicy is cast to BarChartPolicy here and must be one.
+					foreach ( DataPointBar dataPointBar in ( policy as LineChartPolicy ).BarsDisplayOrder )
+						dataPointBar.SortLineSegmentsForDisplay() ;
+				}
+				else
+				{
+					BarChartPolicy segmentBarPolicy = policy as BarChartPolicy ;
+					foreach ( ClusterBar clusterBar in segmentBarPolicy.BarsDisplayOrder )
+						clusterBar.SortSegmentsForDisplay( segmentBarPolicy.DisplayOtherSeriesFirst ) ;
+				}
+
+				ISegmentComparisonLines segmentComparisonLines = policy as ISegmentComparisonLines ;
+				this.LoadSegmentComparisonLinesSettings( segmentComparisonLines, navigator ) ;
+
+				iter = navigator.Select( "SegmentComparisonLines/SegmentComparisonLine" ) ;
+				while ( iter.MoveNext() )
+				{
+					SegmentComparisonLine comparisonLine = new SegmentComparisonLine( policy ) ;
+					this.LoadSegmentComparisonLine( comparisonLine, policy, iter.Current ) ;
+					segmentComparisonLines.SegmentComparisonLines.Add( comparisonLine ) ;
+				}
+			}
+
+			iter = navigator.Select( "Legend" ) ;
+			if ( iter.MoveNext() )
+			{
+				// Making the legend visible is what tells the loader it is present. An old legend
+				// is restored and fitted before its saved layout and format are applied over it.
+				policy.InitializeLegend() ;
+				policy.Legend.Visible = true ;
+
+				if ( !policy.Legend.newLegend )
+				{
+					policy.Legend.Restore() ;
+					policy.CalculateChartLegend() ;
+					policy.LabelManager.FitTestLegend( true ) ;
+				}
+
+				this.LoadLegendLayout( policy, policy.Legend, iter.Current ) ;
+				this.LoadLegendFormat( policy, policy.Legend, iter.Current ) ;
+				policy.ChartLayout.AdjustToLegend( policy.Legend ) ;
+			}
+
+			if ( this.IsLoadingCancelled() )
+				return ;
+
+			this.ReportLoadingStep( "Options" ) ;
+
+			iter = navigator.Select( "ExternalAttributes/ChartProperties" ) ;
+			iter.MoveNext() ;
+			// The navigator is moved again. Each chart option below is applied only if its
+			// attribute is present and the policy supports it.
+			navigator.MoveTo( iter.Current ) ;
+
+			sValue = navigator.GetAttribute( "ShowComparisonLines", string.Empty ) ;
+			if ( sValue != string.Empty )
+			{
+				ISeriesComparisonLines seriesComparisonLines = policy as ISeriesComparisonLines ;
+				if ( seriesComparisonLines != null )
+					seriesComparisonLines.ShowComparisonLines = XmlConvert.ToBoolean( sValue ) ;
+			}
+
+			sValue = navigator.GetAttribute( "IncludeNetLineValues", string.Empty ) ;
+			if ( sValue != string.Empty )
+			{
+				ISeriesAsNetLine seriesAsNetLine = policy as ISeriesAsNetLine ;
+				if ( seriesAsNetLine != null )
+					seriesAsNetLine.IncludeNetLineValues = XmlConvert.ToBoolean( sValue ) ;
+			}
+
+			sValue = navigator.GetAttribute( "UseLineStyles", string.Empty ) ;
+			if ( sValue != string.Empty )
+			{
+				ILineChart iLine_chart = policy as ILineChart ;
+				if ( iLine_chart != null )
+					iLine_chart.UseLineStyles = XmlConvert.ToBoolean( sValue ) ;
+			}
+
+			sValue = navigator.GetAttribute( "UseMarkersOnly", string.Empty ) ;
+			if ( sValue != string.Empty )
+			{
+				ILineChart iLine_chart = policy as ILineChart ;
+				if ( iLine_chart != null )
+					iLine_chart.UseMarkersOnly = XmlConvert.ToBoolean( sValue ) ;
+			}
+
+			string attributeValue1 = navigator.GetAttribute( "ClusterByCount", string.Empty ) ;
+			if ( attributeValue1 != string.Empty )
+			{
+				IStackedClusterBarGaps stacked = policy as IStackedClusterBarGaps ;
+				if ( stacked != null )
+					stacked.ClusterByCount = XmlConvert.ToInt32( attributeValue1 ) ;
+			}
+
+			attributeValue1 = navigator.GetAttribute( "BarGap", string.Empty ) ;
+			if ( attributeValue1 != string.Empty )
+			{
+				IBarGaps barGaps = policy as IBarGaps ;
+				if ( barGaps != null )
+				{
+					// A stored bar gap always switches the gap type to user-specified.
+					barGaps.BarGapType = BarWidthTypeEnum.UserSpecified ;
+					barGaps.SetBarPixelWidth( XmlConvert.ToSingle( attributeValue1 ) ) ;
+				}
+			}
+
+			IQuadrantLines iQuadrant = policy as IQuadrantLines ;
+
+			if ( iQuadrant != null )
+			{
+				iter = navigator.Select( "ExternalAttributes/LineControl" ) ;
+
+				if ( iter.MoveNext() )
+				{
+					this.AddQuadrantLineInformation( iQuadrant, iter.Current ) ;
+				}
+			}
+
+			iter = navigator.Select( "GrowthShare" ) ;
+			if ( iter.MoveNext() )
+			{
+				IGrowthShare growthShare = policy as IGrowthShare ;
+				if ( growthShare != null )
+					this.AddGrowthShareInformation( growthShare, iter.Current ) ;
+			}
+
+			iter = navigator.Select( "NormativeBand" ) ;
+			if ( iter.MoveNext() && policy is INormativeBand )
+			{
+				this.AddNormativeBandLineInformation( policy as INormativeBand, iter.Current ) ;
+			}
+
+			IGrandTotal iGrandTotal = policy as IGrandTotal ;
+			if ( iGrandTotal != null )
+			{
+				iter = navigator.Select( "LabelGrandTotalNumberFormat" ) ;
+
+				if ( iter.MoveNext() )
+				{
+					// Check to see whether the actual grand total changed.  If so, then we need to re-
+					// set the grand total text so that the number picks up the new formatting.
+
+					double d = iGrandTotal.GrandTotal ;
+					iGrandTotal.CalculateGrandTotal() ;
+
+					if ( d != iGrandTotal.GrandTotal )
+					{
+						iGrandTotal.SetGrandTotalText() ;
+					}
+					this.LoadLabelGrandTotalNumberFormat( iGrandTotal, policy, iter.Current ) ;
+				}
+				else
+				{
+					// With no stored format, the label falls back to the default grand-total
+					// label.
+					iGrandTotal.LabelGrandTotal = iGrandTotal.GrandTotalDefaultLabel ;
+				}
+			}
+
+			if ( policy is BubbleChartPolicy )
+			{
+				iter = navigator.Select( "DataSets" ) ;
+
+				if ( iter.MoveNext() )
+				{
+					XPathNodeIterator setIter = iter.Current.Select( "DataSet" ) ;
+
+					DataSets dataSets = ( policy as BubbleChartPolicy ).dataSets ;
+					if ( dataSets == null )
+						dataSets = new DataSets() ;
+
+					while ( setIter.MoveNext() )
+					{
+						sValue = setIter.Current.GetAttribute( "Name", string.Empty ) ;
+						DataSets.DataSet dataSet = null ;
+
+						if ( sValue != string.Empty )
+						{
+							dataSet = dataSets.GetDataSet( sValue ) ;
+							dataSets.Remove( sValue ) ;
+						}
+
+						if ( dataSet != null )
+						{
+							this.LoadBubbleDataSet( dataSet, setIter.Current ) ;
+							dataSets.Add( dataSet.Name, dataSet ) ;
+						}
+					}
+
+					if ( dataSets != null && dataSets.Count > 0 )
+						( policy as BubbleChartPolicy ).dataSets = dataSets ;
+				}
+			}
+
+			this.LoadAdditionalElements( v ) ;
+
+			if ( this.IsLoadingCancelled() )
+				return ;
+
+			this.ReportLoadingStep( "Layout" ) ;
+
+			// Runs last, so that the layout is applied after the legend and other elements have
+			// changed the chart's size.
+			this.LoadChartLayout( chartPolicy.ChartLayout, v ) ;
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,360 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+using System.Xml.XPath;
+using System.Drawing;
+using Wizard2004;
+using Wizard2004.DataSets;
+using Wizard2004.PatternStyle;
+using SYROREL.Charts.Gantt;
+using static T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i;
+
+namespace ChartFactory
+{
+    public partial class ChartXmlConverter
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void WriteBubbleDataSets(BubbleChartPolicy policy)
+        {
+            // Filtering happens first in a separate pass so the decision to open the wrapper
+            // element is known before any XML is emitted.
+            ArrayList dataSetsToWrite = new ArrayList();
+            IEnumerator enumerator = ((IEnumerable)policy.dataSets).GetEnumerator();
+            try
+            {
+                while (enumerator.MoveNext())
+                {
+                    // Only data sets whose ShouldSerialize returns true are collected, so defaults
+                    // are never written and read back as custom values.
+                    DataSet dataSet = (DataSet)KlpngsRzE4bS4ZBupIE(enumerator);
+                    if (dataSet.ShouldSerialize())
+                    {
+                        dataSetsToWrite.Add(dataSet);
+                    }
+                }
+            }
+            finally
+            {
+                IDisposable disposable = enumerator as IDisposable;
+                if (disposable != null)
+                    zlZctfcOEsMhJTM6gPS(disposable);
+            }
+            // The wrapper element is written only when at least one data set qualifies; with none,
+            // no empty element appears in the output.
+            if (dataSetsToWrite.Count > 0)
+            {
+                qU8SVQUvt4.WriteStartElement(aKSnnkD6RI(129714));
+                enumerator = dataSetsToWrite.GetEnumerator();
+                try
+                {
+                    while (enumerator.MoveNext())
+                    {
+                        DataSet dataSet = (DataSet)enumerator.Current;
+                        WriteDataSet(dataSet);
+                    }
+                }
+                finally
+                {
+                    IDisposable disposable = enumerator as IDisposable;
+                    if (disposable != null)
+                        disposable.Dispose();
+                }
+                qU8SVQUvt4.WriteEndElement();
+            }
+        }
+
+        /// <summary>
+        /// Writes one data set element holding its name plus only the style parts flagged as
+        /// custom, so uncustomised color, pattern and border keep their defaults on load.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void WriteDataSet(DataSet dataSet)
+        {
+            qU8SVQUvt4.WriteStartElement(aKSnnkD6RI(129764));
+            qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(129794), dataSet.Name);
+            if (dataSet.AreaStyle.IsColorCustom)
+            {
+                IcfJiRsVS4(dataSet.AreaStyle.Color, aKSnnkD6RI(129804));
+            }
+            if (dataSet.AreaStyle.IsPatternCustom)
+            {
+                // The pattern is stored by its UI display order, not by object, and ReadDataSet
+                // maps it back through WizardPatterns.GetByDisplayOrderUI, so the two must stay in
+                // step.
+                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(129818), XmlConvert.ToString(dataSet.AreaStyle.Pattern.DisplayOrderUI));
+            }
+            if (dataSet.AreaStyle.Border.IsCustom)
+            {
+                JcrNIx2Vh1(dataSet.AreaStyle.Border);
+            }
+            qU8SVQUvt4.WriteEndElement();
+        }
+
+        /// <summary>
+        /// Applies stored color, pattern and border onto an existing data set; attributes that are
+        /// absent leave the current style untouched.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void ReadDataSet(DataSet dataSet, XPathNavigator navigator)
+        {
+            if (dataSet == null)
+            {
+                throw new ArgumentNullException(aKSnnkD6RI(129836), aKSnnkD6RI(129854));
+            }
+            if (navigator == null)
+            {
+                throw new ArgumentNullException(aKSnnkD6RI(129912), aKSnnkD6RI(129934));
+            }
+            WizColor color = QWWJA8qRbN(navigator, aKSnnkD6RI(129986));
+            if (color != null)
+            {
+                // The style is cloned and changed, then assigned back, rather than edited in
+                // place, so the data set sees a new AreaStyle instance.
+                AreaStyle coloredStyle = (AreaStyle)dataSet.AreaStyle.Clone();
+                coloredStyle.SetColor(color, true);
+                AfsKq7IB0sTUcsxAFb4(dataSet, coloredStyle);
+            }
+            string patternOrder = navigator.GetAttribute(aKSnnkD6RI(130000), string.Empty);
+            // An empty string means the attribute is missing; XmlConvert.ToInt32 throws on
+            // non-numeric text, so a malformed value aborts the read here.
+            if (patternOrder != string.Empty)
+            {
+                // Cloned after the color step, so the patterned style carries any color applied
+                // just above.
+                AreaStyle patternedStyle = (AreaStyle)dataSet.AreaStyle.Clone();
+                K5wspuIbsQ8XXVTbSfk(patternedStyle, WizardPatterns.GetByDisplayOrderUI(XmlConvert.ToInt32(patternOrder)), true);
+                dataSet.AreaStyle = patternedStyle;
+            }
+            XPathNodeIterator borderNodes = navigator.SelectChildren(aKSnnkD6RI(130018), string.Empty);
+            // Every border child is applied in turn; if several exist, the last one read wins for
+            // any field they share.
+            while (borderNodes.MoveNext())
+            {
+                psxNLlHg9R(dataSet.AreaStyle.Border, borderNodes.Current, AQnSq6ku03.ChartAppearance.ChartLines.SegmentBorder.Width);
+            }
+        }
+
+        /// <summary>
+        /// Does nothing unless the current policy is a GanttChartPolicy; otherwise writes the whole
+        /// Gantt element with attributes, resource columns, fit-test parameters, shading period,
+        /// header, date line and tasks in that order.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void WriteGanttChart()
+        {
+            fiASrKOgrp = P8ZSAiOhUd as GanttChartPolicy;
+            if (fiASrKOgrp == null)
+            {
+                return;
+            }
+            qU8SVQUvt4.WriteStartElement(aKSnnkD6RI(130034));
+            // Date range attributes are written only when the auto range is off, because
+            // ReadGanttChart reads the start and end dates only in that case.
+            if (!fiASrKOgrp.UseAutoDateRange)
+            {
+                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130070), (string)O0kBCQR6CrUrhZe2O5t(fiASrKOgrp.UseAutoDateRange));
+                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130106), XmlConvert.ToString(fiASrKOgrp.RangeStartDate));
+                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130138), XmlConvert.ToString(fiASrKOgrp.RangeEndDate));
+            }
+            qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130166), XmlConvert.ToString((int)fiASrKOgrp.ShowResourceColumn));
+            // Gridline flags are written only when set; the reader defaults missing ones to false
+            // or None, so omitting them round-trips.
+            if (fiASrKOgrp.DisplayTaskDataAreaGridlines)
+            {
+                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130206), (string)O0kBCQR6CrUrhZe2O5t(fiASrKOgrp.DisplayTaskDataAreaGridlines));
+            }
+            if (fiASrKOgrp.DisplayResourceDataAreaGridlines)
+            {
+                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130266), (string)O0kBCQR6CrUrhZe2O5t(fiASrKOgrp.DisplayResourceDataAreaGridlines));
+            }
+            if (fiASrKOgrp.DisplayHorizTimelineDataAreaGridlines)
+            {
+                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130334), XmlConvert.ToString(fiASrKOgrp.DisplayHorizTimelineDataAreaGridlines));
+            }
+            if ((int)uONUo5IKuHMSn2QCgsS(fiASrKOgrp) != 0)
+            {
+                iKQOS9Rrkp9bsAyHs77(qU8SVQUvt4, aKSnnkD6RI(130412), XmlConvert.ToString((int)fiASrKOgrp.DisplayVertTimelineDataAreaGridlines));
+            }
+            qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130488), (string)oCQCZIRnBTt2NWxXo4j((int)fiASrKOgrp.ShadingType));
+            iKQOS9Rrkp9bsAyHs77(qU8SVQUvt4, aKSnnkD6RI(130514), XmlConvert.ToString((int)B8SLjeIxoFpmvhiRJYk(fiASrKOgrp)));
+            if (Sd71DDIv0H501Htbduy(fiASrKOgrp.FitTestTable))
+            {
+                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130552), XmlConvert.ToString(fiASrKOgrp.FitTestTable.Locked));
+            }
+            LabelTypeEnum labelType = fiASrKOgrp.TaskTitleLabel.LabelType;
+            kY2Saw2g9Z(labelType.ToString(), fiASrKOgrp.TaskTitleLabel);
+            int resourceIndex = 0;
+            // Exactly two resource columns, indexes 0 and 1, are always written, so
+            // ResourcesAlignment and ResourceTitleLabels must hold at least two entries.
+            while (resourceIndex < 2)
+            {
+                qU8SVQUvt4.WriteStartElement(aKSnnkD6RI(130592));
+                iKQOS9Rrkp9bsAyHs77(qU8SVQUvt4, aKSnnkD6RI(130624), XmlConvert.ToString(resourceIndex));
+                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130632), XmlConvert.ToString((int)fiASrKOgrp.ResourcesAlignment[resourceIndex]));
+                labelType = fiASrKOgrp.ResourceTitleLabels[resourceIndex].LabelType;
+                kY2Saw2g9Z(labelType.ToString(), fiASrKOgrp.ResourceTitleLabels[resourceIndex]);
+                qU8SVQUvt4.WriteEndElement();
+                resourceIndex++;
+            }
+            // The defaults for this chart type are passed with each stored parameter set,
+            // presumably so each can be compared against them when written.
+            FitTestParameters defaultParameters = Wizard2004.Settings.Current.GetFitTestParameters(fiASrKOgrp.GeneralizedType);
+            kDdJOOHut1(defaultParameters, (FitTestParameters)OdYpl8Imkkk4fLLUZmP(fiASrKOgrp.FitTestTable, aKSnnkD6RI(130654)), aKSnnkD6RI(130704));
+            kDdJOOHut1(defaultParameters, (FitTestParameters)OdYpl8Imkkk4fLLUZmP(fiASrKOgrp.FitTestTable, aKSnnkD6RI(130754)), aKSnnkD6RI(130812));
+            kDdJOOHut1(defaultParameters, fiASrKOgrp.FitTestTable.GetParameters(aKSnnkD6RI(130870)), aKSnnkD6RI(130904));
+            kDdJOOHut1(defaultParameters, fiASrKOgrp.FitTestTable.GetParameters(aKSnnkD6RI(130938)), aKSnnkD6RI(130992));
+            kDdJOOHut1(defaultParameters, (FitTestParameters)OdYpl8Imkkk4fLLUZmP(V7ojYVIwmpoLpC2Scvr(fiASrKOgrp), aKSnnkD6RI(131046)), aKSnnkD6RI(131100));
+            // The custom shading period is written only for manual shading, matching the reader,
+            // which looks for it only in that case.
+            if (fiASrKOgrp.ShadingType == ShadingTypeEnum.Manual)
+            {
+                qU8SVQUvt4.WriteStartElement(aKSnnkD6RI(131154));
+                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(131184), XmlConvert.ToString(fiASrKOgrp.CustomShadingPeriod.Level));
+                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(131198), XmlConvert.ToString(((WizTimePeriod)EvwUTnIeTbLlm1X6vmR(fiASrKOgrp)).StartPeriodDate));
+                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(131212), XmlConvert.ToString(fiASrKOgrp.CustomShadingPeriod.EndPeriodDate));
+                qU8SVQUvt4.WriteEndElement();
+            }
+            GIZSPmS92s((WizHeader)ote43lI19nAf7fPPkH4(fiASrKOgrp));
+            if (fiASrKOgrp.DateLine != null)
+            {
+                mFFSeYho97(fiASrKOgrp.DateLine);
+            }
+            IEnumerator taskEnumerator = fiASrKOgrp.Tasks.Values.GetEnumerator();
+            try
+            {
+                while (taskEnumerator.MoveNext())
+                {
+                    WizTask task = (WizTask)taskEnumerator.Current;
+                    waeSNA1xr0(task);
+                }
+            }
+            finally
+            {
+                IDisposable disposable = taskEnumerator as IDisposable;
+                if (disposable != null)
+                    disposable.Dispose();
+            }
+            qU8SVQUvt4.WriteEndElement();
+        }
+
+        /// <summary>
+        /// Restores Gantt settings from the first matching chart node; if there is none, the policy
+        /// is left unchanged.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void ReadGanttChart(XPathNavigator navigator)
+        {
+            fiASrKOgrp = P8ZSAiOhUd as GanttChartPolicy;
+            // Moves to the document root so the chart query is not relative to wherever the caller
+            // left the navigator.
+            navigator.MoveToRoot();
+            XPathNodeIterator chartNodes = navigator.Select(aKSnnkD6RI(131222));
+            if (!chartNodes.MoveNext())
+            {
+                return;
+            }
+            XMLAttributesReader attributes = new XMLAttributesReader(chartNodes.Current);
+            // The auto date range defaults to true, and the explicit dates are read only after it
+            // is set, because they depend on it.
+            mh0U1lIzO5cVbroSORb(fiASrKOgrp, attributes.Get<bool>(aKSnnkD6RI(131280), true));
+            if (!fiASrKOgrp.UseAutoDateRange)
+            {
+                fiASrKOgrp.RangeStartDate = attributes.Get<long>(aKSnnkD6RI(131316), fiASrKOgrp.RangeStartDate);
+                fiASrKOgrp.RangeEndDate = attributes.Get<long>(aKSnnkD6RI(131348), iyHENY9a3um28Z1VFr1(fiASrKOgrp));
+            }
+            fiASrKOgrp.ShowResourceColumn = attributes.Get<ResourceColumnSelection>(aKSnnkD6RI(131376), fiASrKOgrp.ShowResourceColumn);
+            PKXJmvHiIa(P8ZSAiOhUd.ChartLayout, navigator);
+            fiASrKOgrp.DisplayTaskDataAreaGridlines = attributes.Get<bool>(aKSnnkD6RI(131416), false);
+            VwX7Mu95VIDTTeb98pj(fiASrKOgrp, attributes.Get<bool>(aKSnnkD6RI(131476), false));
+            fiASrKOgrp.DisplayHorizTimelineDataAreaGridlines = attributes.Get<bool>(aKSnnkD6RI(131544), false);
+            fiASrKOgrp.DisplayVertTimelineDataAreaGridlines = attributes.Get<HeaderTypeEnum>(aKSnnkD6RI(131622), HeaderTypeEnum.None);
+            fiASrKOgrp.ShadingType = attributes.Get<ShadingTypeEnum>(aKSnnkD6RI(131698), fiASrKOgrp.ShadingType);
+            fiASrKOgrp.LabelsDisplayMask = attributes.Get<GanttLabelDisplayEnum>(aKSnnkD6RI(131724), fiASrKOgrp.LabelsDisplayMask);
+            // A missing lock attribute yields a locked table, matching the writer, which omits the
+            // attribute in some cases.
+            fiASrKOgrp.FitTestTable.Locked = attributes.Get<bool>(aKSnnkD6RI(131762), true);
+            XPathNodeIterator headerNodes = (XPathNodeIterator)aIZEvUNEOcqj0YdrpWW(chartNodes.Current, aKSnnkD6RI(131802));
+            if (headerNodes.MoveNext())
+            {
+                kTDSQUEjmB(headerNodes.Current);
+            }
+            XPathNodeIterator taskTitleNodes = chartNodes.Current.Select(string.Format(aKSnnkD6RI(131824), Wizard2004.LabelTypeEnum.Tasks_Title_Label.ToString()));
+            if (taskTitleNodes.MoveNext())
+            {
+                yXIS2ndDbD(fiASrKOgrp.TaskTitleLabel, (XPathNavigator)YP0r8uNINh70l1PItEd(taskTitleNodes));
+            }
+            XPathNodeIterator resourceNodes = chartNodes.Current.Select(aKSnnkD6RI(131860));
+            while (resourceNodes.MoveNext())
+            {
+                XMLAttributesReader resourceAttributes = new XMLAttributesReader(resourceNodes.Current);
+                int resourceIndex = 0;
+                // A resource node without a readable index is skipped; an index outside the arrays
+                // would throw rather than be ignored.
+                if (!resourceAttributes.Get<int>(aKSnnkD6RI(131892), ref resourceIndex))
+                {
+                    continue;
+                }
+                fiASrKOgrp.ResourcesAlignment[resourceIndex] = resourceAttributes.Get<ContentAlignment>(aKSnnkD6RI(131900), fiASrKOgrp.ResourcesAlignment[resourceIndex]);
+                XPathNodeIterator labelNodes = resourceNodes.Current.Select(aKSnnkD6RI(131922));
+                if (!labelNodes.MoveNext())
+                {
+                    continue;
+                }
+                IWizLabel label = fiASrKOgrp.ResourceTitleLabels[resourceIndex];
+                yXIS2ndDbD(label, (XPathNavigator)YP0r8uNINh70l1PItEd(labelNodes));
+            }
+            XPathNodeIterator parameterNodes = chartNodes.Current.Select(aKSnnkD6RI(131936));
+            // The lock state just read is saved, the table unlocked so parameter sets can be
+            // added, and the saved state restored afterwards.
+            bool wasLocked = fiASrKOgrp.FitTestTable.Locked;
+            ERB51L9pR3K4rioefUB(fiASrKOgrp.FitTestTable, false);
+            while (parameterNodes.MoveNext())
+            {
+                FitTestParameters parameters = new FitTestParameters();
+                string parametersName = "";
+                pnMJkv6Rot(parameters, out parametersName, parameterNodes.Current);
+                fiASrKOgrp.FitTestTable.AddParamters(parametersName, parameters);
+            }
+            ERB51L9pR3K4rioefUB(V7ojYVIwmpoLpC2Scvr(fiASrKOgrp), wasLocked);
+            // The chart is recalculated after the date range and fit-test parameters are in place
+            // and before the shading period, date line and tasks are applied.
+            fiASrKOgrp.RecalculateChart();
+            if (fiASrKOgrp.ShadingType == ShadingTypeEnum.Manual)
+            {
+                // A manual shading period is created when missing, so reading the period
+                // attributes always has a target even if the period element is absent.
+                if (fiASrKOgrp.CustomShadingPeriod == null)
+                {
+                    fiASrKOgrp.CustomShadingPeriod = new WizTimePeriod();
+                }
+                XPathNodeIterator periodNodes = chartNodes.Current.Select(aKSnnkD6RI(131974));
+                if (cFFjoLNTG04VnSUrY5L(periodNodes))
+                {
+                    XMLAttributesReader periodAttributes = new XMLAttributesReader(periodNodes.Current);
+                    NNRrR79Rt4OVUfFVeCV(fiASrKOgrp.CustomShadingPeriod, periodAttributes.Get<int>(aKSnnkD6RI(132004), wrATM49VtTH63daoW4m(fiASrKOgrp.CustomShadingPeriod)));
+                    fiASrKOgrp.CustomShadingPeriod.StartPeriodDate = periodAttributes.Get<long>(aKSnnkD6RI(132018), fiASrKOgrp.CustomShadingPeriod.StartPeriodDate);
+                    ((WizTimePeriod)EvwUTnIeTbLlm1X6vmR(fiASrKOgrp)).EndPeriodDate = periodAttributes.Get<long>(aKSnnkD6RI(132032), fiASrKOgrp.CustomShadingPeriod.EndPeriodDate);
+                }
+            }
+            XPathNodeIterator dateLineNodes = chartNodes.Current.Select(aKSnnkD6RI(132042));
+            if (dateLineNodes.MoveNext())
+            {
+                // A date line object is created only when the XML contains one; an existing date
+                // line is otherwise kept unchanged.
+                if (fiASrKOgrp.DateLine == null)
+                {
+                    fiASrKOgrp.DateLine = new WizDateLine();
+                }
+                Rp3SEn6IGQ(fiASrKOgrp.DateLine, dateLineNodes.Current);
+            }
+            XPathNodeIterator taskNodes = chartNodes.Current.Select(aKSnnkD6RI(132068));
+            while (taskNodes.MoveNext())
+            {
+                X8uSSxe2TH(taskNodes.Current);
+            }
+            // Border colors are refreshed last, after all tasks have been read.
+            fiASrKOgrp.UpdateBorderColors();
+        }
+    }
+}

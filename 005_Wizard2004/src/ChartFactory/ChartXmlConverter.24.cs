@@ -1,0 +1,312 @@
+using System;
+using System.Xml;
+using System.Xml.XPath;
+using System.Xml.Schema;
+using System.Drawing;
+using System.Collections;
+using SYROREL.ExecuteEnlgine;
+
+using SYROREL.Charts;
+using SYROREL.Charts.Gantt;
+using SYROREL.Charts.Schedule;
+using SYROREL.Charts.Meks;
+using Wizard2004;
+
+namespace ChartFactory
+{
+	public partial class ChartXmlConverter
+	{
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void TasksToXml(WizTask task)
+		{
+			string key;
+			// The id written is the task's key in the chart's task list, which TasksFromXml uses
+			// as an index into that list when reading back.
+			key = fiASrKOgrp.Tasks.GetKey(fiASrKOgrp.Tasks.IndexOfValue(task)).ToString();
+			qU8SVQUvt4.WriteStartElement("task");
+			qU8SVQUvt4.WriteAttributeString("task_id", key);
+
+			if (task.ShadingColor != null)
+			{
+				this.ColorStylesToXml(task.ShadingColor, "task_color");
+			}
+
+			LabelTypeEnum labelType = task.TaskLabel.LabelType;
+			this.LabelToXml(labelType.ToString(), task.TaskLabel);
+			for (int a = 0; a < task.Resources.Length; a ++)
+			{
+				Resource r = task.Resources[a];
+				// Resource labels are written as "Resource_Label0", "Resource_Label1" and so on,
+				// while TasksFromXml looks for "Prep_Label" and "Serv_Label".
+				LabelToXml("Resource_Label" + a.ToString(), r.Label);
+			}
+			for (int x = 0; x < task.Occurrences.Values.Count; ++x)
+			{
+				object o = task.Occurrences.GetByIndex(x);
+				string key2 = task.Occurrences.GetKey(x).ToString();
+				// Occurrences that are neither time lines nor milestones are skipped and leave no
+				// element.
+				WizTimeLine t = o as WizTimeLine;
+				if (t != null)
+					TimeLineToXml(t, key2);
+				else
+				{
+					WizMilestone m = o as WizMilestone;
+					if (m != null)
+						MilestoneToXml(m, key2);
+				}
+			}
+			qU8SVQUvt4.WriteEndElement();
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void TasksFromXml(XPathNavigator htPath)
+		{
+
+			int index;
+			WizTask task;
+			XMLAttributesReader o = new XMLAttributesReader(htPath);
+			index = o.Get<int>("task_id", 0);
+			task = (WizTask)fiASrKOgrp.Tasks[index];
+			task.ShadingColor = ColorStylesFromXml(htPath, task.ShadingColor);
+
+			XPathNodeIterator labels = htPath.Select("label[@type='" + LabelTypeEnum.Task_Label + "']");
+			if (labels.MoveNext())
+				StandardFromXml(task.TaskLabel, labels.Current);
+
+			XPathNodeIterator labels1 = htPath.Select("label[@type='Prep_Label']");
+			if (labels1.MoveNext())
+			{
+				// Reading these labels assumes the task has at least one resource, and at least
+				// two for the "Serv_Label" below.
+				StandardFromXml(task.Resources[0].Label
+					, labels1.Current);
+			}
+			XPathNodeIterator labels2 = htPath.Select("label[@type='Serv_Label']");
+
+			if (labels2.MoveNext())
+				StandardFromXml(task.Resources[1].Label, labels2.Current);
+
+			XPathNodeIterator occurrences = htPath.Select("event");
+			while (occurrences.MoveNext())
+				OccurrenceFromXml((XPathNavigator)occurrences.Current, task);
+
+			XPathNodeIterator milestones = htPath.Select("milestone");
+			while (milestones.MoveNext())
+				MilestoneFromXml(milestones.Current, task);
+
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void TimePeriodToXml(WizTimePeriod p, int index)
+		{
+			if (p == null)
+				return;
+			// Period elements are written only when they carry something: the period matches the
+			// custom shading period on start, end and level, or it has a label to serialize, or it
+			// has a background colour. Because && binds tighter than ||, the three matching tests
+			// form one condition.
+			if (this.fiASrKOgrp.CustomShadingPeriod != null && p.StartPeriodDate == this.fiASrKOgrp.CustomShadingPeriod.StartPeriodDate && p.EndPeriodDate == this.fiASrKOgrp.CustomShadingPeriod.EndPeriodDate && p.Level == this.fiASrKOgrp.CustomShadingPeriod.Level || p.Label.ShouldSerialize() || p.BackgroundColor != null)
+			{
+				this.qU8SVQUvt4.WriteStartElement("level2_header");
+				this.qU8SVQUvt4.WriteAttributeString("index", index.ToString());
+				if (p.BackgroundColor != null)
+					this.ColorStylesToXml(p.BackgroundColor, "period_color");
+				this.LabelToXml(((IWizLabel)p.Label).LabelType.ToString(), p.Label);
+				this.qU8SVQUvt4.WriteEndElement();
+			}
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void Level1FromXml(ArrayList level, XPathNavigator htPath)
+		{
+			int index = 0;
+			XMLAttributesReader att = new XMLAttributesReader(htPath);
+			if (!att.Get<int>("index", ref index))
+				return;
+			if (index < level.Count)
+			{
+				WizTimePeriod occ = level[index] as WizTimePeriod;
+				occ.BackgroundColor = ColorStylesFromXml(htPath, occ.BackgroundColor);
+				// Only the "custom_shading" attribute makes this period the chart's custom shading
+				// period; nothing here clears an earlier one.
+				if (att.ValueIsTrue("custom_shading"))
+					fiASrKOgrp.CustomShadingPeriod = occ;
+				XPathNodeIterator labels = htPath.Select( "label[@type='"+LabelTypeEnum.Time_Period_Label+"']");
+				if (labels.MoveNext())
+					StandardFromXml(occ.Label, labels.Current);
+			}
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void HeaderToXml(WizHeader h)
+		{
+			qU8SVQUvt4.WriteStartElement("time_axis");
+			// Formats are stored as their integer ids; TimePeriodsFromXml reads them back as
+			// IDTimeHeadingEnum.
+			qU8SVQUvt4.WriteAttributeString("level1_id", XmlConvert.ToString((int)h.Level1.FormatID));
+			qU8SVQUvt4.WriteAttributeString("level2_id", XmlConvert.ToString((int)h.Level2.FormatID));
+			qU8SVQUvt4.WriteAttributeString("date_format", (string)DatesFormatEnumToString((int)h.DateFormat));
+			qU8SVQUvt4.WriteAttributeString("date_display_format", h.DateDisplayFormat);
+
+			if (h.BackgroundColor != null)
+				ColorStylesToXml(h.BackgroundColor, "header_color");
+
+			// A nested "time_axis" element holds the level-1 periods; TimePeriodsFromXml reads it
+			// as the first "time_axis" child and looks for "tp_munit" entries in it.
+			qU8SVQUvt4.WriteStartElement("time_axis");
+			for (int i = 0; i < ((ArrayList)h.Level1TimePeriods).Count; i++)
+			{
+
+				TimePeriodToXml(h.Level1TimePeriods[i] as WizTimePeriod, i);
+
+			}
+			qU8SVQUvt4.WriteEndElement();
+
+			this.qU8SVQUvt4.WriteStartElement("level2_headers");
+
+			for (int h2 = 0; h2 < h.Level2TimePeriods.Count; h2++)
+			{
+				TimePeriodToXml(h.Level2TimePeriods[h2] as WizTimePeriod, h2);
+			}
+
+			this.qU8SVQUvt4.WriteEndElement();
+			qU8SVQUvt4.WriteEndElement();
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void TimePeriodsFromXml(XPathNavigator htPath)
+		{
+			// A missing level id, or one stored as Obsolete, falls back to monthly for level 1 and
+			// weekly starting Sunday for level 2.
+			IDTimeHeadingEnum level1 = IDTimeHeadingEnum.Obsolete;
+
+			level1 = new XMLAttributesReader(htPath).Get<IDTimeHeadingEnum>("level1_id", level1);
+			if (level1 == IDTimeHeadingEnum.Obsolete)
+				level1 = IDTimeHeadingEnum.Abs_Monthly_TLA;
+
+			fiASrKOgrp.Header.Level1 = Wizard2004.Settings.Current.GetTimePeriodFormat(level1);
+			IDTimeHeadingEnum level2 = IDTimeHeadingEnum.Obsolete;
+			level2 = new XMLAttributesReader(htPath).Get<IDTimeHeadingEnum>("level2_id", level2);
+			if (level2 == IDTimeHeadingEnum.Obsolete)
+				level2 = IDTimeHeadingEnum.Abs_Weekly_Sun;
+			fiASrKOgrp.Header.Level2 = (WizTimePeriodFormat)Wizard2004.Settings.Current.GetTimePeriodFormat(level2);
+
+			this.fiASrKOgrp.Header.DateFormat = (DatesFormatEnum)new XMLAttributesReader(htPath).Get<DatesFormatEnum>("date_format", fiASrKOgrp.Header.DateFormat);
+			this.fiASrKOgrp.Header.DateDisplayFormat = (string)new XMLAttributesReader(htPath).Get<string>("date_display_format", fiASrKOgrp.Header.DateDisplayFormat);
+
+			this.fiASrKOgrp.Header.BackgroundColor = ColorStylesFromXml(htPath, this.fiASrKOgrp.Header.BackgroundColor);
+			// Formats and header settings are applied before the stored periods, because the
+			// per-period overrides below index into Level1TimePeriods and Level2TimePeriods as
+			// they stand at this point.
+			HeaderFromXml(fiASrKOgrp.Header);
+
+			XPathNodeIterator axes = htPath.Select("time_axis");
+			if (axes.MoveNext())
+			{
+				XPathNodeIterator indexes = axes.Current.Select("tp_munit");
+				while (indexes.MoveNext())
+					Level1FromXml(fiASrKOgrp.Header.Level1TimePeriods, indexes.Current);
+			}
+
+			XPathNodeIterator upperAxes = htPath.Select("level2_headers");
+			if (upperAxes.MoveNext())
+			{
+				XPathNodeIterator indexes = upperAxes.Current.Select("level2_header");
+				while (indexes.MoveNext())
+					Level1FromXml(fiASrKOgrp.Header.Level2TimePeriods, indexes.Current);
+			}
+			// The parent is set last, after all header fields have been assigned.
+			fiASrKOgrp.Header.Parent = this.fiASrKOgrp;
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void DateLineToXml(WizDateLine d)
+		{
+			qU8SVQUvt4.WriteStartElement("marker_line");
+			// The date is written as its raw Value; when read back, it is rebuilt as an absolute
+			// or relative date depending on the chart type.
+			qU8SVQUvt4.WriteAttributeString("date", XmlConvert.ToString(d.Date.Value));
+			LineStylesToXml(d.TimeLineStyle);
+			MarkerStylesToXml(0, d.StartMarkerStyle);
+			MarkerStylesToXml(1, d.EndMarkerStyle);
+			qU8SVQUvt4.WriteEndElement();
+		}
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void DateLineFromXml(WizDateLine line, XPathNavigator htPath)
+		{
+			long num = -1L;
+			XMLAttributesReader att;
+			att = new XMLAttributesReader(htPath);
+			num = att.Get<long>("date", -1L);
+			// A missing date leaves the line's current date unchanged; -1 therefore cannot be
+			// stored as a real date.
+			if (num != -1L)
+				if (fiASrKOgrp is AbsoluteGanttChart)
+					line.Date = new WizDateAbsolute(num, null);
+				else
+					line.Date = new WizDateRelative(num);
+			MarkerStylesFromXml(htPath, 0, line.StartMarkerStyle);
+			MarkerStylesFromXml(htPath, 1, line.EndMarkerStyle);
+			LineStylesFromXml(line.TimeLineStyle, htPath);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void TimeLineToXml(WizTimeLine t, string dataLabel)
+		{
+			qU8SVQUvt4.WriteStartElement("event");
+
+			// dataLabel is the occurrence key; OccurrenceFromXml parses it as an int index into
+			// the task's occurrences.
+			qU8SVQUvt4.WriteAttributeString("data_label", dataLabel);
+
+			this.LineStylesToXml(t.TimeLineStyle);
+
+			// Visibility flags are written only when true; the reader treats a missing flag as
+			// false.
+			if (t.EndDateLabel.Visible)
+				qU8SVQUvt4.WriteAttributeString("end_date", XmlConvert.ToString(true));
+			if (t.StartDateLabel.Visible)
+				qU8SVQUvt4.WriteAttributeString("start_date", XmlConvert.ToString(true));
+			if (t.DurationLabel.Visible)
+				qU8SVQUvt4.WriteAttributeString("duration", XmlConvert.ToString(true));
+			if (t.CustomLabel.Visible)
+				qU8SVQUvt4.WriteAttributeString("custom_label", (string)XmlConvert.ToString(true));
+			this.StringVisibleToXml(t.EndDateLabel.LabelType.ToString(), (IWizLabel)t.EndDateLabel);
+			this.StringVisibleToXml(t.DurationLabel.LabelType.ToString(), t.DurationLabel);
+			this.StringVisibleToXml(t.StartDateLabel.LabelType.ToString(), (IWizLabel)t.StartDateLabel);
+
+			StringVisibleToXml(((IWizLabel)t.CustomLabel).LabelType.ToString(), t.CustomLabel);
+			this.MarkerStylesToXml(0, t.StartMarkerStyle);
+			this.MarkerStylesToXml(1, t.EndMarkerStyle);
+			qU8SVQUvt4.WriteEndElement();
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void OccurrenceFromXml(XPathNavigator htPath, WizTask task)
+		{
+			XMLAttributesReader att = new XMLAttributesReader(htPath);
+			int index = att.Get<int>("data_label", -1);
+			WizTimeLine line = (WizTimeLine)task.Occurrences[index];
+			// If the occurrence at the stored index is not a time line, the cast throws rather
+			// than yielding null, so this check only covers a null entry.
+			if (line == null)
+				return;
+
+			MarkerStylesFromXml(htPath, 0, line.StartMarkerStyle);
+			MarkerStylesFromXml(htPath, 1, line.EndMarkerStyle);
+			LineStylesFromXml(line.TimeLineStyle, htPath);
+			// A custom line colour is copied onto both markers after the stored marker styles are
+			// read, so it overrides any marker colour read from the file.
+			if (line.TimeLineStyle.IsColorCustom)
+			{
+				line.StartMarkerStyle.SetColor(line.TimeLineStyle.Color, true);
+				line.EndMarkerStyle.SetColor(line.TimeLineStyle.Color, true);
+			}
+			line.EndDateLabel.Visible = att.Get<bool>("end_date", false);
+			line.DurationLabel.Visible = att.Get<bool>("duration", false);
+			line.StartDateLabel.Visible = att.Get<bool>("start_date", false);
+			line.CustomLabel.Visible = att.Get<bool>("custom_label", false);
+			LabelFromXml(htPath, line.StartDateLabel, LabelTypeEnum.Start_Date);
+			LabelFromXml(htPath, line.CustomLabel, LabelTypeEnum.TimeLine_Label);
+			LabelFromXml(htPath, line.EndDateLabel, LabelTypeEnum.End_Date);
+			LabelFromXml(htPath, line.DurationLabel, LabelTypeEnum.Duration_Label);
+		}
+	}
+}

@@ -1,0 +1,575 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Xml;
+using System.Xml.XPath;
+using Wizard2004;
+using SYROREL.Charts.Gantt;
+
+namespace ChartFactory
+{
+    public partial class ChartXmlConverter
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public ChartPolicy ReadChart2(XPathDocument chartDocument, PresentationInfoX presentationInfo)
+        {
+            XPathNavigator iterator;
+			XPathNodeIterator chartIterator;
+			string value;
+			string excelSourceName = "";
+			bool isCustomSettings;
+			XPathNodeIterator patternIterator;
+			ArrayList conversionHistory;
+			SizeF imageSize;
+            SizeF savedSize;
+			string currencyName;
+			bool useWinRegionalSymbols;
+			string unitName;
+			int decimalPlaces;
+			NumberFormat.Unit unit;
+
+            this.ReadChartAnnotations(chartDocument, presentationInfo);
+
+            iterator = chartDocument.CreateNavigator();
+			chartIterator = iterator.Select("wizard");
+			chartIterator.MoveNext();
+
+			// Enum.Parse throws if chartsubtype is missing or not a member name, and the load
+			// fails before any policy is created.
+			ChartSubTypeEnum chartSubType = (ChartSubTypeEnum)Enum.Parse(typeof(ChartSubTypeEnum), chartIterator.Current.GetAttribute("chartsubtype", string.Empty));
+
+			// These subtypes cannot be rebuilt here. ChartPolicy is cleared first so no partial
+			// chart is left behind after the throw.
+			if (chartSubType == ChartSubTypeEnum.Unknown || chartSubType == ChartSubTypeEnum.WizardNet)
+			{
+				this.ChartPolicy = null;
+				throw new InvalidChartTypeException(chartSubType);
+			}
+
+			string attrib = chartIterator.Current.GetAttribute("GUID", string.Empty);
+
+			Guid chartGuid;
+			// A missing or malformed GUID gets a fresh one, so two such loads never share an
+			// identity.
+			if (string.IsNullOrEmpty(attrib) || !Guid.TryParse(attrib, out chartGuid))
+			{
+				chartGuid = Guid.NewGuid();
+			}
+
+			// GeneralizedChartType takes precedence over the subtype when present. Orientation is
+			// read only in that case; subtype charts keep the factory default.
+			GeneralizedType type = NodeExt.Get<GeneralizedType>(chartIterator, "GeneralizedChartType", GeneralizedType.Unknown);
+			if (type == GeneralizedType.Unknown)
+			{
+				this.ChartPolicy = (ChartPolicy)ChartPolicyFactory.CreateNewChart(chartSubType);
+			}
+			else
+			{
+				this.ChartPolicy = (ChartPolicy)ChartPolicyFactory.CreateNewChart(type);
+				this.ChartPolicy.ChartOrientation = NodeExt.Get<ChartOrientation>(chartIterator, "ChartOrientation", ChartOrientation.Vertical);
+			}
+
+			this.ChartPolicy.GUID = chartGuid;
+
+			this.CreateEnginePalette(this.ChartPolicy);
+
+			// Presentation dates and fonts come from the chart file only when it is loaded
+			// standalone. A missing Width or Height stays 0.
+			if (presentationInfo == null)
+			{
+				attrib = chartIterator.Current.GetAttribute("DateCreated", string.Empty);
+				if (attrib != string.Empty)
+					Session.Presentation.DateCreated = XmlConvert.ToDateTime(attrib, XmlDateTimeSerializationMode.Local);
+
+				attrib = chartIterator.Current.GetAttribute("DateModified", string.Empty);
+				if (attrib != string.Empty)
+					Session.Presentation.DateModified = XmlConvert.ToDateTime(attrib, XmlDateTimeSerializationMode.Local);
+
+				attrib = chartIterator.Current.GetAttribute("OutputFontName", string.Empty);
+				if (attrib != string.Empty)
+					Session.Presentation.OutputFontName = attrib;
+				attrib = chartIterator.Current.GetAttribute("DefaultAsianFontName", string.Empty);
+				if (attrib != string.Empty)
+					Session.Presentation.FarEastOutputFontName = attrib;
+
+				imageSize = new SizeF();
+				attrib = chartIterator.Current.GetAttribute("Width", string.Empty);
+				if (attrib != string.Empty)
+					imageSize.Width = XmlConvert.ToSingle(attrib);
+
+				attrib = chartIterator.Current.GetAttribute("Height", string.Empty);
+				if (attrib != string.Empty)
+					imageSize.Height = XmlConvert.ToSingle(attrib);
+
+				this.ChartPolicy.Size = imageSize;
+				this.ChartPolicy.InitializeChartData();
+			}
+			else
+			{
+				// Inside a presentation the chart takes its size from the presentation slot. The
+				// stored Width and Height are kept only as SavedSize. Chart data is initialised
+				// after Size is set in both branches.
+				this.ChartPolicy.Size = Session.Presentation.CalculateChartSize(presentationInfo.Width, presentationInfo.Height);
+				this.ChartPolicy.InitializeChartData();
+
+				savedSize = new SizeF();
+				value = chartIterator.Current.GetAttribute("Width", string.Empty);
+				if (value != string.Empty)
+					savedSize.Width = XmlConvert.ToSingle(value);
+
+				value = chartIterator.Current.GetAttribute("Height", string.Empty);
+				if (value != string.Empty)
+					savedSize.Height = XmlConvert.ToSingle(value);
+
+				this.ChartPolicy.SavedSize = savedSize;
+			}
+
+			// The scale factor and the reference bubble depend on the final Size, so these calls
+			// must follow the size branch above.
+			Session.Presentation.AdjustChartScaleFactor(this.ChartPolicy.Size.Height);
+
+			Settings.Current.GetFitTestParameters(ChartPolicy.GeneralizedType);
+
+			if (this.ChartPolicy is BubbleChartPolicy)
+				(this.ChartPolicy as BubbleChartPolicy).ReferenceBubble.AdjustReferenceBubleSize(this.ChartPolicy.Size.Height);
+
+			attrib = chartIterator.Current.GetAttribute("CreatedVersion", string.Empty);
+			if (attrib != string.Empty)
+				this.ChartPolicy.CreatedVersion = attrib;
+
+			attrib = chartIterator.Current.GetAttribute("DateFormat", string.Empty);
+			if (attrib != string.Empty)
+				this.ChartPolicy.DateFormat = attrib;
+
+			// Gantt charts always use the MultiColor style, and any saved ChartStyle is ignored.
+			if (this.ChartPolicy is GanttChartPolicy)
+				ChartPolicy.ChartStyle = FormatChartStyleEnum.MultiColor;
+			else
+			{
+				attrib = chartIterator.Current.GetAttribute("ChartStyle", string.Empty);
+				if (attrib != string.Empty)
+					ChartPolicy.ChartStyle = (FormatChartStyleEnum)Enum.Parse(typeof(FormatChartStyleEnum), attrib);
+				else
+					ChartPolicy.ChartStyle = ChartPolicy.DefaultChartStyle;
+			}
+
+			attrib = chartIterator.Current.GetAttribute("PatternAlgorithm", string.Empty);
+			if (attrib != string.Empty)
+			{
+				this.ChartPolicy.PatternAlgorithm = (PatternAlgorithmEnum)Enum.Parse(typeof(PatternAlgorithmEnum), attrib);
+			}
+			else
+			{
+				this.ChartPolicy.PatternAlgorithm = Settings.Current.PatternAlgorithm;
+			}
+
+			attrib = chartIterator.Current.GetAttribute("PaletteName", string.Empty);
+			if (attrib != string.Empty)
+				this.ChartPolicy.PaletteName = attrib;
+
+			attrib = chartIterator.Current.GetAttribute("BackgroundTransparency", string.Empty);
+			if (attrib != string.Empty)
+				this.ChartPolicy.BackgroundTransparency = XmlConvert.ToDouble(attrib);
+
+			attrib = chartIterator.Current.GetAttribute("UseBackgroundColor", string.Empty);
+			if (attrib != string.Empty)
+				this.ChartPolicy.UseBackgroundColor = XmlConvert.ToBoolean(attrib);
+
+            this.ChartPolicy.DefaultFontName = chartIterator.Current.Get("DefaultFontName", Settings.Current.OutputFontName);
+			this.ChartPolicy.FontIsCustom = chartIterator.Current.Get("FontIsCustom", false);
+			this.ChartPolicy.RotateAndFlipAsianCharacters = chartIterator.Current.Get("RotateAndFlipAsian", Settings.Current.RotateAndFlipEnabled);
+			this.ChartPolicy.HasFarEastFont = chartIterator.Current.Get("FarEastFont", Settings.Current.FarEastFontDefined);
+			this.ChartPolicy.AsianFontIsCustom = chartIterator.Current.Get("AsianFontIsCustom", false);
+			this.ChartPolicy.DefaultAsianFontName = chartIterator.Current.Get("DefaultAsianFontName", Settings.Current.FarEastOutputFontName);
+
+			value = chartIterator.Current.GetAttribute("OutputFormat", string.Empty);
+			if (value != string.Empty)
+				this.ChartPolicy.OutputFormat = value;
+			else
+			{
+				this.ChartPolicy.OutputFormat = Settings.Current.DefaultOutputFormat;
+				// This applies only when no OutputFormat is saved. The grouped setting overrides
+				// the default format.
+				if (Settings.Current.SaveChartAsGrouped)
+					this.ChartPolicy.OutputFormat = "GroupedPPT2007";
+			}
+
+			if (this.ChartPolicy is ILinearYAxis ||
+				this.ChartPolicy is ILinearY2Axis)
+			{
+				this.ChartPolicy.FormatOuterTicLabelsOnly = NodeExt.Get<bool>(chartIterator, "FormatOuterTicLabelsOnly", Settings.Current.FeaturesList.ContainsKey("2019_UpdatesWizLabelsOnOuterTicsOnly"));
+				this.ChartPolicy.VerticalAxisTitleOrientation = NodeExt.Get<OrientationEnum>(chartIterator, "VerticalAxisTitleOrientation", Settings.Current.VerticalAxisTitleOrientation);
+			}
+
+			if (this.ChartPolicy is BarChartPolicy)
+				(this.ChartPolicy as BarChartPolicy).DrawSegmentBorders = NodeExt.Get<bool>(chartIterator, "DrawSegmentBorders", WizBorder.defaultBorderStyle != -1);
+			if (this.ChartPolicy is BubbleChartPolicy)
+				(this.ChartPolicy as BubbleChartPolicy).DrawBubbleBorder = NodeExt.Get<bool>(chartIterator, "DrawBubbleBorder", true);
+
+			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceName", string.Empty);
+			this.ChartPolicy.ExcelDataSourceName = excelSourceName;
+			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceRange", string.Empty);
+			this.ChartPolicy.ExcelDataSourceRange = excelSourceName;
+			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceRangeGUID", string.Empty);
+			this.ChartPolicy.ExcelDataSourceRangeGUID = excelSourceName;
+			// A linked source with a name or range but no range GUID is given a GUID string, so
+			// the link is not treated as unset.
+			if (this.ChartPolicy.ExcelDataSourceRangeGUID == "")
+			{
+				if (this.ChartPolicy.ExcelDataSourceName != "" || this.ChartPolicy.ExcelDataSourceRange != "")
+					this.ChartPolicy.ExcelDataSourceRangeGUID = new Guid().ToString();
+			}
+			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceRangeTime", string.Empty);
+			this.ChartPolicy.ExcelDataSourceRangeTime = excelSourceName;
+			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceRangeAddress", string.Empty);
+			this.ChartPolicy.ExcelDataSourceRangeAddress = excelSourceName;
+			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceAutoUpdate", string.Empty);
+			// These flags are true only for the exact lowercase text "true". "True" or "1" read as
+			// false.
+			this.ChartPolicy.ExcelDataSourceAutoUpdate = excelSourceName == "true";
+			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceDataOverwritten", string.Empty);
+			this.ChartPolicy.ExcelDataSourceDataOverwritten = excelSourceName == "true";
+			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceUpdateOnOpen", string.Empty);
+			this.ChartPolicy.ExcelDataSourceUpdateOnOpen = excelSourceName == "true";
+
+			SortedList rangeAddresses = new SortedList();
+			patternIterator = iterator.Select("*/exceldatasourceranges/range");
+			if (patternIterator != null)
+			{
+				while (patternIterator.MoveNext())
+				{
+					// SortedList.Add throws on a duplicate or null key, so two ranges with the
+					// same Name stop the load.
+					rangeAddresses.Add(patternIterator.Current.GetAttribute("Name", string.Empty), patternIterator.Current.GetAttribute("Address", string.Empty));
+				}
+			}
+			// The stored address for the active range replaces the ExcelDataSourceRangeAddress
+			// attribute.
+			if (rangeAddresses.Count > 0 && rangeAddresses.ContainsKey(this.ChartPolicy.ExcelDataSourceRange))
+				this.ChartPolicy.ExcelDataSourceRangeAddress = (string)rangeAddresses[this.ChartPolicy.ExcelDataSourceRange];
+
+            // presentationInfo is null when the chart is opened on its own, so no
+            // presentation-level number format can apply.
+            bool isThousandSeparatorSetting = (presentationInfo != null && presentationInfo.XmlNumberFormat != null && presentationInfo.XmlNumberFormat.Contains("THOUSANDSEPARATOR"));
+            bool isDecimalSeparatorSetting = false;
+            value = chartIterator.Current.GetAttribute("DecimalSeparator", string.Empty);
+
+            if (value != string.Empty)
+               isDecimalSeparatorSetting = true;
+
+            isCustomSettings = NodeExt.Get<bool>(chartIterator, "IsCustomSettings", false);
+            this.ChartPolicy.NumberFormatSettings.IsCustomSettings = isCustomSettings;
+
+			value = chartIterator.Current.GetAttribute("DecimalSeparator", string.Empty);
+			if (value != string.Empty)
+			{
+                // Inside this branch the attribute is present, so isDecimalSeparatorSetting is
+                // true here. The test therefore passes only when the chart has custom settings or
+                // the presentation number format does not mention THOUSANDSEPARATOR; otherwise the
+                // presentation-level separators are left as they are.
+                if ((!isDecimalSeparatorSetting | isCustomSettings) || !(isCustomSettings || isThousandSeparatorSetting))
+				{
+					NumberFormat.DecimalSeparator = value;
+					NumberFormat.CustomDecimalSeparator = true;
+                    // With isDecimalSeparatorSetting true, this marks the settings as custom only
+                    // when they already were.
+                    if (!isDecimalSeparatorSetting | isCustomSettings)
+					{
+						this.ChartPolicy.NumberFormatSettings.IsCustomSettings = true;
+					}
+
+					this.ChartPolicy.NumberFormatSettings.DecimalSeparator = value;
+				}
+			}
+			else
+			{
+				NumberFormat.CustomDecimalSeparator = false;
+				this.ChartPolicy.NumberFormatSettings.DecimalSeparator = NumberFormat.RegistryDecimalSeparator;
+			}
+
+			value = chartIterator.Current.GetAttribute("ThousandSeparator", string.Empty);
+			if (value != string.Empty)
+			{
+                // This is the same gate as for the decimal separator, and it is keyed on the
+                // decimal separator attribute. A saved thousand separator is applied only when
+                // that attribute is also present and the gate passes.
+                if ((!isDecimalSeparatorSetting | isCustomSettings) || !(isCustomSettings || isThousandSeparatorSetting))
+				{
+					NumberFormat.ThousandSeparator = value;
+					NumberFormat.CustomThousandSeparator = true;
+                    if (!isDecimalSeparatorSetting | isCustomSettings)
+					{
+						this.ChartPolicy.NumberFormatSettings.IsCustomSettings = true;
+					}
+
+					this.ChartPolicy.NumberFormatSettings.ThousandSeparator = value;
+				}
+			}
+			else
+			{
+				NumberFormat.CustomThousandSeparator = false;
+				this.ChartPolicy.NumberFormatSettings.ThousandSeparator = NumberFormat.RegistryThousandSeparator;
+			}
+
+			// The negative number style from the file overrides the global NumberFormat only under
+			// the same rule: custom settings, or no thousand separator in the presentation format.
+			if (isCustomSettings || !isThousandSeparatorSetting)
+			{
+				NegativeNumberFormatStyleEnum negNumFormat = NodeExt.Get<NegativeNumberFormatStyleEnum>(chartIterator.Current, "NegativeNumberFormat", NumberFormat.NegativeNumberFormat);
+				bool useMinus = NodeExt.Get<bool>(chartIterator.Current, "UseMinus", false);
+				// UseMinus wins over any saved NegativeNumberFormat value.
+				if (useMinus)
+					negNumFormat = NegativeNumberFormatStyleEnum.NoDash;
+				NumberFormatSettings settings = (NumberFormatSettings)this.ChartPolicy.NumberFormatSettings;
+				NegativeNumberFormatStyleEnum negStyle;
+				negStyle = settings.NegativeNumberFormat = negNumFormat;
+				NumberFormat.NegativeNumberFormat = negStyle;
+			}
+
+			// When the file carries a decimal separator, both separators count as custom, even if
+			// the gate above skipped writing them.
+			if (isDecimalSeparatorSetting)
+				NumberFormat.CustomThousandSeparator = NumberFormat.CustomDecimalSeparator = true;
+
+			// Currencies and units are global and are rebuilt from scratch for every loaded chart.
+			// Entries with an empty name are skipped, and when a name repeats, the first entry
+			// wins.
+			NumberFormat.CustomCurrencies = new NumberFormat.WizardCurrencies();
+			patternIterator = iterator.Select("*/currencymap");
+			while (patternIterator.MoveNext())
+			{
+				currencyName = "";
+				value = patternIterator.Current.GetAttribute("CurrencyName", string.Empty);
+				if (value == string.Empty)
+					continue;
+				currencyName = value;
+
+				useWinRegionalSymbols = false;
+				value = patternIterator.Current.GetAttribute("UseWinRegionalSymbols", string.Empty);
+				if (value != string.Empty)
+					useWinRegionalSymbols = XmlConvert.ToBoolean(value);
+
+				decimalPlaces = 0;
+				value = patternIterator.Current.GetAttribute("DecimalPlaces", string.Empty);
+				if (value != string.Empty)
+					decimalPlaces = XmlConvert.ToInt32(value);
+
+				NumberFormat.Currency currency = new NumberFormat.Currency(useWinRegionalSymbols, decimalPlaces, currencyName);
+				if (!NumberFormat.CustomCurrencies.ContainsKey(currencyName))
+					NumberFormat.CustomCurrencies.AddCurrency(currency);
+			}
+
+			NumberFormat.CustomUnits = new NumberFormat.WizardUnits();
+			patternIterator = iterator.Select("*/unitmap");
+			while (patternIterator.MoveNext())
+			{
+				unitName = "";
+				value = patternIterator.Current.GetAttribute("DataUnitName", string.Empty);
+				if (value == string.Empty)
+					continue;
+				unitName = value;
+
+				int unitMultiplier = 0;
+				value = patternIterator.Current.GetAttribute("UnitMultiplier", string.Empty);
+				if (value != string.Empty)
+					unitMultiplier = XmlConvert.ToInt32(value);
+
+				decimalPlaces = 0;
+				value = patternIterator.Current.GetAttribute("DecimalPlaces", string.Empty);
+				if (value != string.Empty)
+					decimalPlaces = XmlConvert.ToInt32(value);
+
+				unit = new NumberFormat.Unit(decimalPlaces, unitMultiplier, unitName);
+				if (!NumberFormat.CustomUnits.ContainsKey(unitName))
+					NumberFormat.CustomUnits.AddUnit(unit);
+			}
+
+			ReadLegendInfo(iterator);
+			ReadGeneratedAnnotationLabelsInfo((ChartLayout)this.ChartPolicy, iterator);
+			// This assumes a labels element exists. chartIterator.Current then refers to it, and
+			// the zone inset read below uses that same node.
+			chartIterator = iterator.Select("*/labels");
+			chartIterator.MoveNext();
+
+			XMLAttributesReader atrReader = new XMLAttributesReader(chartIterator.Current);
+			// Each label fit setting keeps the policy's current value when its attribute is
+			// absent.
+			this.ChartPolicy.LabelsLocked = atrReader.Get("Locked", this.ChartPolicy.LabelsLocked);
+			this.ChartPolicy.FitTestMaximumFontSize = atrReader.Get("MaxFontSize", this.ChartPolicy.FitTestMaximumFontSize);
+			this.ChartPolicy.FitTestMinimumFontSize = atrReader.Get("MinFontSize", this.ChartPolicy.FitTestMinimumFontSize);
+			this.ChartPolicy.FitTestSmartPlaceMinimumFontSize = atrReader.Get("SmartPlaceMinFontSize", this.ChartPolicy.FitTestSmartPlaceMinimumFontSize);
+			this.ChartPolicy.MaximumFontPoint = atrReader.Get("MaxFontPoint", this.ChartPolicy.MaximumFontPoint);
+			patternIterator = iterator.Select("*/ms:history");
+			conversionHistory = new ArrayList();
+			while (patternIterator.MoveNext())
+			{
+				conversionHistory.Add(patternIterator.Current.Value);
+			}
+			this.ChartPolicy.SetConversionHistory(conversionHistory);
+
+			// Each stage records its name through SetExceptionIterator. HandleConvertException
+			// returning true aborts the load with null.
+			if (this.HandleConvertException())
+				return null;
+
+			this.SetExceptionIterator("Reading Labels");
+			// Stored labels and the global appearance are read only when the theme is not being
+			// refreshed, or when only borders are updated.
+			if (!this.RefreshTheme || Session.UpdateOnlyBorders)
+			{
+				this.ReadLabelInfo(iterator.Select("*/labels/labelmanager"), true);
+				this.ChartPolicy.ChartAppearance = Settings.Current.ChartAppearance.Clone();
+				this.ChartPolicy.UpdateCustomColors();
+			}
+
+			if (this.HandleConvertException())
+				return null;
+
+			this.SetExceptionIterator("Reading Zone Insets");
+			if (this.ChartPolicy is BarBubbleScatterChartPolicy)
+				this.ReadZoneInsetSettings(chartIterator.Current);
+
+			if (this.HandleConvertException())
+				return null;
+
+			this.SetExceptionIterator("Reading Axis Info");
+
+			if (this.HandleConvertException())
+				return null;
+
+			this.SetExceptionIterator("Load Y Axis");
+			if (this.ChartPolicy is BarBubbleScatterChartPolicy)
+			{
+				ILinearYAxis linearY = this.ChartPolicy as ILinearYAxis;
+				if (linearY != null)
+				{
+					LoadLinearAxisSettings(linearY.YAxis, iterator);
+				}
+
+				ILinearXAxis linearX = this.ChartPolicy as ILinearXAxis;
+				if (linearX != null)
+				{
+					if (linearX.XAxis != null)
+						LoadLinearAxisSettings(linearX.XAxis, iterator);
+				}
+			}
+
+			// The finally block always restores the temporary size, including on an early return
+			// of null inside the try.
+			this.ChartPolicy.AutoSmartPlaceAllUnplacedReady = false;
+			try
+			{
+				this.ApplyPatternAlgorithmAndInitializeSections(iterator);
+				// Default fonts are applied before layout and again after
+				// RefreshAllLabelsCollection, so labels created during layout also receive them.
+				value = !string.IsNullOrEmpty(this.ChartPolicy.DefaultFontName) ? this.ChartPolicy.DefaultFontName : Settings.Current.OutputFontName;
+				this.ChartPolicy.LabelManager.SetDefaultFontFamily(value, value);
+
+				value = !string.IsNullOrEmpty(this.ChartPolicy.DefaultAsianFontName) ? this.ChartPolicy.DefaultAsianFontName : Settings.Current.DefaultFarEastOutputFontName;
+				this.ChartPolicy.LabelManager.SetDefaultAsianFontFamily(value);
+
+				if (this.HandleConvertException())
+					return null;
+
+				this.SetExceptionIterator("Layout Chart");
+				if (this.ChartPolicy is BarBubbleScatterChartPolicy)
+					this.LayoutBarBubbleChart(iterator);
+				else if (this.ChartPolicy is GanttChartPolicy)
+					this.LayoutGanttChart(iterator); 
+				if (this.HandleConvertException())
+					return null;
+
+				// Both flags are one-shot: they are cleared here so the next load does not repeat
+				// the theme or border update.
+				if (this.RefreshTheme || Session.UpdateOnlyBorders)
+				{
+					this.RefreshTheme = false;
+					WizColor color;
+					if (Session.UpdateOnlyBorders)
+					{
+						Session.UpdateOnlyBorders = false;
+						color = WizColor.WizardColors.GetByName("Black");
+						// If the named Black colour is not found, a plain black colour is used
+						// instead. Separate clones keep the appearance and the default border
+						// colour from sharing one instance.
+						if (color == null)
+							color = new WizColor(Color.Black);
+						ChartPolicy p = ChartPolicy;
+						p.ChartAppearance.ChartLines.SegmentBorder.Color = (WizColor)color.Clone();
+						p.DefaultSegmentBorderColor = (WizColor)color.Clone();
+						this.ChartPolicy.SegmentBorderColor = p.DefaultSegmentBorderColor;
+					}
+					else
+						CP.Controller.TriggerManualRedraw();
+				}
+
+				if (this.HandleConvertException())
+					return null;
+
+				this.SetExceptionIterator("Apply Fonts");
+				if (this.HandleConvertException())
+					return null;
+
+				this.SetExceptionIterator("Default and Runtime labels");
+				this.ChartPolicy.LabelManager.RefreshAllLabelsCollection();
+				value = !string.IsNullOrEmpty(this.ChartPolicy.DefaultFontName) ? this.ChartPolicy.DefaultFontName : Settings.Current.OutputFontName;
+				this.ChartPolicy.LabelManager.SetDefaultFontFamily(value, value);
+				value = !string.IsNullOrEmpty(this.ChartPolicy.DefaultAsianFontName) ? this.ChartPolicy.DefaultAsianFontName : Settings.Current.DefaultFarEastOutputFontName;
+				this.ChartPolicy.LabelManager.SetDefaultAsianFontFamily(value);
+				if (this.HandleConvertException())
+					return null;
+			}
+			finally
+			{
+				this.ChartPolicy.SettingTemporarySize(true);
+			}
+
+			this.SetExceptionIterator("Recalc");
+			this.ChartPolicy.RecalculateChart();
+
+			if (this.HandleConvertException())
+				return null;
+
+			this.SetExceptionIterator("Read Chart Data");
+			// Bar data is loaded after the first recalculation and then needs a second one.
+			if (this.ChartPolicy is BarChartPolicy)
+			{
+				this.GetChartDataNew(iterator);
+				this.ChartPolicy.RecalculateChart();
+			}
+
+			//fit test must happen after chart data is loaded to have proper minimum font size for labels
+			ChartPolicy.AdjustResizedChart();
+			foreach(IWizLabel label in this.ChartPolicy.GetChartLabels())
+			{
+				if (label.LabelType == LabelTypeEnum.Y_Axis_Title_Label || label.LabelType == LabelTypeEnum.Y2_Axis_Title_Label)
+				{
+					// Axis titles with unedited text are pushed back to their axis and marked
+					// unchanged, so loading does not count as a user edit.
+					if (!string.IsNullOrEmpty(label.Text) && !label.IsLabelPartiallyEdited) 
+					{
+						label.IsTextChanged = false;
+						LinearAxis axis = label.Parent as LinearAxis;
+						if (axis != null)
+						{
+							axis.SetAxisTitle(label.Text);
+						}
+					}
+				}
+			}
+			// The loaded chart's line settings become the global appearance for later charts.
+			Settings.Current.ChartAppearance.ChartLines = (ChartLines)this.ChartPolicy.ChartAppearance.ChartLines.Clone();
+
+			this.exceptionIterator = null;
+
+			// ChartPolicy is cleared before returning, so the converter holds no reference to the
+			// returned chart.
+			ChartPolicy result = this.ChartPolicy;
+			this.ChartPolicy = null;
+            return result;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace NewGantt
+{
+	/// <summary>
+	/// Default is 0, the value an unassigned AppearanceStyle field holds.
+	/// </summary>
+	public enum AppearanceStyle 
+	{ 
+		Default, 
+		Alternative 
+	}
+}

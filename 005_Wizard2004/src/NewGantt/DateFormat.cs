@@ -1,0 +1,52 @@
+namespace NewGantt
+{
+    /// <summary>
+    /// One selectable date format: the .NET format string, a sample of today's date rendered with
+    /// it, and an identifier.
+    /// </summary>
+    public class DateFormat
+    {
+        private string id;
+        private string format;
+        private string sample;
+
+        public string ID
+        {
+            get
+            {
+                return id;
+            }
+            set
+            {
+                id = value;
+            }
+        }
+
+        public string Format
+        {
+            get
+            {
+                return format;
+            }
+            set
+            {
+                format = value;
+            }
+        }
+
+        /// <summary>
+        /// Text of today's date formatted with Format for the chosen culture; only for display.
+        /// </summary>
+        public string Sample
+        {
+            get
+            {
+                return sample;
+            }
+            set
+            {
+                sample = value;
+            }
+        }
+    }
+}

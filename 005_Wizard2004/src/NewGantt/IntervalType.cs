@@ -1,0 +1,7 @@
+namespace NewGantt
+{
+	/// <summary>
+	/// Values follow declaration order from 0, so Custom is 6.
+	/// </summary>
+	public enum IntervalType { None, Years, Quarters, Months, Weeks, Days, Custom }
+}

@@ -1,0 +1,35 @@
+using System.Security.Policy;
+using Wizard2004;
+using System.Runtime.CompilerServices;
+
+namespace NewGantt
+{
+	public partial class TasksColumnHeader : ColumnHeader
+	{
+		private int level;
+
+		/// <summary>
+		/// Only this class and derived classes can set it.
+		/// </summary>
+		public int Level
+		{
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			get {
+				return this.level;
+			}
+			[MethodImpl(MethodImplOptions.NoInlining)]
+			protected set {
+				this.level = value;
+			}
+		}
+
+		/// <summary>
+		/// Builds a new header from this one, bound to the given style controller.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public TasksColumnHeader Clone(StyleController styleController)
+		{
+			return new TasksColumnHeader(this, styleController);
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace NewGantt
+{
+	/// <summary>
+	/// Horizontal is 0, so an unassigned TextOrientation field means horizontal.
+	/// </summary>
+	public enum TextOrientation { Horizontal, Vertical }
+}

@@ -1,0 +1,204 @@
+namespace Wizard2004
+{
+	using System;
+
+	public enum ChartLineType {
+		ValueAxes,
+		CategoricalAxes,
+		QuadrantLines,
+		NormativeBandLines,
+		GrowthShareLines,
+		GrowthGrowthLines,
+		LineBelowDataColumn,
+		GridLines,
+		NetLineSeries,
+		AverageLines,
+		VerticalLines,
+		GrowthLines,
+		BarComparisonLines,
+		SegmentComparisonLines,
+		SegmentComparisonProjectingLines,
+		ChartBorder,
+		SegmentBorder,
+		LegendBorder,
+		ReferenceBubbleBorder,
+		SegmentLinks,
+		AnnotationLines,
+		AxisBreakLines
+	};
+
+	/// <summary>
+	/// Shares its name, but not its values, with NewGantt.IntervalType: Day is 7 here, Days is 5
+	/// there, so convert by name.
+	/// </summary>
+	public enum IntervalType 
+	{ 
+		None, 
+		Periods, 
+		Date, 
+		Month, 
+		Quarter, 
+		Year, 
+		Week, 
+		Day, 
+		HourMinute, 
+		Custom
+	}
+
+	public enum ColumnDataType
+	{
+		String = 0,
+		Double = 1
+	}
+
+	public enum GrandTotalCalcEnum 
+	{
+		SumTotals = 0,
+		SumWidths,
+		SumTotalsXWidths
+	}
+
+	/// <summary>
+	/// Both is 3, equal to Level1 | Level2, although the enum is not marked [Flags].
+	/// </summary>
+	public enum HeaderTypeEnum
+	{
+		None = 0,
+		Level1,
+		Level2,
+		Both,
+	}
+
+	public enum CellsShiftEnum
+	{
+		LeftRight = 0,
+		UpDown,
+		EntireRow,
+		EntireColumn,
+	}
+
+	/// <summary>
+	/// Starts at 1, so zero names no member.
+	/// </summary>
+	public enum BarWidthTypeEnum
+	{
+		Computed		= 1,
+		UserSpecified	= 2,
+	}
+
+	public enum DataSetLineEnum
+	{
+		SpreadSheetOrder	= 0,	//spreadsheet order
+		LeftToRight			= 1		//left to right into the box
+	}
+
+	public enum DataChangeTypeEnum
+	{
+		AddOtherSeries = 0
+	}
+
+	public enum ElbowChangeDirectionEnum 
+	{
+		changeUp,
+		changeDown
+	}
+
+	public enum FormatAxesTabs 
+	{
+		Default = 0,
+		ReferenceBubble
+	}
+	/// <summary>
+	/// Default is last (9) here, while PlaceHolder takes 0, unlike the other Format tab enums.
+	/// </summary>
+	public enum FormatBarTabs
+	{
+		PlaceHolder = 0,
+		Widths,
+		Sort,
+		Visible,
+		BarLabels,
+		TotalCascadeBars,
+		Gaps,
+		BarLinks,
+		Visibility,
+		Default,
+	}
+	public enum FormatChartTabs
+	{
+		Default = 0,
+		General,
+		Totals,
+		FitTestParams,
+		AverageLines,
+		Headers,
+		Gridlines,
+		GrowthLines,
+		BarComparisonLines,
+		QuadrantLines,
+		RegressionLines,
+		GrowthShareLines,
+		NormativeBand,
+		Values,
+	}
+	/// <summary>
+	/// Values are declared out of order (2, 4, 3), and 0 and 1 name no member.
+	/// </summary>
+	public enum FormatChartStyleEnum 
+	{ 
+		MultiColor = 2,
+		NoShading = 4,
+		BlackAndWhite = 3,
+	}
+	public enum FormatSeriesTabs
+	{
+		Default = 0,
+		SeriesStyles,
+		Visibility,
+		OtherSeries,
+		Sort,
+		Axis,
+		Line,
+		Highlight,
+		ComparisonLines,
+		PartialSeries,
+		ShowAsNetLines,
+		Borders,
+		Outlier,
+		Regression,
+		RegressionLabel,
+		DataSetLine,
+		NormativeBand,
+		ShowAsLines
+	}
+	public enum FormatSegmentLabelsEnum
+	{
+		ShowNoValues = 0,
+		ShowValuesAndLabels,
+		ShowValuesOnly
+	}
+
+	/// <summary>
+	/// Height and Width are separate bits, though the enum is not marked [Flags].
+	/// </summary>
+	public enum SizeToControlEnum 
+	{ 
+		None = 0,
+		Height = 1, 
+		Width = 2 
+	}
+	public enum ColoringMode
+	{
+		BeforeSort = 0,
+		AfterSort,
+		BySegment,
+		ByBar,
+	}
+
+	public interface IAbsoluteDates : IGanttChartPolicy
+	{
+		long RangeStartDate { set; get; }
+		long RangeEndDate { get; set; }
+		bool UseAutoDateRange { get; set; }
+	}
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Drawing;
+using System.Runtime.Serialization;
+
+namespace Wizard2004
+{
+	/// <summary>
+	/// Custom serialization through GetObjectData; this writes DataType 1, while the automatic
+	/// labels write 0.
+	/// </summary>
+	[Serializable()]
+	public sealed class AsianVerticalManualLabel : ManualLabel, ISerializable
+	{
+		public void GetObjectData(SerializationInfo info,StreamingContext context)
+		{
+			info.AddValue("DataType",(int)1);
+			info.AddValue("UnreadableKey", 0);
+
+            // The font families are written before the base Serialize call, so the reading side
+            // must expect them in that order.
+            info.AddValue("NonCJKVFamily", this.nonCJKVFamily);
+            info.AddValue("CJKVFamily", this.cjkvFamily);
+
+			Serialize(info,context);
+		}
+        public override bool EqualsTo(object obj)
+        {
+            using (EqLogger logx = new EqLogger(typeof(AsianVerticalManualLabel)))
+            {
+                EqLogger.BaseResult = base.EqualsTo(obj);
+
+                // A non-matching or null obj gives a null other, and the font family comparisons
+                // then throw.
+                AsianVerticalManualLabel other = obj as AsianVerticalManualLabel;
+                EqLogger.Log("nonCJKVFamily", this.nonCJKVFamily, other.nonCJKVFamily);
+                EqLogger.Log("cjkvFamily", this.cjkvFamily, other.cjkvFamily);
+            }
+            return EqLogger.LastResult;
+        }
+
+        /// <summary>
+        /// Make a clone of this Chart Object edited 
+        /// independently of the original.
+        /// </summary>
+        /// <returns>the clone</returns>
+        public override object Clone()
+        {
+            // Unlike the automatic labels, this clone has no check for editing and copies no
+            // drawing area.
+            AsianVerticalManualLabel avml = new AsianVerticalManualLabel();
+
+            avml.rotation=this.rotation;
+            avml.stringAlignment = this.stringAlignment;
+            // The display strings and boundary points are cloned; the font families are assigned
+            // by reference.
+            avml.currentDisplayString = (DisplayString)(this.currentDisplayString.Clone());
+            avml.originalDisplayString = (DisplayString)(this.originalDisplayString.Clone());
+            avml.boundaryPoints = (PointF[])(this.boundaryPoints.Clone());
+            avml.visible = this.visible;
+            avml.selected = this.selected;
+            avml.opaque = this.opaque;
+            avml.isMovable = this.isMovable;
+            avml.nonCJKVFamily = this.nonCJKVFamily;
+            avml.cjkvFamily = this.cjkvFamily;
+            // The fitter is assigned to this label, not to avml, so the returned clone keeps
+            // whatever fitter its constructor gives it.
+            this.labelFitter = new Wizard2008.FittingManualLabel(this);
+
+            return avml;
+        }
+  }
+}

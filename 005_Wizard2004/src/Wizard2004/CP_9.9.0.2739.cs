@@ -1,0 +1,10 @@
+#pragma warning disable 1591
+
+namespace Wizard2004
+{
+
+    public partial class CP
+    {
+    }
+
+}

@@ -1,0 +1,22 @@
+namespace Wizard2004
+{
+    using NumberFormat;
+
+    /// <summary>
+    /// A source of Currency formats.
+    /// </summary>
+    public class CurrencySource : Source<Currency>
+    {
+        /// <summary>
+        /// Creates a new item with the input name.
+        /// </summary>
+        /// <param name="name">The name of the new item to be created.</param>
+        /// <returns>The new item that was created.</returns>
+        protected override Currency CreateNewItem(string name)
+        {
+            // A custom currency created from a typed name uses true and 0 for the first two
+            // constructor arguments.
+            return new Currency(true, 0, name);
+        }
+    }
+}

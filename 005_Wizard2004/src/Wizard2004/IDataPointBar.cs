@@ -1,0 +1,15 @@
+using System;
+using System.Drawing.Drawing2D;
+using System.Runtime.Serialization;
+using Wizard2004.AppMath;
+
+namespace Wizard2004
+{
+	/// <summary>
+	/// A bar that can be serialized, cloned, compared and shown in a data table.
+	/// </summary>
+	public interface IDataPointBar : ISerializable, IBar, IBarLabel, ICloneable, IDataTableEntryParent, ICellData, IComparable
+	{
+		DataTableBar DataTableBarEntry { get; set; }
+	}
+}

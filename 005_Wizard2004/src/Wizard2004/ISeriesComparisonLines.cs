@@ -1,0 +1,8 @@
+namespace Wizard2004
+{
+	public interface ISeriesComparisonLines
+	{
+		bool ShowComparisonLines { get; set; }
+		void RecalculatePreviewChart();
+	}
+}

@@ -1,0 +1,12 @@
+using System.Collections;
+
+namespace Wizard2004
+{
+    /// <summary>
+    /// Exposes the underlying collection without its element type.
+    /// </summary>
+    public interface IWizardCollection
+    {
+        ICollection Data { get; }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Wizard2004
+{
+    /// <summary>
+    /// CurrentView is zero; the numbered views match their stored value.
+    /// </summary>
+    public enum LabelManagerListViewsEnum
+    {
+        CurrentView = 0x00,
+        ListView1 = 0x01,
+        ListView2 = 0x02,
+        ListView3 = 0x03,
+        ListView4 = 0x04
+    }
+}

@@ -1,0 +1,19 @@
+namespace Wizard2004
+{
+    /// <summary>
+    /// Filter values are persisted as numbers, so keep them in this order.
+    /// </summary>
+    public enum LabelManagerStatusFilterEnum
+    {
+        ShowAll = 0,
+        ShowPlaced = 1,
+        ShowUnplaced = 2,
+        ShowSmartPlaced = 3,
+        ShowAnnotated = 4,
+        ShowInOther = 5,
+        ShowManual = 6,
+        ShowEdited = 7,
+        ShowHidden = 8,
+        ShowResized = 9
+    }
+}

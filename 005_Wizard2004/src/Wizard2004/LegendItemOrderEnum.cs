@@ -1,0 +1,15 @@
+namespace Wizard2004
+{
+    /// <summary>
+    /// Order in which legend items are listed.
+    /// </summary>
+    public enum LegendItemOrderEnum
+    {
+        UserDefined,
+        SpreadSheetOrder,
+        ReversedSpreadSheetOrder,
+        SeriesDisplayInFirstBar,
+        SeriesDisplayInLastBar,
+        SortedBarOrder
+    }
+}

@@ -1,0 +1,13 @@
+namespace Wizard2004
+{
+	/// <summary>
+	/// None is zero, so no shading is the default.
+	/// </summary>
+	public enum ShadingTypeEnum
+	{
+		None,
+		AutomaticLevel1,
+		AutomaticLevel2,
+		Manual
+	}
+}

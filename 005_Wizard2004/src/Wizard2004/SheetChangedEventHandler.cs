@@ -1,0 +1,7 @@
+namespace Wizard2004
+{
+	/// <summary>
+	/// op tells which undoable operation changed the sheet.
+	/// </summary>
+	public delegate void SheetChangedEventHandler(object sender,UndoOperationEnum op);
+}

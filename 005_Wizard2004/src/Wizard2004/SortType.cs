@@ -1,0 +1,11 @@
+namespace Wizard2004
+{
+	/// <summary>
+	/// Chooses whether rows or columns are sorted.
+	/// </summary>
+	public enum SortType
+	{
+		SortRows,
+		SortColumns
+	}
+}

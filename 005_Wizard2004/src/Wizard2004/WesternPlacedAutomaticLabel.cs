@@ -1,0 +1,108 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Drawing;
+using System.Runtime.Serialization;
+using Wizard2004.AutomaticFitting;
+
+namespace Wizard2004
+{
+    /// <summary>
+    /// This class represents an automatic label intended for western use.
+    /// </summary>
+    [Serializable()]
+    public sealed class WesternPlacedAutomaticLabel : PlacedAutomaticLabel,
+                                                     ISerializable
+    {
+
+        #region ISerializable
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        new public void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            // Placeholder entries are written before the real fields under fixed key names.
+            info.AddValue(@"dummy", 0);
+            info.AddValue(@"alignment", alignment);
+            info.AddValue(@"position", position);
+            // Base fields are written after alignment and position.
+            Serialize(info, context);
+        }
+        #endregion
+
+        /// <summary>
+        /// Used to check significant fields between objects.
+        /// It's a complement to Equals method.
+        /// </summary>
+        /// <param name="obj">Tested object.</param>
+        /// <returns>True if the verification is Ok.</returns>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool EqualsTo(object obj)
+        {
+            WesternPlacedAutomaticLabel aux;
+            using (new EqLogger(typeof(WesternPlacedAutomaticLabel)))
+            {
+                // The base comparison runs first and is recorded separately from this class's
+                // fields.
+                EqLogger.BaseResult = base.EqualsTo(obj);
+                // Alignment and position are compared only when this label is visible and obj is
+                // the same type.
+                if (Visible)
+                {
+                    aux = obj as WesternPlacedAutomaticLabel;
+                    if (aux != null)
+                    {
+                        EqLogger.Log("alignment", alignment, aux.alignment);
+                        EqLogger.Log("position", position, aux.position);
+                    }
+                }
+            }
+            return EqLogger.LastResult;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void TransferLabelProperties(Label label)
+        {
+            selected = label.Selected;
+            opaque = label.Opaque;
+            isMovable = label.IsMovable;
+            nonCJKVFamily = label.NonCJKVFamily;
+            cjkvFamily = label.CJKVFamily;
+        }
+
+        /// <summary>
+        /// Private default constructor used in Deserialization.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private WesternPlacedAutomaticLabel()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override object Clone()
+        {
+            // Cloning is refused while the label is in edition mode.
+            if (editing)
+                throw new WizardEditedLabelException(this, "Edition mode");
+            WesternPlacedAutomaticLabel aux = new WesternPlacedAutomaticLabel();
+            aux.drawingArea = this.drawingArea;
+            aux.cjkvFamily = this.cjkvFamily;
+            aux.nonCJKVFamily = this.nonCJKVFamily;
+            // Text and boundary points are deep-copied for the clone. Families and the drawing
+            // area are shared references.
+            aux.currentDisplayString = (DisplayString)this.currentDisplayString.Clone();
+            aux.originalDisplayString = (DisplayString)this.originalDisplayString.Clone();
+            aux.boundaryPoints = (PointF[])this.boundaryPoints.Clone();
+            aux.alignment = this.alignment;
+            aux.position = this.position;
+            aux.rotation = this.rotation;
+            aux.TextAlignment = this.TextAlignment;
+            aux.Visible = this.visible;
+            aux.Selected = this.selected;
+            aux.stringAlignment = this.stringAlignment;
+            // A new fitter is bound to the clone, so fitting the clone never uses the source's
+            // fitter.
+            aux.labelFitter = new AutomaticLabelFitter(aux);
+            aux.isMovable = this.isMovable;
+            return aux;
+
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Wizard2004
+{
+    public enum WindowLayoutEnum
+    {
+        OutlookStyle,
+        DockingWindowsStyle,
+        TabbedWindowsStyle		//tab documents interface
+    }
+}

@@ -1,0 +1,11 @@
+namespace Wizard2004
+{
+	public enum WizBorderType : int
+	{
+		SegmentBorder =0,
+			MariMekkoChartBorder,
+			StackedBarChartBorder,
+			BarMekkoChartBorder,
+			BubbleScatterChartBorder
+	}
+}

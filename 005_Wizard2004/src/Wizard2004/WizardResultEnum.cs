@@ -1,0 +1,11 @@
+namespace Wizard2004
+{
+    public enum WizardResultEnum
+    {
+        Ok,
+        Cancel,
+        Error,
+        NotReady
+    }
+
+}

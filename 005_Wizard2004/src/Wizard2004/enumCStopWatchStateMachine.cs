@@ -1,0 +1,14 @@
+namespace Wizard2004
+{
+    public enum enumCStopWatchStateMachine
+    {
+        STOPPED_AND_NEVER_BEEN_STARTED,
+        RETURNING_ZERO,
+
+        BEENSTARTED_AND_COUNTING,
+        RETURNING_DIFFERENCE_PLUS_CASHED_TIME_DIFFERENCE,
+
+        BEEN_STARTED_AND_NOT_COUNTING,
+        RETURNING_CASHED_TIME_DIFFERENCE,
+    }
+}

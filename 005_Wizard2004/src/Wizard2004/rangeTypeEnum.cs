@@ -1,0 +1,9 @@
+namespace Wizard2004
+{
+    enum rangeTypeEnum
+    {
+        RowRange,
+        ColumnRange,
+        CellsRange
+    }
+}

@@ -1,0 +1,318 @@
+using AddIn;
+using ChartStyle;
+using DevExpress.XtraBars;
+using RenreTra;
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Wizard2004;
+using System.Runtime.CompilerServices;
+using System.Web.Services.Protocols;
+using Controller;
+using System.Data.OleDb;
+using PresenterCommon;
+
+namespace Wizard2004
+{
+    public partial class ChartForm : Form, IAppWindow
+    {
+        /// <summary>
+        /// Opens the settings pane that matches the stored chart element, and any element not
+        /// listed falls back to the Series pane. A null element also gets the Series pane, so a
+        /// pane request is always raised. Legends, legend items and data labels all open the Legend
+        /// pane. Axis and ReferenceBubble share the Axis pane.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        private void RightMouseClick(bool b)
+        {
+            ShowTaskPaneEventArgs e = null; ;
+            if (J52nTYQ1x9 is Legend)
+            {
+                e = new ShowTaskPaneEventArgs(TaskPaneEnum.Legend, false);
+            }
+            else if (J52nTYQ1x9 is Legend.LegendItem)
+            {
+                e = new ShowTaskPaneEventArgs(TaskPaneEnum.Legend, false);
+            }
+            else if (J52nTYQ1x9 is WizLabel && (J52nTYQ1x9 as WizLabel).LabelType == LabelTypeEnum.DataLabel)
+            {
+                e = new ShowTaskPaneEventArgs(TaskPaneEnum.Legend, false);
+            }
+            else if (J52nTYQ1x9 is SegmentComparisonLine)
+            {
+                e = new ShowTaskPaneEventArgs(TaskPaneEnum.SegmentComparisonLine, false);
+            }
+            else if (J52nTYQ1x9 is BarComparisonLine)
+            {
+                e = new ShowTaskPaneEventArgs(TaskPaneEnum.BarComparisonLine, false);
+            }
+            else if (J52nTYQ1x9 is WizardGrowthLine)
+            {
+                e = new ShowTaskPaneEventArgs(TaskPaneEnum.WizardGrowthLine, false);
+            }
+            else if (J52nTYQ1x9 is AverageLine)
+            {
+                e = new ShowTaskPaneEventArgs(TaskPaneEnum.WizardAverageLine, false);
+            }
+            else if (J52nTYQ1x9 is VerticalLine)
+            {
+                e = new ShowTaskPaneEventArgs(TaskPaneEnum.VerticalLine, false);
+            }
+            else if (J52nTYQ1x9 is Axis | J52nTYQ1x9 is ReferenceBubble)
+            {
+                e = new ShowTaskPaneEventArgs(TaskPaneEnum.Axis, false);
+            }
+            else
+            {
+                e = new ShowTaskPaneEventArgs(TaskPaneEnum.Series, false);
+            }
+
+            if (e != null)
+            {
+                // This is stored before the event fires, so handlers of the event see the stored
+                // state.
+                SaveBackupItem(e, b);
+                OnShowTaskPane(e);
+            }
+        }
+        /// <summary>
+        /// Nothing happens when no handler is attached.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        public void OnShowTaskPane(ShowTaskPaneEventArgs e)
+        {
+            if (AeYn8AZATt != null)
+            {
+                AeYn8AZATt(this, e);
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        public void OnShowTaskPane(TaskPaneEnum task)
+        {
+            OnShowTaskPane(new ShowTaskPaneEventArgs(task, false));
+        }
+        /// <summary>
+        /// Event that occurs when a request comes in from the chart control to move the task pane
+        /// This happens when a label or the top title is clicked
+        /// </summary>
+        public event EventHandler<MoveToTaskPaneRequestEventArgs> MoveToTaskPaneRequest
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            add
+            {
+                hCWnKt5V7f += value;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            remove
+            {
+                hCWnKt5V7f -= value;
+            }
+        }
+
+        /// <summary>
+        /// true asks the host for the title pane. The label handler below sends false.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        private void TitleClicked(object sender, EventArgs e)
+        {
+            if (hCWnKt5V7f != null)
+            {
+                //Move to title task pane
+                hCWnKt5V7f(this, new MoveToTaskPaneRequestEventArgs(true));
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        private void LabelClicked(object sender, EventArgs e)
+        {
+            if (hCWnKt5V7f != null)
+            {
+                hCWnKt5V7f(this, new MoveToTaskPaneRequestEventArgs(false));
+            }
+        }
+        /// <summary>
+        /// Deselect all segments on the chart
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        public void DeselectAll()
+        {
+            // The stored element is cleared first, so a later right-click falls back to the Series
+            // pane.
+            J52nTYQ1x9 = null;
+            chartDisplay.DeselectAll();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        public void ReplaceChartPolicy(IChartPolicy chartPolicy)
+        {
+            SetChartPolicy(chartPolicy);
+            // Once the policy is replaced, the host is asked to show no pane, because the open
+            // pane may belong to the old policy.
+            OnShowTaskPane(TaskPaneEnum.Nothing);
+        }
+        /// <summary>
+        /// Enable and disable the undo/redo commands for this chart
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        public void EnableDisableUndoOptions()
+        {
+            U4knf8w7SR.EnableDisableUndoOptions();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        public void ConfigureChartMenu()
+        {
+            U4knf8w7SR.ConfigureChartMenu();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        public void SetUpMainMenu()
+        {
+            U4knf8w7SR.SetUpMainMenu();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        public void UpdateZoomPercentCombo(double zoom)
+        {
+            U4knf8w7SR.UpdateZoomPercentComboInternal(zoom);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        public void UpdateMenus()
+        {
+            // Menus are only configured while there is an active chart.
+            if (U4knf8w7SR.ActiveChart != null)
+            {
+                MainFormBase.ConfigureChartMenu(U4knf8w7SR.ActiveChart);
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        public void SetChartCaption()
+        {
+        }
+        /// <summary>
+        /// Fires context menu when the segment is selected
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        public void OnSegmentSelectionChanged()
+        {
+            CP.Controller.SetSelectedNonLabelItemMenus();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        private void LabelEditorClick(object sender, ItemClickEventArgs e)
+        {
+            chartDisplay.OpenLabelEditor();
+        }
+
+        /// <summary>
+        /// Set up the Vertical scrollbar
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        private void VerticalScrollBarScroll(object sender, ScrollEventArgs e)
+        {
+            chartDisplay.FinishInPlaceEdit(sender, e);
+            float percentPos = System.Convert.ToSingle(e.NewValue) / System.Convert.ToSingle(BD5uI0pwEI.Maximum);
+
+            // The fraction is passed on only when it lies strictly between the bar's Minimum and
+            // Maximum.
+            if (percentPos > BD5uI0pwEI.Minimum & percentPos < BD5uI0pwEI.Maximum)
+            {
+                chartDisplay.ScrollY(percentPos);
+            }
+        }
+
+        /// <summary>
+        /// Set up the Horizontal scrollbar
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        private void HorizontalScrollBarScroll(object sender, ScrollEventArgs e)
+        {
+            chartDisplay.FinishInPlaceEdit(sender, e);
+            float percentPos = System.Convert.ToSingle(e.NewValue) / System.Convert.ToSingle(YS8uvyFGNd.Maximum);
+            if (percentPos > YS8uvyFGNd.Minimum & percentPos < YS8uvyFGNd.Maximum)
+            {
+                chartDisplay.ScrollX(percentPos);
+            }
+        }
+
+        /// <summary>
+        /// Update the scrollbars to match the extents of the chart
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        private void PopulateScrollbars()
+        {
+            int SmallChange;
+            //Vertical remained on the current number of charts
+            if (chartDisplay.MinOffSetY != chartDisplay.MaxOffSetY)
+            {
+                BD5uI0pwEI.Maximum = (int)chartDisplay.ContentHeight;
+                BD5uI0pwEI.Minimum = (int)chartDisplay.MinOffSetY;
+                int LargeChange = BD5uI0pwEI.Maximum / 10;
+                int newSmallChange = LargeChange / 20;
+                BD5uI0pwEI.SmallChange = newSmallChange;
+                BD5uI0pwEI.LargeChange = LargeChange;
+                // A WinForms scrollbar's Value can reach only Maximum - LargeChange + 1, so
+                // Maximum is raised by LargeChange to keep the full content reachable. For
+                // example, a ContentHeight of 1000 gives LargeChange 100, SmallChange 5 and
+                // Maximum 1100.
+                BD5uI0pwEI.Maximum = BD5uI0pwEI.Maximum + LargeChange;
+                // Value is only set when the offset lies strictly inside the range. Otherwise
+                // Value stays as it was, because the setter throws for values outside
+                // Minimum..Maximum.
+                if (chartDisplay.OffSetY > BD5uI0pwEI.Minimum &
+                    chartDisplay.OffSetY < BD5uI0pwEI.Maximum)
+                {
+                    BD5uI0pwEI.Value = (int)chartDisplay.OffSetY;
+                }
+                BD5uI0pwEI.Visible = true;
+            }
+            else
+            {
+                BD5uI0pwEI.Visible = false;
+            }
+
+            //Horizontal scroll bar
+            if (chartDisplay.MinOffSetX != chartDisplay.MaxOffSetX)
+            {
+                YS8uvyFGNd.Maximum = (int)chartDisplay.MaxOffSetX;
+                YS8uvyFGNd.Minimum = (int)chartDisplay.MinOffSetX;
+                int LargeChange = YS8uvyFGNd.Maximum / 10;
+                // Unlike the vertical bar, this step comes from Maximum and not from LargeChange.
+                // For example, a MaxOffSetX of 400 gives LargeChange 40, SmallChange 20 and then
+                // Maximum 440.
+                SmallChange = YS8uvyFGNd.Maximum / 20;
+                YS8uvyFGNd.SmallChange = SmallChange;
+                YS8uvyFGNd.LargeChange = LargeChange;
+                YS8uvyFGNd.Maximum = YS8uvyFGNd.Maximum + LargeChange;
+
+                if (chartDisplay.OffSetX > YS8uvyFGNd.Minimum &
+                    chartDisplay.OffSetX < YS8uvyFGNd.Maximum)
+                {
+                    YS8uvyFGNd.Value = (int)chartDisplay.OffSetX;
+                }
+                YS8uvyFGNd.Visible = true;
+                // This runs only when the horizontal bar is shown. Each bar's Maximum then grows
+                // by the thickness of the other bar.
+                BD5uI0pwEI.Maximum = (BD5uI0pwEI.Maximum + YS8uvyFGNd.Height);
+                YS8uvyFGNd.Maximum = (YS8uvyFGNd.Maximum + BD5uI0pwEI.Width);
+            }
+            else
+            {
+                YS8uvyFGNd.Visible = false;
+            }
+        }
+    }
+}

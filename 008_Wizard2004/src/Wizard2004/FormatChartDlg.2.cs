@@ -1,0 +1,1609 @@
+namespace Wizard2004
+{
+	using System;
+	using System.Drawing;
+	using System.Windows.Forms;
+	using Priravio;
+	using Wizard2004.Charts;
+	using Wizard2004.Misc;
+	using Wizard2004.SLDrawing;
+	using Wizard2004.Controls;
+	using WizPolicies2004;
+
+	public partial class FormatChartDlg : System.Windows.Forms.Form
+	{
+		/// <summary>
+		/// Builds every control of the dialog, sets its properties and wires its events. All
+		/// controls are created first, layout is suspended, each control is configured, and layout
+		/// resumes at the end. Handlers hooked up here can fire while later properties are still
+		/// being set, so they must not assume every control is configured yet.
+		/// </summary>
+		void A147YoySmj()
+		{
+			// Localized text, sizes, positions and anchors come from the form's resources, keyed
+			// by each control's name. ApplyResources runs first in each block, so any property set
+			// after it in the same block overrides the resource value. Renaming a control breaks
+			// its resource lookup.
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormatChartDlg));
+			this.q92rwkfcI0 = new System.Windows.Forms.TabControl();
+			this.wA5rJ3WYAQ = new System.Windows.Forms.TabPage();
+			this.pkLXYjuD0a = new Wizard2004.Controls.DateLineAbsoluteCtrl();
+			this.YE1XxLhDqp = new System.Windows.Forms.GroupBox();
+			this.ebV6qrYOT8 = new System.Windows.Forms.Label();
+			this.tVP6VNMgvC = new System.Windows.Forms.Label();
+			this.qmSXBV5PV7 = new System.Windows.Forms.Label();
+			this.ujBXamhwDk = new Wizard2004.Controls.AlignmentCtrl();
+			this.jggX6bpX9A = new Wizard2004.Controls.AlignmentCtrl();
+			this.jtUXNd9DBs = new Wizard2004.Controls.ResourcesCtrl();
+			this.Y9brkF9eOR = new System.Windows.Forms.GroupBox();
+			this.F4JrgGAY1m = new WizNumericUpDown();
+			this.ADXXgcN8nF = new System.Windows.Forms.GroupBox();
+			this.HmPXZ0aETq = new System.Windows.Forms.CheckBox();
+			this.QPuXI0R24P = new System.Windows.Forms.GroupBox();
+			this.OiXXvNp4r8 = new System.Windows.Forms.CheckBox();
+			this.ntJrmnlwma = new System.Windows.Forms.GroupBox();
+			this.Ccar2NXAFr = new System.Windows.Forms.RadioButton();
+			this.nXJreUGGLc = new System.Windows.Forms.RadioButton();
+			this.sSYrIH90B9 = new System.Windows.Forms.RadioButton();
+			this.ah0rxkB69t = new System.Windows.Forms.GroupBox();
+			this.CU6rcuugXB = new System.Windows.Forms.Panel();
+			this.jTJrsf9iY7 = new ChartControl();
+			this.r0DXSAgyQS = new DateLineRelativeCtrl();
+			this.ambXRjeVkh = new System.Windows.Forms.TabPage();
+			this.YA8XjVM5mV = new System.Windows.Forms.GroupBox();
+			this.I2t6AZXSTs = new System.Windows.Forms.CheckBox();
+			this.kD26GQTOhK = new System.Windows.Forms.ComboBox();
+			this.N5YXzUS4ur = new System.Windows.Forms.CheckBox();
+			this.Yx0XWvkQZb = new System.Windows.Forms.GroupBox();
+			this.hS8XbZ8IG8 = new System.Windows.Forms.Panel();
+			this.zIhX5sOXqO = new ChartControl();
+			this.HbyXdvTa8P = new System.Windows.Forms.GroupBox();
+			this.f9gXo50p4U = new System.Windows.Forms.ComboBox();
+			this.o2BX4PQcpg = new System.Windows.Forms.ComboBox();
+			this.IOLXfZ6Pwr = new System.Windows.Forms.Label();
+			this.hBkXlYmXsL = new System.Windows.Forms.Label();
+			this.feqXXAa3H8 = new System.Windows.Forms.Panel();
+			this.yc2XcIpEJy = new System.Windows.Forms.TabPage();
+			this.QPFXr5GXor = new Wizard2004.Controls.ShadingCtrl();
+			this.fVMX7wRJeA = new Wizard2004.Controls.GridLinesCtrl();
+			this.f11XsP7DsC = new System.Windows.Forms.GroupBox();
+			this.wLdX8TgcmN = new System.Windows.Forms.Panel();
+			this.FpqXmGqGWJ = new ChartControl();
+			this.lJarfVLQrb = new System.Windows.Forms.TabPage();
+			this.P32rQNX4AT = new FormatTotalsCtrl();
+			this.a5tXthnjNf = new System.Windows.Forms.TabPage();
+			this.BDbX3p1C74 = new System.Windows.Forms.GroupBox();
+			this.PbhXCbLFGH = new System.Windows.Forms.Label();
+			this.Xu7XJtglmL = new WizNumericUpDown();
+			this.fTeXnP1ak2 = new System.Windows.Forms.Label();
+			this.GDEX9U4pmV = new WizNumericUpDown();
+			this.WP4X0nesSh = new System.Windows.Forms.Label();
+			this.dSDXET3Tye = new WizNumericUpDown();
+			this.BSgXUbbGD4 = new System.Windows.Forms.GroupBox();
+			this.im1XuJHLnE = new System.Windows.Forms.Panel();
+			this.qhlX1ITv0B = new ChartControl();
+			this.Y7drdePwM4 = new System.Windows.Forms.TabPage();
+			this.oTDrlPwACC = new FitTestCtrl();
+			this.w6vXOY9jjc = new System.Windows.Forms.TabPage();
+			this.LW8XPIo42E = new System.Windows.Forms.GroupBox();
+			this.dtlXTEWrvB = new WizNumericUpDown();
+			this.P8YXKbe0X1 = new System.Windows.Forms.Label();
+			this.gZ9XDYbJNX = new System.Windows.Forms.CheckBox();
+			this.iAZXFZ77Zu = new System.Windows.Forms.GroupBox();
+			this.MjSXyKUFu3 = new System.Windows.Forms.Label();
+			this.LMCXkljHUZ = new WizNumericUpDown();
+			this.qBkXQfL0Am = new System.Windows.Forms.CheckBox();
+			this.wSNXMclSRQ = new System.Windows.Forms.GroupBox();
+			this.xaaXHZ2WL4 = new System.Windows.Forms.GroupBox();
+			this.LWoXpHo1SW = new System.Windows.Forms.Panel();
+			this.SmwXLFvQXE = new ChartControl();
+			this.rmDr4JebVb = new System.Windows.Forms.TabPage();
+			this.irXro7aKdH = new System.Windows.Forms.GroupBox();
+			this.qyL6K1YvQ5 = new System.Windows.Forms.Button();
+			this.RxK6D82c96 = new System.Windows.Forms.Button();
+			this.IjX6F65YPF = new System.Windows.Forms.Button();
+			this.JqZr8D7Wje = new System.Windows.Forms.ListView();
+			this.nbnrPXNSHS = new System.Windows.Forms.ColumnHeader();
+			this.g0JrTUfbcL = new System.Windows.Forms.ColumnHeader();
+			this.CdgrKQiQDw = new System.Windows.Forms.ColumnHeader();
+			this.TWZrDnMnIA = new System.Windows.Forms.ColumnHeader();
+			this.M6yrFawHTy = new System.Windows.Forms.ColumnHeader();
+			this.kbCryX33Id = new System.Windows.Forms.ColumnHeader();
+			this.FWir58lIT5 = new System.Windows.Forms.Button();
+			this.Jx5rWrxfj3 = new System.Windows.Forms.Button();
+			this.g7PrbrcQiZ = new System.Windows.Forms.Button();
+			this.q1SrXkX0aU = new System.Windows.Forms.TabPage();
+			this.t35rahPrky = new System.Windows.Forms.GroupBox();
+			this.n13rBJyROJ = new System.Windows.Forms.Panel();
+			this.iEmrjJcBso = new ChartControl();
+			this.GOqr60Ovm5 = new System.Windows.Forms.GroupBox();
+			this.wPYXiPHeGO = new System.Windows.Forms.Label();
+			this.xV8Xhfc0bv = new System.Windows.Forms.Label();
+			this.terXqmw0SJ = new System.Windows.Forms.Label();
+			this.jU9XV36QRq = new WizNumericUpDown();
+			this.yp6XALNSU0 = new WizNumericUpDown();
+			this.FFoXG1muey = new WizNumericUpDown();
+			this.dPsrzFoW3X = new System.Windows.Forms.CheckBox();
+			this.BUrrNuHNeI = new System.Windows.Forms.TabPage();
+			this.cJgX2jfQsG = new System.Windows.Forms.GroupBox();
+			this.OrEXe4urIi = new NumberFormatEditor();
+			this.EnPrYxsrw5 = new System.Windows.Forms.GroupBox();
+			this.fWGXwH0IDu = new System.Windows.Forms.CheckBox();
+			this.tqZrr4PSlO = new System.Windows.Forms.CheckBox();
+			this.kr9rS4GE09 = new System.Windows.Forms.CheckBox();
+			this.amKr7KJWTs = new System.Windows.Forms.CheckBox();
+			this.XiY6ElH849 = new System.Windows.Forms.TabPage();
+			this.tRu6ecbXkr = new System.Windows.Forms.GroupBox();
+			this.emA6IoQvLu = new System.Windows.Forms.Panel();
+			this.i156vqrtle = new ChartControl();
+			this.Eu562i2Myq = new BorderOptions();
+			this.BtC6hwkHkT = new System.Windows.Forms.TabPage();
+			this.UYp6JAXNAn = new System.Windows.Forms.PictureBox();
+			this.aBW6nmNpdW = new System.Windows.Forms.PictureBox();
+			this.BJF6955ld1 = new System.Windows.Forms.Label();
+			this.do16Clhtit = new System.Windows.Forms.Label();
+			this.FA96icmtgP = new System.Windows.Forms.TextBox();
+			this.ow26OWcVYA = new System.Windows.Forms.TextBox();
+			this.Jlc6HaSCvd = new System.Windows.Forms.Label();
+			this.hqu6phStyZ = new System.Windows.Forms.Label();
+			this.rdd6LeyFjr = new System.Windows.Forms.ListBox();
+			this.aSf6MtY6nV = new System.Windows.Forms.ListBox();
+			this.Etn6tPcO4H = new System.Windows.Forms.Label();
+			this.AKv6RcUFtp = new System.Windows.Forms.TabPage();
+			this.yqx6xIh7a6 = new System.Windows.Forms.GroupBox();
+			this.lU468uRZkA = new System.Windows.Forms.Button();
+			this.uc66PiUwSx = new System.Windows.Forms.Button();
+			this.Ler6TPEcSK = new System.Windows.Forms.Button();
+			this.H7i64j54iT = new System.Windows.Forms.ListView();
+			this.oid6oK3OEP = new System.Windows.Forms.ColumnHeader();
+			this.V2t656MO4F = new System.Windows.Forms.ColumnHeader();
+			this.JgI6Wexufl = new System.Windows.Forms.ColumnHeader();
+			this.P4X6bUyesl = new System.Windows.Forms.ColumnHeader();
+			this.HHW6dgDZuA = new System.Windows.Forms.GroupBox();
+			this.TKh6lNjb2B = new System.Windows.Forms.Panel();
+			this.pA06f4yM30 = new ChartControl();
+			this.iug6cqAEHd = new System.Windows.Forms.Button();
+			this.HcS6sG966U = new System.Windows.Forms.Button();
+			this.kbd6m7fvsZ = new System.Windows.Forms.Button();
+			this.lTw6y9Lkax = new System.Windows.Forms.TabPage();
+			this.XsX6kcbFXr = new System.Windows.Forms.GroupBox();
+			this.DrP6QpKEv0 = new System.Windows.Forms.Button();
+			this.sPg6ZmGiCK = new System.Windows.Forms.Button();
+			this.uRg6gMFt7h = new System.Windows.Forms.Button();
+			this.saY6NqWUKa = new System.Windows.Forms.ListView();
+			this.e716YOvtW3 = new System.Windows.Forms.ColumnHeader();
+			this.yZh672Q5K1 = new System.Windows.Forms.ColumnHeader();
+			this.cVm6SDcJx6 = new System.Windows.Forms.ColumnHeader();
+			this.z5Y6rEh6fJ = new System.Windows.Forms.ColumnHeader();
+			this.Ujb6Xj9l1S = new System.Windows.Forms.GroupBox();
+			this.aGP66Omdsn = new System.Windows.Forms.Panel();
+			this.EW96aktxOr = new ChartControl();
+			this.vD66BKCH5R = new System.Windows.Forms.Button();
+			this.P5l6jUH91o = new System.Windows.Forms.Button();
+			this.c1L6zxrNp5 = new System.Windows.Forms.Button();
+			this.PvyrELDDBW = new System.Windows.Forms.Button();
+			this.p3YrvQ2JpO = new System.Windows.Forms.Button();
+			// Each SuspendLayout here is matched by a ResumeLayout(false) near the end. This keeps
+			// every container from re-laying out after each Add and property change. Remove one
+			// half and the containers either lay out repeatedly or stay suspended.
+			this.q92rwkfcI0.SuspendLayout();
+			this.wA5rJ3WYAQ.SuspendLayout();
+			this.YE1XxLhDqp.SuspendLayout();
+			this.Y9brkF9eOR.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.F4JrgGAY1m)).BeginInit();
+			this.ADXXgcN8nF.SuspendLayout();
+			this.QPuXI0R24P.SuspendLayout();
+			this.ntJrmnlwma.SuspendLayout();
+			this.ah0rxkB69t.SuspendLayout();
+			this.CU6rcuugXB.SuspendLayout();
+			this.ambXRjeVkh.SuspendLayout();
+			this.YA8XjVM5mV.SuspendLayout();
+			this.Yx0XWvkQZb.SuspendLayout();
+			this.hS8XbZ8IG8.SuspendLayout();
+			this.HbyXdvTa8P.SuspendLayout();
+			this.yc2XcIpEJy.SuspendLayout();
+			this.f11XsP7DsC.SuspendLayout();
+			this.wLdX8TgcmN.SuspendLayout();
+			this.lJarfVLQrb.SuspendLayout();
+			this.a5tXthnjNf.SuspendLayout();
+			this.BDbX3p1C74.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.Xu7XJtglmL)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.GDEX9U4pmV)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.dSDXET3Tye)).BeginInit();
+			this.BSgXUbbGD4.SuspendLayout();
+			this.im1XuJHLnE.SuspendLayout();
+			this.Y7drdePwM4.SuspendLayout();
+			this.w6vXOY9jjc.SuspendLayout();
+			this.LW8XPIo42E.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.dtlXTEWrvB)).BeginInit();
+			this.iAZXFZ77Zu.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.LMCXkljHUZ)).BeginInit();
+			this.xaaXHZ2WL4.SuspendLayout();
+			this.LWoXpHo1SW.SuspendLayout();
+			this.rmDr4JebVb.SuspendLayout();
+			this.irXro7aKdH.SuspendLayout();
+			this.q1SrXkX0aU.SuspendLayout();
+			this.t35rahPrky.SuspendLayout();
+			this.n13rBJyROJ.SuspendLayout();
+			this.GOqr60Ovm5.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.jU9XV36QRq)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.yp6XALNSU0)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.FFoXG1muey)).BeginInit();
+			this.BUrrNuHNeI.SuspendLayout();
+			this.cJgX2jfQsG.SuspendLayout();
+			this.EnPrYxsrw5.SuspendLayout();
+			this.XiY6ElH849.SuspendLayout();
+			this.tRu6ecbXkr.SuspendLayout();
+			this.emA6IoQvLu.SuspendLayout();
+			this.BtC6hwkHkT.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.UYp6JAXNAn)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.aBW6nmNpdW)).BeginInit();
+			this.AKv6RcUFtp.SuspendLayout();
+			this.yqx6xIh7a6.SuspendLayout();
+			this.HHW6dgDZuA.SuspendLayout();
+			this.TKh6lNjb2B.SuspendLayout();
+			this.lTw6y9Lkax.SuspendLayout();
+			this.XsX6kcbFXr.SuspendLayout();
+			this.Ujb6Xj9l1S.SuspendLayout();
+			this.aGP66Omdsn.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// q92rwkfcI0
+			// 
+			resources.ApplyResources(this.q92rwkfcI0, "q92rwkfcI0");
+			// Tabs appear in the order they are added, and SelectedIndex refers to that order.
+			// Reordering these lines changes which page any index-based code reaches.
+			this.q92rwkfcI0.Controls.Add(this.wA5rJ3WYAQ);
+			this.q92rwkfcI0.Controls.Add(this.ambXRjeVkh);
+			this.q92rwkfcI0.Controls.Add(this.yc2XcIpEJy);
+			this.q92rwkfcI0.Controls.Add(this.lJarfVLQrb);
+			this.q92rwkfcI0.Controls.Add(this.a5tXthnjNf);
+			this.q92rwkfcI0.Controls.Add(this.Y7drdePwM4);
+			this.q92rwkfcI0.Controls.Add(this.w6vXOY9jjc);
+			this.q92rwkfcI0.Controls.Add(this.rmDr4JebVb);
+			this.q92rwkfcI0.Controls.Add(this.q1SrXkX0aU);
+			this.q92rwkfcI0.Controls.Add(this.BUrrNuHNeI);
+			this.q92rwkfcI0.Controls.Add(this.XiY6ElH849);
+			this.q92rwkfcI0.Controls.Add(this.BtC6hwkHkT);
+			this.q92rwkfcI0.Controls.Add(this.AKv6RcUFtp);
+			this.q92rwkfcI0.Controls.Add(this.lTw6y9Lkax);
+			this.q92rwkfcI0.Name = "q92rwkfcI0";
+			// The dialog opens on the first tab added above.
+			this.q92rwkfcI0.SelectedIndex = 0;
+			// 
+			// wA5rJ3WYAQ
+			// 
+			resources.ApplyResources(this.wA5rJ3WYAQ, "wA5rJ3WYAQ");
+			this.wA5rJ3WYAQ.BackColor = System.Drawing.SystemColors.Control;
+			// Child order sets z-order. Controls added earlier are drawn above those added later
+			// where they overlap.
+			this.wA5rJ3WYAQ.Controls.Add(this.pkLXYjuD0a);
+			this.wA5rJ3WYAQ.Controls.Add(this.YE1XxLhDqp);
+			this.wA5rJ3WYAQ.Controls.Add(this.Y9brkF9eOR);
+			this.wA5rJ3WYAQ.Controls.Add(this.ADXXgcN8nF);
+			this.wA5rJ3WYAQ.Controls.Add(this.QPuXI0R24P);
+			this.wA5rJ3WYAQ.Controls.Add(this.ntJrmnlwma);
+			this.wA5rJ3WYAQ.Controls.Add(this.ah0rxkB69t);
+			this.wA5rJ3WYAQ.Controls.Add(this.r0DXSAgyQS);
+			this.wA5rJ3WYAQ.Name = "wA5rJ3WYAQ";
+			// 
+			// pkLXYjuD0a
+			// 
+			resources.ApplyResources(this.pkLXYjuD0a, "pkLXYjuD0a");
+			this.pkLXYjuD0a.DateLineSelected = false;
+			// This fixed date is only the value set at design time. Any date the user should see
+			// has to be set after this method runs.
+			this.pkLXYjuD0a.DateSelected = new System.DateTime(2006, 4, 21, 9, 1, 5, 484);
+			this.pkLXYjuD0a.Name = "pkLXYjuD0a";
+			// 
+			// YE1XxLhDqp
+			// 
+			resources.ApplyResources(this.YE1XxLhDqp, "YE1XxLhDqp");
+			this.YE1XxLhDqp.Controls.Add(this.ebV6qrYOT8);
+			this.YE1XxLhDqp.Controls.Add(this.tVP6VNMgvC);
+			this.YE1XxLhDqp.Controls.Add(this.qmSXBV5PV7);
+			this.YE1XxLhDqp.Controls.Add(this.ujBXamhwDk);
+			this.YE1XxLhDqp.Controls.Add(this.jggX6bpX9A);
+			this.YE1XxLhDqp.Controls.Add(this.jtUXNd9DBs);
+			this.YE1XxLhDqp.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.YE1XxLhDqp.Name = "YE1XxLhDqp";
+			this.YE1XxLhDqp.TabStop = false;
+			// 
+			// ebV6qrYOT8
+			// 
+			resources.ApplyResources(this.ebV6qrYOT8, "ebV6qrYOT8");
+			this.ebV6qrYOT8.Name = "ebV6qrYOT8";
+			// 
+			// tVP6VNMgvC
+			// 
+			resources.ApplyResources(this.tVP6VNMgvC, "tVP6VNMgvC");
+			this.tVP6VNMgvC.Name = "tVP6VNMgvC";
+			// 
+			// qmSXBV5PV7
+			// 
+			resources.ApplyResources(this.qmSXBV5PV7, "qmSXBV5PV7");
+			this.qmSXBV5PV7.Name = "qmSXBV5PV7";
+			// 
+			// ujBXamhwDk
+			// 
+			resources.ApplyResources(this.ujBXamhwDk, "ujBXamhwDk");
+			this.ujBXamhwDk.Alignment = System.Drawing.ContentAlignment.MiddleCenter;
+			this.ujBXamhwDk.Name = "ujBXamhwDk";
+			// 
+			// jggX6bpX9A
+			// 
+			resources.ApplyResources(this.jggX6bpX9A, "jggX6bpX9A");
+			this.jggX6bpX9A.Alignment = System.Drawing.ContentAlignment.MiddleCenter;
+			this.jggX6bpX9A.Name = "jggX6bpX9A";
+			// 
+			// jtUXNd9DBs
+			// 
+			resources.ApplyResources(this.jtUXNd9DBs, "jtUXNd9DBs");
+			// This control is limited to the X-axis set of resource columns.
+			this.jtUXNd9DBs.Columns = Wizard2004.Controls.ResourcesCtrl.ResourceColumnSelection.XAxis;
+			this.jtUXNd9DBs.Name = "jtUXNd9DBs";
+			// 
+			// Y9brkF9eOR
+			// 
+			resources.ApplyResources(this.Y9brkF9eOR, "Y9brkF9eOR");
+			this.Y9brkF9eOR.Controls.Add(this.F4JrgGAY1m);
+			this.Y9brkF9eOR.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.Y9brkF9eOR.Name = "Y9brkF9eOR";
+			this.Y9brkF9eOR.TabStop = false;
+			// 
+			// F4JrgGAY1m
+			// 
+			resources.ApplyResources(this.F4JrgGAY1m, "F4JrgGAY1m");
+			// The up-down is capped at 360. The lower bound is not set here, so it keeps the
+			// control's default unless resources supply one. Its ValueChanged handler is attached
+			// after the cap, so later values are always checked against it.
+			this.F4JrgGAY1m.Maximum = new decimal(new int[] { 360, 0, 0, 0 });
+			this.F4JrgGAY1m.Name = "F4JrgGAY1m";
+			this.F4JrgGAY1m.ValueChanged += new System.EventHandler(this.UQVSKAdNh7);
+			// 
+			// ADXXgcN8nF
+			// 
+			resources.ApplyResources(this.ADXXgcN8nF, "ADXXgcN8nF");
+			this.ADXXgcN8nF.Controls.Add(this.HmPXZ0aETq);
+			this.ADXXgcN8nF.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.ADXXgcN8nF.Name = "ADXXgcN8nF";
+			this.ADXXgcN8nF.TabStop = false;
+			// 
+			// HmPXZ0aETq
+			// 
+			resources.ApplyResources(this.HmPXZ0aETq, "HmPXZ0aETq");
+			this.HmPXZ0aETq.Name = "HmPXZ0aETq";
+			// CheckedChanged fires on programmatic changes as well as clicks. Setting Checked
+			// while loading also runs this handler.
+			this.HmPXZ0aETq.CheckedChanged += new System.EventHandler(this.GHDrqYeJTc);
+			// 
+			// QPuXI0R24P
+			// 
+			resources.ApplyResources(this.QPuXI0R24P, "QPuXI0R24P");
+			this.QPuXI0R24P.Controls.Add(this.OiXXvNp4r8);
+			this.QPuXI0R24P.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.QPuXI0R24P.Name = "QPuXI0R24P";
+			this.QPuXI0R24P.TabStop = false;
+			// 
+			// OiXXvNp4r8
+			// 
+			resources.ApplyResources(this.OiXXvNp4r8, "OiXXvNp4r8");
+			this.OiXXvNp4r8.Name = "OiXXvNp4r8";
+			this.OiXXvNp4r8.CheckedChanged += new System.EventHandler(this.BEC7SMH7OY);
+			// 
+			// ntJrmnlwma
+			// 
+			resources.ApplyResources(this.ntJrmnlwma, "ntJrmnlwma");
+			this.ntJrmnlwma.Controls.Add(this.Ccar2NXAFr);
+			this.ntJrmnlwma.Controls.Add(this.nXJreUGGLc);
+			this.ntJrmnlwma.Controls.Add(this.sSYrIH90B9);
+			this.ntJrmnlwma.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.ntJrmnlwma.Name = "ntJrmnlwma";
+			this.ntJrmnlwma.TabStop = false;
+			// 
+			// Ccar2NXAFr
+			// 
+			resources.ApplyResources(this.Ccar2NXAFr, "Ccar2NXAFr");
+			this.Ccar2NXAFr.Name = "Ccar2NXAFr";
+			// All three radio buttons share one handler. Changing the choice raises it once for
+			// the button being cleared and once for the one being set, so the handler should check
+			// which button is now Checked.
+			this.Ccar2NXAFr.CheckedChanged += new System.EventHandler(this.ftqSyYEj0g);
+			// 
+			// nXJreUGGLc
+			// 
+			resources.ApplyResources(this.nXJreUGGLc, "nXJreUGGLc");
+			this.nXJreUGGLc.Name = "nXJreUGGLc";
+			this.nXJreUGGLc.CheckedChanged += new System.EventHandler(this.ftqSyYEj0g);
+			// 
+			// sSYrIH90B9
+			// 
+			resources.ApplyResources(this.sSYrIH90B9, "sSYrIH90B9");
+			this.sSYrIH90B9.Name = "sSYrIH90B9";
+			this.sSYrIH90B9.CheckedChanged += new System.EventHandler(this.ftqSyYEj0g);
+			// 
+			// ah0rxkB69t
+			// 
+			resources.ApplyResources(this.ah0rxkB69t, "ah0rxkB69t");
+			this.ah0rxkB69t.Controls.Add(this.CU6rcuugXB);
+			this.ah0rxkB69t.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.ah0rxkB69t.Name = "ah0rxkB69t";
+			this.ah0rxkB69t.TabStop = false;
+			// 
+			// CU6rcuugXB
+			// 
+			resources.ApplyResources(this.CU6rcuugXB, "CU6rcuugXB");
+			// The single-line border frames the preview chart inside its panel.
+			this.CU6rcuugXB.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.CU6rcuugXB.Controls.Add(this.jTJrsf9iY7);
+			this.CU6rcuugXB.Name = "CU6rcuugXB";
+			// 
+			// jTJrsf9iY7
+			// 
+			resources.ApplyResources(this.jTJrsf9iY7, "jTJrsf9iY7");
+			// The preview chart starts with no chart policy.
+			this.jTJrsf9iY7.ChartPolicy = null;
+			this.jTJrsf9iY7.IsEnabled = true;
+			this.jTJrsf9iY7.Name = "jTJrsf9iY7";
+			this.jTJrsf9iY7.ResizeMode = false;
+			this.jTJrsf9iY7.TabStop = false;
+			this.jTJrsf9iY7.Thumbnail = false;
+			// A zoom factor of 1 is unscaled.
+			this.jTJrsf9iY7.ZoomPercentage = 1D;
+			// 
+			// r0DXSAgyQS
+			// 
+			resources.ApplyResources(this.r0DXSAgyQS, "r0DXSAgyQS");
+			this.r0DXSAgyQS.DateLineSelected = false;
+			// The relative date-line control starts at a zero offset.
+			this.r0DXSAgyQS.DateSelected = ((long)(0));
+			this.r0DXSAgyQS.Name = "r0DXSAgyQS";
+			// 
+			// ambXRjeVkh
+			// 
+			resources.ApplyResources(this.ambXRjeVkh, "ambXRjeVkh");
+			this.ambXRjeVkh.BackColor = System.Drawing.SystemColors.Control;
+			this.ambXRjeVkh.Controls.Add(this.YA8XjVM5mV);
+			this.ambXRjeVkh.Controls.Add(this.Yx0XWvkQZb);
+			this.ambXRjeVkh.Controls.Add(this.HbyXdvTa8P);
+			this.ambXRjeVkh.Controls.Add(this.feqXXAa3H8);
+			this.ambXRjeVkh.Name = "ambXRjeVkh";
+			// 
+			// YA8XjVM5mV
+			// 
+			resources.ApplyResources(this.YA8XjVM5mV, "YA8XjVM5mV");
+			this.YA8XjVM5mV.Controls.Add(this.I2t6AZXSTs);
+			this.YA8XjVM5mV.Controls.Add(this.kD26GQTOhK);
+			this.YA8XjVM5mV.Controls.Add(this.N5YXzUS4ur);
+			this.YA8XjVM5mV.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.YA8XjVM5mV.Name = "YA8XjVM5mV";
+			this.YA8XjVM5mV.TabStop = false;
+			// 
+			// I2t6AZXSTs
+			// 
+			resources.ApplyResources(this.I2t6AZXSTs, "I2t6AZXSTs");
+			this.I2t6AZXSTs.Name = "I2t6AZXSTs";
+			// Both CheckStateChanged and Click are hooked. Click is raised only by user action,
+			// while CheckStateChanged also follows code that sets the state, so any logic meant
+			// only for the user belongs in the Click handler.
+			this.I2t6AZXSTs.CheckStateChanged += new System.EventHandler(this.l2jrnjgoMP);
+			this.I2t6AZXSTs.Click += new System.EventHandler(this.Rm2r17Xkmd);
+			// 
+			// kD26GQTOhK
+			// 
+			resources.ApplyResources(this.kD26GQTOhK, "kD26GQTOhK");
+			// DropDownList allows no typed text. The selection can only be one of the listed items
+			// or none.
+			this.kD26GQTOhK.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.kD26GQTOhK.Name = "kD26GQTOhK";
+			// SelectionChangeCommitted is raised only when the user commits a choice. Setting
+			// SelectedIndex from code doesn't raise it, so loading the list doesn't trigger the
+			// handler.
+			this.kD26GQTOhK.SelectionChangeCommitted += new System.EventHandler(this.V0orueYecO);
+			// 
+			// N5YXzUS4ur
+			// 
+			resources.ApplyResources(this.N5YXzUS4ur, "N5YXzUS4ur");
+			this.N5YXzUS4ur.Name = "N5YXzUS4ur";
+			this.N5YXzUS4ur.Click += new System.EventHandler(this.QAkrClArQh);
+			// 
+			// Yx0XWvkQZb
+			// 
+			resources.ApplyResources(this.Yx0XWvkQZb, "Yx0XWvkQZb");
+			this.Yx0XWvkQZb.Controls.Add(this.hS8XbZ8IG8);
+			this.Yx0XWvkQZb.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.Yx0XWvkQZb.Name = "Yx0XWvkQZb";
+			this.Yx0XWvkQZb.TabStop = false;
+			// 
+			// hS8XbZ8IG8
+			// 
+			resources.ApplyResources(this.hS8XbZ8IG8, "hS8XbZ8IG8");
+			this.hS8XbZ8IG8.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.hS8XbZ8IG8.Controls.Add(this.zIhX5sOXqO);
+			this.hS8XbZ8IG8.Name = "hS8XbZ8IG8";
+			// 
+			// zIhX5sOXqO
+			// 
+			resources.ApplyResources(this.zIhX5sOXqO, "zIhX5sOXqO");
+			this.zIhX5sOXqO.ChartPolicy = null;
+			this.zIhX5sOXqO.IsEnabled = true;
+			this.zIhX5sOXqO.Name = "zIhX5sOXqO";
+			this.zIhX5sOXqO.ResizeMode = false;
+			this.zIhX5sOXqO.TabStop = false;
+			this.zIhX5sOXqO.Thumbnail = false;
+			this.zIhX5sOXqO.ZoomPercentage = 1D;
+			// 
+			// HbyXdvTa8P
+			// 
+			resources.ApplyResources(this.HbyXdvTa8P, "HbyXdvTa8P");
+			this.HbyXdvTa8P.Controls.Add(this.f9gXo50p4U);
+			this.HbyXdvTa8P.Controls.Add(this.o2BX4PQcpg);
+			this.HbyXdvTa8P.Controls.Add(this.IOLXfZ6Pwr);
+			this.HbyXdvTa8P.Controls.Add(this.hBkXlYmXsL);
+			this.HbyXdvTa8P.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.HbyXdvTa8P.Name = "HbyXdvTa8P";
+			this.HbyXdvTa8P.TabStop = false;
+			// 
+			// f9gXo50p4U
+			// 
+			resources.ApplyResources(this.f9gXo50p4U, "f9gXo50p4U");
+			this.f9gXo50p4U.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			// The drop-down list opens 300 pixels wide, wider than the box itself, so long entries
+			// stay readable.
+			this.f9gXo50p4U.DropDownWidth = 300;
+			this.f9gXo50p4U.Name = "f9gXo50p4U";
+			// This handler runs only on a user-committed choice, like the other combo box on this
+			// page.
+			this.f9gXo50p4U.SelectionChangeCommitted += new System.EventHandler(this.KrDSSCmQtk);
+			// 
+			// o2BX4PQcpg
+			// 
+			resources.ApplyResources(this.o2BX4PQcpg, "o2BX4PQcpg");
+			this.o2BX4PQcpg.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.o2BX4PQcpg.DropDownWidth = 300;
+			this.o2BX4PQcpg.Name = "o2BX4PQcpg";
+			this.o2BX4PQcpg.SelectionChangeCommitted += new System.EventHandler(this.I4IS7KKfPw);
+			// 
+			// IOLXfZ6Pwr
+			// 
+			resources.ApplyResources(this.IOLXfZ6Pwr, "IOLXfZ6Pwr");
+			this.IOLXfZ6Pwr.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.IOLXfZ6Pwr.Name = "IOLXfZ6Pwr";
+			// 
+			// hBkXlYmXsL
+			// 
+			resources.ApplyResources(this.hBkXlYmXsL, "hBkXlYmXsL");
+			this.hBkXlYmXsL.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.hBkXlYmXsL.Name = "hBkXlYmXsL";
+			// 
+			// feqXXAa3H8
+			// 
+			resources.ApplyResources(this.feqXXAa3H8, "feqXXAa3H8");
+			this.feqXXAa3H8.Name = "feqXXAa3H8";
+			// 
+			// yc2XcIpEJy
+			// 
+			resources.ApplyResources(this.yc2XcIpEJy, "yc2XcIpEJy");
+			this.yc2XcIpEJy.BackColor = System.Drawing.SystemColors.Control;
+			this.yc2XcIpEJy.Controls.Add(this.QPFXr5GXor);
+			this.yc2XcIpEJy.Controls.Add(this.fVMX7wRJeA);
+			this.yc2XcIpEJy.Controls.Add(this.f11XsP7DsC);
+			this.yc2XcIpEJy.Name = "yc2XcIpEJy";
+			// 
+			// QPFXr5GXor
+			// 
+			resources.ApplyResources(this.QPFXr5GXor, "QPFXr5GXor");
+			this.QPFXr5GXor.Name = "QPFXr5GXor";
+			this.QPFXr5GXor.ShadingPeriod = null;
+			this.QPFXr5GXor.ShadingType = ShadingTypeEnum.None;
+			// 
+			// fVMX7wRJeA
+			// 
+			resources.ApplyResources(this.fVMX7wRJeA, "fVMX7wRJeA");
+			this.fVMX7wRJeA.HorizontalTimeLineSelected = false;
+			this.fVMX7wRJeA.Name = "fVMX7wRJeA";
+			this.fVMX7wRJeA.TabStop = false;
+			this.fVMX7wRJeA.TaskDescriptionSelected = false;
+			this.fVMX7wRJeA.VerticalTimeLineSelected = HeaderTypeEnum.Default;
+			// 
+			// f11XsP7DsC
+			// 
+			resources.ApplyResources(this.f11XsP7DsC, "f11XsP7DsC");
+			this.f11XsP7DsC.Controls.Add(this.wLdX8TgcmN);
+			this.f11XsP7DsC.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.f11XsP7DsC.Name = "f11XsP7DsC";
+			this.f11XsP7DsC.TabStop = false;
+			// 
+			// wLdX8TgcmN
+			// 
+			resources.ApplyResources(this.wLdX8TgcmN, "wLdX8TgcmN");
+			this.wLdX8TgcmN.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.wLdX8TgcmN.Controls.Add(this.FpqXmGqGWJ);
+			this.wLdX8TgcmN.Name = "wLdX8TgcmN";
+			// 
+			// FpqXmGqGWJ
+			// 
+			resources.ApplyResources(this.FpqXmGqGWJ, "FpqXmGqGWJ");
+			this.FpqXmGqGWJ.ChartPolicy = null;
+			this.FpqXmGqGWJ.IsEnabled = true;
+			this.FpqXmGqGWJ.Name = "FpqXmGqGWJ";
+			this.FpqXmGqGWJ.ResizeMode = false;
+			this.FpqXmGqGWJ.TabStop = false;
+			this.FpqXmGqGWJ.Thumbnail = false;
+			this.FpqXmGqGWJ.ZoomPercentage = 1D;
+			// 
+			// lJarfVLQrb
+			// 
+			resources.ApplyResources(this.lJarfVLQrb, "lJarfVLQrb");
+			this.lJarfVLQrb.BackColor = System.Drawing.SystemColors.Control;
+			this.lJarfVLQrb.Controls.Add(this.P32rQNX4AT);
+			this.lJarfVLQrb.Name = "lJarfVLQrb";
+			// 
+			// P32rQNX4AT
+			// 
+			resources.ApplyResources(this.P32rQNX4AT, "P32rQNX4AT");
+			this.P32rQNX4AT.Name = "P32rQNX4AT";
+			// 
+			// a5tXthnjNf
+			// 
+			resources.ApplyResources(this.a5tXthnjNf, "a5tXthnjNf");
+			this.a5tXthnjNf.BackColor = System.Drawing.SystemColors.Control;
+			this.a5tXthnjNf.Controls.Add(this.BDbX3p1C74);
+			this.a5tXthnjNf.Controls.Add(this.BSgXUbbGD4);
+			this.a5tXthnjNf.Name = "a5tXthnjNf";
+			// 
+			// BDbX3p1C74
+			// 
+			resources.ApplyResources(this.BDbX3p1C74, "BDbX3p1C74");
+			this.BDbX3p1C74.Controls.Add(this.PbhXCbLFGH);
+			this.BDbX3p1C74.Controls.Add(this.Xu7XJtglmL);
+			this.BDbX3p1C74.Controls.Add(this.fTeXnP1ak2);
+			this.BDbX3p1C74.Controls.Add(this.GDEX9U4pmV);
+			this.BDbX3p1C74.Controls.Add(this.WP4X0nesSh);
+			this.BDbX3p1C74.Controls.Add(this.dSDXET3Tye);
+			this.BDbX3p1C74.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.BDbX3p1C74.Name = "BDbX3p1C74";
+			this.BDbX3p1C74.TabStop = false;
+			// 
+			// PbhXCbLFGH
+			// 
+			resources.ApplyResources(this.PbhXCbLFGH, "PbhXCbLFGH");
+			this.PbhXCbLFGH.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.PbhXCbLFGH.Name = "PbhXCbLFGH";
+			// 
+			// Xu7XJtglmL
+			// 
+			resources.ApplyResources(this.Xu7XJtglmL, "Xu7XJtglmL");
+			// One decimal place shows and rounds the value to tenths, for example 2.5.
+			this.Xu7XJtglmL.DecimalPlaces = 1;
+			this.Xu7XJtglmL.Name = "Xu7XJtglmL";
+			// ValueChanged also fires when code assigns Value, so initial loading runs this
+			// handler.
+			this.Xu7XJtglmL.ValueChanged += new System.EventHandler(this.lIISL6bH9x);
+			// 
+			// fTeXnP1ak2
+			// 
+			resources.ApplyResources(this.fTeXnP1ak2, "fTeXnP1ak2");
+			this.fTeXnP1ak2.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.fTeXnP1ak2.Name = "fTeXnP1ak2";
+			// 
+			// GDEX9U4pmV
+			// 
+			resources.ApplyResources(this.GDEX9U4pmV, "GDEX9U4pmV");
+			this.GDEX9U4pmV.DecimalPlaces = 1;
+			this.GDEX9U4pmV.Name = "GDEX9U4pmV";
+			this.GDEX9U4pmV.ValueChanged += new System.EventHandler(this.j2tSptIhgv);
+			// 
+			// WP4X0nesSh
+			// 
+			resources.ApplyResources(this.WP4X0nesSh, "WP4X0nesSh");
+			this.WP4X0nesSh.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.WP4X0nesSh.Name = "WP4X0nesSh";
+			// 
+			// dSDXET3Tye
+			// 
+			resources.ApplyResources(this.dSDXET3Tye, "dSDXET3Tye");
+			this.dSDXET3Tye.DecimalPlaces = 1;
+			this.dSDXET3Tye.Name = "dSDXET3Tye";
+			this.dSDXET3Tye.ValueChanged += new System.EventHandler(this.iAuSHDmkZO);
+			// 
+			// BSgXUbbGD4
+			// 
+			resources.ApplyResources(this.BSgXUbbGD4, "BSgXUbbGD4");
+			this.BSgXUbbGD4.Controls.Add(this.im1XuJHLnE);
+			this.BSgXUbbGD4.Name = "BSgXUbbGD4";
+			this.BSgXUbbGD4.TabStop = false;
+			// 
+			// im1XuJHLnE
+			// 
+			resources.ApplyResources(this.im1XuJHLnE, "im1XuJHLnE");
+			this.im1XuJHLnE.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.im1XuJHLnE.Controls.Add(this.qhlX1ITv0B);
+			this.im1XuJHLnE.Name = "im1XuJHLnE";
+			// 
+			// qhlX1ITv0B
+			// 
+			resources.ApplyResources(this.qhlX1ITv0B, "qhlX1ITv0B");
+			this.qhlX1ITv0B.ChartPolicy = null;
+			this.qhlX1ITv0B.IsEnabled = true;
+			this.qhlX1ITv0B.Name = "qhlX1ITv0B";
+			this.qhlX1ITv0B.ResizeMode = false;
+			this.qhlX1ITv0B.TabStop = false;
+			this.qhlX1ITv0B.Thumbnail = false;
+			this.qhlX1ITv0B.ZoomPercentage = 1D;
+			// 
+			// Y7drdePwM4
+			// 
+			resources.ApplyResources(this.Y7drdePwM4, "Y7drdePwM4");
+			this.Y7drdePwM4.BackColor = System.Drawing.SystemColors.Control;
+			this.Y7drdePwM4.Controls.Add(this.oTDrlPwACC);
+			this.Y7drdePwM4.Name = "Y7drdePwM4";
+			// 
+			// oTDrlPwACC
+			// 
+			resources.ApplyResources(this.oTDrlPwACC, "oTDrlPwACC");
+			this.oTDrlPwACC.Name = "oTDrlPwACC";
+			// 
+			// w6vXOY9jjc
+			// 
+			resources.ApplyResources(this.w6vXOY9jjc, "w6vXOY9jjc");
+			this.w6vXOY9jjc.BackColor = System.Drawing.SystemColors.Control;
+			this.w6vXOY9jjc.Controls.Add(this.LW8XPIo42E);
+			this.w6vXOY9jjc.Controls.Add(this.iAZXFZ77Zu);
+			this.w6vXOY9jjc.Controls.Add(this.wSNXMclSRQ);
+			this.w6vXOY9jjc.Controls.Add(this.xaaXHZ2WL4);
+			this.w6vXOY9jjc.Name = "w6vXOY9jjc";
+			// 
+			// LW8XPIo42E
+			// 
+			resources.ApplyResources(this.LW8XPIo42E, "LW8XPIo42E");
+			this.LW8XPIo42E.Controls.Add(this.dtlXTEWrvB);
+			this.LW8XPIo42E.Controls.Add(this.P8YXKbe0X1);
+			this.LW8XPIo42E.Controls.Add(this.gZ9XDYbJNX);
+			this.LW8XPIo42E.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.LW8XPIo42E.Name = "LW8XPIo42E";
+			this.LW8XPIo42E.TabStop = false;
+			// 
+			// dtlXTEWrvB
+			// 
+			resources.ApplyResources(this.dtlXTEWrvB, "dtlXTEWrvB");
+			this.dtlXTEWrvB.Name = "dtlXTEWrvB";
+			// This spacing up-down keeps the default decimal places and increment, so it steps in
+			// whole numbers.
+			this.dtlXTEWrvB.ValueChanged += new System.EventHandler(this.Bs7SiFP6MM);
+			// 
+			// P8YXKbe0X1
+			// 
+			resources.ApplyResources(this.P8YXKbe0X1, "P8YXKbe0X1");
+			this.P8YXKbe0X1.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.P8YXKbe0X1.Name = "P8YXKbe0X1";
+			// 
+			// gZ9XDYbJNX
+			// 
+			resources.ApplyResources(this.gZ9XDYbJNX, "gZ9XDYbJNX");
+			this.gZ9XDYbJNX.Name = "gZ9XDYbJNX";
+			// This checkbox's CheckedChanged also fires on programmatic changes.
+			this.gZ9XDYbJNX.CheckedChanged += new System.EventHandler(this.sQVSqmoSMU);
+			// 
+			// iAZXFZ77Zu
+			// 
+			resources.ApplyResources(this.iAZXFZ77Zu, "iAZXFZ77Zu");
+			this.iAZXFZ77Zu.Controls.Add(this.MjSXyKUFu3);
+			this.iAZXFZ77Zu.Controls.Add(this.LMCXkljHUZ);
+			this.iAZXFZ77Zu.Controls.Add(this.qBkXQfL0Am);
+			this.iAZXFZ77Zu.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.iAZXFZ77Zu.Name = "iAZXFZ77Zu";
+			this.iAZXFZ77Zu.TabStop = false;
+			// 
+			// MjSXyKUFu3
+			// 
+			resources.ApplyResources(this.MjSXyKUFu3, "MjSXyKUFu3");
+			this.MjSXyKUFu3.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.MjSXyKUFu3.Name = "MjSXyKUFu3";
+			// 
+			// LMCXkljHUZ
+			// 
+			resources.ApplyResources(this.LMCXkljHUZ, "LMCXkljHUZ");
+			this.LMCXkljHUZ.Name = "LMCXkljHUZ";
+			this.LMCXkljHUZ.ValueChanged += new System.EventHandler(this.l91ShQcC0o);
+			// 
+			// qBkXQfL0Am
+			// 
+			resources.ApplyResources(this.qBkXQfL0Am, "qBkXQfL0Am");
+			this.qBkXQfL0Am.Name = "qBkXQfL0Am";
+			this.qBkXQfL0Am.CheckedChanged += new System.EventHandler(this.kWvSVImuyy);
+			// 
+			// wSNXMclSRQ
+			// 
+			resources.ApplyResources(this.wSNXMclSRQ, "wSNXMclSRQ");
+			this.wSNXMclSRQ.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.wSNXMclSRQ.Name = "wSNXMclSRQ";
+			this.wSNXMclSRQ.TabStop = false;
+			// 
+			// xaaXHZ2WL4
+			// 
+			resources.ApplyResources(this.xaaXHZ2WL4, "xaaXHZ2WL4");
+			this.xaaXHZ2WL4.Controls.Add(this.LWoXpHo1SW);
+			this.xaaXHZ2WL4.Name = "xaaXHZ2WL4";
+			this.xaaXHZ2WL4.TabStop = false;
+			// 
+			// LWoXpHo1SW
+			// 
+			resources.ApplyResources(this.LWoXpHo1SW, "LWoXpHo1SW");
+			this.LWoXpHo1SW.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.LWoXpHo1SW.Controls.Add(this.SmwXLFvQXE);
+			this.LWoXpHo1SW.Name = "LWoXpHo1SW";
+			// 
+			// SmwXLFvQXE
+			// 
+			resources.ApplyResources(this.SmwXLFvQXE, "SmwXLFvQXE");
+			this.SmwXLFvQXE.ChartPolicy = null;
+			this.SmwXLFvQXE.IsEnabled = true;
+			this.SmwXLFvQXE.Name = "SmwXLFvQXE";
+			this.SmwXLFvQXE.ResizeMode = false;
+			this.SmwXLFvQXE.TabStop = false;
+			this.SmwXLFvQXE.Thumbnail = false;
+			this.SmwXLFvQXE.ZoomPercentage = 1D;
+			// 
+			// rmDr4JebVb
+			// 
+			resources.ApplyResources(this.rmDr4JebVb, "rmDr4JebVb");
+			this.rmDr4JebVb.BackColor = System.Drawing.SystemColors.Control;
+			this.rmDr4JebVb.Controls.Add(this.irXro7aKdH);
+			this.rmDr4JebVb.Name = "rmDr4JebVb";
+			// 
+			// irXro7aKdH
+			// 
+			resources.ApplyResources(this.irXro7aKdH, "irXro7aKdH");
+			this.irXro7aKdH.Controls.Add(this.qyL6K1YvQ5);
+			this.irXro7aKdH.Controls.Add(this.RxK6D82c96);
+			this.irXro7aKdH.Controls.Add(this.IjX6F65YPF);
+			this.irXro7aKdH.Controls.Add(this.JqZr8D7Wje);
+			this.irXro7aKdH.Controls.Add(this.FWir58lIT5);
+			this.irXro7aKdH.Controls.Add(this.Jx5rWrxfj3);
+			this.irXro7aKdH.Controls.Add(this.g7PrbrcQiZ);
+			this.irXro7aKdH.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.irXro7aKdH.Name = "irXro7aKdH";
+			this.irXro7aKdH.TabStop = false;
+			// 
+			// qyL6K1YvQ5
+			// 
+			resources.ApplyResources(this.qyL6K1YvQ5, "qyL6K1YvQ5");
+			this.qyL6K1YvQ5.Name = "qyL6K1YvQ5";
+			this.qyL6K1YvQ5.Click += new System.EventHandler(this.okRSwq6tmf);
+			// 
+			// RxK6D82c96
+			// 
+			resources.ApplyResources(this.RxK6D82c96, "RxK6D82c96");
+			this.RxK6D82c96.Name = "RxK6D82c96";
+			this.RxK6D82c96.Click += new System.EventHandler(this.JxVS1BwNfp);
+			// 
+			// IjX6F65YPF
+			// 
+			resources.ApplyResources(this.IjX6F65YPF, "IjX6F65YPF");
+			this.IjX6F65YPF.Name = "IjX6F65YPF";
+			this.IjX6F65YPF.Click += new System.EventHandler(this.JlVSuJnh2V);
+			// 
+			// JqZr8D7Wje
+			// 
+			resources.ApplyResources(this.JqZr8D7Wje, "JqZr8D7Wje");
+			this.JqZr8D7Wje.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			// Columns are indexed in the order added here. Code reading SubItems by position
+			// depends on this order.
+			this.JqZr8D7Wje.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+						this.nbnrPXNSHS,
+						this.g0JrTUfbcL,
+						this.CdgrKQiQDw,
+						this.TWZrDnMnIA,
+						this.M6yrFawHTy,
+						this.kbCryX33Id});
+			this.JqZr8D7Wje.FullRowSelect = true;
+			// Column headers are not clickable, so the user can't re-sort rows, and row positions
+			// stay as inserted.
+			this.JqZr8D7Wje.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+			// Keeping the selection visible lets the row stay highlighted while focus moves to the
+			// buttons beside the list.
+			this.JqZr8D7Wje.HideSelection = false;
+			// Single selection means a row action applies to at most one entry.
+			this.JqZr8D7Wje.MultiSelect = false;
+			this.JqZr8D7Wje.Name = "JqZr8D7Wje";
+			// With scrolling off, rows past the visible height can't be reached by scrolling.
+			this.JqZr8D7Wje.Scrollable = false;
+			this.JqZr8D7Wje.UseCompatibleStateImageBehavior = false;
+			this.JqZr8D7Wje.View = System.Windows.Forms.View.Details;
+			// DoubleClick on the list is raised only after a row is hit. The handler still needs
+			// to cope with an empty selection.
+			this.JqZr8D7Wje.DoubleClick += new System.EventHandler(this.gI3S3kCtHB);
+			// 
+			// nbnrPXNSHS
+			// 
+			resources.ApplyResources(this.nbnrPXNSHS, "nbnrPXNSHS");
+			// 
+			// g0JrTUfbcL
+			// 
+			resources.ApplyResources(this.g0JrTUfbcL, "g0JrTUfbcL");
+			// 
+			// CdgrKQiQDw
+			// 
+			resources.ApplyResources(this.CdgrKQiQDw, "CdgrKQiQDw");
+			// 
+			// TWZrDnMnIA
+			// 
+			resources.ApplyResources(this.TWZrDnMnIA, "TWZrDnMnIA");
+			// 
+			// M6yrFawHTy
+			// 
+			resources.ApplyResources(this.M6yrFawHTy, "M6yrFawHTy");
+			// 
+			// kbCryX33Id
+			// 
+			resources.ApplyResources(this.kbCryX33Id, "kbCryX33Id");
+			// 
+			// FWir58lIT5
+			// 
+			resources.ApplyResources(this.FWir58lIT5, "FWir58lIT5");
+			this.FWir58lIT5.Name = "FWir58lIT5";
+			this.FWir58lIT5.Click += new System.EventHandler(this.O0CSUAq4nB);
+			// 
+			// Jx5rWrxfj3
+			// 
+			resources.ApplyResources(this.Jx5rWrxfj3, "Jx5rWrxfj3");
+			this.Jx5rWrxfj3.Name = "Jx5rWrxfj3";
+			this.Jx5rWrxfj3.Click += new System.EventHandler(this.iNGSCV4uZM);
+			// 
+			// g7PrbrcQiZ
+			// 
+			resources.ApplyResources(this.g7PrbrcQiZ, "g7PrbrcQiZ");
+			this.g7PrbrcQiZ.Name = "g7PrbrcQiZ";
+			this.g7PrbrcQiZ.Click += new System.EventHandler(this.wI6SnInAM2);
+			// 
+			// q1SrXkX0aU
+			// 
+			resources.ApplyResources(this.q1SrXkX0aU, "q1SrXkX0aU");
+			this.q1SrXkX0aU.BackColor = System.Drawing.SystemColors.Control;
+			this.q1SrXkX0aU.Controls.Add(this.t35rahPrky);
+			this.q1SrXkX0aU.Controls.Add(this.GOqr60Ovm5);
+			this.q1SrXkX0aU.Name = "q1SrXkX0aU";
+			// 
+			// t35rahPrky
+			// 
+			resources.ApplyResources(this.t35rahPrky, "t35rahPrky");
+			this.t35rahPrky.Controls.Add(this.n13rBJyROJ);
+			this.t35rahPrky.Name = "t35rahPrky";
+			this.t35rahPrky.TabStop = false;
+			// 
+			// n13rBJyROJ
+			// 
+			resources.ApplyResources(this.n13rBJyROJ, "n13rBJyROJ");
+			this.n13rBJyROJ.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.n13rBJyROJ.Controls.Add(this.iEmrjJcBso);
+			this.n13rBJyROJ.Name = "n13rBJyROJ";
+			// 
+			// iEmrjJcBso
+			// 
+			resources.ApplyResources(this.iEmrjJcBso, "iEmrjJcBso");
+			this.iEmrjJcBso.ChartPolicy = null;
+			this.iEmrjJcBso.IsEnabled = true;
+			this.iEmrjJcBso.Name = "iEmrjJcBso";
+			this.iEmrjJcBso.ResizeMode = false;
+			this.iEmrjJcBso.TabStop = false;
+			this.iEmrjJcBso.Thumbnail = false;
+			this.iEmrjJcBso.ZoomPercentage = 1D;
+			// 
+			// GOqr60Ovm5
+			// 
+			resources.ApplyResources(this.GOqr60Ovm5, "GOqr60Ovm5");
+			this.GOqr60Ovm5.Controls.Add(this.wPYXiPHeGO);
+			this.GOqr60Ovm5.Controls.Add(this.xV8Xhfc0bv);
+			this.GOqr60Ovm5.Controls.Add(this.terXqmw0SJ);
+			this.GOqr60Ovm5.Controls.Add(this.jU9XV36QRq);
+			this.GOqr60Ovm5.Controls.Add(this.yp6XALNSU0);
+			this.GOqr60Ovm5.Controls.Add(this.FFoXG1muey);
+			this.GOqr60Ovm5.Controls.Add(this.dPsrzFoW3X);
+			this.GOqr60Ovm5.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.GOqr60Ovm5.Name = "GOqr60Ovm5";
+			this.GOqr60Ovm5.TabStop = false;
+			// 
+			// wPYXiPHeGO
+			// 
+			resources.ApplyResources(this.wPYXiPHeGO, "wPYXiPHeGO");
+			this.wPYXiPHeGO.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.wPYXiPHeGO.Name = "wPYXiPHeGO";
+			// 
+			// xV8Xhfc0bv
+			// 
+			resources.ApplyResources(this.xV8Xhfc0bv, "xV8Xhfc0bv");
+			this.xV8Xhfc0bv.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.xV8Xhfc0bv.Name = "xV8Xhfc0bv";
+			// 
+			// terXqmw0SJ
+			// 
+			resources.ApplyResources(this.terXqmw0SJ, "terXqmw0SJ");
+			this.terXqmw0SJ.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.terXqmw0SJ.Name = "terXqmw0SJ";
+			// 
+			// jU9XV36QRq
+			// 
+			resources.ApplyResources(this.jU9XV36QRq, "jU9XV36QRq");
+			this.jU9XV36QRq.DecimalPlaces = 2;
+			// The decimal bits {5, 0, 0, 65536} put scale 1 in bits 16 to 23, which gives 5 / 10^1
+			// = 0.5. Each arrow click moves the value by 0.5, and it shows with two decimals as
+			// 0.50.
+			this.jU9XV36QRq.Increment = new decimal(new int[] { 5, 0, 0, 65536 });
+			this.jU9XV36QRq.Name = "jU9XV36QRq";
+			this.jU9XV36QRq.ValueChanged += new System.EventHandler(this.djT7zrGL3v);
+			// 
+			// yp6XALNSU0
+			// 
+			resources.ApplyResources(this.yp6XALNSU0, "yp6XALNSU0");
+			this.yp6XALNSU0.DecimalPlaces = 2;
+			// Same half-unit step as the previous up-down, encoded the same way.
+			this.yp6XALNSU0.Increment = new decimal(new int[] { 5, 0, 0, 65536 });
+			this.yp6XALNSU0.Name = "yp6XALNSU0";
+			this.yp6XALNSU0.ValueChanged += new System.EventHandler(this.MfWSGexBoS);
+			// 
+			// FFoXG1muey
+			// 
+			resources.ApplyResources(this.FFoXG1muey, "FFoXG1muey");
+			this.FFoXG1muey.DecimalPlaces = 2;
+			// Same half-unit step as the other two up-downs in this group.
+			this.FFoXG1muey.Increment = new decimal(new int[] { 5, 0, 0, 65536 });
+			this.FFoXG1muey.Name = "FFoXG1muey";
+			this.FFoXG1muey.ValueChanged += new System.EventHandler(this.JXD7j0U73O);
+			// 
+			// dPsrzFoW3X
+			// 
+			resources.ApplyResources(this.dPsrzFoW3X, "dPsrzFoW3X");
+			this.dPsrzFoW3X.Name = "dPsrzFoW3X";
+			// This checkbox's handler also runs when code sets Checked.
+			this.dPsrzFoW3X.CheckedChanged += new System.EventHandler(this.Xow7aHQ2BI);
+			// 
+			// BUrrNuHNeI
+			// 
+			resources.ApplyResources(this.BUrrNuHNeI, "BUrrNuHNeI");
+			this.BUrrNuHNeI.BackColor = System.Drawing.SystemColors.Control;
+			this.BUrrNuHNeI.Controls.Add(this.cJgX2jfQsG);
+			this.BUrrNuHNeI.Controls.Add(this.EnPrYxsrw5);
+			this.BUrrNuHNeI.Name = "BUrrNuHNeI";
+			// 
+			// cJgX2jfQsG
+			// 
+			resources.ApplyResources(this.cJgX2jfQsG, "cJgX2jfQsG");
+			this.cJgX2jfQsG.Controls.Add(this.OrEXe4urIi);
+			this.cJgX2jfQsG.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.cJgX2jfQsG.Name = "cJgX2jfQsG";
+			this.cJgX2jfQsG.TabStop = false;
+			// 
+			// OrEXe4urIi
+			// 
+			resources.ApplyResources(this.OrEXe4urIi, "OrEXe4urIi");
+			this.OrEXe4urIi.Name = "OrEXe4urIi";
+			// 
+			// EnPrYxsrw5
+			// 
+			resources.ApplyResources(this.EnPrYxsrw5, "EnPrYxsrw5");
+			this.EnPrYxsrw5.Controls.Add(this.fWGXwH0IDu);
+			this.EnPrYxsrw5.Controls.Add(this.tqZrr4PSlO);
+			this.EnPrYxsrw5.Controls.Add(this.kr9rS4GE09);
+			this.EnPrYxsrw5.Controls.Add(this.amKr7KJWTs);
+			this.EnPrYxsrw5.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.EnPrYxsrw5.Name = "EnPrYxsrw5";
+			this.EnPrYxsrw5.TabStop = false;
+			// 
+			// fWGXwH0IDu
+			// 
+			resources.ApplyResources(this.fWGXwH0IDu, "fWGXwH0IDu");
+			// These four checkboxes have no handlers, so their state counts only when it is read,
+			// for example on OK.
+			this.fWGXwH0IDu.Name = "fWGXwH0IDu";
+			// 
+			// tqZrr4PSlO
+			// 
+			resources.ApplyResources(this.tqZrr4PSlO, "tqZrr4PSlO");
+			this.tqZrr4PSlO.Name = "tqZrr4PSlO";
+			// 
+			// kr9rS4GE09
+			// 
+			resources.ApplyResources(this.kr9rS4GE09, "kr9rS4GE09");
+			this.kr9rS4GE09.Name = "kr9rS4GE09";
+			// 
+			// amKr7KJWTs
+			// 
+			resources.ApplyResources(this.amKr7KJWTs, "amKr7KJWTs");
+			this.amKr7KJWTs.Name = "amKr7KJWTs";
+			// 
+			// XiY6ElH849
+			// 
+			resources.ApplyResources(this.XiY6ElH849, "XiY6ElH849");
+			this.XiY6ElH849.BackColor = System.Drawing.SystemColors.Control;
+			this.XiY6ElH849.Controls.Add(this.tRu6ecbXkr);
+			this.XiY6ElH849.Controls.Add(this.Eu562i2Myq);
+			this.XiY6ElH849.Name = "XiY6ElH849";
+			// 
+			// tRu6ecbXkr
+			// 
+			resources.ApplyResources(this.tRu6ecbXkr, "tRu6ecbXkr");
+			this.tRu6ecbXkr.Controls.Add(this.emA6IoQvLu);
+			this.tRu6ecbXkr.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.tRu6ecbXkr.Name = "tRu6ecbXkr";
+			this.tRu6ecbXkr.TabStop = false;
+			// 
+			// emA6IoQvLu
+			// 
+			resources.ApplyResources(this.emA6IoQvLu, "emA6IoQvLu");
+			this.emA6IoQvLu.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.emA6IoQvLu.Controls.Add(this.i156vqrtle);
+			this.emA6IoQvLu.Name = "emA6IoQvLu";
+			// 
+			// i156vqrtle
+			// 
+			resources.ApplyResources(this.i156vqrtle, "i156vqrtle");
+			this.i156vqrtle.ChartPolicy = null;
+			this.i156vqrtle.IsEnabled = true;
+			this.i156vqrtle.Name = "i156vqrtle";
+			this.i156vqrtle.ResizeMode = false;
+			this.i156vqrtle.TabStop = false;
+			this.i156vqrtle.Thumbnail = false;
+			this.i156vqrtle.ZoomPercentage = 1D;
+			// 
+			// Eu562i2Myq
+			// 
+			resources.ApplyResources(this.Eu562i2Myq, "Eu562i2Myq");
+			// The border options control starts with no border and no colors assigned. Both need
+			// values before it has anything to edit.
+			this.Eu562i2Myq.Border = null;
+			this.Eu562i2Myq.Colors = null;
+			this.Eu562i2Myq.Name = "Eu562i2Myq";
+			this.Eu562i2Myq.BackColor = System.Drawing.SystemColors.Control;
+			// BorderChange uses the control's own delegate type. The handler's signature must
+			// match BorderOptions.BorderChanged.
+			this.Eu562i2Myq.BorderChange += new BorderOptions.BorderChanged(this.m6a7Xl0QCm);
+			// 
+			// BtC6hwkHkT
+			// 
+			resources.ApplyResources(this.BtC6hwkHkT, "BtC6hwkHkT");
+			this.BtC6hwkHkT.BackColor = System.Drawing.SystemColors.Control;
+			this.BtC6hwkHkT.Controls.Add(this.UYp6JAXNAn);
+			this.BtC6hwkHkT.Controls.Add(this.aBW6nmNpdW);
+			this.BtC6hwkHkT.Controls.Add(this.BJF6955ld1);
+			this.BtC6hwkHkT.Controls.Add(this.do16Clhtit);
+			this.BtC6hwkHkT.Controls.Add(this.FA96icmtgP);
+			this.BtC6hwkHkT.Controls.Add(this.ow26OWcVYA);
+			this.BtC6hwkHkT.Controls.Add(this.Jlc6HaSCvd);
+			this.BtC6hwkHkT.Controls.Add(this.hqu6phStyZ);
+			this.BtC6hwkHkT.Controls.Add(this.rdd6LeyFjr);
+			this.BtC6hwkHkT.Controls.Add(this.aSf6MtY6nV);
+			this.BtC6hwkHkT.Controls.Add(this.Etn6tPcO4H);
+			this.BtC6hwkHkT.Name = "BtC6hwkHkT";
+			// 
+			// UYp6JAXNAn
+			// 
+			resources.ApplyResources(this.UYp6JAXNAn, "UYp6JAXNAn");
+			this.UYp6JAXNAn.Name = "UYp6JAXNAn";
+			this.UYp6JAXNAn.TabStop = false;
+			// 
+			// aBW6nmNpdW
+			// 
+			resources.ApplyResources(this.aBW6nmNpdW, "aBW6nmNpdW");
+			this.aBW6nmNpdW.Name = "aBW6nmNpdW";
+			this.aBW6nmNpdW.TabStop = false;
+			// 
+			// BJF6955ld1
+			// 
+			resources.ApplyResources(this.BJF6955ld1, "BJF6955ld1");
+			this.BJF6955ld1.Name = "BJF6955ld1";
+			// 
+			// do16Clhtit
+			// 
+			resources.ApplyResources(this.do16Clhtit, "do16Clhtit");
+			this.do16Clhtit.Name = "do16Clhtit";
+			// 
+			// FA96icmtgP
+			// 
+			resources.ApplyResources(this.FA96icmtgP, "FA96icmtgP");
+			this.FA96icmtgP.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.FA96icmtgP.Name = "FA96icmtgP";
+			// TextChanged fires on every keystroke and on programmatic assignment of Text.
+			this.FA96icmtgP.TextChanged += new System.EventHandler(this.p8ISjQEnRf);
+			// 
+			// ow26OWcVYA
+			// 
+			resources.ApplyResources(this.ow26OWcVYA, "ow26OWcVYA");
+			this.ow26OWcVYA.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.ow26OWcVYA.Name = "ow26OWcVYA";
+			this.ow26OWcVYA.TextChanged += new System.EventHandler(this.h4YS6AVj0F);
+			// 
+			// Jlc6HaSCvd
+			// 
+			resources.ApplyResources(this.Jlc6HaSCvd, "Jlc6HaSCvd");
+			this.Jlc6HaSCvd.Name = "Jlc6HaSCvd";
+			// 
+			// hqu6phStyZ
+			// 
+			resources.ApplyResources(this.hqu6phStyZ, "hqu6phStyZ");
+			this.hqu6phStyZ.Name = "hqu6phStyZ";
+			// 
+			// rdd6LeyFjr
+			// 
+			resources.ApplyResources(this.rdd6LeyFjr, "rdd6LeyFjr");
+			// The Window background color keeps this list looking editable, matching the other
+			// list.
+			this.rdd6LeyFjr.BackColor = System.Drawing.SystemColors.Window;
+			this.rdd6LeyFjr.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.rdd6LeyFjr.Name = "rdd6LeyFjr";
+			// A sorted list box reorders items as they are added. Indices refer to sorted
+			// positions, not insertion order.
+			this.rdd6LeyFjr.Sorted = true;
+			this.rdd6LeyFjr.DoubleClick += new System.EventHandler(this.MBTSzDkduv);
+			// 
+			// aSf6MtY6nV
+			// 
+			resources.ApplyResources(this.aSf6MtY6nV, "aSf6MtY6nV");
+			this.aSf6MtY6nV.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.aSf6MtY6nV.Name = "aSf6MtY6nV";
+			// Also sorted, so moving an item between the two lists keeps each in alphabetical
+			// order.
+			this.aSf6MtY6nV.Sorted = true;
+			this.aSf6MtY6nV.DoubleClick += new System.EventHandler(this.rkPSBGxBrw);
+			// 
+			// Etn6tPcO4H
+			// 
+			resources.ApplyResources(this.Etn6tPcO4H, "Etn6tPcO4H");
+			this.Etn6tPcO4H.Name = "Etn6tPcO4H";
+			// 
+			// AKv6RcUFtp
+			// 
+			resources.ApplyResources(this.AKv6RcUFtp, "AKv6RcUFtp");
+			this.AKv6RcUFtp.BackColor = System.Drawing.SystemColors.Control;
+			this.AKv6RcUFtp.Controls.Add(this.yqx6xIh7a6);
+			this.AKv6RcUFtp.Name = "AKv6RcUFtp";
+			// 
+			// yqx6xIh7a6
+			// 
+			resources.ApplyResources(this.yqx6xIh7a6, "yqx6xIh7a6");
+			this.yqx6xIh7a6.Controls.Add(this.lU468uRZkA);
+			this.yqx6xIh7a6.Controls.Add(this.uc66PiUwSx);
+			this.yqx6xIh7a6.Controls.Add(this.Ler6TPEcSK);
+			this.yqx6xIh7a6.Controls.Add(this.H7i64j54iT);
+			this.yqx6xIh7a6.Controls.Add(this.HHW6dgDZuA);
+			this.yqx6xIh7a6.Controls.Add(this.iug6cqAEHd);
+			this.yqx6xIh7a6.Controls.Add(this.HcS6sG966U);
+			this.yqx6xIh7a6.Controls.Add(this.kbd6m7fvsZ);
+			this.yqx6xIh7a6.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.yqx6xIh7a6.Name = "yqx6xIh7a6";
+			this.yqx6xIh7a6.TabStop = false;
+			// 
+			// lU468uRZkA
+			// 
+			resources.ApplyResources(this.lU468uRZkA, "lU468uRZkA");
+			this.lU468uRZkA.Name = "lU468uRZkA";
+			this.lU468uRZkA.Click += new System.EventHandler(this.i3ASRuYR4I);
+			// 
+			// uc66PiUwSx
+			// 
+			resources.ApplyResources(this.uc66PiUwSx, "uc66PiUwSx");
+			this.uc66PiUwSx.Name = "uc66PiUwSx";
+			this.uc66PiUwSx.Click += new System.EventHandler(this.hJnSIkl9j4);
+			// 
+			// Ler6TPEcSK
+			// 
+			resources.ApplyResources(this.Ler6TPEcSK, "Ler6TPEcSK");
+			this.Ler6TPEcSK.Name = "Ler6TPEcSK";
+			this.Ler6TPEcSK.Click += new System.EventHandler(this.oZRSvYVqLx);
+			// 
+			// H7i64j54iT
+			// 
+			resources.ApplyResources(this.H7i64j54iT, "H7i64j54iT");
+			this.H7i64j54iT.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			// Four columns, indexed in the order added.
+			this.H7i64j54iT.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+						this.oid6oK3OEP,
+						this.V2t656MO4F,
+						this.JgI6Wexufl,
+						this.P4X6bUyesl});
+			this.H7i64j54iT.FullRowSelect = true;
+			this.H7i64j54iT.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+			this.H7i64j54iT.HideSelection = false;
+			this.H7i64j54iT.MultiSelect = false;
+			this.H7i64j54iT.Name = "H7i64j54iT";
+			this.H7i64j54iT.Scrollable = false;
+			this.H7i64j54iT.UseCompatibleStateImageBehavior = false;
+			this.H7i64j54iT.View = System.Windows.Forms.View.Details;
+			// This list uses MouseDoubleClick, which carries the click position and button. The
+			// other lists use plain DoubleClick.
+			this.H7i64j54iT.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.f8VSmn4s10);
+			// 
+			// oid6oK3OEP
+			// 
+			resources.ApplyResources(this.oid6oK3OEP, "oid6oK3OEP");
+			// 
+			// V2t656MO4F
+			// 
+			resources.ApplyResources(this.V2t656MO4F, "V2t656MO4F");
+			// 
+			// JgI6Wexufl
+			// 
+			resources.ApplyResources(this.JgI6Wexufl, "JgI6Wexufl");
+			// 
+			// P4X6bUyesl
+			// 
+			resources.ApplyResources(this.P4X6bUyesl, "P4X6bUyesl");
+			// 
+			// HHW6dgDZuA
+			// 
+			resources.ApplyResources(this.HHW6dgDZuA, "HHW6dgDZuA");
+			this.HHW6dgDZuA.Controls.Add(this.TKh6lNjb2B);
+			this.HHW6dgDZuA.Name = "HHW6dgDZuA";
+			this.HHW6dgDZuA.TabStop = false;
+			// 
+			// TKh6lNjb2B
+			// 
+			resources.ApplyResources(this.TKh6lNjb2B, "TKh6lNjb2B");
+			this.TKh6lNjb2B.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.TKh6lNjb2B.Controls.Add(this.pA06f4yM30);
+			this.TKh6lNjb2B.Name = "TKh6lNjb2B";
+			// 
+			// pA06f4yM30
+			// 
+			resources.ApplyResources(this.pA06f4yM30, "pA06f4yM30");
+			this.pA06f4yM30.ChartPolicy = null;
+			this.pA06f4yM30.IsEnabled = true;
+			this.pA06f4yM30.Name = "pA06f4yM30";
+			this.pA06f4yM30.ResizeMode = false;
+			this.pA06f4yM30.TabStop = false;
+			this.pA06f4yM30.Thumbnail = false;
+			this.pA06f4yM30.ZoomPercentage = 1D;
+			// 
+			// iug6cqAEHd
+			// 
+			resources.ApplyResources(this.iug6cqAEHd, "iug6cqAEHd");
+			this.iug6cqAEHd.Name = "iug6cqAEHd";
+			this.iug6cqAEHd.Click += new System.EventHandler(this.WBMSeOhjv0);
+			// 
+			// HcS6sG966U
+			// 
+			resources.ApplyResources(this.HcS6sG966U, "HcS6sG966U");
+			this.HcS6sG966U.Name = "HcS6sG966U";
+			this.HcS6sG966U.Click += new System.EventHandler(this.DnOS2RM5vI);
+			// 
+			// kbd6m7fvsZ
+			// 
+			resources.ApplyResources(this.kbd6m7fvsZ, "kbd6m7fvsZ");
+			this.kbd6m7fvsZ.Name = "kbd6m7fvsZ";
+			this.kbd6m7fvsZ.Click += new System.EventHandler(this.HYnSEufRpo);
+			// 
+			// lTw6y9Lkax
+			// 
+			resources.ApplyResources(this.lTw6y9Lkax, "lTw6y9Lkax");
+			this.lTw6y9Lkax.Controls.Add(this.XsX6kcbFXr);
+			this.lTw6y9Lkax.Name = "lTw6y9Lkax";
+			// 
+			// XsX6kcbFXr
+			// 
+			resources.ApplyResources(this.XsX6kcbFXr, "XsX6kcbFXr");
+			this.XsX6kcbFXr.Controls.Add(this.DrP6QpKEv0);
+			this.XsX6kcbFXr.Controls.Add(this.sPg6ZmGiCK);
+			this.XsX6kcbFXr.Controls.Add(this.uRg6gMFt7h);
+			this.XsX6kcbFXr.Controls.Add(this.saY6NqWUKa);
+			this.XsX6kcbFXr.Controls.Add(this.Ujb6Xj9l1S);
+			this.XsX6kcbFXr.Controls.Add(this.vD66BKCH5R);
+			this.XsX6kcbFXr.Controls.Add(this.P5l6jUH91o);
+			this.XsX6kcbFXr.Controls.Add(this.c1L6zxrNp5);
+			this.XsX6kcbFXr.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.XsX6kcbFXr.Name = "XsX6kcbFXr";
+			this.XsX6kcbFXr.TabStop = false;
+			// 
+			// DrP6QpKEv0
+			// 
+			resources.ApplyResources(this.DrP6QpKEv0, "DrP6QpKEv0");
+			this.DrP6QpKEv0.Name = "DrP6QpKEv0";
+			this.DrP6QpKEv0.Click += new System.EventHandler(this.n2NSPJejdQ);
+			// 
+			// sPg6ZmGiCK
+			// 
+			resources.ApplyResources(this.sPg6ZmGiCK, "sPg6ZmGiCK");
+			this.sPg6ZmGiCK.Name = "sPg6ZmGiCK";
+			this.sPg6ZmGiCK.Click += new System.EventHandler(this.XH0SbynPvu);
+			// 
+			// uRg6gMFt7h
+			// 
+			resources.ApplyResources(this.uRg6gMFt7h, "uRg6gMFt7h");
+			this.uRg6gMFt7h.Name = "uRg6gMFt7h";
+			this.uRg6gMFt7h.Click += new System.EventHandler(this.lcDS8tQJ6R);
+			// 
+			// saY6NqWUKa
+			// 
+			resources.ApplyResources(this.saY6NqWUKa, "saY6NqWUKa");
+			this.saY6NqWUKa.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			// Column order here is the index order used when reading SubItems.
+			this.saY6NqWUKa.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+						this.e716YOvtW3,
+						this.yZh672Q5K1,
+						this.cVm6SDcJx6,
+						this.z5Y6rEh6fJ});
+			this.saY6NqWUKa.FullRowSelect = true;
+			this.saY6NqWUKa.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+			this.saY6NqWUKa.HideSelection = false;
+			this.saY6NqWUKa.MultiSelect = false;
+			this.saY6NqWUKa.Name = "saY6NqWUKa";
+			this.saY6NqWUKa.Scrollable = false;
+			this.saY6NqWUKa.UseCompatibleStateImageBehavior = false;
+			this.saY6NqWUKa.View = System.Windows.Forms.View.Details;
+			// A double-click runs the same kind of edit action as on the other list pages.
+			this.saY6NqWUKa.DoubleClick += new System.EventHandler(this.YI5STvMSo6);
+			// 
+			// e716YOvtW3
+			// 
+			resources.ApplyResources(this.e716YOvtW3, "e716YOvtW3");
+			// 
+			// yZh672Q5K1
+			// 
+			resources.ApplyResources(this.yZh672Q5K1, "yZh672Q5K1");
+			// 
+			// cVm6SDcJx6
+			// 
+			resources.ApplyResources(this.cVm6SDcJx6, "cVm6SDcJx6");
+			// 
+			// z5Y6rEh6fJ
+			// 
+			resources.ApplyResources(this.z5Y6rEh6fJ, "z5Y6rEh6fJ");
+			// 
+			// Ujb6Xj9l1S
+			// 
+			resources.ApplyResources(this.Ujb6Xj9l1S, "Ujb6Xj9l1S");
+			this.Ujb6Xj9l1S.Controls.Add(this.aGP66Omdsn);
+			this.Ujb6Xj9l1S.Name = "Ujb6Xj9l1S";
+			this.Ujb6Xj9l1S.TabStop = false;
+			// 
+			// aGP66Omdsn
+			// 
+			resources.ApplyResources(this.aGP66Omdsn, "aGP66Omdsn");
+			this.aGP66Omdsn.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.aGP66Omdsn.Controls.Add(this.EW96aktxOr);
+			this.aGP66Omdsn.Name = "aGP66Omdsn";
+			// 
+			// EW96aktxOr
+			// 
+			resources.ApplyResources(this.EW96aktxOr, "EW96aktxOr");
+			this.EW96aktxOr.ChartPolicy = null;
+			this.EW96aktxOr.IsEnabled = true;
+			this.EW96aktxOr.Name = "EW96aktxOr";
+			this.EW96aktxOr.ResizeMode = false;
+			this.EW96aktxOr.TabStop = false;
+			this.EW96aktxOr.Thumbnail = false;
+			this.EW96aktxOr.ZoomPercentage = 1D;
+			// 
+			// vD66BKCH5R
+			// 
+			resources.ApplyResources(this.vD66BKCH5R, "vD66BKCH5R");
+			this.vD66BKCH5R.Name = "vD66BKCH5R";
+			this.vD66BKCH5R.Click += new System.EventHandler(this.q4WSWkgpbm);
+			// 
+			// P5l6jUH91o
+			// 
+			resources.ApplyResources(this.P5l6jUH91o, "P5l6jUH91o");
+			this.P5l6jUH91o.Name = "P5l6jUH91o";
+			this.P5l6jUH91o.Click += new System.EventHandler(this.EupS5giCEw);
+			// 
+			// c1L6zxrNp5
+			// 
+			resources.ApplyResources(this.c1L6zxrNp5, "c1L6zxrNp5");
+			this.c1L6zxrNp5.Name = "c1L6zxrNp5";
+			this.c1L6zxrNp5.Click += new System.EventHandler(this.Na1SoXhRZ3);
+			// 
+			// PvyrELDDBW
+			// 
+			resources.ApplyResources(this.PvyrELDDBW, "PvyrELDDBW");
+			// DialogResult Cancel closes the modal dialog with no handler code, so nothing here
+			// runs on cancel.
+			this.PvyrELDDBW.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.PvyrELDDBW.Name = "PvyrELDDBW";
+			// 
+			// p3YrvQ2JpO
+			// 
+			resources.ApplyResources(this.p3YrvQ2JpO, "p3YrvQ2JpO");
+			// DialogResult OK closes the modal dialog after the Click handler returns. The handler
+			// can set the form's DialogResult to None to keep it open, for example after failed
+			// validation.
+			this.p3YrvQ2JpO.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.p3YrvQ2JpO.Name = "p3YrvQ2JpO";
+			// The OK button's Click handler runs before the dialog closes.
+			this.p3YrvQ2JpO.Click += new System.EventHandler(this.FX7rA5XH4s);
+			// 
+			// FormatChartDlg
+			// 
+			this.AcceptButton = this.p3YrvQ2JpO;
+			// "$this" holds the form-level resources such as size, caption and font.
+			resources.ApplyResources(this, "$this");
+			// Escape presses Cancel and closes the dialog with DialogResult.Cancel.
+			this.CancelButton = this.PvyrELDDBW;
+			// The OK and Cancel buttons sit on the form, outside the tab control, so they show on
+			// every page. Added before the tab control, they draw above it.
+			this.Controls.Add(this.PvyrELDDBW);
+			this.Controls.Add(this.p3YrvQ2JpO);
+			this.Controls.Add(this.q92rwkfcI0);
+			// A fixed dialog border with no maximize, minimize or size grip keeps the resource
+			// layout at its designed size.
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "FormatChartDlg";
+			// Kept off the taskbar so it appears only with its owner window.
+			this.ShowInTaskbar = false;
+			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
+			// The Load handler runs once, after all controls here exist and before the dialog
+			// first shows. It is the point where data can be pushed into the controls.
+			this.Load += new System.EventHandler(this.yZ2rVAOFiy);
+			// HelpRequested is raised on F1 for the form and any control that doesn't handle it
+			// itself.
+			this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.zAvr0topke);
+			this.q92rwkfcI0.ResumeLayout(false);
+			this.wA5rJ3WYAQ.ResumeLayout(false);
+			this.YE1XxLhDqp.ResumeLayout(false);
+			this.Y9brkF9eOR.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.F4JrgGAY1m)).EndInit();
+			this.ADXXgcN8nF.ResumeLayout(false);
+			this.QPuXI0R24P.ResumeLayout(false);
+			this.ntJrmnlwma.ResumeLayout(false);
+			this.ah0rxkB69t.ResumeLayout(false);
+			this.CU6rcuugXB.ResumeLayout(false);
+			this.ambXRjeVkh.ResumeLayout(false);
+			this.YA8XjVM5mV.ResumeLayout(false);
+			// This group and the border-options page also get PerformLayout, so their auto-sized
+			// children are measured right away.
+			this.YA8XjVM5mV.PerformLayout();
+			this.Yx0XWvkQZb.ResumeLayout(false);
+			this.hS8XbZ8IG8.ResumeLayout(false);
+			this.HbyXdvTa8P.ResumeLayout(false);
+			this.yc2XcIpEJy.ResumeLayout(false);
+			this.f11XsP7DsC.ResumeLayout(false);
+			this.wLdX8TgcmN.ResumeLayout(false);
+			this.lJarfVLQrb.ResumeLayout(false);
+			this.a5tXthnjNf.ResumeLayout(false);
+			this.BDbX3p1C74.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.Xu7XJtglmL)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.GDEX9U4pmV)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.dSDXET3Tye)).EndInit();
+			this.BSgXUbbGD4.ResumeLayout(false);
+			this.im1XuJHLnE.ResumeLayout(false);
+			this.Y7drdePwM4.ResumeLayout(false);
+			this.w6vXOY9jjc.ResumeLayout(false);
+			this.LW8XPIo42E.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.dtlXTEWrvB)).EndInit();
+			this.iAZXFZ77Zu.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.LMCXkljHUZ)).EndInit();
+			this.xaaXHZ2WL4.ResumeLayout(false);
+			this.LWoXpHo1SW.ResumeLayout(false);
+			this.rmDr4JebVb.ResumeLayout(false);
+			this.irXro7aKdH.ResumeLayout(false);
+			this.q1SrXkX0aU.ResumeLayout(false);
+			this.t35rahPrky.ResumeLayout(false);
+			this.n13rBJyROJ.ResumeLayout(false);
+			this.GOqr60Ovm5.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.jU9XV36QRq)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.yp6XALNSU0)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.FFoXG1muey)).EndInit();
+			this.BUrrNuHNeI.ResumeLayout(false);
+			this.cJgX2jfQsG.ResumeLayout(false);
+			this.EnPrYxsrw5.ResumeLayout(false);
+			this.XiY6ElH849.ResumeLayout(false);
+			this.tRu6ecbXkr.ResumeLayout(false);
+			this.emA6IoQvLu.ResumeLayout(false);
+			this.BtC6hwkHkT.ResumeLayout(false);
+			this.BtC6hwkHkT.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.UYp6JAXNAn)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.aBW6nmNpdW)).EndInit();
+			this.AKv6RcUFtp.ResumeLayout(false);
+			this.yqx6xIh7a6.ResumeLayout(false);
+			this.HHW6dgDZuA.ResumeLayout(false);
+			this.TKh6lNjb2B.ResumeLayout(false);
+			this.lTw6y9Lkax.ResumeLayout(false);
+			this.XsX6kcbFXr.ResumeLayout(false);
+			this.Ujb6Xj9l1S.ResumeLayout(false);
+			this.aGP66Omdsn.ResumeLayout(false);
+			// ResumeLayout(false) resumes layout without forcing one now. The first real layout
+			// happens when the form is shown.
+			this.ResumeLayout(false);
+		}
+	}
+}

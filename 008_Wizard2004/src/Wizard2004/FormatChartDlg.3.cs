@@ -1,0 +1,512 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using SYROREL.Utils.Debugging;
+
+
+namespace Wizard2004
+{
+	public partial class FormatChartDlg : System.Windows.Forms.Form
+	{
+		private void InitGrowthShareTab()
+		{
+			// Charts without growth and share lines lose this tab completely and skip all setup.
+			IGrowthShare bar = siirRttYso as IGrowthShare;
+
+			if (bar == null)
+			{
+				q92rwkfcI0.TabPages.Remove(a5tXthnjNf);
+				return;
+			}
+
+			// Detach the value-changed handlers before setting Maximum, Minimum and Value, so the
+			// setup does not write back to the chart or recalculate the preview for each
+			// assignment.
+			dSDXET3Tye.ValueChanged -= new EventHandler(numShareLine_ValueChanged);
+		    GDEX9U4pmV.ValueChanged -= new EventHandler(numGrowthLine_ValueChanged);
+		    Xu7XJtglmL.ValueChanged -= new EventHandler(numCompetitiveLine_ValueChanged);
+
+			try
+			{
+				// Maximum is set before Minimum. Setting a Minimum above the current Maximum would
+				// raise Maximum to match; this order lets the chart's axis range end up on the
+				// control.
+				dSDXET3Tye.Maximum = Convert.ToDecimal(((IXYChartPolicy) siirRttYso).XAxisMaxValue);
+				dSDXET3Tye.Minimum = Convert.ToDecimal(((IXYChartPolicy) siirRttYso).XAxisMinValue);
+				dSDXET3Tye.Increment = 1.0M/10;
+
+				GDEX9U4pmV.Maximum = Convert.ToDecimal(((IXYChartPolicy)siirRttYso).YAxisMaxValue);
+			    GDEX9U4pmV.Minimum = Convert.ToDecimal(((IXYChartPolicy)siirRttYso).YAxisMinValue);
+                GDEX9U4pmV.Increment = 1.0M / 10;
+
+				Xu7XJtglmL.Maximum = Convert.ToDecimal(((IXYChartPolicy) siirRttYso).XAxisMaxValue);
+				Xu7XJtglmL.Minimum = Convert.ToDecimal(((IXYChartPolicy)siirRttYso).XAxisMinValue);
+                // The competitive line steps by 0.05, finer than the 0.1 step of the share and
+                // growth lines, and it shares the X axis range with the share line.
+                Xu7XJtglmL.Increment = 5.0M/100;
+
+
+				// A stored value is applied only when it lies inside the current axis range.
+				// Outside that range the control keeps its clamped default, because assigning an
+				// out-of-range Value to a NumericUpDown throws.
+				double numShareValue = bar.ShareLineValue;
+				if (numShareValue <= ((IXYChartPolicy) siirRttYso).XAxisMaxValue &&
+					numShareValue >= ((IXYChartPolicy) siirRttYso).XAxisMinValue)
+				{
+					dSDXET3Tye.Value = Convert.ToDecimal(bar.ShareLineValue);
+				}
+				double grLineValue = bar.GrowthLineValue;
+				if (grLineValue <= ((IXYChartPolicy)siirRttYso).YAxisMaxValue &&
+					grLineValue >= ((IXYChartPolicy)siirRttYso).YAxisMinValue)
+				{
+					GDEX9U4pmV.Value = Convert.ToDecimal(bar.GrowthLineValue);
+				}
+
+				double CompValue = bar.CompetitiveLineValue;
+				if (CompValue <= ((IXYChartPolicy) siirRttYso).XAxisMaxValue &&
+					CompValue >= ((IXYChartPolicy) siirRttYso).XAxisMinValue)
+				{
+					Xu7XJtglmL.Value = Convert.ToDecimal(bar.CompetitiveLineValue);
+				}
+			}
+			catch (Exception exp)
+			{
+			    Logger.LogError(Name + "Error painting preview chart: ", exp);
+			}
+			finally
+			{
+				// Handlers are reattached in finally so the controls stay live even when a
+				// conversion or range assignment throws partway through.
+				dSDXET3Tye.ValueChanged += new EventHandler(numShareLine_ValueChanged);
+				GDEX9U4pmV.ValueChanged += new EventHandler(numGrowthLine_ValueChanged);
+				Xu7XJtglmL.ValueChanged += new EventHandler(numCompetitiveLine_ValueChanged);
+
+				// The preview is redrawn once here, after every control holds its value, and this
+				// also runs when setup fails.
+				r1W7NIyDuJ(im1XuJHLnE, qhlX1ITv0B, BSgXUbbGD4);
+			}
+		}
+
+		private void numShareLine_ValueChanged(object sender, EventArgs e)
+		{
+			// This guards against the handler firing with no chart, or with a chart that has no
+			// growth and share lines.
+			if (siirRttYso == null || !(siirRttYso is IGrowthShare))
+			{
+				return;
+			}
+			((IGrowthShare) siirRttYso).ShareLineValue = Convert.ToDouble(dSDXET3Tye.Value);
+			
+			// The preview model is recalculated before the preview control is invalidated, so the
+			// repaint draws the new line position.
+			siirRttYso.RecalculatePreviewChart();
+		    qhlX1ITv0B.InvalidateChart();
+		}
+
+	    private void numGrowthLine_ValueChanged(object sender, EventArgs e)
+		{
+			IGrowthShare growthShareChart = siirRttYso as IGrowthShare;
+
+			if (growthShareChart == null)
+			{
+				return;
+			}
+
+			growthShareChart.GrowthLineValue = Convert.ToDouble(GDEX9U4pmV.Value);
+
+			siirRttYso.RecalculatePreviewChart();
+			qhlX1ITv0B.InvalidateChart();
+		}
+
+	    private void numCompetitiveLine_ValueChanged(object sender, EventArgs e)
+		{
+			if (siirRttYso == null || !(siirRttYso is IGrowthShare))
+			{
+				return;
+			}
+			((IGrowthShare) siirRttYso).CompetitiveLineValue = Convert.ToDouble(Xu7XJtglmL.Value);
+
+			siirRttYso.RecalculatePreviewChart();
+			qhlX1ITv0B.InvalidateChart();
+		}
+
+		private void RemoveFirstTab()
+		{
+			q92rwkfcI0.TabPages.Remove(Y7drdePwM4);
+        }
+
+		private void InitTotalsTab()
+		{
+		    // The tab is kept when the chart supports bar totals, a grand total, or both. The
+		    // matching Intitialize overload is picked by which interfaces are present, and the
+		    // both-case is tested first.
+		    if ( !(siirRttYso is IBarTotals ) && !(siirRttYso is IGrandTotal ))
+			{
+				q92rwkfcI0.TabPages.Remove(lJarfVLQrb);
+				return;
+			}
+
+			if ( siirRttYso is IBarTotals && (siirRttYso is IGrandTotal) )
+			{
+				P32rQNX4AT.Intitialize((IBarTotals)siirRttYso,(IGrandTotal)siirRttYso, ref TNJrZwqGFx, ref e9M63beKmX);
+			}
+			else if ( siirRttYso is IBarTotals )
+			{
+				P32rQNX4AT.Intitialize((IBarTotals)siirRttYso, ref TNJrZwqGFx, ref e9M63beKmX);
+			}
+			else if ( siirRttYso is IGrandTotal )
+			{
+				P32rQNX4AT.Intitialize((IGrandTotal)siirRttYso, ref TNJrZwqGFx, ref e9M63beKmX);
+			}
+		}
+
+		private void EditSelectedLine(object sender, EventArgs e)
+		{
+			btnEdit_Click(sender,e);
+		}
+
+		private void InitAverageLinesTab()
+		{
+			// The tab shows when either value axis is linear. Edit and restore stay disabled until
+			// the list has items.
+			if ( !(siirRttYso is ILinearYAxis || siirRttYso is ILinearY2Axis ))
+			{
+				q92rwkfcI0.TabPages.Remove(rmDr4JebVb);
+				return;
+			}
+
+			Jx5rWrxfj3.Enabled = false;
+			FWir58lIT5.Enabled = false;
+		}
+
+		private void btnAdd_Click(object sender, EventArgs e)
+		{
+			LinearAxis nYAxis = null;
+			LinearAxis y2Axis = null;
+
+			try
+			{
+				AverageLine resultLine;
+				AverageLine tempLine = new AverageLine(siirRttYso, true);
+				if (siirRttYso is ILinearYAxis)
+				{
+					nYAxis = (LinearAxis)((ILinearYAxis)siirRttYso).YAxis;
+				}
+
+				if (siirRttYso is ILinearY2Axis)
+				{
+					y2Axis = ((ILinearY2Axis) siirRttYso).Y2Axis;
+				}
+
+				// Without a linear primary Y axis no line is added. A Y2-only chart can open this
+				// tab but cannot add lines from here.
+				if (nYAxis == null)
+				{
+					return;
+				}
+
+				// The default value comes from the chart's own calculation. If a calculated line
+				// already exists, or the chart cannot calculate one, the axis proposes the next
+				// average line value instead.
+				tempLine.Value = tempLine.GetCalculatedValue(siirRttYso);
+
+				if (((IAverageLines)siirRttYso).ChartHasCalculatedLine(DimensionEnum.DIM_VALUEY) || !AverageLine.ChartSupportCalculation(siirRttYso))
+				{
+					tempLine.UpdateLineValue(siirRttYso, nYAxis.CalculateNextAverageLineValue() );
+				}
+
+				AverageLineDlg dlg = new AverageLineDlg(siirRttYso,nYAxis, y2Axis, tempLine, siirRttYso is ILinearY2Axis);
+				dlg.Colors = WizColor.WizardColors;
+
+				DialogResult result = dlg.ShowDialog(this);
+				if (DialogResult.OK == result)
+				{
+					resultLine = dlg.GetSelectedLine();
+					
+					if (resultLine == null)
+					{
+						return;
+					}
+
+					// check which type we need to add a line in
+					if (resultLine.YAxis == DimensionEnum.DIM_VALUEY2)
+					{
+						if (siirRttYso is ILinearY2Axis)
+						{
+							((ILinearY2Axis)siirRttYso).Y2Axis.GetAverageLines().Add(resultLine);
+						}
+					}
+					else
+					{
+						((ILinearYAxis)siirRttYso).YAxis.GetAverageLines().Add(resultLine);
+					}
+					RefreshAverageLinesList();
+				}
+			}
+			catch (Exception exc)
+			{
+				RuntimeUserMessage.DisplayUserMessage(this,RuntimeMessageType.ERROR, exc.Message);
+			}
+		}
+
+		private void btnEdit_Click(object sender, EventArgs e)
+		{
+			// get the current items and check if we need to move it 
+			if (JqZr8D7Wje.SelectedItems.Count > 0)
+			{
+				// Only the first selected item is edited, even when several are selected.
+				ListViewItem item = JqZr8D7Wje.SelectedItems[0];
+				if (item == null)
+				{
+					RuntimeUserMessage.DisplayInformationMessage(this,Resources.Please_select_an_item);
+					return;
+				}
+
+                AverageLine averageLine = (AverageLine)item.Tag;
+
+                LinearAxis nYAxis = null;
+                LinearAxis y2Axis = null;
+
+                if (siirRttYso is ILinearYAxis)
+                {
+                    nYAxis = ((ILinearYAxis)siirRttYso).YAxis;
+                }
+
+                if (siirRttYso is ILinearY2Axis)
+                {
+                    y2Axis = ((ILinearY2Axis)siirRttYso).Y2Axis;
+                }
+
+                AverageLineDlg dlg = new AverageLineDlg(siirRttYso, nYAxis, y2Axis, averageLine, siirRttYso is ILinearY2Axis);
+                dlg.Colors = WizColor.WizardColors;
+
+                DialogResult result = dlg.ShowDialog(SessionUI.MainWindow);
+                if (DialogResult.OK == result)
+                {
+                    AverageLine selectedLine = dlg.GetSelectedLine();
+                    // The result line comes back from the dialog as a separate object. The old
+                    // line is removed and the result is added, so the line moves to the list of
+                    // whichever axis it now belongs to.
+                    selectedLine.SetContextMenu();
+                
+                if (selectedLine.YAxis != DimensionEnum.DIM_VALUEY)
+                    {
+                        if (selectedLine.YAxis != averageLine.YAxis)
+                        {
+                            // OldYAxis records the axis the line was on before the dialog, so a
+                            // move from Y to Y2 removes it from the Y list. In every other case
+                            // the line is taken out of the Y2 list.
+                            if (selectedLine.OldYAxis != DimensionEnum.NONE &&
+                                selectedLine.OldYAxis != selectedLine.YAxis &&
+                                selectedLine.OldYAxis == DimensionEnum.DIM_VALUEY)
+                            {
+
+                                ((ILinearYAxis) siirRttYso).YAxis.GetAverageLines().Remove(averageLine);
+                                ((ArrayList)((ILinearY2Axis)siirRttYso).Y2Axis.GetAverageLines()).Add(selectedLine);
+                            }
+                            else
+                            {
+                                ((ILinearY2Axis) siirRttYso).Y2Axis.GetAverageLines().Remove(averageLine);
+                                ((ILinearY2Axis) siirRttYso).Y2Axis.GetAverageLines().Add(selectedLine);
+                            }
+                        }
+                        else
+                        {
+                            ((ILinearY2Axis) siirRttYso).Y2Axis.GetAverageLines().Remove(averageLine);
+                            ((ILinearY2Axis) siirRttYso).Y2Axis.GetAverageLines().Add(selectedLine);
+                        }
+                    }
+                    else
+                    {
+                        if (selectedLine.YAxis != averageLine.YAxis)
+                        {
+                            if (selectedLine.OldYAxis != DimensionEnum.NONE &&
+                                selectedLine.OldYAxis != selectedLine.YAxis &&
+                                selectedLine.OldYAxis == DimensionEnum.DIM_VALUEY2)
+                            {
+
+                                ((ILinearY2Axis) siirRttYso).Y2Axis.GetAverageLines().Remove(averageLine);
+                                ((ArrayList)((ILinearYAxis)siirRttYso).YAxis.GetAverageLines()).Add(selectedLine);
+                            }
+                            else
+                            {
+                                ((ILinearYAxis) siirRttYso).YAxis.GetAverageLines().Remove(averageLine);
+                                ((ILinearYAxis) siirRttYso).YAxis.GetAverageLines().Add(selectedLine);
+                            }
+                        }
+                        else
+                        {
+                            ((ILinearYAxis) siirRttYso).YAxis.GetAverageLines().Remove(averageLine);
+                            ((ILinearYAxis) siirRttYso).YAxis.GetAverageLines().Add(selectedLine);
+                        }
+                    }
+                }
+
+                // The chart is recalculated even when the dialog is cancelled.
+                siirRttYso.RecalculateChart();
+
+                RefreshAverageLinesList();
+			}
+			else
+			{
+				RuntimeUserMessage.DisplayInformationMessage(this,Resources.Please_select_an_item);
+			}
+		}
+
+
+		private void btnRestore_Click(object sender, EventArgs e)
+		{
+            ListViewItem item = null;
+			if (JqZr8D7Wje.SelectedItems.Count > 0)
+			{
+				item = JqZr8D7Wje.SelectedItems[0];
+			}
+
+			if (item == null)
+			{
+				RuntimeUserMessage.DisplayInformationMessage(this,Resources.Please_select_an_item);
+				return;
+			}
+
+			if ( DialogResult.Yes == RuntimeUserMessage.DisplayUserMessage(this,Resources.Are_you_sure_you_wish_to_resto,
+                MessageBoxButtons.YesNo,MessageBoxIcon.Question) )
+			{
+				// Restore acts on the line stored in the item's Tag, and the list is rebuilt
+				// afterwards to show the restored values.
+				AverageLine averageLine = (AverageLine)item.Tag;
+				averageLine.Restore(siirRttYso);
+			    RefreshAverageLinesList();
+            }
+		}
+
+		private void btnRestoreAll_Click(object sender, EventArgs e)
+		{
+			LinearAxis nYAxis = null;
+			LinearAxis y2Axis = null;
+
+			// Y2 lines are restored only when the chart also has a linear Y axis.
+			if (siirRttYso is ILinearYAxis)
+			{
+				nYAxis = ((ILinearYAxis)siirRttYso).YAxis;
+				if (siirRttYso is ILinearY2Axis)
+				{
+					y2Axis = ((ILinearY2Axis)siirRttYso).Y2Axis;
+                }
+			}
+
+			if ( DialogResult.Yes == RuntimeUserMessage.DisplayUserMessage(this,Resources.Are_you_sure_you_wish_to_resto0,
+                MessageBoxButtons.YesNo,MessageBoxIcon.Question) )
+			{
+				if (nYAxis != null)
+				{
+					foreach (AverageLine line in  nYAxis.GetAverageLines())
+					{
+						line.Restore(siirRttYso);
+					}
+				}
+
+				if (y2Axis != null)
+				{
+					foreach (AverageLine line in  y2Axis.GetAverageLines())
+					{
+						line.Restore(siirRttYso);
+					}
+				}
+
+			    RefreshAverageLinesList();
+            }
+		}
+
+		private void btnDelete_Click(object sender, EventArgs e)
+		{
+            ListViewItem item = null;
+			if (JqZr8D7Wje.SelectedItems.Count > 0)
+			{
+				item = JqZr8D7Wje.SelectedItems[0];
+			}
+
+			if (item == null)
+			{
+				RuntimeUserMessage.DisplayInformationMessage(this,Resources.Please_select_an_item);
+				return;
+			}
+
+			if ( DialogResult.Yes == RuntimeUserMessage.DisplayUserMessage(this,Resources.Are_you_sure_you_wish_to_delet,
+                MessageBoxButtons.YesNo,MessageBoxIcon.Question) )
+			{
+				AverageLine averageLine = (AverageLine)item.Tag;
+
+                // A line whose axis is anything other than Y2 is removed from the primary Y axis
+                // list.
+                if (averageLine.YAxis == DimensionEnum.DIM_VALUEY2)
+				{
+					if (siirRttYso is ILinearY2Axis)
+                    {
+						((LinearAxis)((ILinearY2Axis)siirRttYso).Y2Axis).GetAverageLines().Remove(averageLine);
+					}
+				}
+				else
+				{
+					((ILinearYAxis)siirRttYso).YAxis.GetAverageLines().Remove(averageLine);
+				}
+
+				RefreshAverageLinesList();
+			}
+		}
+
+		private void btnDeleteAll_Click(object sender, EventArgs e)
+		{
+			if ( DialogResult.Yes == RuntimeUserMessage.DisplayUserMessage(this,Resources.Are_you_sure_you_wish_to_delet0,
+                MessageBoxButtons.YesNo,MessageBoxIcon.Question) )
+			{
+				LinearAxis nYAxis = null;
+				LinearAxis y2Axis = null;
+
+				// As with Restore All, the Y2 list is cleared only when the chart also has a
+				// primary linear Y axis.
+				if (siirRttYso is ILinearYAxis)
+				{
+					nYAxis = (LinearAxis)((ILinearYAxis)siirRttYso).YAxis;
+					if (siirRttYso is ILinearY2Axis)
+					{
+						y2Axis = ((ILinearY2Axis)siirRttYso).Y2Axis;
+					}
+				}
+
+				if (nYAxis != null)
+				{
+					nYAxis.GetAverageLines().Clear();
+				}
+
+				if (y2Axis != null)
+				{
+					y2Axis.GetAverageLines().Clear();
+				}
+
+				RefreshAverageLinesList();
+			}
+		}
+
+	    private void RefreshAverageLinesList()
+		{
+			// The list is rebuilt from the axis collections each time, primary lines first and
+			// then Y2 lines, so it always matches the chart's current lines.
+			JqZr8D7Wje.Items.Clear();
+
+			if (siirRttYso is ILinearYAxis)
+			{
+				He3S9fYw9O(((ILinearYAxis)siirRttYso).YAxis.GetAverageLines());
+			}
+
+			if (siirRttYso is ILinearY2Axis)
+			{
+				He3S9fYw9O(((ILinearY2Axis)siirRttYso).Y2Axis.GetAverageLines());
+			}
+
+			// Edit and restore are enabled only while at least one line is listed.
+			Jx5rWrxfj3.Enabled = JqZr8D7Wje.Items.Count > 0;
+			FWir58lIT5.Enabled = JqZr8D7Wje.Items.Count > 0;
+		}
+	}
+}

@@ -1,0 +1,389 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+using SpreadsheetGear;
+using Microsoft.Win32;
+
+namespace Wizard2004
+{
+	/// <summary>
+	/// Summary description for FormatChartDlg.
+	/// </summary>
+	public partial class FormatChartDlg : System.Windows.Forms.Form
+	{
+		private void UpdateComparisonControls()
+		{
+			saY6NqWUKa.Items.Clear();
+
+			if (siirRttYso is IBarComparisonLines)
+			{
+				FillLinesList(((IBarComparisonLines)siirRttYso).BarComparisonLines);
+			}
+
+			// The buttons that act on lines are enabled only while the list has at least one
+			// entry.
+			P5l6jUH91o.Enabled = saY6NqWUKa.Items.Count > 0;
+			vD66BKCH5R.Enabled = saY6NqWUKa.Items.Count > 0;
+			DrP6QpKEv0.Enabled = saY6NqWUKa.Items.Count > 0;
+			sPg6ZmGiCK.Enabled = saY6NqWUKa.Items.Count > 0;
+			uRg6gMFt7h.Enabled = saY6NqWUKa.Items.Count > 0;
+
+			bool isRestorable = false;
+
+			// This loop casts to IBarComparisonLines without the type check done above, so it
+			// assumes the chart implements that interface.
+			foreach (WizardAdornmentLine line in ((IBarComparisonLines)siirRttYso).BarComparisonLines)
+			{
+				if (line.LineStatus != AdornmentLineStatus.Automatic || line.Label.Status != LabelStatusEnum.lsAutomatic)
+				{
+					isRestorable = true;
+					break;
+				}
+			}
+
+			// Restore stays enabled only when at least one line has a non-automatic line status or
+			// label status, so the value set above is replaced here.
+			DrP6QpKEv0.Enabled = saY6NqWUKa.Items.Count > 0 && isRestorable;
+		}
+
+		private void FillLinesList(ArrayList lines)
+		{
+			ListViewItem item = null;
+
+			int i = 1;
+
+			// Bar, Marimekko, line and curve charts show each end as "bar name - series name",
+			// taken from the segment. Other chart types show the StartBar and EndBar values. The
+			// first column is a 1-based running number.
+			if (((IFitTestParameters)siirRttYso).ChartType == ChartSubTypeEnum.csBarChart ||
+				((IFitTestParameters)siirRttYso).ChartType == ChartSubTypeEnum.csMarimekkoChart ||
+				((IFitTestParameters)siirRttYso).ChartType == ChartSubTypeEnum.csLineChart ||
+				((IFitTestParameters)siirRttYso).ChartType == ChartSubTypeEnum.csCurveChart)
+			{
+				foreach (BarComparisonLine line in lines)
+				{
+					item = saY6NqWUKa.Items.Add((i++).ToString());
+					item.Tag = line;
+					item.SubItems.Add(((Segment)((WizardAdornmentLine)line).StartSegment).Bar.Name + " - " + ((Segment)((WizardAdornmentLine)line).StartSegment).Series.Name);
+					item.SubItems.Add(((Segment)((WizardAdornmentLine)line).EndSegment).Bar.Name + " - " + ((Segment)((WizardAdornmentLine)line).EndSegment).Series.Name);
+					item.SubItems.Add(((WizardAdornmentLine)line).Label.ToString());
+				}
+			}
+			else
+			{
+				foreach (BarComparisonLine line in lines)
+				{
+					item = saY6NqWUKa.Items.Add((i++).ToString());
+
+					item.Tag = line;
+					item.SubItems.Add(((WizardAdornmentLine)line).StartBar.ToString());
+					item.SubItems.Add(((WizardAdornmentLine)line).EndBar.ToString());
+					item.SubItems.Add(((WizardAdornmentLine)line).Label.Text);
+				}
+			}
+		}
+
+		private void Button_ComparisonAdd_Click(object sender, System.EventArgs e)
+		{
+			// Any exception while adding or editing the new line is shown as a warning to the user
+			// instead of escaping the click handler.
+			try
+			{
+				if (siirRttYso is IBarComparisonLines)
+				{
+					IBarComparisonLines policy = siirRttYso as IBarComparisonLines;
+
+					// The new line is added to the collection before the dialog opens, so it stays
+					// in the collection even if the dialog is cancelled.
+					policy.SelectedBarComparisonLine = new BarComparisonLine(siirRttYso);
+
+					if (policy.SelectedBarComparisonLine != null)
+					{
+						policy.BarComparisonLines.Add(policy.SelectedBarComparisonLine);
+
+						BarComparisonLineDlg dialog = new BarComparisonLineDlg(siirRttYso, (BarComparisonLine)policy.SelectedBarComparisonLine, Resources.Add);
+						dialog.Colors = WizColor.WizardColors;
+
+						DialogResult result = dialog.ShowDialog(SessionUI.MainWindow);
+
+						if (result == DialogResult.OK)
+						{
+							BarComparisonLine newline = dialog.GetSelectedLine();
+
+							if (dialog.BoundariesChanged)
+							{
+								// When the boundaries change, the line is taken out before its
+								// forced offset is recalculated, so the offset is computed only
+								// against the other lines, and then it is added back at the end of
+								// the list.
+								policy.BarComparisonLines.Remove(policy.SelectedBarComparisonLine);
+
+								((WizardAdornmentLine)policy.SelectedBarComparisonLine).ForcedOffset = 0;
+								((WizardAdornmentLine)policy.SelectedBarComparisonLine).CalculateForcedOffset(policy.BarComparisonLines);
+
+								policy.BarComparisonLines.Add(policy.SelectedBarComparisonLine);
+							}
+							else
+							{
+								// When the boundaries are unchanged, the line returned by the
+								// dialog replaces the selected one in the same position, so the
+								// list order and numbering stay the same.
+								policy.BarComparisonLines[policy.BarComparisonLines.IndexOf(policy.SelectedBarComparisonLine)] = newline;
+							}
+
+							siirRttYso.RecalculatePreviewChart();
+							EW96aktxOr.InvalidateChart();
+
+							UpdateComparisonControls();
+						}
+					}
+				}
+			}
+			catch(Exception ex)
+			{
+				RuntimeUserMessage.DisplayWarningMessage(SessionUI.MainWindow, ex.Message);
+			}
+		}
+
+		private void Button_ComparisonDelete_Click(object sender, System.EventArgs e)
+		{
+			ListViewItem item = null;
+
+			if (saY6NqWUKa.SelectedItems.Count > 0)
+				item = saY6NqWUKa.SelectedItems[0];
+
+			if (item == null)
+			{
+				RuntimeUserMessage.DisplayInformationMessage(this, Resources.Please_select_an_item);
+				return;
+			}
+
+			if (DialogResult.Yes != RuntimeUserMessage.DisplayUserMessage(this, Resources.Are_you_sure_you_wish_to_delete, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+				return;
+
+			((IBarComparisonLines)siirRttYso).SelectedBarComparisonLine = (BarComparisonLine)item.Tag;
+			((WizardAdornmentLine)((IBarComparisonLines)siirRttYso).SelectedBarComparisonLine).Selected = true;
+
+			((IBarComparisonLines)siirRttYso).RemoveBarComparisonLines(false, false);
+			siirRttYso.RecalculatePreviewChart();
+			EW96aktxOr.InvalidateChart();
+
+			UpdateComparisonControls();
+		}
+
+		private void comparisonbutton_Click(object sender, System.EventArgs e)
+		{
+			ListViewItem item = null;
+
+			if (saY6NqWUKa.SelectedItems.Count > 0)
+				item = saY6NqWUKa.SelectedItems[0];
+
+			if (item == null)
+			{
+				RuntimeUserMessage.DisplayInformationMessage(this, Resources.Please_select_an_item);
+				return;
+			}
+
+			IBarComparisonLines policy = siirRttYso as IBarComparisonLines;
+
+			// The selection is set through policy before the null check below, so policy must be
+			// non-null when this line runs.
+			policy.SelectedBarComparisonLine = (BarComparisonLine)item.Tag;
+
+			if (policy == null)
+				return;
+
+
+			if (policy.SelectedBarComparisonLine == null)
+				return;
+
+			BarComparisonLineDlg dialog = new BarComparisonLineDlg(siirRttYso, policy.SelectedBarComparisonLine, Resources.Edit);
+			dialog.Colors = WizColor.WizardColors;
+
+			DialogResult result = dialog.ShowDialog(SessionUI.MainWindow);
+
+			if (DialogResult.OK != result)
+				return;
+
+			BarComparisonLine newline = dialog.GetSelectedLine();
+
+			if (dialog.BoundariesChanged)
+			{
+				policy.BarComparisonLines.Remove(policy.SelectedBarComparisonLine);
+
+				((WizardAdornmentLine)policy.SelectedBarComparisonLine).ForcedOffset = 0;
+				((WizardAdornmentLine)policy.SelectedBarComparisonLine).CalculateForcedOffset(policy.BarComparisonLines);
+
+				policy.BarComparisonLines.Add(policy.SelectedBarComparisonLine);
+			}
+			else
+			{
+				policy.BarComparisonLines[policy.BarComparisonLines.IndexOf(policy.SelectedBarComparisonLine)] = newline;
+			}
+
+			// Edit recalculates the full chart before the preview. The add, delete and restore
+			// handlers recalculate only the preview.
+			siirRttYso.RecalculateChart();
+
+			siirRttYso.RecalculatePreviewChart();
+			EW96aktxOr.InvalidateChart();
+			UpdateComparisonControls();
+		}
+
+		private void Button_ComparisonBarDeleteAll_Click(object sender, System.EventArgs e)
+		{
+			if (DialogResult.Yes != RuntimeUserMessage.DisplayUserMessage(this, Resources.Are_you_sure_you_wish_to_delet0, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+				return;
+
+			(siirRttYso as IBarComparisonLines).RemoveBarComparisonLines(true, false);
+
+			siirRttYso.RecalculatePreviewChart();
+			EW96aktxOr.InvalidateChart();
+			UpdateComparisonControls();
+		}
+
+		private void ComparisonRestore_Click(object sender, System.EventArgs e)
+		{
+			ListViewItem item = null;
+
+			if (saY6NqWUKa.SelectedItems.Count > 0)
+				item = saY6NqWUKa.SelectedItems[0];
+
+			if (item == null)
+			{
+				RuntimeUserMessage.DisplayInformationMessage(this, Resources.Please_select_an_item);
+				return;
+			}
+
+			if (DialogResult.Yes != RuntimeUserMessage.DisplayUserMessage(this, Resources.Are_you_sure_you_wish_to_resto, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+				return;
+
+			(siirRttYso as IBarComparisonLines).SelectedBarComparisonLine = (BarComparisonLine)item.Tag;
+			(siirRttYso as IBarComparisonLines).RestoreBarComparisonLines(false);
+			(siirRttYso as IBarComparisonLines).SelectedBarComparisonLine = null;
+
+			siirRttYso.RecalculatePreviewChart();
+			EW96aktxOr.InvalidateChart();
+
+			UpdateComparisonControls();
+		}
+
+		private void buttonComparisonRestoreAll_Click(object sender, System.EventArgs e)
+		{
+			if (DialogResult.Yes != RuntimeUserMessage.DisplayUserMessage(this, Resources.Are_you_sure_you_wish_to_resto1, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+				return;
+
+			(siirRttYso as IBarComparisonLines).RestoreBarComparisonLines(true);
+
+			siirRttYso.RecalculatePreviewChart();
+			EW96aktxOr.InvalidateChart();
+			UpdateComparisonControls();
+		}
+
+		/// <summary>
+		/// Double-clicking a row runs the same edit path as the edit button.
+		/// </summary>
+		private void listViewLines_DoubleClick(object sender, System.EventArgs e)
+		{
+			comparisonbutton_Click(sender, e);
+		}
+
+		private void pieangleup_ValueChanged(object sender, System.EventArgs e)
+		{
+			((IPieChart)siirRttYso).StartAngle = Convert.ToSingle(F4JrgGAY1m.Value);
+
+			siirRttYso.RecalculatePreviewChart();
+			jTJrsf9iY7.InvalidateChart();
+		}
+
+		private void pieangle_TextChanged(object sender, System.EventArgs e)
+		{
+			F4JrgGAY1m.Value.ToString();
+		}
+
+		private void ReloadStyleVariaton(IChartStyle style)
+		{
+			// The radio-button and transparency handlers are detached while their Checked values
+			// are set from the model, so these assignments do not call SetChartStyle again or
+			// change the model a second time. They are attached again at the end.
+			this.Ccar2NXAFr.CheckedChanged -= new System.EventHandler(this.StyleRadioButtonCheckedChanged);
+			this.nXJreUGGLc.CheckedChanged -= new System.EventHandler(this.StyleRadioButtonCheckedChanged);
+			this.sSYrIH90B9.CheckedChanged -= new System.EventHandler(this.StyleRadioButtonCheckedChanged);
+
+			HmPXZ0aETq.CheckedChanged -= new System.EventHandler(this.GHDrqYeJTc);
+			// The transparency box is checked only when BackgroundTransparency is exactly 1.0.
+			HmPXZ0aETq.Checked = siirRttYso.BackgroundTransparency == 1.0;
+
+			Ccar2NXAFr.Checked = style.ChartStyle == FormatChartStyleEnum.ctdpStylePie;
+			nXJreUGGLc.Checked = style.ChartStyle == FormatChartStyleEnum.ctdpStyleBar;
+			sSYrIH90B9.Checked = style.ChartStyle == FormatChartStyleEnum.ctdpStyleStandard;
+
+			this.Ccar2NXAFr.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
+			this.nXJreUGGLc.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
+			this.sSYrIH90B9.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
+
+			HmPXZ0aETq.CheckedChanged += new System.EventHandler(this.GHDrqYeJTc);
+		}
+
+		private void StyleRadioButtonCheckedChanged(object sender, System.EventArgs e)
+		{
+			IChartStyle style = siirRttYso as IChartStyle;
+
+			if(style == null)
+				return;
+
+			RadioButton btn = (RadioButton) sender;
+
+			if(btn == sSYrIH90B9)
+			{
+				// Checking one radio button unchecks another, which raises CheckedChanged twice.
+				// Only the button that became checked applies the style.
+				if(!this.sSYrIH90B9.Checked)
+					return;
+
+				style.SetChartStyle(FormatChartStyleEnum.ctdpStyleStandard);
+				ReloadStyleVariaton(style);
+			}
+			else
+			{
+				if(btn == nXJreUGGLc)
+				{
+					if(!this.nXJreUGGLc.Checked)
+						return;
+
+					style.SetChartStyle(FormatChartStyleEnum.ctdpStyleBar);
+					ReloadStyleVariaton(style);
+				}
+				else
+				{
+					if(!this.Ccar2NXAFr.Checked)
+						return;
+
+					style.SetChartStyle(FormatChartStyleEnum.ctdpStylePie);
+					ReloadStyleVariaton(style);
+
+				}
+			}
+
+			jTJrsf9iY7.Invalidate();
+		}
+
+		private void ReloadGanttValues()
+		{
+			IGanttChartPolicy policy = siirRttYso as IGanttChartPolicy;
+
+			// For charts that do not implement IGanttChartPolicy, the two timeline tabs are
+			// removed and none of the timeline values are loaded.
+			if(policy == null)
+			{
+				this.q92rwkfcI0.TabPages.Remove(ambXRjeVkh);
+				this.q92rwkfcI0.TabPages.Remove(yc2XcIpEJy);
+				return;
+			}
+
+			eDDSgnB1Nb();
+			BysSQU3fKn();
+			mAJSZ6MSi1();
+		}
+	}
+}

@@ -1,0 +1,402 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using SYROREL.RenreTra.WinForm;
+using SYROREL.RenreTra;
+using SYROREL.Utils.UserSecurity;
+using SYROREL.Utils.Debugging;
+using SYROREL.Utils.Globalization;
+using SYROREL.Utils.Controls;
+using SYROREL.Utils.Windows;
+
+namespace Wizard2004
+{
+public partial class FormatChartDlg : System.Windows.Forms.Form
+{
+	#region Utility Methods
+
+	#region Private Methods
+	private void InitializeGeneralPage()
+	{
+		IChartStyle chartStyle = siirRttYso as IChartStyle;
+
+		if  (chartStyle != null)
+		{
+			InitializeChartStylePage(chartStyle);
+		}
+		else
+		{
+			ntJrmnlwma.Visible = false;
+		}
+
+		// The frame group is hidden for Gantt and pie charts, but the XY check below runs last and
+		// shows it again for any XY chart.
+		if  (siirRttYso is IGanttChartPolicy) 
+		{
+			YE1XxLhDqp.Visible = true;
+			// Moved into the top slot left by the hidden frame group.
+			YE1XxLhDqp.Location = new Point(8, 16);
+			QPuXI0R24P.Visible = false;
+		}
+		else
+		{
+			YE1XxLhDqp.Visible = false;
+		}
+
+		if (siirRttYso is IPieChart)
+		{
+			Y9brkF9eOR.Visible = true;
+			F4JrgGAY1m.Value = System.Convert.ToDecimal(((IPieChart)siirRttYso).StartAngle);
+			QPuXI0R24P.Visible = false;
+		}
+		else
+		{
+			Y9brkF9eOR.Visible = false;
+		}
+		
+		if (siirRttYso is IXYChartPolicy)
+		{
+			QPuXI0R24P.Visible = true;
+			// Detached so that loading the stored frame setting does not trigger a recalculation.
+			OiXXvNp4r8.CheckedChanged -= new EventHandler(ViewChartFrame_CheckedChanged);
+			OiXXvNp4r8.Checked = ((IChartLayout)siirRttYso).ChartLayout.ViewChartFrame;
+			OiXXvNp4r8.CheckedChanged += new EventHandler(ViewChartFrame_CheckedChanged);
+		}
+		else
+		{
+			QPuXI0R24P.Visible = false;
+		}
+
+		// Warnings are silenced only while the preview is built, and the previous mode is restored
+		// afterwards rather than forced off.
+		bool warningSilentModeStored = RuntimeUserMessage.WarningSilentMode;
+		RuntimeUserMessage.WarningSilentMode = true;
+		InitializePreviewChart(CU6rcuugXB, jTJrsf9iY7, ah0rxkB69t);
+		RuntimeUserMessage.WarningSilentMode = warningSilentModeStored;
+	}
+		
+	private void ViewChartFrame_CheckedChanged(object b, System.EventArgs c)
+	{
+		((IChartLayout) siirRttYso).ChartLayout.ViewChartFrame  = OiXXvNp4r8.Checked;
+		siirRttYso.RecalculatePreviewChart();
+		jTJrsf9iY7.InvalidateChart();
+	}	
+	
+	private void InitializeRegressionPage()
+	{
+		IRegressionLines regressionLines = siirRttYso as IRegressionLines;
+
+		// Pages that do not apply to this chart type are removed from the tab control instead of
+		// being disabled.
+		if (regressionLines == null)
+		{
+			q92rwkfcI0.TabPages.Remove(BUrrNuHNeI);
+			return;
+		}
+
+		// The two editor fields are passed by ref, so the format editor may replace them.
+		OrEXe4urIi.InitializeFormatEditor(regressionLines.RegressionNumberFormat, ref TNJrZwqGFx, ref e9M63beKmX, true);
+
+		tqZrr4PSlO.Checked = regressionLines.IncludeR2;
+		fWGXwH0IDu.Checked = regressionLines.IncludeObjectCount;
+		kr9rS4GE09.Checked = regressionLines.IncludeIntercept;
+		amKr7KJWTs.Checked = regressionLines.IncludeSlope;
+	}
+
+	public void InitializeBorderPage()
+	{
+		if (siirRttYso.ChartBorder == null) 
+		{
+			q92rwkfcI0.TabPages.Remove(XiY6ElH849);
+			return;
+		}
+
+		InitializePreviewChart (emA6IoQvLu , i156vqrtle , tRu6ecbXkr);
+
+		Eu562i2Myq.PreviewBackcolor = WizColor.FieldBackgroundColor.Color;
+		Eu562i2Myq.InitializeBorderOptions(WizColor.WizardColors);
+		Eu562i2Myq.Border  = siirRttYso.ChartBorder;
+		Eu562i2Myq.Enabled  = true;
+	}
+	
+	private void BorderOptions_Changed(object b, System.EventArgs c)
+	{
+		// A clone is stored so that later edits in the border editor do not change the chart's
+		// border until this handler runs again.
+		siirRttYso.ChartBorder = (WizBorder) Eu562i2Myq.Border.Clone();
+		siirRttYso.RecalculatePreviewChart();
+		i156vqrtle.InvalidateChart();
+	}
+		
+	private void InitializeNormativeBandPage()
+	{
+		INormativeBand normativeBand  = siirRttYso as INormativeBand;
+
+		if (normativeBand == null) 
+		{
+			q92rwkfcI0.TabPages.Remove(q1SrXkX0aU);
+			return;
+		}
+
+		InitializePreviewChart (n13rBJyROJ , iEmrjJcBso  , t35rahPrky);
+		
+		// Width may go down to -0.5; every upper bound and the slope and intercept lower bounds
+		// use the largest decimal magnitude, so in practice only the width has a real limit.
+		yp6XALNSU0.Minimum = new decimal(5, 0, 0, true, (byte)1);
+		yp6XALNSU0.Maximum = new decimal(-1, -1, -1, false, (byte)0);
+		FFoXG1muey.Minimum = new decimal(-1, -1, -1, true, (byte)0);
+		FFoXG1muey.Maximum = new decimal(-1, -1, -1, false, (byte)0);
+		jU9XV36QRq.Minimum = new decimal(-1, -1, -1, true, (byte)0);
+		jU9XV36QRq.Maximum = new decimal(-1, -1, -1, false, (byte)0);
+		
+		// Detached while loading so that setting Checked from the model does not run the handler
+		// and recalculate the preview before the page is ready.
+		dPsrzFoW3X.CheckedChanged -= new EventHandler(NormativeBandAutomatic_CheckedChanged);
+		dPsrzFoW3X.Checked = normativeBand.NormativeBand.Automatic; 
+		dPsrzFoW3X.CheckedChanged += new EventHandler(NormativeBandAutomatic_CheckedChanged);
+		
+		RecalculateNormativeBandParameters (normativeBand );
+		
+		yp6XALNSU0.Enabled = !normativeBand.NormativeBand.Automatic;
+		FFoXG1muey.Enabled = !normativeBand.NormativeBand.Automatic;
+		jU9XV36QRq.Enabled = !normativeBand.NormativeBand.Automatic;
+	}
+				
+	private void NormativeBandAutomatic_CheckedChanged(object b, System.EventArgs c)
+	{
+		INormativeBand nBand = siirRttYso as INormativeBand;
+
+		if (nBand == null) 
+			return;
+
+		nBand.NormativeBand.Automatic = dPsrzFoW3X.Checked;
+	
+		yp6XALNSU0.Enabled = !nBand.NormativeBand.Automatic;
+		FFoXG1muey.Enabled = !nBand.NormativeBand.Automatic;
+		jU9XV36QRq.Enabled = !nBand.NormativeBand.Automatic;
+	
+		siirRttYso.RecalculatePreviewChart();
+		iEmrjJcBso.InvalidateChart();
+	
+		// In automatic mode the band computes its own parameters, so the spinners are refreshed
+		// from it after the recalculation.
+		if (nBand.NormativeBand.Automatic)
+		{
+			RecalculateNormativeBandParameters (nBand);
+		}
+	}
+
+	/// <summary>
+	/// Attaches the value handlers only while the three values are assigned, so each assignment
+	/// runs its handler and writes the rounded value back into the band and redraws the preview.
+	/// The finally block detaches them again even if an assignment throws, for example when a value
+	/// lies outside the spinner's Minimum or Maximum.
+	/// </summary>
+	private void RecalculateNormativeBandParameters(INormativeBand nBand)
+	{
+		FFoXG1muey.ValueChanged += new EventHandler(NormativeBandSlope_ValueChanged);
+		jU9XV36QRq.ValueChanged += new EventHandler(NormativeBandIntercept_ValueChanged);
+		yp6XALNSU0.ValueChanged += new EventHandler(NormativeBandWidth_ValueChanged);
+
+		try 
+		{
+			// Rounded to 2 places, so a stored width of 1.2345 shows as 1.23 and is then stored
+			// back as 1.23.
+			yp6XALNSU0.Value = Math.Round(System.Convert.ToDecimal(nBand.NormativeBand.Width),2) ;
+			jU9XV36QRq.Value = Math.Round(Convert.ToDecimal(nBand.NormativeBand.Intercept), 2);
+			FFoXG1muey.Value = Math.Round(Convert.ToDecimal(nBand.NormativeBand.Slope), 2);
+		}
+		finally 
+		{
+			FFoXG1muey.ValueChanged  -= new EventHandler(NormativeBandSlope_ValueChanged);
+			jU9XV36QRq.ValueChanged -= new EventHandler(NormativeBandIntercept_ValueChanged);
+			yp6XALNSU0.ValueChanged -= new EventHandler(NormativeBandWidth_ValueChanged);
+		}
+	}
+
+	private void NormativeBandSlope_ValueChanged(object b, System.EventArgs c)
+	{
+		INormativeBand nBand = siirRttYso as INormativeBand;
+
+		if (nBand == null) 
+			return;
+
+		double slope = System.Convert.ToDouble(FFoXG1muey.Value);
+		nBand.NormativeBand.Slope  = slope;
+	
+		siirRttYso.RecalculatePreviewChart();
+		iEmrjJcBso.InvalidateChart();
+	}
+
+	private void NormativeBandIntercept_ValueChanged(object b, System.EventArgs c)
+	{
+		INormativeBand nBand = siirRttYso as INormativeBand;
+	
+		if (nBand == null) 
+			return;
+		
+		double intercept = System.Convert.ToDouble(jU9XV36QRq.Value);
+		
+		nBand.NormativeBand.Intercept  = intercept;
+		
+		siirRttYso.RecalculatePreviewChart();
+		iEmrjJcBso.InvalidateChart();
+	}
+
+	private void NormativeBandWidth_ValueChanged(object b, System.EventArgs c)
+	{
+		INormativeBand nBand = siirRttYso as INormativeBand;
+	
+		if (nBand == null) 
+			return;
+		
+		double width = Convert.ToDouble(yp6XALNSU0.Value);
+	
+		nBand.NormativeBand.Width = width;
+		
+		siirRttYso.RecalculatePreviewChart();
+		iEmrjJcBso.InvalidateChart();
+	}
+
+	private void InitializeQuadrantLinesPage()
+	{
+		IQuadrantLines quadrantLines = siirRttYso as IQuadrantLines;
+
+		if (quadrantLines == null) 
+		{
+			q92rwkfcI0.TabPages.Remove(w6vXOY9jjc);
+			return;
+		}
+
+		// Growth-growth charts never show the quadrant page, even though they support quadrant
+		// lines.
+		if (quadrantLines is IGrowthGrowth)
+		{
+			q92rwkfcI0.TabPages.Remove(w6vXOY9jjc);
+			return;
+		}
+
+		InitializePreviewChart (LWoXpHo1SW , SmwXLFvQXE  , xaaXHZ2WL4);
+
+		// Detached so that setting bounds and initial values below does not write into the
+		// quadrant lines; they are reattached in the finally block even if setup fails.
+		LMCXkljHUZ.ValueChanged -= new EventHandler(HorizontalLineValue_ValueChanged);
+		dtlXTEWrvB.ValueChanged -= new EventHandler(VerticalLineValue_ValueChanged);
+				
+		try 
+		{
+			try 
+			{
+				// Maximum is set before Minimum on both spinners; Value is assigned only after
+				// both bounds are set, so it is not clamped to old limits.
+				LMCXkljHUZ.Maximum = System.Convert.ToDecimal(((IXYChartPolicy) quadrantLines).YAxisMaxValue);
+				LMCXkljHUZ.Minimum = System.Convert.ToDecimal(((IXYChartPolicy) quadrantLines).YAxisMinValue);
+				LMCXkljHUZ.DecimalPlaces = 2;
+				// Step of 0.5 per spinner click.
+				LMCXkljHUZ.Increment = new decimal(5, 0, 0, false, (byte) 1);
+		
+				dtlXTEWrvB.Maximum = System.Convert.ToDecimal(((IXYChartPolicy) quadrantLines).XAxisMaxValue);
+				dtlXTEWrvB.Minimum = System.Convert.ToDecimal(((IXYChartPolicy) quadrantLines).XAxisMinValue);
+				dtlXTEWrvB.DecimalPlaces = 2;
+				dtlXTEWrvB.Increment = new decimal(5, 0, 0, false, (byte) 1);
+		
+				// A line that is hidden or lies outside the current axis range is turned off, and
+				// its spinner is centred instead, e.g. axis 0..10 gives 5.
+				if (quadrantLines.VerticalLineVisible && quadrantLines.VerticalLineValue <= ((IXYChartPolicy) quadrantLines).XAxisMaxValue && quadrantLines.VerticalLineValue >= ((IXYChartPolicy) quadrantLines).XAxisMinValue)
+				{
+					dtlXTEWrvB.Value = System.Convert.ToDecimal(quadrantLines.VerticalLineValue);
+				}
+				else
+				{
+					quadrantLines.VerticalLineVisible  = false;
+		
+					dtlXTEWrvB.Value = dtlXTEWrvB.Minimum + (dtlXTEWrvB.Maximum - dtlXTEWrvB.Minimum) / 2;
+				}
+		
+				if (quadrantLines.HorizontalLineVisible && quadrantLines.HorizontalLineValue <= ((IXYChartPolicy) quadrantLines).YAxisMaxValue && quadrantLines.HorizontalLineValue  >= ((IXYChartPolicy) quadrantLines).YAxisMinValue)
+				{
+					LMCXkljHUZ.Value = System.Convert.ToDecimal(quadrantLines.HorizontalLineValue);
+				}
+				else
+				{
+					quadrantLines.HorizontalLineVisible  = false;
+		
+					LMCXkljHUZ.Value = LMCXkljHUZ.Minimum + (LMCXkljHUZ.Maximum - LMCXkljHUZ.Minimum) / 2; 
+				}
+		
+				qBkXQfL0Am.Checked = quadrantLines.HorizontalLineVisible;
+		
+				gZ9XDYbJNX.Checked = quadrantLines.VerticalLineVisible; 
+			}	
+			catch (Exception ex) 
+			{
+				Logger.LogError (Name + StrLitM.Decoder.Get(386482), ex);
+			}
+		}
+		finally
+		{
+			LMCXkljHUZ.ValueChanged += new EventHandler(HorizontalLineValue_ValueChanged);
+			dtlXTEWrvB.ValueChanged += new EventHandler(VerticalLineValue_ValueChanged);
+		}
+	}
+
+	private void HorizontalLineVisible_CheckedChanged(object b, System.EventArgs c)
+	{
+		IQuadrantLines quadrantLines = siirRttYso as IQuadrantLines;
+
+		if (quadrantLines == null) 
+			return;
+
+		// The spinner value is stored together with visibility, because it may differ from the
+		// model when the line was off and the spinner was centred.
+		quadrantLines.HorizontalLineValue  = System.Convert.ToDouble(LMCXkljHUZ.Value);
+		quadrantLines.HorizontalLineVisible = qBkXQfL0Am.Checked;
+		siirRttYso.RecalculatePreviewChart();
+
+		SmwXLFvQXE.InvalidateChart();
+	}
+	
+	private void VerticalLineVisible_CheckedChanged(object b, System.EventArgs c)
+	{
+		IQuadrantLines quadrantLines = siirRttYso as IQuadrantLines;
+	
+		if (quadrantLines == null) 
+			return;
+
+		quadrantLines.VerticalLineValue = System.Convert.ToDouble(dtlXTEWrvB.Value);
+		quadrantLines.VerticalLineVisible = gZ9XDYbJNX.Checked;
+		siirRttYso.RecalculatePreviewChart();
+
+		SmwXLFvQXE.InvalidateChart();
+	}
+	
+	private void HorizontalLineValue_ValueChanged(object b, System.EventArgs c)
+	{
+		IQuadrantLines quadrantLines = siirRttYso as IQuadrantLines;
+	
+		if (quadrantLines == null) 
+			return;
+	
+		quadrantLines.HorizontalLineValue = System.Convert.ToDouble(LMCXkljHUZ.Value);	
+		siirRttYso.RecalculatePreviewChart();	
+
+		SmwXLFvQXE.InvalidateChart();
+	}
+
+	private void VerticalLineValue_ValueChanged(object b, System.EventArgs c)
+	{
+		IQuadrantLines quadrantLines = siirRttYso as IQuadrantLines;
+	
+		if (quadrantLines == null) 
+			return;
+	
+		quadrantLines.VerticalLineValue = System.Convert.ToDouble(dtlXTEWrvB.Value);
+		siirRttYso.RecalculatePreviewChart();	
+
+		SmwXLFvQXE.InvalidateChart();
+	}
+	#endregion
+
+	#endregion	
+}
+}

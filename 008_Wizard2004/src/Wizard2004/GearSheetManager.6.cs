@@ -1,0 +1,431 @@
+using System;
+using DevExpress.XtraBars;
+using SpreadsheetGear;
+using DevExpress.XtraTab;
+using SpreadsheetGear.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.Utils;
+using System.Runtime.CompilerServices;
+
+namespace Wizard2004
+{
+    /// <summary>
+    /// This is a class that handle the SheetControl.
+    /// This class handle all events happened in the SheetControl UI that related to
+    ///     Editing Features -  right-click context menu for copy-paste cells and so on
+    ///     Chart Control
+    ///     Charts menu for editing chart data
+    /// </summary>
+    public partial class GearSheetManager : ISpreadSheet, IDisposable
+    {
+        /// <summary>
+        /// Handler for button[Show on Chart]
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void uxShowOnChart_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            // An empty series selection records nothing. No recalculation and no undo step is
+            // made.
+            if (t4mhqriGM2.Count > 0)
+            {
+                // The checked state goes in the show-on-chart slot, and the two other slots are
+                // passed as null.
+                RecalculateAndAddUndoStack(t4mhqriGM2, UndoOperationEnum.ShowLineInData, lZ5qaSRZbP.uxShowOnChart.Checked, null, null);
+            }
+        }
+
+        /// <summary>
+        /// Handler for button[Plot on 2nd Y Axis]
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void uxPlotOn2YAxis_ItemClick(object sender, EventArgs e)
+        {
+            // The pushed state is flipped before PlotOn2YAxis reads Checked, so the axis gets the
+            // new state. Swapping these two lines would apply the old state.
+            DevExExtender.SetPushedStatus(lZ5qaSRZbP.uxPlotOn2YAxis, !lZ5qaSRZbP.uxPlotOn2YAxis.Checked);
+            PlotOn2YAxis(lZ5qaSRZbP.uxPlotOn2YAxis.Checked);
+        }
+
+        /// <summary>
+        /// This ribbon overload does not toggle the button. It passes on whatever pushed status the
+        /// button already has.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void uxPlotOn2YAxis_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            PlotOn2YAxis(DevExExtender.GetPushedStatus(lZ5qaSRZbP.uxPlotOn2YAxis));
+        }
+
+        /// <summary>
+        /// Handler for button [Show as Line]
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void uxShowAsLine_ItemClick(object sender, EventArgs e)
+        {
+            // As with the axis button, toggle first so that ShowLine receives the new state.
+            DevExExtender.SetPushedStatus(lZ5qaSRZbP.uxShowAsLine, !lZ5qaSRZbP.uxShowAsLine.Checked);
+            ShowLine(lZ5qaSRZbP.uxShowAsLine.Checked);
+        }
+
+        /// <summary>
+        /// Handler for button [Show as Bar]
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void uxShowAsBar_ItemClick(object sender, EventArgs e)
+        {
+            ShowAsBar();
+        }
+
+        /// <summary>
+        /// Handler for button [Show as Net Line]
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void uxShowAsNetLine_ItemClick(object sender, EventArgs e)
+        {
+            if (lZ5qaSRZbP.uxShowAsNetLine != null)
+            {
+                // The net-line button toggles itself. If the button is missing or ends up
+                // unchecked, control falls through to ShowAsBar.
+                lZ5qaSRZbP.uxShowAsNetLine.Checked = !lZ5qaSRZbP.uxShowAsNetLine.Checked;
+                if (lZ5qaSRZbP.uxShowAsNetLine.Checked)
+                {
+                    ShowAsNetLine();
+                    return;
+                }
+            }
+
+            ShowAsBar();
+        }
+
+        /// <summary>
+        /// Handler for the button [Show as Net Line] in the Ribbon.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ShowAsNetLineOrBar(object sender, ItemClickEventArgs e)
+        {
+            // Net line is chosen only when the clicked item is the net-line button and it is
+            // checked. Any other item shows bars.
+            bool b = e.Item == lZ5qaSRZbP.uxShowAsNetLine && lZ5qaSRZbP.uxShowAsNetLine.Checked;
+            if (b)
+            {
+                ShowAsNetLine();
+            }
+            else
+            {
+                ShowAsBar();
+            }
+        }
+
+        /// <summary>
+        /// Show selected series in the data table.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void uxShowInData_ItemClick(object sender, EventArgs e)
+        {
+            // The toggle comes before the selection check, so the button flips even when no series
+            // is selected.
+            lZ5qaSRZbP.uxShowInData.Checked = !lZ5qaSRZbP.uxShowInData.Checked;
+            if (t4mhqriGM2.Count > 0)
+            {
+                RecalculateAndAddUndoStack(t4mhqriGM2, UndoOperationEnum.ShowLineInData, null, lZ5qaSRZbP.uxShowInData.Checked, null);
+            }
+        }
+
+        /// <summary>
+        /// Show selected series in the data table.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void uxShowInData_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (t4mhqriGM2.Count > 0)
+            {
+                RecalculateAndAddUndoStack(t4mhqriGM2, UndoOperationEnum.ShowLineInData, null, lZ5qaSRZbP.uxShowInData.Checked, null);
+            }
+        }
+
+        /// <summary>
+        /// Show selected bars in the data table.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void uxShowBarAsData_ItemClick(object sender, EventArgs e)
+        {
+            // The pushed state is flipped before it is read for the undo step, so the new state is
+            // recorded.
+            DevExExtender.SetPushedStatus(lZ5qaSRZbP.uxShowBarAsData, !lZ5qaSRZbP.uxShowBarAsData.Checked);
+            if (GAFhhCSlq5.Count > 0)
+            {
+                RecalculateAndAddUndoStack(GAFhhCSlq5, UndoOperationEnum.ShowBarInData, null, lZ5qaSRZbP.uxShowBarAsData.Checked, null);
+            }
+        }
+
+        /// <summary>
+        /// Show selected bars in the data table.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void uxShowBarAsData_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (GAFhhCSlq5.Count > 0)
+            {
+                RecalculateAndAddUndoStack(GAFhhCSlq5, UndoOperationEnum.ShowBarInData, null, lZ5qaSRZbP.uxShowBarAsData.Checked, null);
+            }
+        }
+
+        /// <summary>
+        /// Set visibility for buttons in the Sheet Context Menu according to whether is data is chart data or 
+        /// normal data.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void m_sheetControl_QueryPopupMenu(object sender, QueryShowPopupMenuEventArgs e)
+        {
+            // No context menu is shown while a cell is being edited.
+            if (lZ5qaSRZbP.IsInCellEditMode)
+            {
+                e.Cancel = true;
+                return;
+            }
+            // The menu is rebuilt from the current selection each time it opens.
+            AfterRangeSelectionChanged(lZ5qaSRZbP.RangeSelection);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void RecalculateAndAddUndoStack(UndoOperationEnum undoOperation)
+        {
+            X96qBO1qbm.RecalculateChart();
+            GetUndoStack().Add(X96qBO1qbm, undoOperation, null);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void m_sheetControl_RangeSelectionChanged(object sender, RangeSelectionChangedEventArgs e)
+        {
+            AfterRangeSelectionChanged(e.RangeSelection);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void AfterRangeSelectionChanged(IRange rangeSelection)
+        {
+            // Row 0 holds the column headers and column 0 holds the row headers. A selection
+            // counts as a series or a bar only when it touches one of these. Cell A1 (row 0,
+            // column 0) matches neither.
+            bool iseries = false, ibar = false;
+
+            DevExpress.Utils.ToolTipItem tip;
+            DevExpress.Utils.SuperToolTip sltp;
+
+            iCqhOEhaY3.Clear();
+
+            // With a non-transposed table, selecting B1:D1 marks bars and adds indexes 1, 2 and 3.
+            // Selecting A2:A3 marks series and adds 2 and 3. TransposeData swaps which kind each
+            // header means.
+            foreach (IRange area in rangeSelection.Areas)
+            {
+                if (area.Row == 0 && area.Column > 0)
+                {
+                    if (X96qBO1qbm.TransposeData)
+                    {
+                        iseries = true;
+                    }
+                    else
+                    {
+                        ibar = true;
+                    }
+                    for (int i = 0; i < area.ColumnCount; i++)
+                    {
+                        iCqhOEhaY3.Add(area.Column + i);
+                    }
+                }
+                else if (area.Column == 0 && area.Row > 0)
+                {
+                    if (X96qBO1qbm.TransposeData)
+                    {
+                        ibar = true;
+                    }
+                    else
+                    {
+                        iseries = true;
+                    }
+                    for (int i = 0; i < area.RowCount; i++)
+                    {
+                        iCqhOEhaY3.Add(area.Row + i);
+                    }
+                }
+            }
+
+            t4mhqriGM2.Clear();
+            GAFhhCSlq5.Clear();
+            EGphiZ8Owx.Clear();
+
+            // A mixed selection, or one with no headers, disables the mini toolbar and returns.
+            // The three lists are cleared just above, so they are always empty in that case.
+            if (iseries == ibar) //no series and no bar, or both
+            {
+                lZ5qaSRZbP.EnableMiniToolbar(false);
+                return;
+            }
+
+            // Horizontal can only be true when the chart is an IDataTable. That table is then cast
+            // to IBarChartPolicy, so it must implement that interface.
+            bool horizontal = X96qBO1qbm is IDataTable && ((IBarChartPolicy)(X96qBO1qbm as IDataTable)).ChartOrientation == ChartOrientation.Horizontal;
+
+            if (iseries)
+            {
+                // UpdateSelectedSeries fills t4mhqriGM2. The count below is read only after that
+                // call.
+                UpdateSelectedSeries();
+
+                if (t4mhqriGM2.Count > 0)
+                {
+                    lZ5qaSRZbP.popupMenu1.RibbonToolbar = lZ5qaSRZbP.tbSeries;
+
+                    tip = new ToolTipItem();
+                    sltp = new SuperToolTip();
+                    // For a horizontal chart a series is shown as a data row; otherwise it is a
+                    // data column. The caption and the tooltip share the same text.
+                    tip.Text = horizontal ? Resources.Series_as_Data_Row : Resources.Series_as_Data_Column;
+                    sltp.Items.Add(tip);
+                    lZ5qaSRZbP.uxShowInData.SuperTip = sltp;
+                    lZ5qaSRZbP.uxShowInData.Caption = tip.Text;
+                }
+            }
+            else if (ibar)
+            {
+                UpdateSelectedBars();
+                if (GAFhhCSlq5.Count > 0)
+                {
+                    lZ5qaSRZbP.popupMenu1.RibbonToolbar = lZ5qaSRZbP.tbBars;
+
+                    tip = new ToolTipItem();
+
+                    tip.Text = Resources.Bar_as_Data_Column;
+                    sltp = new SuperToolTip();
+                    sltp.Items.Add(tip);
+                    lZ5qaSRZbP.uxShowBarAsData.SuperTip = sltp;
+                    lZ5qaSRZbP.uxShowBarAsData.Caption = tip.Text;
+                    // The show-bar-on-chart button is visible only on a horizontal chart.
+                    DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowBarOnChart, horizontal);
+                }
+                else
+                {
+                    lZ5qaSRZbP.popupMenu1.RibbonToolbar = null;
+                }
+            }
+
+            // The toolbar is disabled when the selection matched headers but produced no series or
+            // bars.
+            if (t4mhqriGM2.Count == 0 && GAFhhCSlq5.Count == 0)
+            {
+                lZ5qaSRZbP.EnableMiniToolbar(false);
+            }
+        }
+
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void SetButtonVisibility(bool seriesSelected)
+        {
+            DevExExtender.SetVisibility(lZ5qaSRZbP.uxDataFormat, seriesSelected);
+
+            DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowOnChart, true);
+            DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowInData, seriesSelected);
+
+            DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowAsCAGR, seriesSelected);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void UpdateDataFormat(NumberFormat numberFormat)
+        {
+            bool next = false;
+            bool? s1 = null;
+            bool? s2 = null;
+
+            // MergeState combines each series into a tri-state value. The states stay null when
+            // the list is empty, and the null falls back to false below.
+            foreach (ISeries series in t4mhqriGM2)
+            {
+                IDataTableEntryParent d_series = series as IDataTableEntryParent;
+
+                // A series counts as shown on the chart only if it is visible and its format
+                // includes the name.
+                MergeState(ref s1, series.Visible && (d_series.DataTableFormat == DataTableFormatEnum.NamePlusDataRemoveLabelColumn || d_series.DataTableFormat == DataTableFormatEnum.NamePlusData));
+
+                MergeState(ref s2, d_series.DataTableFormat == DataTableFormatEnum.DataOnly || d_series.DataTableFormat == DataTableFormatEnum.NamePlusData);
+
+                // Every series feeds the check states, but only the first one sets up the
+                // number-format editor.
+                if (next) //only need to check the first one
+                {
+                    continue;
+                }
+                next = true;
+
+                // The preview formats the sample value 1234.1234 with the first series' number
+                // format.
+                lZ5qaSRZbP.uxDataFormat.EditValue = d_series.DataTableEntry.NumberFormat.FormattedString(1234.1234, true, false);
+                lZ5qaSRZbP.ucDataFormat.InitializeEditor(d_series.DataTableEntry.NumberFormat, numberFormat, d_series.DataTableEntry.IsCustomNumberFormat, true);
+            }
+
+            lZ5qaSRZbP.uxShowOnChart.Checked = s1 ?? false;
+            lZ5qaSRZbP.uxShowInData.Checked = s2 ?? false;
+
+            ((DevExpress.XtraBars.BarItem)lZ5qaSRZbP.uxShowOnChart).Enabled = true;
+            IBarUserWidths barUserWidths = X96qBO1qbm as IBarUserWidths;
+            if (barUserWidths == null)
+            {
+                return;
+            }
+
+            if (barUserWidths.BarWidthType == BarWidthTypeEnum.BetweenRows2)
+            {
+                StackedBarSeries usingSeries1 = (StackedBarSeries)barUserWidths.Series[barUserWidths.BarWidthRowIndex];
+                ((DevExpress.XtraBars.BarItem)lZ5qaSRZbP.uxShowOnChart).Enabled = true;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void UpdateBarDataFormat(NumberFormat numberFormat)
+        {
+            Nullable<bool> s1 = null;
+            Nullable<bool> l1 = null;
+            Nullable<bool> p1 = null;
+            bool next = false;
+
+            // This first pass visits every bar to merge the states. If the list holds any bar, p1
+            // gets a value here, and the second loop runs only in that case. That is why p1.Value
+            // below never sees null.
+            foreach (IBar b in GAFhhCSlq5)
+            {
+                IDataTableEntryParent bar = b as IDataTableEntryParent;
+                MergeState(ref s1, b.Visible && (bar.DataTableFormat == DataTableFormatEnum.NamePlusDataRemoveLabelColumn || bar.DataTableFormat == DataTableFormatEnum.NamePlusData));
+                MergeState(ref l1, bar.DataTableFormat == DataTableFormatEnum.DataOnly || bar.DataTableFormat == DataTableFormatEnum.NamePlusData);
+                // p1 is true only when every selected bar uses the Net format.
+                MergeState(ref p1, bar.DataTableFormat == DataTableFormatEnum.Net);
+            }
+
+            // This second pass uses only the first bar to set up the editor and the total label.
+            foreach (IBar b in GAFhhCSlq5)
+            {
+                IDataTableEntryParent bar = b as IDataTableEntryParent;
+                if (next)
+                {
+                    continue;
+                }
+                next = true;
+
+                // For Net bars, the first bar's number format is switched to percentage before it
+                // is previewed. This changes the stored entry, not just the display.
+                if (p1.Value)
+                {
+                    bar.DataTableEntry.NumberFormat.ShowAsPercentage = true;
+                }
+                lZ5qaSRZbP.uxDataFormat.EditValue = bar.DataTableEntry.NumberFormat.FormattedString(1234.1234, true, false);
+                // The final editor argument is false for Net bars and true for all others.
+                lZ5qaSRZbP.ucDataFormat.InitializeEditor(bar.DataTableEntry.NumberFormat, numberFormat, bar.DataTableEntry.IsCustomNumberFormat, !p1.Value);
+                lZ5qaSRZbP.uxTotalLabelText.EditValue = bar.DataTableEntry.TotalText;
+            }
+
+            lZ5qaSRZbP.uxShowBarOnChart.Checked = (s1 ?? false);
+            lZ5qaSRZbP.uxShowBarAsData.Checked = (l1 ?? false);
+            // The CAGR button shows the merged Net state.
+            lZ5qaSRZbP.uxShowAsCAGR.Checked = (p1 ?? false);
+            ((BarItem)lZ5qaSRZbP.uxShowOnChart).Enabled = true;
+        }
+    }
+}

@@ -1,0 +1,525 @@
+#region Using
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+
+using SpreadsheetGear;
+using SpreadsheetGear.Drawing;
+using SpreadsheetGear.Charts;
+using SpreadsheetGear.Charts.Style;
+using SpreadsheetGear.Advanced.Cells;
+
+using DevExpress.Utils;
+using DevExpress.Utils.Controls;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+
+using DataSets;
+using Drawing;
+using ReportTools;
+
+#endregion
+
+namespace Wizard2004
+{
+    public partial class GearSheetManager : ISpreadSheet, IDisposable
+    {
+        // UpdateUI
+
+        private void UpdateUI()
+        {
+            IBubbleChart         lBubblePolicy;
+            IScatterChart        lScatterPolicy;
+
+            // The selection list is rebuilt from scratch on every refresh; when nothing in the
+            // current rows matches a series, the method returns before touching the data-table,
+            // axis, bar-width or 100% controls.
+            t4mhqriGM2.Clear();
+
+            INormativeBand lNormativeBand = X96qBO1qbm as INormativeBand;
+            DevExExtender.SetVisibility(lZ5qaSRZbP.uxInNormativeBand, lNormativeBand != null);
+            
+            lBubblePolicy = X96qBO1qbm as IBubbleChart;
+            DevExExtender.SetVisibility(lZ5qaSRZbP.uxIsOutlier, lBubblePolicy != null);
+
+            lScatterPolicy = X96qBO1qbm as IScatterChart;
+
+            // regression
+            {
+                DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowLine,             lScatterPolicy != null);
+                DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowRegressionLine,   lScatterPolicy != null);
+                DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowRegressionLabels, lScatterPolicy != null);
+            }
+
+            IXYChartPolicy lXYChartPolicy = X96qBO1qbm as IXYChartPolicy;
+
+            if (lXYChartPolicy != null)
+            {
+                Boolean? lShowOnChart = null;
+                Boolean? lIsOutlier = null;
+                Boolean? lIsIncludeInNormativeBan = null;
+
+                DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowOnChart, true);
+
+                foreach (Series item in lXYChartPolicy.SeriesList)
+                {
+                    // Only series whose row index is among the selected rows take part; the others
+                    // leave the merged check states untouched.
+                    if (iCqhOEhaY3.Contains(item.RowIndex))
+                    {
+                        t4mhqriGM2.Add(item);
+
+                        // MergeCheckState folds each selected series into one tri-state value, so
+                        // a mixed selection does not simply take the state of the last series
+                        // visited.
+                        MergeCheckState(ref lShowOnChart, item.Visible);
+
+                        BubbleSeries lBubbleSerie = item as BubbleSeries;
+                        if (lBubbleSerie != null)
+                        {
+                            MergeCheckState(ref lIsOutlier, lBubbleSerie.Outlier);
+
+                            MergeCheckState(ref lIsIncludeInNormativeBan, lBubbleSerie.IncludeInNormativeBand);
+                        }
+
+                        ScatterSeries lScatterSerie = item as ScatterSeries;
+
+                        if (lScatterSerie != null && lScatterPolicy != null)
+                        {
+                            foreach (DataSets.DataSet dataSet in ((IDataSets)lScatterPolicy).DataSets)
+                            {
+                                if (dataSet.Name == lScatterSerie.DataSetKey)
+                                {
+                                    // Each data set is added once even when several selected
+                                    // scatter series share it, and the scan stops at the first
+                                    // name match.
+                                    if (!EGphiZ8Owx.Contains(dataSet)) EGphiZ8Owx.Add(dataSet);
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+
+                UpdateDataSetsUI();
+
+                // A state that was never set, because no series matched or no bubble series was
+                // present, shows as unchecked.
+                lZ5qaSRZbP.uxShowOnChart.Checked  = lShowOnChart.HasValue  ? lShowOnChart.Value  : false;
+                lZ5qaSRZbP.uxIsOutlier.Checked    = lIsOutlier.HasValue    ? lIsOutlier.Value    : false;
+
+                lZ5qaSRZbP.uxInNormativeBand.Checked = lIsIncludeInNormativeBan.HasValue ? lIsIncludeInNormativeBan.Value : false;
+            }
+
+            IBarChartPolicy barChartPolicy = X96qBO1qbm as IBarChartPolicy;
+
+            if (barChartPolicy != null)
+            {
+                // Bar policies are keyed by row index, so selected rows with no bar series are
+                // skipped rather than looked up.
+                foreach (Int32 lRowIndex in iCqhOEhaY3)
+                {
+                    if (barChartPolicy.Series.ContainsKey(lRowIndex))
+                        t4mhqriGM2.Add(barChartPolicy.Series[lRowIndex] as ISeries);
+                }
+            }
+
+            // Nothing is selected, so the remaining controls keep whatever state they had before.
+            if (t4mhqriGM2.Count == 0) return;
+
+            // datatable
+            
+            IDataTable lDataTable = X96qBO1qbm as IDataTable;
+
+            Boolean hasDataTable = lDataTable != null;
+            EnableDataFormat(hasDataTable);
+            if (hasDataTable)
+            {
+                AddNumberFormats(lDataTable.DataTableNumberFormat);
+            }
+
+            DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowAsNetLine, X96qBO1qbm is ISeriesAsNetLine);
+
+
+            DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowAsBar, (X96qBO1qbm is ISeriesAsNetLine || X96qBO1qbm is ISeriesDisplay));
+
+            DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowAsLine, X96qBO1qbm is ISeriesDisplay);
+
+            // This must run after the visibility calls above, because for ISeriesDisplay it can
+            // hide the "as bar" item again when no bar series exists.
+            SetShowAsLineCheckBoxes();
+
+            Boolean lHasYAxis = HasAxis(typeof(ISeriesAxis));
+
+            // Null means no series was visited; true only when every selected series is a plain
+            // LineSeries. Net-line series count as not line, and any mix collapses to false.
+            Boolean? lIsLineSerie = null;
+            foreach (ISeries s in t4mhqriGM2)
+            {
+                Boolean lOK = false;
+                LineSeries lLineSeries = s as LineSeries;
+                if (lLineSeries != null && !(lLineSeries is NetLineSeries))
+                    lOK = true;
+
+                if (!lIsLineSerie.HasValue) lIsLineSerie = lOK;
+                else if (lIsLineSerie.Value != lOK)
+                {
+                    lIsLineSerie = false;
+                    break;
+                }
+            }
+
+            // Cluster-bar charts always offer the second axis; linear Y2 charts offer it only when
+            // the selection is made entirely of plain line series.
+            DevExExtender.SetVisibility(lZ5qaSRZbP.uxPlotOn2YAxis, X96qBO1qbm is IClusterBars || 
+                                                                      X96qBO1qbm is ILinearY2Axis && lHasYAxis && lIsLineSerie.HasValue && lIsLineSerie.Value);
+
+            // plot on 2nd Y Axis
+
+            Boolean? isOnSecondYAxis = null;
+            
+            if (X96qBO1qbm is ILinearY2Axis && lHasYAxis)
+            {
+                // This cast runs for every selected series, so all of them are expected to
+                // implement ISeriesAxis here.
+                foreach (ISeriesAxis item in t4mhqriGM2)
+                {
+                    MergeCheckState(ref isOnSecondYAxis, ((Axis)item.Axis).Dimension == DimensionEnum.Y2);
+                }
+            }
+
+            if (lHasYAxis) lZ5qaSRZbP.uxPlotOn2YAxis.Checked = isOnSecondYAxis.HasValue ? isOnSecondYAxis.Value : false;
+
+            // bar widths
+
+            IBarUserWidths barUserWidths = X96qBO1qbm as IBarUserWidths;
+            DevExExtender.SetVisibility(lZ5qaSRZbP.uxBarWidths, barUserWidths != null);
+            // The bar-width option works on a single series, so it is disabled for
+            // multi-selections, though it stays visible.
+            lZ5qaSRZbP.uxBarWidths.Enabled = t4mhqriGM2.Count == 1;
+
+            if (barUserWidths != null)
+            {
+                if (barUserWidths.BarWidthType == BarWidthTypeEnum.User)
+                {
+                    StackedBarSeries widthBarSeries = barUserWidths.Series[barUserWidths.BarWidthRowIndex] as StackedBarSeries;
+
+                    // For a user width type, the box is checked only when the first selected
+                    // series is the one chosen as width row.
+                    lZ5qaSRZbP.uxBarWidths.Checked = widthBarSeries == t4mhqriGM2[0];
+                }
+                else lZ5qaSRZbP.uxBarWidths.Checked = false;
+            }
+
+            ISerie100Percent lSerie100Percent = X96qBO1qbm as ISerie100Percent;
+
+            Boolean is100PercentApplicable = false;
+            if (lSerie100Percent != null && lSerie100Percent.IsPercentAvailableForChartType(X96qBO1qbm.ChartType))
+            {
+                is100PercentApplicable = true;
+                // As with bar widths, 100% marks a single row, so a multi-selection disables it.
+                lZ5qaSRZbP.uxSerie100Percent.Enabled = t4mhqriGM2.Count == 1;
+
+                if (lSerie100Percent.Serie100PercentType == Serie100PercentTypeEnum.User)
+                {
+                    StackedBarSeries stackBarSeries = lSerie100Percent.Series[lSerie100Percent.Serie100PercentRowIndex] as StackedBarSeries;
+
+                    lZ5qaSRZbP.uxSerie100Percent.Checked = stackBarSeries == t4mhqriGM2[0];
+                    
+                }
+                else lZ5qaSRZbP.uxSerie100Percent.Checked = false;                    
+            }
+
+            DevExExtender.SetVisibility(lZ5qaSRZbP.uxSerie100Percent, is100PercentApplicable);
+
+            lZ5qaSRZbP.UpdateFilledSeriesUI(t4mhqriGM2 != null);
+        }
+
+        private void SetShowAsLineCheckBoxes()
+        {
+            if (X96qBO1qbm is ISeriesAsNetLine)
+            {
+                this.lZ5qaSRZbP.uxShowAsNetLine.Checked = HasAxis(typeof(NetLineSeries));
+
+                this.lZ5qaSRZbP.uxShowAsBar.Checked  = HasAxis(typeof(BarChartSeries));
+            }
+
+            if (X96qBO1qbm is ISeriesDisplay)
+            {
+                DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowAsBar, HasAxis(typeof(BarChartSeries)));
+
+                // A net-line display also derives from LineSeries, so "as line" is cleared
+                // whenever "as net line" is checked.
+                this.lZ5qaSRZbP.uxShowAsLine.Checked = HasAxis(typeof(LineSeries)) && !this.lZ5qaSRZbP.uxShowAsNetLine.Checked;
+            }
+        }
+
+
+        // UpdateDataTableFormat
+
+        private void UpdateDataTableFormat(System.Collections.ICollection selectedCollection, UndoOperationEnum undoOperation, Boolean? chart, Boolean? data, Boolean? cagr)
+        {
+            foreach (object item in selectedCollection)
+            {
+                DataPointSeries dataPointSeries = item as DataPointSeries;
+                if (dataPointSeries != null)
+                {
+                    // Data-point series only take the chart visibility flag and never change their
+                    // data-table format.
+                    if (chart.HasValue) dataPointSeries.Visible = chart.Value;
+                    continue;
+                }
+
+                IDataTableEntryParent iData = item as IDataTableEntryParent;
+                if (iData == null) continue;
+
+                // Items that are neither series nor bars count as visible.
+                Boolean visible = true;
+
+                if (item is ISeries)
+                {
+                    StackedBarSeries stackedBarSeries = item as StackedBarSeries;
+                    if (chart.HasValue && stackedBarSeries != null)
+                    {
+                        stackedBarSeries.Visible = chart.Value;
+
+                        // Hiding or showing a stacked bar resets a user-chosen 100% row back to
+                        // row 0.
+                        ISerie100Percent serie100Percent = X96qBO1qbm as ISerie100Percent;
+                        if (serie100Percent != null && serie100Percent.Serie100PercentType == Serie100PercentTypeEnum.User)
+                            serie100Percent.SetUserSerie100PercentRow(0);
+                    }
+
+                    // The current visibility decides below whether a data-table entry becomes
+                    // "chart and data table" or replaces the mode.
+                    visible = ((ISeries)item).Visible;
+                }
+
+                if (item is IBar) visible = ((IBar)item).Visible;
+
+                // Only one of chart, data and cagr is applied, in that order of priority; later
+                // flags are ignored when an earlier one has a value.
+                if (chart.HasValue)
+                {
+                    if (chart.Value)
+                    {
+                        // Leaving CAGR mode drops any custom number format and copies the
+                        // chart-wide data-table format, when the chart has one.
+                        if (iData.DataTableFormat == DataTableFormatEnum.Cagr)
+                        {
+                            IDataTable dataTable = X96qBO1qbm as IDataTable;
+                            iData.DataTableEntry.IsCustomNumberFormat = false;
+                            if (dataTable != null)
+                                iData.DataTableEntry.NumberFormat = (NumberFormat)dataTable.DataTableNumberFormat.Clone();
+                        }
+
+                        // Turning the chart on keeps an existing data-table entry, provided the
+                        // item was visible: for example DataTable becomes ChartAndDataTable, and a
+                        // hidden item becomes Chart only.
+                        if (visible && (iData.DataTableFormat == DataTableFormatEnum.DataTable || iData.DataTableFormat == DataTableFormatEnum.ChartAndDataTable))
+                            iData.DataTableFormat = DataTableFormatEnum.ChartAndDataTable;
+                        else
+                            iData.DataTableFormat = DataTableFormatEnum.Chart;
+
+                        visible = true;
+                    }
+                    else if (iData.DataTableFormat == DataTableFormatEnum.ChartAndDataTable)
+                    {
+                        // Turning the chart off while both were shown leaves just the data table,
+                        // and the item stays visible.
+                        iData.DataTableFormat = DataTableFormatEnum.DataTable;
+                    }
+                    else
+                    {
+                        // With no data table left to show, the item falls back to Chart and is
+                        // hidden.
+                        iData.DataTableFormat = DataTableFormatEnum.Chart;
+                        visible = false;
+                    }
+                }
+                else if (data.HasValue)
+                {
+                    if (data.Value)
+                    {
+                        if (iData.DataTableFormat == DataTableFormatEnum.Cagr)
+                        {
+                            IDataTable dataTable = X96qBO1qbm as IDataTable;
+                            iData.DataTableEntry.IsCustomNumberFormat = false;
+                            if (dataTable != null)
+                                iData.DataTableEntry.NumberFormat = (NumberFormat)dataTable.DataTableNumberFormat.Clone();
+                        }
+
+                        if (visible && (iData.DataTableFormat == DataTableFormatEnum.Chart || iData.DataTableFormat == DataTableFormatEnum.ChartAndDataTable))
+                            iData.DataTableFormat = DataTableFormatEnum.ChartAndDataTable;
+                        else
+                            iData.DataTableFormat = DataTableFormatEnum.DataTable;
+
+                        visible = true;
+                    }
+                    else if (iData.DataTableFormat == DataTableFormatEnum.ChartAndDataTable)
+                    {
+                        iData.DataTableFormat = DataTableFormatEnum.Chart;
+                    }
+                    else
+                    {
+                        iData.DataTableFormat = DataTableFormatEnum.Chart;
+                        visible = false;
+                    }
+                }
+                else if (cagr.HasValue)
+                {
+                    if (cagr.Value)
+                    {
+                        iData.DataTableFormat = DataTableFormatEnum.Cagr;
+                        visible = true;
+                    }
+                    else
+                    {
+                        // Turning CAGR off resets to Chart and hides the item, whatever mode it
+                        // had before CAGR.
+                        iData.DataTableFormat = DataTableFormatEnum.Chart;
+                        visible = false;
+                    }
+                }
+
+                if (item is ISeries) ((ISeries)item).Visible = visible;
+                if (item is IBar)    ((IBar)item).Visible    = visible;
+            }
+
+            BarChartPolicy barChartPolicy = X96qBO1qbm as BarChartPolicy;
+            if (barChartPolicy != null) barChartPolicy.ApplyDataTableNumberFormat();
+
+            // The panels are refreshed before the chart objects are rebuilt, and the undo step is
+            // recorded last.
+            if (t4mhqriGM2.Count > 0) UpdateUI();
+            if (GAFhhCSlq5.Count > 0) UpdateBarUI();
+
+            X96qBO1qbm.UpdateChartObjects();
+            RecalculateAndAddUndoStack(undoOperation);
+        }
+
+
+        // gridControlSeries_GotFocus
+
+        private void gridControlSeries_GotFocus(object sender, System.EventArgs e)
+        {
+            // The series selection takes precedence over the bar selection when the grid gains
+            // focus.
+            if (t4mhqriGM2.Count > 0)      ReadGridValues(t4mhqriGM2, UndoOperationEnum.PriravioObjectsUpdateStackUndoSteps);
+            else if (GAFhhCSlq5.Count > 0) ReadGridValues(GAFhhCSlq5, UndoOperationEnum.CategoryScoringUpdateStackUndoSteps);
+        }
+
+
+        // ReadGridValues
+
+        private void ReadGridValues(System.Collections.ICollection selectedCollection, UndoOperationEnum undoOperation)
+        {
+            string str = null;
+
+            foreach (object item in selectedCollection)
+            {
+                IDataTableEntryParent iData = item as IDataTableEntryParent;
+                if (iData != null)
+                {
+                    iData.DataTableEntry.IsCustomNumberFormat = lZ5qaSRZbP.ucDataFormat.IsCustomFormat;
+                    // Each entry gets its own clone, so later edits in the format control do not
+                    // reach entries already written.
+                    iData.DataTableEntry.NumberFormat = (NumberFormat)lZ5qaSRZbP.ucDataFormat.NumberFormat.Clone();
+
+                    if (str == null)
+                        str = iData.DataTableEntry.NumberFormat.FormattedString(1234.1234, true, false);
+                }
+            }
+
+            // With no matching entries the format box keeps its previous text.
+            if (str != null) lZ5qaSRZbP.uxDataFormat.EditValue = str;
+
+            RecalculateAndAddUndoStack(undoOperation);
+
+            NumberFormat.AddNewUnitsAndCurrencies(lZ5qaSRZbP.ucDataFormat.units, lZ5qaSRZbP.ucDataFormat.currencies);
+        }
+
+
+        // TotalText_EditValueChanged
+
+        private void TotalText_EditValueChanged(object sender, System.EventArgs e)
+        {
+            foreach (IBar bar in GAFhhCSlq5)
+            {
+                IDataTableEntryParent iData = bar as IDataTableEntryParent;
+                // The loop returns, skipping the undo step, at the first bar that is not a
+                // data-table entry parent; bars already updated keep the new text.
+                if (iData == null) return;
+
+                iData.DataTableEntry.TotalText = (sender as DevExpress.XtraEditors.TextEdit).Text;
+            }
+
+            RecalculateAndAddUndoStack(UndoOperationEnum.CategoryScoringUpdateStackUndoSteps);
+        }
+
+        public void ShowAsLine(object sender, DevExpress.XtraBars.ItemClickEventArgs e) 
+        {
+            ShowAsLine(this.lZ5qaSRZbP.uxShowAsLine.Checked);
+        }
+        
+        // ShowAsLine
+
+        private void ShowAsLine(Boolean flag)
+        {
+            List<Int32> rowIndexColl;
+
+            if (X96qBO1qbm is ISeriesDisplay)
+            {
+                // Row indexes are copied into a list before converting, because conversion can
+                // replace the series objects in the selection.
+                rowIndexColl = (from ser in this.t4mhqriGM2
+                                select ser.RowIndex).ToList();
+                
+                // Only line charts carry a markers-only setting; every other chart converts with
+                // markers off.
+                Boolean keepMarkers = X96qBO1qbm is ILineChart ? ((ILineChart)X96qBO1qbm).UseMarkersOnly : false;
+
+                foreach (Int32 lRowIndex in rowIndexColl)
+                {
+                    if (flag) ((ISeriesDisplay)X96qBO1qbm).ConvertToLineSeries(lRowIndex, keepMarkers);
+                    else      ((ISeriesDisplay)X96qBO1qbm).ConvertToStackedBarSeries(lRowIndex);
+                }
+
+                UpdateUI();
+                RecalculateAndAddUndoStack(flag ? UndoOperationEnum.ShowObjectAsLine : UndoOperationEnum.ShowObjectAsBar);
+
+                // Segment selection is cleared after the undo step is recorded.
+                this.X96qBO1qbm.ClearAllSelectedSegments();
+            }
+        }
+
+
+        // ShowAsNetLine
+
+        public void ShowAsNetLine()
+        {
+            ISeriesAsNetLine iSeriesAsNetLine;
+
+            iSeriesAsNetLine = X96qBO1qbm as ISeriesAsNetLine;
+
+            if (iSeriesAsNetLine != null)
+            {
+                // Indexes are taken first so the selection can be rebuilt by UpdateUI after each
+                // conversion.
+                var lRowIndice = (from x in t4mhqriGM2 select x.RowIndex).ToList();
+                foreach (var e in lRowIndice)
+                {
+                    iSeriesAsNetLine.ConvertToNetLineSeries(e);
+                    UpdateUI();
+                }
+                
+                RecalculateAndAddUndoStack(UndoOperationEnum.ShowObjectAsLine);
+
+                UpdateUI();
+            }
+        }
+    }
+}

@@ -1,0 +1,288 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using SpreadsheetGear;
+using Wizard2004.DataSets;
+
+namespace Wizard2004
+{
+    public partial class GearSheetManager : ISpreadSheet, IDisposable
+    {
+        #region Event Methods
+        #region Bar Show As Methods
+        public void ShowAsBar()
+        {
+            ISeriesAsNetLine netLine = X96qBO1qbm as ISeriesAsNetLine;
+            if (netLine == null)
+            {
+                EnableShowAsBar(false);
+                return;
+            }
+            // Row indexes are copied to a list first, so the loop does not enumerate the selection
+            // while each conversion and control refresh runs.
+            List<int> rowIndexes = t4mhqriGM2.Select(series => series.RowIndex).ToList();
+            foreach (int rowIndex in rowIndexes)
+            {
+                netLine.ConvertToStackedBarSeries(rowIndex);
+                UpdateSheetControls();
+            }
+            RecalculateAndAddUndoStack(UndoOperationEnum.SeriesShowAsBar);
+            UpdateSheetControls();
+        }
+        #endregion
+        private void SetSeriesSecondaryAxis(bool b) {
+            if (!(X96qBO1qbm is ILinearY2Axis)) {
+                return;
+            }
+            foreach (ISeries iSeries in t4mhqriGM2)
+            {
+                if (b) {
+                    (X96qBO1qbm as ILinearY2Axis).SetSeriesAxis(iSeries.RowIndex, DimensionEnum.AXIS_Y2);
+                } else {
+                    (X96qBO1qbm as ILinearY2Axis).SetSeriesAxis(iSeries.RowIndex, DimensionEnum.AXIS_Y1);
+                }
+            }
+            RecalculateAndAddUndoStack(b ?UndoOperationEnum.SeriesWithYc2Axis:UndoOperationEnum.SeriesWithYc1Axis );
+        }
+        #region Bar Update Methods
+        private void SetBarWidthsSeries(bool b)
+        {
+            // Bar widths and the 100% base come from a single series, so a selection of more than
+            // one series changes nothing; an empty selection fails on the index below.
+            if (t4mhqriGM2.Count > 1)
+                return;
+
+            if (!(X96qBO1qbm is IBarUserWidths ibwc))
+                return;
+
+            // The series currently used for bar widths is released before another row is chosen,
+            // so at most one series carries the flag; the cast fails if that row is not a
+            // StackedBarSeries.
+            if (ibwc.BarWidthType == BarWidthTypeEnum.SERIES)
+                ((StackedBarSeries)ibwc.Series[ibwc.UserBarWidthRow]).UseAsBarWidths = false;
+
+            // Turning the option off sets row 0 as the user bar width row; turning it on uses the
+            // first selected series.
+            if (!b)
+                ibwc.SetUserBarWidthRow(0);
+            else
+                ibwc.SetUserBarWidthRow(t4mhqriGM2[0].RowIndex);
+
+            RecalculateAndAddUndoStack(UndoOperationEnum.BarFormatting);
+            UpdateSheetControls();
+        }
+
+        private void SetSerie100PercentSeries(bool b) {
+            if (t4mhqriGM2.Count > 1) {
+                return;
+            }
+            if (!((object)X96qBO1qbm is ISerie100Percent sp)) {
+                return;
+            }
+            // The current 100% base series is released first, in the same way as for bar widths.
+            if (sp.Serie100PercentType == Serie100PercentTypeEnum.SERIES) {
+                ((StackedBarSeries)(sp.Series[sp.Serie100PercentRowIndex])).UseAsSerie100Percent = false;
+            }
+
+            if (!b) {
+                sp.SetUserSerie100PercentRow(0);
+            } else {
+                sp.SetUserSerie100PercentRow(t4mhqriGM2[0].RowIndex);
+            }
+            RecalculateAndAddUndoStack(UndoOperationEnum.BarFormatting);
+            UpdateSheetControls();
+        }
+        #endregion
+        #region Bubble Update
+        
+        private void SetOutlierSeries(bool b)
+        {
+            if (!(X96qBO1qbm is IBubbleChart bc))
+                return;
+
+            bool anySet = false;
+            foreach (ISeries iSeries in t4mhqriGM2)
+            {
+                if (!(iSeries is BubbleSeries bs))
+                    continue;
+                // If the chart refuses a series, the outlier checkbox is cleared even when other
+                // series were accepted.
+                if (bc.SetOutlierSeries(bs.RowIndex, b))
+                    anySet = true;
+                else lZ5qaSRZbP.uxIsOutlier.Checked = false;
+            }
+            // An undo step is recorded only if at least one bubble series was accepted; non-bubble
+            // series are skipped.
+            if (anySet)
+                RecalculateAndAddUndoStack(UndoOperationEnum.DataSetMemberChange);
+        }
+
+
+        private void SetSeriesInNormativeBand(bool b) {           
+            if (!(X96qBO1qbm is INormativeBand bc)) {
+                return;
+            }
+            bool anySet = false;
+            foreach (ISeries iSeries in t4mhqriGM2) {
+                if (iSeries is BubbleSeries bs) {
+                    bc.SeriesIncludedInNormativeBand(bs.RowIndex, b);
+                    // anySet marks any bubble series in the selection, whatever the chart does
+                    // with the request.
+                    anySet = true;
+                }
+            }
+            if (anySet) {
+                RecalculateAndAddUndoStack(UndoOperationEnum.DataSetMemberChange);
+            }
+        }
+            #endregion
+        #region Line Update
+        private void RefreshLineOptions()
+        {
+            // Each flag starts as null and PrepareOrAnd folds in one value per data set; a flag
+            // still null after the loop, such as when there are no data sets, shows as unchecked.
+            bool? showLine = null, showRegLine = null, showRegLineLabel = null;
+            foreach (DataSet ds in this.EGphiZ8Owx)
+            {
+                PrepareOrAnd(ref showLine, ds.ShowConnectionLine);
+                PrepareOrAnd(ref showRegLine, ds.ShowRegressionLine);
+                // Label state is gathered only from data sets that show a regression line, so
+                // hidden lines do not clear the label checkbox.
+                if (ds.ShowRegressionLine)
+                    PrepareOrAnd(ref showRegLineLabel, ds.ShowRegressionLineLabels);
+            }
+            this.lZ5qaSRZbP.uxShowLine.Checked = (showLine.HasValue && (bool)showLine);
+            this.lZ5qaSRZbP.uxShowRegressionLine.Checked = (showRegLine.HasValue && (bool)showRegLine);
+            // The label checkbox is enabled only while the regression-line flag is true.
+            this.lZ5qaSRZbP.uxShowRegressionLabels.Enabled = (showRegLine.HasValue && (bool)showRegLine);
+            this.lZ5qaSRZbP.uxShowRegressionLabels.Checked =
+                (showRegLine.HasValue && (bool)showRegLine && showRegLineLabel.HasValue && (bool)showRegLineLabel);
+        }
+
+        private void SetShowRegressionLabels(bool b)
+        {
+            foreach (DataSet ds in this.EGphiZ8Owx) ds.ShowRegressionLineLabels = b;
+            // The checkboxes are refreshed before the undo step is recorded, so they match the
+            // data sets just changed.
+            RefreshLineOptions();
+            RecalculateAndAddUndoStack(UndoOperationEnum.DataSetMemberChange);
+        }
+
+        private void SetShowRegressionLine(bool b)
+        {
+            foreach (DataSet ds in this.EGphiZ8Owx) ds.ShowRegressionLine = b;
+            RefreshLineOptions();
+            RecalculateAndAddUndoStack(UndoOperationEnum.DataSetMemberChange);
+        }
+
+        private void SetShowConnectionLine(bool b)
+        {
+            foreach (DataSet ds in this.EGphiZ8Owx) ds.ShowConnectionLine = b;
+            RefreshLineOptions();
+            RecalculateAndAddUndoStack(UndoOperationEnum.DataSetMemberChange);
+        }
+        #endregion
+        private void RefreshBarOptions()
+        {
+            bool? incldInSort = null, isPhBar = null, isCascadeBar = null;
+            bool? visLabel = null;
+
+            // The cached bar list is rebuilt from the selected rows here; SetPlaceholderBars works
+            // on this list, so it only sees bars found by the last refresh.
+            GAFhhCSlq5.Clear();
+            IBarSorting barSorting = this.X96qBO1qbm as IBarSorting;
+            DevExExtender.SetVisibility(this.lZ5qaSRZbP.uxIncludeInSort, barSorting != null);
+            IPlaceHolderBars placeHolderBars = this.X96qBO1qbm as IPlaceHolderBars;
+            // The placeholder option shows only for charts with placeholder bars that are also
+            // BarPriravioChartPolicy.
+            DevExExtender.SetVisibility(this.lZ5qaSRZbP.uxIsPlaceholderBar, placeHolderBars != null && X96qBO1qbm is BarPriravioChartPolicy);
+            ICascadeBars cascadeBars = this.X96qBO1qbm as ICascadeBars;
+            DevExExtender.SetVisibility(this.lZ5qaSRZbP.uxIsTotalCascadeBar, cascadeBars != null);
+
+            if (this.X96qBO1qbm is IBarChartPolicy bcp)
+            {
+                foreach (int rowIndex in iCqhOEhaY3)
+                {
+                    // Selected rows without a bar in the chart are skipped.
+                    if (!bcp.Bars.ContainsKey(rowIndex))
+                        continue;
+                    else
+                    {
+                        IBar bar = bcp.Bars[rowIndex] as IBar;
+                        GAFhhCSlq5.Add(bar);
+                        if (bar is IStackedBar sb)
+                        {
+                            PrepareOrAnd(ref incldInSort, sb.IncludeInSort);
+                            PrepareOrAnd(ref isPhBar, sb.IsPlaceholderBar);
+                        }
+
+                        if (bar is CascadeBar cb)
+                        {
+                            PrepareOrAnd(ref isCascadeBar, cb.IsTotalCascadeBar);
+                        }
+
+                        if (bar is IBarLabel ibl)
+                        {
+                            PrepareOrAnd(ref visLabel, ((IBar)ibl).Visible);
+                        }
+                    }
+                }
+            }
+
+
+            if (barSorting != null)
+            {
+                // Include-in-sort can be edited only when a sort order is set.
+                lZ5qaSRZbP.uxIncludeInSort.Enabled = barSorting.BarSortOrder != SortTypeEnum.NONE;
+                this.lZ5qaSRZbP.uxIncludeInSort.Checked = (incldInSort.HasValue && (bool)incldInSort);
+            }
+
+
+            if (placeHolderBars != null) {
+                this.lZ5qaSRZbP.uxIsPlaceholderBar.Checked = (isPhBar.HasValue && (bool)isPhBar);
+                // The include-in-sort check is set again here with the same value, so it also
+                // holds when the chart has no bar sorting.
+                this.lZ5qaSRZbP.uxIncludeInSort.Checked = (incldInSort.HasValue && (bool)incldInSort);
+            }
+            if (cascadeBars != null)
+            {
+                this.lZ5qaSRZbP.uxIsTotalCascadeBar.Checked = (isCascadeBar.HasValue && (bool)isCascadeBar);
+            }
+
+            // The spacer is shown only while at least one of the cascade-total and placeholder
+            // checkboxes is hidden; when both are visible it is hidden.
+            DevExExtender.SetVisibility(this.lZ5qaSRZbP.uxPH1,
+                (!DevExExtender.IsVisibile(this.lZ5qaSRZbP.uxIsTotalCascadeBar) ||
+                !DevExExtender.IsVisibile(this.lZ5qaSRZbP.uxIsPlaceholderBar)));
+
+            // Bar label controls appear only when a selected bar has a label and the show-on-chart
+            // option is checked.
+            DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowBarLabel, visLabel.HasValue && lZ5qaSRZbP.uxShowOnChart.Checked);
+            lZ5qaSRZbP.uxShowBarLabel2.SetVisibility(visLabel.HasValue && lZ5qaSRZbP.uxShowOnChart.Checked);
+
+            if (visLabel.HasValue)
+            {
+                lZ5qaSRZbP.uxShowBarLabel.Checked = visLabel.HasValue && (bool)visLabel;
+                lZ5qaSRZbP.uxShowBarLabel2.EditValue = visLabel.HasValue && (bool)visLabel;
+            }
+            IDataTable dtT = this.X96qBO1qbm as IDataTable;
+            bool hasDataTable = dtT != null;
+            this.uxCreateFloatingButton(hasDataTable);
+            if (hasDataTable)
+                RefreshDataTable(((IDataTable)X96qBO1qbm).DataTableNumberFormat);
+
+        }
+
+        private void SetPlaceholderBars(bool b)
+        {
+            //'Used to toggle the bars as Placeholder bars
+            foreach (IBar bar in GAFhhCSlq5)
+                if (bar is IStackedBar sb)
+                    sb.IsPlaceholderBar = b;
+
+            RecalculateAndAddUndoStack(UndoOperationEnum.BarFormatting);
+        }
+        #endregion
+
+    }
+}

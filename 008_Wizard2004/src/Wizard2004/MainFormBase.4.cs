@@ -1,0 +1,241 @@
+using DevExpress.Data;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraScrollableControl;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.Utils;
+using Wizard2004;
+
+namespace Wizard2004
+{
+    public partial class MainFormBase
+    {
+
+		#region Initialize bar items
+
+		public void InitBarButtonItems()
+		{
+			//Annotation
+			menuAnnotation = (DevExpress.XtraBars.BarSubItem) this.ToolBarManager.BarItems["menuAnnotation"];
+			menuAnnotateLabel = (BarCheckItem) this.ToolBarManager.BarItems["menuAnnotateLabel"];
+			menuAnnotateLabelAsDrop = (BarButtonItem) this.ToolBarManager.BarItems["menuAnnotateLabelAsDrop"];
+			subMenuChartStyleMultiColor = (BarSubItem) this.ToolBarManager.BarItems["subMenuChartStyleMultiColor"];
+			menuToggleRefBubbleLabel = (BarButtonItem) this.ToolBarManager.BarItems["menuToggleRefBubbleLabel"];
+			pMenuLabel = this.ToolBarManager.popupMenus["pMenuLabel"];
+			pMenuGrwLine = this.ToolBarManager.popupMenus["pMenuGrwLine"];
+			//Legend/Item + Style
+			grLegendItemStyle = (BarButtonGroup) this.ToolBarManager.BarItems["grLegendItemStyle"];
+			grLegendItemStyleScatter = (BarButtonGroup) this.ToolBarManager.BarItems["grLegendItemStyleScatter"];
+			grLegendItemStyleLine = (BarButtonGroup) this.ToolBarManager.BarItems["grLegendItemStyleLine"];
+			//Format menu/context menu
+			groupAlignH = (BarButtonGroup) this.ToolBarManager.BarItems["grAlignH"];
+			groupAlignV = (BarButtonGroup) this.ToolBarManager.BarItems["grAlignV"];
+			grSegmentStyle = (BarButtonGroup) this.ToolBarManager.BarItems["grSegmentStyle"];
+			grSeriesStyle = (BarButtonGroup) this.ToolBarManager.BarItems["grSeriesStyle"];
+			barTxtSegment = (BarStaticItem) this.ToolBarManager.BarItems["barTxtSegment"];
+			barTxtSeries = (BarStaticItem) this.ToolBarManager.BarItems["barTxtSeries"];
+			menuFormatNumbers = (BarButtonItem) this.ToolBarManager.BarItems["menuFormatNumbers"];
+			menuGrowthLineRestore = (BarButtonItem) this.ToolBarManager.BarItems["menuGrowthLineRestore"];
+			menuFormatGrowthLine = (BarButtonItem) this.ToolBarManager.BarItems["menuFormatGrowthLine"];
+			menuGrowthLineRemove = (BarButtonItem) this.ToolBarManager.BarItems["menuGrowthLineRemove"];
+			menuFormatGrowthLinesPopup = (BarButtonItem) this.ToolBarManager.BarItems["menuFormatGrowthLinesPopup"];
+			menuGrowthLineCAGR = (BarButtonItem) this.ToolBarManager.BarItems["menuGrowthLineCAGR"];
+			menuEditAverageLine = (BarButtonItem) this.ToolBarManager.BarItems["menuEditAverageLine"];
+			menuAverageLineRemove = (BarButtonItem) this.ToolBarManager.BarItems["menuRemoveAverageLine"];
+			menuFormatAverageLinesPopup = (BarButtonItem) this.ToolBarManager.BarItems["menuFormatAverageLinesPopup"];
+			menuAverageLineColor = (BarButtonItem) this.ToolBarManager.BarItems["menuAverageLineColor"];
+			menuAverageLineStyle = (BarEditItem) this.ToolBarManager.BarItems["menuAverageLineStyle"];
+			menuAverageLineWidth = (BarEditItem) this.ToolBarManager.BarItems["menuAverageLineWidth"];
+			pMenuAverageLine = this.ToolBarManager.popupMenus["pMenuAverageLine"];
+			pMenuAverageLine = this.ToolBarManager.popupMenus["pMenuVerticalLine"];
+			menuAverageLineInsert = (BarButtonItem) this.ToolBarManager.BarItems["menuAverageLineInsert"];
+			menuRestoreAverageLine = (BarButtonItem) this.ToolBarManager.BarItems["menuRestoreAverageLine"];
+			menuShowTitleAndValue = (BarCheckItem) this.ToolBarManager.BarItems["menuShowTitleAndValue"];
+			menuShowValue = (BarCheckItem) this.ToolBarManager.BarItems["menuShowValue"];
+			menuShowTitle = (BarCheckItem) this.ToolBarManager.BarItems["menuShowTitle"];
+			menuAverageLineComputedAverage = (BarCheckItem) this.ToolBarManager.BarItems["menuAverageLineComputedAverage"];
+			menuVerticalLineInsert = (BarButtonItem) this.ToolBarManager.BarItems["menuVerticalLineInsert"];
+			pMenuBarComparisonLine = this.ToolBarManager.popupMenus["pMenuBarComparisonLine"];
+			menuRemovebcLine = (BarButtonItem) this.ToolBarManager.BarItems["menuRemovebcLine"];
+			menuFormatbcLine = (BarButtonItem) this.ToolBarManager.BarItems["menuFormatbcLine"];
+			menuRestorebcLine = (BarButtonItem) this.ToolBarManager.BarItems["menuRestorebcLine"];
+			mnBCLines = (BarButtonItem) this.ToolBarManager.BarItems["mnBCLines"];
+			menuBCNumPcnt = (BarCheckItem) this.ToolBarManager.BarItems["menuBCNumPcnt"];
+			menuBCLineStyle = (BarEditItem) this.ToolBarManager.BarItems["menuBCLineStyle"];
+			menuBCLineTitle = (BarEditItem) this.ToolBarManager.BarItems["menuBCLineTitle"];
+			menuBCLineWidth = (BarEditItem) this.ToolBarManager.BarItems["menuBCLineWidth"];
+			menuBCMarkerWeight = (BarEditItem) this.ToolBarManager.BarItems["menuBCMarkerWeight"];
+			menuFormatBCLines = (BarButtonItem) this.ToolBarManager.BarItems["menuFormatBCLines"];
+			menuBCLineInsertChartMenu = (BarButtonItem) this.ToolBarManager.BarItems["menuBCLineInsert"];
+			menuFormatAxes = (BarButtonItem) this.ToolBarManager.BarItems["menuFormatAxes"];
+			menuFormatBars = (BarButtonItem) this.ToolBarManager.BarItems["menuFormatBars"];
+			menuFormatSeries = (BarButtonItem) this.ToolBarManager.BarItems["menuFormatSeries"];
+			menuSeriesStyle = (BarButtonItem) this.ToolBarManager.BarItems["menuSeriesStyle"];
+			menuSegmentColor = (BarButtonItem) this.ToolBarManager.BarItems["menuSegmentColor"];
+			menuSegmentPattern = (BarButtonItem) this.ToolBarManager.BarItems["menuSegmentPattern"];
+			menuSegmentBorderColor = (BarButtonItem) this.ToolBarManager.BarItems["menuSegmentBorderColor"];
+			menuSegmentBorderStyleAll = (BarButtonItem) this.ToolBarManager.BarItems["menuSegmentBorderStyleAll"];
+			menuSeriesBorderStyleAll = (BarButtonItem) this.ToolBarManager.BarItems["menuSeriesBorderStyleAll"];
+			//Reference bubble
+			menuReferenceBubbleColor = (BarButtonItem) this.ToolBarManager.BarItems["menuReferenceBubbleColor"];
+			menuReferenceBubblePattern = (BarButtonItem) this.ToolBarManager.BarItems["menuReferenceBubblePattern"];
+			menuReferenceBubbleBorderColor = (BarButtonItem) this.ToolBarManager.BarItems["menuReferenceBubbleBorderColor"];
+			menuReferenceBubbleBorderStyle = (BarEditItem) this.ToolBarManager.BarItems["menuReferenceBubbleBorderStyle"];
+			menuReferenceBubbleBorderStyleAll = (BarButtonItem) this.ToolBarManager.BarItems["menuReferenceBubbleBorderStyleAll"];
+			//End Reference bubble
+			menuSeriesColor = (BarButtonItem) this.ToolBarManager.BarItems["menuSeriesColor"];
+			menuSeriesPattern = (BarButtonItem) this.ToolBarManager.BarItems["menuSeriesPattern"];
+			menuSeriesBorderColor = (BarButtonItem) this.ToolBarManager.BarItems["menuSeriesBorderColor"];
+			menuTLColor = (BarButtonItem) this.ToolBarManager.BarItems["menuTLColor"];
+			menuLFontColor = (BarButtonItem) this.ToolBarManager.BarItems["menuLFontColor"];
+			menuFontColor = (BarButtonItem) this.ToolBarManager.BarItems["menuFontColor"];
+			menuSelectedLineSeriesColor = (BarButtonItem) this.ToolBarManager.BarItems["menuSelectedLineSeriesColor"];
+			menuScatterLineColor = (BarButtonItem) this.ToolBarManager.BarItems["menuScatterLineColor"];
+			menuScatterRegressionColor = (BarButtonItem) this.ToolBarManager.BarItems["menuScatterRegressionColor"];
+			menuBarColor = (BarButtonItem) this.ToolBarManager.BarItems["menuBarColor"];
+			menuBarPattern = (BarButtonItem) this.ToolBarManager.BarItems["menuBarPattern"];
+			menuSegmentBorder = (BarSubItem) this.ToolBarManager.BarItems["menuSegmentBorder"];
+			menuSegmentBorderAuto = (BarCheckItem) this.ToolBarManager.BarItems["menuSegmentBorderAuto"];
+			menuSegmentBorderTop = (BarCheckItem) this.ToolBarManager.BarItems["menuSegmentBorderTop"];
+			menuSegmentBorderBottom = (BarCheckItem) this.ToolBarManager.BarItems["menuSegmentBorderBottom"];
+			menuSegmentBorderLeft = (BarCheckItem) this.ToolBarManager.BarItems["menuSegmentBorderLeft"];
+			menuSegmentBorderRight = (BarCheckItem) this.ToolBarManager.BarItems["menuSegmentBorderRight"];
+			menuSegmentBorderStyle = (BarEditItem) this.ToolBarManager.BarItems["menuSegmentBorderStyle"];
+			menuSeriesBorder = (BarSubItem) this.ToolBarManager.BarItems["menuSeriesBorder"];
+			menuSeriesBorderAuto = (BarCheckItem) this.ToolBarManager.BarItems["menuSeriesBorderAuto"];
+			menuSeriesBorderTop = (BarCheckItem) this.ToolBarManager.BarItems["menuSeriesBorderTop"];
+			menuSeriesBorderBottom = (BarCheckItem) this.ToolBarManager.BarItems["menuSeriesBorderBottom"];
+			menuSeriesBorderLeft = (BarCheckItem) this.ToolBarManager.BarItems["menuSeriesBorderLeft"];
+			menuSeriesBorderRight = (BarCheckItem) this.ToolBarManager.BarItems["menuSeriesBorderRight"];
+			menuSeriesBorderStyle = (BarEditItem) this.ToolBarManager.BarItems["menuSeriesBorderStyle"];
+			menuChartStyleMultiColor = (BarCheckItem) this.ToolBarManager.BarItems["menuChartStyleMultiColor"];
+			menuChartStyleBlackAndWhite = (BarCheckItem) this.ToolBarManager.BarItems["menuChartStyleBlackAndWhite"];
+			menuChartStyleNoShading = (BarCheckItem) this.ToolBarManager.BarItems["menuChartStyleNoShading"];
+			menuSeriesSortAsc = (BarCheckItem) this.ToolBarManager.BarItems["menuSeriesSortAsc"];
+			menuSeriesSortDesc = (BarCheckItem) this.ToolBarManager.BarItems["menuSeriesSortDesc"];
+			menuSeriesSortNone = (BarCheckItem) this.ToolBarManager.BarItems["menuSeriesSortNone"];
+			menuFormatSeriesLink = (BarCheckItem) this.ToolBarManager.BarItems["menuFormatSeriesLink"];
+			menuSeriesFirstOnTop = (BarCheckItem) this.ToolBarManager.BarItems["menuSeriesFirstOnTop"];
+			menuSeriesCustomSort = (BarCheckItem) this.ToolBarManager.BarItems["menuSeriesCustomSort"];
+			menuSelectedLineSeriesLineStyle = (BarEditItem) this.ToolBarManager.BarItems["menuSelectedLineSeriesLineStyle"];
+			menuSelectedLineSeriesLineWidth = (BarEditItem) this.ToolBarManager.BarItems["menuSelectedLineSeriesLineWidth"];
+			menuSelectedLineSeriesMarker = (BarEditItem) this.ToolBarManager.BarItems["menuSelectedLineSeriesMarker"];
+			menuSelectedLineSeriesMarkerWeight = (BarEditItem) this.ToolBarManager.BarItems["menuSelectedLineSeriesMarkerWeight"];
+			menuPieSeriesHighlight = (BarCheckItem) this.ToolBarManager.BarItems["menuPieSeriesHighlight"];
+			menuFormatSeriesHighlight = (BarButtonItem) this.ToolBarManager.BarItems["menuFormatSeriesHighlight"];
+			menuScatterRegressionRestore = (BarButtonItem) this.ToolBarManager.BarItems["menuScatterRegressionRestore"];
+			menuScatterRegressionShow = (BarCheckItem) this.ToolBarManager.BarItems["menuScatterRegressionShow"];
+			menuScatterRegressionStyle = (BarEditItem) this.ToolBarManager.BarItems["menuScatterRegressionStyle"];
+			menuScatterRegressionWidth = (BarEditItem) this.ToolBarManager.BarItems["menuScatterRegressionWidth"];
+			menuPlotOn2YAxis = (BarCheckItem) this.ToolBarManager.BarItems["menuPlotOn2YAxis"];
+			menuSeriesShowOnChart = (BarCheckItem) this.ToolBarManager.BarItems["menuSeriesShowOnChart"];
+			menuSeriesShowInData = (BarCheckItem) this.ToolBarManager.BarItems["menuSeriesShowInData"];
+			menuSelectedLinearRestore = (BarButtonItem) this.ToolBarManager.BarItems["menuSelectedLinearRestore"];
+			menuShowAsBar = (BarButtonItem) this.ToolBarManager.BarItems["menuShowAsBar"];
+			menuSeriesShow = (BarSubItem) this.ToolBarManager.BarItems["menuSeriesShow"];
+			menuShowAsLine = (BarButtonItem) this.ToolBarManager.BarItems["menuShowAsLine"];
+			menuTLSelectedStartDate = (BarCheckItem) this.ToolBarManager.BarItems["menuTLSelectedStartDate"];
+			menuTLSelectedEndDate = (BarCheckItem) this.ToolBarManager.BarItems["menuTLSelectedEndDate"];
+			menuTLSelectedDuration = (BarCheckItem) this.ToolBarManager.BarItems["menuTLSelectedDuration"];
+			menuTLSelectedFreeForm = (BarCheckItem) this.ToolBarManager.BarItems["menuTLSelectedFreeForm"];
+			menuMSDate = (BarCheckItem) this.ToolBarManager.BarItems["menuMSDate"];
+			menuMSFreeForm = (BarCheckItem) this.ToolBarManager.BarItems["menuMSFreeForm"];
+			menuMSWeight = (BarEditItem) this.ToolBarManager.BarItems["menuMSWeight"];
+			menuTLStartMarkerWeight = (BarEditItem) this.ToolBarManager.BarItems["menuTLStartMarkerWeight"];
+			menuTLEndMarkerWeight = (BarEditItem) this.ToolBarManager.BarItems["menuTLEndMarkerWeight"];
+			menuTLLineWeight = (BarEditItem) this.ToolBarManager.BarItems["menuTLLineWeight"];
+			cmbTLStartMarker = (BarEditItem) this.ToolBarManager.BarItems["cmbTLStartMarker"];
+			cmbTLEndMarker = (BarEditItem) this.ToolBarManager.BarItems["cmbTLEndMarker"];
+			cmbTLLineStyle = (BarEditItem) this.ToolBarManager.BarItems["cmbTLLineStyle"];
+			cmbMSMarker = (BarEditItem) this.ToolBarManager.BarItems["cmbMSMarker"];
+			menuTLRestore = (BarButtonItem) this.ToolBarManager.BarItems["menuTLRestore"];
+			menuStartAngle = (BarEditItem) this.ToolBarManager.BarItems["menuStartAngle"];
+			mnu_ChartColor = (BarSubItem) this.ToolBarManager.BarItems["mnu_ChartColor"];
+			mnu_ChartLines = (BarSubItem) this.ToolBarManager.BarItems["mnu_ChartLines"];
+			mnuAvgLines = (BarButtonItem) this.ToolBarManager.BarItems["mnuAvgLines"];
+			mnuGrwLines = (BarButtonItem) this.ToolBarManager.BarItems["mnuGrwLines"];
+			menuGrowthLineInsert = (BarButtonItem) this.ToolBarManager.BarItems["menuGrowthLineInsert"];
+			menuLabelsShowOutside = (BarCheckItem) this.ToolBarManager.BarItems["menuLabelsShowOutside"];
+			menuShowSegmentText = (BarSubItem) this.ToolBarManager.BarItems["menuShowSegmentText"];
+			menuShowLabelsBars = (BarSubItem) this.ToolBarManager.BarItems["menuShowLabelsBars"];
+			menuBarShowInData = (BarCheckItem) this.ToolBarManager.BarItems["menuBarShowInData"];
+			menuBarShowInCAGR = (BarCheckItem) this.ToolBarManager.BarItems["menuBarShowInCAGR"];
+			menuBarShowBarLabel = (BarCheckItem) this.ToolBarManager.BarItems["menuBarShowBarLabel"];
+			menuBarIncludedInSort = (BarCheckItem) this.ToolBarManager.BarItems["subMenuBarIncludeInSort"];
+			menuSeriesIncludedInSort = (BarCheckItem) this.ToolBarManager.BarItems["subMenuSeriesIncludeInSort"];
+			menuBarTotalCascade = (BarCheckItem) this.ToolBarManager.BarItems["menuBarTotalCascade"];
+			menuBarShow = (BarSubItem) this.ToolBarManager.BarItems["menuBarShow"];
+			menuBarsFormatPlaceholders = (BarButtonItem) this.ToolBarManager.BarItems["menuBarsFormatPlaceholders"];
+			menuBarsFormatSort = (BarSubItem) this.ToolBarManager.BarItems["menuBarsFormatSort"];
+			menuBarsFormatSortAsc = (BarCheckItem) this.ToolBarManager.BarItems["menuBarsFormatSortAsc"];
+			menuBarsFormatSortDesc = (BarCheckItem) this.ToolBarManager.BarItems["menuBarsFormatSortDesc"];
+			menuBarsFormatSortNone = (BarCheckItem) this.ToolBarManager.BarItems["menuBarsFirstOnRight"];
+			menuBarsFormatSortNone = (BarCheckItem) this.ToolBarManager.BarItems["menuBarsCustomSort"];
+			menuBarsFormatSortNone = (BarCheckItem) this.ToolBarManager.BarItems["menuBarsFormatSortNone"];
+			menuBarsFormatWidths = (BarSubItem) this.ToolBarManager.BarItems["menuBarsFormatWidths"];
+			menuBarFormatWidthsAuto = (BarCheckItem) this.ToolBarManager.BarItems["menuBarFormatWidthsAuto"];
+			menuBarsFormatLabels = (BarButtonItem) this.ToolBarManager.BarItems["menuBarsFormatLabels"];
+			menuBarsFormatColumns = (BarButtonItem) this.ToolBarManager.BarItems["menuBarsFormatColumns"];
+			menuBarsFormatTotalsShow = (BarCheckItem) this.ToolBarManager.BarItems["menuBarsFormatTotalsShow"];
+			menuBarsFormatSortColumns = (BarButtonItem) this.ToolBarManager.BarItems["menuBarsFormatSortColumns"];
+			menuSeriesFormatSort = (BarSubItem) this.ToolBarManager.BarItems["menuSeriesFormatSort"];
+			menuScatterRegressionLabelShow = (BarCheckItem) this.ToolBarManager.BarItems["menuScatterRegressionLabelShow"];
+			menuScatterLineShow = (BarCheckItem) this.ToolBarManager.BarItems["menuScatterLineShow"];
+			menuScatterLineStyle = (BarEditItem) this.ToolBarManager.BarItems["menuScatterLineStyle"];
+			menuScatterLineRestore = (BarButtonItem) this.ToolBarManager.BarItems["menuScatterLineRestore"];
+			menuScatterLineWidth = (BarEditItem) this.ToolBarManager.BarItems["menuScatterLineWidth"];
+			menuScatterMarkerStyle = (BarEditItem) this.ToolBarManager.BarItems["menuScatterMarkerStyle"];
+			menuScatterMarkerWeight = (BarEditItem) this.ToolBarManager.BarItems["menuScatterMarkerWeight"];
+			menuSeriesFormatOther = (BarButtonItem) this.ToolBarManager.BarItems["menuSeriesFormatOther"];
+			menuSeriesFormatStyle = (BarButtonItem) this.ToolBarManager.BarItems["menuSeriesFormatStyle"];
+			menuSeriesFormatRegressionLabel = (BarButtonItem) this.ToolBarManager.BarItems["menuSeriesFormatRegressionLabel"];
+			menuFormatSeriesShowLines = (BarButtonItem) this.ToolBarManager.BarItems["menuFormatSeriesShowLines"];
+			menuFormatSeriesNormativeBand = (BarButtonItem) this.ToolBarManager.BarItems["menuFormatSeriesNormativeBand"];
+			menuFormatSeriesSet2YAxis = (BarButtonItem) this.ToolBarManager.BarItems["menuFormatSeriesSet2YAxis"];
+			menuFormatSeriesShowAsLine = (BarButtonItem) this.ToolBarManager.BarItems["menuFormatSeriesShowAsLine"];
+			menuFormatSeriesNetLine = (BarButtonItem) this.ToolBarManager.BarItems["menuFormatSeriesNetLine"];
+			menuSeriesFormatOtlier = (BarButtonItem) this.ToolBarManager.BarItems["menuSeriesFormatOtlier"];
+			menuSeriesFormatRegression = (BarButtonItem) this.ToolBarManager.BarItems["menuSeriesFormatRegression"];
+			//Growth line
+			menuGrowthLineColor = (BarButtonItem) this.ToolBarManager.BarItems["menuGrowthLineColor"];
+			menuGrowthLineStyle = (BarEditItem) this.ToolBarManager.BarItems["menuGrowthLineStyle"];
+			menuGrowthLineWidth = (BarEditItem) this.ToolBarManager.BarItems["menuGrowthLineWidth"];
+			menuGrowthMarkerWeight = (BarEditItem) this.ToolBarManager.BarItems["menuGrowthMarkerWeight"];
+			menuSegmentLinkColor = (BarButtonItem) this.ToolBarManager.BarItems["menuSegmentLinkColor"];
+			menuSegmentLinkStyle = (BarEditItem) this.ToolBarManager.BarItems["menuSegmentLinkStyle"];
+			menuSegmentLinkWidth = (BarEditItem) this.ToolBarManager.BarItems["menuSegmentLinkWidth"];
+			menuGrwNumPcnt = (BarCheckItem) this.ToolBarManager.BarItems["menuGrwNumPcnt"];
+			menuAxisBreakInsert = (BarButtonItem) this.ToolBarManager.BarItems["menuAxisBreakInsert"];
+			menuSeriesShowAsNetLine = (BarButtonItem) this.ToolBarManager.BarItems["menuSeriesShowAsNetLine"];
+			menuIncludeNetLineValues = (BarButtonItem) this.ToolBarManager.BarItems["menuIncludeNetLineValues"];
+			menuSeriesShowAsBar = (BarButtonItem) this.ToolBarManager.BarItems["menuSeriesShowAsBar"];
+			menuAxisXVisible = (BarCheckItem) this.ToolBarManager.BarItems["menuAxisXVisible"];
+			menuAxisYVisible = (BarCheckItem) this.ToolBarManager.BarItems["menuAxisYVisible"];
+			menuAxisY2Visible = (BarCheckItem) this.ToolBarManager.BarItems["menuAxisY2Visible"];
+			menuAxisTMarksVisible = (BarCheckItem) this.ToolBarManager.BarItems["menuAxisTMarksVisible"];
+			menuAxisLabelsVisible = (BarCheckItem) this.ToolBarManager.BarItems["menuAxisLabelsVisible"];
+			menuAxisTitleVisible = (BarCheckItem) this.ToolBarManager.BarItems["menuAxisTitleVisible"];
+			menuAxisVisible = (BarCheckItem) this.ToolBarManager.BarItems["menuAxisVisible"];
+			menuAxisPcnt = (BarCheckItem) this.ToolBarManager.BarItems["menuAxisPcnt"];
+			menuAxisTitle = (BarEditItem) this.ToolBarManager.BarItems["menuAxisTitle"];
+			menuAxisLineVisible = (BarCheckItem) this.ToolBarManager.BarItems["menuAxisLineVisible"];
+			menuAxisLineWidth = (BarEditItem) this.ToolBarManager.BarItems["menuAxisLineWidth"];
+			menuAnnotation = (BarSubItem) this.ToolBarManager.BarItems["menuAnnotation"];
+			//Shared menu options
+			menuFormatChartRegressionLines = (BarButtonItem) this.ToolBarManager.BarItems["menuFormatChartRegressionLines"];
+			menuFormatChartQuadrantLines = (BarButtonItem) this.ToolBarManager.BarItems["menuFormatChartQuadrantLines"];
+			menuFormatChartNormativeBand = (BarButtonItem) this.ToolBarManager.BarItems["menuFormatChartNormativeBand"];
+			menuFormatGrowthShareLines = (BarButtonItem) this.ToolBarManager.BarItems["menuFormatGrowthShareLines"];
+			menuVerticalLineColor = (BarButtonItem) this.ToolBarManager.BarItems["menuVerticalLineColor"];
+			menuVerticalLineDashStyle = (BarEditItem) this.ToolBarManager.BarItems["menuVerticalLineDashStyle"];
+			menuVerticalLineWidth = (BarEditItem) this.ToolBarManager.BarItems["menuVerticalLineWidth"];
+			grOrient = (BarButtonGroup) this.ToolBarManager.BarItems["grOrient"];
+		}
+
+
+		#endregion Initialize bar items
+    }
+}

@@ -1,0 +1,405 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using SpreadsheetGear;
+using SpreadsheetGear.Windows.Forms;
+using DevExpress.XtraEditors;
+using Priravio;
+using Utilities;
+
+namespace Wizard2004
+{
+    public partial class SheetControl : UserControl
+	{
+		public event EventHandler SheetChanged
+		{
+			add { P49RliO2xv += value; }
+			remove { P49RliO2xv -= value; }
+		}
+
+		private void OnSheetChanged()
+		{
+			if (P49RliO2xv != null)
+			{
+				P49RliO2xv(this, new EventArgs());
+			}
+		}
+
+		private void miInsertDate_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+		{
+			InsertDate();
+		}
+
+		private void miClear_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+		{
+			if (this.wview.Focused)
+			{
+				ClearContent();
+			}
+		}
+
+		private void miSort_Click(object sender, EventArgs e)
+		{
+			Sort();
+		}
+
+		private void miAscending_Click(object sender, EventArgs e)
+		{
+			Sort(SpreadsheetGear.SortOrder.Ascending);
+		}
+
+		private void miDescending_Click(object sender, EventArgs e)
+		{
+			Sort(SpreadsheetGear.SortOrder.Descending);
+		}
+
+		private void _wview_RangeSelectionChanged(object sender, RangeSelectionChangedEventArgs e)
+		{
+		}
+
+		private void UpdateBarItemFormatting()
+		{
+			using (new WaitCursor())
+			{
+				// The bar item shows the selection summary as its null text and its value is
+				// cleared, so the summary is what appears.
+				vSuxbQqWDb.NullText = TextHelper.SameIfNotBlankVal(FormatCells.GetRangeResume(wview.RangeSelection));
+				gvDxWSZAql.EditValue = null;
+			}
+		}
+
+		private void _wview_RangeChanged(object sender, RangeChangedEventArgs e)
+		{
+			// Any cell change sets this flag; other code reads it to know the sheet was modified.
+			cKpR2gkDq2 = true;
+		}
+
+		private void ShowContextMenuAtCursor(object sender, EventArgs e)
+		{
+			AVZRjPdKeQ.Show(Cursor.Position);
+		}
+
+		private void _wview_KeyDown(object sender, KeyEventArgs e)
+		{
+			// Shift+Alt+Space selects the entire columns and then the entire rows of the
+			// selection, only when the control sits in a PanelControl.
+			if (e.Modifiers == (Keys.Shift | Keys.Alt))
+			{
+				if (e.KeyCode == Keys.Space && this.Parent is PanelControl)
+				{
+					using (new WaitCursor())
+					{
+						if (wview.RangeSelection != null)
+						{
+							wview.RangeSelection.EntireColumn.Select();
+							wview.RangeSelection.EntireRow.Select();
+						}
+					}
+				}
+			}
+			// Alt+Space returns whether or not a selection exists, so it never reaches the Escape,
+			// F9 or Return handling below.
+			if (e.Modifiers == Keys.Alt && e.KeyCode == Keys.Space)
+			{
+				if (this.Parent is PanelControl)
+				{
+					using (new WaitCursor())
+					{
+						if (wview.RangeSelection != null)
+						{
+							wview.RangeSelection.EntireColumn.Select();
+						}
+					}
+				}
+				return;
+			}
+			if (e.KeyCode == Keys.ControlKey)
+				return;
+			if (e.KeyCode == Keys.Escape)
+			{
+				OnCloseClicked();
+				return;
+			}
+			if (e.KeyCode == Keys.F9)
+			{
+				Recalculate();
+				e.Handled = true;
+				return;
+			}
+			// Only Return continues past this point; it pastes when the clipboard holds the named
+			// format.
+			if (e.KeyCode != Keys.Return)
+				return;
+			try
+			{
+				IDataObject dataObject = Clipboard.GetDataObject();
+				dataObject.GetFormats();
+				ArrayList formats = new ArrayList(dataObject.GetFormats());
+				if (formats.Contains("CLIPBOARD_FORMAT"))
+				{
+					Paste();
+					e.Handled = true;
+					// The clipboard is cleared after the paste, so a second Return does not paste
+					// the same data again.
+					Clipboard.Clear();
+				}
+			}
+			catch
+			{
+			}
+		}
+
+		private void miDisplayFormulaText_Click(object sender, EventArgs e)
+		{
+			using (new WaitCursor())
+			{
+				wview.ActiveWorksheetWindowInfo.DisplayFormulas = !wview.ActiveWorksheetWindowInfo.DisplayFormulas;
+			}
+		}
+
+		private void barButtonItem3_ItemClick(object sender, EventArgs e)
+		{
+		}
+
+		private void popupMenu1_Popup(object sender, EventArgs e)
+		{
+			// This item is enabled only while the popup menu is open and is disabled again when it
+			// closes.
+			h6ax2edb0s.Enabled = true;
+		}
+
+		private void popupMenu1_CloseUp(object sender, EventArgs e)
+		{
+			h6ax2edb0s.Enabled = false;
+		}
+
+		public event EventHandler EditInExcel
+		{
+			add { o4sRfX9q8a += value; }
+			remove { o4sRfX9q8a -= value; }
+		}
+
+		private void OnEditInExcel()
+		{
+			if (o4sRfX9q8a != null)
+			{
+				o4sRfX9q8a(this, new EventArgs());
+			}
+		}
+
+		private void mnuEditInExcel_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+		{
+			OnEditInExcel();
+		}
+
+		private void miEditInExcel_Click(object sender, EventArgs e)
+		{
+			OnEditInExcel();
+		}
+
+		/// <summary>
+		/// To initiate a sheet level selection using an array of ranges
+		/// </summary>
+		public void SetSelection(List<String> SelectionAreas)
+		{
+			String selectionAreasStr = "";
+			// Areas are joined in reverse list order, so the last entry in the list comes first in
+			// the comma-separated address.
+			for (int i = SelectionAreas.Count - 1; i >= 0 ; i--)
+			{
+				if (selectionAreasStr.Length > 0)
+					selectionAreasStr += ",";
+				selectionAreasStr += SelectionAreas[i];
+			}
+			using (new WaitCursor())
+			{
+				// An empty list gives an empty address, and the current selection is then left
+				// unchanged.
+				if (selectionAreasStr != "")
+					ActiveWorksheet.Cells[selectionAreasStr].Select();
+			}
+		}
+
+		public bool EnableEditInExcel
+		{
+			get { return mnuEditInExcel.Enabled; }
+			set { mnuEditInExcel.Enabled = value; }
+		}
+
+		#region Copy and Paste between Grid (Table inserters) and Sheets
+
+		private void miCopyLeft_ItemClick(object sender, EventArgs e)
+		{
+			CopyLeft();
+		}
+		private void miCopyUp_ItemClick(object sender, EventArgs e)
+		{
+			CopyUp();
+		}
+		private void mnuCopyUp_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+		{
+			CopyUp();
+		}
+
+		private void mnuCopyLeft_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+		{
+			CopyLeft();
+		}
+		#endregion
+
+		public void EndEdit()
+		{
+			// The read-only flag is cleared while the view commits its edit and restored
+			// afterwards, so the pending edit can be written even on a read-only sheet.
+			bool _readOnlyOldValue = jlMRxmYPBU;
+			jlMRxmYPBU = false;
+			wview.EndEdit();
+			// If the flag was set again during the commit, read-only mode is reapplied before the
+			// saved value is put back.
+			if (jlMRxmYPBU)
+				SetReadOnly(true);
+			jlMRxmYPBU = _readOnlyOldValue;
+		}
+
+		internal void InvokeShowHideMethod(bool show)
+		{
+			if (this.ShowHideMethod != null)
+			{
+				this.ShowHideMethod(show);
+			}
+		}
+
+		#region UI U/R
+
+		public event EventHandler<EventArgs> CloseClicked
+		{
+			add { GUGR4okFLt += value; }
+			remove { GUGR4okFLt -= value; }
+		}
+
+		private void mnuCloseFrm_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+		{
+			OnCloseClicked();
+		}
+
+		/// <summary>
+		/// Subscribers are raised before the parent form is closed, so they still see the control
+		/// attached to its form.
+		/// </summary>
+		public void OnCloseClicked()
+		{
+			if (GUGR4okFLt != null)
+			{
+				GUGR4okFLt(this, new EventArgs());
+			}
+			// Only a Form parent is closed; inside any other container the event is the only
+			// effect.
+			if (base.Parent is System.Windows.Forms.Form)
+				(base.Parent as System.Windows.Forms.Form).Close();
+		}
+		
+		private void mnuWizardInfo_ClickAsync(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+		{
+			Session.ChartPolicyUndo("WizardInfo_Undo");
+		}
+
+		private void mnuWizardChart_ClickAsync(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+		{
+			Session.ChartPolicyRedo("WizardInfo_Redo");
+		}
+
+		private void miChartPolicy_ClickAsync(object sender, EventArgs e)
+		{
+			Session.ChartPolicyUndo("WizardInfo_Undo");
+		}
+
+		private void miInfoField_ClickAsync(object sender, EventArgs e)
+		{
+			Session.ChartPolicyRedo("WizardInfo_Redo");
+		}
+		#endregion
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				// The handler is removed from Session on disposal so the disposed control is not
+				// called back when the undo stack changes.
+				Session.UndoStackChanged -= Session_UndoStackChanged;
+			}
+			if (disposing && (this.pjuR8DuPX8 != null))
+			{
+				this.pjuR8DuPX8.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		public void EnableMiniToolbar(bool enable)
+		{
+			// Passing null removes the mini toolbar from the popup menu.
+			this.popupMenu1.RibbonToolbar = enable ? tbSeries : null;
+		}
+		
+		private void miShowMenu_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+		{
+		}
+		
+		private void menuItem_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+		{
+			// Dispatch goes by item name, so renaming a menu item in the designer silently makes
+			// it do nothing.
+			switch (e.Item.Name)
+			{
+				case "miCut":
+					this.Cut();
+					break;
+				case "miCopy":
+					this.Copy();
+					break;
+				case "miPaste":
+					this.Paste();
+					break;
+				case "miPasteSpecial":
+					this.PasteSpecial();
+					break;
+				case "miInsertCells":
+					this.InsertCells();
+					break;
+				case "miDeleteCells":
+					this.DeleteCells();
+					break;
+				case "miClearConditionalFormat":
+					this.ClearConditionalFormat();
+					break;
+				case "miClearContent":
+					this.ClearContent();
+					break;
+				case "miFormat":
+					this.Format();
+					break;
+				case "miSort":
+					this.Sort();
+					// Sort runs before Format here, the same order as the menu sequence.
+					this.Format();
+					break;
+				case "miAscending":
+					// The plain Sort runs before the ordered sort, so both run for one click.
+					this.Sort();
+					this.Sort(SpreadsheetGear.SortOrder.Ascending);
+					break;
+				case "miDescending":
+					this.Sort();
+					this.Sort(SpreadsheetGear.SortOrder.Descending);
+					break;
+				default:
+					break;
+			}
+		}
+
+		public void ResetConditionalFormatColors()
+		{
+			ResetConditionalFormatColors(this.ActiveWorkbook);
+		}
+	}
+}

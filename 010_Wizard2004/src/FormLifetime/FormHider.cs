@@ -1,0 +1,26 @@
+using System;
+using System.Windows.Forms;
+
+namespace FormLifetime
+{
+    internal class FormHider : IDisposable
+    {
+        private Form f = null;
+
+        #region IDisposable Members
+
+        /// <summary>
+        /// Hides the form, leaving it undisposed, and skips a form that is absent or already
+        /// disposed.
+        /// </summary>
+        public void Dispose()
+        {
+            if (f != null && !f.IsDisposed)
+            {
+                f.Hide();
+            }
+        }
+
+        #endregion
+    }
+}

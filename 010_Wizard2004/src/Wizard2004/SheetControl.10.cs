@@ -1,0 +1,1904 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.Utils;
+using DevExpress.LookAndFeel;
+using SpreadsheetGear.Windows.Forms;
+using Wizard2004.General;
+using Wizard2004.Dialogs;
+using Wizard2004.TaskPane;
+
+namespace Wizard2004
+{
+    public partial class SheetControl : UserControl, ISheetControl
+    {
+        /// <summary>
+        /// Builds every bar, ribbon and menu item. Each BeginInit or SuspendLayout here must be
+        /// matched by its EndInit or ResumeLayout at the end.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(SheetControl));
+            barManager = new BarManager();
+            cellEditBar = new Bar();
+            mnuUndo = new BarButtonItem();
+            mnuRedo = new BarButtonItem();
+            copyButton2 = new BarButtonItem();
+            cutButton = new BarButtonItem();
+            deleteRowsButton = new BarButtonItem();
+            insertButton = new BarButtonItem();
+            deleteCellsButton = new BarButtonItem();
+            copyButton = new BarButtonItem();
+            cutButton2 = new BarButtonItem();
+            copyMenuButton = new BarButtonItem();
+            filterButton = new BarButtonItem();
+            chartButton = new BarButtonItem();
+            pasteValuesButton = new BarButtonItem();
+            fillLeftButton = new BarButtonItem();
+            fillRightButton = new BarButtonItem();
+            fillUpButton = new BarButtonItem();
+            fillDownButton = new BarButtonItem();
+            insertDateButton = new BarButtonItem();
+            customSortButton = new BarButtonItem();
+            protectButton = new BarButtonItem();
+            sortDescendingButton = new BarButtonItem();
+            findButton = new BarButtonItem();
+            exportButton = new BarButtonItem();
+            formatButton = new BarButtonItem();
+            categoryEditItem = new BarEditItem();
+            categoryComboRepository = new RepositoryItemImageComboBox();
+            increaseDecimalButton = new BarButtonItem();
+            decreaseDecimalButton = new BarButtonItem();
+            hideButton = new BarButtonItem();
+            symbolsPopup = new PopupControlContainer();
+            symbolsMap = new ucSymbolsMap();
+            closeButton = new BarButtonItem();
+            positionStatusItem = new BarStaticItem();
+            mnuTransposeDataOnly = new BarButtonItem();
+            mnuTransposeChart = new BarButtonItem();
+            mnuTransposePartially = new BarCheckItem();
+            mnuEditInExcel = new BarButtonItem();
+            menuClose = new BarButtonItem();
+            barDockingController = new BarAndDockingController();
+            topDock = new BarDockControl();
+            bottomDock = new BarDockControl();
+            leftDock = new BarDockControl();
+            rightDock = new BarDockControl();
+            imageList = new ImageList();
+            cellEditBarButton = new BarButtonItem();
+            toolsBarSubItem = new BarSubItem();
+            spellCheckButton = new BarButtonItem();
+            recentFilesContainer = new BarLinkContainerItem();
+            saveAsButton = new BarButtonItem();
+            autoFitCheckItem = new BarCheckItem();
+            workbookView = new WorkbookView();
+            popupMenu1 = new PopupMenu();
+            normativeBandButton = new BarButtonItem();
+            sortAscButton = new BarButtonItem();
+            sortDescButton = new BarButtonItem();
+            zoomInButton = new BarButtonItem();
+            dataLabelsButton = new BarButtonItem();
+            trendLineButton = new BarButtonItem();
+            pageSetupButton = new BarButtonItem();
+            regressionButton = new BarButtonItem();
+            axisSubItem = new BarSubItem();
+            axisPrimaryButton = new BarButtonItem();
+            axisSecondaryButton = new BarButtonItem();
+            gridlinesButton = new BarButtonItem();
+            chartFormatButton = new BarButtonItem();
+            ribbon = new RibbonControl();
+            uxShowOnChart = new BarCheckItem();
+            uxShowInData = new BarCheckItem();
+            uxDataFormat = new BarEditItem();
+            reFormat = new RepositoryItemPopupContainerEdit();
+            dataFormatPopup = new PopupContainerControl();
+            ucDataFormat = new Wizard2004.TaskPane.ucDataFormat();
+            uxShowAsNetLine = new BarCheckItem();
+            uxShowAsBar = new BarCheckItem();
+            uxShowAsLine = new BarCheckItem();
+            showAsGroup = new BarButtonGroup();
+            filterSubItem = new BarSubItem();
+            uxIsOutlier = new BarCheckItem();
+            uxShowLine = new BarCheckItem();
+            uxShowRegressionLine = new BarCheckItem();
+            uxShowRegressionLabels = new BarCheckItem();
+            uxInNormativeBand = new BarCheckItem();
+            uxBarWidths = new BarCheckItem();
+            uxSerie100Percent = new BarCheckItem();
+            uxPlotOn2YAxis = new BarCheckItem();
+            uxShowAsCAGR = new BarCheckItem();
+            uxIsPlaceholderBar = new BarCheckItem();
+            uxIsTotalCascadeBar = new BarCheckItem();
+            uxPH1 = new BarStaticItem();
+            uxIncludeInSort = new BarCheckItem();
+            uxTotalLabelText = new BarEditItem();
+            reTotalLabelText = new RepositoryItemTextEdit();
+            uxShowBarLabel = new BarCheckItem();
+            uxShowBarLabel2 = new BarEditItem();
+            uxreShowBarLabel2 = new RepositoryItemCheckEdit();
+            zoomOutButton = new BarButtonItem();
+            lineStyleGroup = new BarButtonGroup();
+            formatSubItem = new BarSubItem();
+            uxShowBarOnChart = new BarCheckItem();
+            uxShowBarAsData = new BarCheckItem();
+            gridlinesCheckItem = new BarCheckItem();
+            legendCheckItem = new BarCheckItem();
+            cursorStatusItem = new BarStaticItem();
+            selectionStatusItem = new BarStaticItem();
+            barButtonGroup2 = new BarButtonGroup();
+            transposeGroup = new BarButtonGroup();
+            itemtodelete1 = new BarButtonItem();
+            itemtodelete2 = new BarButtonItem();
+            tbSeries = new RibbonMiniToolbar();
+            tbBars = new RibbonMiniToolbar();
+            barCheckRepository = new RepositoryItemCheckEdit();
+            statusBar = new StatusStrip();
+            rowHeaderContextMenu = new ContextMenuStrip();
+            rowHeaderHideMenuItem = new ToolStripMenuItem();
+            separator6 = new ToolStripSeparator();
+            rowHeaderShowMenuItem = new ToolStripMenuItem();
+            cellFormatMenuItem = new ToolStripMenuItem();
+            cellStyleMenuItem = new ToolStripMenuItem();
+            cellBorderMenuItem = new ToolStripMenuItem();
+            cellFillMenuItem = new ToolStripMenuItem();
+            rowHeaderHeightMenuItem = new ToolStripMenuItem();
+            statusTextLabel = new ToolStripStatusLabel();
+            statusBarFunctionPanel = new ToolStripStatusLabel();
+            contextPopupMenu = new PopupMenu();
+            formulaBar = new FormulaBar();
+            editMenuItem = new ToolStripMenuItem();
+            cellContextMenu = new ContextMenuStrip();
+            cutMenuItem = new ToolStripMenuItem();
+            copyMenuItem = new ToolStripMenuItem();
+            hideMenuItem = new ToolStripMenuItem();
+            formatCellsMenuItem = new ToolStripMenuItem();
+            unhideMenuItem = new ToolStripMenuItem();
+            deleteMenuItem = new ToolStripMenuItem();
+            formatColumnsMenuItem = new ToolStripMenuItem();
+            menuUndo = new ToolStripMenuItem();
+            menuRedo = new ToolStripMenuItem();
+            separator4 = new ToolStripSeparator();
+            pasteValueMenuItem = new ToolStripMenuItem();
+            filterMenuItem = new ToolStripMenuItem();
+            legendMenuItem = new ToolStripMenuItem();
+            insertRowMenuItem = new ToolStripMenuItem();
+            separator2 = new ToolStripSeparator();
+            deleteCellsMenuItem = new ToolStripMenuItem();
+            chartMenuItem = new ToolStripMenuItem();
+            alignMenuItem = new ToolStripMenuItem();
+            reviewMenuItem = new ToolStripMenuItem();
+            gridMenuItem = new ToolStripMenuItem();
+            cellEditMenuItem = new ToolStripMenuItem();
+            separator5 = new ToolStripSeparator();
+            findMenuItem = new ToolStripMenuItem();
+            lineMenuItem = new ToolStripMenuItem();
+            dataMenuItem = new ToolStripMenuItem();
+            separator3 = new ToolStripSeparator();
+            fontMenuItem = new ToolStripMenuItem();
+            separator1 = new ToolStripSeparator();
+            viewMenuItem = new ToolStripMenuItem();
+            chartContextMenu = new ContextMenuStrip();
+            aboutMenuItem = new ToolStripMenuItem();
+            clearMenuItem = new ToolStripMenuItem();
+            cutMenuItem2 = new ToolStripMenuItem();
+            menuSeriesShowInData = new ToolStripMenuItem();
+            menuBarShowInData = new ToolStripMenuItem();
+            menuSeriesShowAsNetLine = new ToolStripMenuItem();
+            menuSeriesShowAsBar = new ToolStripMenuItem();
+            menuSeriesShowAsLine = new ToolStripMenuItem();
+            menuSeriesShowOn2Y = new ToolStripMenuItem();
+            menuSeriesShowOnChart = new ToolStripMenuItem();
+            menuSeriesShowRegressionLine = new ToolStripMenuItem();
+            menuSeriesShowRegressionLabels = new ToolStripMenuItem();
+            menuSeriesShowLine = new ToolStripMenuItem();
+            menuSeriesIsOutlier = new ToolStripMenuItem();
+            menuBarShowAsPlaceholder = new ToolStripMenuItem();
+            menuBarShowAsTotalCascade = new ToolStripMenuItem();
+            menuShowBarLabel = new ToolStripMenuItem();
+            menuIncludeBarInSort = new ToolStripMenuItem();
+            menuBarShowOnChart = new ToolStripMenuItem();
+            menuBarShowAsCAGR = new ToolStripMenuItem();
+            menuIncludeSeriesInNormativeBand = new ToolStripMenuItem();
+            menuSetAsBarWidth = new ToolStripMenuItem();
+            menuSetAs100 = new ToolStripMenuItem();
+            seriesMenuItem = new ToolStripMenuItem();
+            barMenuItem = new ToolStripMenuItem();
+            areaMenuItem = new ToolStripMenuItem();
+            pieMenuItem = new ToolStripMenuItem();
+            scatterMenuItem = new ToolStripMenuItem();
+            bubbleMenuItem = new ToolStripMenuItem();
+            radarMenuItem = new ToolStripMenuItem();
+            stockMenuItem = new ToolStripMenuItem();
+            surfaceMenuItem = new ToolStripMenuItem();
+            doughnutMenuItem = new ToolStripMenuItem();
+            pasteSpecialMenuItem = new ToolStripMenuItem();
+            formulaMenuItem = new ToolStripMenuItem();
+            nameMenuItem = new ToolStripMenuItem();
+            borderMenuItem = new ToolStripMenuItem();
+            shadingMenuItem = new ToolStripMenuItem();
+            popupMenu2 = new PopupMenu();
+            ((ISupportInitialize)barManager).BeginInit();
+            ((ISupportInitialize)categoryComboRepository).BeginInit();
+            ((ISupportInitialize)symbolsPopup).BeginInit();
+            symbolsPopup.SuspendLayout();
+            ((ISupportInitialize)barDockingController).BeginInit();
+            ((ISupportInitialize)popupMenu1).BeginInit();
+            ((ISupportInitialize)ribbon).BeginInit();
+            ((ISupportInitialize)reFormat).BeginInit();
+            ((ISupportInitialize)dataFormatPopup).BeginInit();
+            dataFormatPopup.SuspendLayout();
+            ((ISupportInitialize)reTotalLabelText).BeginInit();
+            ((ISupportInitialize)uxreShowBarLabel2).BeginInit();
+            ((ISupportInitialize)barCheckRepository).BeginInit();
+            statusBar.SuspendLayout();
+            rowHeaderContextMenu.SuspendLayout();
+            ((ISupportInitialize)contextPopupMenu).BeginInit();
+            cellContextMenu.SuspendLayout();
+            chartContextMenu.SuspendLayout();
+            ((ISupportInitialize)popupMenu2).BeginInit();
+            this.SuspendLayout();
+            // 
+            // barManager
+            // 
+            barManager.AllowCustomization = false;
+            barManager.AllowMoveBarOnToolbar = false;
+            barManager.AllowQuickCustomization = false;
+            barManager.AllowShowToolbarsPopup = false;
+            barManager.Bars.AddRange(new Bar[] { cellEditBar });
+            barManager.Categories.AddRange(new BarManagerCategory[] {
+                (BarManagerCategory)resources.GetObject(ResourceStrings.Strings.Get(24048)),
+                (BarManagerCategory)resources.GetObject(ResourceStrings.Strings.Get(24094)),
+                (BarManagerCategory)resources.GetObject(ResourceStrings.Strings.Get(24142)) });
+            barManager.Controller = barDockingController;
+            barManager.DockControls.Add(topDock);
+            barManager.DockControls.Add(bottomDock);
+            barManager.DockControls.Add(leftDock);
+            barManager.DockControls.Add(rightDock);
+            barManager.Form = this;
+            barManager.Images = imageList;
+            barManager.Items.AddRange(new BarItem[] {
+                hideButton, cutButton, copyButton2, deleteRowsButton, insertButton, copyButton, formatButton,
+                cutButton2, copyMenuButton, filterButton, chartButton, pasteValuesButton, fillRightButton,
+                fillDownButton, deleteCellsButton, insertDateButton, cellEditBarButton, customSortButton,
+                findButton, exportButton, toolsBarSubItem, spellCheckButton, protectButton, sortDescendingButton,
+                categoryEditItem, increaseDecimalButton, decreaseDecimalButton, mnuEditInExcel, recentFilesContainer,
+                fillUpButton, fillLeftButton, menuClose, mnuUndo, mnuRedo, saveAsButton, closeButton,
+                positionStatusItem, autoFitCheckItem, mnuTransposeDataOnly, mnuTransposePartially, mnuTransposeChart });
+            barManager.MainMenu = cellEditBar;
+            barManager.MaxItemId = 51;
+            barManager.RepositoryItems.AddRange(new RepositoryItem[] { categoryComboRepository });
+            barManager.UseAltKeyForMenu = false;
+            barManager.UseF10KeyForMenu = false;
+            barManager.ItemClick += new ItemClickEventHandler(OnEmptyItemClicked);
+            // 
+            // cellEditBar
+            // 
+            cellEditBar.BarName = ResourceStrings.Strings.Get(24190);
+            cellEditBar.DockCol = 0;
+            cellEditBar.DockRow = 0;
+            cellEditBar.DockStyle = BarDockStyle.Top;
+            cellEditBar.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
+                new LinkPersistInfo(mnuUndo),
+                new LinkPersistInfo(mnuRedo),
+                new LinkPersistInfo(copyButton2, true),
+                new LinkPersistInfo(cutButton),
+                new LinkPersistInfo(deleteRowsButton),
+                new LinkPersistInfo(insertButton),
+                new LinkPersistInfo(deleteCellsButton),
+                new LinkPersistInfo(copyButton),
+                new LinkPersistInfo(cutButton2, true),
+                new LinkPersistInfo(copyMenuButton),
+                new LinkPersistInfo(filterButton),
+                new LinkPersistInfo(chartButton),
+                new LinkPersistInfo(pasteValuesButton),
+                new LinkPersistInfo(fillLeftButton),
+                new LinkPersistInfo(fillRightButton),
+                new LinkPersistInfo(fillUpButton),
+                new LinkPersistInfo(fillDownButton),
+                new LinkPersistInfo(insertDateButton, true),
+                new LinkPersistInfo(customSortButton, true),
+                new LinkPersistInfo(protectButton),
+                new LinkPersistInfo(sortDescendingButton),
+                new LinkPersistInfo(findButton, true),
+                new LinkPersistInfo(exportButton),
+                new LinkPersistInfo(formatButton, true),
+                new LinkPersistInfo(categoryEditItem),
+                new LinkPersistInfo(increaseDecimalButton),
+                new LinkPersistInfo(decreaseDecimalButton),
+                new LinkPersistInfo(hideButton),
+                new LinkPersistInfo(closeButton, true),
+                new LinkPersistInfo(BarLinkUserDefines.Caption, positionStatusItem, ResourceStrings.Strings.Get(24212)),
+                new LinkPersistInfo(mnuTransposeDataOnly, true),
+                new LinkPersistInfo(mnuTransposeChart),
+                new LinkPersistInfo(mnuTransposePartially),
+                new LinkPersistInfo(mnuEditInExcel, true),
+                new LinkPersistInfo(menuClose, true) });
+            cellEditBar.OptionsBar.AllowQuickCustomization = false;
+            cellEditBar.OptionsBar.DisableClose = true;
+            cellEditBar.OptionsBar.DisableCustomization = true;
+            cellEditBar.OptionsBar.DrawDragBorder = false;
+            cellEditBar.OptionsBar.MultiLine = true;
+            cellEditBar.OptionsBar.UseWholeRow = true;
+            resources.ApplyResources(cellEditBar, ResourceStrings.Strings.Get(24390));
+            // 
+            // mnuUndo
+            // 
+            resources.ApplyResources(mnuUndo, ResourceStrings.Strings.Get(24402));
+            mnuUndo.Id = 36;
+            mnuUndo.ImageOptions.ImageIndex = 26;
+            mnuUndo.Name = ResourceStrings.Strings.Get(24420);
+            mnuUndo.ItemClick += new ItemClickEventHandler(OnChartUndoItemClicked);
+            // 
+            // mnuRedo
+            // 
+            resources.ApplyResources(mnuRedo, ResourceStrings.Strings.Get(24438));
+            mnuRedo.Id = 37;
+            mnuRedo.ImageOptions.ImageIndex = 27;
+            mnuRedo.Name = ResourceStrings.Strings.Get(24456);
+            mnuRedo.ItemClick += new ItemClickEventHandler(OnChartRedoItemClicked);
+            // 
+            // copyButton2
+            // 
+            resources.ApplyResources(copyButton2, ResourceStrings.Strings.Get(24474));
+            copyButton2.CategoryGuid = new Guid(ResourceStrings.Strings.Get(24520));
+            copyButton2.Id = 1;
+            copyButton2.ImageOptions.ImageIndex = 6;
+            copyButton2.Name = ResourceStrings.Strings.Get(24596);
+            copyButton2.ItemClick += new ItemClickEventHandler(DeleteColumnsClick);
+            // 
+            // cutButton
+            // 
+            resources.ApplyResources(cutButton, ResourceStrings.Strings.Get(24642));
+            cutButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(24686));
+            cutButton.Id = 0;
+            cutButton.ImageOptions.ImageIndex = 7;
+            cutButton.Name = ResourceStrings.Strings.Get(24762);
+            cutButton.ItemClick += new ItemClickEventHandler(InsertColumnClick);
+            // 
+            // deleteRowsButton
+            // 
+            resources.ApplyResources(deleteRowsButton, ResourceStrings.Strings.Get(24806));
+            deleteRowsButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(24846));
+            deleteRowsButton.Id = 2;
+            deleteRowsButton.ImageOptions.ImageIndex = 8;
+            deleteRowsButton.Name = ResourceStrings.Strings.Get(24922);
+            deleteRowsButton.ItemClick += new ItemClickEventHandler(DeleteRowsClick);
+            // 
+            // insertButton
+            // 
+            resources.ApplyResources(insertButton, ResourceStrings.Strings.Get(24962));
+            insertButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(25002));
+            insertButton.Id = 3;
+            insertButton.ImageOptions.ImageIndex = 9;
+            insertButton.Name = ResourceStrings.Strings.Get(25078);
+            insertButton.ItemClick += new ItemClickEventHandler(InsertRowClick);
+            // 
+            // deleteCellsButton
+            // 
+            resources.ApplyResources(deleteCellsButton, ResourceStrings.Strings.Get(25118));
+            deleteCellsButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(25160));
+            deleteCellsButton.Id = 15;
+            deleteCellsButton.ImageOptions.ImageIndex = 10;
+            deleteCellsButton.Name = ResourceStrings.Strings.Get(25236);
+            deleteCellsButton.ItemClick += new ItemClickEventHandler(DeleteCellsClick);
+            // 
+            // copyButton
+            // 
+            resources.ApplyResources(copyButton, ResourceStrings.Strings.Get(25278));
+            copyButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(25320));
+            copyButton.Id = 4;
+            copyButton.ImageOptions.ImageIndex = 11;
+            copyButton.Name = ResourceStrings.Strings.Get(25396);
+            copyButton.ItemClick += new ItemClickEventHandler(InsertCellsClick);
+            // 
+            // cutButton2
+            // 
+            resources.ApplyResources(cutButton2, ResourceStrings.Strings.Get(25438));
+            cutButton2.CategoryGuid = new Guid(ResourceStrings.Strings.Get(25454));
+            cutButton2.Id = 7;
+            cutButton2.ImageOptions.ImageIndex = 0;
+            cutButton2.Name = ResourceStrings.Strings.Get(25530);
+            cutButton2.ItemClick += new ItemClickEventHandler(CutClick);
+            // 
+            // copyMenuButton
+            // 
+            resources.ApplyResources(copyMenuButton, ResourceStrings.Strings.Get(25546));
+            copyMenuButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(25564));
+            copyMenuButton.Id = 8;
+            copyMenuButton.ImageOptions.ImageIndex = 1;
+            copyMenuButton.Name = ResourceStrings.Strings.Get(25640);
+            copyMenuButton.Tag = ResourceStrings.Strings.Get(25658);
+            copyMenuButton.ItemClick += new ItemClickEventHandler(CopyClick);
+            // 
+            // filterButton
+            // 
+            resources.ApplyResources(filterButton, ResourceStrings.Strings.Get(25670));
+            filterButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(25690));
+            filterButton.Id = 9;
+            filterButton.ImageOptions.ImageIndex = 2;
+            filterButton.Name = ResourceStrings.Strings.Get(25766);
+            filterButton.ItemClick += new ItemClickEventHandler(PasteClick);
+            // 
+            // chartButton
+            // 
+            resources.ApplyResources(chartButton, ResourceStrings.Strings.Get(25786));
+            chartButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(25820));
+            chartButton.Id = 10;
+            chartButton.ImageOptions.ImageIndex = 3;
+            chartButton.Name = ResourceStrings.Strings.Get(25896);
+            chartButton.ItemClick += new ItemClickEventHandler(PasteSpecialClick);
+            // 
+            // pasteValuesButton
+            // 
+            resources.ApplyResources(pasteValuesButton, ResourceStrings.Strings.Get(25930));
+            pasteValuesButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(25960));
+            pasteValuesButton.Id = 11;
+            pasteValuesButton.ImageOptions.ImageIndex = 4;
+            pasteValuesButton.Name = ResourceStrings.Strings.Get(26036);
+            pasteValuesButton.ItemClick += new ItemClickEventHandler(PasteValuesClick);
+            // 
+            // fillLeftButton
+            // 
+            resources.ApplyResources(fillLeftButton, ResourceStrings.Strings.Get(26066));
+            fillLeftButton.Id = 34;
+            fillLeftButton.ImageOptions.ImageIndex = 15;
+            fillLeftButton.Name = ResourceStrings.Strings.Get(26092);
+            fillLeftButton.ItemClick += new ItemClickEventHandler(OnCopyLeftItemClicked);
+            // 
+            // fillRightButton
+            // 
+            resources.ApplyResources(fillRightButton, ResourceStrings.Strings.Get(26118));
+            fillRightButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(26146));
+            fillRightButton.Id = 13;
+            fillRightButton.ImageOptions.ImageIndex = 13;
+            fillRightButton.Name = ResourceStrings.Strings.Get(26222);
+            fillRightButton.ItemClick += new ItemClickEventHandler(CopyRightClick);
+            // 
+            // fillUpButton
+            // 
+            resources.ApplyResources(fillUpButton, ResourceStrings.Strings.Get(26250));
+            fillUpButton.Id = 33;
+            fillUpButton.ImageOptions.ImageIndex = 14;
+            fillUpButton.Name = ResourceStrings.Strings.Get(26272);
+            fillUpButton.ItemClick += new ItemClickEventHandler(OnCopyUpItemClicked);
+            // 
+            // fillDownButton
+            // 
+            resources.ApplyResources(fillDownButton, ResourceStrings.Strings.Get(26294));
+            fillDownButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(26320));
+            fillDownButton.Id = 14;
+            fillDownButton.ImageOptions.ImageIndex = 12;
+            fillDownButton.Name = ResourceStrings.Strings.Get(26396);
+            fillDownButton.ItemClick += new ItemClickEventHandler(CopyDownClick);
+            // 
+            // insertDateButton
+            // 
+            resources.ApplyResources(insertDateButton, ResourceStrings.Strings.Get(26422));
+            insertDateButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(26452));
+            insertDateButton.Id = 16;
+            insertDateButton.ImageOptions.ImageIndex = 16;
+            insertDateButton.Name = ResourceStrings.Strings.Get(26528);
+            insertDateButton.ItemClick += new ItemClickEventHandler(InsertDateItemClick);
+            // 
+            // customSortButton
+            // 
+            resources.ApplyResources(customSortButton, ResourceStrings.Strings.Get(26558));
+            customSortButton.Id = 19;
+            customSortButton.ImageOptions.ImageIndex = 18;
+            customSortButton.Name = ResourceStrings.Strings.Get(26576);
+            customSortButton.ItemClick += new ItemClickEventHandler(SortClick);
+            // 
+            // protectButton
+            // 
+            resources.ApplyResources(protectButton, ResourceStrings.Strings.Get(26594));
+            protectButton.Id = 24;
+            protectButton.ImageOptions.ImageIndex = 19;
+            protectButton.Name = ResourceStrings.Strings.Get(26618);
+            protectButton.ItemClick += new ItemClickEventHandler(SortAscendingClick);
+            // 
+            // sortDescendingButton
+            // 
+            resources.ApplyResources(sortDescendingButton, ResourceStrings.Strings.Get(26642));
+            sortDescendingButton.Id = 25;
+            sortDescendingButton.ImageOptions.ImageIndex = 20;
+            sortDescendingButton.Name = ResourceStrings.Strings.Get(26668);
+            sortDescendingButton.ItemClick += new ItemClickEventHandler(SortDescendingClick);
+            // 
+            // findButton
+            // 
+            resources.ApplyResources(findButton, ResourceStrings.Strings.Get(26694));
+            findButton.Id = 20;
+            findButton.ImageOptions.ImageIndex = 21;
+            findButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.F);
+            findButton.Name = ResourceStrings.Strings.Get(26712);
+            findButton.ItemClick += new ItemClickEventHandler(FindClick);
+            // 
+            // exportButton
+            // 
+            resources.ApplyResources(exportButton, ResourceStrings.Strings.Get(26730));
+            exportButton.Id = 21;
+            exportButton.ImageOptions.ImageIndex = 22;
+            exportButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.H);
+            exportButton.Name = ResourceStrings.Strings.Get(26754);
+            exportButton.ItemClick += new ItemClickEventHandler(ReplaceClick);
+            // 
+            // formatButton
+            // 
+            resources.ApplyResources(formatButton, ResourceStrings.Strings.Get(26778));
+            formatButton.Id = 5;
+            formatButton.ImageOptions.ImageIndex = 5;
+            formatButton.Name = ResourceStrings.Strings.Get(26826);
+            formatButton.ItemClick += new ItemClickEventHandler(FormatClick);
+            // 
+            // categoryEditItem
+            // 
+            resources.ApplyResources(categoryEditItem, ResourceStrings.Strings.Get(26874));
+            categoryEditItem.Edit = categoryComboRepository;
+            categoryEditItem.Id = 26;
+            categoryEditItem.Name = ResourceStrings.Strings.Get(26906);
+            categoryEditItem.EditValueChanged += new EventHandler(OnCategoryEditValueChanged);
+            // 
+            // categoryComboRepository
+            // 
+            resources.ApplyResources(categoryComboRepository, ResourceStrings.Strings.Get(26938));
+            categoryComboRepository.Buttons.AddRange(new EditorButton[] {
+                new EditorButton((ButtonPredefines)resources.GetObject(ResourceStrings.Strings.Get(26964))) });
+            categoryComboRepository.DropDownRows = 11;
+            categoryComboRepository.Items.AddRange(new ImageComboBoxItem[] {
+                new ImageComboBoxItem(resources.GetString(ResourceStrings.Strings.Get(27006)), resources.GetObject(ResourceStrings.Strings.Get(27044)), (int)resources.GetObject(ResourceStrings.Strings.Get(27084))),
+                new ImageComboBoxItem(resources.GetString(ResourceStrings.Strings.Get(27124)), resources.GetObject(ResourceStrings.Strings.Get(27164)), (int)resources.GetObject(ResourceStrings.Strings.Get(27204))),
+                new ImageComboBoxItem(resources.GetString(ResourceStrings.Strings.Get(27244)), resources.GetObject(ResourceStrings.Strings.Get(27284)), (int)resources.GetObject(ResourceStrings.Strings.Get(27324))),
+                new ImageComboBoxItem(resources.GetString(ResourceStrings.Strings.Get(27364)), resources.GetObject(ResourceStrings.Strings.Get(27404)), (int)resources.GetObject(ResourceStrings.Strings.Get(27446))),
+                new ImageComboBoxItem(resources.GetString(ResourceStrings.Strings.Get(27488)), resources.GetObject(ResourceStrings.Strings.Get(27530)), (int)resources.GetObject(ResourceStrings.Strings.Get(27572))),
+                new ImageComboBoxItem(resources.GetString(ResourceStrings.Strings.Get(27614)), resources.GetObject(ResourceStrings.Strings.Get(27656)), (int)resources.GetObject(ResourceStrings.Strings.Get(27698))),
+                new ImageComboBoxItem(resources.GetString(ResourceStrings.Strings.Get(27740)), resources.GetObject(ResourceStrings.Strings.Get(27782)), (int)resources.GetObject(ResourceStrings.Strings.Get(27824))),
+                new ImageComboBoxItem(resources.GetString(ResourceStrings.Strings.Get(27866)), resources.GetObject(ResourceStrings.Strings.Get(27908)), (int)resources.GetObject(ResourceStrings.Strings.Get(27950))),
+                new ImageComboBoxItem(resources.GetString(ResourceStrings.Strings.Get(27992)), resources.GetObject(ResourceStrings.Strings.Get(28034)), (int)resources.GetObject(ResourceStrings.Strings.Get(28076))),
+                new ImageComboBoxItem(resources.GetString(ResourceStrings.Strings.Get(28118)), resources.GetObject(ResourceStrings.Strings.Get(28160)), (int)resources.GetObject(ResourceStrings.Strings.Get(28202))),
+                new ImageComboBoxItem(resources.GetString(ResourceStrings.Strings.Get(28244)), resources.GetObject(ResourceStrings.Strings.Get(28286)), (int)resources.GetObject(ResourceStrings.Strings.Get(28328))) });
+            categoryComboRepository.Name = ResourceStrings.Strings.Get(28370);
+            // 
+            // increaseDecimalButton
+            // 
+            resources.ApplyResources(increaseDecimalButton, ResourceStrings.Strings.Get(28396));
+            increaseDecimalButton.Id = 27;
+            increaseDecimalButton.ImageOptions.ImageIndex = 23;
+            increaseDecimalButton.Name = ResourceStrings.Strings.Get(28418);
+            increaseDecimalButton.ItemClick += new ItemClickEventHandler(IncreaseDecimalClick);
+            // 
+            // decreaseDecimalButton
+            // 
+            resources.ApplyResources(decreaseDecimalButton, ResourceStrings.Strings.Get(28440));
+            decreaseDecimalButton.Id = 28;
+            decreaseDecimalButton.ImageOptions.ImageIndex = 24;
+            decreaseDecimalButton.Name = ResourceStrings.Strings.Get(28462);
+            decreaseDecimalButton.ItemClick += new ItemClickEventHandler(DecreaseDecimalClick);
+            // 
+            // hideButton
+            // 
+            hideButton.ActAsDropDown = true;
+            hideButton.ButtonStyle = BarButtonStyle.DropDown;
+            resources.ApplyResources(hideButton, ResourceStrings.Strings.Get(28484));
+            hideButton.DropDownControl = symbolsPopup;
+            hideButton.Id = 50;
+            hideButton.ImageOptions.ImageIndex = 72;
+            hideButton.Name = ResourceStrings.Strings.Get(28518);
+            // 
+            // symbolsPopup
+            // 
+            resources.ApplyResources(symbolsPopup, ResourceStrings.Strings.Get(28552));
+            symbolsPopup.BorderStyle = BorderStyles.NoBorder;
+            symbolsPopup.CausesValidation = false;
+            symbolsPopup.Controls.Add(symbolsMap);
+            symbolsPopup.Manager = barManager;
+            symbolsPopup.Name = ResourceStrings.Strings.Get(28578);
+            // 
+            // symbolsMap
+            // 
+            resources.ApplyResources(symbolsMap, ResourceStrings.Strings.Get(28604));
+            symbolsMap.Name = ResourceStrings.Strings.Get(28626);
+            symbolsMap.SymbolSelected += new EventHandler<EventArgs>(OnSymbolSelected);
+            // 
+            // closeButton
+            // 
+            closeButton.Border = BorderStyles.Simple;
+            resources.ApplyResources(closeButton, ResourceStrings.Strings.Get(28648));
+            closeButton.Id = 41;
+            closeButton.Name = ResourceStrings.Strings.Get(28684);
+            closeButton.Visibility = BarItemVisibility.Never;
+            closeButton.ItemClick += new ItemClickEventHandler(OnToggleClicked);
+            // 
+            // positionStatusItem
+            // 
+            positionStatusItem.Border = BorderStyles.NoBorder;
+            resources.ApplyResources(positionStatusItem, ResourceStrings.Strings.Get(28720));
+            positionStatusItem.Id = 42;
+            positionStatusItem.Name = ResourceStrings.Strings.Get(28764);
+            positionStatusItem.TextAlignment = System.Drawing.StringAlignment.Near;
+            positionStatusItem.Visibility = BarItemVisibility.Never;
+            // 
+            // mnuTransposeDataOnly
+            // 
+            mnuTransposeDataOnly.Alignment = BarItemLinkAlignment.Right;
+            resources.ApplyResources(mnuTransposeDataOnly, ResourceStrings.Strings.Get(28808));
+            mnuTransposeDataOnly.Id = 46;
+            mnuTransposeDataOnly.ImageOptions.ImageIndex = 69;
+            mnuTransposeDataOnly.Name = ResourceStrings.Strings.Get(28852);
+            mnuTransposeDataOnly.ItemClick += new ItemClickEventHandler(OnTransposeDataClicked);
+            // 
+            // mnuTransposeChart
+            // 
+            mnuTransposeChart.Alignment = BarItemLinkAlignment.Right;
+            resources.ApplyResources(mnuTransposeChart, ResourceStrings.Strings.Get(28896));
+            mnuTransposeChart.Id = 48;
+            mnuTransposeChart.ImageOptions.ImageIndex = 70;
+            mnuTransposeChart.Name = ResourceStrings.Strings.Get(28934);
+            mnuTransposeChart.ItemClick += new ItemClickEventHandler(OnTransposeChartClicked);
+            // 
+            // mnuTransposePartially
+            // 
+            mnuTransposePartially.Alignment = BarItemLinkAlignment.Right;
+            resources.ApplyResources(mnuTransposePartially, ResourceStrings.Strings.Get(28972));
+            mnuTransposePartially.Id = 47;
+            mnuTransposePartially.ImageOptions.ImageIndex = 71;
+            mnuTransposePartially.Name = ResourceStrings.Strings.Get(29018);
+            mnuTransposePartially.ItemClick += new ItemClickEventHandler(OnTransposePartiallyClicked);
+            // 
+            // mnuEditInExcel
+            // 
+            mnuEditInExcel.Alignment = BarItemLinkAlignment.Right;
+            resources.ApplyResources(mnuEditInExcel, ResourceStrings.Strings.Get(29064));
+            mnuEditInExcel.Enabled = false;
+            mnuEditInExcel.Id = 30;
+            mnuEditInExcel.ImageOptions.ImageIndex = 25;
+            mnuEditInExcel.ItemShortcut = new BarShortcut(Keys.Control | Keys.Shift | Keys.E);
+            mnuEditInExcel.Name = ResourceStrings.Strings.Get(29096);
+            mnuEditInExcel.Visibility = BarItemVisibility.Never;
+            // 
+            // menuClose
+            // 
+            menuClose.Alignment = BarItemLinkAlignment.Right;
+            resources.ApplyResources(menuClose, ResourceStrings.Strings.Get(29128));
+            menuClose.Id = 35;
+            menuClose.Name = ResourceStrings.Strings.Get(29150);
+            menuClose.ItemClick += new ItemClickEventHandler(OnCloseItemClicked);
+            // 
+            // barDockingController
+            // 
+            barDockingController.PropertiesBar.AllowLinkLighting = false;
+            barDockingController.PropertiesBar.DefaultGlyphSize = new System.Drawing.Size(16, 16);
+            barDockingController.PropertiesBar.DefaultLargeGlyphSize = new System.Drawing.Size(32, 32);
+            // 
+            // topDock
+            // 
+            topDock.CausesValidation = false;
+            resources.ApplyResources(topDock, ResourceStrings.Strings.Get(29172));
+            topDock.Manager = barManager;
+            // 
+            // bottomDock
+            // 
+            bottomDock.CausesValidation = false;
+            resources.ApplyResources(bottomDock, ResourceStrings.Strings.Get(29210));
+            bottomDock.Manager = barManager;
+            // 
+            // leftDock
+            // 
+            leftDock.CausesValidation = false;
+            resources.ApplyResources(leftDock, ResourceStrings.Strings.Get(29254));
+            leftDock.Manager = barManager;
+            // 
+            // rightDock
+            // 
+            rightDock.CausesValidation = false;
+            resources.ApplyResources(rightDock, ResourceStrings.Strings.Get(29294));
+            rightDock.Manager = barManager;
+            // 
+            // imageList
+            // 
+            imageList.ImageStream = (ImageListStreamer)resources.GetObject(ResourceStrings.Strings.Get(29336));
+            imageList.TransparentColor = System.Drawing.Color.Transparent;
+            imageList.Images.SetKeyName(0, ResourceStrings.Strings.Get(29382));
+            imageList.Images.SetKeyName(1, ResourceStrings.Strings.Get(29402));
+            imageList.Images.SetKeyName(2, ResourceStrings.Strings.Get(29424));
+            imageList.Images.SetKeyName(3, ResourceStrings.Strings.Get(29448));
+            imageList.Images.SetKeyName(4, ResourceStrings.Strings.Get(29486));
+            imageList.Images.SetKeyName(5, ResourceStrings.Strings.Get(29520));
+            imageList.Images.SetKeyName(6, ResourceStrings.Strings.Get(29534));
+            imageList.Images.SetKeyName(7, ResourceStrings.Strings.Get(29570));
+            imageList.Images.SetKeyName(8, ResourceStrings.Strings.Get(29584));
+            imageList.Images.SetKeyName(9, ResourceStrings.Strings.Get(29598));
+            imageList.Images.SetKeyName(10, ResourceStrings.Strings.Get(29612));
+            imageList.Images.SetKeyName(11, ResourceStrings.Strings.Get(29648));
+            imageList.Images.SetKeyName(12, ResourceStrings.Strings.Get(29662));
+            imageList.Images.SetKeyName(13, ResourceStrings.Strings.Get(29692));
+            imageList.Images.SetKeyName(14, ResourceStrings.Strings.Get(29724));
+            imageList.Images.SetKeyName(15, ResourceStrings.Strings.Get(29750));
+            imageList.Images.SetKeyName(16, ResourceStrings.Strings.Get(29780));
+            imageList.Images.SetKeyName(17, ResourceStrings.Strings.Get(29794));
+            imageList.Images.SetKeyName(18, ResourceStrings.Strings.Get(29808));
+            imageList.Images.SetKeyName(19, ResourceStrings.Strings.Get(29830));
+            imageList.Images.SetKeyName(20, ResourceStrings.Strings.Get(29858));
+            imageList.Images.SetKeyName(21, ResourceStrings.Strings.Get(29888));
+            imageList.Images.SetKeyName(22, ResourceStrings.Strings.Get(29910));
+            imageList.Images.SetKeyName(23, ResourceStrings.Strings.Get(29938));
+            imageList.Images.SetKeyName(24, ResourceStrings.Strings.Get(29958));
+            imageList.Images.SetKeyName(25, ResourceStrings.Strings.Get(29978));
+            imageList.Images.SetKeyName(26, ResourceStrings.Strings.Get(30008));
+            imageList.Images.SetKeyName(27, ResourceStrings.Strings.Get(30028));
+            imageList.Images.SetKeyName(28, ResourceStrings.Strings.Get(30048));
+            imageList.Images.SetKeyName(29, ResourceStrings.Strings.Get(30066));
+            imageList.Images.SetKeyName(30, ResourceStrings.Strings.Get(30088));
+            imageList.Images.SetKeyName(31, ResourceStrings.Strings.Get(30112));
+            imageList.Images.SetKeyName(32, ResourceStrings.Strings.Get(30136));
+            imageList.Images.SetKeyName(33, ResourceStrings.Strings.Get(30160));
+            imageList.Images.SetKeyName(34, ResourceStrings.Strings.Get(30178));
+            imageList.Images.SetKeyName(35, ResourceStrings.Strings.Get(30196));
+            imageList.Images.SetKeyName(36, ResourceStrings.Strings.Get(30228));
+            imageList.Images.SetKeyName(37, ResourceStrings.Strings.Get(30260));
+            imageList.Images.SetKeyName(38, ResourceStrings.Strings.Get(30294));
+            imageList.Images.SetKeyName(39, ResourceStrings.Strings.Get(30312));
+            imageList.Images.SetKeyName(40, ResourceStrings.Strings.Get(30360));
+            imageList.Images.SetKeyName(41, ResourceStrings.Strings.Get(30392));
+            imageList.Images.SetKeyName(42, ResourceStrings.Strings.Get(30440));
+            imageList.Images.SetKeyName(43, ResourceStrings.Strings.Get(30468));
+            imageList.Images.SetKeyName(44, ResourceStrings.Strings.Get(30516));
+            imageList.Images.SetKeyName(45, ResourceStrings.Strings.Get(30580));
+            imageList.Images.SetKeyName(46, ResourceStrings.Strings.Get(30628));
+            imageList.Images.SetKeyName(47, ResourceStrings.Strings.Get(30676));
+            imageList.Images.SetKeyName(48, ResourceStrings.Strings.Get(30720));
+            imageList.Images.SetKeyName(49, ResourceStrings.Strings.Get(30756));
+            imageList.Images.SetKeyName(50, ResourceStrings.Strings.Get(30830));
+            imageList.Images.SetKeyName(51, ResourceStrings.Strings.Get(30850));
+            imageList.Images.SetKeyName(52, ResourceStrings.Strings.Get(30878));
+            imageList.Images.SetKeyName(53, ResourceStrings.Strings.Get(30928));
+            imageList.Images.SetKeyName(54, ResourceStrings.Strings.Get(30968));
+            imageList.Images.SetKeyName(55, ResourceStrings.Strings.Get(31012));
+            imageList.Images.SetKeyName(56, ResourceStrings.Strings.Get(31070));
+            imageList.Images.SetKeyName(57, ResourceStrings.Strings.Get(31120));
+            imageList.Images.SetKeyName(58, ResourceStrings.Strings.Get(31168));
+            imageList.Images.SetKeyName(59, ResourceStrings.Strings.Get(31216));
+            imageList.Images.SetKeyName(60, ResourceStrings.Strings.Get(31276));
+            imageList.Images.SetKeyName(61, ResourceStrings.Strings.Get(31318));
+            imageList.Images.SetKeyName(62, ResourceStrings.Strings.Get(31392));
+            imageList.Images.SetKeyName(63, ResourceStrings.Strings.Get(31432));
+            imageList.Images.SetKeyName(64, ResourceStrings.Strings.Get(31464));
+            imageList.Images.SetKeyName(65, ResourceStrings.Strings.Get(31498));
+            imageList.Images.SetKeyName(66, ResourceStrings.Strings.Get(31546));
+            imageList.Images.SetKeyName(67, ResourceStrings.Strings.Get(31566));
+            imageList.Images.SetKeyName(68, ResourceStrings.Strings.Get(31614));
+            imageList.Images.SetKeyName(69, ResourceStrings.Strings.Get(31642));
+            imageList.Images.SetKeyName(70, ResourceStrings.Strings.Get(31690));
+            imageList.Images.SetKeyName(71, ResourceStrings.Strings.Get(31740));
+            imageList.Images.SetKeyName(72, ResourceStrings.Strings.Get(31784));
+            // 
+            // cellEditBarButton
+            // 
+            resources.ApplyResources(cellEditBarButton, ResourceStrings.Strings.Get(31806));
+            cellEditBarButton.Id = 18;
+            cellEditBarButton.ItemShortcut = new BarShortcut(Keys.Delete);
+            cellEditBarButton.Name = ResourceStrings.Strings.Get(31840);
+            cellEditBarButton.ItemClick += new ItemClickEventHandler(ClearContentItemClick);
+            // 
+            // toolsBarSubItem
+            // 
+            resources.ApplyResources(toolsBarSubItem, ResourceStrings.Strings.Get(31874));
+            toolsBarSubItem.Id = 22;
+            toolsBarSubItem.Name = ResourceStrings.Strings.Get(31900);
+            toolsBarSubItem.Visibility = BarItemVisibility.Never;
+            // 
+            // spellCheckButton
+            // 
+            resources.ApplyResources(spellCheckButton, ResourceStrings.Strings.Get(31926));
+            spellCheckButton.Id = 23;
+            spellCheckButton.Name = ResourceStrings.Strings.Get(31958);
+            spellCheckButton.ItemClick += new ItemClickEventHandler(PasteSpecialClick);
+            // 
+            // recentFilesContainer
+            // 
+            resources.ApplyResources(recentFilesContainer, ResourceStrings.Strings.Get(31990));
+            recentFilesContainer.Id = 31;
+            recentFilesContainer.Name = ResourceStrings.Strings.Get(32036);
+            // 
+            // saveAsButton
+            // 
+            resources.ApplyResources(saveAsButton, ResourceStrings.Strings.Get(32082));
+            saveAsButton.Id = 39;
+            saveAsButton.Name = ResourceStrings.Strings.Get(32118);
+            saveAsButton.RibbonStyle = RibbonItemStyles.SmallWithText | RibbonItemStyles.SmallWithoutText;
+            // 
+            // autoFitCheckItem
+            // 
+            autoFitCheckItem.Id = 49;
+            autoFitCheckItem.Name = ResourceStrings.Strings.Get(32154);
+            // 
+            // workbookView
+            // 
+            resources.ApplyResources(workbookView, ResourceStrings.Strings.Get(32182));
+            workbookView.ExtraColor = System.Drawing.Color.Silver;
+            workbookView.Name = ResourceStrings.Strings.Get(32198);
+            barManager.SetPopupContextMenu(workbookView, popupMenu1);
+            workbookView.WorkbookSetState = resources.GetString(ResourceStrings.Strings.Get(32214));
+            workbookView.RangeChanged += new RangeChangedEventHandler(OnRangeChanged);
+            workbookView.Enter += new EventHandler(EnableRangeItem);
+            workbookView.KeyDown += new KeyEventHandler(HandleKeyDown);
+            workbookView.Leave += new EventHandler(OnWorkbookViewLeave);
+            // 
+            // popupMenu1
+            // 
+            popupMenu1.ItemLinks.Add(normativeBandButton);
+            popupMenu1.ItemLinks.Add(sortAscButton);
+            popupMenu1.ItemLinks.Add(sortDescButton);
+            popupMenu1.ItemLinks.Add(zoomInButton);
+            popupMenu1.ItemLinks.Add(dataLabelsButton, true);
+            popupMenu1.ItemLinks.Add(trendLineButton);
+            popupMenu1.ItemLinks.Add(pageSetupButton);
+            popupMenu1.ItemLinks.Add(regressionButton);
+            popupMenu1.ItemLinks.Add(axisSubItem, true);
+            popupMenu1.ItemLinks.Add(chartFormatButton, true);
+            popupMenu1.Name = ResourceStrings.Strings.Get(32264);
+            popupMenu1.Ribbon = ribbon;
+            popupMenu1.RibbonToolbar = tbSeries;
+            // 
+            // normativeBandButton
+            // 
+            resources.ApplyResources(normativeBandButton, ResourceStrings.Strings.Get(32288));
+            normativeBandButton.Id = 22;
+            normativeBandButton.ImageOptions.ImageIndex = 0;
+            normativeBandButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.X);
+            normativeBandButton.Name = ResourceStrings.Strings.Get(32302);
+            // 
+            // sortAscButton
+            // 
+            resources.ApplyResources(sortAscButton, ResourceStrings.Strings.Get(32316));
+            sortAscButton.Id = 23;
+            sortAscButton.ImageOptions.ImageIndex = 1;
+            sortAscButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.C);
+            sortAscButton.Name = ResourceStrings.Strings.Get(32332);
+            // 
+            // sortDescButton
+            // 
+            resources.ApplyResources(sortDescButton, ResourceStrings.Strings.Get(32348));
+            sortDescButton.Id = 24;
+            sortDescButton.ImageOptions.ImageIndex = 2;
+            sortDescButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.V);
+            sortDescButton.Name = ResourceStrings.Strings.Get(32366);
+            // 
+            // zoomInButton
+            // 
+            resources.ApplyResources(zoomInButton, ResourceStrings.Strings.Get(32384));
+            zoomInButton.Id = 25;
+            zoomInButton.ImageOptions.ImageIndex = 3;
+            zoomInButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.Alt | Keys.V);
+            zoomInButton.Name = ResourceStrings.Strings.Get(32416);
+            // 
+            // dataLabelsButton
+            // 
+            resources.ApplyResources(dataLabelsButton, ResourceStrings.Strings.Get(32448));
+            dataLabelsButton.Id = 27;
+            dataLabelsButton.Name = ResourceStrings.Strings.Get(32468);
+            // 
+            // trendLineButton
+            // 
+            resources.ApplyResources(trendLineButton, ResourceStrings.Strings.Get(32488));
+            trendLineButton.Id = 28;
+            trendLineButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.OemMinus);
+            trendLineButton.Name = ResourceStrings.Strings.Get(32508);
+            // 
+            // pageSetupButton
+            // 
+            resources.ApplyResources(pageSetupButton, ResourceStrings.Strings.Get(32528));
+            pageSetupButton.Id = 52;
+            pageSetupButton.ItemShortcut = new BarShortcut(Keys.Shift | Keys.Delete);
+            pageSetupButton.Name = ResourceStrings.Strings.Get(32580);
+            // 
+            // regressionButton
+            // 
+            resources.ApplyResources(regressionButton, ResourceStrings.Strings.Get(32632));
+            regressionButton.Id = 29;
+            regressionButton.Name = ResourceStrings.Strings.Get(32664);
+            // 
+            // axisSubItem
+            // 
+            resources.ApplyResources(axisSubItem, ResourceStrings.Strings.Get(32696));
+            axisSubItem.Id = 31;
+            axisSubItem.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
+                new LinkPersistInfo(axisPrimaryButton),
+                new LinkPersistInfo(axisSecondaryButton),
+                new LinkPersistInfo(gridlinesButton) });
+            axisSubItem.Name = ResourceStrings.Strings.Get(32726);
+            // 
+            // axisPrimaryButton
+            // 
+            resources.ApplyResources(axisPrimaryButton, ResourceStrings.Strings.Get(32756));
+            axisPrimaryButton.Id = 32;
+            axisPrimaryButton.ImageOptions.ImageIndex = 19;
+            axisPrimaryButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.Shift | Keys.A);
+            axisPrimaryButton.Name = ResourceStrings.Strings.Get(32776);
+            // 
+            // axisSecondaryButton
+            // 
+            resources.ApplyResources(axisSecondaryButton, ResourceStrings.Strings.Get(32796));
+            axisSecondaryButton.Id = 33;
+            axisSecondaryButton.ImageOptions.ImageIndex = 20;
+            axisSecondaryButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.Shift | Keys.Z);
+            axisSecondaryButton.Name = ResourceStrings.Strings.Get(32816);
+            // 
+            // gridlinesButton
+            // 
+            resources.ApplyResources(gridlinesButton, ResourceStrings.Strings.Get(32836));
+            gridlinesButton.Id = 34;
+            gridlinesButton.ImageOptions.ImageIndex = 18;
+            gridlinesButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.Shift | Keys.S);
+            gridlinesButton.Name = ResourceStrings.Strings.Get(32864);
+            // 
+            // chartFormatButton
+            // 
+            resources.ApplyResources(chartFormatButton, ResourceStrings.Strings.Get(32892));
+            chartFormatButton.Id = 30;
+            chartFormatButton.ImageOptions.ImageIndex = 5;
+            chartFormatButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.D1);
+            chartFormatButton.Name = ResourceStrings.Strings.Get(32922);
+            // 
+            // ribbon
+            // 
+            resources.ApplyResources(ribbon, ResourceStrings.Strings.Get(32952));
+            ribbon.Controller = barDockingController;
+            ribbon.ExpandCollapseItem.Id = 0;
+            ribbon.Images = imageList;
+            ribbon.Items.AddRange(new BarItem[] {
+                ribbon.ExpandCollapseItem, uxShowOnChart, uxShowInData, uxDataFormat, uxShowAsNetLine, uxShowAsBar,
+                uxShowAsLine, showAsGroup, uxShowAsCAGR, uxPlotOn2YAxis, uxIsPlaceholderBar, uxIsTotalCascadeBar,
+                uxPH1, uxIncludeInSort, uxTotalLabelText, uxShowBarLabel, uxShowBarLabel2, normativeBandButton,
+                sortAscButton, sortDescButton, zoomInButton, zoomOutButton, dataLabelsButton, trendLineButton,
+                regressionButton, chartFormatButton, axisSubItem, axisPrimaryButton, axisSecondaryButton,
+                gridlinesButton, lineStyleGroup, gridlinesCheckItem, legendCheckItem, cursorStatusItem,
+                selectionStatusItem, uxBarWidths, uxIsOutlier, uxInNormativeBand, uxShowLine, uxShowRegressionLine,
+                uxShowRegressionLabels, filterSubItem, formatSubItem, barButtonGroup2, pageSetupButton,
+                uxSerie100Percent, transposeGroup, itemtodelete1, itemtodelete2, uxShowBarOnChart, uxShowBarAsData });
+            ribbon.MaxItemId = 58;
+            ribbon.MiniToolbars.Add(tbSeries);
+            ribbon.MiniToolbars.Add(tbBars);
+            ribbon.Name = ResourceStrings.Strings.Get(32984);
+            ribbon.RepositoryItems.AddRange(new RepositoryItem[] { reFormat, barCheckRepository, reTotalLabelText, uxreShowBarLabel2 });
+            ribbon.ToolbarLocation = RibbonQuickAccessToolbarLocation.Above;
+            ribbon.ItemClick += new ItemClickEventHandler(HandleRibbonCommand);
+            // 
+            // uxShowOnChart
+            // 
+            resources.ApplyResources(uxShowOnChart, ResourceStrings.Strings.Get(33016));
+            uxShowOnChart.Id = 2;
+            uxShowOnChart.ImageOptions.ImageIndex = 60;
+            uxShowOnChart.ItemShortcut = new BarShortcut(Keys.Control | Keys.D9);
+            uxShowOnChart.Name = ResourceStrings.Strings.Get(33046);
+            uxShowOnChart.RibbonStyle = RibbonItemStyles.SmallWithoutText;
+            // 
+            // uxShowInData
+            // 
+            resources.ApplyResources(uxShowInData, ResourceStrings.Strings.Get(33076));
+            uxShowInData.Id = 3;
+            uxShowInData.ImageOptions.ImageIndex = 57;
+            uxShowInData.ItemShortcut = new BarShortcut(Keys.Control | Keys.D8);
+            uxShowInData.Name = ResourceStrings.Strings.Get(33104);
+            uxShowInData.RibbonStyle = RibbonItemStyles.SmallWithoutText;
+            // 
+            // uxDataFormat
+            // 
+            resources.ApplyResources(uxDataFormat, ResourceStrings.Strings.Get(33132));
+            uxDataFormat.Edit = reFormat;
+            uxDataFormat.Id = 4;
+            uxDataFormat.ItemAppearance.Normal.BackColor = (System.Drawing.Color)resources.GetObject(ResourceStrings.Strings.Get(33160));
+            uxDataFormat.ItemAppearance.Normal.Options.UseBackColor = true;
+            uxDataFormat.Name = ResourceStrings.Strings.Get(33252);
+            // 
+            // reFormat
+            // 
+            reFormat.Appearance.Options.UseTextOptions = true;
+            reFormat.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+            reFormat.Buttons.AddRange(new EditorButton[] {
+                new EditorButton((ButtonPredefines)resources.GetObject(ResourceStrings.Strings.Get(33280))) });
+            reFormat.Name = ResourceStrings.Strings.Get(33316);
+            reFormat.PopupControl = dataFormatPopup;
+            reFormat.PopupSizeable = false;
+            reFormat.ShowPopupCloseButton = false;
+            // 
+            // dataFormatPopup
+            // 
+            resources.ApplyResources(dataFormatPopup, ResourceStrings.Strings.Get(33336));
+            dataFormatPopup.Controls.Add(ucDataFormat);
+            dataFormatPopup.Name = ResourceStrings.Strings.Get(33370);
+            // 
+            // ucDataFormat
+            // 
+            ucDataFormat.DefaultFormat = null;
+            resources.ApplyResources(ucDataFormat, ResourceStrings.Strings.Get(33404));
+            ucDataFormat.IsCustomFormat = true;
+            ucDataFormat.Name = ResourceStrings.Strings.Get(33432);
+            ucDataFormat.NumberFormat = null;
+            // 
+            // uxShowAsNetLine
+            // 
+            resources.ApplyResources(uxShowAsNetLine, ResourceStrings.Strings.Get(33460));
+            uxShowAsNetLine.Id = 7;
+            uxShowAsNetLine.ImageOptions.ImageIndex = 58;
+            uxShowAsNetLine.ItemShortcut = new BarShortcut(Keys.Control | Keys.N);
+            uxShowAsNetLine.Name = ResourceStrings.Strings.Get(33494);
+            // 
+            // uxShowAsBar
+            // 
+            resources.ApplyResources(uxShowAsBar, ResourceStrings.Strings.Get(33528));
+            uxShowAsBar.Id = 8;
+            uxShowAsBar.ImageOptions.ImageIndex = 48;
+            uxShowAsBar.ItemShortcut = new BarShortcut(Keys.Control | Keys.Q);
+            uxShowAsBar.Name = ResourceStrings.Strings.Get(33554);
+            // 
+            // uxShowAsLine
+            // 
+            resources.ApplyResources(uxShowAsLine, ResourceStrings.Strings.Get(33580));
+            uxShowAsLine.Id = 9;
+            uxShowAsLine.ImageOptions.ImageIndex = 60;
+            uxShowAsLine.ItemShortcut = new BarShortcut(Keys.Control | Keys.J);
+            uxShowAsLine.Name = ResourceStrings.Strings.Get(33608);
+            // 
+            // showAsGroup
+            // 
+            showAsGroup.Id = 10;
+            showAsGroup.ItemLinks.Add(filterSubItem);
+            showAsGroup.Name = ResourceStrings.Strings.Get(33636);
+            // 
+            // filterSubItem
+            // 
+            resources.ApplyResources(filterSubItem, ResourceStrings.Strings.Get(33656));
+            filterSubItem.CategoryGuid = new Guid(ResourceStrings.Strings.Get(33690));
+            filterSubItem.Id = 48;
+            filterSubItem.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
+                new LinkPersistInfo(uxShowOnChart),
+                new LinkPersistInfo(uxShowInData),
+                new LinkPersistInfo(uxIsOutlier),
+                new LinkPersistInfo(uxShowLine),
+                new LinkPersistInfo(uxShowRegressionLine),
+                new LinkPersistInfo(uxShowRegressionLabels),
+                new LinkPersistInfo(uxInNormativeBand),
+                new LinkPersistInfo(uxBarWidths),
+                new LinkPersistInfo(uxSerie100Percent),
+                new LinkPersistInfo(uxShowAsBar),
+                new LinkPersistInfo(uxShowAsNetLine),
+                new LinkPersistInfo(uxShowAsLine),
+                new LinkPersistInfo(uxPlotOn2YAxis) });
+            filterSubItem.Name = ResourceStrings.Strings.Get(33766);
+            filterSubItem.RibbonStyle = RibbonItemStyles.SmallWithText;
+            filterSubItem.ShowMenuCaption = true;
+            // 
+            // uxIsOutlier
+            // 
+            resources.ApplyResources(uxIsOutlier, ResourceStrings.Strings.Get(33800));
+            uxIsOutlier.CategoryGuid = new Guid(ResourceStrings.Strings.Get(33826));
+            uxIsOutlier.Id = 43;
+            uxIsOutlier.ImageOptions.ImageIndex = 53;
+            uxIsOutlier.ItemShortcut = new BarShortcut(Keys.Control | Keys.O);
+            uxIsOutlier.Name = ResourceStrings.Strings.Get(33902);
+            uxIsOutlier.RibbonStyle = RibbonItemStyles.SmallWithoutText;
+            // 
+            // uxShowLine
+            // 
+            resources.ApplyResources(uxShowLine, ResourceStrings.Strings.Get(33928));
+            uxShowLine.CategoryGuid = new Guid(ResourceStrings.Strings.Get(33952));
+            uxShowLine.Id = 45;
+            uxShowLine.ImageOptions.ImageIndex = 63;
+            uxShowLine.ItemShortcut = new BarShortcut(Keys.Control | Keys.P);
+            uxShowLine.Name = ResourceStrings.Strings.Get(34028);
+            uxShowLine.RibbonStyle = RibbonItemStyles.SmallWithoutText;
+            // 
+            // uxShowRegressionLine
+            // 
+            resources.ApplyResources(uxShowRegressionLine, ResourceStrings.Strings.Get(34052));
+            uxShowRegressionLine.CategoryGuid = new Guid(ResourceStrings.Strings.Get(34096));
+            uxShowRegressionLine.Id = 46;
+            uxShowRegressionLine.ImageOptions.ImageIndex = 54;
+            uxShowRegressionLine.ItemShortcut = new BarShortcut(Keys.Control | Keys.K);
+            uxShowRegressionLine.Name = ResourceStrings.Strings.Get(34172);
+            uxShowRegressionLine.RibbonStyle = RibbonItemStyles.SmallWithoutText;
+            // 
+            // uxShowRegressionLabels
+            // 
+            resources.ApplyResources(uxShowRegressionLabels, ResourceStrings.Strings.Get(34216));
+            uxShowRegressionLabels.CategoryGuid = new Guid(ResourceStrings.Strings.Get(34264));
+            uxShowRegressionLabels.Id = 47;
+            uxShowRegressionLabels.ImageOptions.ImageIndex = 55;
+            uxShowRegressionLabels.ItemShortcut = new BarShortcut(Keys.Control | Keys.W);
+            uxShowRegressionLabels.Name = ResourceStrings.Strings.Get(34340);
+            uxShowRegressionLabels.RibbonStyle = RibbonItemStyles.SmallWithoutText;
+            // 
+            // uxInNormativeBand
+            // 
+            resources.ApplyResources(uxInNormativeBand, ResourceStrings.Strings.Get(34388));
+            uxInNormativeBand.CategoryGuid = new Guid(ResourceStrings.Strings.Get(34426));
+            uxInNormativeBand.Id = 44;
+            uxInNormativeBand.ImageOptions.ImageIndex = 59;
+            uxInNormativeBand.ItemShortcut = new BarShortcut(Keys.Control | Keys.D3);
+            uxInNormativeBand.Name = ResourceStrings.Strings.Get(34502);
+            uxInNormativeBand.RibbonStyle = RibbonItemStyles.SmallWithoutText;
+            // 
+            // uxBarWidths
+            // 
+            resources.ApplyResources(uxBarWidths, ResourceStrings.Strings.Get(34540));
+            uxBarWidths.CategoryGuid = new Guid(ResourceStrings.Strings.Get(34566));
+            uxBarWidths.Id = 42;
+            uxBarWidths.ImageOptions.ImageIndex = 56;
+            uxBarWidths.ItemShortcut = new BarShortcut(Keys.Control | Keys.D4);
+            uxBarWidths.Name = ResourceStrings.Strings.Get(34642);
+            // 
+            // uxSerie100Percent
+            // 
+            resources.ApplyResources(uxSerie100Percent, ResourceStrings.Strings.Get(34668));
+            uxSerie100Percent.CategoryGuid = new Guid(ResourceStrings.Strings.Get(34706));
+            uxSerie100Percent.Id = 53;
+            uxSerie100Percent.ImageOptions.ImageIndex = 68;
+            uxSerie100Percent.ItemShortcut = new BarShortcut(Keys.Control | Keys.D5);
+            uxSerie100Percent.Name = ResourceStrings.Strings.Get(34782);
+            // 
+            // uxPlotOn2YAxis
+            // 
+            resources.ApplyResources(uxPlotOn2YAxis, ResourceStrings.Strings.Get(34820));
+            uxPlotOn2YAxis.Id = 12;
+            uxPlotOn2YAxis.ImageOptions.ImageIndex = 64;
+            uxPlotOn2YAxis.ItemShortcut = new BarShortcut(Keys.Control | Keys.D2);
+            uxPlotOn2YAxis.Name = ResourceStrings.Strings.Get(34852);
+            // 
+            // uxShowAsCAGR
+            // 
+            resources.ApplyResources(uxShowAsCAGR, ResourceStrings.Strings.Get(34884));
+            uxShowAsCAGR.Id = 11;
+            uxShowAsCAGR.ImageOptions.ImageIndex = 66;
+            uxShowAsCAGR.ItemShortcut = new BarShortcut(Keys.Control | Keys.Alt | Keys.D6);
+            uxShowAsCAGR.Name = ResourceStrings.Strings.Get(34912);
+            uxShowAsCAGR.RibbonStyle = RibbonItemStyles.SmallWithoutText;
+            // 
+            // uxIsPlaceholderBar
+            // 
+            resources.ApplyResources(uxIsPlaceholderBar, ResourceStrings.Strings.Get(34940));
+            uxIsPlaceholderBar.Id = 14;
+            uxIsPlaceholderBar.ImageOptions.ImageIndex = 65;
+            uxIsPlaceholderBar.ItemShortcut = new BarShortcut(Keys.Control | Keys.Alt | Keys.P);
+            uxIsPlaceholderBar.Name = ResourceStrings.Strings.Get(34980);
+            uxIsPlaceholderBar.RibbonStyle = RibbonItemStyles.SmallWithoutText;
+            // 
+            // uxIsTotalCascadeBar
+            // 
+            resources.ApplyResources(uxIsTotalCascadeBar, ResourceStrings.Strings.Get(35020));
+            uxIsTotalCascadeBar.Id = 15;
+            uxIsTotalCascadeBar.ImageOptions.ImageIndex = 47;
+            uxIsTotalCascadeBar.ItemShortcut = new BarShortcut(Keys.Control | Keys.Alt | Keys.T);
+            uxIsTotalCascadeBar.Name = ResourceStrings.Strings.Get(35062);
+            // 
+            // uxPH1
+            // 
+            resources.ApplyResources(uxPH1, ResourceStrings.Strings.Get(35104));
+            uxPH1.Id = 16;
+            uxPH1.Name = ResourceStrings.Strings.Get(35118);
+            uxPH1.TextAlignment = System.Drawing.StringAlignment.Near;
+            // 
+            // uxIncludeInSort
+            // 
+            resources.ApplyResources(uxIncludeInSort, ResourceStrings.Strings.Get(35132));
+            uxIncludeInSort.Id = 17;
+            uxIncludeInSort.ImageOptions.ImageIndex = 52;
+            uxIncludeInSort.ItemShortcut = new BarShortcut(Keys.Control | Keys.Alt | Keys.S);
+            uxIncludeInSort.Name = ResourceStrings.Strings.Get(35166);
+            uxIncludeInSort.RibbonStyle = RibbonItemStyles.SmallWithoutText;
+            // 
+            // uxTotalLabelText
+            // 
+            resources.ApplyResources(uxTotalLabelText, ResourceStrings.Strings.Get(35200));
+            uxTotalLabelText.Edit = reTotalLabelText;
+            uxTotalLabelText.Id = 18;
+            uxTotalLabelText.Name = ResourceStrings.Strings.Get(35236);
+            // 
+            // reTotalLabelText
+            // 
+            resources.ApplyResources(reTotalLabelText, ResourceStrings.Strings.Get(35272));
+            reTotalLabelText.Name = ResourceStrings.Strings.Get(35308);
+            // 
+            // uxShowBarLabel
+            // 
+            resources.ApplyResources(uxShowBarLabel, ResourceStrings.Strings.Get(35344));
+            uxShowBarLabel.Id = 19;
+            uxShowBarLabel.ImageOptions.ImageIndex = 62;
+            uxShowBarLabel.ItemShortcut = new BarShortcut(Keys.Control | Keys.Alt | Keys.W);
+            uxShowBarLabel.Name = ResourceStrings.Strings.Get(35376);
+            uxShowBarLabel.RibbonStyle = RibbonItemStyles.SmallWithoutText;
+            // 
+            // uxShowBarLabel2
+            // 
+            resources.ApplyResources(uxShowBarLabel2, ResourceStrings.Strings.Get(35408));
+            uxShowBarLabel2.CaptionAlignment = HorzAlignment.Near;
+            uxShowBarLabel2.Edit = uxreShowBarLabel2;
+            uxShowBarLabel2.Id = 21;
+            uxShowBarLabel2.ItemAppearance.Normal.BackColor = (System.Drawing.Color)resources.GetObject(ResourceStrings.Strings.Get(35442));
+            uxShowBarLabel2.ItemAppearance.Normal.Options.UseBackColor = true;
+            uxShowBarLabel2.Name = ResourceStrings.Strings.Get(35540);
+            // 
+            // uxreShowBarLabel2
+            // 
+            uxreShowBarLabel2.Appearance.BackColor = (System.Drawing.Color)resources.GetObject(ResourceStrings.Strings.Get(35574));
+            uxreShowBarLabel2.Appearance.Options.UseBackColor = true;
+            resources.ApplyResources(uxreShowBarLabel2, ResourceStrings.Strings.Get(35654));
+            uxreShowBarLabel2.FullFocusRect = true;
+            uxreShowBarLabel2.LookAndFeel.Style = LookAndFeelStyle.UltraFlat;
+            uxreShowBarLabel2.LookAndFeel.UseDefaultLookAndFeel = false;
+            uxreShowBarLabel2.Name = ResourceStrings.Strings.Get(35692);
+            // 
+            // zoomOutButton
+            // 
+            resources.ApplyResources(zoomOutButton, ResourceStrings.Strings.Get(35730));
+            zoomOutButton.Id = 26;
+            zoomOutButton.ImageOptions.ImageIndex = 3;
+            zoomOutButton.Name = ResourceStrings.Strings.Get(35758);
+            // 
+            // lineStyleGroup
+            // 
+            resources.ApplyResources(lineStyleGroup, ResourceStrings.Strings.Get(35786));
+            lineStyleGroup.Id = 36;
+            lineStyleGroup.ItemLinks.Add(formatSubItem);
+            lineStyleGroup.Name = ResourceStrings.Strings.Get(35820);
+            // 
+            // formatSubItem
+            // 
+            resources.ApplyResources(formatSubItem, ResourceStrings.Strings.Get(35854));
+            formatSubItem.CategoryGuid = new Guid(ResourceStrings.Strings.Get(35884));
+            formatSubItem.Id = 49;
+            formatSubItem.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
+                new LinkPersistInfo(uxShowBarOnChart),
+                new LinkPersistInfo(uxShowBarAsData),
+                new LinkPersistInfo(uxShowAsCAGR),
+                new LinkPersistInfo(uxIsPlaceholderBar),
+                new LinkPersistInfo(uxIsTotalCascadeBar),
+                new LinkPersistInfo(uxIncludeInSort),
+                new LinkPersistInfo(uxShowBarLabel) });
+            formatSubItem.Name = ResourceStrings.Strings.Get(35960);
+            formatSubItem.RibbonStyle = RibbonItemStyles.SmallWithText;
+            formatSubItem.ShowMenuCaption = true;
+            // 
+            // uxShowBarOnChart
+            // 
+            resources.ApplyResources(uxShowBarOnChart, ResourceStrings.Strings.Get(35990));
+            uxShowBarOnChart.Id = 56;
+            uxShowBarOnChart.ImageOptions.ImageIndex = 48;
+            uxShowBarOnChart.ItemShortcut = new BarShortcut(Keys.Control | Keys.Alt | Keys.D9);
+            uxShowBarOnChart.Name = ResourceStrings.Strings.Get(36026);
+            uxShowBarOnChart.RibbonStyle = RibbonItemStyles.SmallWithoutText;
+            // 
+            // uxShowBarAsData
+            // 
+            resources.ApplyResources(uxShowBarAsData, ResourceStrings.Strings.Get(36062));
+            uxShowBarAsData.Id = 57;
+            uxShowBarAsData.ImageOptions.ImageIndex = 45;
+            uxShowBarAsData.ItemShortcut = new BarShortcut(Keys.Control | Keys.Alt | Keys.D8);
+            uxShowBarAsData.Name = ResourceStrings.Strings.Get(36096);
+            uxShowBarAsData.RibbonStyle = RibbonItemStyles.SmallWithoutText;
+            // 
+            // gridlinesCheckItem
+            // 
+            resources.ApplyResources(gridlinesCheckItem, ResourceStrings.Strings.Get(36130));
+            gridlinesCheckItem.Id = 37;
+            gridlinesCheckItem.Name = ResourceStrings.Strings.Get(36152);
+            // 
+            // legendCheckItem
+            // 
+            resources.ApplyResources(legendCheckItem, ResourceStrings.Strings.Get(36174));
+            legendCheckItem.Id = 38;
+            legendCheckItem.Name = ResourceStrings.Strings.Get(36200);
+            // 
+            // cursorStatusItem
+            // 
+            resources.ApplyResources(cursorStatusItem, ResourceStrings.Strings.Get(36226));
+            cursorStatusItem.CategoryGuid = new Guid(ResourceStrings.Strings.Get(36236));
+            cursorStatusItem.Id = 39;
+            cursorStatusItem.Name = ResourceStrings.Strings.Get(36312);
+            cursorStatusItem.TextAlignment = System.Drawing.StringAlignment.Near;
+            // 
+            // selectionStatusItem
+            // 
+            resources.ApplyResources(selectionStatusItem, ResourceStrings.Strings.Get(36322));
+            selectionStatusItem.CategoryGuid = new Guid(ResourceStrings.Strings.Get(36354));
+            selectionStatusItem.Id = 40;
+            selectionStatusItem.Name = ResourceStrings.Strings.Get(36430);
+            selectionStatusItem.TextAlignment = System.Drawing.StringAlignment.Near;
+            // 
+            // barButtonGroup2
+            // 
+            resources.ApplyResources(barButtonGroup2, ResourceStrings.Strings.Get(36462));
+            barButtonGroup2.CategoryGuid = new Guid(ResourceStrings.Strings.Get(36496));
+            barButtonGroup2.Id = 51;
+            barButtonGroup2.ItemLinks.Add(uxDataFormat);
+            barButtonGroup2.ItemLinks.Add(uxTotalLabelText);
+            barButtonGroup2.Name = ResourceStrings.Strings.Get(36572);
+            // 
+            // transposeGroup
+            // 
+            resources.ApplyResources(transposeGroup, ResourceStrings.Strings.Get(36606));
+            transposeGroup.CategoryGuid = new Guid(ResourceStrings.Strings.Get(36640));
+            transposeGroup.Id = 53;
+            transposeGroup.ItemLinks.Add(uxDataFormat);
+            transposeGroup.Name = ResourceStrings.Strings.Get(36716);
+            // 
+            // itemtodelete1
+            // 
+            itemtodelete1.Id = 54;
+            itemtodelete1.Name = ResourceStrings.Strings.Get(36750);
+            itemtodelete1.RibbonStyle = RibbonItemStyles.SmallWithoutText;
+            // 
+            // itemtodelete2
+            // 
+            itemtodelete2.Id = 55;
+            itemtodelete2.Name = ResourceStrings.Strings.Get(36780);
+            itemtodelete2.RibbonStyle = RibbonItemStyles.SmallWithoutText;
+            // 
+            // tbSeries
+            // 
+            tbSeries.AllowShowingWhenPopupIsOpen = true;
+            tbSeries.ItemLinks.Add(showAsGroup);
+            tbSeries.ItemLinks.Add(transposeGroup);
+            tbSeries.ParentControl = workbookView;
+            tbSeries.PopupMenu = popupMenu1;
+            // 
+            // tbBars
+            // 
+            tbBars.AllowShowingWhenPopupIsOpen = true;
+            tbBars.ItemLinks.Add(lineStyleGroup);
+            tbBars.ItemLinks.Add(barButtonGroup2);
+            tbBars.ParentControl = workbookView;
+            // 
+            // barCheckRepository
+            // 
+            resources.ApplyResources(barCheckRepository, ResourceStrings.Strings.Get(36810));
+            barCheckRepository.Name = ResourceStrings.Strings.Get(36862);
+            // 
+            // statusBar
+            // 
+            statusBar.BackColor = System.Drawing.Color.LightGray;
+            statusBar.ContextMenuStrip = rowHeaderContextMenu;
+            statusBar.Items.AddRange(new ToolStripItem[] { statusTextLabel, statusBarFunctionPanel });
+            resources.ApplyResources(statusBar, ResourceStrings.Strings.Get(36914));
+            statusBar.Name = ResourceStrings.Strings.Get(36936);
+            statusBar.SizingGrip = false;
+            // 
+            // rowHeaderContextMenu
+            // 
+            rowHeaderContextMenu.Items.AddRange(new ToolStripItem[] {
+                rowHeaderHideMenuItem, separator6, rowHeaderShowMenuItem, cellFormatMenuItem,
+                cellStyleMenuItem, cellBorderMenuItem, cellFillMenuItem, rowHeaderHeightMenuItem });
+            rowHeaderContextMenu.Name = ResourceStrings.Strings.Get(36958);
+            resources.ApplyResources(rowHeaderContextMenu, ResourceStrings.Strings.Get(36996));
+            // 
+            // rowHeaderHideMenuItem
+            // 
+            rowHeaderHideMenuItem.Name = ResourceStrings.Strings.Get(37030);
+            resources.ApplyResources(rowHeaderHideMenuItem, ResourceStrings.Strings.Get(37058));
+            // 
+            // separator6
+            // 
+            separator6.Name = ResourceStrings.Strings.Get(37086);
+            resources.ApplyResources(separator6, ResourceStrings.Strings.Get(37128));
+            // 
+            // rowHeaderShowMenuItem
+            // 
+            rowHeaderShowMenuItem.Name = ResourceStrings.Strings.Get(37170);
+            resources.ApplyResources(rowHeaderShowMenuItem, ResourceStrings.Strings.Get(37204));
+            // 
+            // cellFormatMenuItem
+            // 
+            cellFormatMenuItem.Name = ResourceStrings.Strings.Get(37238);
+            resources.ApplyResources(cellFormatMenuItem, ResourceStrings.Strings.Get(37268));
+            // 
+            // cellStyleMenuItem
+            // 
+            cellStyleMenuItem.Name = ResourceStrings.Strings.Get(37298);
+            resources.ApplyResources(cellStyleMenuItem, ResourceStrings.Strings.Get(37336));
+            // 
+            // cellBorderMenuItem
+            // 
+            cellBorderMenuItem.Name = ResourceStrings.Strings.Get(37374);
+            resources.ApplyResources(cellBorderMenuItem, ResourceStrings.Strings.Get(37400));
+            // 
+            // cellFillMenuItem
+            // 
+            cellFillMenuItem.Name = ResourceStrings.Strings.Get(37426);
+            resources.ApplyResources(cellFillMenuItem, ResourceStrings.Strings.Get(37452));
+            // 
+            // rowHeaderHeightMenuItem
+            // 
+            rowHeaderHeightMenuItem.Checked = true;
+            rowHeaderHeightMenuItem.CheckState = CheckState.Checked;
+            rowHeaderHeightMenuItem.Name = ResourceStrings.Strings.Get(37478);
+            resources.ApplyResources(rowHeaderHeightMenuItem, ResourceStrings.Strings.Get(37504));
+            // 
+            // statusTextLabel
+            // 
+            resources.ApplyResources(statusTextLabel, ResourceStrings.Strings.Get(37530));
+            statusTextLabel.ForeColor = System.Drawing.Color.Red;
+            statusTextLabel.Name = ResourceStrings.Strings.Get(37574);
+            statusTextLabel.Spring = true;
+            // 
+            // statusBarFunctionPanel
+            // 
+            resources.ApplyResources(statusBarFunctionPanel, ResourceStrings.Strings.Get(37618));
+            statusBarFunctionPanel.Name = ResourceStrings.Strings.Get(37666);
+            // 
+            // contextPopupMenu
+            // 
+            contextPopupMenu.ItemLinks.Add(gridlinesCheckItem);
+            contextPopupMenu.ItemLinks.Add(legendCheckItem);
+            contextPopupMenu.Name = ResourceStrings.Strings.Get(37714);
+            contextPopupMenu.Ribbon = ribbon;
+            // 
+            // formulaBar
+            // 
+            resources.ApplyResources(formulaBar, ResourceStrings.Strings.Get(37740));
+            formulaBar.Name = ResourceStrings.Strings.Get(37766);
+            formulaBar.TabStop = false;
+            // 
+            // editMenuItem
+            // 
+            editMenuItem.Name = ResourceStrings.Strings.Get(37792);
+            resources.ApplyResources(editMenuItem, ResourceStrings.Strings.Get(37832));
+            // 
+            // cellContextMenu
+            // 
+            cellContextMenu.ImageList = imageList;
+            cellContextMenu.Items.AddRange(new ToolStripItem[] {
+                cutMenuItem, copyMenuItem, hideMenuItem, formatCellsMenuItem, unhideMenuItem, deleteMenuItem,
+                formatColumnsMenuItem, menuUndo, menuRedo, separator4, pasteValueMenuItem, filterMenuItem,
+                legendMenuItem, insertRowMenuItem, separator2, deleteCellsMenuItem, chartMenuItem, alignMenuItem,
+                reviewMenuItem, gridMenuItem, cellEditMenuItem, separator5, findMenuItem, lineMenuItem,
+                dataMenuItem, separator3, fontMenuItem, separator1, viewMenuItem, seriesMenuItem, barMenuItem,
+                areaMenuItem, pieMenuItem, scatterMenuItem, bubbleMenuItem, radarMenuItem, stockMenuItem,
+                surfaceMenuItem, doughnutMenuItem, pasteSpecialMenuItem, formulaMenuItem, nameMenuItem,
+                borderMenuItem, shadingMenuItem });
+            cellContextMenu.Name = ResourceStrings.Strings.Get(37872);
+            cellContextMenu.RenderMode = ToolStripRenderMode.Professional;
+            resources.ApplyResources(cellContextMenu, ResourceStrings.Strings.Get(37910));
+            // 
+            // cutMenuItem
+            // 
+            cutMenuItem.Name = ResourceStrings.Strings.Get(37948);
+            resources.ApplyResources(cutMenuItem, ResourceStrings.Strings.Get(37966));
+            cutMenuItem.Click += new EventHandler(CutMenuClick);
+            // 
+            // copyMenuItem
+            // 
+            copyMenuItem.Name = ResourceStrings.Strings.Get(37984);
+            resources.ApplyResources(copyMenuItem, ResourceStrings.Strings.Get(38004));
+            copyMenuItem.Click += new EventHandler(CopyMenuClick);
+            // 
+            // hideMenuItem
+            // 
+            hideMenuItem.Name = ResourceStrings.Strings.Get(38024);
+            resources.ApplyResources(hideMenuItem, ResourceStrings.Strings.Get(38046));
+            hideMenuItem.Click += new EventHandler(CopyMenuClick);
+            // 
+            // formatCellsMenuItem
+            // 
+            formatCellsMenuItem.Name = ResourceStrings.Strings.Get(38068);
+            resources.ApplyResources(formatCellsMenuItem, ResourceStrings.Strings.Get(38090));
+            formatCellsMenuItem.Click += new EventHandler(PasteMenuClick);
+            // 
+            // unhideMenuItem
+            // 
+            unhideMenuItem.Name = ResourceStrings.Strings.Get(38112);
+            resources.ApplyResources(unhideMenuItem, ResourceStrings.Strings.Get(38136));
+            unhideMenuItem.Click += new EventHandler(PasteMenuClick);
+            // 
+            // deleteMenuItem
+            // 
+            deleteMenuItem.Name = ResourceStrings.Strings.Get(38160);
+            resources.ApplyResources(deleteMenuItem, ResourceStrings.Strings.Get(38196));
+            deleteMenuItem.Click += new EventHandler(PasteSpecialMenuClick);
+            // 
+            // formatColumnsMenuItem
+            // 
+            formatColumnsMenuItem.Name = ResourceStrings.Strings.Get(38232);
+            resources.ApplyResources(formatColumnsMenuItem, ResourceStrings.Strings.Get(38264));
+            formatColumnsMenuItem.Click += new EventHandler(PasteValueMenuClick);
+            // 
+            // menuUndo
+            // 
+            menuUndo.Name = ResourceStrings.Strings.Get(38296);
+            resources.ApplyResources(menuUndo, ResourceStrings.Strings.Get(38316));
+            menuUndo.Click += new EventHandler(OnUndoStackUndo);
+            // 
+            // menuRedo
+            // 
+            menuRedo.Name = ResourceStrings.Strings.Get(38336);
+            resources.ApplyResources(menuRedo, ResourceStrings.Strings.Get(38356));
+            menuRedo.Click += new EventHandler(OnUndoStackRedo);
+            // 
+            // separator4
+            // 
+            separator4.Name = ResourceStrings.Strings.Get(38376);
+            resources.ApplyResources(separator4, ResourceStrings.Strings.Get(38416));
+            // 
+            // pasteValueMenuItem
+            // 
+            pasteValueMenuItem.Name = ResourceStrings.Strings.Get(38456);
+            resources.ApplyResources(pasteValueMenuItem, ResourceStrings.Strings.Get(38484));
+            pasteValueMenuItem.Click += new EventHandler(OnCopyLeftClicked);
+            // 
+            // filterMenuItem
+            // 
+            filterMenuItem.Name = ResourceStrings.Strings.Get(38512);
+            resources.ApplyResources(filterMenuItem, ResourceStrings.Strings.Get(38542));
+            filterMenuItem.Click += new EventHandler(CopyRightMenuClick);
+            // 
+            // legendMenuItem
+            // 
+            legendMenuItem.Name = ResourceStrings.Strings.Get(38572);
+            resources.ApplyResources(legendMenuItem, ResourceStrings.Strings.Get(38596));
+            legendMenuItem.Click += new EventHandler(OnCopyUpClicked);
+            // 
+            // insertRowMenuItem
+            // 
+            insertRowMenuItem.ForeColor = System.Drawing.SystemColors.ControlText;
+            insertRowMenuItem.Name = ResourceStrings.Strings.Get(38620);
+            resources.ApplyResources(insertRowMenuItem, ResourceStrings.Strings.Get(38648));
+            insertRowMenuItem.Click += new EventHandler(CopyDownMenuClick);
+            // 
+            // separator2
+            // 
+            separator2.Name = ResourceStrings.Strings.Get(38676);
+            resources.ApplyResources(separator2, ResourceStrings.Strings.Get(38716));
+            // 
+            // deleteCellsMenuItem
+            // 
+            deleteCellsMenuItem.Name = ResourceStrings.Strings.Get(38756);
+            resources.ApplyResources(deleteCellsMenuItem, ResourceStrings.Strings.Get(38790));
+            deleteCellsMenuItem.Click += new EventHandler(InsertCellsMenuClick);
+            // 
+            // chartMenuItem
+            // 
+            chartMenuItem.Name = ResourceStrings.Strings.Get(38824);
+            resources.ApplyResources(chartMenuItem, ResourceStrings.Strings.Get(38860));
+            chartMenuItem.Click += new EventHandler(InsertCellsMenuClick);
+            // 
+            // alignMenuItem
+            // 
+            alignMenuItem.Name = ResourceStrings.Strings.Get(38896);
+            resources.ApplyResources(alignMenuItem, ResourceStrings.Strings.Get(38930));
+            alignMenuItem.Click += new EventHandler(DeleteCellsMenuClick);
+            // 
+            // reviewMenuItem
+            // 
+            reviewMenuItem.Name = ResourceStrings.Strings.Get(38964);
+            resources.ApplyResources(reviewMenuItem, ResourceStrings.Strings.Get(38998));
+            reviewMenuItem.Click += new EventHandler(DeleteCellsMenuClick);
+            // 
+            // gridMenuItem
+            // 
+            gridMenuItem.Name = ResourceStrings.Strings.Get(39032);
+            resources.ApplyResources(gridMenuItem, ResourceStrings.Strings.Get(39088));
+            gridMenuItem.Click += new EventHandler(ClearConditionalFormatClick);
+            // 
+            // cellEditMenuItem
+            // 
+            cellEditMenuItem.Name = ResourceStrings.Strings.Get(39144);
+            resources.ApplyResources(cellEditMenuItem, ResourceStrings.Strings.Get(39180));
+            cellEditMenuItem.Click += new EventHandler(ClearContentClick);
+            // 
+            // separator5
+            // 
+            separator5.Name = ResourceStrings.Strings.Get(39216);
+            resources.ApplyResources(separator5, ResourceStrings.Strings.Get(39256));
+            // 
+            // findMenuItem
+            // 
+            findMenuItem.Name = ResourceStrings.Strings.Get(39296);
+            resources.ApplyResources(findMenuItem, ResourceStrings.Strings.Get(39328));
+            findMenuItem.Click += new EventHandler(InsertCurrentTimeClick);
+            // 
+            // lineMenuItem
+            // 
+            lineMenuItem.Name = ResourceStrings.Strings.Get(39360);
+            resources.ApplyResources(lineMenuItem, ResourceStrings.Strings.Get(39418));
+            lineMenuItem.Click += new EventHandler(InsertDateMenuClick);
+            // 
+            // dataMenuItem
+            // 
+            dataMenuItem.Name = ResourceStrings.Strings.Get(39476);
+            resources.ApplyResources(dataMenuItem, ResourceStrings.Strings.Get(39510));
+            dataMenuItem.Click += new EventHandler(InsertTodayClick);
+            // 
+            // separator3
+            // 
+            separator3.Name = ResourceStrings.Strings.Get(39544);
+            resources.ApplyResources(separator3, ResourceStrings.Strings.Get(39584));
+            // 
+            // fontMenuItem
+            // 
+            fontMenuItem.Name = ResourceStrings.Strings.Get(39624);
+            resources.ApplyResources(fontMenuItem, ResourceStrings.Strings.Get(39648));
+            fontMenuItem.Click += new EventHandler(FontMenuClick);
+            // 
+            // separator1
+            // 
+            separator1.Name = ResourceStrings.Strings.Get(39672);
+            resources.ApplyResources(separator1, ResourceStrings.Strings.Get(39714));
+            // 
+            // viewMenuItem
+            // 
+            viewMenuItem.DropDown = chartContextMenu;
+            viewMenuItem.Name = ResourceStrings.Strings.Get(39756);
+            resources.ApplyResources(viewMenuItem, ResourceStrings.Strings.Get(39776));
+            // 
+            // chartContextMenu
+            // 
+            chartContextMenu.Items.AddRange(new ToolStripItem[] {
+                aboutMenuItem, clearMenuItem, cutMenuItem2, menuSeriesShowInData, menuBarShowInData,
+                menuSeriesShowAsNetLine, menuSeriesShowAsBar, menuSeriesShowAsLine, menuSeriesShowOn2Y,
+                menuSeriesShowOnChart, menuSeriesShowRegressionLine, menuSeriesShowRegressionLabels,
+                menuSeriesShowLine, menuSeriesIsOutlier, menuBarShowAsPlaceholder, menuBarShowAsTotalCascade,
+                menuShowBarLabel, menuIncludeBarInSort, menuBarShowOnChart, menuBarShowAsCAGR,
+                menuIncludeSeriesInNormativeBand, menuSetAsBarWidth, menuSetAs100 });
+            chartContextMenu.Name = ResourceStrings.Strings.Get(39796);
+            chartContextMenu.OwnerItem = viewMenuItem;
+            resources.ApplyResources(chartContextMenu, ResourceStrings.Strings.Get(39834));
+            // 
+            // aboutMenuItem
+            // 
+            aboutMenuItem.Name = ResourceStrings.Strings.Get(39872);
+            resources.ApplyResources(aboutMenuItem, ResourceStrings.Strings.Get(39898));
+            aboutMenuItem.Click += new EventHandler(SortAscendingMenuClick);
+            // 
+            // clearMenuItem
+            // 
+            clearMenuItem.Name = ResourceStrings.Strings.Get(39924);
+            resources.ApplyResources(clearMenuItem, ResourceStrings.Strings.Get(39952));
+            clearMenuItem.Click += new EventHandler(SortDescendingMenuClick);
+            // 
+            // cutMenuItem2
+            // 
+            cutMenuItem2.Name = ResourceStrings.Strings.Get(39980);
+            resources.ApplyResources(cutMenuItem2, ResourceStrings.Strings.Get(40012));
+            cutMenuItem2.Click += new EventHandler(SortMenuClick);
+            // 
+            // menuSeriesShowInData
+            // 
+            menuSeriesShowInData.Name = ResourceStrings.Strings.Get(40044);
+            resources.ApplyResources(menuSeriesShowInData, ResourceStrings.Strings.Get(40088));
+            // 
+            // menuBarShowInData
+            // 
+            menuBarShowInData.Name = ResourceStrings.Strings.Get(40132);
+            resources.ApplyResources(menuBarShowInData, ResourceStrings.Strings.Get(40170));
+            // 
+            // menuSeriesShowAsNetLine
+            // 
+            menuSeriesShowAsNetLine.Name = ResourceStrings.Strings.Get(40208);
+            resources.ApplyResources(menuSeriesShowAsNetLine, ResourceStrings.Strings.Get(40258));
+            // 
+            // menuSeriesShowAsBar
+            // 
+            menuSeriesShowAsBar.Name = ResourceStrings.Strings.Get(40308);
+            resources.ApplyResources(menuSeriesShowAsBar, ResourceStrings.Strings.Get(40350));
+            // 
+            // menuSeriesShowAsLine
+            // 
+            menuSeriesShowAsLine.Name = ResourceStrings.Strings.Get(40392);
+            resources.ApplyResources(menuSeriesShowAsLine, ResourceStrings.Strings.Get(40436));
+            // 
+            // menuSeriesShowOn2Y
+            // 
+            menuSeriesShowOn2Y.Name = ResourceStrings.Strings.Get(40480);
+            resources.ApplyResources(menuSeriesShowOn2Y, ResourceStrings.Strings.Get(40520));
+            // 
+            // menuSeriesShowOnChart
+            // 
+            menuSeriesShowOnChart.Name = ResourceStrings.Strings.Get(40560);
+            resources.ApplyResources(menuSeriesShowOnChart, ResourceStrings.Strings.Get(40606));
+            // 
+            // menuSeriesShowRegressionLine
+            // 
+            menuSeriesShowRegressionLine.Name = ResourceStrings.Strings.Get(40652);
+            resources.ApplyResources(menuSeriesShowRegressionLine, ResourceStrings.Strings.Get(40712));
+            // 
+            // menuSeriesShowRegressionLabels
+            // 
+            menuSeriesShowRegressionLabels.Name = ResourceStrings.Strings.Get(40772);
+            resources.ApplyResources(menuSeriesShowRegressionLabels, ResourceStrings.Strings.Get(40836));
+            // 
+            // menuSeriesShowLine
+            // 
+            menuSeriesShowLine.Name = ResourceStrings.Strings.Get(40900);
+            resources.ApplyResources(menuSeriesShowLine, ResourceStrings.Strings.Get(40940));
+            // 
+            // menuSeriesIsOutlier
+            // 
+            menuSeriesIsOutlier.Name = ResourceStrings.Strings.Get(40980);
+            resources.ApplyResources(menuSeriesIsOutlier, ResourceStrings.Strings.Get(41022));
+            // 
+            // menuBarShowAsPlaceholder
+            // 
+            menuBarShowAsPlaceholder.Name = ResourceStrings.Strings.Get(41064);
+            resources.ApplyResources(menuBarShowAsPlaceholder, ResourceStrings.Strings.Get(41116));
+            // 
+            // menuBarShowAsTotalCascade
+            // 
+            menuBarShowAsTotalCascade.Name = ResourceStrings.Strings.Get(41168);
+            resources.ApplyResources(menuBarShowAsTotalCascade, ResourceStrings.Strings.Get(41222));
+            // 
+            // menuShowBarLabel
+            // 
+            menuShowBarLabel.Name = ResourceStrings.Strings.Get(41276);
+            resources.ApplyResources(menuShowBarLabel, ResourceStrings.Strings.Get(41312));
+            // 
+            // menuIncludeBarInSort
+            // 
+            menuIncludeBarInSort.Name = ResourceStrings.Strings.Get(41348);
+            resources.ApplyResources(menuIncludeBarInSort, ResourceStrings.Strings.Get(41392));
+            // 
+            // menuBarShowOnChart
+            // 
+            menuBarShowOnChart.Name = ResourceStrings.Strings.Get(41436);
+            resources.ApplyResources(menuBarShowOnChart, ResourceStrings.Strings.Get(41476));
+            // 
+            // menuBarShowAsCAGR
+            // 
+            menuBarShowAsCAGR.Name = ResourceStrings.Strings.Get(41516);
+            resources.ApplyResources(menuBarShowAsCAGR, ResourceStrings.Strings.Get(41554));
+            // 
+            // menuIncludeSeriesInNormativeBand
+            // 
+            menuIncludeSeriesInNormativeBand.Name = ResourceStrings.Strings.Get(41592);
+            resources.ApplyResources(menuIncludeSeriesInNormativeBand, ResourceStrings.Strings.Get(41660));
+            // 
+            // menuSetAsBarWidth
+            // 
+            menuSetAsBarWidth.Name = ResourceStrings.Strings.Get(41728);
+            resources.ApplyResources(menuSetAsBarWidth, ResourceStrings.Strings.Get(41766));
+            // 
+            // menuSetAs100
+            // 
+            menuSetAs100.Name = ResourceStrings.Strings.Get(41804);
+            resources.ApplyResources(menuSetAs100, ResourceStrings.Strings.Get(41832));
+            // 
+            // seriesMenuItem
+            // 
+            seriesMenuItem.Name = ResourceStrings.Strings.Get(41860);
+            resources.ApplyResources(seriesMenuItem, ResourceStrings.Strings.Get(41880));
+            seriesMenuItem.Click += new EventHandler(ShowContextMenu);
+            // 
+            // barMenuItem
+            // 
+            barMenuItem.Name = ResourceStrings.Strings.Get(41900);
+            resources.ApplyResources(barMenuItem, ResourceStrings.Strings.Get(41944));
+            barMenuItem.Click += new EventHandler(ShowBarContextMenu);
+            // 
+            // areaMenuItem
+            // 
+            areaMenuItem.Name = ResourceStrings.Strings.Get(41988);
+            resources.ApplyResources(areaMenuItem, ResourceStrings.Strings.Get(42024));
+            // 
+            // pieMenuItem
+            // 
+            pieMenuItem.Name = ResourceStrings.Strings.Get(42060);
+            resources.ApplyResources(pieMenuItem, ResourceStrings.Strings.Get(42128));
+            pieMenuItem.Click += new EventHandler(GeneralFormatClick);
+            // 
+            // scatterMenuItem
+            // 
+            scatterMenuItem.Name = ResourceStrings.Strings.Get(42196);
+            resources.ApplyResources(scatterMenuItem, ResourceStrings.Strings.Get(42234));
+            scatterMenuItem.Click += new EventHandler(PercentageFormatClick);
+            // 
+            // bubbleMenuItem
+            // 
+            bubbleMenuItem.Name = ResourceStrings.Strings.Get(42272);
+            resources.ApplyResources(bubbleMenuItem, ResourceStrings.Strings.Get(42310));
+            bubbleMenuItem.Click += new EventHandler(ScientificFormatClick);
+            // 
+            // radarMenuItem
+            // 
+            radarMenuItem.Name = ResourceStrings.Strings.Get(42348);
+            resources.ApplyResources(radarMenuItem, ResourceStrings.Strings.Get(42374));
+            radarMenuItem.Click += new EventHandler(DateFormatClick);
+            // 
+            // stockMenuItem
+            // 
+            stockMenuItem.Name = ResourceStrings.Strings.Get(42400);
+            resources.ApplyResources(stockMenuItem, ResourceStrings.Strings.Get(42426));
+            stockMenuItem.Click += new EventHandler(TimeFormatClick);
+            // 
+            // surfaceMenuItem
+            // 
+            surfaceMenuItem.Name = ResourceStrings.Strings.Get(42452);
+            resources.ApplyResources(surfaceMenuItem, ResourceStrings.Strings.Get(42482));
+            surfaceMenuItem.Click += new EventHandler(NumberFormatClick);
+            // 
+            // doughnutMenuItem
+            // 
+            doughnutMenuItem.Name = ResourceStrings.Strings.Get(42512);
+            resources.ApplyResources(doughnutMenuItem, ResourceStrings.Strings.Get(42546));
+            doughnutMenuItem.Click += new EventHandler(CurrencyFormatClick);
+            // 
+            // pasteSpecialMenuItem
+            // 
+            pasteSpecialMenuItem.Name = ResourceStrings.Strings.Get(42580);
+            resources.ApplyResources(pasteSpecialMenuItem, ResourceStrings.Strings.Get(42600));
+            pasteSpecialMenuItem.Click += new EventHandler(FindMenuClick);
+            // 
+            // formulaMenuItem
+            // 
+            formulaMenuItem.Name = ResourceStrings.Strings.Get(42620);
+            resources.ApplyResources(formulaMenuItem, ResourceStrings.Strings.Get(42646));
+            formulaMenuItem.Click += new EventHandler(ReplaceMenuClick);
+            // 
+            // nameMenuItem
+            // 
+            nameMenuItem.Name = ResourceStrings.Strings.Get(42672);
+            resources.ApplyResources(nameMenuItem, ResourceStrings.Strings.Get(42706));
+            nameMenuItem.Click += new EventHandler(OnEditInExcelEvent);
+            // 
+            // borderMenuItem
+            // 
+            borderMenuItem.Name = ResourceStrings.Strings.Get(42740);
+            resources.ApplyResources(borderMenuItem, ResourceStrings.Strings.Get(42770));
+            borderMenuItem.Click += new EventHandler(MoveToNextPanel);
+            // 
+            // shadingMenuItem
+            // 
+            shadingMenuItem.Name = ResourceStrings.Strings.Get(42800);
+            resources.ApplyResources(shadingMenuItem, ResourceStrings.Strings.Get(42830));
+            shadingMenuItem.Click += new EventHandler(MoveToPreviousPanel);
+            // 
+            // popupMenu2
+            // 
+            popupMenu2.ItemLinks.Add(exportButton, true);
+            popupMenu2.Name = ResourceStrings.Strings.Get(42860);
+            popupMenu2.Ribbon = ribbon;
+            // 
+            // SheetControl
+            // 
+            resources.ApplyResources(this, ResourceStrings.Strings.Get(42884));
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.Controls.Add(symbolsPopup);
+            this.Controls.Add(dataFormatPopup);
+            this.Controls.Add(workbookView);
+            this.Controls.Add(ribbon);
+            this.Controls.Add(formulaBar);
+            this.Controls.Add(statusBar);
+            this.Controls.Add(leftDock);
+            this.Controls.Add(rightDock);
+            this.Controls.Add(bottomDock);
+            this.Controls.Add(topDock);
+            this.Name = ResourceStrings.Strings.Get(42898);
+            this.Load += new EventHandler(InitializeMenus);
+            ((ISupportInitialize)barManager).EndInit();
+            ((ISupportInitialize)categoryComboRepository).EndInit();
+            ((ISupportInitialize)symbolsPopup).EndInit();
+            symbolsPopup.ResumeLayout(false);
+            symbolsPopup.PerformLayout();
+            ((ISupportInitialize)barDockingController).EndInit();
+            ((ISupportInitialize)popupMenu1).EndInit();
+            ((ISupportInitialize)ribbon).EndInit();
+            ((ISupportInitialize)reFormat).EndInit();
+            ((ISupportInitialize)dataFormatPopup).EndInit();
+            dataFormatPopup.ResumeLayout(false);
+            ((ISupportInitialize)reTotalLabelText).EndInit();
+            ((ISupportInitialize)uxreShowBarLabel2).EndInit();
+            ((ISupportInitialize)barCheckRepository).EndInit();
+            statusBar.ResumeLayout(false);
+            statusBar.PerformLayout();
+            rowHeaderContextMenu.ResumeLayout(false);
+            ((ISupportInitialize)contextPopupMenu).EndInit();
+            cellContextMenu.ResumeLayout(false);
+            chartContextMenu.ResumeLayout(false);
+            ((ISupportInitialize)popupMenu2).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}
