@@ -162,7 +162,6 @@ public partial class ChartXmlConverter {
     internal static void SetRegressionShowLabels(object a, bool value) { ((RegressionLine)a).ShowLabels = value; }
     internal static void SetDataLineStyleIsCustom(object a, bool value) { ((DataLineStyle)a).IsCustom = value; }
     internal static bool GetShowConnectionLine(object a) { return ((Wizard2004.DataSets.DataSet)a).ShowConnectionLine; }
-    internal static object GetSeriesStyle(object a) { return ((Wizard2004.DataSets.DataSet)a).SeriesStyle; }
     internal static bool GetIsColorCustom(object a) { return ((SeriesLineStyle)a).IsColorCustom; }
     internal static void SetIsColorCustom(object a, bool value) { ((SeriesLineStyle)a).IsColorCustom = value; }
     internal static void SetIsMarkerStyleCustom(object a, bool value) { ((SeriesLineStyle)a).IsMarkerStyleCustom = value; }

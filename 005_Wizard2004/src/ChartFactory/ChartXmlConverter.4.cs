@@ -393,7 +393,7 @@ namespace ChartFactory
 			}
 		}
 
-		internal static object[,] Convert(XPathNavigator data)
+		internal static object[,] ReadDataArray(XPathNavigator data)
 		{
 			var converter = new ChartXmlConverter();
 			return converter.ConvertInternal(data);

@@ -5,7 +5,7 @@ namespace Wizard2004
     /// <summary>
     /// An object to inform listeners that the user has updated the item in a source, via the combobox in a NumberFormatComboControl.
     /// </summary>
-    public class NumberFormatChangedEventArgs : EventArgs
+    public partial class NumberFormatChangedEventArgs : EventArgs
     {
         /// <summary>
         /// The update option selected for the number format change.

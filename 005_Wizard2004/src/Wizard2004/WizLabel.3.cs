@@ -9,7 +9,6 @@ namespace Wizard2004
 
    public abstract partial class WizLabel : IHSelectable, IWizLabel, ISelectable, ICloneable, ISerializable { 
 
-      public abstract void Move(PointF newLocation, bool makeManual);
 
       #region Public members
 

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using ResourceManager = WizardResourceManager.WizardResourceManager;
 using Shell;
 
-namespace Zalrivan
+namespace Wizard2004
 {
 	#region BarBubbleScatterChartPolicy Class
 

@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 using System.Security.Permissions;
 #endregion
 
-namespace Zalrivan
+namespace Wizard2004
 {
 	// This class inherits the complete behavior of a stacked bar, but keeps track of the previous
 	// bar with which it stacked.  The segments are "cascaded" down from the previous bar.

@@ -4,7 +4,7 @@ using System.Text;
 using System.Drawing.Drawing2D;
 using System.Runtime.Serialization;
 
-namespace Zalrivan
+namespace Wizard2004
 {
   [Serializable()]
   public abstract partial class DataPointSeries:Series,ISeriesLabel,ISeriesPlotData,ILabelParent,IBubbleAnnotationLine,ISelectable

@@ -5,9 +5,9 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 
-using Zalrivan;
 
-namespace Zalrivan
+
+namespace Wizard2004
 {
 	public partial class LinearAxis : Axis
 	{

@@ -30,7 +30,7 @@ namespace WizardAddin
     public sealed partial class MainExcelAddIn : Microsoft.Office.Tools.AddInBase
     {
         // This method checks if wizard Mekko chart is selected in Excel.
-        public void SetMekkoChartSelectedFlag()
+        public void SetPriravioChartSelectedFlag()
         {
             // While the chart editor form is open, the selection flags are left as they are, so
             // selection changes made inside the editor do not clear them.

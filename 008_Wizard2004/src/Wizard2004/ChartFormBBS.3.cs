@@ -144,7 +144,6 @@ namespace Wizard2004
 				this.OpenDataEditor = false;
 			}
 		}
-		Point? contextMenuPosition;
 		public Point? ContextMenuPosition
 		{
 			get

@@ -131,13 +131,6 @@ namespace Wizard2004
             }
         }
 
-        private void MainForm_Load(object sender, EventArgs e)
-        {
-            if (ribbon.Pages.Count > 0)
-            {
-                ribbon.SelectedPage = rpageLabels;
-            }
-        }
 
         private void pgrGanttSegment_ShowCaptionButtonClick(object sender, RibbonPageGroupEventArgs e)
         {

@@ -49,7 +49,7 @@ namespace Wizard2004
     /// IsCustom travels with the format so handlers can tell a custom number format from a
     /// predefined one.
     /// </summary>
-    public class NumberFormatChangedEventArgs : EventArgs
+    public partial class NumberFormatChangedEventArgs : EventArgs
     {
         private readonly object item;
         private readonly NumberFormat newNumberFormat;

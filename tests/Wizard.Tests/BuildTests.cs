@@ -1,0 +1,10 @@
+using Xunit;
+
+namespace Wizard.Tests
+{
+    public class BuildTests
+    {
+        [Fact]
+        public void Placeholder() { Assert.True(true); }
+    }
+}
