@@ -6,9 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Belrador.Priravio;
-using Belrador.Training;
-using Belrador.TMag.UI;
 using DevExpress.Skins;
 
 namespace Wizard2004 {

@@ -3,13 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-using TheEngine;
-using TheEngine.Graphics;
-using TheEngine.Charts;
-using TheEngine.Entities;
-using TheEngine.Actions;
-using TheEngine.Helpers;
-using TheEngine.Drawing;
 
 namespace Wizard2004
 {

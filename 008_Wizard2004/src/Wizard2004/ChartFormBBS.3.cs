@@ -16,27 +16,12 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Ribbon.Gallery;
 
 using SYROREL.Utils;
-using SYROREL.Diagnostics;
 using SYROREL.Utils.Debugging;
-using SYROREL.TypeConverters;
-using SYROREL.Measurement;
-using SYROREL.Geometry;
-using SYROREL.Methodology.Shapes;
-using SYROREL.Instruments;
 
 using Wizard2004;
 using ChartFactory;
 using CP;
-using CP.Wizard.DataEditorHelper;
-using CP.Wizard.UserLogging;
-using CP.CpObjects;
 using muxSchema = CP.CpObjects.schemaData.ChartPolicyStorage;
-using PriravioObjects;
-using SkinEngine;
-using PriravioTrace;
-using MGEnterprise;
-using SYROREL.Utils.FileUtils;
-using SYROREL.Utils.StringUtils;
 
 namespace Wizard2004
 {

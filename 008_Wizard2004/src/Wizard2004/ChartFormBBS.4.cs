@@ -7,7 +7,6 @@ using System.Management;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using SYROREL.Utils.Debugging;
-using RenreTra.Properties;
 using Wizard2004.Properties;
 using Wizard2004.TaskPane;
 

@@ -10,10 +10,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraTab;
-using PriravioControl;
-using PriravioControl.Enumerators;
-using PriravioCore;
-using CymeTo;
 using Microsoft.Win32;
 using Wizard2004.Dialogs;
 

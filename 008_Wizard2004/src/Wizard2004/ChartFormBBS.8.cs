@@ -8,7 +8,6 @@ using RenreTra;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.Utils;
-using RenreTra.Chart;
 
 namespace Wizard2004
 {

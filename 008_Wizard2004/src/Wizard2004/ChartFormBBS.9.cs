@@ -11,9 +11,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 
 using RenreTra;
-using RenreTra.Chart;
-using RenreTra.Exporting;
-using RenreTra.WPF;
 
 namespace Wizard2004
 {

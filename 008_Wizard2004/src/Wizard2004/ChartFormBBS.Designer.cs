@@ -3,11 +3,7 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 using Microsoft.Win32;
 
-using RenreTra2004;
-using RenreTra2004.Common;
-using RenreTra2004.Spreadsheet;
 using DevExpress.XtraBars;
-using Wizard2004.Components;
 
 using DevExpress.XtraBars.Ribbon;
 

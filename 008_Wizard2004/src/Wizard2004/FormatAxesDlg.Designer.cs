@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SYROREL.Client.Controls;
-using SYROREL.Priravio.Session;
 using SYROREL.Utils;
 namespace Wizard2004
 {

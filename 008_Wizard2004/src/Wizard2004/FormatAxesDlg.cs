@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SYROREL.Client.Controls;
-using SYROREL.Priravio.Session;
 using SYROREL.Utils;
 namespace Wizard2004
 {

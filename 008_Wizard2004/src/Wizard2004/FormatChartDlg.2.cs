@@ -3,12 +3,8 @@ namespace Wizard2004
 	using System;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using Priravio;
-	using Wizard2004.Charts;
-	using Wizard2004.Misc;
-	using Wizard2004.SLDrawing;
+	using Wizard2004;
 	using Wizard2004.Controls;
-	using WizPolicies2004;
 
 	public partial class FormatChartDlg : System.Windows.Forms.Form
 	{

@@ -4,10 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Wizard2004.Controls;
-using JaltaRa.Core;
-using JaltaRa.Data;
-using TalneVia.Controls;
-using TalneVia.Database;
+using Wizard2004.Controls;
 //-----------------------------------
 namespace Wizard2004
 {

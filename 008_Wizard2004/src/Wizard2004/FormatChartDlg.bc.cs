@@ -1,13 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using SYROREL.RenreTra.WinForm;
-using SYROREL.RenreTra;
-using SYROREL.Utils.UserSecurity;
 using SYROREL.Utils.Debugging;
-using SYROREL.Utils.Globalization;
-using SYROREL.Utils.Controls;
-using SYROREL.Utils.Windows;
 
 namespace Wizard2004
 {

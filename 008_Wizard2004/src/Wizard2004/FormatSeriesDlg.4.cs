@@ -3,14 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using WizardBase;
-using MGBase;
-using MGChart;
-using MGData;
-using MGChartDefs;
-using WizEngine;
 using DataSets;
-using FormulaHelp;
 using RenreTra;
 
 

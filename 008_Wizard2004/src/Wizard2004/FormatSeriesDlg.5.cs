@@ -1,9 +1,8 @@
 using System;
 using RenreTra;
-using Arrays;
 using System.Windows.Forms;
 
-using TalneVia;
+using Wizard2004;
 using WizformsRuntimeMessageBox = TalneVia.RuntimeUserMessage;
 using RuntimeUserMessage = TalneVia.RuntimeUserMessage;
 using WizardResourceManager = WizardResourceManager;

@@ -6,9 +6,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data;
-using PriravioLib;
 using SpreadsheetGear;
-using MGSkins;
+using Wizard2004;
 using DevExpress.XtraBars;
 
 namespace Wizard2004

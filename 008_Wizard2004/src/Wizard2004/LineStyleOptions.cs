@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 
-using WizardResourceManager;
 
 namespace Wizard2004
 {

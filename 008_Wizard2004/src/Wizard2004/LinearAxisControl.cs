@@ -5,9 +5,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using SYROREL.Wizard2004.Engine;
-using SYROREL.Wizard2004.Engine.Application;
-using SYROREL.Wizard2004.Engine.Charts;
 
 namespace Wizard2004 {
 	/// <summary>

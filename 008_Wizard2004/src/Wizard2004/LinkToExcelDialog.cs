@@ -4,9 +4,8 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using Priravio.Excel;
 using SYROREL.Utils.Debugging;
-using TalneVia;
+using Wizard2004;
 
 namespace Wizard2004
 {

@@ -11,17 +11,8 @@ using DevExpress.Utils;
 
 using SYROREL.Utils.Debugging;
 
-using MGSkins;
-using Drarevex;
+using Wizard2004;
 
-using Wizard2004.Themes;
-using CoreTypes;
-using Aga.Controls.Tree;
-using Aga.Controls.Tree.NodeControls;
-using ChartCommon;
-using SYROREL.Priravio.Interfaces;
-using ChartLegend;
-using SessionCommon;
 
 namespace Wizard2004
 {

@@ -1,13 +1,9 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using TalneViaClassLibrary;
 using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Wizard2004.UIComponents;
-using WizardEngine;
-using WizardEngine.Spreadsheet;
 
 namespace Wizard2004
 {

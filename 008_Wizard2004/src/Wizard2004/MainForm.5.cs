@@ -6,10 +6,8 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 
 using SYROREL.Utils.Debugging;
-using SYROREL.Utils.Documents;
 using Wizard2004.CP;
 
-using EQUtility;
 
 namespace Wizard2004
 {

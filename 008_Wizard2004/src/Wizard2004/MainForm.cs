@@ -6,7 +6,7 @@ using DevExpress.XtraGrid.Columns;
 
 using RenreTra;
 using SpreadsheetGear;
-using MGSkins;
+using Wizard2004;
 
 namespace Wizard2004
 {

@@ -7,7 +7,7 @@ using DevExpress.XtraBars;
 using SYROREL.Utils.Debugging;
 using SYROREL.Charts;
 using DevExpress.Utils;
-using MGSkins;
+using Wizard2004;
 using RenreTra;
 
 namespace Wizard2004

@@ -12,7 +12,6 @@ namespace Wizard2004
   using DevExpress.XtraBars.Docking;
   using DevExpress.XtraEditors;
   using DevExpress.XtraTab;
-  using WinDesigner;
 
   public partial class MainFormBase
   {

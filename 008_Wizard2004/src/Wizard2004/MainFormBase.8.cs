@@ -13,7 +13,7 @@ using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
 using ChartFactory;
 using DevExpress.XtraLayout;
-using MGSkins;
+using Wizard2004;
 using DevExpress.Utils;
 
 namespace Wizard2004

@@ -10,12 +10,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 
 using SYROREL.Charts;
-using SYROREL.ChartUI;
-using SYROREL.ChartUI.Properties;
 using CP = SYROREL.Charts.ChartPolicy;
-using SYROREL.Common;
-using SYROREL.Excel;
-using SYROREL.Charts.Scatter;
 using SYROREL.Charts.Gantt;
 
 using DevExpress.XtraBars.Docking;

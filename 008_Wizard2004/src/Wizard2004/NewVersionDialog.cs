@@ -3,15 +3,9 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 
-using PriravioModels;
 using Microsoft.VisualBasic.Devices;
 
 using SecurityLibrary;
-using TheEngine;
-using TheEngine.Charts;
-using TheEngine.Documents;
-using TheEngine.Entities;
-using TheEngine.Helpers;
 
 namespace Wizard2004
 {

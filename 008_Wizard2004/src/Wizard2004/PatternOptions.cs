@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using MetaphaseEditor;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Wizard2004

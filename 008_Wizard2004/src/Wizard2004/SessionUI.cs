@@ -17,7 +17,6 @@ namespace Wizard2004
   using DevExpress.Data.Utils;
   using DevExpress.XtraBars;
   using SYROREL;
-  using SYROREL.Charts.Generic;
   using SYROREL.Charts.Gantt;
   using Wizard2004.Properties;
   using IWin32Window = System.Windows.Forms.IWin32Window;

@@ -4,7 +4,6 @@ using SYROREL.Utils;
 using SYROREL.Utils.Debugging;
 using System.Collections;
 using System.Drawing;
-using MoreWizLabels;
 using System.Drawing.Imaging;
 
 namespace Wizard2004

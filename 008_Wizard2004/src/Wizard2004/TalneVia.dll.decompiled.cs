@@ -9,8 +9,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using RenreTra;
-using Wizard2004.Controller;
-using Wizard2004.Utils;
 namespace Wizard2004
 {
 	public partial class ChartFormBBS : Form, IAppWindow, IChartForm

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using PriravioShared;
 using System.ComponentModel;
 
 namespace Wizard2004

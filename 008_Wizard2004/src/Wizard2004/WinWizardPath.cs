@@ -8,7 +8,6 @@ namespace Wizard2004
 	using System.Security.Permissions;
 	using System.Security.Principal;
 	using Microsoft.Win32;
-	using MMA.Common;
     using SYROREL.Utils.Debugging;
     /// <summary>
 	/// Resolves application folders and reads registry values used by the wizard.

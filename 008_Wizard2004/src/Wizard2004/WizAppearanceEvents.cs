@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using WizUILib;
 using System.Drawing;
 
 namespace Wizard2004

@@ -1,5 +1,3 @@
-using ExpressQuery;
-using MGData;
 namespace SYROREL.Priravio5
 {
     using Wizard2004;

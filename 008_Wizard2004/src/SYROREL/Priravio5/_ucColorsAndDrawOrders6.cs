@@ -2,8 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTab;
-using ExpressQuery;
-using MGData;
 using Microsoft.Win32;
 using System;
 using System.Collections;

@@ -1,6 +1,6 @@
 namespace Wizard2004.Controls
 {
-    using MGSkins;
+    using Wizard2004;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using DevExpress.XtraEditors;
-using Priravio.WizardUITypes;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
 using DevExpress.XtraGrid.Views.Base;

@@ -1,5 +1,4 @@
 using DevExpress.XtraBars;
-using WizControl;
 using DevExpress.Utils.Commands;
 
 namespace Wizard2004.TaskPane

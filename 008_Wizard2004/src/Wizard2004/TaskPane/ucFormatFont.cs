@@ -3,18 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Collections;
 using System.Drawing;
-using DataLayer;
-using ManagementLayer;
-using ManagementLayer.Diagram;
-using ManagementLayer.Performance;
-using ManagementLayer.Resources;
-using ManagementLayer.XML;
-using PublicationFormatLayer.LabelDisplayFormat;
-using ValueTypeLayer;
-using ManagementLayer.Localization;
-using Wizard2004.UxLayer;
-using WizardResourceLayer;
-using WizardFontNotFound;
 
 namespace Wizard2004.TaskPane
 {

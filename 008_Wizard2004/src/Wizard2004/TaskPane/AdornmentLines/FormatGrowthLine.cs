@@ -14,9 +14,6 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraTab;
 using DevExpress.Utils;
 using DevExpress.LookAndFeel;
-using Wizard2004.ChartControls;
-using Wizard2004.TaskPane.ChartTypes;
-using Wizard2004.TaskPane.Formats.Position;
 
 namespace Wizard2004.TaskPane.AdornmentLines {
     /// <summary>

@@ -3,9 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using RenreTra.Extentions;
 using Wizard2004.TaskPane.AdornmentLines;
-using WizardMarketTargetMap.TaskPane.AdornmentLines;
 using DevExpress.XtraEditors.Controls;
 #endregion
 

@@ -1,10 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using MACM;
-using Priravio;
-using Priravio.DataModel;
-using Priravio.ExtensionPolicy;
-using Priravio.Graphics;
+using Wizard2004;
 using System;
 using System.Windows.Forms;
 

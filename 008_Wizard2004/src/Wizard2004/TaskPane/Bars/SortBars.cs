@@ -5,7 +5,6 @@ using System.ComponentModel;
 
 using System.Linq;
 using System.Windows.Forms;
-using RenreTra.RenreTra;
 
 namespace Wizard2004.TaskPane.Bars
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Wizard2004.TaskPane.AdornmentLines;
 using Wizard2004;
-using TalneVia.UI;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;

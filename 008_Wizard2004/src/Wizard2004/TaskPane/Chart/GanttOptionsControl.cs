@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using Priravio.Localisation;
-using Wizard2004.WizardBarChartList;
 
 namespace Wizard2004.TaskPane.Chart
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using RenreTra;
-using WizUI.Forms;
 using DevExpress.XtraEditors;
 namespace Wizard2004.TaskPane.Chart
 {

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Axis2003.LabelPosition;
 namespace Wizard2004.TaskPane.Chart
 {
 	/// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Axis2003.LabelPosition;
 using DevExpress.XtraEditors;
 
 namespace Wizard2004.TaskPane.Chart

@@ -1,4 +1,3 @@
-using Axis2003.LabelPosition;
 namespace Wizard2004.TaskPane.Chart
 {
 	partial class RegressionLinesControl

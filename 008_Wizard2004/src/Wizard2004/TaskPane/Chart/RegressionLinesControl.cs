@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Axis2003.LabelPosition;
 
 namespace Wizard2004.TaskPane.Chart
 {

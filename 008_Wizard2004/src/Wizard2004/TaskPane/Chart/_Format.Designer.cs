@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using MGSkins;
+using Wizard2004;
 using Wizard2004.TaskPane.Axes;
 using Wizard2004.TaskPane.BarsSeries;
 using Wizard2004.TaskPane.Legend;

@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Wizard2004.TaskPane.Table;
-using TalneVia;
-using TalneVia.Chart;
-using TalneVia.Chart.Policy;
-using TalneVia.Utility;
+using Wizard2004;
 
 namespace Wizard2004.TaskPane.Chart
 {

@@ -5,14 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-using NewGantt.WinForms;
-using ChartAPI.Policies;
-using NewGantt.WinForms.Services;
 using NewGantt.WinUI;
 
-using RenreTra.Chart;
-using Wizard2004.Policies;
-using Wizard2004.ChartLanguageHelper;
 using System.Collections;
 using DevExpress.XtraScheduler;
 

@@ -9,17 +9,10 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
-using JaltaRa.Resource;
 using Wizard2004.Resource;
 using RenreTra;
 using Wizard2004.ChartWizard;
 using Wizard2004.Controls;
-using Wizard2004.FormatDialog;
-using Wizard2004.FormatDialog.Bubble;
-using Wizard2004.TaskPane.Markers;
-using Wizard2004.TaskPane.LineStyle;
-using Wizard2004.TaskPane.Fonts;
-using RenreTra.ChartObjects;
 
 namespace Wizard2004.TaskPane.Series
 {

@@ -14,8 +14,6 @@ namespace Wizard2004.TaskPane.Series
 
 	using Wizard2004;
 
-	using MG.Controls;
-	using MG.Controls.Data;
 
 	/// <summary>
 	/// Summary description for OtherSeriesControl.

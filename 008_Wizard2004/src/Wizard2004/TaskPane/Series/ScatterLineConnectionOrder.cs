@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Priravio.Graphics.D2;
 
 namespace Wizard2004.TaskPane.Series
 {

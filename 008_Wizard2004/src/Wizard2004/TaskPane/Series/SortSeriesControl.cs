@@ -5,8 +5,6 @@ using System.ComponentModel;
 
 using DevExpress.XtraEditors.Repository;
 
-using Priravio.Wizard2004;
-using Priravio.Wizard2004.Properties;
 #endregion
 
 namespace Wizard2004.TaskPane.Series {

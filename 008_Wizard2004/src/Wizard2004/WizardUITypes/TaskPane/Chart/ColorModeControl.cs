@@ -1,11 +1,8 @@
 using System;
 using RenreTra;
-using RenreTra.Policies.Chart;
 using Wizard2004.TaskPane;
-using MGTypes;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors.Controls;
-using Charter.MGChart;
 
 namespace Wizard2004.WizardUITypes.TaskPane.Chart
 {
