@@ -226,6 +226,7 @@ namespace Wizard2004
                 // Chart reading runs on a separate thread while this thread runs the message loop.
                 // The reading thread is given the same UI culture as the caller.
                 thdInitChart.Start();
+                chartMainForm = (IMainForm)(mainForm = new MainForm(initThread.result, 0, null, 0, null));
 
                 SessionUI.Terminator = chartMainForm;
                 // The handler is attached once the reading thread has started. From then on,

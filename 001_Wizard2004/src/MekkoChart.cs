@@ -93,6 +93,7 @@ namespace Wizard2004
 					newChart.Start();
 
 					// Now continue to the main wizard screen
+					m_chartForm = new MainForm(newChart.result, 0, null, 0, null);
 					m_chartForm.ShowInTaskbar = false;
 					// If the form does not implement IMainForm, m_mainForm is null and the next
 					// line throws, which lands in the general catch and gives false.
