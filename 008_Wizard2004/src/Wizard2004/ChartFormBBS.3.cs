@@ -20,8 +20,7 @@ using SYROREL.Utils.Debugging;
 
 using Wizard2004;
 using ChartFactory;
-using CP;
-using muxSchema = CP.CpObjects.schemaData.ChartPolicyStorage;
+using static Wizard2004.CP;
 
 namespace Wizard2004
 {

@@ -1,4 +1,3 @@
-using CP = ChartPolicy.ChartPolicy;
 using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Views.Grid;
 using RenreTra;
@@ -9,9 +8,6 @@ using System.Windows.Forms;
 using Wizard2004;
 using Wizard2004.TaskPane.Axes;
 using Wizard2004.TaskPane;
-using MGC = RenreTra.PriravioGlobalConstant;
-using WLC = RenreTra.WLConstant;
-using CM = RenreTra.ChartModelConstant;
 
 namespace Wizard2004
 {

@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraTab;
 using Microsoft.Win32;
-using Wizard2004.Dialogs;
 
 namespace Wizard2004
 {

@@ -3,10 +3,6 @@ using RenreTra;
 using System.Windows.Forms;
 
 using Wizard2004;
-using WizformsRuntimeMessageBox = TalneVia.RuntimeUserMessage;
-using RuntimeUserMessage = TalneVia.RuntimeUserMessage;
-using WizardResourceManager = WizardResourceManager;
-using WizFormsDefaultValues = TalneVia.DefaultValues;
 
 
 namespace Wizard2004

@@ -13,7 +13,7 @@ namespace Wizard2004
 	using System.Xml;
 
 
-	using CP;
+	using static Wizard2004.CP;
 
 	public partial class MainForm : RibbonForm, IMainForm, ITerminateWizard, IAppWindow
 	{

@@ -6,7 +6,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 
 using SYROREL.Utils.Debugging;
-using Wizard2004.CP;
+using static Wizard2004.CP;
 
 
 namespace Wizard2004

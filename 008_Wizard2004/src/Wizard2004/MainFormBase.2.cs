@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
 using SYROREL.Utils.Debugging;
-using SpellChecker;
 
 namespace Wizard2004
 {

@@ -6,7 +6,6 @@ namespace Wizard2004
   using System.Threading;
   using System.Timers;
   using System.Windows.Forms;
-  using ColorPopup;
   using DevExpress.UserSkins;
   using DevExpress.XtraBars;
   using DevExpress.XtraBars.Docking;

@@ -10,13 +10,11 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 
 using SYROREL.Charts;
-using CP = SYROREL.Charts.ChartPolicy;
 using SYROREL.Charts.Gantt;
 
 using DevExpress.XtraBars.Docking;
 using DevExpress.Data;
 using DevExpress.XtraBars.Ribbon;
-using ChartPolicy = SYROREL.Charts.ChartPolicy;
 using System.Security;
 using System.Dynamic;
 using System.Security.Cryptography;

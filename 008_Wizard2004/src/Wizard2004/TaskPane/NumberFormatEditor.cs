@@ -8,7 +8,7 @@ using System.ComponentModel;
 using SpreadsheetGear;
 using Microsoft.Win32;
 using DevExpress.XtraEditors;
-using Resources = TalneVia.Properties.Resources;
+using Resources = Wizard2004.Properties.Resources;
 using DevExpress.XtraEditors.Controls;
 
 namespace Wizard2004.TaskPane

@@ -9,9 +9,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
-using Wizard2004.Resource;
 using RenreTra;
-using Wizard2004.ChartWizard;
 using Wizard2004.Controls;
 
 namespace Wizard2004.TaskPane.Series
