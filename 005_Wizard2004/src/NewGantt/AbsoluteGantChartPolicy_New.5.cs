@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-using TextLabel=NewGantt.WLines.TextLabel;
-using WizardResourceManager;
 
 namespace NewGantt
 {

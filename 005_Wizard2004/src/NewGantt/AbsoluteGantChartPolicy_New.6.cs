@@ -2,33 +2,15 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using Wizard2004;
-using Wizard2004.Extensions;
-using Wizard2004.Serialization;
 using System.Windows;
 using Rectangle = System.Drawing.Rectangle;
 using Size = System.Drawing.Size;
 using System.Linq;
 using Vector = System.Windows.Vector;
 using System.Windows.Documents;
-using RenreTra.Enums;
-using RenreTra.Models.ContentObjects;
-using RenreTra.Models.ContentObjects.Charts;
-using RenreTra.Utils;
-using RenreTra.Utils.MathObjects.Angles;
-using RenreTra.Utils.MathObjects.Points;
-using RenreTra.Utils.MathObjects.Shapes;
-using PriravioSerialization;
-using PriravioSerialization.ContentAction;
-using PriravioSerialization.ExcelTimeLine;
-using PriravioSerialization.Main;
-using PriravioSerialization.Styles;
-using PriravioSerialization.Styles.ChartTypes.Gantt;
-using Color = Wizard2004.Color;
 using Point = System.Windows.Point;
 using Debug = System.Diagnostics.Debug;
 using Timeline = NewGantt.Timeline;
-using ChartArea = NewGantt.ChartArea;
-using Appearance = Wizard2004.Appearance;
 
 
 namespace NewGantt

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using Classes;
-using Classes.Calendars;
-using NewGantt.MudObjects;
 using Wizard2004;
 
 namespace NewGantt

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Drawing;
 using System;
 using Wizard2004;
-using WizardResourceManager;
 
 namespace NewGantt
 {

@@ -43,7 +43,7 @@ namespace NewGantt
 
 		[System.Reflection.Obfuscation(ApplyToMembers=true, Exclude=false, Feature = "properties-aliasing", StripAfterObfuscation = false)]
 		[System.Reflection.Obfuscation(ApplyToMembers=true, Exclude=false, Feature = "rename-field", StripAfterObfuscation = false)]
-		[Aliasing("StartDate")]
+		[Serialize("StartDate")]
 		protected DateTime date;
 		public DateTime StartDate //there can be some strings that refer to DateLine class properties. Since the ObfuscatorLite.exe obfuscates only fields and methods, we need to make StartDate a property with a name of a field. These string needs to be checked carefully
 		{

@@ -38,10 +38,10 @@ namespace NewGantt
 			WLabel = new CenteredWizLabel(LabelTypeEnum.Time_Shading_Label, this, Text, WizColor.FieldColor, ContentAlignment.MiddleCenter) { DoNotDrawTextChangedMarks = true };
 		}
 		[System.Reflection.Obfuscation(ApplyToMembers = true, Exclude = false, Feature = "rename-field", StripAfterObfuscation = false)]
-		[Aliasing(null)]
+		[Serialize(null)]
 		private DateTime startDate;
 		[System.Reflection.Obfuscation(ApplyToMembers = true, Exclude = false, Feature = "rename-field", StripAfterObfuscation = false)]
-		[Aliasing(null)]
+		[Serialize(null)]
 		private DateTime endDate;
 		public DateTime StartDate { get { return startDate; } protected set { startDate = value; } }
 		public DateTime EndDate { get { return endDate; } protected set { endDate = value; } }
@@ -81,7 +81,7 @@ namespace NewGantt
 
 		[System.Reflection.Obfuscation(ApplyToMembers = true, Exclude = false, Feature = "properties-aliasing", StripAfterObfuscation = false)]
 		[System.Reflection.Obfuscation(ApplyToMembers = true, Exclude = false, Feature = "rename-field", StripAfterObfuscation = false)]
-		[Aliasing(null)]
+		[Serialize(null)]
 		public bool OnTheFront { get { return Appearance.Layer == 0; } set { this.Appearance.Layer = value ? 0 : 1; } }
 
 		public override bool CanMoveRange

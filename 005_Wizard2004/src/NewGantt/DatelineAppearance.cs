@@ -24,7 +24,7 @@ namespace NewGantt
         /// Gets or sets the appearance settings for the top marker.
         /// </summary>
         /// <value>A <see cref="T:NewGantt.Marker"></see> object that determines the appearance of the top marker.</value>
-        [NewGantt.Category("TopMarker")]
+        [Serialize("TopMarker")]
         public Marker TopMarker
         {
             get
@@ -40,7 +40,7 @@ namespace NewGantt
         /// Gets or sets the appearance settings for the bottom marker.
         /// </summary>
         /// <value>A <see cref="T:NewGantt.Marker"></see> object that determines the appearance of the bottom marker.</value>
-        [NewGantt.Category("BottomMarker")]
+        [Serialize("BottomMarker")]
         public Marker BottomMarker
         {
             get
@@ -56,7 +56,7 @@ namespace NewGantt
         /// Gets or sets the appearance settings for the dateline.
         /// </summary>
         /// <value>A <see cref="T:NewGantt.Line"></see> object that determines the appearance of the dateline.</value>
-        [NewGantt.Category("Line")]
+        [Serialize("Line")]
         public Line Line
         {
             get

@@ -11,45 +11,45 @@ namespace NewGantt
     /// </summary>
     public partial class GanttChartLayout
     {
-        [Persistence(null)]
+        [Serialize(null)]
         public bool IsCustom { get; set; }
-        [Persistence(null)]
+        [Serialize(null)]
         public bool ExtraColumnsOnTheRight { get; protected set; }
-        [Persistence(null)]
+        [Serialize(null)]
         public bool ExtraColumn1Visible { get; protected set; }
-        [Persistence(null)]
+        [Serialize(null)]
         public bool ExtraColumn2Visible { get; protected set; }
         
-        [Persistence(null)]
+        [Serialize(null)]
         protected double extraColumn1SavedWidth { get; set; }
-        [Persistence(null)]
+        [Serialize(null)]
         protected double extraColumn2SavedWidth { get; set; }
 
         protected bool taskLevel2Visible = false;
         protected bool taskLevel3Visible = false;
-        [Persistence("Size")]
+        [Serialize("Size")]
         public SizeF Size { get; set; }
 
         // Lines ..........................................................................
-        [Persistence(null)]
+        [Serialize(null)]
         public MarginLine TopLine { get; protected set; }
-        [Persistence(null)]
+        [Serialize(null)]
         public MarginLine LeftLine { get; protected set; }
-        [Persistence(null)]
+        [Serialize(null)]
         public MarginLine BottomLine { get; protected set; }
-        [Persistence(null)]
+        [Serialize(null)]
         public MarginLine RightLine { get; protected set; }
-        [Persistence(null)]
+        [Serialize(null)]
         public MarginLine HeaderHeightLine { get; protected set; }
-        [Persistence(null)]
+        [Serialize(null)]
         public MarginLine TaskColumnRightLine { get; protected set; }
-        [Persistence(null)]
+        [Serialize(null)]
         public MarginLine TaskLevel1Line { get; protected set; }
-        [Persistence(null)]
+        [Serialize(null)]
         public MarginLine TaskLevel2Line { get; protected set; }
-        [Persistence(null)]
+        [Serialize(null)]
         public MarginLine ExtraColumn1Line { get; protected set; }
-        [Persistence(null)]
+        [Serialize(null)]
         public MarginLine ExtraColumn2Line { get; protected set; }
 
         // Accesors ...........................................................................

@@ -18,10 +18,10 @@ namespace NewGantt
 
         private const float DefaultWidth = float.NaN;
 
-        [SerializableProperty("DashStyle")]
+        [Serialize("DashStyle")]
         protected DashStyle? style { get; set; }
 
-        [SerializableProperty("Width")]
+        [Serialize("Width")]
         protected float? width { get; set; }
 
         public bool IShouldSerialize

@@ -9,10 +9,10 @@ namespace NewGantt
         private const MarkerStyleEnum DefaultStyle = MarkerStyleEnum.None;
         private const float DefaultWeight = float.NaN;
 
-        [SerializableProperty("Style")]
+        [Serialize("Style")]
         protected MarkerStyleEnum? style { get; set; }
 
-        [SerializableProperty("Weight")]
+        [Serialize("Weight")]
         protected float? weight { get; set; }
 
         public bool IShouldSerialize

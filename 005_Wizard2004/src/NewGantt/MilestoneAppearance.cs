@@ -36,7 +36,7 @@ namespace NewGantt
         /// </summary>
         /// <value>A <see cref="Marker"></see> object that determines the appearance of the 
         /// milestone marker.</value>
-        [NewGantt.Category("Marker")]
+        [Serialize("Marker")]
         public Marker Marker
         {
             get

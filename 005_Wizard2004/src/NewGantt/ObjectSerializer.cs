@@ -6,9 +6,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 using System.Runtime.CompilerServices;
-using Priravio.Window.Syncfusion;
 using Wizard2004;
-using Wizard2004.GanttDB.Entity;
 using System.ComponentModel;
 using T1lOwXlHuRR11jTfyp;
 

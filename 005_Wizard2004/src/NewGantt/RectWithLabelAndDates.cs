@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Xml.XPath;
-using EnumHolder;
 
 namespace NewGantt
 {
@@ -16,7 +15,7 @@ namespace NewGantt
 		protected string lastDateText1;
 		protected string lastDateText2;
 
-		[NewGanttSerializeAsAttribute("TextToShow", TextToShow.None)]
+		[Serialize("TextToShow", TextToShow.None)]
 		protected TextToShow textToShow { get; set; }
 
 		/// <summary>

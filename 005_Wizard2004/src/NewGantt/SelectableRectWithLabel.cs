@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Xml.XPath;
 using Wizard2004;
-using EnumHolder;
 
 namespace NewGantt
 {
@@ -14,11 +13,11 @@ namespace NewGantt
 		/// The label object, when present, holds the text; the text field is only a fallback until
 		/// it exists.
 		/// </summary>
-		[NewGanttSerializeAs(null)]
+		[Serialize(null)]
 		public IWizLabel WLabel { get; protected set; }
-		[NewGanttSerializeAs(null)]
+		[Serialize(null)]
 		public Appearance Appearance { get; set; }
-		[NewGanttSerializeAs(AppearanceStyle.Default)]
+		[Serialize(AppearanceStyle.Default)]
 		public AppearanceStyle AppearanceStyle { get { return appearanceStyle; } protected set { SetAppearanceStyle(value); } }
 		protected AppearanceStyle appearanceStyle;
 
@@ -26,7 +25,7 @@ namespace NewGantt
 
 		protected abstract void CreateLabel();
 
-		[NewGanttSerializeAs((object)"")]
+		[Serialize((object)"")]
 		public string Text
 		{
 			// Reads from the label when there is one, so the field can be out of date.

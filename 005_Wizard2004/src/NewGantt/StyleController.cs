@@ -8,8 +8,6 @@ using System.Xml.XPath;
 using Wizard2004;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
-using Priravio;
-using Priravio.GanttChartCore;
 using Color = System.Drawing.Color;
 using Conv = Wizard2004.Conv;
 using DayOfWeek = System.DayOfWeek;
@@ -27,23 +25,23 @@ namespace NewGantt
     {
         #region Instance current run variables
         public bool SettingsReloaded { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
-        [KVCA(null)]
+        [Serialize(null)]
         public ChartAppearances AppearancesFromSettings { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)] protected set; }
-        [KVCA(null)]
+        [Serialize(null)]
         public ChartAppearances Appearances { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)] protected set; }
         public float ResizeHandleSize  ;
 		#endregion
 
 
 		#region KVCA (Key Value Collection Adapter) Public properties
-		[KVCA(null)]
+		[Serialize(null)]
         public int HeaderFontSize { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
-        [KVCA(null)]
+        [Serialize(null)]
         public int TasksListFontSize { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
-        [KVCA(null)]
+        [Serialize(null)]
         public int TimelinesAreaFontSize { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
         public int DefaultFontSize { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
-        [KVCA(null)]
+        [Serialize(null)]
         public bool FontSizetIsCustom { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
         public string DefaultFontName { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)] protected set; }
         public string DefaultAsianFontName { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)] protected set; }
@@ -59,15 +57,15 @@ namespace NewGantt
         public TasksAreaStyle TaskAreaStyle { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)] protected set; }
         public TimelineStyle DefaultTimeline { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)] protected set; }
         protected WizardColors Colors { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
-        [KVCA(null)]
+        [Serialize(null)]
         public double BackgroundTransparency { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
-        [KVCA(null)]
+        [Serialize(null)]
         public List<BulletEx> Bullets { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)] protected set; }
-        [KVCA(null)]
+        [Serialize(null)]
         public bool TasksListMixedModeFirstBulletLevelIs3 { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
         public List<BulletEx> DefaultBullets { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)] protected set; }
         public int InstanceID;
-        [KVCA(null)]
+        [Serialize(null)]
         public string DateFormat { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
         public static int id;
 
@@ -78,7 +76,7 @@ namespace NewGantt
             get;
         }
 
-        [KVCA("CultureID")]
+        [Serialize("CultureID")]
         protected int cultureID { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
         public CultureInfo Culture { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)] protected set; }
         public int CultureID
@@ -138,9 +136,9 @@ namespace NewGantt
             }
         }
         #endregion
-        [KVCA(null)]
+        [Serialize(null)]
         public bool DateFormatIsCustom { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
-        [KVCA(null)]
+        [Serialize(null)]
         public float TextIndentInBoxes { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
 
         public List<ZebraItem> TasksZebra { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)] protected set; }
@@ -149,9 +147,9 @@ namespace NewGantt
         public bool CalculateWeekNumberingRule { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)] protected set; }
         public CalendarWeekRule WeekNumberingRule { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
         public List<DayOfWeek> WeekendDays { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)] protected set; }
-        [KVCA(null)]
+        [Serialize(null)]
         public float BulletIndent { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
-        [KVCA(null)]
+        [Serialize(null)]
         public float BulletTextIndent { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
         #endregion
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using WizardResourceManager;
 using Wizard2004;
 
 namespace NewGantt

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using WizardResourceManager;
 using Wizard2004;
 
 namespace NewGantt

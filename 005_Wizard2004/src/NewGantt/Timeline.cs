@@ -36,13 +36,13 @@ namespace NewGantt {
 		/// <summary>
 		/// Defines the start date of the timeline.
 		/// </summary>
-		[SerializedProperty((string)null)]
+		[Serialize((string)null)]
 		public DateTime StartDate {
 			get { return this.startDate; }
 			protected set { this.startDate = value; }
 		}
 
-		[SerializedProperty((string)null)]
+		[Serialize((string)null)]
 		public DateTime EndDate {
 			get {return this.endDate;}
 			protected set {this.endDate = value;}
@@ -56,7 +56,7 @@ namespace NewGantt {
 		/// <summary>
 		/// Style of this timeline.
 		/// </summary>
-		[SerializedProperty((string)null)]
+		[Serialize((string)null)]
 		public TimelineStyle Style {
 			get { return this.style; }
 			set {
@@ -89,7 +89,7 @@ namespace NewGantt {
 		/// <summary>
 		/// Extension of the height.
 		/// </summary>
-		[SerializedProperty(0)]
+		[Serialize(0)]
 		public int HeightExtension {
 			get { return heightExtension; }
 			set {
@@ -104,7 +104,7 @@ namespace NewGantt {
 			}
 		}
 
-		[SerializedProperty((string)null)]
+		[Serialize((string)null)]
 		public bool AutoRange {
 			get { return autoRange; }
 			set { autoRange = value; }

@@ -23,7 +23,7 @@ namespace NewGantt
         protected TimelineAppearance ParentTimelineAppearance { get { return ParentAppearance as TimelineAppearance; } }
 
         #region StartTip
-        [Serialization.SerializableProperty("StartTip", default(bool))]
+        [Serialize("StartTip", default(bool))]
         protected bool? startTip { get; set; }
         /// <summary>
         /// Gets or sets a value that specifies whether the start tip needs to be added to the element.
@@ -43,7 +43,7 @@ namespace NewGantt
         #endregion
 
         #region EndTip
-        [Serialization.SerializableProperty("EndTip", default(bool))]
+        [Serialize("EndTip", default(bool))]
         protected bool? endTip { get; set; }
         /// <summary>
         /// Gets or sets a value that specifies whether the end tip needs to be added to the element.
@@ -60,7 +60,7 @@ namespace NewGantt
         #endregion
 
         #region Height
-        [Serialization.SerializableProperty("Height", 1)]
+        [Serialize("Height", 1)]
         protected float? height { get; set; }
         /// <summary>
         /// Gets or sets the height of the element.
@@ -81,12 +81,12 @@ namespace NewGantt
         /// <summary>
         /// Gets the marker that is anchored to the element start.
         /// </summary>
-        [Serialization.SerializableProperty("StartMarker")]
+        [Serialize("StartMarker")]
         public Marker StartMarker { get; protected set; }
         /// <summary>
         /// Gets the marker that is anchored to the element end.
         /// </summary>
-        [Serialization.SerializableProperty("EndMarker")]
+        [Serialize("EndMarker")]
         public Marker EndMarker { get; protected set; }
         /// <summary>
         /// Gets or sets a predefined set of markers to be associated with the element.
@@ -168,7 +168,7 @@ namespace NewGantt
         /// <summary>
         /// Gets the line, associated with the element.
         /// </summary>
-        [Serialization.SerializableProperty("Line")]
+        [Serialize("Line")]
         public Line Line { get; protected set; }
         #endregion
 
@@ -177,7 +177,7 @@ namespace NewGantt
         /// Unlike the other backing values this one is public, so code can set it without the
         /// customization update that the BracketUp setter runs.
         /// </summary>
-        [Serialization.SerializableProperty("BracketUp")]
+        [Serialize("BracketUp")]
         public bool? bracketUp { get; set; }
         /// <summary>
         /// Gets or sets a value that specifies whether the bracket needs to be drawn on the top of the element, or at the bottom.
@@ -194,7 +194,7 @@ namespace NewGantt
         #endregion
 
         #region TipWidth
-        [Serialization.SerializableProperty("TipWidth")]
+        [Serialize("TipWidth")]
         protected float? tipWidth { get; set; }
         /// <summary>
         /// Gets or sets the width of the tip.
@@ -212,7 +212,7 @@ namespace NewGantt
         #endregion
 
         #region TipDistance
-        [Serialization.SerializableProperty("TipDistance")]
+        [Serialize("TipDistance")]
         protected float? tipDistance { get; set; }
         /// <summary>
         /// Gets or sets the distance between the tip and the task.

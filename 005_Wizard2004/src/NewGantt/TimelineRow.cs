@@ -64,7 +64,7 @@ namespace NewGantt
         /// <summary>
         /// liefert die dynamische höhe die die zeile mehr einnehmen muss, an stelle von heightExtension als public eigenschaft
         /// </summary>
-        [XmlAttr(Default = 0)]
+        [Serialize(Default = 0)]
         public int HeightExtension
         {
             get
@@ -87,14 +87,14 @@ namespace NewGantt
             }
         }
 
-        [XmlCol("TimeLines")]
+        [Serialize("TimeLines")]
         protected TLRowParentedCollection<Timeline> TimeLines
         {
             get { return this.timeLines; }
             set { this.timeLines = value; }
         }
 
-        [XmlCol("Milestones")]
+        [Serialize("Milestones")]
         protected TLRowParentedCollection<Milestone> Milestones
         {
             get { return this.milestones; }
@@ -104,7 +104,7 @@ namespace NewGantt
         /// <summary>
         /// aussehen
         /// </summary>
-        [XmlCol(typeof(Appearance))]
+        [Serialize(typeof(Appearance))]
         public Appearance Appearance
         {
             get { return this.myAppearance; }
@@ -159,7 +159,7 @@ namespace NewGantt
         /// <summary>
         /// textcell - uhrzeit
         /// </summary>
-        [XmlElem("x1")]
+        [Serialize("x1")]
         public ResourceTextCell Column1Cell
         {
             get { return this.extraColumnCell1; }
@@ -169,7 +169,7 @@ namespace NewGantt
         /// <summary>
         /// textcell - vm/nm
         /// </summary>
-        [XmlElem("x2")]
+        [Serialize("x2")]
         public ResourceTextCell Column2Cell
         {
             get { return this.extraColumnCell2; }

@@ -1,11 +1,8 @@
-using NewGantt.Properties.Language;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using Wizard2004;
 using System.Drawing;
-using GLib;
-using ExtensionMethods;
 using System.ComponentModel;
 
 namespace NewGantt

@@ -109,7 +109,7 @@ namespace NewGantt {
 
         private string formatStringValue;
 
-        [MapsProperty("FormatString")]
+        [Serialize("FormatString")]
         protected string formatString {
             get {
                 return this.formatStringValue;
@@ -136,7 +136,7 @@ namespace NewGantt {
 
         private bool showValue;
 
-        [MapsProperty("Visible")]
+        [Serialize("Visible")]
         protected bool show {
             get {
                 return this.showValue;
@@ -163,7 +163,7 @@ namespace NewGantt {
 
         private bool showSeparators;
 
-        [MapsProperty(null)]
+        [Serialize(null)]
         public bool ShowSeparators {
             get {
                 return this.showSeparators;
@@ -186,7 +186,7 @@ namespace NewGantt {
 
         private bool showZebraShading;
 
-        [MapsProperty(null)]
+        [Serialize(null)]
         public bool ShowZebraShading {
             get {
                 return this.showZebraShading;
@@ -198,7 +198,7 @@ namespace NewGantt {
 
         private Appearance appearance;
 
-        [MapsProperty(null)]
+        [Serialize(null)]
         public Appearance Appearance {
             get {
                 return this.appearance;
@@ -210,7 +210,7 @@ namespace NewGantt {
 
         private List<DateCell> cells;
         
-        [MapsProperty(null)]
+        [Serialize(null)]
         public List<DateCell> Cells {
             get {
                 return this.cells;

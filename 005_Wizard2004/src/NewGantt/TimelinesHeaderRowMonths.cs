@@ -1,7 +1,6 @@
 using System;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
-using Wizard2004.Clases;
 
 namespace NewGantt
 {

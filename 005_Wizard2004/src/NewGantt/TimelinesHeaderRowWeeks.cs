@@ -2,7 +2,6 @@ using System;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Globalization;
-using Wizard2004.Clases;
 
 namespace NewGantt
 {

@@ -95,7 +95,7 @@ namespace Wizard2004
             return new MarginLine(this);
         }
 
-        [DynamicPropertyBoost(null)]
+        [NewGantt.Serialize(null)]
         public double Value
         {
             get { return localvalue; }

@@ -7,7 +7,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraScheduler;
 using DevExpress.Utils;
 
-using Engine;
 
 
 namespace NewGantt.WinUI

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 
 using NewGantt.WinUI;
-using Engine;
 using System.Threading;
 using System.Globalization;
 

@@ -11,34 +11,10 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Drawing;
-using MathGraph;
-using MathGraph.Animation;
-using MathGraph.TimeRange;
 using RenreTra;
-using RenreTra.ExtendedObject;
-using RenreTra.ExtendedObject.Keys;
-using RenreTra.Schema;
-using RenreTra.TimescaleDate;
-using RenreTra.Timetable;
-using RenreTra.Timetable.Calendar;
-using RenreTra.Timetable.Resource;
-using TalneVia.ChartView.OutlookTree;
-using TalneVia.Common;
-using TalneVia.ManagePane.ShceduleView;
-using NewGantt.WinUI.Data;
-using NewGantt.WinUI.DiagramElements;
-using NewGantt.WinUI.Help;
-using NewGantt.WinUI.Priravio;
-using NewGantt.WinUI.Panes;
-using NewGantt.WinUI.ProjectView;
-using NewGantt.WinUI.ProjectView.TaskProperties;
-using NewGantt.WinUI.in_dialog;
-using NewGantt.WinUI.managePane.TimetablePanel;
-using NewGantt.WinUI.Wizards;
 using Wizard2004;
 using PopupMenu = DevExpress.XtraBars.PopupMenu;
 
-using Schedule = RenreTra.Schedule;
 
 namespace NewGantt.WinUI
 {

@@ -1,30 +1,9 @@
-using NewGantt.Common.Layout;
-using NewGantt.Common.Layout.Element;
-using NewGantt.Common.Serializer;
-using NewGantt.Designers.ChartImporter;
-using NewGantt.Designers.ChartImporterForm;
-using NewGantt.Designers.DefaultSettingsColors;
-using NewGantt.Designers.DesignerFormats;
-using NewGantt.Designers.DesignForm;
-using NewGantt.Designers.ElementColors;
-using NewGantt.Designers.ElementStyles;
-using NewGantt.Designers.FormatColumns;
-using NewGantt.Designers.FormatData;
-using NewGantt.Designers.FormatHeader;
-using NewGantt.Designers.FormatMargins;
-using NewGantt.Designers.HeaderColors;
-using NewGantt.Designers.HeaderStyles;
-using NewGantt.Designers.TextEditor;
-using NewGantt.Engine.Calendar.Element;
-using NewGantt.Engine.Charts;
-using NewGantt.Engine.Charts.Element;
 using NewGantt.WinUI;
 using DevExpress.Skins;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
-using Gides;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -36,11 +15,7 @@ using System.Runtime.Serialization.Formatters.Soap;
 using System.Timers;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Wizard.UI;
-using Wizard.Utility;
 using Wizard2004;
-using Wizard2004.Common.Constants;
-using Wizard2004.ResourceManager;
 
 namespace NewGantt.WinUI
 {

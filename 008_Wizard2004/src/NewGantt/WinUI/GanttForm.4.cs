@@ -19,12 +19,7 @@ using Wizard2004;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.ColorPickEditControls;
-using NewGantt.Controller;
-using RenreTra.Plugins;
-using TalneVia.VisualEditor;
-using TalneVia.GUI.Forms;
 using RenreTra;
-using TalneVia.GUI.Factories;
 
 namespace NewGantt.WinUI
 {

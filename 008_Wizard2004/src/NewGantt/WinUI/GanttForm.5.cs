@@ -13,7 +13,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraWaitForm;
-using NewGantt.Constraints;
 using Wizard2004;
 using System.Diagnostics;
 

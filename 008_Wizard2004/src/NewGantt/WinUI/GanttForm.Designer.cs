@@ -1,6 +1,5 @@
 namespace NewGantt.WinUI
 {
-    using NewGantt.UI;
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;

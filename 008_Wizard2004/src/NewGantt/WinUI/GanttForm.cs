@@ -22,11 +22,7 @@ using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.Utils;
 using Wizard2004.Controls;
-using Priravio.Utilities.ColorPicker;
-using Priravio.Utilities.ColorPicker.Pickers;
 using Wizard2004;
-using Priravio.Data;
-using Priravio.Serializers;
 using System.Linq;
 using System.IO;
 #endif

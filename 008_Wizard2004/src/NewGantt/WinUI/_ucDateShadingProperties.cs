@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using NewGantt.Editor;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

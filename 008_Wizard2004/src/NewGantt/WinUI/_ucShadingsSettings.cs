@@ -3,12 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 
-using Nevron.Gantt;
-using Nevron.NewGantt.Schedule.Data;
-using Nevron.Schedule.Data.UI;
-using Nevron.ProjectPlanning.UI;
 using DevEx = DevExpress.XtraEditors;
-using Ngui = Nevron.NewGantt.Schedule.UI;
 using DevEx_Utils = DevExpress.Utils;
 
 namespace NewGantt.WinUI

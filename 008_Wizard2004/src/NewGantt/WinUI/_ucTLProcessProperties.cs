@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using PriravioBasicEngine;
 using Wizard2004;
 using System.ComponentModel;
-using PriravioBasicEngine.Utilities;
 
 namespace NewGantt.WinUI
 {

@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using NewGantt.WinUI;
-using TalneVia.Forms;
 
 namespace NewGantt.WinUI
 {

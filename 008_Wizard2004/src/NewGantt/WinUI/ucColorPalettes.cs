@@ -2,7 +2,6 @@ namespace NewGantt.WinUI
 {
     using System;
     using System.Collections.Generic;
-    using MGSkins;
     using System.ComponentModel;
     using System.Drawing;
     using System.Drawing.Imaging;
@@ -37,8 +36,6 @@ namespace NewGantt.WinUI
     using DevExpress.XtraScheduler.Services.Implementation;
     using Wizard2004;
     using Wizard2004.TaskPane;
-    using Wizard2004.Undoable;
-    using TMEChartStructures;
     using NewGantt;
 
     /// <summary>
