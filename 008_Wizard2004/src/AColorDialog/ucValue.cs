@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Wizard2004;
+using RGBHSL = AColorDialogPM.RGBHSL;
 
 namespace AColorDialog
 {

@@ -10,7 +10,7 @@ namespace Wizard2004
     /// <summary>
     /// Provides a GUI for the user to select colors
     /// </summary>
-    public class ColorOptions2 : System.Windows.Forms.UserControl
+    public class ColorOptions : System.Windows.Forms.UserControl
     {
 
         #region Fields
@@ -131,7 +131,7 @@ namespace Wizard2004
             }
         }
 
-        public ColorOptions2()
+        public ColorOptions()
         {
             InitializeComponent();
             // Separator lines are drawn in OnPaint, so the whole control must repaint on resize.
@@ -717,7 +717,7 @@ namespace Wizard2004
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(ColorOptions2));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(ColorOptions));
             this.toolTipPanels = new System.Windows.Forms.ToolTip();
             this.tbInputCatcher = new PanelSelector();
             this.SuspendLayout();

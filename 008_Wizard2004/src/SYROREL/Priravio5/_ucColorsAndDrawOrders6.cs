@@ -18,7 +18,7 @@ namespace SYROREL.Priravio5
         /// Edited in place: colour, draw-order and line-colour changes are written straight into
         /// this object.
         /// </summary>
-        private Wizard2004.PreferenceData currentData;
+        private SYROREL.PreferenceData currentData;
 
         /// <summary>
         /// Points at one of currentData's draw orders, chosen by the selected tab. lstOrder shows
@@ -35,7 +35,7 @@ namespace SYROREL.Priravio5
         private System.Drawing.Font comboFont;
 
         [System.ComponentModel.Browsable(false)]
-        public Wizard2004.PreferenceData CurrentData
+        public SYROREL.PreferenceData CurrentData
         {
             set
             {

@@ -77,7 +77,7 @@ namespace Wizard2004.Controls
             this.markerGroupBox = new System.Windows.Forms.GroupBox();
             this.optionsPanel = new Wizard2004.Controls.MarkerStyleOptions();
             this.colorGroupBox = new System.Windows.Forms.GroupBox();
-            this.colorPalette = new Wizard2004.Controls.ColorOptions();
+            this.colorPalette = new Wizard2004.ColorOptions();
             this.autoColorCheckbox = new System.Windows.Forms.CheckBox();
             this.previewGroup = new System.Windows.Forms.GroupBox();
             this.previewPanel = new System.Windows.Forms.Panel();
@@ -118,7 +118,7 @@ namespace Wizard2004.Controls
             this.colorPalette.AutoHeight = false;
             this.colorPalette.Color = null;
             this.colorPalette.Name = "TnjQLrPkho";
-            this.colorPalette.ColorClicked += new Wizard2004.Controls.ColorOptions.ColorSingleClicked(this.colorPalette_ColorClicked);
+            this.colorPalette.ColorClicked += new Wizard2004.ColorOptions.ColorSingleClicked(this.colorPalette_ColorClicked);
             // 
             // autoColorCheckbox
             // 

@@ -58,7 +58,7 @@ namespace Wizard2004.TaskPane
             this.ucBorderWidthSpinEdit = new DevExpress.XtraEditors.LineWidthEdit();
             this.uxStyle = new DevExpress.XtraEditors.ImageComboBoxEditEx();
             this.labelColor = new DevExpress.XtraEditors.LabelControl();
-            this.colorOptions = new Wizard2004.TaskPane.ColorOptions();
+            this.colorOptions = new Wizard2004.ColorOptions();
             this.tableLayoutPanel1.SuspendLayout();
             this.panel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ucBorderWidthSpinEdit.Properties)).BeginInit();
@@ -187,7 +187,7 @@ namespace Wizard2004.TaskPane
             this.colorOptions.Color = null;
             resources.ApplyResources(this.colorOptions, "colorOptions");
             this.colorOptions.Name = "colorOptions";
-            this.colorOptions.ColorClicked += new Wizard2004.TaskPane.ColorOptions.ColorSingleClicked(this.colorOptions_ColorClicked);
+            this.colorOptions.ColorClicked += new Wizard2004.ColorOptions.ColorSingleClicked(this.colorOptions_ColorClicked);
             // 
             // BorderPopup
             // 

@@ -34,7 +34,7 @@ namespace Wizard2004.TaskPane.Axes
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ColorPopup));
             this.checkBoxAutoColor = new DevExpress.XtraEditors.CheckEdit();
-            this.colorOptions = new global::Wizard2004.TaskPane.Axes.ColorOptions();
+            this.colorOptions = new global::Wizard2004.ColorOptions();
             ((System.ComponentModel.ISupportInitialize)(this.checkBoxAutoColor.Properties)).BeginInit();
             this.SuspendLayout();
             // 
@@ -51,7 +51,7 @@ namespace Wizard2004.TaskPane.Axes
             this.colorOptions.Color = null;
             resources.ApplyResources(this.colorOptions, "colorOptions");
             this.colorOptions.Name = "colorOptions";
-            this.colorOptions.ColorClicked += new global::Wizard2004.TaskPane.Axes.ColorOptions.ColorSingleClicked(this.colorOptions_ColorClicked);
+            this.colorOptions.ColorClicked += new global::Wizard2004.ColorOptions.ColorSingleClicked(this.colorOptions_ColorClicked);
             this.colorOptions.Load += new System.EventHandler(this.colorOptions_Load);
             // 
             // ColorPopup

@@ -34,7 +34,7 @@ namespace Wizard2004.TaskPane.Axes
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PatternPopup));
             this.checkBoxAutoStyle = new DevExpress.XtraEditors.CheckEdit();
-            this.patternOptions = new global::Wizard2004.TaskPane.Axes.PatternOptions();
+            this.patternOptions = new global::Wizard2004.PatternOptions();
             ((System.ComponentModel.ISupportInitialize)(this.checkBoxAutoStyle.Properties)).BeginInit();
             this.SuspendLayout();
             // 
@@ -50,7 +50,7 @@ namespace Wizard2004.TaskPane.Axes
             resources.ApplyResources(this.patternOptions, "patternOptions");
             this.patternOptions.Name = "patternOptions";
             this.patternOptions.Pattern = null;
-            this.patternOptions.PatternClicked += new global::Wizard2004.TaskPane.Axes.PatternOptions.PatternSingleClicked(this.patternOptions_PatternClicked);
+            this.patternOptions.PatternClicked += new global::Wizard2004.PatternOptions.PatternSingleClicked(this.patternOptions_PatternClicked);
             // 
             // PatternPopup
             // 

@@ -33,7 +33,7 @@ namespace Wizard2004.TaskPane.Bars
       this.uxExpand = new DevExpress.XtraEditors.CheckEdit();
       this.uxBarsSortByTW = new DevExpress.XtraEditors.RadioGroup();
       this.uxPopupContainer = new DevExpress.XtraEditors.PopupContainerControl();
-      this.ucCustomSort1 = new Wizard2004.TaskPane.Bars.ucCustomSort();
+      this.ucCustomSort1 = new Wizard2004.ucCustomSort();
       this.uxViewEdit = new DevExpress.XtraEditors.PopupContainerEdit();
       this.uxBarsSort = new DevExpress.XtraEditors.RadioGroup();
       ((System.ComponentModel.ISupportInitialize)(this.pnlSort)).BeginInit();

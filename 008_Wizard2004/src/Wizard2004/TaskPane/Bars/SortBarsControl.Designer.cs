@@ -36,7 +36,7 @@ namespace Wizard2004.TaskPane.Bars
             this.uxFirstOnBottom = new DevExpress.XtraEditors.CheckEdit();
             this.uxViewEdit = new DevExpress.XtraEditors.PopupContainerEdit();
             this.uxPopupContainer = new DevExpress.XtraEditors.PopupContainerControl();
-            this.ucCustomSort1 = new Wizard2004.TaskPane.Bars.ucCustomSort();
+            this.ucCustomSort1 = new Wizard2004.ucCustomSort();
             this.uxWidthLeftToRight = new DevExpress.XtraEditors.CheckEdit();
             this.uxWidthRightToLeft = new DevExpress.XtraEditors.CheckEdit();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();

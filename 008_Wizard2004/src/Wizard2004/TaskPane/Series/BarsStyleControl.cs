@@ -625,10 +625,10 @@ namespace Wizard2004.TaskPane.Series
             this.colName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colPreview = new DevExpress.XtraGrid.Columns.GridColumn();
             this.groupPatterns = new DevExpress.XtraEditors.GroupControl();
-            this.patternOptions = new Wizard2004.TaskPane.PatternOptions();
+            this.patternOptions = new Wizard2004.PatternOptions();
             this.checkBoxAutoPattern = new DevExpress.XtraEditors.CheckEdit();
             this.groupC = new DevExpress.XtraEditors.GroupControl();
-            this.colorOptions = new Wizard2004.TaskPane.ColorOptions();
+            this.colorOptions = new Wizard2004.ColorOptions();
             this.checkBoxAutoColor = new DevExpress.XtraEditors.CheckEdit();
             this.rPopupFormat = new DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).BeginInit();
@@ -779,7 +779,7 @@ namespace Wizard2004.TaskPane.Series
             resources.ApplyResources(this.patternOptions, "patternOptions");
             this.patternOptions.Name = "patternOptions";
             this.patternOptions.Pattern = null;
-            this.patternOptions.PatternClicked += new Wizard2004.TaskPane.PatternOptions.PatternSingleClicked(this.patternOptions_PatternClicked);
+            this.patternOptions.PatternClicked += new Wizard2004.PatternOptions.PatternSingleClicked(this.patternOptions_PatternClicked);
             // 
             // checkBoxAutoPattern
             // 
@@ -803,7 +803,7 @@ namespace Wizard2004.TaskPane.Series
             this.colorOptions.Color = null;
             resources.ApplyResources(this.colorOptions, "colorOptions");
             this.colorOptions.Name = "colorOptions";
-            this.colorOptions.ColorClicked += new Wizard2004.TaskPane.ColorOptions.ColorSingleClicked(this.colorOptions_ColorClicked);
+            this.colorOptions.ColorClicked += new Wizard2004.ColorOptions.ColorSingleClicked(this.colorOptions_ColorClicked);
             // 
             // checkBoxAutoColor
             // 
@@ -850,10 +850,10 @@ namespace Wizard2004.TaskPane.Series
         private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit rchbAuto;
         private DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit rPopupFormat;
         private DevExpress.XtraEditors.GroupControl groupC;
-        private Wizard2004.TaskPane.ColorOptions colorOptions;
+        private Wizard2004.ColorOptions colorOptions;
         private DevExpress.XtraEditors.CheckEdit checkBoxAutoColor;
         private DevExpress.XtraEditors.GroupControl groupPatterns;
-        private Wizard2004.TaskPane.PatternOptions patternOptions;
+        private Wizard2004.PatternOptions patternOptions;
         private DevExpress.XtraEditors.CheckEdit checkBoxAutoPattern;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControl1;
         #endregion

@@ -34,7 +34,7 @@ namespace Wizard2004.TaskPane.Series
             this.uxExpand = new DevExpress.XtraEditors.CheckEdit();
             this.checkEditPositiveNumbersOrder = new DevExpress.XtraEditors.CheckEdit();
             this.uxPopupContainer = new DevExpress.XtraEditors.PopupContainerControl();
-            this.ucCustomSortSeries = new Wizard2004.TaskPane.ucCustomSort();
+            this.ucCustomSortSeries = new Wizard2004.ucCustomSort();
             this.uxOpenViewEdit = new DevExpress.XtraEditors.PopupContainerEdit();
             this.uxSeriesSort = new DevExpress.XtraEditors.RadioGroup();
             ((System.ComponentModel.ISupportInitialize)(this.pnlSort)).BeginInit();

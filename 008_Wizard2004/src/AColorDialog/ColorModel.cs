@@ -1,0 +1,4 @@
+namespace AColorDialog
+{
+    public enum ColorModel { RGB, HSL }
+}

@@ -1,0 +1,4 @@
+namespace AColorDialogPM
+{
+	public enum ColorModel { RGB, HSL }
+}
