@@ -53,7 +53,7 @@ namespace Wizard2004
                     // The assembly and bonus skins are registered on the first assignment only,
                     // before any version is stored; skin names that depend on them are unavailable
                     // until this setter has run once.
-                    SkinManager.Default.RegisterAssembly(typeof(DevExpress.UserSkins.MGSkins).Assembly);
+                    SkinManager.Default.RegisterAssembly(typeof(DevExpress.UserSkins.CymeTo).Assembly);
                     DevExpress.UserSkins.BonusSkins.Register();
                     skinRegistered = true;
                 }

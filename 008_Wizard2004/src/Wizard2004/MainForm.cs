@@ -610,10 +610,10 @@ namespace Wizard2004
                 // sets the index every image ends up at. Bar items that pick their small image by
                 // index count into this combined list, so swapping the calls or adding one in
                 // front shifts every later image.
-                this.imageSmall.AddImages(MGSkins.Settings.DefaultResourceManager(), "General.btnImages.resources", System.Reflection.Assembly.GetAssembly(typeof(MGSkins.Settings)));
+                this.imageSmall.AddImages(Wizard2004.Settings.DefaultResourceManager(), "General.btnImages.resources", System.Reflection.Assembly.GetAssembly(typeof(Wizard2004.Settings)));
                 // This second set lands after the general button images and comes from a different
                 // resource assembly, which is passed in explicitly because it is not the assembly
-                // that holds MGSkins.Settings.
+                // that holds Wizard2004.Settings.
                 this.imageSmall.AddImages(ResourceRetriever.MGXtraBarButtonImages(), "XBarImages.resources", Settings.MGResourceAssembly);
             }
             // Same rule as for the small images: this is done after InitializeComponent and is
@@ -622,7 +622,7 @@ namespace Wizard2004
             {
                 // The large collection is filled in the same order as the small one, general
                 // images first and bar images second, so large image indexes line up the same way.
-                this.imageLarge.AddImages(MGSkins.Settings.DefaultResourceManager(), "Other.btnImagesLarge.resources", System.Reflection.Assembly.GetAssembly(typeof(MGSkins.Settings)));
+                this.imageLarge.AddImages(Wizard2004.Settings.DefaultResourceManager(), "Other.btnImagesLarge.resources", System.Reflection.Assembly.GetAssembly(typeof(Wizard2004.Settings)));
                 this.imageLarge.AddImages(ResourceRetriever.MGXtraBarButtonImagesLarge(), "XBarImagesLarge.resources", Settings.MGResourceAssembly);
             }
             // The popups are set up before the colour and pattern pickers are wired to pMenuSeries

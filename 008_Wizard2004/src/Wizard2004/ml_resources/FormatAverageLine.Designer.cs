@@ -516,12 +516,12 @@ namespace Wizard2004.ml_resources {
         }
         
         /// <summary>
-        ///   Looks up a localized resource of type MGSkins.DimensionEnum.
+        ///   Looks up a localized resource of type Wizard2004.DimensionEnum.
         /// </summary>
-        public static MGSkins.DimensionEnum radioGroupLineAxis_Properties_Items {
+        public static Wizard2004.DimensionEnum radioGroupLineAxis_Properties_Items {
             get {
                 object obj = ResourceManager.GetObject("radioGroupLineAxis.Properties.Items", resourceCulture);
-                return ((MGSkins.DimensionEnum)(obj));
+                return ((Wizard2004.DimensionEnum)(obj));
             }
         }
         
@@ -553,12 +553,12 @@ namespace Wizard2004.ml_resources {
         }
         
         /// <summary>
-        ///   Looks up a localized resource of type MGSkins.DimensionEnum.
+        ///   Looks up a localized resource of type Wizard2004.DimensionEnum.
         /// </summary>
-        public static MGSkins.DimensionEnum radioGroupLineAxis_Properties_Items2 {
+        public static Wizard2004.DimensionEnum radioGroupLineAxis_Properties_Items2 {
             get {
                 object obj = ResourceManager.GetObject("radioGroupLineAxis.Properties.Items2", resourceCulture);
-                return ((MGSkins.DimensionEnum)(obj));
+                return ((Wizard2004.DimensionEnum)(obj));
             }
         }
         

@@ -193,7 +193,7 @@ namespace Wizard2004.TaskPane.Axes
 			}
 
 			// The style is applied again after tabs are added or removed.
-			DevExpress.Priravio.Popups.DevExExtender.ApplyStyle(this.uxTabControl);
+			Wizard2004.DevExExtender.ApplyStyle(this.uxTabControl);
 
 			return rv;
 

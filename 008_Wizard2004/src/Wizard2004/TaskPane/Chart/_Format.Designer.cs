@@ -185,13 +185,13 @@ namespace Wizard2004.TaskPane.Chart
 
         private System.Windows.Forms.UserControl activeControl;
         protected IChartPolicyBase chartPolicy;
-        protected MGSkins.TaskPaneEnum activePane; //not launched, a flag
+        protected Wizard2004.TaskPaneEnum activePane; //not launched, a flag
 
         public string PaletteForDisplay { get; set; }
 
         #region IChartEditorTaskPaneControl Members
 
-        public MGSkins.TaskPaneEnum TaskPaneID { get; set; }
+        public Wizard2004.TaskPaneEnum TaskPaneID { get; set; }
 
         public bool SetChartPolicy(object cp, TaskPaneEnum pane)
         {
@@ -199,7 +199,7 @@ namespace Wizard2004.TaskPane.Chart
             panel.Visible = uxCaption.Visible = (cp != null);
                 
             if (cp != null && activePane == default(TaskPaneEnum) && pane == default(TaskPaneEnum))
-                pane = MGSkins.TaskPaneEnum.FORMAT_CHART;
+                pane = Wizard2004.TaskPaneEnum.FORMAT_CHART;
 
             if (pane != default(TaskPaneEnum) && pane != activePane)
                 return SetActivePane(pane);
@@ -257,7 +257,7 @@ namespace Wizard2004.TaskPane.Chart
             lst.Add(task, ctl);
         }
 
-        protected void CreatePane(MGSkins.TaskPaneEnum taskPane)
+        protected void CreatePane(Wizard2004.TaskPaneEnum taskPane)
         {
             switch (taskPane)
             {
@@ -355,7 +355,7 @@ namespace Wizard2004.TaskPane.Chart
             }
             bool ret = SetChartPolicy();
 
-            if (activePane == MGSkins.TaskPaneEnum.FORMAT_TICK_LABELS)
+            if (activePane == Wizard2004.TaskPaneEnum.FORMAT_TICK_LABELS)
                 activePane = TaskPaneEnum.FORMAT_CHART;
             activeControl.Visible = true;
             panel.ResumeLayout(true);

@@ -1,0 +1,9 @@
+namespace DevExpress.XtraEditors.Repository
+{
+	/// <summary>
+	/// The in-place combo box of the Gantt grids.
+	/// </summary>
+	public class RepositoryItemComboBoxEx : RepositoryItemComboBox
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace DevExpress.XtraEditors
+{
+	/// <summary>
+	/// The scrollable area of the task panes.
+	/// </summary>
+	public class XtraScrollableControlEx : XtraScrollableControl
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace DevExpress.XtraScheduler
+{
+	/// <summary>
+	/// The date-range calendar of the Gantt calendar control.
+	/// </summary>
+	public class DateNavigatorEx : DateNavigator
+	{
+	}
+}
