@@ -101,16 +101,16 @@ namespace AColorDialogPM
         {
             if (ColorModel == ColorModel.HSL)
             {
-                lblR_H.Text = Wizard2004.Resources._Hue;
-                lblG_S.Text = Wizard2004.Resources._Sat;
-                lblB_L.Text = Wizard2004.Resources._Lum;
+                lblR_H.Text = Wizard2004.Properties.Resources._Hue;
+                lblG_S.Text = Wizard2004.Properties.Resources._Sat;
+                lblB_L.Text = Wizard2004.Properties.Resources._Lum;
                 SetTextValueControls(hsl);
             }
             else
             {
-                lblR_H.Text = Wizard2004.Resources._Red;
-                lblG_S.Text = Wizard2004.Resources._Green;
-                lblB_L.Text = Wizard2004.Resources._Blue;
+                lblR_H.Text = Wizard2004.Properties.Resources._Red;
+                lblG_S.Text = Wizard2004.Properties.Resources._Green;
+                lblB_L.Text = Wizard2004.Properties.Resources._Blue;
                 SetTextValueControls(color);
             }
             // Color and hsl are re-read from the rounded box values, so switching model can shift

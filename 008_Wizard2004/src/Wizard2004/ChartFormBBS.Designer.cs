@@ -681,7 +681,7 @@ namespace Wizard2004
             this.menuFormatStyle = new DevExpress.XtraBars.BarButtonItem();
             this.menuSymbols = new DevExpress.XtraBars.BarButtonItem();
             this.uxPopSymbol = new DevExpress.XtraBars.PopupControlContainer(this.components);
-            this.uxSymbols = new Wizard2004.TaskPane.Controls.ucSymbolsMap();
+            this.uxSymbols = new Wizard2004.ucSymbolsMap();
             this.menuAxisNumberFormat = new DevExpress.XtraBars.BarButtonItem();
             this.popAxisNumberFormat = new DevExpress.XtraBars.PopupControlContainer(this.components);
             this.uxAxisNumberFormat = new Wizard2004.TaskPane.ucNumberFormat();

@@ -227,7 +227,7 @@ namespace Wizard2004
             this.Enabled = false; // Disable the form
             chartDisplay.Enabled = false;
 
-            this.baseForm = new TalneVia.MainFormBase();
+            this.baseForm = new Wizard2004.MainFormBase();
 
             // Register for popup events
             popNumberFormat.Popup += popNumberFormat_Popup;

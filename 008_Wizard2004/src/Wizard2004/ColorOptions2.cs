@@ -512,7 +512,7 @@ namespace Wizard2004
             Point top = new Point(LEFT_BORDER, topLeft.Y - 2);
 
             btnCustomColor = new System.Windows.Forms.Button();
-            btnCustomColor.Text = global::Wizard2004.Resources.More;
+            btnCustomColor.Text = global::Wizard2004.Properties.Resources.More;
             btnCustomColor.Top = top.Y;
             btnCustomColor.Left = top.X;
             btnCustomColor.Height = BUTTON_HEIGHT+2;

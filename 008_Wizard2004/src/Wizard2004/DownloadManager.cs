@@ -86,28 +86,28 @@ namespace Wizard2004
 
 		void TaskWasCanceled()
 		{
-			labelInfo.Text = Wizard2004.Resources.Download_canceled_Click_Start_;
+			labelInfo.Text = Wizard2004.Properties.Resources.Download_canceled_Click_Start_;
 			btnDownload.Enabled = true;
 			progressDownload.EditValue = 0;
 			progressDownload.Update();
 			btnInstall.Enabled = false;
-			btnCancel.Text = Wizard2004.Resources.Close;
+			btnCancel.Text = Wizard2004.Properties.Resources.Close;
 		}
 
 		void TaskIsRunning()
 		{
-			labelInfo.Text = Wizard2004.Resources.Priravio_Graphics_is_downloading_;
+			labelInfo.Text = Wizard2004.Properties.Resources.Priravio_Graphics_is_downloading_;
 			btnDownload.Enabled = false;
 			btnCancel.Enabled = true;
-			btnCancel.Text = Wizard2004.Resources.Stop;
+			btnCancel.Text = Wizard2004.Properties.Resources.Stop;
 		}
 		
 		void TaskIsCompleted()
 		{
-			labelInfo.Text = Wizard2004.Resources.Download_Completed_Click_Insta;
+			labelInfo.Text = Wizard2004.Properties.Resources.Download_Completed_Click_Insta;
 			downloadedFilePath = sDownloadFilePath;
 			btnDownload.Enabled = false;
-			btnCancel.Text = Wizard2004.Resources.Cancel;
+			btnCancel.Text = Wizard2004.Properties.Resources.Cancel;
 			btnInstall.Enabled = true;
 		}
 		
@@ -137,7 +137,7 @@ namespace Wizard2004
 
 		private void btnCancel_Click(object sender, System.EventArgs e)
 		{
-			if (btnCancel.Text == Wizard2004.Resources.Cancel || btnCancel.Text == Wizard2004.Resources.Close)
+			if (btnCancel.Text == Wizard2004.Properties.Resources.Cancel || btnCancel.Text == Wizard2004.Properties.Resources.Close)
 			{
 				this.DialogResult = DialogResult.Cancel;
 				this.Close();

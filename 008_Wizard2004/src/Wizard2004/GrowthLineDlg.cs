@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using WizardStackedSegment = Wizard2004.ComboBoxItems.BarSegmentItem;
 
 #endregion // Using Directives
 

@@ -74,18 +74,18 @@ namespace Wizard2004
       this.rpageSegments.Visible = !this.rpageDataSet.Visible && !this.rpageGantt.Visible;
       // The caption is reset to the default on every call so that a bubble caption from an earlier
       // chart type does not stay.
-      this.rpageSegments.Text = Wizard2004.UIComponents.Resources.Format_Segments;
+      this.rpageSegments.Text = Wizard2004.Properties.Resources.Format_Segments;
       if (this.GetChartPolicy() is IBubbleChart)
-        this.rpageSegments.Text = Wizard2004.UIComponents.Resources.Format_Bubbles;
+        this.rpageSegments.Text = Wizard2004.Properties.Resources.Format_Bubbles;
       ((BarItem) this.menuFormatSeriesNetLine).Visibility = this.ToVisibility((object) (this.GetChartPolicy() is ISeriesAsNetLine));
       // A net-line chart that is not also a series display gets the fixed net-line caption, and
       // every other chart uses LineSeriesCaption.
-      this.pgrLineSeries.Text = this.GetChartPolicy() is ISeriesAsNetLine && !(this.GetChartPolicy() is ISeriesDisplay) ? Wizard2004.UIComponents.Resources.Net_Line_Series : this.LineSeriesCaption();
+      this.pgrLineSeries.Text = this.GetChartPolicy() is ISeriesAsNetLine && !(this.GetChartPolicy() is ISeriesDisplay) ? Wizard2004.Properties.Resources.Net_Line_Series : this.LineSeriesCaption();
       this.pgroupLegend.Visible = this.GetChartPolicy() is ILegend;
       // Cluster and stacked bar charts label this tool as bars, and all other charts label it as
       // series. The two super tips follow the same choice.
       bool showBars = this.GetChartPolicy() is IClusterBars || this.GetChartPolicy() is IStackedBars;
-      ToolBarManager.SetToolCaption(this.menuShowLabelsBars.Name, showBars ? Wizard2004.UIComponents.Resources.Bars1 : Wizard2004.UIComponents.Resources.Series);
+      ToolBarManager.SetToolCaption(this.menuShowLabelsBars.Name, showBars ? Wizard2004.Properties.Resources.Bars1 : Wizard2004.Properties.Resources.Series);
       this.menuShowLabelsBars.SuperTip = showBars ? this.NFetmbm5Zb : this.iYltlmBRVb;
       this.menuSeriesFormatRows.SuperTip = showBars ? this.AjQt4dw7IR : this.hrUt5y7mvP;
     }

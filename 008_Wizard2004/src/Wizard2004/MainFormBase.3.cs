@@ -307,13 +307,13 @@ namespace Wizard2004
 						this.chartDisplay.DecreaseFontLegendLabels();
 						return true;
 					case "menuAlignLeft":
-						this.chartDisplay.SetSelectedLabelsAlignment(RenreTra.TextAlignment.Left);
+						this.chartDisplay.SetSelectedLabelsAlignment(Wizard2004.TextAlignment.Left);
 						return true;
 					case "menuAlignCenter":
-						this.chartDisplay.SetSelectedLabelsAlignment(RenreTra.TextAlignment.Center);
+						this.chartDisplay.SetSelectedLabelsAlignment(Wizard2004.TextAlignment.Center);
 						return true;
 					case "menuAlignRight":
-						this.chartDisplay.SetSelectedLabelsAlignment(RenreTra.TextAlignment.Right);
+						this.chartDisplay.SetSelectedLabelsAlignment(Wizard2004.TextAlignment.Right);
 						return true;
 					case "mnu_Compare":
 						// Load the saved template as the same policy type as the current chart. A

@@ -537,7 +537,7 @@ namespace Wizard2004
         {
             SecurityLibrary.Security sec = new SecurityLibrary.Security();
             if (sec.IsProductRegistered())
-                MessageBox.Show(SYROREL.ChartUI.Properties.Resources.Your_software_has_already_been, SYROREL.ChartUI.Properties.Resources.Priravio_Graphics, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Wizard2004.Properties.Resources.Your_software_has_already_been, Wizard2004.Properties.Resources.Priravio_Graphics, MessageBoxButtons.OK, MessageBoxIcon.Information);
             else
                 sec.RegisterProduct(false);
         }

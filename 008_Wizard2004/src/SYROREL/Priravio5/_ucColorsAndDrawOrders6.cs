@@ -196,10 +196,10 @@ namespace SYROREL.Priravio5
         {
             if (this.lstColors.SelectedValue.ToString().Length <= 0)
             {
-                System.Windows.Forms.MessageBox.Show(Wizard2004.Resources.Please_select_a_Color_from_the, Wizard2004.Resources.Error, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                System.Windows.Forms.MessageBox.Show(Wizard2004.Properties.Resources.Please_select_a_Color_from_the, Wizard2004.Properties.Resources.Error, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
             }
-            if (System.Windows.Forms.MessageBox.Show(Wizard2004.Resources.The_Color_s_you_selected_will_, Wizard2004.Resources.Warning, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+            if (System.Windows.Forms.MessageBox.Show(Wizard2004.Properties.Resources.The_Color_s_you_selected_will_, Wizard2004.Properties.Resources.Warning, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
             {
                 this.DeleteColors(this.lstColors.SelectedItems);
             }
@@ -277,7 +277,7 @@ namespace SYROREL.Priravio5
                 System.Windows.Forms.ListBox.SelectedIndexCollection selectedIndices = this.lstOrder.SelectedIndices;
                 if (selectedIndices.Count < 1)
                 {
-                    System.Windows.Forms.MessageBox.Show(Wizard2004.Resources.Please_select_a_color_to_remov);
+                    System.Windows.Forms.MessageBox.Show(Wizard2004.Properties.Resources.Please_select_a_color_to_remov);
                 }
                 else
                 {
@@ -302,12 +302,12 @@ namespace SYROREL.Priravio5
                             // entries.
                             if (!this.currentData.RemoveFromDrawOrder(num, drawOrder))
                             {
-                                System.Windows.Forms.MessageBox.Show(Wizard2004.Resources.Draw_order_cannot_be_empty, Wizard2004.Resources.Warning);
+                                System.Windows.Forms.MessageBox.Show(Wizard2004.Properties.Resources.Draw_order_cannot_be_empty, Wizard2004.Properties.Resources.Warning);
                             }
                         }
                         else
                         {
-                            System.Windows.Forms.MessageBox.Show(Wizard2004.Resources.Please_select_a_color_to_remov, Wizard2004.Resources.Warning);
+                            System.Windows.Forms.MessageBox.Show(Wizard2004.Properties.Resources.Please_select_a_color_to_remov, Wizard2004.Properties.Resources.Warning);
                         }
                     }
                     this.RebindDrawOrder();
@@ -334,7 +334,7 @@ namespace SYROREL.Priravio5
             System.Windows.Forms.ListBox.SelectedIndexCollection selectedIndices = this.lstColors.SelectedIndices;
             if (selectedIndices.Count < 1)
             {
-                System.Windows.Forms.MessageBox.Show(Wizard2004.Resources.Please_select_a_color_to_add_t);
+                System.Windows.Forms.MessageBox.Show(Wizard2004.Properties.Resources.Please_select_a_color_to_add_t);
             }
             else
             {
@@ -528,7 +528,7 @@ namespace SYROREL.Priravio5
                 // For index -1 the "not set" text is drawn instead of a swatch.
                 if (e.Index < 0)
                 {
-                    e.Graphics.DrawString(Wizard2004.Resources.Not_Set, this.comboFont, System.Drawing.Brushes.Black, new System.Drawing.RectangleF((float)e.Bounds.Left, (float)((double)e.Bounds.Top + 1.0), (float)((double)e.Bounds.Width - 2.0), (float)((double)e.Bounds.Height - 2.0)), stringFormat);
+                    e.Graphics.DrawString(Wizard2004.Properties.Resources.Not_Set, this.comboFont, System.Drawing.Brushes.Black, new System.Drawing.RectangleF((float)e.Bounds.Left, (float)((double)e.Bounds.Top + 1.0), (float)((double)e.Bounds.Width - 2.0), (float)((double)e.Bounds.Height - 2.0)), stringFormat);
                     return;
                 }
                 this.DrawColorItem(e, this.currentData.Colors.SortedItemList[e.Index]);
@@ -946,7 +946,7 @@ namespace SYROREL.Priravio5
 
         private void btnDeleteAll_Click(object sender, EventArgs e)
         {
-            if (System.Windows.Forms.MessageBox.Show(Wizard2004.Resources.All_Colors_will_be_removed_fro, Wizard2004.Resources.Warning, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+            if (System.Windows.Forms.MessageBox.Show(Wizard2004.Properties.Resources.All_Colors_will_be_removed_fro, Wizard2004.Properties.Resources.Warning, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 this.DeleteAllColors();
         }
         public void DeleteAllColors()

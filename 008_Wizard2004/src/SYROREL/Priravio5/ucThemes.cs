@@ -27,7 +27,7 @@ namespace SYROREL.Priravio5
         /// Name of the built-in theme that is added when no loaded theme is default. SaveThemesData
         /// never writes it to the list file.
         /// </summary>
-        private static string DEFAULT_MULTICOLOR = Wizard2004.Resources._Default_Multicolor;
+        private static string DEFAULT_MULTICOLOR = Wizard2004.Properties.Resources._Default_Multicolor;
 
         /// <summary>
         /// Keyed by theme name, matching the Name column of dsThemes. The colors cell looks up
@@ -127,10 +127,10 @@ namespace SYROREL.Priravio5
         {
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
 
-            openFileDialog1.Title = Wizard2004.Resources.Add_Theme_from_File;
+            openFileDialog1.Title = Wizard2004.Properties.Resources.Add_Theme_from_File;
             openFileDialog1.InitialDirectory = Environment.GetFolderPath(
                 Environment.SpecialFolder.Personal);
-            openFileDialog1.Filter = Wizard2004.Resources.XML_Files_xml_All_Files;
+            openFileDialog1.Filter = Wizard2004.Properties.Resources.XML_Files_xml_All_Files;
             openFileDialog1.FilterIndex = 1;
             openFileDialog1.RestoreDirectory = true;
 
@@ -163,7 +163,7 @@ namespace SYROREL.Priravio5
 
             if (created == 0)
             {
-                MessageBox.Show(Wizard2004.Resources.Unknown_file_format, this.Text,
+                MessageBox.Show(Wizard2004.Properties.Resources.Unknown_file_format, this.Text,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -194,7 +194,7 @@ namespace SYROREL.Priravio5
 
                 // Group 2 is the custom group. Using the current row count as display order puts
                 // the theme last.
-                DsThemes.ThemesRow row = dsThemes.Themes.AddThemesRow(2, Wizard2004.Resources.Custom1, theName, false, false,
+                DsThemes.ThemesRow row = dsThemes.Themes.AddThemesRow(2, Wizard2004.Properties.Resources.Custom1, theName, false, false,
                     fullFileName, dsThemes.Themes.Count);
 
                 gvThemes.RefreshData();
@@ -213,7 +213,7 @@ namespace SYROREL.Priravio5
             }
             catch (Exception ex)
             {
-                MessageBox.Show(Wizard2004.Resources.Error_saving_theme_file + ex.Message, Wizard2004.Resources.Error,
+                MessageBox.Show(Wizard2004.Properties.Resources.Error_saving_theme_file + ex.Message, Wizard2004.Properties.Resources.Error,
                    MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -239,12 +239,12 @@ namespace SYROREL.Priravio5
             // Refusing to delete the default keeps ValidateData satisfied.
             if (row.Default)
             {
-                MessageBox.Show(Wizard2004.Resources.Can_not_delete_Default_Theme);
+                MessageBox.Show(Wizard2004.Properties.Resources.Can_not_delete_Default_Theme);
                 return;
             }
 
-            if (DialogResult.Yes != MessageBox.Show(Wizard2004.Resources.Are_you_sure_you_wish_to_delet + row.Name +
-                "'?" + Environment.NewLine + Wizard2004.Resources.This_operation_can_not_be_undo, this.Text,
+            if (DialogResult.Yes != MessageBox.Show(Wizard2004.Properties.Resources.Are_you_sure_you_wish_to_delet + row.Name +
+                "'?" + Environment.NewLine + Wizard2004.Properties.Resources.This_operation_can_not_be_undo, this.Text,
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2))
                 return;
 
@@ -257,8 +257,8 @@ namespace SYROREL.Priravio5
             }
             catch (Exception ex)
             {
-                MessageBox.Show(string.Format(Wizard2004.Resources.Error_deleting_theme_0_1, Environment.NewLine, ex.Message),
-                    Wizard2004.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(string.Format(Wizard2004.Properties.Resources.Error_deleting_theme_0_1, Environment.NewLine, ex.Message),
+                    Wizard2004.Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -270,12 +270,12 @@ namespace SYROREL.Priravio5
 
             SaveFileDialog saveFileDialog = new SaveFileDialog();
 
-            saveFileDialog.Title = Wizard2004.Resources.Save_Theme_to_File;
+            saveFileDialog.Title = Wizard2004.Properties.Resources.Save_Theme_to_File;
             saveFileDialog.InitialDirectory = Environment.GetFolderPath(
                 Environment.SpecialFolder.Personal);
             // Asterisks are removed because Windows file names cannot contain them.
             saveFileDialog.FileName = row.Name.Replace("*","");
-            saveFileDialog.Filter = Wizard2004.Resources.XML_Files_xml_All_Files;
+            saveFileDialog.Filter = Wizard2004.Properties.Resources.XML_Files_xml_All_Files;
             saveFileDialog.FilterIndex = 1;
             saveFileDialog.RestoreDirectory = true;
 
@@ -289,7 +289,7 @@ namespace SYROREL.Priravio5
             }
             catch (Exception ex)
             {
-                MessageBox.Show(Wizard2004.Resources.Error_saving_theme_file + ex.Message, Wizard2004.Resources.Error,
+                MessageBox.Show(Wizard2004.Properties.Resources.Error_saving_theme_file + ex.Message, Wizard2004.Properties.Resources.Error,
                    MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -468,8 +468,8 @@ namespace SYROREL.Priravio5
                     if (row.Name == theValue)
                     {
                         e.Valid = false;
-                        e.ErrorText = Wizard2004.Resources.Theme_with_the_same_name_exist;
-                        MessageBox.Show(e.ErrorText, Wizard2004.Resources.Error,
+                        e.ErrorText = Wizard2004.Properties.Resources.Theme_with_the_same_name_exist;
+                        MessageBox.Show(e.ErrorText, Wizard2004.Properties.Resources.Error,
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
@@ -613,7 +613,7 @@ namespace SYROREL.Priravio5
                 // read-only group 3, with no path and display order -1.
                 if (dsThemes.Themes.Select("Default=1").Length == 0)
                 {
-                    dsThemes.Themes.AddThemesRow(3, Wizard2004.Resources.Standard_Read_Only, DEFAULT_MULTICOLOR, true, true, "", -1);
+                    dsThemes.Themes.AddThemesRow(3, Wizard2004.Properties.Resources.Standard_Read_Only, DEFAULT_MULTICOLOR, true, true, "", -1);
                     themesList[DEFAULT_MULTICOLOR] = new PreferenceData(false);
                 }
 
@@ -621,9 +621,9 @@ namespace SYROREL.Priravio5
                 foreach (DsThemes.ThemesRow themeRow in dsThemes.Themes)
                 {
                     if (themeRow.GroupNo == 2)
-                        themeRow.GroupName = Wizard2004.Resources.Custom1;
+                        themeRow.GroupName = Wizard2004.Properties.Resources.Custom1;
                     else if (themeRow.GroupNo == 3)
-                        themeRow.GroupName = Wizard2004.Resources.Standard_Read_Only;
+                        themeRow.GroupName = Wizard2004.Properties.Resources.Standard_Read_Only;
                 }
 
             }
@@ -686,8 +686,8 @@ namespace SYROREL.Priravio5
             }
             catch (Exception ex)
             {
-                MessageBox.Show(string.Format(Wizard2004.Resources.Error_saving_theme_file_0_1,
-                     Environment.NewLine, ex.Message), Wizard2004.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(string.Format(Wizard2004.Properties.Resources.Error_saving_theme_file_0_1,
+                     Environment.NewLine, ex.Message), Wizard2004.Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
             finally

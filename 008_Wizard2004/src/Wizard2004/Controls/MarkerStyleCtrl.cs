@@ -75,7 +75,7 @@ namespace Wizard2004.Controls
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MarkerStyleCtrl));
             this.markerGroupBox = new System.Windows.Forms.GroupBox();
-            this.optionsPanel = new Wizard2004.Controls.MarkerStyleOptions();
+            this.optionsPanel = new Wizard2004.MarkerStyleOptions();
             this.colorGroupBox = new System.Windows.Forms.GroupBox();
             this.colorPalette = new Wizard2004.ColorOptions();
             this.autoColorCheckbox = new System.Windows.Forms.CheckBox();
@@ -100,7 +100,7 @@ namespace Wizard2004.Controls
             // 
             resources.ApplyResources(this.optionsPanel, "optionsPanel");
             this.optionsPanel.Name = "hFhQOdGfbV";
-            this.optionsPanel.MarkerChange += new Wizard2004.Controls.MarkerStyleOptions.MarkerChanged(this.optionsPanel_MarkerChange);
+            this.optionsPanel.MarkerChange += new Wizard2004.MarkerStyleOptions.MarkerChanged(this.optionsPanel_MarkerChange);
             // 
             // colorGroupBox
             // 

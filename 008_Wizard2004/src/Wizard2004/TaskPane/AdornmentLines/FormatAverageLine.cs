@@ -32,7 +32,7 @@ namespace Wizard2004.TaskPane.AdornmentLines
             get { return UndoOperationEnum.ChangeOperation | UndoOperationEnum.SetValueOperation | UndoOperationEnum.AddOperation; }
         }
 
-        public bool SetChartPolicy(IChartPolicy cp, TaskPaneEnum pane)
+        public bool SetChartPolicy(object cp, TaskPaneEnum pane)
         {
             // While the base class is saving, the chart pushes its policy back to this panel.
             // Re-initialising at that point would reset the controls in the middle of the save, so
@@ -41,7 +41,7 @@ namespace Wizard2004.TaskPane.AdornmentLines
                 return true;
 
 
-            this.chartPolicy = cp;
+            this.chartPolicy = cp as IChartPolicy;
 
             if (chartPolicy is IAverageLines)
             {

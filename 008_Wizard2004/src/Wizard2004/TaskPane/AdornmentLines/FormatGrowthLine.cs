@@ -67,12 +67,12 @@ namespace Wizard2004.TaskPane.AdornmentLines {
         /// were. While a save is running it returns true at once, so the policy refresh caused by
         /// the save does not reload the editors mid-edit.
         /// </summary>
-        public bool SetChartPolicy(IChartPolicy cp, TaskPaneEnum pane) {
+        public bool SetChartPolicy(object cp, TaskPaneEnum pane) {
             if(savingData) {
                 return true;
             }
             else {
-                chartPolicy = cp;
+                chartPolicy = cp as IChartPolicy;
             }
             if((chartPolicy is IGrowthLines) && (chartPolicy is IGrowthLines) && ((chartPolicy as IGrowthLines).SelectedGrowthLine != null)) {
                 growthLine = (WizardGrowthLine)(chartPolicy as IGrowthLines).SelectedGrowthLine;

@@ -8,7 +8,7 @@ namespace Wizard2004.TaskPane.AdornmentLines
 	/// </summary>
 	public class FormatSegmentComparisonLine : BaseTaskPaneControl, IChartEditorTaskPaneControl
 	{
-		Priravio4.SegmentComparisonLine _segmentComparisonLine;
+		SegmentComparisonLine _segmentComparisonLine;
 		/// <summary>
 		/// True only while SetChartPolicy fills the controls from the line; the value-changed
 		/// handlers check it to skip writing back during that time.
@@ -46,17 +46,17 @@ namespace Wizard2004.TaskPane.AdornmentLines
 
 		#region Set Chart Policy
 		/// <summary> Display the chart policy object. </summary>
-		public bool SetChartPolicy( RenreTra.ChartPolicy.IChartPolicy cp, TaskPaneEnum pane)
+		public bool SetChartPolicy(object cp, TaskPaneEnum pane)
 		{
-            chartPolicy = cp;
+            chartPolicy = cp as IChartPolicy;
 
             // The pane is shown only when the policy supports segment comparison lines and one of
             // them is selected; otherwise false is returned and the line reference is left as it
             // was.
-            if ( chartPolicy is Priravio4.ISegmentComparisonLines 
-                && ((Priravio4.ISegmentComparisonLines)chartPolicy).SelectedSegmentComparisonLine != null ) 
+            if ( chartPolicy is ISegmentComparisonLines 
+                && ((ISegmentComparisonLines)chartPolicy).SelectedSegmentComparisonLine != null ) 
             {
-                _segmentComparisonLine = ((Priravio4.ISegmentComparisonLines)chartPolicy).SelectedSegmentComparisonLine;
+                _segmentComparisonLine = ((ISegmentComparisonLines)chartPolicy).SelectedSegmentComparisonLine;
 
                 // Set before the Init calls so that ValueChanged events raised while the controls
                 // are filled in do not write back to the line, mark it user-changed or trigger a
@@ -87,7 +87,7 @@ namespace Wizard2004.TaskPane.AdornmentLines
 				_segmentComparisonLine.LineDashStyle = _lineAppearance.LineStyle;
 				// Marks the line as edited by the user, and the line is reselected so it stays
 				// highlighted after the recalculation.
-				_segmentComparisonLine.LineStatus = RenreTra.Adornment.AdornmentLineStatus.UserChanged;
+				_segmentComparisonLine.LineStatus = AdornmentLineStatus.UserChanged;
 				_segmentComparisonLine.Selected = true;
 
 				SaveAndRecalculate();
@@ -104,7 +104,7 @@ namespace Wizard2004.TaskPane.AdornmentLines
 				_segmentComparisonLine.ShowNumberCalculation = _lineLabelDisplay.ShowNumberCalculation;
 				_segmentComparisonLine.ShowPercentCalculation = _lineLabelDisplay.ShowPercentCalculation;
 				_segmentComparisonLine.Title = _lineLabelDisplay.LabelTitle;
-				_segmentComparisonLine.LineStatus = RenreTra.Adornment.AdornmentLineStatus.UserChanged;
+				_segmentComparisonLine.LineStatus = AdornmentLineStatus.UserChanged;
 				_segmentComparisonLine.Selected = true;
 
 				SaveAndRecalculate();
@@ -118,44 +118,44 @@ namespace Wizard2004.TaskPane.AdornmentLines
 			// must match the chart policy interface for that layout.
 			if (_segmentComparisonLine.isStacked)		// Stacked bars.
 			{
-				Priravio4.BarSegmentComboValues startComboValues = (Priravio4.BarSegmentComboValues)lineLabelDisplay1.Start;
-				Priravio4.BarSegmentComboValues endComboValues = (Priravio4.BarSegmentComboValues)lineLabelDisplay1.End;
+				BarSegmentComboValues startComboValues = (BarSegmentComboValues)lineLabelDisplay1.Start;
+				BarSegmentComboValues endComboValues = (BarSegmentComboValues)lineLabelDisplay1.End;
 
 				// The bar column index from the combo becomes a bar through the chart's current
 				// display order, so the same index can map to a different bar when that order
 				// changes.
-				_segmentComparisonLine.StartBar = _segmentComparisonLine.GetBar(startComboValues.barColumnIndex, ((Priravio4.IBarChartPolicy)chartPolicy).BarsDisplayOrder);
-				_segmentComparisonLine.EndBar = (Priravio4.Bar)_segmentComparisonLine.GetBar(endComboValues.barColumnIndex, ((Priravio4.IBarChartPolicy)chartPolicy).BarsDisplayOrder);
+				_segmentComparisonLine.StartBar = _segmentComparisonLine.GetBar(startComboValues.barColumnIndex, ((IBarChartPolicy)chartPolicy).BarsDisplayOrder);
+				_segmentComparisonLine.EndBar = (Bar)_segmentComparisonLine.GetBar(endComboValues.barColumnIndex, ((IBarChartPolicy)chartPolicy).BarsDisplayOrder);
 
 				// segIndexInsideBar counts visible segments only, so it is used to index
 				// VisibleDataPointSegments and not the full list of segments.
-				_segmentComparisonLine.StartBarSegment = (Priravio4.DataPointSegment)(Priravio4.BarSegment)
-					((Priravio4.StackedBar)_segmentComparisonLine.StartBar).VisibleDataPointSegments[startComboValues.segIndexInsideBar];
-				_segmentComparisonLine.EndBarSegment = (Priravio4.DataPointSegment)(Priravio4.BarSegment)
-					((Priravio4.StackedBar)_segmentComparisonLine.EndBar).VisibleDataPointSegments[endComboValues.segIndexInsideBar];
+				_segmentComparisonLine.StartBarSegment = (DataPointSegment)(BarSegment)
+					((StackedBar)_segmentComparisonLine.StartBar).VisibleDataPointSegments[startComboValues.segIndexInsideBar];
+				_segmentComparisonLine.EndBarSegment = (DataPointSegment)(BarSegment)
+					((StackedBar)_segmentComparisonLine.EndBar).VisibleDataPointSegments[endComboValues.segIndexInsideBar];
 			}
 			else	// Cluster bars.
 			{
-				Priravio4.ClusterBarSegmentComboValues startComboValues = (Priravio4.ClusterBarSegmentComboValues)lineLabelDisplay1.Start;
-				Priravio4.ClusterBarSegmentComboValues endComboValues = (Priravio4.ClusterBarSegmentComboValues)lineLabelDisplay1.End;
+				ClusterBarSegmentComboValues startComboValues = (ClusterBarSegmentComboValues)lineLabelDisplay1.Start;
+				ClusterBarSegmentComboValues endComboValues = (ClusterBarSegmentComboValues)lineLabelDisplay1.End;
 
-				_segmentComparisonLine.StartBar = _segmentComparisonLine.GetBar(startComboValues.barColumnIndex, ((Priravio4.IClusterBars)chartPolicy).BarsDisplayOrder);
-				_segmentComparisonLine.EndBar = _segmentComparisonLine.GetBar(endComboValues.barColumnIndex, ((Priravio4.IClusterBars)chartPolicy).BarsDisplayOrder);
+				_segmentComparisonLine.StartBar = _segmentComparisonLine.GetBar(startComboValues.barColumnIndex, ((IClusterBars)chartPolicy).BarsDisplayOrder);
+				_segmentComparisonLine.EndBar = _segmentComparisonLine.GetBar(endComboValues.barColumnIndex, ((IClusterBars)chartPolicy).BarsDisplayOrder);
 
-				_segmentComparisonLine.StartSegment = (Priravio4.ClusterBarSegment)
-					((Priravio4.ClusterBar)_segmentComparisonLine.StartBar).VisibleDataPointSegments[startComboValues.segIndexInsideBar];
-				_segmentComparisonLine.EndSegment = (Priravio4.DataPointSegment)(Priravio4.ClusterBarSegment)
-					((Priravio4.ClusterBar)_segmentComparisonLine.EndBar).VisibleDataPointSegments[endComboValues.segIndexInsideBar];
+				_segmentComparisonLine.StartSegment = (ClusterBarSegment)
+					((ClusterBar)_segmentComparisonLine.StartBar).VisibleDataPointSegments[startComboValues.segIndexInsideBar];
+				_segmentComparisonLine.EndSegment = (DataPointSegment)(ClusterBarSegment)
+					((ClusterBar)_segmentComparisonLine.EndBar).VisibleDataPointSegments[endComboValues.segIndexInsideBar];
 			}
 
 			// First remove the line and then add it on the top of every other line to make it hi-lite.
-			((Priravio4.ISegmentComparisonLines)chartPolicy).SegmentComparisonLines.Remove(_segmentComparisonLine);
-			((Priravio4.ISegmentComparisonLines)chartPolicy).SegmentComparisonLines.Add(_segmentComparisonLine);
+			((ISegmentComparisonLines)chartPolicy).SegmentComparisonLines.Remove(_segmentComparisonLine);
+			((ISegmentComparisonLines)chartPolicy).SegmentComparisonLines.Add(_segmentComparisonLine);
 
 			_segmentComparisonLine.Selected = true;
 			// Worked out after both bars are set, because it depends on both of them and on the
 			// current bar display order.
-			_segmentComparisonLine.LineFromBeginToEnd = _segmentComparisonLine.FromStartToEnd(((Priravio4.IBarChartPolicy)chartPolicy).BarsDisplayOrder);
+			_segmentComparisonLine.LineFromBeginToEnd = _segmentComparisonLine.FromStartToEnd(((IBarChartPolicy)chartPolicy).BarsDisplayOrder);
 
 			// If LineFromBeginToEnd is false then the backline is not allowed.
 			if (_segmentComparisonLine.LineFromBeginToEnd)
@@ -179,8 +179,8 @@ namespace Wizard2004.TaskPane.AdornmentLines
 				_segmentComparisonLine.NumberFormatFollowsDefaults = false;
 				// A clone is stored so the line does not share the same format object with the
 				// combo box, which edits it later.
-				_segmentComparisonLine.ValueNumberFormat = (RenreTra.Formatting.NumberFormat)_lineNumberFormat.numberFormat.Clone();
-				_segmentComparisonLine.LineStatus = RenreTra.Adornment.AdornmentLineStatus.UserChanged;
+				_segmentComparisonLine.ValueNumberFormat = (NumberFormat)_lineNumberFormat.numberFormat.Clone();
+				_segmentComparisonLine.LineStatus = AdornmentLineStatus.UserChanged;
 				_segmentComparisonLine.Selected = true;
 
 				SaveAndRecalculate();
@@ -195,8 +195,8 @@ namespace Wizard2004.TaskPane.AdornmentLines
 				// Once the user picks a format the line stops following the default percent
 				// format, the same as the value format does.
 				_segmentComparisonLine.PercentNumberFormatFollowsDefaults = false;
-				_segmentComparisonLine.PercentNumberFormat = (RenreTra.Formatting.NumberFormat)_percentNumberFormat.numberFormat.Clone();
-				_segmentComparisonLine.LineStatus = RenreTra.Adornment.AdornmentLineStatus.UserChanged;
+				_segmentComparisonLine.PercentNumberFormat = (NumberFormat)_percentNumberFormat.numberFormat.Clone();
+				_segmentComparisonLine.LineStatus = AdornmentLineStatus.UserChanged;
 				_segmentComparisonLine.Selected = true;
 
 				SaveAndRecalculate();

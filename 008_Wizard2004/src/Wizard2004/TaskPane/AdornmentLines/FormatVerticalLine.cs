@@ -38,9 +38,9 @@ namespace Wizard2004.TaskPane.AdornmentLines
     /// <summary>
     /// Returns true only when a vertical line is selected and loaded into the controls.
     /// </summary>
-    public bool SetChartPolicy(IChartPolicy cp, TaskPaneEnum pane)
+    public bool SetChartPolicy(object cp, TaskPaneEnum pane)
     {
-      chartPolicy = cp;
+      chartPolicy = cp as IChartPolicy;
       // Policies without vertical lines cannot be formatted here, so the pane is not shown.
       if (!(chartPolicy is IVerticalLines))
         return false;

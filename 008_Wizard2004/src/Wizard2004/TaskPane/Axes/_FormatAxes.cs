@@ -211,7 +211,7 @@ namespace Wizard2004.TaskPane.Axes
 			}
 			else
 			{
-				tabPage.Text = Wizard2004.TaskPane.Axes.Resources.Reference_Bubble;
+				tabPage.Text = Wizard2004.Properties.Resources.Reference_Bubble;
 			}
 
 

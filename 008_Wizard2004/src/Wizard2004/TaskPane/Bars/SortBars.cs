@@ -86,7 +86,7 @@ namespace Wizard2004.TaskPane.Bars
      }
 
       // Assumes EditValue holds a SortTypeEnum; a null value fails the cast.
-      barsSorting.BarSortOrder = (RenreTra.SortTypeEnum)this.uxBarsSort.EditValue;
+      barsSorting.BarSortOrder = (Wizard2004.SortTypeEnum)this.uxBarsSort.EditValue;
 
       // The width type is stored only while its group is enabled, so a clustering or custom order
       // keeps the policy's previous width type.
@@ -121,8 +121,8 @@ namespace Wizard2004.TaskPane.Bars
       {
         // Width-based options apply only to ordinary orders; clustering and custom orders disable
         // them.
-        if (this.barsSorting.BarSortOrder == RenreTra.SortTypeEnum.OnlyClusteringValue ||
-          this.barsSorting.BarSortOrder == RenreTra.SortTypeEnum.CustomSettings)
+        if (this.barsSorting.BarSortOrder == Wizard2004.SortTypeEnum.OnlyClusteringValue ||
+          this.barsSorting.BarSortOrder == Wizard2004.SortTypeEnum.CustomSettings)
         {
           this.uxBarsSortByTW.Enabled = false;
         }

@@ -52,21 +52,21 @@ namespace Wizard2004.TaskPane.Bars
 			{
 				// Horizontal charts stack bars bottom to top; other charts run left to right. The
 				// same SortTypeEnum values back both sets of captions.
-				uxFirstOnBottom.Text = Wizard2004.TaskPane.Bars.Resources.First_on_Bottom;
-				uxFirstOnTop.Text = Wizard2004.TaskPane.Bars.Resources.First_on_Top;
-				uxBiggestOnBottom.Text = Wizard2004.TaskPane.Bars.Resources.Highest_On_Bottom;
-				uxBiggestOnTop.Text = Wizard2004.TaskPane.Bars.Resources.Highest_On_Top;
-				uxWidthLeftToRight.Text = Wizard2004.TaskPane.Bars.Resources.Widest_On_Bottom;
-				uxWidthRightToLeft.Text = Wizard2004.TaskPane.Bars.Resources.Widest_On_Top;
+				uxFirstOnBottom.Text = Wizard2004.Properties.Resources.First_on_Bottom;
+				uxFirstOnTop.Text = Wizard2004.Properties.Resources.First_on_Top;
+				uxBiggestOnBottom.Text = Wizard2004.Properties.Resources.Highest_On_Bottom;
+				uxBiggestOnTop.Text = Wizard2004.Properties.Resources.Highest_On_Top;
+				uxWidthLeftToRight.Text = Wizard2004.Properties.Resources.Widest_On_Bottom;
+				uxWidthRightToLeft.Text = Wizard2004.Properties.Resources.Widest_On_Top;
 			}
 			else
 			{
-				uxFirstOnBottom.Text = Wizard2004.TaskPane.Bars.Resources.First_on_Left;
-				uxFirstOnTop.Text = Wizard2004.TaskPane.Bars.Resources.First_on_Right;
-				uxBiggestOnBottom.Text = Wizard2004.TaskPane.Bars.Resources.Highest_On_Left;
-				uxBiggestOnTop.Text = Wizard2004.TaskPane.Bars.Resources.Highest_On_Right;
-				uxWidthLeftToRight.Text = Wizard2004.TaskPane.Bars.Resources.Widest_On_Left;
-				uxWidthRightToLeft.Text = Wizard2004.TaskPane.Bars.Resources.Widest_On_Right;
+				uxFirstOnBottom.Text = Wizard2004.Properties.Resources.First_on_Left;
+				uxFirstOnTop.Text = Wizard2004.Properties.Resources.First_on_Right;
+				uxBiggestOnBottom.Text = Wizard2004.Properties.Resources.Highest_On_Left;
+				uxBiggestOnTop.Text = Wizard2004.Properties.Resources.Highest_On_Right;
+				uxWidthLeftToRight.Text = Wizard2004.Properties.Resources.Widest_On_Left;
+				uxWidthRightToLeft.Text = Wizard2004.Properties.Resources.Widest_On_Right;
 			}
 
 			// All six buttons share RadioGroupIndex 1, so checking one unchecks the rest. These

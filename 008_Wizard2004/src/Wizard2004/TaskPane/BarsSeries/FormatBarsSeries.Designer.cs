@@ -32,7 +32,7 @@ namespace Wizard2004.TaskPane.BarsSeries
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormatBarsSeries));
             this.tabSeries = new DevExpress.XtraTab.XtraTabPage();
-            this.ucFormatSeries = new Wizard2004.TaskPane.BarsSeries.FormatSeries();
+            this.ucFormatSeries = new Wizard2004.TaskPane.FormatSeries();
             this.tabBars = new DevExpress.XtraTab.XtraTabPage();
             this.ucFormatBars = new Wizard2004.TaskPane.Bars.FormatBars();
             this.uxTabControl = new DevExpress.XtraTab.XtraTabControl();

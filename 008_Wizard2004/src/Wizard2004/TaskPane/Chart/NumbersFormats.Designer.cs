@@ -26,7 +26,7 @@ namespace Wizard2004.TaskPane.Chart
         private void InitializeComponent()
         {
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Wizard2004.TaskPane.Chart.NumbersFormats));
-			this.uxNumberFormat = new Wizard2004.TaskPane.Chart.ucNumberFormat();
+			this.uxNumberFormat = new Wizard2004.TaskPane.ucNumberFormat();
 			this.uxAvailableFormats = new DevExpress.XtraGrid.GridControl();
 			this.viewAvailableFormats = new DevExpress.XtraGrid.Views.Grid.GridView();
 			this.colName = new DevExpress.XtraGrid.Columns.GridColumn();

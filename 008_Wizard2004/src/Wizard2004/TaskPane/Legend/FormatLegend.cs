@@ -381,7 +381,7 @@ namespace Wizard2004.TaskPane.Legend
             this.checkBoxAutoSize = new DevExpress.XtraEditors.CheckEdit();
             this.checkBoxAutoItemPlacement = new DevExpress.XtraEditors.CheckEdit();
             this.tabOrder = new DevExpress.XtraTab.XtraTabPage();
-            this.ucFormatLegendFont = new Wizard2004.ucFormatFont();
+            this.ucFormatLegendFont = new Wizard2004.TaskPane.ucFormatFont();
             this.groupBackground = new DevExpress.XtraEditors.GroupControl();
             this.checkBorder = new DevExpress.XtraEditors.CheckEdit();
             this.checkBoxTransparent = new DevExpress.XtraEditors.CheckEdit();

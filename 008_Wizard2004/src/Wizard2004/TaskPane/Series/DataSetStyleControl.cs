@@ -103,7 +103,7 @@ namespace Wizard2004.TaskPane.Series
 			if (this.dataSets != null)
 			{
 				// init values array
-				foreach(RenreTra.ChartObjects.DataSets.DataSet ds in this.dataSets)
+				foreach(DataSets.DataSet ds in this.dataSets)
 				{
 					s = ds.AreaStyle;
 					if (s!=null)

@@ -69,12 +69,12 @@ namespace Wizard2004.TaskPane.Series
 
                 if (((IBarChartPolicy)fb).ChartOrientation == ChartOrientation.Horizontal)
                 {
-                    checkBoxDataTableSpaceEvenly.Text = Wizard2004.Resources.Make_all_data_rows_the_same_he;
+                    checkBoxDataTableSpaceEvenly.Text = Wizard2004.Properties.Resources.Make_all_data_rows_the_same_he;
                     checkBoxDataTableSpaceEvenly.Checked = ((IDataTable)fb).FixedHeightDataTable;
                 }
                 else
                 {
-                    checkBoxDataTableSpaceEvenly.Text = Wizard2004.Resources.Make_all_data_columns_the_same;
+                    checkBoxDataTableSpaceEvenly.Text = Wizard2004.Properties.Resources.Make_all_data_columns_the_same;
                     checkBoxDataTableSpaceEvenly.Checked = ((IDataTable)fb).FixedWidthDataTable;
                 }
             }
@@ -83,7 +83,7 @@ namespace Wizard2004.TaskPane.Series
                 // Without a data table the chart box alone controls visibility, so its column is
                 // renamed and narrowed.
                 colFormat.Visible = colData.Visible = false;
-                colChart.Caption = Wizard2004.Resources.Visible;
+                colChart.Caption = Wizard2004.Properties.Resources.Visible;
                 colChart.Width = 60;
 
                 checkBoxDataTableSpaceEvenly.Text = "";
@@ -95,21 +95,21 @@ namespace Wizard2004.TaskPane.Series
             // back. Otherwise: 1 left, -1 right. The handler stores the chosen value as
             // ExcludedFromSortPosition.
             ricbSeriesExcludedSortOrder.Items.Clear();
-            ricbSeriesExcludedSortOrder.Items.Add(new ImageComboBoxItem(Wizard2004.Resources.Sorted, 0, -1));
+            ricbSeriesExcludedSortOrder.Items.Add(new ImageComboBoxItem(Wizard2004.Properties.Resources.Sorted, 0, -1));
             if (fb is IDataTable && ((IBarChartPolicy)fb).ChartOrientation == ChartOrientation.Horizontal)
             {
-                ricbSeriesExcludedSortOrder.Items.Add(new ImageComboBoxItem(Wizard2004.Resources.On_the_Top, -1, -1));
-                ricbSeriesExcludedSortOrder.Items.Add(new ImageComboBoxItem(Wizard2004.Resources.On_the_Bottom, 1, -1));
+                ricbSeriesExcludedSortOrder.Items.Add(new ImageComboBoxItem(Wizard2004.Properties.Resources.On_the_Top, -1, -1));
+                ricbSeriesExcludedSortOrder.Items.Add(new ImageComboBoxItem(Wizard2004.Properties.Resources.On_the_Bottom, 1, -1));
             }
             else if (fb is BubbleChartPolicy)
             {
-                ricbSeriesExcludedSortOrder.Items.Add(new ImageComboBoxItem(Wizard2004.Resources.In_Front, -1, -1));
-                ricbSeriesExcludedSortOrder.Items.Add(new ImageComboBoxItem(Wizard2004.Resources.In_Back, 1, -1));
+                ricbSeriesExcludedSortOrder.Items.Add(new ImageComboBoxItem(Wizard2004.Properties.Resources.In_Front, -1, -1));
+                ricbSeriesExcludedSortOrder.Items.Add(new ImageComboBoxItem(Wizard2004.Properties.Resources.In_Back, 1, -1));
             }
             else
             {
-                ricbSeriesExcludedSortOrder.Items.Add(new ImageComboBoxItem(Wizard2004.Resources.On_the_Left, 1, -1));
-                ricbSeriesExcludedSortOrder.Items.Add(new ImageComboBoxItem(Wizard2004.Resources.On_the_Right, -1, -1));
+                ricbSeriesExcludedSortOrder.Items.Add(new ImageComboBoxItem(Wizard2004.Properties.Resources.On_the_Left, 1, -1));
+                ricbSeriesExcludedSortOrder.Items.Add(new ImageComboBoxItem(Wizard2004.Properties.Resources.On_the_Right, -1, -1));
             }
             // Column visibility must be set before the loop below, which reads it to decide which
             // flags to load, and before Add, which reads colFormat.Visible.
