@@ -13,7 +13,7 @@ namespace NewGantt
 		Asterisks
 	}
 	public enum TaskStyle 
-	{ BulletedList, Box }
+	{ BulletedList, Box, Bullet = BulletedList }
 	public enum TasksAreaStyle 
 	{ List, Mixed, Box }
 	public enum TaskColumnHeaderStyle 

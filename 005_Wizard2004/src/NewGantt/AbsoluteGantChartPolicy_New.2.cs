@@ -10,11 +10,11 @@ namespace NewGantt
 	public partial class AbsoluteGantChartPolicy_New : IFitTestParameters, IChartPolicyBase, IStyleController, ICloneable, IFitTestParametersLabelsChanged
 	{
 
-		public IHSelectable HighlightedObject{get{return BInfu0kBL2;}set{BInfu0kBL2=value;}}
+		public IHSelectable HighlightedObject{get{return hoverObject;}set{hoverObject=value;}}
 
 		public SizeF Size{get{return Layout.Size;}set{Layout.Size=value;}}
 
-		public SizeF SavedSize{get{return xCPfvbVAEA;}set{xCPfvbVAEA=value;}}
+		public SizeF SavedSize{get{return savedSize;}set{savedSize=value;}}
 
 		/// <summary>
 		/// Only a non-empty size with a positive height yields a ratio; anything else throws
@@ -82,7 +82,7 @@ namespace NewGantt
 			List<IWizLabel> labels = row.GetLabels();labels.ForEach(l=>l.Visible = false);IWizLabel firstLabel=labels.FirstOrDefault();bool firstFit=firstLabel.WidthIsFit(fontSize);IWizLabel lastLabel=labels.LastOrDefault();bool lastFit=lastLabel.WidthIsFit(fontSize);PlaceLabels(labels,fontSize);if(!(row is TimelinesHeaderRowDays)){firstLabel.Visible=firstFit;lastLabel.Visible=lastFit;}
 		}
 		public void UpdateLabelsColor()
-		{List<IWizLabel> allLabels = new List<IWizLabel>();allLabels.AddRange(this.TimelinesArea.GetLabels());allLabels.AddRange(this.TimelinesArea.GetMilestonesAndDatelinesLabels());allLabels.ForEach(new Action<IWizLabel>(SetLabelColor));}
+		{List<IWizLabel> allLabels = new List<IWizLabel>();allLabels.AddRange(this.TimelinesArea.GetLabels());allLabels.AddRange(this.TimelinesArea.GetMilestonesAndDatelinesLabels());allLabels.ForEach(new Action<IWizLabel>(ApplyBackgroundAppearance));}
 		public void UpdateTimelineLablesText()
 		{foreach(TimelinesHeaderRow row in this.TimelinesHeader.Rows){row.UpdateFormat();}this.TimelinesArea.UpdateLabelsText();Invalidate();}
 		protected Appearance GetBackgroundAppearance(RectangleF rect)
@@ -90,7 +90,7 @@ namespace NewGantt
 			// A shading sets the fallback only if it covers more than 60% of the rect; e.g. a 10x5
 			// rect needs over 30 square units of overlap. Shadings drawn on the front are ignored
 			// because they sit over the label, not behind it.
-			Appearance ret=null;Appearance app1=null;float app1IntersectArea=0;float maxIntersectionArea=rect.Width * rect.Height * 6 / 10;foreach (var d in this.TimelinesArea.DateShadings.FindAll(sh=>!sh.OnTheFront)) {RectangleF itersectRect=RectangleF.Intersect(rect, d.Rect);if(itersectRect.IsEmpty)continue;if((itersectRect.Width*itersectRect.Height>app1IntersectArea)&&(itersectRect.Width*itersectRect.Height>maxIntersectionArea)){app1IntersectArea=itersectRect.Width*itersectRect.Height;app1=d.Appearance;};}float app2IntersectArea=0, app3IntersectArea=0;Appearance backAppearance2 = null;Appearance proAppearance1 = null;foreach (var row in this.TimelinesArea.TimelineRows){RectangleF rowIntersectRect;rowIntersectRect=RectangleF.Intersect(rect, row.Rect);if(!rowIntersectRect.IsEmpty){backAppearance2 = null;if(Math.Abs(rowIntersectRect.Width*rowIntersectRect.Height-app2IntersectArea)>0.1){app2IntersectArea=rowIntersectRect.Width*rowIntersectRect.Height;Task task=(Task) row;bool backIsSet = task.BackgroundIncludesTimeRow;if(backIsSet){backAppearance2 = task.Appearance;}else{do{task=task.ParentTask;if(task!=null){backIsSet = task.BackgroundIncludesTimeRow;if(backIsSet){backAppearance2 = task.Appearance;}};}while(!backIsSet&&task!=null);};if(backIsSet){backAppearance2 = task.Appearance;}}}for(int i=row.Items.Count -1;i>=0;i--){
+			Appearance ret=null;Appearance app1=null;float app1IntersectArea=0;float maxIntersectionArea=rect.Width * rect.Height * 6 / 10;foreach (var d in this.TimelinesArea.DateShadings.FindAll(sh=>!sh.OnTheFront)) {RectangleF itersectRect=RectangleF.Intersect(rect, d.Rect);if(itersectRect.IsEmpty)continue;if((itersectRect.Width*itersectRect.Height>app1IntersectArea)&&(itersectRect.Width*itersectRect.Height>maxIntersectionArea)){app1IntersectArea=itersectRect.Width*itersectRect.Height;app1=d.Appearance;};}float app2IntersectArea=0, app3IntersectArea=0;Appearance backAppearance2 = null;Appearance proAppearance1 = null;foreach (var row in this.TimelinesArea.TimelineRows){RectangleF rowIntersectRect;rowIntersectRect=RectangleF.Intersect(rect, row.Rect);if(!rowIntersectRect.IsEmpty){backAppearance2 = null;if(Math.Abs(rowIntersectRect.Width*rowIntersectRect.Height-app2IntersectArea)>0.1){app2IntersectArea=rowIntersectRect.Width*rowIntersectRect.Height;Task task=row.ParentTask;bool backIsSet = task.BackgroundIncludesTimeRow;if(backIsSet){backAppearance2 = task.Appearance;}else{do{task=task.ParentTask;if(task!=null){backIsSet = task.BackgroundIncludesTimeRow;if(backIsSet){backAppearance2 = task.Appearance;}};}while(!backIsSet&&task!=null);};if(backIsSet){backAppearance2 = task.Appearance;}}}for(int i=row.Items.Count -1;i>=0;i--){
 
 				ITimelineRowItem item=row.Items[i];
 				if ((item is Timeline)&&(((item as Timeline).Style==TimelineStyle.Bar)||((item as Timeline).Style==TimelineStyle.Process))){

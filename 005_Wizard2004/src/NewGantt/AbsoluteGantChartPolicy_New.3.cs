@@ -212,7 +212,7 @@ namespace NewGantt
     /// </summary>
     public void FitHeaderToData()
     {
-      DateRange dr = this.TimelinesArea.DataItemsTimeBounds;
+      DateRange dr = this.TimelinesArea.GetUsedRange();
 
       // With no data items the range is a month from today, so the header is never empty.
       if (dr.IsEmpty)
@@ -425,7 +425,7 @@ namespace NewGantt
         DrawSelectedObjects(g);
 
         // Draws the move guide as a 3-wide line with 5-unit ticks at each end.
-        if (!apbfNPW5FS.IsEmpty)
+        if (!hoverLine.IsEmpty)
         {
           Pen msMarkerPen = new Pen(this.StyleController.TaskDragColor);
           try
@@ -433,10 +433,10 @@ namespace NewGantt
             msMarkerPen.Width = 3;
             msMarkerLength = 5;
 
-            WizDrawingUtilities.DrawLine(g, msMarkerPen, apbfNPW5FS.p1, apbfNPW5FS.p2, false);
+            WizDrawingUtilities.DrawLine(g, msMarkerPen, hoverLine.p1, hoverLine.p2, false);
 
-            WizDrawingUtilities.DrawLine(g, msMarkerPen, apbfNPW5FS.p1.X, apbfNPW5FS.p1.Y - msMarkerLength, apbfNPW5FS.p1.X, apbfNPW5FS.p1.Y + msMarkerLength, false);
-            WizDrawingUtilities.DrawLine(g, msMarkerPen, apbfNPW5FS.p2.X, apbfNPW5FS.p2.Y - msMarkerLength, apbfNPW5FS.p2.X, apbfNPW5FS.p2.Y + msMarkerLength, false);
+            WizDrawingUtilities.DrawLine(g, msMarkerPen, hoverLine.p1.X, hoverLine.p1.Y - msMarkerLength, hoverLine.p1.X, hoverLine.p1.Y + msMarkerLength, false);
+            WizDrawingUtilities.DrawLine(g, msMarkerPen, hoverLine.p2.X, hoverLine.p2.Y - msMarkerLength, hoverLine.p2.X, hoverLine.p2.Y + msMarkerLength, false);
           }
           finally
           {
@@ -553,7 +553,7 @@ namespace NewGantt
 
               if (d.CanResizeVertically)
               {
-                rect = rect_Fit2.CenterHandle(this.StyleController.ResizeHandleSize);
+                rect = rect_Fit2.BottomHandle(this.StyleController.ResizeHandleSize);
                 selectionPath.AddRectangle(rect);
 
                 System.Drawing.Drawing2D.GraphicsPath aux = new System.Drawing.Drawing2D.GraphicsPath();

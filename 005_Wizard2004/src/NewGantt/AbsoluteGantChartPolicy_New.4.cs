@@ -441,7 +441,7 @@ namespace NewGantt
 			fitTestMaximumFontSize = fitTestParams.FitTestMaximumFontSize;
 			fitTestMinimumFontSize = fitTestParams.FitTestMinimumFontSize;
 			fitTestFontSizeSpread = fitTestParams.FitTestFontSizeSpread;
-			fitTestFontSizeDecrement = fitTestParams.GetFitTestFontSizeDecrement();
+			fitTestFontSizeDecrement = fitTestParams.FitTestFontSizeDecrement;
 			fitTestQuotient = fitTestParams.FitTestQuotient;
 			fitTestSmartPlaceMinimumFontSize = fitTestParams.FitTestSmartPlaceMinimumFontSize;
 			maximumFontPoint = fitTestParams.MaximumFontPoint;

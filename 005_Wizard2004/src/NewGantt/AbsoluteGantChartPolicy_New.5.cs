@@ -23,7 +23,7 @@ namespace NewGantt
                     m.Appearance.UpdateAllButColorsIsCustom();
                 } else if (obj is Timeline) {
                     Timeline tl = obj as Timeline;
-                    (tl.Appearance as TimelineAppearance).Marker.Weight = v;
+                    (tl.Appearance as TimelineAppearance).LineMarkersWeight = v;
                     tl.Appearance.UpdateAllButColorsIsCustom();
                 }
             }
@@ -125,7 +125,7 @@ namespace NewGantt
             // A selected header row is only unhighlighted and deselected here; it is never passed
             // to Delete, so nothing is removed.
             if (hr != null) {
-                hr.IsHighlighted = false;
+                hr.Highlighted = false;
                 ClearSelectedObjects();
                 return;
             }

@@ -2,12 +2,10 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using Wizard2004;
-using System.Windows;
 using Rectangle = System.Drawing.Rectangle;
 using Size = System.Drawing.Size;
 using System.Linq;
 using Vector = System.Windows.Vector;
-using System.Windows.Documents;
 using Point = System.Windows.Point;
 using Debug = System.Diagnostics.Debug;
 using Timeline = NewGantt.Timeline;
@@ -116,7 +114,7 @@ namespace NewGantt
                 DateShading shading = o as DateShading;
                 if (shading == null)
                     continue;
-                shading.Front = front;
+                shading.OnTheFront = front;
             }
         }
 
@@ -139,7 +137,7 @@ namespace NewGantt
             SelectedObjects.GetUniqueObjects().Where(o => o is ITimeLinesAreaItem)
                 .Select(o => o as ITimeLinesAreaItem).ForEach(o =>
                 {
-                    o.altStyle = altStyle;
+                    o.SetAppearanceStyle(altStyle ? AppearanceStyle.Alternative : AppearanceStyle.Default);
                 });
 
         }
@@ -228,7 +226,7 @@ namespace NewGantt
                 if (label == null)
                     continue;
 
-                label.SetFontName(fontName);
+                label.SetFontFamily(fontName);
             }
         }
 
@@ -237,6 +235,11 @@ namespace NewGantt
             // Each selected object goes to SetAsianFontName without the null-label check the other
             // font commands do.
             SelectedObjects.GetUniqueObjects().ForEach(o => SetAsianFontName(o, fontName));
+        }
+
+        private void SetAsianFontName(IHSelectable obj, string fontName)
+        {
+            GetLabel(obj).SetCJKVFontFamily(fontName);
         }
 
         public void SetSelectedLabelsBold(bool bold)

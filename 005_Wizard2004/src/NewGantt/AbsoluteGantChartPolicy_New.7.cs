@@ -67,7 +67,7 @@ namespace NewGantt
                 {
                     this.SelectedObjects.Clear();
                     this.SelectedObjects.AddRange(tasks);
-                    this.SelectedObjects.ForEach(new Action<IHSelectable>(obj2 => obj2.State = true));
+                    this.SelectedObjects.ForEach(new Action<IHSelectable>(obj2 => obj2.Selected = true));
                 }
             }
         }
@@ -190,9 +190,9 @@ namespace NewGantt
                     cursorLine = TimelinesHeader.GetMidLine(dragDate, TimelinesArea.Rect);
                     td.ToolTipTitle = Resources.Cursor_position + dragDate.ToShortDateString() + Environment.NewLine + td.ToolTipText;
                     // This fix prevents tooltip flickering
-                    if (pGHfJRHXsE != dragDate)
+                    if (this.dragDate != dragDate)
                     {
-                        pGHfJRHXsE = dragDate;
+                        this.dragDate = dragDate;
                         td.Sender = null;
                     }
                 }
@@ -201,9 +201,9 @@ namespace NewGantt
                     td.ToolTipTitle = null;
                     // Resetting the stored date to DateTime.MinValue makes the next hover inside
                     // the timeline area count as a date change and refresh the tooltip.
-                    if (pGHfJRHXsE != DateTime.MinValue)
+                    if (this.dragDate != DateTime.MinValue)
                     {
-                        pGHfJRHXsE = DateTime.MinValue;
+                        this.dragDate = DateTime.MinValue;
                         td.Sender = null;
                     }
                 }
@@ -255,9 +255,9 @@ namespace NewGantt
                     cursorLine = TimelinesHeader.GetMidLine(dateTooltip, TimelinesArea.Rect);
                     td.ToolTipTitle = Resources.Cursor_position + dateTooltip.ToShortDateString() + Environment.NewLine + td.ToolTipText;
                     // This fix prevents tooltip flickering
-                    if (pGHfJRHXsE != dateTooltip)
+                    if (this.dragDate != dateTooltip)
                     {
-                        pGHfJRHXsE = dateTooltip;
+                        this.dragDate = dateTooltip;
                         td.Sender = null;
                     }
                 }
@@ -267,7 +267,7 @@ namespace NewGantt
             // don't draw over the label moving with the cursor.
             if (SelectedObjects.Count == 1 &&
                 SelectedObjects[0] is WizLabel &&
-                (SelectedObjects[0] as WizLabel).IsCaptured)
+                (SelectedObjects[0] as WizLabel).IsInGhostMoveMode)
             {
                 cursorLine = new LineF();
                 HighlightedObject = null;

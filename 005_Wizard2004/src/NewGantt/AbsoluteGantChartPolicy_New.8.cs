@@ -289,7 +289,7 @@ namespace NewGantt
 		/// dragged. On a date edge it also fills objStartDate and objEndDate as the preview range.
 		/// Returns null when nothing here applies.
 		/// </summary>
-		protected HoverResult GetHV(PointF mousePosition, IDraggable obj, bool onlyEdges)
+		protected HoverResult GetHV(PointF mousePosition, IDraggable obj, bool onlyEdges = false)
 		{
 			var hr = GetToolTipFor(obj);
 			hr.ToolTipTitle = "";
@@ -297,9 +297,9 @@ namespace NewGantt
 			{
 				hr.Cursor = MGCursor.SizeNS;
 				var resizable = obj as IVerticalResizable;
-				// RowsSpan counts extra rows, so 1 is added to show the total span, including the
+				// HeightExtension counts extra rows, so 1 is added to show the total span, including the
 				// rows dragged so far.
-				hr.ToolTipText = string.Format("{0} {1}", Resources.Gantt_Vertical_Scale_x, 1 + resizable.RowsSpan + verticalOffset);
+				hr.ToolTipText = string.Format("{0} {1}", Resources.Gantt_Vertical_Scale_x, 1 + resizable.HeightExtension + verticalOffset);
 				return hr;
 			}
 			if (obj.CanResizeDates)
@@ -379,8 +379,8 @@ namespace NewGantt
 			if (dragObject is Task)
 			{
 				var task = dragObject as Task;
-				apbfNPW5FS.IsEmpty = true;
-				NoKfSnZI7d = null;
+				hoverLine.IsEmpty = true;
+				hoverTask = null;
 
 				// Hovering over the rows of the selection itself shows no insertion line unless
 				// copying. Every selected object is cast to Task here.
@@ -402,31 +402,31 @@ namespace NewGantt
 				// read as a reorder.
 				if (!overSelected && Math.Abs(offsetY) > Conv.PointToHimetrics(1f))
 				{
-					qmafhxyHht = offsetY <= 0;
-					NoKfSnZI7d = task.ParentTask.GetSubTaskAt(mousePosition.Y, qmafhxyHht);
-					var subTaskIndex = task.ParentTask.SubTasks.IndexOf(NoKfSnZI7d);
+					hoverActive = offsetY <= 0;
+					hoverTask = task.ParentTask.GetSubTaskAt(mousePosition.Y, hoverActive);
+					var subTaskIndex = task.ParentTask.SubTasks.IndexOf(hoverTask);
 
 					var selectedIndexes = SelectedObjects.Select(i => task.ParentTask.SubTasks.IndexOf(i as Task));
 					int selectedMinIndex = selectedIndexes.Min();
 					int selectedMaxIndex = selectedIndexes.Max();
 
-					if (NoKfSnZI7d != null)
+					if (hoverTask != null)
 					{
 						// An insertion target inside the selected index range would leave the
 						// order unchanged, so it is dropped. When copying, the outer edges of the
 						// selection still count as targets.
 						if (subTaskIndex < selectedMinIndex || subTaskIndex > selectedMaxIndex ||
-							copy && (subTaskIndex == selectedMinIndex && qmafhxyHht || subTaskIndex == selectedMaxIndex && !qmafhxyHht))
+							copy && (subTaskIndex == selectedMinIndex && hoverActive || subTaskIndex == selectedMaxIndex && !hoverActive))
 						{
-							var taskRect = NoKfSnZI7d.TaskRect;
-							apbfNPW5FS = qmafhxyHht
+							var taskRect = hoverTask.TaskRect;
+							hoverLine = hoverActive
 								? new LineF(Ext.TopLeft(taskRect), Ext.TopRight(taskRect))
 								: new LineF(Ext.BottomLeft(taskRect), Ext.BottomRight(taskRect));
 						}
 						else
 						{
-							apbfNPW5FS.IsEmpty = true;
-							NoKfSnZI7d = null;
+							hoverLine.IsEmpty = true;
+							hoverTask = null;
 						}
 					}
 				}
@@ -463,9 +463,9 @@ namespace NewGantt
 				{
 					dragRect = fnlObject.Rect;
 
-					// The header row rect grows in whole steps of uqEfbsASQR while the edge is
+					// The header row rect grows in whole steps of kDragTextSpacing while the edge is
 					// dragged outward. Dragging inward uses the snapped dates that GetHV computed.
-					int dk = (int)((mousePosition.X - dragStartPoint.X) / uqEfbsASQR) * uqEfbsASQR;
+					int dk = (int)((mousePosition.X - dragStartPoint.X) / kDragTextSpacing) * kDragTextSpacing;
 
 					if (dragMode == DragMode.MoveLeftEdge)
 					{
@@ -499,7 +499,7 @@ namespace NewGantt
 						var tl = fnlObject as ITimelineRowItem;
 						if (tl != null)
 							dragRect.Y = tl.ParentRow.Rect.Y;
-						int vOffset = (fnlObject as IVerticalResizable).RowsSpan +
+						int vOffset = (fnlObject as IVerticalResizable).HeightExtension +
 							verticalOffset;
 						// A negative span is clamped, so the rectangle is always at least one row
 						// high.

@@ -25,18 +25,18 @@ namespace NewGantt
             }
             if (dragMode == DragMode.MoveTask)
             {
-                if (NoKfSnZI7d != null)
+                if (hoverTask != null)
                 {
-                    // The drop target's position among its siblings; qmafhxyHht decides whether
+                    // The drop target's position among its siblings; hoverActive decides whether
                     // items land before it (false adds one so they land after).
-                    int index = NoKfSnZI7d.ParentTask.SubTasks.IndexOf(NoKfSnZI7d);
-                    if (!qmafhxyHht)
+                    int index = hoverTask.ParentTask.SubTasks.IndexOf(hoverTask);
+                    if (!hoverActive)
                     {
                         index++;
                     }
                     // Selected siblings are taken in their current SubTasks order, so moved or
                     // copied tasks keep their relative order.
-                    List<Task> tasks = new List<Task>(NoKfSnZI7d.ParentTask.SubTasks.Where(t => selected.Contains(t)));
+                    List<Task> tasks = new List<Task>(hoverTask.ParentTask.SubTasks.Where(t => selected.Contains(t)));
                     foreach (Task current in tasks)
                     {
                         if (copy)
@@ -55,15 +55,15 @@ namespace NewGantt
                             // When inserting before the target, the index advances after each move
                             // so the next task follows the previous one; when inserting after,
                             // Move shifts the target itself and the index stays put.
-                            if (qmafhxyHht)
+                            if (hoverActive)
                             {
                                 index++;
                             }
                         }
                     }
                     // Clears the drop marker and target so a later drag does not reuse them.
-                    apbfNPW5FS.IsEmpty = true;
-                    NoKfSnZI7d = null;
+                    hoverLine.IsEmpty = true;
+                    hoverTask = null;
                     changed = true;
                 }
             }
@@ -316,8 +316,8 @@ namespace NewGantt
             verticalOffset = 0;
             rowOffset = 0;
             dragObject = null;
-            NoKfSnZI7d = null;
-            apbfNPW5FS.IsEmpty = true;
+            hoverTask = null;
+            hoverLine.IsEmpty = true;
             if (dragMode != DragMode.None)
             {
                 dragMode = DragMode.None;
@@ -349,7 +349,40 @@ namespace NewGantt
 
         private void ApplyBackgroundAppearance(IWizLabel label)
         {
-            label.LabelRect = this.GetBackgroundAppearance(label.LabelRect);
+            label.UpdateLabelColor(this.GetBackgroundAppearance(label.LabelRect));
+        }
+
+        private void DeselectAllTimelineRows()
+        {
+            this.TimelinesArea.TimelineRows.ForEach(row => row.Selected = false);
+        }
+
+        private void FindIHSelectableObjectsNot(IHSelectable obj, bool selected)
+        {
+            obj.Selected = selected;
+        }
+
+        private static bool IsSelectable(ISelectable obj)
+        {
+            return obj.Selected;
+        }
+
+        /// <summary>
+        /// The header keeps the range that was fitted to the data as an automatic one.
+        /// </summary>
+        private void UpdateTimelinesHeader(TimelinesHeader header, bool dateRangeIsManual)
+        {
+            header.DateRangeIsManual = dateRangeIsManual;
+        }
+
+        private void UpdateTimelinesArea(TimelinesArea area)
+        {
+            area.Calculate();
+        }
+
+        private bool IsTaskResize(IDraggable drag)
+        {
+            return drag is Task;
         }
 
         private bool IsTextObject(IHSelectable selectable)

@@ -12,6 +12,84 @@ namespace NewGantt
 {
 	public partial class AbsoluteGantChartPolicy_New : IFitTestParameters, IChartPolicyBase, IStyleController, ICloneable, IFitTestParametersLabelsChanged
 	{
+		/// <summary>
+		/// A new Gantt chart with the defaults of settings: one task with one timeline row.
+		/// </summary>
+		public AbsoluteGantChartPolicy_New(Settings settings)
+		{
+			guid = Guid.NewGuid();
+			StyleController = new StyleController();
+			StyleController.Load(settings);
+			StyleController.Bullets.AddRange(StyleController.DefaultBullets.ConvertAll(bullet => bullet.Clone()));
+			StyleController.FirstBulletedLevel = StyleController.TaskAreaStyle == TasksAreaStyle.List ? 1 : StyleController.TaskAreaStyle == TasksAreaStyle.Mixed ? 2 : 4;
+			Layout = new GanttChartLayout();
+			TasksHeader = new TasksColumnHeaderFull(StyleController);
+			ExtraColumn1Header = new ExtraColumnHeader(StyleController) { Text = StyleController.ExtraColumn1Caption ?? "" };
+			ExtraColumn2Header = new ExtraColumnHeader(StyleController) { Text = StyleController.ExtraColumn2Caption ?? "" };
+			TimelinesHeader = new TimelinesHeader(StyleController);
+			TasksListArea = new TasksListArea(StyleController);
+			TimelinesArea = new TimelinesArea(StyleController, TimelinesHeader, TasksListArea);
+			SelectedObjects = new List<IHSelectable>();
+			TasksColumnsWidths = new List<float> { 0, 0, 0, 0 };
+		}
+
+		/// <summary>
+		/// A copy of src with copies of all its parts and its own style controller; nothing is selected
+		/// in the copy.
+		/// </summary>
+		public AbsoluteGantChartPolicy_New(AbsoluteGantChartPolicy_New src)
+		{
+			guid = src.guid;
+			chartStyle = src.chartStyle;
+			defaultFontName = src.defaultFontName;
+			defaultAsianFontName = src.defaultAsianFontName;
+			fontIsCustom = src.fontIsCustom;
+			asianFontIsCustom = src.asianFontIsCustom;
+			rotateAndFlipAsianCharacters = src.rotateAndFlipAsianCharacters;
+			enableAsianFont = src.enableAsianFont;
+			zoomPercentage = src.zoomPercentage;
+			formatOuterTicLabelsOnly = src.formatOuterTicLabelsOnly;
+			verticalAxisTitleOrientation = src.verticalAxisTitleOrientation;
+			chartOrientation = src.chartOrientation;
+			labelsLocked = src.labelsLocked;
+			outputFormat = src.outputFormat;
+			numberFormatSettings = src.numberFormatSettings;
+			createdVersion = src.createdVersion;
+			modifiedVersion = src.modifiedVersion;
+			paletteName = src.paletteName;
+			size = src.size;
+			savedSize = src.savedSize;
+			chartContainer = src.chartContainer;
+			excelDataSourceRange = src.excelDataSourceRange;
+			excelDataSourceRangeGUID = src.excelDataSourceRangeGUID;
+			excelDataSourceRangeTime = src.excelDataSourceRangeTime;
+			excelDataSourceName = src.excelDataSourceName;
+			excelDataSourceRangeAddress = src.excelDataSourceRangeAddress;
+			excelDataSourceAutoUpdate = src.excelDataSourceAutoUpdate;
+			excelDataSourceDataOverwritten = src.excelDataSourceDataOverwritten;
+			excelDataSourceDataOutdated = src.excelDataSourceDataOutdated;
+			excelMultiAreaRange = src.excelMultiAreaRange;
+			customFitTestParameters = src.customFitTestParameters;
+			fitTestMaximumFontSize = src.fitTestMaximumFontSize;
+			fitTestMinimumFontSize = src.fitTestMinimumFontSize;
+			fitTestFontSizeSpread = src.fitTestFontSizeSpread;
+			fitTestFontSizeDecrement = src.fitTestFontSizeDecrement;
+			fitTestSmartPlaceMinimumFontSize = src.fitTestSmartPlaceMinimumFontSize;
+			fitTestQuotient = src.fitTestQuotient;
+			fitTestIncludeBarTotalLabels = src.fitTestIncludeBarTotalLabels;
+			maximumFontPoint = src.maximumFontPoint;
+			StyleController = src.StyleController.Clone();
+			Layout = src.Layout.Clone();
+			TasksHeader = src.TasksHeader.Clone(StyleController);
+			ExtraColumn1Header = src.ExtraColumn1Header.Clone(StyleController);
+			ExtraColumn2Header = src.ExtraColumn2Header.Clone(StyleController);
+			TimelinesHeader = src.TimelinesHeader.Clone(StyleController);
+			TasksListArea = src.TasksListArea.Clone(StyleController);
+			TimelinesArea = src.TimelinesArea.Clone(StyleController, TimelinesHeader, TasksListArea);
+			SelectedObjects = new List<IHSelectable>();
+			TasksColumnsWidths = new List<float>(src.TasksColumnsWidths);
+		}
+
 		protected List<float> TasksColumnsWidths;
 
 		private FormatChartStyleEnum chartStyle;
@@ -609,9 +687,9 @@ namespace NewGantt
 		{
 			this.StyleController.Appearances.ResetCustomColors();
 			this.TasksListArea.TasksRoot.ResetCustomColors();
-			// Every entry in OrderedItems must be a DrawableTaskBar; any other item type throws
-			// InvalidCastException partway through the loop.
-			this.TimelinesArea.OrderedItems.ForEach(item => ((DrawableTaskBar)item).ResetCustomColors());
+			// Every entry in OrderedItems must be a SelectableRectWithLabel; any other item type
+			// throws InvalidCastException partway through the loop.
+			this.TimelinesArea.OrderedItems.ForEach(item => ((SelectableRectWithLabel)item).ResetCustomColors());
 			this.TimelinesHeader.Appearance.ResetCustomColors();
 			// The Rows collection must be non-null; an empty collection simply resets nothing.
 			this.TimelinesHeader.Rows.ForEach(row => row.ResetCustomColors());

@@ -357,10 +357,10 @@ namespace NewGantt
             TimelinesArea.TimelineRows.ForEach(
                 ss =>
                 {
-                    // ToList snapshots the labels so that OffsetLabel can run while the row's
+                    // ToList snapshots the items so that SetStartDate can run while the row's
                     // collection is being walked.
-                    foreach (ILabel oneLabel in ss.TimelineLabels.ToList().Where(absLbl => absLbl is AbsoluteGanttLabel).Cast<AbsoluteGanttLabel>())
-                        oneLabel.OffsetLabel(offsetDays);
+                    foreach (ITimelineRowItem item in ss.Items.ToList())
+                        item.SetStartDate(item.Range.StartDate.AddDays(offsetDays));
                 }
                 );
 
@@ -441,7 +441,7 @@ namespace NewGantt
                 SelectedObjects.Add(obj);
 
             #region Visible
-            GantBase.SetVisible(obj, true);
+            obj.Selected = true;
 
             // An object that is now selected must no longer show as highlighted.
             if (HighlightedObject == obj)
@@ -511,6 +511,27 @@ namespace NewGantt
         /// Выравнивание выделенных объектов (команда типа Align Bar Start).
         /// </summary>
         /// <param name="alignmentPosition">Позиция выравнивания.</param>
+        /// <summary>
+        /// Moves label so that the given edge or centre line of it matches the one of first.
+        /// </summary>
+        protected void AlignLabelsFirstThenTagToFirst(WizLabel label, WizLabel first, AlignTypeEnum alignmentPosition)
+        {
+            RectangleF r = label.LabelRect;
+            RectangleF f = first.LabelRect;
+            PointF location = r.Location;
+            switch (alignmentPosition)
+            {
+                case AlignTypeEnum.Left: location.X = f.Left; break;
+                case AlignTypeEnum.Right: location.X = f.Right - r.Width; break;
+                case AlignTypeEnum.Centers: location.X = f.Left + (f.Width - r.Width) / 2; break;
+                case AlignTypeEnum.Top: location.Y = f.Top; break;
+                case AlignTypeEnum.Bottom: location.Y = f.Bottom - r.Height; break;
+                case AlignTypeEnum.Middles: location.Y = f.Top + (f.Height - r.Height) / 2; break;
+            }
+            if (location != r.Location)
+                label.Move(location);
+        }
+
         public void AlignSelectedLabels(AlignTypeEnum alignmentPosition)
         {
             if (!IsMultiSelect)

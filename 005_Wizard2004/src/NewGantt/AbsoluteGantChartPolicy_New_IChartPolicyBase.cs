@@ -20,7 +20,7 @@ namespace NewGantt
             fitTestFontSizeSpread = fitParams.PointSizeRange;
             fitTestFontSizeDecrement = fitParams.PointSizeDecrement;
             fitTestSmartPlaceMinimumFontSize = fitParams.MinimumSmartPlacePointSize;
-            fitTestQuotient = fitParams.PointSizeQuotient;
+            fitTestQuotient = fitParams.Quotient;
             // The maximum font point is reset to the new upper fit size, so later fitting starts
             // from the custom maximum.
             maximumFontPoint = fitTestMaximumFontSize;
@@ -119,7 +119,7 @@ namespace NewGantt
 
             PlaceLabels(TimelinesArea.GetExtraColumnsLabels(), minFontPt);
 
-            minFontPt = StyleController.TasksListHeaderFontSize;
+            minFontPt = StyleController.HeaderFontSize;
             PlaceLabels(GetColumnHeadersLabels(false), minFontPt);
 
             foreach (TimelinesHeaderRow row in TimelinesHeader.Rows)
@@ -179,7 +179,7 @@ namespace NewGantt
                 newItem = new Milestone(startDate, this.StyleController);
             }
 
-            row.AddRowItem(newItem);
+            row.Add(newItem);
             // The new item becomes the only selection, so the next style or text command applies
             // to it.
             SelectSingleObject(newItem);
@@ -238,7 +238,7 @@ namespace NewGantt
             lst.AddRange(TimelinesArea.GetExtraColumnsLabels());
             lst.AddRange(GetColumnHeadersLabels(false));
             // Only visible header rows are included, matching the rows that FitTestLabels fits.
-            this.TimelinesHeader.Rows.Where(r => r.Visible).ForEach(row => lst.AddRange(row.Labels));
+            this.TimelinesHeader.Rows.Where(r => r.Visible).ForEach(row => lst.AddRange(row.GetLabels()));
             lst.AddRange(TimelinesArea.GetLabels());
             lst.AddRange(TimelinesArea.GetMilestonesAndDatelinesLabels());
             return lst;

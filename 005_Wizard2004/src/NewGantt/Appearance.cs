@@ -11,6 +11,16 @@ namespace NewGantt
 {
 	public partial class Appearance : IShouldSerializeCheck
 	{
+		public Appearance(StyleController styleController)
+		{
+			StyleController = styleController;
+		}
+
+		public Appearance(Appearance parentAppearance)
+		{
+			ParentAppearance = parentAppearance;
+		}
+
 		protected StyleController styleController;
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual Appearance CreateChildAppearance()

@@ -20,6 +20,12 @@ namespace NewGantt
             p2 = pt2;
         }
 
+        public LineF(float x1, float y1, float x2, float y2)
+        {
+            p1 = new PointF(x1, y1);
+            p2 = new PointF(x2, y2);
+        }
+
         /// <summary>
         /// Empty means both points are exactly (0, 0). The setter ignores the assigned value and
         /// always clears both points, so assigning false also empties the line.
@@ -116,6 +122,25 @@ namespace NewGantt
     {
         public int ColumnNo { get; protected set; }
         public object Parent { get; protected set; }
+
+        protected ResourceTextCell(StyleController styleController) : base(styleController)
+        {
+            Appearance = new Appearance(styleController.Appearances.Task);
+        }
+
+        public ResourceTextCell(int columnNo, object parent, StyleController styleController) : this(styleController)
+        {
+            ColumnNo = columnNo;
+            Parent = parent;
+        }
+
+        public ResourceTextCell(ResourceTextCell src, StyleController styleController, object parent) : base(src, styleController)
+        {
+            if (src.Appearance != null)
+                Appearance = src.Appearance.Clone(styleController.Appearances.Task);
+            ColumnNo = src.ColumnNo;
+            Parent = parent;
+        }
         
         /// <summary>
         /// The copy is bound to the given style controller and parent instead of this cell's own.
@@ -128,7 +153,7 @@ namespace NewGantt
         protected override void CreateLabel()
         {
             WLabel = new CenteredWizLabel(LabelTypeEnum.Resource_Label, this, Text, WizColor.FieldColor, ContentAlignment.MiddleLeft);
-            WLabel.DoNotDrawTextChangedMarks = true;
+            ((WizLabel)WLabel).DoNotDrawTextChangedMarks = true;
             WLabel.IsMovable = false;
             WLabel.LineAlignment = TextAlignment.Left;
         }

@@ -5,6 +5,13 @@ namespace NewGantt
 {
 	public partial class Border
 	{
+		public Border(Border src)
+		{
+			DashStyle = src.DashStyle;
+			Width = src.Width;
+			Color = (Wizard2004.WizColor)src.Color.Clone();
+		}
+
 		public DashStyle DashStyle {
 			get;
 			protected set;

@@ -10,6 +10,21 @@ namespace NewGantt
 
     public partial class BulletEx
     {
+        public BulletEx(Bullet bullet)
+        {
+            m_Text = bullet.Text;
+            m_FontFamily = bullet.FontFamily;
+        }
+
+        public BulletEx(BulletEx src)
+        {
+            m_Text = src.m_Text;
+            m_FontFamily = src.m_FontFamily;
+            m_IsCustom = src.m_IsCustom;
+            m_Identation = src.m_Identation;
+            m_TextIndentation = src.m_TextIndentation;
+        }
+
         // ======= Methods ==========
         #region Methods
 

@@ -9,6 +9,82 @@ namespace NewGantt
   /// </summary>
   public partial class ChartAppearances
   {
+    public ChartAppearances(StyleController styleController)
+    {
+        chart = new Appearance(styleController);
+        header = new Appearance(styleController);
+        periodZebra = new Appearance(styleController);
+        taskZebra = new Appearance(styleController);
+        task = new Appearance(styleController);
+        dateShading = new TimelineAppearance(styleController);
+        dateShadingAlt = new TimelineAppearance(styleController);
+        milestone = new MilestoneAppearance(styleController);
+        milestoneAlt = new MilestoneAppearance(styleController);
+        process = new TimelineAppearance(styleController);
+        processAlt = new TimelineAppearance(styleController);
+        bar = new TimelineAppearance(styleController);
+        barAlt = new TimelineAppearance(styleController);
+        line = new TimelineAppearance(styleController);
+        lineAlt = new TimelineAppearance(styleController);
+        bracket = new TimelineAppearance(styleController);
+        bracketAlt = new TimelineAppearance(styleController);
+        dateLine = new DatelineAppearance(styleController);
+        dateLineAlt = new DatelineAppearance(styleController);
+    }
+
+    /// <summary>
+    /// A copy bound to another style controller.
+    /// </summary>
+    public ChartAppearances(ChartAppearances src, StyleController styleController)
+    {
+        chart = src.chart.Clone(styleController);
+        header = src.header.Clone(styleController);
+        periodZebra = src.periodZebra.Clone(styleController);
+        taskZebra = src.taskZebra.Clone(styleController);
+        task = src.task.Clone(styleController);
+        dateShading = src.dateShading.Clone(styleController);
+        dateShadingAlt = src.dateShadingAlt.Clone(styleController);
+        milestone = (MilestoneAppearance)src.milestone.Clone(styleController);
+        milestoneAlt = (MilestoneAppearance)src.milestoneAlt.Clone(styleController);
+        process = (TimelineAppearance)src.process.Clone(styleController);
+        processAlt = (TimelineAppearance)src.processAlt.Clone(styleController);
+        bar = (TimelineAppearance)src.bar.Clone(styleController);
+        barAlt = (TimelineAppearance)src.barAlt.Clone(styleController);
+        line = (TimelineAppearance)src.line.Clone(styleController);
+        lineAlt = (TimelineAppearance)src.lineAlt.Clone(styleController);
+        bracket = (TimelineAppearance)src.bracket.Clone(styleController);
+        bracketAlt = (TimelineAppearance)src.bracketAlt.Clone(styleController);
+        dateLine = (DatelineAppearance)src.dateLine.Clone(styleController);
+        dateLineAlt = (DatelineAppearance)src.dateLineAlt.Clone(styleController);
+    }
+
+    /// <summary>
+    /// A copy whose appearances inherit what they leave unset from the matching appearances of
+    /// newParents.
+    /// </summary>
+    public ChartAppearances(ChartAppearances src, ChartAppearances newParents)
+    {
+        chart = src.chart.Clone(newParents.chart);
+        header = src.header.Clone(newParents.header);
+        periodZebra = src.periodZebra.Clone(newParents.periodZebra);
+        taskZebra = src.taskZebra.Clone(newParents.taskZebra);
+        task = src.task.Clone(newParents.task);
+        dateShading = src.dateShading.Clone(newParents.dateShading);
+        dateShadingAlt = src.dateShadingAlt.Clone(newParents.dateShadingAlt);
+        milestone = (MilestoneAppearance)src.milestone.Clone(newParents.milestone);
+        milestoneAlt = (MilestoneAppearance)src.milestoneAlt.Clone(newParents.milestoneAlt);
+        process = (TimelineAppearance)src.process.Clone(newParents.process);
+        processAlt = (TimelineAppearance)src.processAlt.Clone(newParents.processAlt);
+        bar = (TimelineAppearance)src.bar.Clone(newParents.bar);
+        barAlt = (TimelineAppearance)src.barAlt.Clone(newParents.barAlt);
+        line = (TimelineAppearance)src.line.Clone(newParents.line);
+        lineAlt = (TimelineAppearance)src.lineAlt.Clone(newParents.lineAlt);
+        bracket = (TimelineAppearance)src.bracket.Clone(newParents.bracket);
+        bracketAlt = (TimelineAppearance)src.bracketAlt.Clone(newParents.bracketAlt);
+        dateLine = (DatelineAppearance)src.dateLine.Clone(newParents.dateLine);
+        dateLineAlt = (DatelineAppearance)src.dateLineAlt.Clone(newParents.dateLineAlt);
+    }
+
     //~~~~~ public properties
     
     /// <summary>

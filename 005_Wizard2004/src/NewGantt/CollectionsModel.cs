@@ -11,6 +11,11 @@ namespace NewGantt
 	/// </summary>
 	public class TaskParentedCollection<T> : ICollection<T>, IList<T> where T : ITaskParented
 	{
+		public TaskParentedCollection(Task parent)
+		{
+			Parent = parent;
+		}
+
 		/// <summary>
 		/// Every item added or set through this collection gets ParentTask set to Parent.
 		/// </summary>
@@ -254,6 +259,11 @@ namespace NewGantt
 	/// </summary>
 	public class TLRowParentedCollection<T> : ICollection<T>, IList<T> where T : ITLRowParented
 	{
+		public TLRowParentedCollection(TimelineRow parent)
+		{
+			Parent = parent;
+		}
+
 		/// <summary>
 		/// Every item added or set through this collection gets ParentRow set to Parent.
 		/// </summary>

@@ -7,6 +7,18 @@ namespace NewGantt
 {
 	public partial class ColumnHeader : SelectableRectWithLabel
 	{
+		public ColumnHeader(StyleController styleController) : base(styleController)
+		{
+			Appearance = new Appearance(styleController.Appearances.Header);
+		}
+
+		public ColumnHeader(ColumnHeader src, StyleController styleController) : base(src, styleController)
+		{
+			if (src.Appearance != null)
+				Appearance = src.Appearance.Clone(styleController.Appearances.Header);
+			m_bColumnVisible = src.m_bColumnVisible;
+		}
+
 		/// <summary>
 		/// Stored flag only; Draw does not read it.
 		/// </summary>

@@ -14,6 +14,18 @@ namespace NewGantt
 		{
 		}
 
+		public DateLine(DateTime date, StyleController styleController)
+			: base(styleController)
+		{
+			StartDate = date;
+		}
+
+		public DateLine(DateLine src, DateTime date, StyleController styleController)
+			: base(src, styleController)
+		{
+			this.date = date;
+		}
+
 		public DateLine Clone(StyleController newStyleController)
 		{
 			return new DateLine(this, (DateTime)StartDate, newStyleController);
@@ -57,6 +69,11 @@ namespace NewGantt
 		/// A date line always spans exactly one day.
 		/// </summary>
 		public int Duration { get { return 1; } }
+
+		/// <summary>
+		/// A date line spans the whole height of the area; it has no extra rows.
+		/// </summary>
+		public int HeightExtension { get { return 0; } set { } }
 		public Marker TopMarker { get { return (Appearance as DatelineAppearance).TopMarker; } }
 		public Marker BottomMarker { get { return (Appearance as DatelineAppearance).BottomMarker; } }
 		public Line Line { get { return (Appearance as DatelineAppearance).Line; } }

@@ -14,6 +14,19 @@ namespace NewGantt
 		{
 		}
 
+		public DateShading(DateTime startDate, DateTime endDate, StyleController styleController)
+			: base(styleController)
+		{
+			Range = new DateRange(startDate, endDate);
+		}
+
+		public DateShading(DateShading src, StyleController styleController)
+			: base(src, styleController)
+		{
+			startDate = src.startDate;
+			endDate = src.endDate;
+		}
+
 		public DateShading Clone(StyleController neStyleController)
 		{
 			return new DateShading(this, neStyleController);
@@ -58,6 +71,11 @@ namespace NewGantt
 				else if (value > 0) EndDate = StartDate.AddDays(value - 1);
 			}
 		}
+		/// <summary>
+		/// A shading spans the whole height of the area; it has no extra rows.
+		/// </summary>
+		public int HeightExtension { get { return 0; } set { } }
+
 		public DateRange Range
 		{
 			get { return new DateRange(StartDate, EndDate); }

@@ -9,6 +9,20 @@ namespace NewGantt
 {
     public partial class DatelineAppearance : Appearance
     {
+        public DatelineAppearance(StyleController styleController) : base(styleController)
+        {
+            topMarker = new Marker();
+            bottomMarker = new Marker();
+            line = new Line((Line)null);
+        }
+
+        public DatelineAppearance(DatelineAppearance parentAppearance) : base(parentAppearance)
+        {
+            topMarker = parentAppearance != null ? new Marker(parentAppearance.TopMarker) : new Marker();
+            bottomMarker = parentAppearance != null ? new Marker(parentAppearance.BottomMarker) : new Marker();
+            line = new Line(parentAppearance?.Line);
+        }
+
         private Marker topMarker;
         private Marker bottomMarker;
         private Line line;

@@ -13,6 +13,29 @@ namespace NewGantt
     /// </summary>
     public static class Ext
     {
+        /// <summary>
+        /// True when pt is on the draggable's body or on one of the edges it can be resized by.
+        /// </summary>
+        public static bool MouseOver(this IDraggable draggable, PointF pt)
+        {
+            return draggable.Contains(pt)
+                || draggable.CanResizeDates && (draggable.OverLeftEdge(pt) || draggable.OverRightEdge(pt))
+                || draggable.CanResizeVertically && draggable.OverBottomEdge(pt);
+        }
+
+        /// <summary>
+        /// True when pt is on a resize handle or edge of a selected draggable object, so the handle can be
+        /// grabbed before anything that lies under it.
+        /// </summary>
+        public static bool Hitness(this IHSelectable obj, AbsoluteGantChartPolicy_New policy, PointF pt)
+        {
+            IDraggable draggable = obj as IDraggable;
+            if (draggable == null)
+                return false;
+            return draggable.CanResizeDates && (draggable.OverLeftEdge(pt) || draggable.OverRightEdge(pt))
+                || draggable.CanResizeVertically && draggable.OverBottomEdge(pt);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ForEach<T>(this IEnumerable list, Action<T> action)
         {

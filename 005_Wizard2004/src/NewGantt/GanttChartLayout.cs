@@ -426,6 +426,32 @@ namespace NewGantt
             AddToList();
         }
 
+        public GanttChartLayout(GanttChartLayout src)
+        {
+            IsCustom = src.IsCustom;
+            ExtraColumnsOnTheRight = src.ExtraColumnsOnTheRight;
+            ExtraColumn1Visible = src.ExtraColumn1Visible;
+            ExtraColumn2Visible = src.ExtraColumn2Visible;
+            extraColumn1SavedWidth = src.extraColumn1SavedWidth;
+            extraColumn2SavedWidth = src.extraColumn2SavedWidth;
+            taskLevel2Visible = src.taskLevel2Visible;
+            taskLevel3Visible = src.taskLevel3Visible;
+            Size = src.Size;
+
+            TopLine = src.TopLine.Clone();
+            BottomLine = src.BottomLine.Clone();
+            LeftLine = src.LeftLine.Clone();
+            RightLine = src.RightLine.Clone();
+            HeaderHeightLine = src.HeaderHeightLine.Clone();
+            TaskColumnRightLine = src.TaskColumnRightLine.Clone();
+            TaskLevel1Line = src.TaskLevel1Line.Clone();
+            TaskLevel2Line = src.TaskLevel2Line.Clone();
+            ExtraColumn1Line = src.ExtraColumn1Line.Clone();
+            ExtraColumn2Line = src.ExtraColumn2Line.Clone();
+
+            AddToList();
+        }
+
         /// <summary>
         /// The order of this list sets the priority for hit-testing and the order in which lines
         /// are drawn.

@@ -28,6 +28,12 @@ namespace NewGantt
 			Appearance = new Appearance(styleController.Appearances.Header);
 		}
 
+		public HeaderRow(HeaderRow src, StyleController styleController)
+		{
+			Appearance = src.Appearance.Clone(styleController.Appearances.Header);
+			Rect = src.Rect;
+		}
+
 		public HeaderRow Clone(StyleController styleController)
 		{
 			return new HeaderRow(this, styleController);

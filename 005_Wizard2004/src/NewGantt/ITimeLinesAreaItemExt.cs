@@ -5,6 +5,14 @@ namespace NewGantt
 {
     public static class ITimeLinesAreaItemExt
     {
+        /// <summary>
+        /// Moves the item to start on date, keeping its duration.
+        /// </summary>
+        public static void SetStartDate(this ITimeLinesAreaItem item, DateTime date)
+        {
+            item.Range = item.Range.Offset((date - item.Range.StartDate).Days);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SetOutsideFlags(this ITimeLinesAreaItem item, DateRange range)
         {

@@ -8,6 +8,11 @@ namespace NewGantt
 {
     public partial class Line : IShouldSerializeCheck
     {
+        public Line(Line parentLine)
+        {
+            this.parentLine = parentLine;
+        }
+
         /// <summary>
         /// Values not set locally are read from this parent; null means fall back to the fixed
         /// defaults.

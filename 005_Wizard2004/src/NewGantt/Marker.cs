@@ -4,6 +4,25 @@ namespace NewGantt
 {
     public partial class Marker : IShouldSerializeCheck
     {
+        /// <summary>
+        /// A marker with no parent; its defaults are a parent marker without style and weight.
+        /// </summary>
+        public Marker()
+        {
+            SetDefaults(DefaultStyle, DefaultWeight);
+        }
+
+        public Marker(Marker parentMarker)
+        {
+            this.parentMarker = parentMarker;
+        }
+
+        public Marker(MarkerStyleEnum style, float weight)
+        {
+            this.style = style;
+            this.weight = weight;
+        }
+
         protected Marker parentMarker;
 
         private const MarkerStyleEnum DefaultStyle = MarkerStyleEnum.None;

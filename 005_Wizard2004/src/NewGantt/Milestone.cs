@@ -164,6 +164,18 @@ namespace NewGantt
 		{
 		}
 
+		public Milestone(DateTime date, StyleController styleController)
+			: base(styleController)
+		{
+			StartDate = date;
+		}
+
+		public Milestone(Milestone src, StyleController styleController)
+			: base(src, styleController)
+		{
+			this.date = src.date;
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Milestone Clone(StyleController newStyleController)
 		{

@@ -9,6 +9,16 @@ namespace NewGantt
 {
     public partial class MilestoneAppearance : Appearance
     {
+        public MilestoneAppearance(StyleController styleController) : base(styleController)
+        {
+            marker = new Marker();
+        }
+
+        public MilestoneAppearance(MilestoneAppearance parentAppearance) : base(parentAppearance)
+        {
+            marker = parentAppearance != null ? new Marker(parentAppearance.Marker) : new Marker();
+        }
+
         private Marker marker;
 
         public override Appearance CreateChildAppearance()

@@ -8,6 +8,20 @@ namespace NewGantt
 	// derived classes handle backwards compatibility where appropriate
 	public abstract class RectWithLabelAndDates : SelectableRectWithLabel
 	{
+		protected RectWithLabelAndDates(StyleController styleController) : base(styleController)
+		{
+		}
+
+		protected RectWithLabelAndDates(RectWithLabelAndDates src, StyleController styleController) : base(src, styleController)
+		{
+			textToShow = src.textToShow;
+			lastDateText1 = src.lastDateText1;
+			lastDateText2 = src.lastDateText2;
+			StartDateOutside = src.StartDateOutside;
+			EndDateOutside = src.EndDateOutside;
+			CompletelyOutside = src.CompletelyOutside;
+		}
+
 		/// <summary>
 		/// Date texts written into the label by the last update; UpdateText finds them in Text to
 		/// replace them in place, so they must match what the label really holds.
@@ -32,6 +46,11 @@ namespace NewGantt
 		}
 
 		#region Outside start / end properties
+
+		/// <summary>
+		/// The dates the element covers on the chart.
+		/// </summary>
+		public DateRange DisplayRange { get { return ((IDraggable)this).Range; } }
 
 		public bool StartDateOutside { get; set; }
 		public bool EndDateOutside { get; set; }

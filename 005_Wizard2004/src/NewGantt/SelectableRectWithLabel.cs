@@ -8,6 +8,37 @@ namespace NewGantt
 	// base class for SelectableRect with label, which in turn is a base for bars, milestones and small boxes
 	public abstract class SelectableRectWithLabel : SelectableRect, ILabel, IAppearance
 	{
+		protected SelectableRectWithLabel(StyleController styleController)
+		{
+			StyleController = styleController;
+			SetAppearanceStyle(AppearanceStyle.Default);
+			CreateLabel();
+		}
+
+		/// <summary>
+		/// A copy bound to styleController: the appearance keeps the source's own values and takes the
+		/// rest from the new controller's appearances, the label is a copy of the source's label.
+		/// </summary>
+		protected SelectableRectWithLabel(SelectableRectWithLabel src, StyleController styleController)
+		{
+			StyleController = styleController;
+			appearanceStyle = src.appearanceStyle;
+			Appearance container = GetParentAppearance(styleController, src) ?? GetParentAppearance(styleController);
+			if (src.Appearance != null)
+				Appearance = container != null ? src.Appearance.Clone(container) : src.Appearance.Clone(styleController);
+			else if (container != null)
+				Appearance = container.CreateChildAppearance();
+			text = src.text;
+			Rect = src.Rect;
+			if (src.WLabel is ICloneable)
+			{
+				WLabel = (IWizLabel)((ICloneable)src.WLabel).Clone();
+				WLabel.Parent = this;
+			}
+			else
+				CreateLabel();
+		}
+
 		protected string text;
 		/// <summary>
 		/// The label object, when present, holds the text; the text field is only a fallback until
@@ -86,9 +117,17 @@ namespace NewGantt
 			return null;
 		}
 
+		/// <summary>
+		/// Rect before and after the last Calculate.
+		/// </summary>
+		public RectangleF RectBeforeResize { get; protected set; }
+		public RectangleF RectAfterResize { get; protected set; }
+
 		public override void Calculate(RectangleF rect)
 		{
+			RectBeforeResize = Rect;
 			base.Calculate(rect);
+			RectAfterResize = Rect;
 			CalculateLabel();
 		}
 

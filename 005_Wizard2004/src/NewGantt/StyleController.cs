@@ -23,6 +23,112 @@ namespace NewGantt
     [DebuggerDisplay("ID: {InstanceID} TasksStyle:{FirstBulletedLevel}")]
     public partial class StyleController
     {
+        public StyleController()
+        {
+            InstanceID = ++id;
+            AppearancesFromSettings = new ChartAppearances(this);
+            Appearances = AppearancesFromSettings.Clone(AppearancesFromSettings);
+            Bullets = new List<BulletEx>();
+            DefaultBullets = new List<BulletEx>();
+            TasksZebra = new List<ZebraItem>();
+            TasksLevels = new List<LevelDescription>();
+            WeekendDays = new List<DayOfWeek> { DayOfWeek.Saturday, DayOfWeek.Sunday };
+            CultureID = SystemCulture.LCID;
+            DateFormat = Culture.DateTimeFormat.ShortDatePattern;
+            FirstDayOfTheWeek = Culture.DateTimeFormat.FirstDayOfWeek;
+            WeekNumberingRule = Culture.DateTimeFormat.CalendarWeekRule;
+            FirstBulletedLevel = 1;
+            ResizeHandleSize = Conv.PointToHimetrics(3f);
+            SelectionColor = Color.FromArgb(0, 120, 215);
+            ResizeHandlesColor = Color.White;
+            HighlightColor = Color.Orange;
+            TimeMarkerColor = Color.Red;
+            TaskDragColor = Color.Gray;
+            PaddingColor = Color.Gray;
+            SelectionWidth = Conv.PointToHimetrics(1.5f);
+            PaddingWidth = Conv.PointToHimetrics(1f);
+            SelectionOpacity = 200;
+            PaddingOpacity = 80;
+            DefaultHighlightPathInflate = 2f;
+            DefaultSelectionPathInflate = 2f;
+            TaskHighlightPathInflate = 1f;
+            TaskSelectionPathInflate = 1f;
+            OutsideOfAreaMarkerSize = 4f;
+            OutsideOfAreaLeft = MarkerStyleEnum.LeftTriangle;
+            OutsideOfAreaRight = MarkerStyleEnum.RightTriangle;
+        }
+
+        /// <summary>
+        /// A copy with its own appearances, which keep inheriting from its own settings appearances.
+        /// </summary>
+        public StyleController(StyleController src)
+        {
+            InstanceID = ++id;
+            AppearancesFromSettings = src.AppearancesFromSettings.Clone(this);
+            Appearances = src.Appearances.Clone(AppearancesFromSettings);
+            SettingsReloaded = src.SettingsReloaded;
+            HeaderFontSize = src.HeaderFontSize;
+            TasksListFontSize = src.TasksListFontSize;
+            TimelinesAreaFontSize = src.TimelinesAreaFontSize;
+            DefaultFontSize = src.DefaultFontSize;
+            FontSizetIsCustom = src.FontSizetIsCustom;
+            DefaultFontName = src.DefaultFontName;
+            DefaultAsianFontName = src.DefaultAsianFontName;
+            TasksColumnCaption = src.TasksColumnCaption;
+            TasksColumn2Caption = src.TasksColumn2Caption;
+            TasksColumn3Caption = src.TasksColumn3Caption;
+            ExtraColumn1Caption = src.ExtraColumn1Caption;
+            ExtraColumn2Caption = src.ExtraColumn2Caption;
+            ShowExtraColumn1 = src.ShowExtraColumn1;
+            ShowExtraColumn2 = src.ShowExtraColumn2;
+            ShowExtraColumnsOnTheRight = src.ShowExtraColumnsOnTheRight;
+            TaskColumnHeaderStyle = src.TaskColumnHeaderStyle;
+            TaskAreaStyle = src.TaskAreaStyle;
+            DefaultTimeline = src.DefaultTimeline;
+            Colors = src.Colors;
+            BackgroundTransparency = src.BackgroundTransparency;
+            Bullets = src.Bullets.Select(b => b.Clone()).ToList();
+            DefaultBullets = src.DefaultBullets.Select(b => b.Clone()).ToList();
+            TasksListMixedModeFirstBulletLevelIs3 = src.TasksListMixedModeFirstBulletLevelIs3;
+            cultureID = src.cultureID;
+            Culture = src.Culture;
+            DateFormat = src.DateFormat;
+            DateFormatIsCustom = src.DateFormatIsCustom;
+            TextIndentInBoxes = src.TextIndentInBoxes;
+            TasksZebra = src.TasksZebra.Select(z => z.Clone()).ToList();
+            TasksLevels = new List<LevelDescription>(src.TasksLevels);
+            FirstDayOfTheWeek = src.FirstDayOfTheWeek;
+            CalculateWeekNumberingRule = src.CalculateWeekNumberingRule;
+            WeekNumberingRule = src.WeekNumberingRule;
+            WeekendDays = new List<DayOfWeek>(src.WeekendDays);
+            BulletIndent = src.BulletIndent;
+            BulletTextIndent = src.BulletTextIndent;
+            DefaultBullettIndent = src.DefaultBullettIndent;
+            DefaultBullettTextIndent = src.DefaultBullettTextIndent;
+            OutsideOfAreaMarkerSize = src.OutsideOfAreaMarkerSize;
+            OutsideOfAreaLeft = src.OutsideOfAreaLeft;
+            OutsideOfAreaRight = src.OutsideOfAreaRight;
+            textIndentInBoxes = src.textIndentInBoxes;
+            minOffset = src.minOffset;
+            FirstBulletedLevel = src.FirstBulletedLevel;
+            ResizeHandleSize = src.ResizeHandleSize;
+            SelectionColor = src.SelectionColor;
+            ResizeHandlesColor = src.ResizeHandlesColor;
+            EmptyAutoRangeColor = src.EmptyAutoRangeColor;
+            TimeMarkerColor = src.TimeMarkerColor;
+            TaskDragColor = src.TaskDragColor;
+            HighlightColor = src.HighlightColor;
+            PaddingColor = src.PaddingColor;
+            PaddingWidth = src.PaddingWidth;
+            SelectionWidth = src.SelectionWidth;
+            SelectionOpacity = src.SelectionOpacity;
+            PaddingOpacity = src.PaddingOpacity;
+            DefaultHighlightPathInflate = src.DefaultHighlightPathInflate;
+            DefaultSelectionPathInflate = src.DefaultSelectionPathInflate;
+            TaskHighlightPathInflate = src.TaskHighlightPathInflate;
+            TaskSelectionPathInflate = src.TaskSelectionPathInflate;
+        }
+
         #region Instance current run variables
         public bool SettingsReloaded { [MethodImpl(MethodImplOptions.NoInlining)]get; [MethodImpl(MethodImplOptions.NoInlining)]set; }
         [Serialize(null)]
@@ -179,7 +285,7 @@ namespace NewGantt
                 CultureID = SystemCulture.LCID;
                 // With system settings, only the short or long pattern of the captured system
                 // culture is used, and any custom string is ignored.
-                this.DateFormat = settings.DateFormatPattern == DateFormatPatterns.Short ? Culture.DateTimeFormat.ShortDatePattern : Culture.DateTimeFormat.LongDatePattern;
+                this.DateFormat = settings.DateFormatPattern == DatePatternEnum.ShortDate ? Culture.DateTimeFormat.ShortDatePattern : Culture.DateTimeFormat.LongDatePattern;
                 return;
             }
             CultureID = settings.DateCultureID;          
@@ -306,6 +412,7 @@ namespace NewGantt
             get { return Conv.PointToHimetrics(Appearances.Chart.BorderWidth); }
         }
         public Color SelectionColor;
+        public Color ResizeHandlesColor;
         public Color EmptyAutoRangeColor = Color.Cornsilk;
         public Color TimeMarkerColor;
         public Color TaskDragColor;

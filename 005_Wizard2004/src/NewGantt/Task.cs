@@ -57,6 +57,18 @@ namespace NewGantt
             set { }
         }
 
+        public void SetStartDate(DateTime date)
+        {
+            Range = Range.Offset((date - Range.StartDate).Days);
+        }
+
+        public void SetDuration(int duration)
+        {
+            DateRange range = Range;
+            range.Duration = duration;
+            Range = range;
+        }
+
 
         private TaskStyle style;
         private TaskParentedCollection<TimelineRow> timelineRows;
@@ -236,6 +248,57 @@ namespace NewGantt
         {
             get { return this.isLastAtTheBottom; }
             set { this.isLastAtTheBottom = value; }
+        }
+
+        protected Task()
+        {
+            this.timelineRows = new TaskParentedCollection<TimelineRow>(this);
+            this.subTasks = new TaskParentedCollection<Task>(this);
+            this.text = "";
+        }
+
+        /// <summary>
+        /// The root of the task tree: level 0, a box with no timeline rows of its own.
+        /// </summary>
+        public Task(StyleController styleController)
+            : this()
+        {
+            this.StyleController = styleController;
+            this.Appearance = new Appearance(styleController.Appearances.Task);
+            this.Style = TaskStyle.Box;
+            oldStyle = this.Style;
+            CreateLabel();
+        }
+
+        /// <summary>
+        /// A copy of src with copies of its timeline rows and subtasks, bound to styleController.
+        /// </summary>
+        public Task(Task src, StyleController styleController)
+            : this()
+        {
+            this.StyleController = styleController;
+            this.Appearance = src.Appearance.Clone(styleController.Appearances.Task);
+            this.level = src.level;
+            this.indentLevel = src.indentLevel;
+            this.style = src.style;
+            this.oldStyle = src.oldStyle;
+            this.heightExtension = src.heightExtension;
+            this.drawSeparator = src.drawSeparator;
+            this.backgroundIncludesTimeRow = src.backgroundIncludesTimeRow;
+            this.backgroundExcludesSubTasks = src.backgroundExcludesSubTasks;
+            this.isLastAtTheBottom = src.isLastAtTheBottom;
+            this.text = src.Text;
+            if (src.separator != null)
+                this.separator = src.separator.Clone(styleController);
+            this.taskLabel = src.taskLabel != null ? (WizLabel)src.taskLabel.Clone() : null;
+            if (this.taskLabel != null)
+                this.taskLabel.Parent = this;
+            else
+                CreateLabel();
+            foreach (TimelineRow row in src.TimelineRows)
+                this.TimelineRows.Add(row.Clone(styleController));
+            foreach (Task task in src.SubTasks)
+                this.SubTasks.Add(task.Clone(styleController));
         }
 
         public Task(Task parent, IEnumerable<TimelineRow> timeRows = null)

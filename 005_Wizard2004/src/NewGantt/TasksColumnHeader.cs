@@ -6,6 +6,16 @@ namespace NewGantt
 {
 	public partial class TasksColumnHeader : ColumnHeader
 	{
+		public TasksColumnHeader(int level, StyleController styleController) : base(styleController)
+		{
+			this.level = level;
+		}
+
+		public TasksColumnHeader(TasksColumnHeader src, StyleController styleController) : base(src, styleController)
+		{
+			this.level = src.level;
+		}
+
 		private int level;
 
 		/// <summary>

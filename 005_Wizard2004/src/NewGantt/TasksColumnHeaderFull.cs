@@ -9,6 +9,28 @@ namespace NewGantt
 {
     public partial class TasksColumnHeaderFull
     {
+        public TasksColumnHeaderFull(StyleController styleController)
+        {
+            style = styleController.TaskColumnHeaderStyle;
+            column1 = new TasksColumnHeader(1, styleController) { Text = styleController.TasksColumnCaption ?? "" };
+            column2 = new TasksColumnHeader(2, styleController) { Text = styleController.TasksColumn2Caption ?? "" };
+            column3 = new TasksColumnHeader(3, styleController) { Text = styleController.TasksColumn3Caption ?? "" };
+        }
+
+        public TasksColumnHeaderFull(TasksColumnHeaderFull src, StyleController styleController)
+        {
+            style = src.style;
+            Rect = src.Rect;
+            column1 = src.column1.Clone(styleController);
+            column2 = src.column2.Clone(styleController);
+            column3 = src.column3.Clone(styleController);
+        }
+
+        /// <summary>
+        /// The rectangle of the last Calculate.
+        /// </summary>
+        public RectangleF Rect { get; protected set; }
+
         TaskColumnHeaderStyle style;
 
         public TaskColumnHeaderStyle Style
@@ -52,6 +74,7 @@ namespace NewGantt
         /// </summary>
         public void Calculate(RectangleF rect, List<float> widths)
         {
+            Rect = rect;
             float col2Width = widths[1];
             if (Style != TaskColumnHeaderStyle.MultiColumn)
             {

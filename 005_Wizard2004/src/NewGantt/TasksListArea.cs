@@ -17,6 +17,32 @@ namespace NewGantt
 
 	public partial class TasksListArea : IStyleController
 	{
+		/// <summary>
+		/// A task list with its root task and one first task.
+		/// </summary>
+		public TasksListArea(StyleController styleController)
+		{
+			StyleController = styleController;
+			TasksAreaStyle = styleController.TaskAreaStyle;
+			Level1 = new LevelDescription();
+			Level2 = new LevelDescription();
+			Level3 = new LevelDescription();
+			Levels = new List<LevelDescription> { new LevelDescription(), Level1, Level2, Level3 };
+			TasksRoot = new Task(styleController);
+			TasksRoot.AddSubTask();
+		}
+
+		public TasksListArea(TasksListArea src, StyleController styleController)
+		{
+			StyleController = styleController;
+			TasksAreaStyle = src.TasksAreaStyle;
+			Levels = src.Levels.Select(l => new LevelDescription { ShowSeparators = l.ShowSeparators, ShowZebra = l.ShowZebra, Width = l.Width }).ToList();
+			Level1 = Levels[src.Levels.IndexOf(src.Level1)];
+			Level2 = Levels[src.Levels.IndexOf(src.Level2)];
+			Level3 = Levels[src.Levels.IndexOf(src.Level3)];
+			TasksRoot = src.TasksRoot.Clone(styleController);
+		}
+
 		public StyleController StyleController { get; protected set; }
 
 		public TasksAreaStyle TasksAreaStyle { get; set; }

@@ -86,6 +86,12 @@ namespace NewGantt
 		protected TimeCell(StyleController styleController)
 			: base(styleController) {}
 
+		public TimeCell(TimelinesHeaderRow parent, StyleController styleController)
+			: base(styleController)
+		{
+			Parent = parent;
+		}
+
 		public TimeCell(TimelinesHeaderRow parent, TimeCell<T> src, StyleController styleController)
 			: base(src, styleController)
 		{

@@ -209,6 +209,21 @@ namespace NewGantt {
 		protected Timeline(StyleController styleController) : base(styleController) {
 		}
 
+		public Timeline(DateTime startDate, DateTime endDate, TimelineStyle style, StyleController styleController) : base(styleController) {
+			this.startDate = startDate;
+			this.endDate = endDate;
+			this.Style = style;
+			UpdateText();
+		}
+
+		public Timeline(Timeline src, StyleController styleController) : base(src, styleController) {
+			this.startDate = src.startDate;
+			this.endDate = src.endDate;
+			this.style = src.style;
+			this.heightExtension = src.heightExtension;
+			this.autoRange = src.autoRange;
+		}
+
 		protected override Appearance GetParentAppearance(StyleController styleController, SelectableRectWithLabel hintObject) {
 			Timeline timeline = hintObject as Timeline;
 			// A hint timeline's style wins over this object's own style, so copies pick the

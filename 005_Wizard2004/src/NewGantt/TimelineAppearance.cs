@@ -7,6 +7,20 @@ namespace NewGantt
     /// </summary>
     public partial class TimelineAppearance : Appearance
     {
+        public TimelineAppearance(StyleController styleController) : base(styleController)
+        {
+            StartMarker = new Marker();
+            EndMarker = new Marker();
+            Line = new Line((Line)null);
+        }
+
+        public TimelineAppearance(TimelineAppearance parentAppearance) : base(parentAppearance)
+        {
+            StartMarker = parentAppearance != null ? new Marker(parentAppearance.StartMarker) : new Marker();
+            EndMarker = parentAppearance != null ? new Marker(parentAppearance.EndMarker) : new Marker();
+            Line = new Line(parentAppearance?.Line);
+        }
+
         protected LineMarkersEnum lineMarkersStyle = LineMarkersEnum.Arrows;
 
         /// <summary>

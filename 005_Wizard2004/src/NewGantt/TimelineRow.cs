@@ -10,6 +10,38 @@ namespace NewGantt
     [System.Diagnostics.DebuggerDisplay("{GetType()} {Rect} {HeightExtension} {Rect.Height}")]
     public partial class TimelineRow : SelectableRect, IDraggable, ITaskParented, IAppearance, IVerticalResizable
     {
+        public TimelineRow(StyleController styleController)
+        {
+            StyleController = styleController;
+            this.timeLines = new TLRowParentedCollection<Timeline>(this);
+            this.milestones = new TLRowParentedCollection<Milestone>(this);
+            this.items = new List<ITimelineRowItem>();
+            this.dateOrderedItems = new List<ITimelineRowItem>();
+            this.myAppearance = new Appearance(styleController.Appearances.Task);
+            this.extraColumnCell1 = new ResourceTextCell(1, this, styleController);
+            this.extraColumnCell2 = new ResourceTextCell(2, this, styleController);
+        }
+
+        /// <summary>
+        /// A copy with copies of the timelines and milestones, bound to styleController.
+        /// </summary>
+        public TimelineRow(TimelineRow src, StyleController styleController) : this(styleController)
+        {
+            this.heightExtension = src.heightExtension;
+            this.myAppearance = src.myAppearance.Clone(styleController.Appearances.Task);
+            this.extraColumnCell1 = src.extraColumnCell1.Clone(styleController, this);
+            this.extraColumnCell2 = src.extraColumnCell2.Clone(styleController, this);
+            foreach (Timeline tl in src.timeLines)
+                this.timeLines.Add(tl.Clone(styleController));
+            foreach (Milestone ms in src.milestones)
+                this.milestones.Add(ms.Clone(styleController));
+            this.items.AddRange(this.milestones);
+            this.items.AddRange(this.timeLines);
+            this.items.Sort(new TimeMarkerComparer());
+            this.dateOrderedItems.AddRange(this.items);
+            this.dateOrderedItems.Sort(new DateDurationComparer());
+        }
+
         /// <summary>
         /// Extra height in row units: with rows of 30, an extension of 3 gives 30 + 3 * 30 = 120.
         /// </summary>

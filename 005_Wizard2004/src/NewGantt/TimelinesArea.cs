@@ -9,6 +9,28 @@ namespace NewGantt
 {
     public partial class TimelinesArea
     {
+        public TimelinesArea(StyleController styleController, TimelinesHeader timelinesHeader, TasksListArea tasksListArea)
+        {
+            StyleController = styleController;
+            TimelinesHeader = timelinesHeader;
+            TasksListArea = tasksListArea;
+            DateShadings = new List<DateShading>();
+            DateLines = new List<DateLine>();
+            OrderedItems = new List<ITimeLinesAreaItem>();
+            UpdateRowsList();
+        }
+
+        /// <summary>
+        /// A copy with copies of the shadings and date lines; the rows come from tasksListArea.
+        /// </summary>
+        public TimelinesArea(TimelinesArea src, StyleController styleController, TimelinesHeader timelinesHeader, TasksListArea tasksListArea)
+            : this(styleController, timelinesHeader, tasksListArea)
+        {
+            Rect = src.Rect;
+            src.DateShadings.ForEach(item => Add(item.Clone(styleController)));
+            src.DateLines.ForEach(item => Add(item.Clone(styleController)));
+        }
+
         private List<TimelineRow> timelineRowsVal;
         public List<TimelineRow> TimelineRows
         {

@@ -7,6 +7,31 @@ namespace NewGantt {
     using System.Xml.XPath;
     using Wizard2004;
     public abstract class TimelinesHeaderRow : SelectableRect, IHSelectable, IDraggable, IAppearance, IShouldSerializeCheck, IStartEndDates, ISelectable {
+        protected TimelinesHeaderRow(TimelinesHeader parent, StyleController styleController)
+        {
+            TimelinesHeader = parent;
+            StyleController = styleController;
+            Appearance = new Appearance(parent.Appearance);
+            Cells = new List<DateCell>();
+            previousCultureLCID = -1;
+        }
+
+        protected TimelinesHeaderRow(TimelinesHeader parent, TimelinesHeaderRow src, StyleController styleController)
+        {
+            TimelinesHeader = parent;
+            StyleController = styleController;
+            Appearance = src.Appearance.Clone(parent.Appearance);
+            formatStringValue = src.formatStringValue;
+            showValue = src.showValue;
+            showSeparators = src.showSeparators;
+            separatorStyle = src.separatorStyle;
+            showZebraShading = src.showZebraShading;
+            Rect = src.Rect;
+            Cells = src.Cells.Select(cell => cell.Clone(this, styleController)).ToList();
+            previousRange = src.previousRange;
+            previousCultureLCID = src.previousCultureLCID;
+        }
+
         #region [Defaults]
         #region [public] virtual
         /// <summary>
@@ -455,6 +480,11 @@ namespace NewGantt {
             this.Cells.Where(cell => cell.Text == cell.FormattedText).ForEach(cell => {
                 cell.FormattedText = this.Format(cell.Value);
             });
+        }
+
+        public void ResetCustomColors() {
+            this.Appearance.ResetCustomColors();
+            this.Cells.ForEach(cell => cell.ResetCustomColors());
         }
 
         public List<IWizLabel> GetLabels() {

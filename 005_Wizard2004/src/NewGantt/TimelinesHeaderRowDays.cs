@@ -12,6 +12,10 @@ namespace NewGantt
     /// </summary>
     public class TimelinesHeaderRowDays : TimelinesHeaderRow
     {
+        public TimelinesHeaderRowDays(TimelinesHeader parent, StyleController styleController)
+            : base(parent, styleController)
+        {
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public TimelinesHeaderRowDays(TimelinesHeader parent, TimelinesHeaderRowDays src, StyleController styleController)
             : base(parent, src, styleController)
@@ -35,6 +39,22 @@ namespace NewGantt
             if(format == "0")
                 return dt.Day.ToString();
             return dt.ToString(format, Culture);
+        }
+        protected override string GetDefaultFormat()
+        {
+            return "dd";
+        }
+        protected override int GetNumberOfIntervals()
+        {
+            return this.Days;
+        }
+        protected override DateTime GetFirstDateOfFirstInterval()
+        {
+            return this.Range.StartDate;
+        }
+        protected override DateTime GetFirstDateOfNextInterval(DateTime dt)
+        {
+            return dt.AddDays(1);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override DateTime GetID(DateTime dt)

@@ -11,6 +11,11 @@ namespace NewGantt
 
         #region Constructor - Clone
 
+        public ZebraItem(bool enabled)
+        {
+            this.Enabled = enabled;
+        }
+
 
         //*******************************************
         /// <summary>

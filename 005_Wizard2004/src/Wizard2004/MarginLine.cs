@@ -11,6 +11,28 @@ namespace Wizard2004
     [System.Diagnostics.DebuggerDisplay("{MarginType} {Value} {Visible}")]
     public partial class MarginLine
     {
+        public MarginLine(LineOrientationEnum orientation, MarginType marginType, string toolTip)
+        {
+            orient = orientation;
+            m_type = marginType;
+            m_tooltip = toolTip;
+            m_enabled = true;
+            hitRegion = new List<RectangleF>();
+        }
+
+        public MarginLine(MarginLine src)
+        {
+            orient = src.orient;
+            m_type = src.m_type;
+            m_tooltip = src.m_tooltip;
+            m_enabled = src.m_enabled;
+            m_visible = src.m_visible;
+            localvalue = src.localvalue;
+            start = src.start;
+            end = src.end;
+            hitRegion = new List<RectangleF>(src.hitRegion);
+        }
+
         /// <summary>
         /// Shared handle metrics set once in the static constructor; the handle thickness is half
         /// of size and its offset a quarter.
