@@ -29,5 +29,18 @@ namespace Wizard2004
 		void ClearStatusBarInfo();
 		void SetMouseCursor(MGCursor cursor);
 		void ChangeSelection();		
+
+		void SetToolEnabled(string toolName, bool enable);
+		void SetToolEnabled(string toolName, bool enable, string toolTip, string toolText);
+		void SetToolVisibleEnable(string toolName, bool visible, bool enabled);
+		void SetToolChecked(string toolName, bool check);
+		bool IsToolChecked(string toolName);
+		void SetToolCaption(string toolName, string caption);
+		object GetTool(string toolName);
+		UIToolItemsCollection Tools { get; }
+		/// <summary>
+		/// The toolbar managers of the window by name.
+		/// </summary>
+		ToolbarManagers UIToolbarManagers { get; }
 	}
 }

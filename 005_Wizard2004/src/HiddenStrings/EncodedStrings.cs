@@ -1,0 +1,26 @@
+using System.Globalization;
+
+namespace Wizard2004
+{
+    /// <summary>
+    /// The code's hidden texts are not here: each is given as its number's text.
+    /// </summary>
+    public static class EncodedStrings
+    {
+        public static string Get(int id)
+        {
+            return id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The same texts as a table.
+        /// </summary>
+        public static class Table
+        {
+            public static string GetString(int id)
+            {
+                return Get(id);
+            }
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Globalization;
+
+namespace Wizard2004
+{
+    /// <summary>
+    /// The code's hidden texts are not here: each is given as its number's text.
+    /// </summary>
+    public static class StringDecoder
+    {
+        public static string Decode(int id)
+        {
+            return id.ToString(CultureInfo.InvariantCulture);
+        }
+    }
+}

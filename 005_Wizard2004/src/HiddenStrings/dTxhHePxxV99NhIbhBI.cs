@@ -1,0 +1,15 @@
+using System.Globalization;
+
+namespace yHTWWbPRg2BvKYJNdxx
+{
+    /// <summary>
+    /// The code's hidden texts are not here: each is given as its number's text.
+    /// </summary>
+    public static class dTxhHePxxV99NhIbhBI
+    {
+        public static string TP7Ar1B5Wvj(int id)
+        {
+            return id.ToString(CultureInfo.InvariantCulture);
+        }
+    }
+}

@@ -1,0 +1,40 @@
+#!/usr/bin/env python3
+# Writes Resources.resx for the strings of Resources.cs: each entry holds the words its name
+# spells ("Trial_Version" -> "Trial Version"). Names the code uses as a format string
+# (Resources.format.txt) turn their number words into placeholders ("From_0_To_1" ->
+# "From {0} To {1}"). Resources.Text holds names of colours and styles: each is its own name.
+# Run by hand from this folder: python3 Resources.gen.py
+import os, re
+from xml.sax.saxutils import escape
+
+here = os.path.dirname(os.path.abspath(__file__))
+src = open(os.path.join(here, 'Resources.cs'), encoding='utf-8').read()
+formats = set(open(os.path.join(here, 'Resources.format.txt')).read().split())
+
+def spell(name, placeholders):
+    words = []
+    for t in re.split(r'_+', name):
+        if placeholders and re.fullmatch(r'\d', t):
+            words.append('{%s}' % t)
+        else:
+            words += re.findall(r'[A-Z]+(?=[A-Z][a-z])|[A-Z]?[a-z]+|[A-Z]+|\d+|[^\W\d_]+', t)
+    s = ' '.join(words)
+    return s[:1].upper() + s[1:]
+
+entries = {}
+for key in re.findall(r'=> S\("(\w+)"\)', src):
+    entries[key] = key[5:] if key.startswith('Text_') else spell(key, key in formats)
+
+out = ['<?xml version="1.0" encoding="utf-8"?>', '<root>',
+       '  <resheader name="resmimetype"><value>text/microsoft-resx</value></resheader>',
+       '  <resheader name="version"><value>2.0</value></resheader>',
+       '  <resheader name="reader"><value>System.Resources.ResXResourceReader, System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089</value></resheader>',
+       '  <resheader name="writer"><value>System.Resources.ResXResourceWriter, System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089</value></resheader>']
+seen = set()
+for k in sorted(entries):
+    if k.lower() in seen:  # resource names ignore case; such twins read the same entry
+        continue
+    seen.add(k.lower())
+    out.append('  <data name="%s" xml:space="preserve"><value>%s</value></data>' % (k, escape(entries[k])))
+out.append('</root>')
+open(os.path.join(here, 'Resources.resx'), 'w', encoding='utf-8').write('\n'.join(out) + '\n')
