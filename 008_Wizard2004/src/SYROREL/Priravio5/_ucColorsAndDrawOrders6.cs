@@ -7,6 +7,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using SYROREL.Mekko5;
 namespace SYROREL.Priravio5
 {
     using Wizard2004;

@@ -1,4 +1,5 @@
 using System;
+using Wizard2004;
 
 namespace SYROREL.Utils.Debugging
 {

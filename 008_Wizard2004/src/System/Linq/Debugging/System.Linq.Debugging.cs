@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using SYROREL.Utils.Debugging;
+using Wizard2004;
 
 
 namespace System.Linq.Debugging
