@@ -45,11 +45,6 @@ namespace Wizard2004
                 return typeof(OrderRow);
             }
 
-            protected override DataRow[] NewRowArray(int size)
-            {
-                return new OrderRow[size];
-            }
-
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
             {
                 return new OrderRow(builder);

@@ -64,11 +64,6 @@ namespace SYROREL.Priravio5
                 return typeof(ThemesRow);
             }
 
-            protected override DataRow[] NewRowArray(int size)
-            {
-                return new ThemesRow[size];
-            }
-
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder)
             {
                 return new ThemesRow(builder);
