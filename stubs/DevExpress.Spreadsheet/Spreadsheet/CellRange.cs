@@ -71,10 +71,10 @@ namespace DevExpress.Spreadsheet
         /// <summary>The positions of the range; for very large ranges only those inside the sheet's used area.</summary>
         IEnumerable<KeyValuePair<int, int>> Positions()
         {
-            Area used = Model.UsedArea();
             foreach (Area a0 in List) {
                 Area a = a0;
                 if (a.CellCount > PerCellLimit) {
+                    Area used = Model.UsedArea();
                     if (!a.Intersects(used)) continue;
                     a = a.Intersect(used);
                 }
