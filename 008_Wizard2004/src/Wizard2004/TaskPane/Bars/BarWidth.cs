@@ -157,7 +157,7 @@ namespace Wizard2004.TaskPane.Bars
         /// </summary>
         static BarWidth()
         {
-            noneString = ml_resources.Resources.Automatic;
+            noneString = Wizard2004.Properties.Resources.Automatic;
         }
     }
 }
