@@ -138,7 +138,6 @@ namespace DevExpress.Spreadsheet
         public string FormulaInvariant
         {
             get { return Model.FormulaText(TopLeft(false), CultureInfo.InvariantCulture); }
-            set { SetFormula(value); }
         }
 
         void SetFormula(string text)

@@ -56,7 +56,6 @@ namespace DevExpress.Spreadsheet
         public double NumericValue { get { return kind == Kind.Number ? number : 0; } }
         public string TextValue { get { return kind == Kind.Text ? text : null; } }
         public bool BooleanValue { get { return boolean; } }
-        public DateTime DateTimeValue { get { return DateTime.FromOADate(number); } }
 
         public override string ToString()
         {

@@ -22,13 +22,12 @@ namespace DevExpress.Spreadsheet
         string HighBound { get; }
     }
 
-    public interface ConditionalFormattingCollection : IEnumerable<ConditionalFormatting>
+    public interface ConditionalFormattingCollection
     {
         int Count { get; }
         ConditionalFormatting this[int index] { get; }
         ExpressionConditionalFormatting AddExpressionConditionalFormatting(Range range, ConditionalFormattingExpressionCondition condition, string value);
         RangeConditionalFormatting AddRangeConditionalFormatting(Range range, ConditionalFormattingRangeCondition condition, string lowBound, string highBound);
-        void Remove(ConditionalFormatting item);
     }
 
     /// <summary>A rule's own formatting: a fill only.</summary>
@@ -121,8 +120,6 @@ namespace DevExpress.Spreadsheet
             sheet.Book.OnChanged();
             return rule;
         }
-
-        void ConditionalFormattingCollection.Remove(ConditionalFormatting item) { Remove(item); sheet.Book.OnChanged(); }
 
         /// <summary>The fill the first matching rule over (row, col) gives, or Color.Empty.</summary>
         internal Color ColorAt(int row, int col, CellValue value)

@@ -17,18 +17,15 @@ namespace DevExpress.Spreadsheet
         void CreateNewDocument();
     }
 
-    public interface WorksheetCollection : IEnumerable<Worksheet>
+    public interface WorksheetCollection
     {
-        int Count { get; }
-        Worksheet this[int index] { get; }
-        Worksheet ActiveWorksheet { get; set; }
+        Worksheet ActiveWorksheet { get; }
         Worksheet Add();
         void RemoveAt(int index);
     }
 
     public interface CustomFunctionCollection
     {
-        int Count { get; }
         void Add(ICustomFunction function);
     }
 
@@ -42,7 +39,6 @@ namespace DevExpress.Spreadsheet
     public interface DefinedName
     {
         string Name { get; }
-        string RefersTo { get; }
         Range Range { get; }
     }
 
@@ -111,7 +107,7 @@ namespace DevExpress.Spreadsheet
         CellValue Value { get; set; }
         void SetValue(object value);
         string Formula { get; set; }
-        string FormulaInvariant { get; set; }
+        string FormulaInvariant { get; }
         string DisplayText { get; }
         string NumberFormat { get; set; }
         bool HasQuotePrefix { get; }
@@ -154,7 +150,6 @@ namespace DevExpress.Spreadsheet
 
     public interface Row : Range
     {
-        bool Visible { get; set; }
     }
 
     public interface ColumnCollection

@@ -1,6 +1,5 @@
 // Stand-in for DevExpress.Spreadsheet.IWorkbook and its collections (worksheets, custom functions, defined names, styles) over the NPOI engine.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Spreadsheet.Functions;
@@ -31,23 +30,12 @@ namespace DevExpress.Spreadsheet
 
         // ---- worksheets ----
 
-        int WorksheetCollection.Count { get { return Book.Sheets.Count; } }
-        Worksheet WorksheetCollection.this[int index] { get { return Book.Sheets[index]; } }
-
-        Worksheet WorksheetCollection.ActiveWorksheet
-        {
-            get { return Book.Active; }
-            set { Book.Active = (SheetModel)value; Book.OnSelectionChanged(); Book.OnChanged(); }
-        }
+        Worksheet WorksheetCollection.ActiveWorksheet { get { return Book.Active; } }
 
         Worksheet WorksheetCollection.Add() { SheetModel m = Book.AddSheet(); Book.OnChanged(); return m; }
         void WorksheetCollection.RemoveAt(int index) { Book.RemoveSheet(index); }
-        IEnumerator<Worksheet> IEnumerable<Worksheet>.GetEnumerator() { return Book.Sheets.Cast<Worksheet>().GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return Book.Sheets.GetEnumerator(); }
 
         // ---- custom functions ----
-
-        int CustomFunctionCollection.Count { get { return Book.Functions.Count; } }
 
         void CustomFunctionCollection.Add(ICustomFunction function)
         {
@@ -75,7 +63,6 @@ namespace DevExpress.Spreadsheet
             readonly IName name;
             internal Name(Book book, IName name) { this.book = book; this.name = name; }
             string DefinedName.Name { get { return name.NameName; } }
-            public string RefersTo { get { return "=" + name.RefersToFormula; } }
 
             public Range Range
             {

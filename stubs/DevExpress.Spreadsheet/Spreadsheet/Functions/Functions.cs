@@ -10,7 +10,6 @@ namespace DevExpress.Spreadsheet.Functions
 
     public class ParameterInfo
     {
-        public ParameterInfo(ParameterType type) : this(type, ParameterAttributes.Required) { }
         public ParameterInfo(ParameterType type, ParameterAttributes attributes) { Type = type; Attributes = attributes; }
         public ParameterType Type { get; private set; }
         public ParameterAttributes Attributes { get; private set; }
@@ -25,20 +24,13 @@ namespace DevExpress.Spreadsheet.Functions
         internal ParameterValue(CellValue value, CellValue[,] array) { this.value = value ?? CellValue.Empty; this.array = array; }
 
         public static readonly ParameterValue ErrorReference = new ParameterValue(CellValue.Error("#REF!"), null);
-        public static readonly ParameterValue ErrorInvalidValue = new ParameterValue(CellValue.Error("#VALUE!"), null);
 
-        public bool IsArray { get { return array != null; } }
-        public bool IsNumeric { get { return value.IsNumeric; } }
-        public bool IsError { get { return value.IsError; } }
         public double NumericValue { get { return value.NumericValue; } }
-        public string TextValue { get { return value.TextValue; } }
         internal CellValue Value { get { return value; } }
         /// <summary>The block of an Array argument, [row, column]; a single value gives a 1x1 block.</summary>
         public CellValue[,] ArrayValue { get { return array ?? new CellValue[,] { { value } }; } }
 
         public static implicit operator ParameterValue(double number) { return new ParameterValue(CellValue.Number(number, false), null); }
-        public static implicit operator ParameterValue(string text) { return new ParameterValue(CellValue.Text(text), null); }
-        public static implicit operator ParameterValue(bool b) { return new ParameterValue(CellValue.Boolean(b), null); }
     }
 
     /// <summary>Where a function is being evaluated.</summary>
