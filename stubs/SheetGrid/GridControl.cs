@@ -413,10 +413,10 @@ namespace SheetGrid
 
         static Color? IndexedColor(short index)
         {
-            IndexedColors ic = IndexedColors.ValueOf(index);
-            if (ic == null || index == IndexedColors.Automatic.Index) return null;
-            byte[] rgb = ic.RGB;
-            return rgb == null ? (Color?)null : Color.FromArgb(rgb[0], rgb[1], rgb[2]);
+            NPOI.HSSF.Util.HSSFColor c;
+            if (index == IndexedColors.Automatic.Index || !NPOI.HSSF.Util.HSSFColor.GetIndexHash().TryGetValue(index, out c)) return null;
+            byte[] rgb = c.GetTriplet();
+            return Color.FromArgb(rgb[0], rgb[1], rgb[2]);
         }
 
         static Color? FillColor(ICellStyle style)

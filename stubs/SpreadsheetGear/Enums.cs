@@ -1,0 +1,34 @@
+// Stand-in for the SpreadsheetGear enumerations the code uses.
+namespace SpreadsheetGear
+{
+    public enum FileFormat { Excel8, XLS97 = Excel8, OpenXMLWorkbook, CurrentVersion = OpenXMLWorkbook }
+    public enum Calculation { Automatic, Manual, SemiAutomatic }
+    public enum ValueType { Empty, Number, Text, Logical, Error }
+    public enum ValueError { Null = 1, Div0 = 2, Value = 3, Ref = 4, Name = 5, Num = 6, NA = 7 }
+    public enum NumberFormatType { None, General, Number, Currency, Date, Time, DateTime, Percent, Scientific, Fraction, Text }
+    public enum InsertShiftDirection { Down, Right }
+    public enum DeleteShiftDirection { Up, Left }
+    public enum PasteType { All, AllExceptBorders, ColumnWidths, Comments, Formats, Formulas, FormulasAndNumberFormats, Validation, Values, ValuesAndNumberFormats }
+    public enum PasteOperation { None, Add, Subtract, Multiply, Divide }
+    public enum FindLookIn { Formulas, Values }
+    public enum LookAt { Part, Whole }
+    public enum SearchOrder { ByRows, ByColumns }
+    public enum SearchDirection { Next, Previous }
+    public enum SortOrder { Ascending, Descending }
+    public enum SortOrientation { Rows, Columns }
+    public enum HAlign { General, Left, Center, Right }
+    public enum BorderWeight { Hairline, Thin, Medium, Thick }
+    public enum ReferenceStyle { A1, R1C1 }
+    public enum FormatConditionType { CellValue, Expression }
+    public enum FormatConditionOperator
+    {
+        None, Between, NotBetween, Equal, NotEqual, Greater, Less, GreaterEqual, LessEqual,
+        EqualTo = Equal, GreaterThan = Greater, GreaterThanOrEqual = GreaterEqual, LessThan = Less, LessThanOrEqual = LessEqual
+    }
+
+    /// <summary>Function library names: Library.Calculation names the calculation functions.</summary>
+    public static class Functions
+    {
+        public enum Library { Calculation }
+    }
+}
