@@ -1,0 +1,14 @@
+// Stand-in for DevExpress.LookAndFeel.DefaultLookAndFeel: the component holding the application-wide look and feel.
+using System.ComponentModel;
+
+namespace DevExpress.LookAndFeel
+{
+    public class DefaultLookAndFeel : Component
+    {
+        public DefaultLookAndFeel() { }
+
+        public DefaultLookAndFeel(IContainer container) { container?.Add(this); }
+
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+    }
+}

@@ -1,0 +1,37 @@
+// Stand-in for DevExpress.Utils.Images: the image list inside an ImageCollection, with a key name per image.
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace DevExpress.Utils
+{
+    public class Images : IEnumerable
+    {
+        readonly List<Image> images = new List<Image>();
+        readonly List<string> keys = new List<string>();
+
+        public int Count { get { return images.Count; } }
+
+        public Image this[int index] { get { return index >= 0 && index < images.Count ? images[index] : null; } }
+
+        public void SetKeyName(int index, string name)
+        {
+            while (keys.Count <= index)
+                keys.Add(string.Empty);
+            keys[index] = name;
+        }
+
+        internal int IndexOfKey(string name) { return keys.IndexOf(name); }
+
+        internal void Add(Image image, string key = null)
+        {
+            images.Add(image);
+            if (key != null)
+                SetKeyName(images.Count - 1, key);
+        }
+
+        internal void Clear() { images.Clear(); keys.Clear(); }
+
+        public IEnumerator GetEnumerator() { return images.GetEnumerator(); }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.Utils.SerializableAppearanceObject: the appearance given to an editor button.
+namespace DevExpress.Utils
+{
+    public class SerializableAppearanceObject : AppearanceObject
+    {
+    }
+}

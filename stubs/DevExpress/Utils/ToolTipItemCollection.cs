@@ -1,0 +1,21 @@
+// Stand-in for DevExpress.Utils.ToolTipItemCollection: the entries of a SuperToolTip, in order.
+using System.Collections;
+using System.Collections.Generic;
+
+namespace DevExpress.Utils
+{
+    public class ToolTipItemCollection : IEnumerable
+    {
+        readonly List<BaseToolTipItem> items = new List<BaseToolTipItem>();
+
+        public int Add(BaseToolTipItem item) { items.Add(item); return items.Count - 1; }
+
+        public BaseToolTipItem this[int index] { get { return items[index]; } }
+
+        public int Count { get { return items.Count; } }
+
+        internal void Clear() { items.Clear(); }
+
+        public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for DevExpress.Utils.ToolTipTitleItem: the title entry of a SuperToolTip.
+namespace DevExpress.Utils
+{
+    public class ToolTipTitleItem : ToolTipItem
+    {
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for DevExpress.XtraEditors.Controls.ChangingEventArgs: an editor value about to change; the handler may cancel it.
+using System.ComponentModel;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public class ChangingEventArgs : CancelEventArgs
+    {
+        public ChangingEventArgs(object oldValue, object newValue)
+        {
+            OldValue = oldValue;
+            NewValue = newValue;
+        }
+
+        public object OldValue { get; }
+
+        public object NewValue { get; set; }
+    }
+}

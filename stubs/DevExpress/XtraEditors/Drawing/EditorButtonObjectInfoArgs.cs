@@ -1,0 +1,12 @@
+// Stand-in for DevExpress.XtraEditors.Drawing.EditorButtonObjectInfoArgs: an editor button as a hit-test object.
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors.Drawing
+{
+    public class EditorButtonObjectInfoArgs
+    {
+        public EditorButtonObjectInfoArgs(EditorButton button) { Button = button; }
+
+        public EditorButton Button { get; }
+    }
+}
