@@ -360,7 +360,7 @@ namespace WizardAddin
         {
             if (COMObject != null)
             {
-
+                if (!Marshal.IsComObject(COMObject)) return;
                 if (allRefs)
                     while (Marshal.ReleaseComObject(COMObject) > 0)
                     {

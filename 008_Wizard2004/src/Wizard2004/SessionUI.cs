@@ -239,6 +239,7 @@ namespace Wizard2004
             {
                 return;
             }
+            if (!Marshal.IsComObject(COMObject)) return;
             if (allReferences)
             {
                 while (Marshal.ReleaseComObject(COMObject) > 0) { }

@@ -11,7 +11,6 @@ namespace Microsoft.Office.Core
     /// together do not share one color type. It is a state to test for, not a color to assign. No
     /// member has the value 0, so default(MsoColorType) is not a named member.
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeIdentifierAttribute("2df8d04c-5bfa-101b-bde5-00aa0044de52", "Microsoft.Office.Core.MsoColorType")]
     public enum MsoColorType
     {
 
@@ -45,7 +44,6 @@ namespace Microsoft.Office.Core
     /// default(MsoFillType), which is 0, is not a named member. Check for that value before acting
     /// on a fill type that was never set.
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeIdentifierAttribute("2df8d04c-5bfa-101b-bde5-00aa0044de52", "Microsoft.Office.Core.MsoFillType")]
     public enum MsoFillType
     {
 
@@ -82,7 +80,6 @@ namespace Microsoft.Office.Core
     /// msoFlipHorizontal is 0, so a default-initialised MsoFlipCmd means a horizontal flip, not "no
     /// flip".
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeIdentifierAttribute("2df8d04c-5bfa-101b-bde5-00aa0044de52", "Microsoft.Office.Core.MsoFlipCmd")]
     public enum MsoFlipCmd
     {
         //
@@ -98,7 +95,6 @@ namespace Microsoft.Office.Core
     /// These values start at 1, so 0 is not a valid theme font index; cast from an integer only
     /// after checking its range.
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeIdentifierAttribute("2df8d04c-5bfa-101b-bde5-00aa0044de52", "Microsoft.Office.Core.MsoFontLanguageIndex")]
     public enum MsoFontLanguageIndex
     {
 
@@ -119,7 +115,6 @@ namespace Microsoft.Office.Core
     /// determined. Handle it as its own case rather than as a horizontal position. The value 0 has
     /// no name in this enum.
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeIdentifierAttribute("2df8d04c-5bfa-101b-bde5-00aa0044de52", "Microsoft.Office.Core.MsoHorizontalAnchor")]
     public enum MsoHorizontalAnchor
     {
 
@@ -138,7 +133,6 @@ namespace Microsoft.Office.Core
     /// <summary>
     /// msoEditingAuto is 0 and is therefore also the default value of this type.
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeIdentifierAttribute("2df8d04c-5bfa-101b-bde5-00aa0044de52", "Microsoft.Office.Core.MsoEditingType")]
     public enum MsoEditingType
     {
 
@@ -158,8 +152,6 @@ namespace Microsoft.Office.Core
         //     Symmetric formatting.
         msoEditingSymmetric = 3,
     }
-
-    [global::System.Runtime.InteropServices.TypeIdentifierAttribute("2df8d04c-5bfa-101b-bde5-00aa0044de52", "Microsoft.Office.Core.MsoLanguageID")]
     public enum MsoLanguageID
     {
 
@@ -1044,7 +1036,6 @@ namespace Microsoft.Office.Core
     /// the values 1 to 5 describe an actual line style. As with the other Mixed members, the value
     /// 0 has no name here.
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeIdentifierAttribute("2df8d04c-5bfa-101b-bde5-00aa0044de52", "Microsoft.Office.Core.MsoLineStyle")]
     public enum MsoLineStyle
     {
 
@@ -1075,7 +1066,6 @@ namespace Microsoft.Office.Core
     /// <summary>
     /// The values start at 0, so default(MsoSegmentType) means msoSegmentLine.
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeIdentifierAttribute("2df8d04c-5bfa-101b-bde5-00aa0044de52", "Microsoft.Office.Core.MsoSegmentType")]
     public enum MsoSegmentType
     {
 
@@ -1092,7 +1082,6 @@ namespace Microsoft.Office.Core
     /// msoScaleFromTopLeft is 0 and is therefore the default. A field of this type that is never
     /// set scales from the top-left corner.
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeIdentifierAttribute("2df8d04c-5bfa-101b-bde5-00aa0044de52", "Microsoft.Office.Core.MsoScaleFrom")]
     public enum MsoScaleFrom
     {
 
@@ -1117,7 +1106,6 @@ namespace Microsoft.Office.Core
     /// "unspecified". msoCTPDockPositionFloating = 4 is the only value that does not describe an
     /// edge of the window.
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeIdentifierAttribute("2df8d04c-5bfa-101b-bde5-00aa0044de52", "Microsoft.Office.Core.MsoCTPDockPosition")]
     public enum MsoCTPDockPosition
     {
 
@@ -1147,7 +1135,6 @@ namespace Microsoft.Office.Core
     /// msoCTPDockPositionRestrictNone is 0, so a default-initialised field means no restriction at
     /// all.
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeIdentifierAttribute("2df8d04c-5bfa-101b-bde5-00aa0044de52", "Microsoft.Office.Core.MsoCTPDockPositionRestrict")]
     public enum MsoCTPDockPositionRestrict
     {
 

@@ -12,7 +12,6 @@ namespace Microsoft.Office.Tools {
     /// </summary>
     [ComImport]
     [Guid("881b42fd-484d-4494-8500-779de4e4aac1")]  
-    [TypeIdentifier]
     public interface CustomTaskPane : IDisposable {
         /// <summary>
         /// Occurs when the visible state of the Custom Task Pane changes.
@@ -100,7 +99,6 @@ namespace Microsoft.Office.Tools {
     [ComImport]
     [Guid("c3a84bf1-e95b-4d23-952d-59e35673958e")]
     [DefaultMember("Item")]
-    [TypeIdentifier]
     public interface CustomTaskPaneCollection : IEnumerable<CustomTaskPane>, System.Collections.IEnumerable, IDisposable {
         /// <summary>
         /// Wrapper for COM method Microsoft.Office.Tools.CustomTaskPaneCollection.BeginInit.
@@ -129,7 +127,6 @@ namespace Microsoft.Office.Tools {
     [ComImport]
     [Guid("857D6117-1E7B-422B-A9E3-F907304C709A")]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    [TypeIdentifier]
     public interface Factory {
         /// <summary>
         /// Wrapper for COM method Microsoft.Office.Tools.Factory.GetRibbonFactory.
@@ -145,6 +142,18 @@ namespace Microsoft.Office.Tools {
         /// <param name="identifier">An identifier for the custom task pane collection.</param>
         /// <param name="containerComponent">An System.ComponentModel.IContainer component that will contain the custom task pane object.</param>
         CustomTaskPaneCollection CreateCustomTaskPaneCollection(IServiceProvider serviceProvider, IHostItemProvider hostItemProvider, string primaryCookie, string identifier, object containerComponent);
+
+        SmartTagCollection CreateSmartTagCollection(IServiceProvider serviceProvider, IHostItemProvider hostItemProvider, string primaryCookie, string identifier, object containerComponent);
+    }
+
+    /// <summary>
+    /// Declared only for its init pair; it must still be disposed like the task pane collection.
+    /// </summary>
+    [ComImport, Guid("30a90086-8c89-4e19-8299-47765d808408"), DefaultMember("Item")]
+    public interface SmartTagCollection : System.Collections.IEnumerable, IDisposable
+    {
+        void BeginInit();
+        void EndInit();
     }
 
 }

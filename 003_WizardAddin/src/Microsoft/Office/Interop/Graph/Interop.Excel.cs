@@ -6,7 +6,6 @@ namespace Microsoft.Office.Interop.Graph {
     /// <summary>
     /// Contains information about the fill formatting applied to a chart or a series in a chart
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("0002441C-0000-0000-C000-000000000046")]
@@ -28,7 +27,6 @@ namespace Microsoft.Office.Interop.Graph {
     /// <summary>
     /// DispatchInterface DataSheet
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("00024726-0000-0000-C000-000000000046")]
@@ -50,7 +48,6 @@ namespace Microsoft.Office.Interop.Graph {
     /// The Point members are dispatched by DispId alone, so adding a member needs only the host's
     /// correct id; the order of declaration has no effect on which host member runs.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("000208F1-0000-0000-C000-000000000046")]
@@ -82,7 +79,6 @@ namespace Microsoft.Office.Interop.Graph {
     /// <summary>
     /// DispatchInterface Points
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("000208F2-0000-0000-C000-000000000046")]
@@ -108,7 +104,6 @@ namespace Microsoft.Office.Interop.Graph {
     /// <summary>
     /// DispatchInterface Range
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("00024727-0000-0000-C000-000000000046")]
@@ -140,7 +135,6 @@ namespace Microsoft.Office.Interop.Graph {
     /// Series is reached only through the object that SeriesCollection or Points returns. Those
     /// calls type their result as object, so callers cast it to this interface.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("000208F0-0000-0000-C000-000000000046")]
@@ -185,7 +179,6 @@ namespace Microsoft.Office.Interop.Graph {
     /// <summary>
     /// DispatchInterface SeriesCollection
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("000208EF-0000-0000-C000-000000000046")]

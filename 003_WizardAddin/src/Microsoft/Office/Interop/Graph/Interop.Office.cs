@@ -6,7 +6,6 @@ namespace Microsoft.Office.Interop.Graph {
     /// <summary>
     /// DispatchInterface Chart
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("000208FB-0000-0000-C000-000000000046")]
@@ -87,7 +86,6 @@ namespace Microsoft.Office.Interop.Graph {
     /// <summary>
     /// Specifies the axis group (primary or secondary)
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifierAttribute(@"00020802-0000-0000-c000-000000000046", @"Microsoft.Office.Interop.Graph.XlAxisGroup")]
     public enum XlAxisGroup {
         
         // Value 1
@@ -100,7 +98,6 @@ namespace Microsoft.Office.Interop.Graph {
     /// <summary>
     /// Specifies axis type
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifierAttribute(@"00020802-0000-0000-c000-000000000046", @"Microsoft.Office.Interop.Graph.XlAxisType")]
     public enum XlAxisType {
         
         // Value 1
@@ -116,7 +113,6 @@ namespace Microsoft.Office.Interop.Graph {
     /// <summary>
     /// Specifies whether an axis uses a linear or a logarithmic scale
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifierAttribute(@"00020802-0000-0000-c000-000000000046", @"Microsoft.Office.Interop.Graph.XlScaleType")]
     public enum XlScaleType {
         
         // Value -4132
@@ -129,7 +125,6 @@ namespace Microsoft.Office.Interop.Graph {
     /// <summary>
     /// Specifies where tick-mark labels appear on an axis
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifierAttribute(@"00020802-0000-0000-c000-000000000046", @"Microsoft.Office.Interop.Graph.XlTickLabelPosition")]
     public enum XlTickLabelPosition {
         
         // Value -4127
@@ -148,7 +143,6 @@ namespace Microsoft.Office.Interop.Graph {
     /// <summary>
     /// Specifies the position of tick marks on a chart axis
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifierAttribute(@"00020802-0000-0000-c000-000000000046", @"Microsoft.Office.Interop.Graph.XlTickMark")]
     public enum XlTickMark {
         
         // Value 4

@@ -8,7 +8,6 @@ namespace Microsoft.Office.Interop.Outlook {
     /// by vtable slot. Reordering, inserting or removing members changes which host method each
     /// call reaches.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("00063001-0000-0000-C000-000000000046")]
     public interface _Application {
@@ -35,7 +34,6 @@ namespace Microsoft.Office.Interop.Outlook {
     /// _MailItem binds by vtable slot like _Application. The member order here must keep lining up
     /// with the host's slots.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("00063034-0000-0000-C000-000000000046")]
     public interface _MailItem {
@@ -110,7 +108,6 @@ namespace Microsoft.Office.Interop.Outlook {
     /// Logon takes four optional VARIANTs. Omitted ones are passed as missing, and the host then
     /// uses its own defaults.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("00063002-0000-0000-C000-000000000046")]
     public interface _NameSpace {
@@ -126,7 +123,6 @@ namespace Microsoft.Office.Interop.Outlook {
     /// Attachment as an interface pointer.
     /// </summary>
     [System.Reflection.DefaultMemberAttribute("Item")]
-    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("0006303C-0000-0000-C000-000000000046")]
     public interface Attachments : System.Collections.IEnumerable {

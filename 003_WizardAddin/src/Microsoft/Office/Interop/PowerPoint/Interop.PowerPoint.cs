@@ -7,7 +7,6 @@ namespace Microsoft.Office.Interop.PowerPoint {
     /// The PowerPoint types also lack an InterfaceType attribute, so they bind by vtable slot and
     /// their member order is significant.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("91493461-5A91-11CF-8700-00AA0060263B")]
     public interface AddIn {
@@ -54,7 +53,6 @@ namespace Microsoft.Office.Interop.PowerPoint {
     /// IEnumerator so foreach works.
     /// </summary>
     [System.Reflection.DefaultMemberAttribute("Item")]
-    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("91493460-5A91-11CF-8700-00AA0060263B")]
     public interface AddIns : Microsoft.Office.Interop.PowerPoint.Collection {
@@ -70,7 +68,6 @@ namespace Microsoft.Office.Interop.PowerPoint {
     /// Adjustments is indexed by int and returns float values. Which indexes are valid depends on
     /// the shape the host object has.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifierAttribute()]
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("9149347C-5A91-11CF-8700-00AA0060263B")]
     public interface Adjustments {

@@ -9,7 +9,7 @@ namespace Microsoft.Office.Interop.PowerPoint {
     /// Embedded interop type: TypeIdentifier plus this Guid let the runtime treat it as the same
     /// type as the primary interop assembly's Row, so the Guid must not change.
     /// </summary>
-    [ComImport, Guid("914934C7-5A91-11CF-8700-00AA0060263B"), TypeIdentifier]
+    [ComImport, Guid("914934C7-5A91-11CF-8700-00AA0060263B")]
     public interface Row
     {
         [DispId(2003)]
@@ -41,7 +41,7 @@ namespace Microsoft.Office.Interop.PowerPoint {
     /// Count and the indexer are declared with new because the inherited Collection members use
     /// other dispatch ids; calls through Rows go to ids 11 and 0 declared here.
     /// </summary>
-    [ComImport, Guid("914934C6-5A91-11CF-8700-00AA0060263B"), TypeIdentifier]
+    [ComImport, Guid("914934C6-5A91-11CF-8700-00AA0060263B")]
     public interface Rows : Collection
     {
         [DispId(11)]
@@ -72,7 +72,7 @@ namespace Microsoft.Office.Interop.PowerPoint {
         Row Add([In, Optional, DefaultParameterValue(-1)] int BeforeRow);
     }
 
-    [ComImport, Guid("91493490-5A91-11CF-8700-00AA0060263B"), TypeIdentifier]
+    [ComImport, Guid("91493490-5A91-11CF-8700-00AA0060263B")]
     public interface Ruler
     {
         [DispId(2004)]
@@ -84,7 +84,7 @@ namespace Microsoft.Office.Interop.PowerPoint {
         }
     }
 
-    [ComImport, Guid("91493492-5A91-11CF-8700-00AA0060263B"), TypeIdentifier]
+    [ComImport, Guid("91493492-5A91-11CF-8700-00AA0060263B")]
     public interface RulerLevel
     {
         [DispId(2004)]
@@ -102,7 +102,7 @@ namespace Microsoft.Office.Interop.PowerPoint {
     /// Levels are read by one-based index; only LeftMargin is declared on each level, so a ruler
     /// indent can be read and set but no other level setting.
     /// </summary>
-    [ComImport, Guid("91493491-5A91-11CF-8700-00AA0060263B"), TypeIdentifier]
+    [ComImport, Guid("91493491-5A91-11CF-8700-00AA0060263B")]
     public interface RulerLevels : Collection
     {
         [DispId(0)]
@@ -118,7 +118,7 @@ namespace Microsoft.Office.Interop.PowerPoint {
     /// Check Type before reading SlideRange, ShapeRange or TextRange; reading a range that the
     /// current selection type lacks throws a COMException.
     /// </summary>
-    [ComImport, Guid("91493454-5A91-11CF-8700-00AA0060263B"), TypeIdentifier]
+    [ComImport, Guid("91493454-5A91-11CF-8700-00AA0060263B")]
     public interface Selection
     {
         [DispId(2006), MethodImpl(MethodImplOptions.InternalCall)]
@@ -156,7 +156,7 @@ namespace Microsoft.Office.Interop.PowerPoint {
         }
     }
 
-    [ComImport, Guid("91493480-5A91-11CF-8700-00AA0060263B"), TypeIdentifier]
+    [ComImport, Guid("91493480-5A91-11CF-8700-00AA0060263B")]
     public interface ShadowFormat
     {
         /// <summary>
@@ -178,7 +178,7 @@ namespace Microsoft.Office.Interop.PowerPoint {
     /// Members are ordered by DispId groups, not by name; as an embedded type only the members the
     /// add-in uses need to be declared, and each must keep its dispatch id.
     /// </summary>
-    [ComImport, Guid("91493479-5A91-11CF-8700-00AA0060263B"), TypeIdentifier]
+    [ComImport, Guid("91493479-5A91-11CF-8700-00AA0060263B")]
     public interface Shape
     {
         /// <summary>
@@ -556,7 +556,7 @@ namespace Microsoft.Office.Interop.PowerPoint {
         }
     }
 
-    [ComImport, Guid("9149347A-5A91-11CF-8700-00AA0060263B"), TypeIdentifier]
+    [ComImport, Guid("9149347A-5A91-11CF-8700-00AA0060263B")]
     public interface ShapeRange : System.Collections.IEnumerable
     {
         /// <summary>

@@ -14,7 +14,7 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// the same type as any interface with this GUID, so the GUID must not change. Calls go to the
     /// application's COM object, and renaming a member does not rename what is called.
     /// </summary>
-    [ComImport, Guid("9149347E-5A91-11CF-8700-00AA0060263B"), TypeIdentifier]
+    [ComImport, Guid("9149347E-5A91-11CF-8700-00AA0060263B")]
     public interface FillFormat
     {
         /// <summary>
@@ -152,7 +152,7 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// <summary>
     /// Items in Office collections are numbered from 1.
     /// </summary>
-    [ComImport, Guid("914934C4-5A91-11CF-8700-00AA0060263B"), DefaultMember("Item"), TypeIdentifier]
+    [ComImport, Guid("914934C4-5A91-11CF-8700-00AA0060263B"), DefaultMember("Item")]
     public interface Columns : Collection
     {
         [DispId(11)]
@@ -166,7 +166,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         Column Add([Optional, In, DefaultParameterValue(-1)] int BeforeColumn);
     }
 
-    [ComImport, Guid("914934C8-5A91-11CF-8700-00AA0060263B"), TypeIdentifier]
+    [ComImport, Guid("914934C8-5A91-11CF-8700-00AA0060263B")]
     public interface CellRange : Collection
     {
         [DispId(0)]
@@ -183,7 +183,7 @@ namespace Microsoft.Office.Interop.PowerPoint
         IEnumerator GetEnumerator();
     }
 
-    [ComImport, Guid("914934C9-5A91-11CF-8700-00AA0060263B"), TypeIdentifier]
+    [ComImport, Guid("914934C9-5A91-11CF-8700-00AA0060263B")]
     public interface Cell
     {
         [DispId(0x7d3)]
@@ -199,7 +199,7 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// DefaultMember matches DispId 0, so a late-bound call with no member name reads or writes
     /// Visible.
     /// </summary>
-    [Guid("91493497-5A91-11CF-8700-00AA0060263B"), TypeIdentifier, ComImport, DefaultMember("Visible")]
+    [Guid("91493497-5A91-11CF-8700-00AA0060263B"), ComImport, DefaultMember("Visible")]
     public interface BulletFormat
     {
         [DispId(0)]
@@ -226,7 +226,7 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// <summary>
     /// RGB is DispId 0 and so the default member, used when the object itself is read as a value.
     /// </summary>
-    [TypeIdentifier, ComImport, Guid("91493452-5A91-11CF-8700-00AA0060263B"), DefaultMember("RGB")]
+    [ComImport, Guid("91493452-5A91-11CF-8700-00AA0060263B"), DefaultMember("RGB")]
     public interface ColorFormat
     {
         /// <summary>
@@ -247,21 +247,21 @@ namespace Microsoft.Office.Interop.PowerPoint
         MsoThemeColorIndex ObjectThemeColor { [DispId(0x68), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(0x68), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] set; }
     }
 
-    [TypeIdentifier, Guid("914934D7-5A91-11CF-8700-00AA0060263B"), ComImport]
+    [Guid("914934D7-5A91-11CF-8700-00AA0060263B"), ComImport]
     public interface Design
     {
         [DispId(0x7d3)]
         Master SlideMaster { [return: MarshalAs(UnmanagedType.Interface)] [DispId(0x7d3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
     }
 
-    [Guid("91493455-5A91-11CF-8700-00AA0060263B"), TypeIdentifier, ComImport]
+    [Guid("91493455-5A91-11CF-8700-00AA0060263B"), ComImport]
     public interface DocumentWindows : Collection
     {
         [DispId(0)]
         DocumentWindow this[[In] int Index] { [DispId(0), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
-    [TypeIdentifier, Guid("91493495-5A91-11CF-8700-00AA0060263B"), ComImport]
+    [Guid("91493495-5A91-11CF-8700-00AA0060263B"), ComImport]
     public interface Font
     {
         /// <summary>
@@ -299,32 +299,21 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// For delegates, TypeIdentifier names the interop library scope and the full type name. Both
     /// must match for the handler to be type-equivalent when it is attached to application events.
     /// </summary>
-    [TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.EApplication_AfterPresentationOpenEventHandler")]
     public delegate void EApplication_AfterPresentationOpenEventHandler([MarshalAs(UnmanagedType.Interface), In] Presentation Pres);
 
     /// <summary>
     /// Cancel is passed in and out. Setting it to true in the handler stops the save, and the value
     /// is copied back to the caller.
     /// </summary>
-    [TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.EApplication_PresentationBeforeSaveEventHandler")]
     public delegate void EApplication_PresentationBeforeSaveEventHandler([MarshalAs(UnmanagedType.Interface), In] Presentation Pres, [Out, In] ref bool Cancel);
-
-    [TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.EApplication_PresentationCloseEventHandler")]
     public delegate void EApplication_PresentationCloseEventHandler([In, MarshalAs(UnmanagedType.Interface)] Presentation Pres);
-
-    [TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.EApplication_PresentationPrintEventHandler")]
     public delegate void EApplication_PresentationPrintEventHandler([MarshalAs(UnmanagedType.Interface), In] Presentation Pres);
 
     /// <summary>
     /// SldRange may hold any number of slides, including none when the selection moves off the
     /// slides.
     /// </summary>
-    [TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.EApplication_SlideSelectionChangedEventHandler")]
     public delegate void EApplication_SlideSelectionChangedEventHandler([MarshalAs(UnmanagedType.Interface), In] SlideRange SldRange);
-
-    [TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.EApplication_WindowActivateEventHandler")]
     public delegate void EApplication_WindowActivateEventHandler([MarshalAs(UnmanagedType.Interface), In] Presentation Pres, [In, MarshalAs(UnmanagedType.Interface)] DocumentWindow Wn);
-
-    [TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.EApplication_WindowSelectionChangeEventHandler")]
     public delegate void EApplication_WindowSelectionChangeEventHandler([MarshalAs(UnmanagedType.Interface), In] Selection Sel);
 }

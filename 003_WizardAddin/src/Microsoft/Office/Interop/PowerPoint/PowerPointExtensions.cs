@@ -15,7 +15,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// </summary>
     [System.Runtime.InteropServices.Guid("91493462-5A91-11CF-8700-00AA0060263B")]  
     [System.Reflection.DefaultMember("Item")]
-    [System.Runtime.InteropServices.TypeIdentifier]
     [System.Runtime.InteropServices.ComImport]
     public interface Presentations : Collection
     {
@@ -75,7 +74,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// </summary>
     [System.Runtime.InteropServices.Guid("91493476-5A91-11CF-8700-00AA0060263B")]
     [System.Reflection.DefaultMember("Item")]
-    [System.Runtime.InteropServices.TypeIdentifier]
     [System.Runtime.InteropServices.ComImport]
     public interface Placeholders : Collection
     {
@@ -96,7 +94,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// placeholders apart.
     /// </summary>
     [System.Runtime.InteropServices.Guid("91493477-5A91-11CF-8700-00AA0060263B")]
-    [System.Runtime.InteropServices.TypeIdentifier]
     [System.Runtime.InteropServices.ComImport]
     public interface PlaceholderFormat
     {
@@ -114,7 +111,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// read back from the host, not a style chosen on purpose.
     /// </summary>
     [System.Runtime.InteropServices.Guid("28F0103E-1D08-431E-8CDD-5554D008BBC3")]
-    [System.Runtime.InteropServices.TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.PpBaselineAlignment")]
     public enum PpBaselineAlignment
     {
         /// <summary>
@@ -132,7 +128,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// must match the host's constants.
     /// </summary>
     [System.Runtime.InteropServices.Guid("9149347F-5A91-11CF-8700-00AA0060263B")]
-    [System.Runtime.InteropServices.TypeIdentifier]
     [System.Runtime.InteropServices.ComImport]
     public interface LineFormat
     {
@@ -258,7 +253,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// workbook.
     /// </summary>
     [System.Runtime.InteropServices.Guid("91493488-5A91-11CF-8700-00AA0060263B")]
-    [System.Runtime.InteropServices.TypeIdentifier]
     [System.Runtime.InteropServices.ComImport]
     public interface OLEFormat
     {
@@ -298,7 +292,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// first pane.
     /// </summary>
     [System.Runtime.InteropServices.Guid("914934CB-5A91-11CF-8700-00AA0060263B")]
-    [System.Runtime.InteropServices.TypeIdentifier]
     [System.Runtime.InteropServices.ComImport]
     public interface Panes : Collection
     {
@@ -332,7 +325,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// panes before it is activated.
     /// </summary>
     [System.Runtime.InteropServices.Guid("914934CC-5A91-11CF-8700-00AA0060263B")]
-    [System.Runtime.InteropServices.TypeIdentifier]
     [System.Runtime.InteropServices.ComImport]
     public interface Pane
     {
@@ -360,7 +352,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// the values may come back as their Mixed (-2) constants.
     /// </summary>
     [System.Runtime.InteropServices.Guid("91493496-5A91-11CF-8700-00AA0060263B")]
-    [System.Runtime.InteropServices.TypeIdentifier]
     [System.Runtime.InteropServices.ComImport]
     public interface ParagraphFormat
     {
@@ -407,7 +398,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// Mixed (-2) appears only when reading a range with several alignments.
     /// </summary>
     [System.Runtime.InteropServices.Guid("07012DE4-763E-467D-8B87-1E10304332F8")]
-    [System.Runtime.InteropServices.TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.PpParagraphAlignment")]
     public enum PpParagraphAlignment
     {
         ppAlignmentMixed = -2,
@@ -423,7 +413,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// -2 is returned for ranges that disagree; 0 turns autosizing off.
     /// </summary>
     [System.Runtime.InteropServices.Guid("A8FB07E5-9C29-4F16-9DC4-CA6333719385")]
-    [System.Runtime.InteropServices.TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.PpAutoSize")]
     public enum PpAutoSize
     {
         ppAutoSizeMixed = -2,
@@ -435,7 +424,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// footer or date placeholder, and not a content placeholder.
     /// </summary>
     [System.Runtime.InteropServices.Guid("ADEADB7E-F268-4574-90FE-BC0BF4B28B3C")]
-    [System.Runtime.InteropServices.TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.PpPlaceholderType")]
     public enum PpPlaceholderType
     {
         /// <summary>
@@ -467,7 +455,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// holds slides, shapes or text; None (0) means nothing is selected.
     /// </summary>
     [System.Runtime.InteropServices.Guid("68CF3B66-38FC-4CC7-88CA-07C394CC6A4A")]
-    [System.Runtime.InteropServices.TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.PpSelectionType")]
     public enum PpSelectionType
     {
         ppSelectionNone = 0,
@@ -481,7 +468,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// constants.
     /// </summary>
     [System.Runtime.InteropServices.Guid("8E3D8175-9840-4F3D-9558-ADBCF2339E94")]
-    [System.Runtime.InteropServices.TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.PpShapeFormat")]
     public enum PpShapeFormat
     {
         ppShapeFormatGIF = 0,
@@ -496,7 +482,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// Bullet kinds. None (0) removes the bullet and Mixed (-2) is only read back.
     /// </summary>
     [System.Runtime.InteropServices.Guid("66B3A5BE-C68B-42E2-8EF9-A5BD49AF516B")]
-    [System.Runtime.InteropServices.TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.PpBulletType")]
     public enum PpBulletType
     {
         ppBulletMixed = -2,
@@ -510,7 +495,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// Case-change modes. The values start at 1, and no zero member is defined.
     /// </summary>
     [System.Runtime.InteropServices.Guid("57187984-0CFA-4AD7-955A-ADA220110FC2")]
-    [System.Runtime.InteropServices.TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.PpChangeCase")]
     public enum PpChangeCase
     {
         ppCaseSentence = 1,
@@ -525,7 +509,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// to it, or scaled.
     /// </summary>
     [System.Runtime.InteropServices.Guid("9C5B7379-CE75-4980-8E9B-D0E957AF4A41")]
-    [System.Runtime.InteropServices.TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.PpExportMode")]
     public enum PpExportMode
     {
         ppRelativeToSlide = 1,
@@ -539,7 +522,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// called last.
     /// </summary>
     [System.Runtime.InteropServices.Guid("91493478-5A91-11CF-8700-00AA0060263B")]
-    [System.Runtime.InteropServices.TypeIdentifier]
     [System.Runtime.InteropServices.ComImport]
     public interface FreeformBuilder
     {
@@ -569,7 +551,6 @@ namespace Microsoft.Office.Interop.PowerPoint
     //     or within a group or layout. (Inherited from Microsoft.Office.Interop.PowerPoint.Shapes.)
     [System.Runtime.InteropServices.Guid("9149347B-5A91-11CF-8700-00AA0060263B")]
     [System.Reflection.DefaultMember("Item")]
-    [System.Runtime.InteropServices.TypeIdentifier]
     [System.Runtime.InteropServices.ComImport()]
     public interface GroupShapes : IEnumerable
     {

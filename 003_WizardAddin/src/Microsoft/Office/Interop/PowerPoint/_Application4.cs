@@ -14,7 +14,6 @@ namespace Microsoft.Office.Interop.PowerPoint {
     ///</summary>
     [ComImport]
     [Guid("91493458-5A91-11CF-8700-00AA0060263B")]
-    [TypeIdentifier]
     public interface View {
         /// <summary>
         /// Wrapper for COM property PowerPoint._View.Type.
@@ -72,7 +71,6 @@ namespace Microsoft.Office.Interop.PowerPoint {
     [ComImport]
     [Guid("91493442-5A91-11CF-8700-00AA0060263B")]
     [DefaultMember("Name")]
-    [TypeIdentifier]
     public interface _Application {
         /// <summary>
         /// Wrapper for COM property PowerPoint._Application.Presentations.
@@ -279,6 +277,13 @@ namespace Microsoft.Office.Interop.PowerPoint {
             [MethodImpl(MethodImplOptions.InternalCall)]
             get;
         }
+
+        /// <summary>
+        /// Uses the tri-state enum rather than bool, so set it with the enum's true or false
+        /// member.
+        /// </summary>
+        [DispId(0x7ee)]
+        Microsoft.Office.Core.MsoTriState Visible { [DispId(0x7ee), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(0x7ee), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] set; }
     }
 
     /// <summary>
@@ -290,7 +295,6 @@ namespace Microsoft.Office.Interop.PowerPoint {
     ///</summary>
     [ComImport]
     [Guid("9149349D-5A91-11CF-8700-00AA0060263B")]
-    [TypeIdentifier]
     public interface _Presentation {
         /// <summary>
         /// Wrapper for COM property PowerPoint._Presentation.Application.
