@@ -35,27 +35,27 @@ namespace SpreadsheetGear
 
         public int Count { get { return Rules().Count; } }
 
-        public IFormatCondition this[int index] { get { return new FormatCondition(this, Rules()[index]); } }
+        public IFormatCondition this[int index] { get { return new FormatCondition(Rules()[index]); } }
 
         /// <summary>Adds a condition (cell value compared with formula1, and formula2 for Between/NotBetween) to the range.</summary>
         public IFormatCondition Add(FormatConditionType type, FormatConditionOperator formatOperator, string formula1, string formula2)
         {
             string f1 = Strip(formula1), f2 = Strip(formula2);
-            IConditionalFormattingRule rule = type == FormatConditionType.Expression
-                ? Sheet.CreateConditionalFormattingRule(f1)
-                : string.IsNullOrEmpty(f2) ? Sheet.CreateConditionalFormattingRule(ToComparison(formatOperator), f1) : Sheet.CreateConditionalFormattingRule(ToComparison(formatOperator), f1, f2);
+            IConditionalFormattingRule rule = string.IsNullOrEmpty(f2)
+                ? Sheet.CreateConditionalFormattingRule(ToComparison(formatOperator), f1)
+                : Sheet.CreateConditionalFormattingRule(ToComparison(formatOperator), f1, f2);
             CellRangeAddress[] areas = range.AreaList;
             for (int i = 0; i < Sheet.NumConditionalFormattings; i++) {
                 IConditionalFormatting f = Sheet.GetConditionalFormattingAt(i);
                 if (SameRegions(f.GetFormattingRanges(), areas)) {
                     f.AddRule(rule);
                     range.Ws.Book.MarkChanged();
-                    return new FormatCondition(this, f.GetRule(f.NumberOfRules - 1));
+                    return new FormatCondition(f.GetRule(f.NumberOfRules - 1));
                 }
             }
             int at = Sheet.AddConditionalFormatting(areas, rule);
             range.Ws.Book.MarkChanged();
-            return new FormatCondition(this, Sheet.GetConditionalFormattingAt(at).GetRule(0));
+            return new FormatCondition(Sheet.GetConditionalFormattingAt(at).GetRule(0));
         }
 
         static string Strip(string formula)
@@ -105,23 +105,12 @@ namespace SpreadsheetGear
         /// <summary>Removes every condition from the range's cells (regions are cut around the range).</summary>
         public void Delete()
         {
-            Remove(null);
-        }
-
-        /// <summary>Removes one rule (or all, when null) from the range's cells.</summary>
-        internal void Remove(IConditionalFormattingRule only)
-        {
             for (int i = Sheet.NumConditionalFormattings - 1; i >= 0; i--) {
                 IConditionalFormatting f = Sheet.GetConditionalFormattingAt(i);
-                int ruleIndex = -1;
-                if (only != null) {
-                    for (int k = 0; k < f.NumberOfRules; k++) if (ReferenceEquals(f.GetRule(k), only) || SameRule(f.GetRule(k), only)) ruleIndex = k;
-                    if (ruleIndex < 0) continue;
-                }
                 var kept = new List<CellRangeAddress>();
                 bool touched = false;
                 foreach (CellRangeAddress region in f.GetFormattingRanges()) {
-                    List<CellRangeAddress> parts = new List<CellRangeAddress> { region };
+                    var parts = new List<CellRangeAddress> { region };
                     foreach (CellRangeAddress a in range.AreaList) {
                         var next = new List<CellRangeAddress>();
                         foreach (CellRangeAddress p in parts) next.AddRange(Subtract(p, a));
@@ -131,31 +120,10 @@ namespace SpreadsheetGear
                     kept.AddRange(parts);
                 }
                 if (!touched) continue;
-                if (only != null && f.NumberOfRules > 1) {
-                    // The rule leaves the range only: a copy of the formatting without it keeps the other cells.
-                    IConditionalFormattingRule rule = f.GetRule(ruleIndex);
-                    if (kept.Count > 0) Sheet.AddConditionalFormatting(kept.ToArray(), rule);
-                    RemoveRule(f, ruleIndex, i);
-                    continue;
-                }
                 if (kept.Count == 0) Sheet.RemoveConditionalFormatting(i);
                 else ((NPOI.XSSF.UserModel.XSSFConditionalFormatting)f).SetFormattingRanges(kept.ToArray());
             }
             range.Ws.Book.MarkChanged();
-        }
-
-        void RemoveRule(IConditionalFormatting f, int ruleIndex, int formattingIndex)
-        {
-            var rules = new List<IConditionalFormattingRule>();
-            for (int k = 0; k < f.NumberOfRules; k++) if (k != ruleIndex) rules.Add(f.GetRule(k));
-            CellRangeAddress[] regions = f.GetFormattingRanges();
-            Sheet.RemoveConditionalFormatting(formattingIndex);
-            if (rules.Count > 0) Sheet.AddConditionalFormatting(regions, rules.ToArray());
-        }
-
-        static bool SameRule(IConditionalFormattingRule a, IConditionalFormattingRule b)
-        {
-            return a.ComparisonOperation == b.ComparisonOperation && a.Formula1 == b.Formula1 && a.Formula2 == b.Formula2 && a.Priority == b.Priority;
         }
 
         /// <summary>The parts of 'a' outside 'b' (a itself when they do not meet).</summary>
@@ -171,12 +139,10 @@ namespace SpreadsheetGear
 
         sealed class FormatCondition : IFormatCondition
         {
-            readonly ConditionFormats owner;
             readonly IConditionalFormattingRule rule;
 
-            internal FormatCondition(ConditionFormats owner, IConditionalFormattingRule rule)
+            internal FormatCondition(IConditionalFormattingRule rule)
             {
-                this.owner = owner;
                 this.rule = rule;
             }
 
@@ -186,11 +152,6 @@ namespace SpreadsheetGear
             public string Formula1 { get { return string.IsNullOrEmpty(rule.Formula1) ? "" : "=" + rule.Formula1; } }
             public string Formula2 { get { return string.IsNullOrEmpty(rule.Formula2) ? "" : "=" + rule.Formula2; } }
             public IInterior Interior { get { return new RangeInterior(rule); } }
-
-            public void Delete()
-            {
-                owner.Remove(rule);
-            }
         }
     }
 }

@@ -1,8 +1,8 @@
 // Stand-in for the SpreadsheetGear enumerations the code uses.
 namespace SpreadsheetGear
 {
-    public enum FileFormat { Excel8, XLS97 = Excel8, OpenXMLWorkbook, CurrentVersion = OpenXMLWorkbook }
-    public enum Calculation { Automatic, Manual, SemiAutomatic }
+    public enum FileFormat { XLS97, CurrentVersion }
+    public enum Calculation { Automatic, Manual }
     public enum ValueType { Empty, Number, Text, Logical, Error }
     public enum ValueError { Null = 1, Div0 = 2, Value = 3, Ref = 4, Name = 5, Num = 6, NA = 7 }
     public enum NumberFormatType { None, General, Number, Currency, Date, Time, DateTime, Percent, Scientific, Fraction, Text }
@@ -18,8 +18,7 @@ namespace SpreadsheetGear
     public enum SortOrientation { Rows, Columns }
     public enum HAlign { General, Left, Center, Right }
     public enum BorderWeight { Hairline, Thin, Medium, Thick }
-    public enum ReferenceStyle { A1, R1C1 }
-    public enum FormatConditionType { CellValue, Expression }
+    public enum FormatConditionType { CellValue }
     public enum FormatConditionOperator
     {
         None, Between, NotBetween, Equal, NotEqual, Greater, Less, GreaterEqual, LessEqual,

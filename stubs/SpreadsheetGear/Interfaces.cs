@@ -11,21 +11,15 @@ namespace SpreadsheetGear
         bool CalculateBeforeSave { get; set; }
         void Calculate();
         void Add(CustomFunctions.Function function);
-        void GetLock();
-        void ReleaseLock();
     }
 
-    public interface IWorkbooks : IEnumerable
+    public interface IWorkbooks
     {
-        int Count { get; }
-        IWorkbook this[int index] { get; }
-        IWorkbook Add();
         IWorkbook OpenFromMemory(byte[] data);
     }
 
     public interface IWorkbook
     {
-        string Name { get; }
         IWorkbookSet WorkbookSet { get; }
         IWorksheets Worksheets { get; }
         IWorksheet ActiveWorksheet { get; }
@@ -37,21 +31,17 @@ namespace SpreadsheetGear
         void Close();
     }
 
-    public interface IWorksheets : IEnumerable
+    public interface IWorksheets
     {
-        int Count { get; }
         IWorksheet this[int index] { get; }
-        IWorksheet this[string name] { get; }
         IWorksheet Add();
     }
 
     public interface ISheet
     {
         string Name { get; set; }
-        int Index { get; }
         IWorkbook Workbook { get; }
         void Delete();
-        void Select();
     }
 
     public interface IWorksheet : ISheet
@@ -60,10 +50,9 @@ namespace SpreadsheetGear
         IRange Range { get; }
         IRange UsedRange { get; }
         bool ProtectContents { get; set; }
-        IWorksheetWindowInfo WindowInfo { get; }
     }
 
-    public interface IRange : IEnumerable
+    public interface IRange
     {
         IRange this[int row, int column] { get; }
         IRange this[int row1, int column1, int row2, int column2] { get; }
@@ -96,19 +85,16 @@ namespace SpreadsheetGear
         IFont Font { get; }
         IInterior Interior { get; }
         IBorders Borders { get; }
-        HAlign HorizontalAlignment { get; set; }
+        HAlign HorizontalAlignment { set; }
         double ColumnWidth { get; set; }
         double RowHeight { get; set; }
-        bool Hidden { get; set; }
+        bool Hidden { set; }
         void AutoFit();
         IFormatConditions FormatConditions { get; }
         bool FormatConditionsDefined { get; }
-        bool HasFormatConditions { get; }
 
         void Select();
         void Activate();
-        void Clear();
-        void ClearFormats();
         void Insert();
         void Insert(InsertShiftDirection shiftDirection);
         void Delete();
@@ -182,16 +168,13 @@ namespace SpreadsheetGear
     public interface IName
     {
         string Name { get; }
-        string RefersTo { get; }
         IRange RefersToRange { get; }
-        void Delete();
     }
 
-    public interface INames : IEnumerable
+    public interface INames
     {
         int Count { get; }
         IName this[int index] { get; }
-        IName this[string name] { get; }
         IName Add(string name, string refersTo);
     }
 
@@ -219,7 +202,6 @@ namespace SpreadsheetGear
         bool DisplayFormulas { get; set; }
         IPanes Panes { get; }
         IRange RangeSelection { get; }
-        IRange ActiveCell { get; }
     }
 
     public interface IWorkbookWindowInfo

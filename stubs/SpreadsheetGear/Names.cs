@@ -1,6 +1,5 @@
 // Stand-in for SpreadsheetGear's INames/IName: defined names of the workbook, kept as NPOI names.
 using System;
-using System.Collections;
 using NPOI.SS.Util;
 
 namespace SpreadsheetGear
@@ -17,14 +16,6 @@ namespace SpreadsheetGear
         public int Count { get { return wb.Book.NumberOfNames; } }
         public IName this[int index] { get { return new Name(wb, wb.Book.GetNameAt(index)); } }
 
-        public IName this[string name]
-        {
-            get {
-                NPOI.SS.UserModel.IName n = wb.Book.GetName(name);
-                return n == null ? null : new Name(wb, n);
-            }
-        }
-
         /// <summary>Defines (or redefines) a name; refersTo is a reference such as "=Sheet1!$A$1:$B$3".</summary>
         public IName Add(string name, string refersTo)
         {
@@ -33,11 +24,6 @@ namespace SpreadsheetGear
             n.RefersToFormula = refersTo.StartsWith("=") ? refersTo.Substring(1) : refersTo;
             wb.MarkChanged();
             return new Name(wb, n);
-        }
-
-        public IEnumerator GetEnumerator()
-        {
-            for (int i = 0; i < Count; i++) yield return this[i];
         }
 
         sealed class Name : IName
@@ -52,7 +38,6 @@ namespace SpreadsheetGear
             }
 
             string IName.Name { get { return name.NameName; } }
-            public string RefersTo { get { return "=" + name.RefersToFormula; } }
 
             /// <summary>The cells the name refers to, or null when it is not a reference.</summary>
             public IRange RefersToRange
@@ -65,7 +50,7 @@ namespace SpreadsheetGear
                         foreach (string piece in name.RefersToFormula.Split(',')) {
                             var ar = new AreaReference(piece, wb.Book.SpreadsheetVersion);
                             CellReference a = ar.FirstCell, b = ar.LastCell;
-                            Worksheet ws = (Worksheet)(a.SheetName != null ? wb.Worksheets[a.SheetName] : wb.ActiveWorksheet);
+                            Worksheet ws = a.SheetName != null ? wb.Find(a.SheetName) : (Worksheet)wb.ActiveWorksheet;
                             if (ws == null || (sheet != null && ws != sheet)) return null;
                             sheet = ws;
                             areas.Add(new CellRangeAddress(Math.Min(a.Row, b.Row), Math.Max(a.Row, b.Row), Math.Min(a.Col, b.Col), Math.Max(a.Col, b.Col)));
@@ -75,12 +60,6 @@ namespace SpreadsheetGear
                         return null;
                     }
                 }
-            }
-
-            public void Delete()
-            {
-                wb.Book.RemoveName(name);
-                wb.MarkChanged();
             }
         }
     }

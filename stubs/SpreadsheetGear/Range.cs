@@ -157,14 +157,14 @@ namespace SpreadsheetGear
             get { return Array.TrueForAll(AreaList, a => a.FirstRow == 0 && a.LastRow == Ws.MaxRow); }
         }
 
-        public string Address { get { return GetAddress(true, true, ReferenceStyle.A1, false); } }
-
-        public string GetAddress(bool rowAbsolute, bool columnAbsolute, ReferenceStyle referenceStyle, bool external)
+        /// <summary>Absolute A1 address: "$A$1", "$A$1:$B$2", "$A:$B", "$1:$2", areas joined by commas.</summary>
+        public string Address
         {
+            get {
             var sb = new StringBuilder();
             foreach (CellRangeAddress a in AreaList) {
                 if (sb.Length > 0) sb.Append(',');
-                string r = rowAbsolute ? "$" : "", c = columnAbsolute ? "$" : "";
+                const string r = "$", c = "$";
                 bool wholeCols = a.FirstRow == 0 && a.LastRow == Ws.MaxRow, wholeRows = a.FirstColumn == 0 && a.LastColumn == Ws.MaxColumn;
                 if (wholeCols && !wholeRows) {
                     sb.Append(c).Append(CellReference.ConvertNumToColString(a.FirstColumn)).Append(':').Append(c).Append(CellReference.ConvertNumToColString(a.LastColumn));
@@ -176,8 +176,8 @@ namespace SpreadsheetGear
                         sb.Append(':').Append(c).Append(CellReference.ConvertNumToColString(a.LastColumn)).Append(r).Append(a.LastRow + 1);
                 }
             }
-            if (external) sb.Insert(0, "[" + Wb.Name + "]" + Ws.Name + "!");
             return sb.ToString();
+            }
         }
 
         public IRange Union(IRange range)
@@ -546,14 +546,6 @@ namespace SpreadsheetGear
 
         public HAlign HorizontalAlignment
         {
-            get {
-                switch (FirstStyle.Alignment) {
-                    case NPOI.SS.UserModel.HorizontalAlignment.Left: return HAlign.Left;
-                    case NPOI.SS.UserModel.HorizontalAlignment.Center: return HAlign.Center;
-                    case NPOI.SS.UserModel.HorizontalAlignment.Right: return HAlign.Right;
-                }
-                return HAlign.General;
-            }
             set {
                 NPOI.SS.UserModel.HorizontalAlignment h = value == HAlign.Left ? NPOI.SS.UserModel.HorizontalAlignment.Left
                     : value == HAlign.Center ? NPOI.SS.UserModel.HorizontalAlignment.Center
@@ -599,11 +591,6 @@ namespace SpreadsheetGear
         /// <summary>Hides or shows the columns of entire columns, or else the rows.</summary>
         public bool Hidden
         {
-            get {
-                if (IsEntireColumns) return Sheet.IsColumnHidden(First.FirstColumn);
-                IRow row = Sheet.GetRow(First.FirstRow);
-                return row != null && row.ZeroHeight;
-            }
             set {
                 if (IsEntireColumns) {
                     foreach (int c in ColumnIndexes()) Sheet.SetColumnHidden(c, value);
@@ -657,7 +644,6 @@ namespace SpreadsheetGear
         public IFormatConditions FormatConditions { get { return new ConditionFormats(this); } }
 
         public bool FormatConditionsDefined { get { return FormatConditions.Count > 0; } }
-        public bool HasFormatConditions { get { return FormatConditions.Count > 0; } }
 
         // ---- selection ----
 
@@ -674,25 +660,6 @@ namespace SpreadsheetGear
             bool inside = false;
             foreach (CellRangeAddress a in Ws.Selection) inside |= a.IsInRange(r, c);
             Ws.SetSelection(inside ? Ws.Selection : new[] { new CellRangeAddress(r, r, c, c) }, r, c, true);
-        }
-
-        // ---- clearing ----
-
-        /// <summary>Removes the cells' values, formulas and formats.</summary>
-        public void Clear()
-        {
-            foreach (CellRangeAddress a in AreaList)
-                foreach (ICell cell in new List<ICell>(Existing(a))) cell.Row.RemoveCell(cell);
-            Wb.MarkChanged();
-        }
-
-        /// <summary>Gives the cells the standard format, keeping their values.</summary>
-        public void ClearFormats()
-        {
-            ICellStyle standard = Wb.Book.GetCellStyleAt(0);
-            foreach (CellRangeAddress a in AreaList)
-                foreach (ICell cell in Existing(a)) cell.CellStyle = standard;
-            Wb.MarkChanged();
         }
     }
 }

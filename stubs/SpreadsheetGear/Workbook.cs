@@ -15,7 +15,6 @@ namespace SpreadsheetGear
         internal readonly WorkbookSet Set;
         internal readonly XSSFWorkbook Book;
         internal readonly List<Worksheet> Sheets = new List<Worksheet>();
-        readonly string name;
         readonly Dictionary<string, short> derivedStyles = new Dictionary<string, short>();
         readonly Drawing.Color[] palette = new Drawing.Color[56];
         XSSFFormulaEvaluator evaluator;
@@ -27,11 +26,10 @@ namespace SpreadsheetGear
         /// <summary>Raised when cells or the sheet layout change (the view repaints).</summary>
         internal event EventHandler Changed;
 
-        internal Workbook(WorkbookSet set, XSSFWorkbook book, string name)
+        internal Workbook(WorkbookSet set, XSSFWorkbook book)
         {
             Set = set;
             Book = book;
-            this.name = name;
             book.AddToolPack(set.Finder);
             for (int i = 0; i < book.NumberOfSheets; i++) Sheets.Add(new Worksheet(this, book.GetSheetAt(i)));
             var colors = NPOI.HSSF.Util.HSSFColor.GetIndexHash();
@@ -42,7 +40,6 @@ namespace SpreadsheetGear
             }
         }
 
-        public string Name { get { return name; } }
         public IWorkbookSet WorkbookSet { get { return Set; } }
         public IWorksheets Worksheets { get { return this; } }
         public IWorksheet ActiveWorksheet { get { return Sheets[Book.ActiveSheetIndex]; } }
@@ -170,12 +167,11 @@ namespace SpreadsheetGear
 
         // ---- IWorksheets ----
 
-        public int Count { get { return Sheets.Count; } }
         public IWorksheet this[int index] { get { return Sheets[index]; } }
 
-        public IWorksheet this[string sheetName]
+        internal Worksheet Find(string sheetName)
         {
-            get {
+            {
                 foreach (Worksheet ws in Sheets)
                     if (string.Equals(ws.Name, sheetName, StringComparison.OrdinalIgnoreCase)) return ws;
                 return null;
@@ -201,11 +197,6 @@ namespace SpreadsheetGear
             Sheets.RemoveAt(index);
             if (Sheets.Count > 0) Book.SetActiveSheet(Math.Min(Book.ActiveSheetIndex, Sheets.Count - 1));
             MarkChanged();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return Sheets.GetEnumerator();
         }
 
         // ---- IColors: the 56-colour palette ----

@@ -1,6 +1,5 @@
 // Stand-in for SpreadsheetGear's Factory and workbook set: workbooks sharing user functions, calculation mode and a lock.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading;
@@ -16,7 +15,7 @@ namespace SpreadsheetGear
         /// <summary>A new workbook with one empty sheet, in a new workbook set.</summary>
         public static IWorkbook GetWorkbook()
         {
-            return new WorkbookSet().Workbooks.Add();
+            return new WorkbookSet().NewWorkbook();
         }
     }
 
@@ -78,10 +77,7 @@ namespace SpreadsheetGear
             if (Monitor.IsEntered(sync)) Monitor.Exit(sync);
         }
 
-        public int Count { get { return Books.Count; } }
-        public IWorkbook this[int index] { get { return Books[index]; } }
-
-        public IWorkbook Add()
+        internal IWorkbook NewWorkbook()
         {
             var book = new XSSFWorkbook();
             book.CreateSheet("Sheet1");
@@ -97,14 +93,9 @@ namespace SpreadsheetGear
 
         Workbook Open(XSSFWorkbook book)
         {
-            var wb = new Workbook(this, book, "Book" + (Books.Count + 1));
+            var wb = new Workbook(this, book);
             Books.Add(wb);
             return wb;
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return Books.GetEnumerator();
         }
 
         /// <summary>Looks the set's functions up by name, for NPOI's formula parser and evaluator.</summary>

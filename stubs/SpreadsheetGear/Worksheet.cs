@@ -47,12 +47,6 @@ namespace SpreadsheetGear
             Book.Remove(this);
         }
 
-        public void Select()
-        {
-            Book.Book.SetActiveSheet(Index);
-            Book.MarkChanged();
-        }
-
         public IRange Cells { get { return new Range(this, new CellRangeAddress(0, MaxRow, 0, MaxColumn)); } }
         public IRange Range { get { return Cells; } }
 
@@ -79,7 +73,6 @@ namespace SpreadsheetGear
             get { return Sheet.Protect; }
             set { Sheet.ProtectSheet(value ? "" : null); Book.MarkChanged(); }
         }
-        public IWorksheetWindowInfo WindowInfo { get { return this; } }
 
         // ---- window info ----
 

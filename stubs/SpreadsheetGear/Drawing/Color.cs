@@ -10,21 +10,6 @@ namespace SpreadsheetGear.Drawing
             this.argb = argb;
         }
 
-        public byte A { get { return (byte)(argb >> 24); } }
-        public byte R { get { return (byte)(argb >> 16); } }
-        public byte G { get { return (byte)(argb >> 8); } }
-        public byte B { get { return (byte)argb; } }
-
-        public static Color FromArgb(int alpha, int red, int green, int blue)
-        {
-            return new Color(System.Drawing.Color.FromArgb(alpha, red, green, blue).ToArgb());
-        }
-
-        public int ToArgb()
-        {
-            return argb;
-        }
-
         public static implicit operator Color(System.Drawing.Color color)
         {
             return new Color(color.ToArgb());
@@ -46,14 +31,6 @@ namespace SpreadsheetGear.Drawing
         public override int GetHashCode()
         {
             return argb;
-        }
-
-        public static bool operator ==(Color a, Color b) { return a.argb == b.argb; }
-        public static bool operator !=(Color a, Color b) { return a.argb != b.argb; }
-
-        public override string ToString()
-        {
-            return "Color [A=" + A + ", R=" + R + ", G=" + G + ", B=" + B + "]";
         }
     }
 }

@@ -113,7 +113,7 @@ namespace SpreadsheetGear.Windows.Forms
         public IWorksheet ActiveWorksheet { get { return book.ActiveWorksheet; } }
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public IWorksheetWindowInfo ActiveWorksheetWindowInfo { get { return book.ActiveWorksheet.WindowInfo; } }
+        public IWorksheetWindowInfo ActiveWorksheetWindowInfo { get { return (Worksheet)book.ActiveWorksheet; } }
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public IWorkbookWindowInfo ActiveWorkbookWindowInfo { get { return windowInfo; } }
@@ -129,7 +129,7 @@ namespace SpreadsheetGear.Windows.Forms
         public IRange RangeSelection { get { return ActiveWorksheetWindowInfo.RangeSelection; } }
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public IRange ActiveCell { get { return ActiveWorksheetWindowInfo.ActiveCell; } }
+        public IRange ActiveCell { get { return ((Worksheet)book.ActiveWorksheet).ActiveCell; } }
 
         /// <summary>Colour of the area beyond the cells (kept; the grid shows cells to its edge).</summary>
         public System.Drawing.Color ExtraColor { get; set; }
