@@ -166,6 +166,7 @@ namespace DevExpress.XtraEditors
                 lastIndex = i;
                 SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
                 SelectedValueChanged?.Invoke(this, EventArgs.Empty);
+                Properties.RaiseSelectedValueChanged(this, EventArgs.Empty);
             }
             base.OnEditValueChanged();
         }

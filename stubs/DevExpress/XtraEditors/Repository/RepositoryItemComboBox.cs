@@ -37,5 +37,10 @@ namespace DevExpress.XtraEditors.Repository
 
         /// <summary>Where an item's image sits: Near (before the text), Far (after it) or Center (image only).</summary>
         public HorzAlignment GlyphAlignment { get { return glyphAlignment; } set { glyphAlignment = value; OnPropertiesChanged(); } }
+
+        /// <summary>Raised when an editor of this item gets another item chosen.</summary>
+        public event System.EventHandler SelectedValueChanged;
+
+        internal void RaiseSelectedValueChanged(object sender, System.EventArgs e) { SelectedValueChanged?.Invoke(sender, e); }
     }
 }

@@ -1,0 +1,13 @@
+// Stand-in for DevExpress.XtraEditors.Registrator.UserRepositoryItemAttribute: names the static method that registers a custom repository item.
+using System;
+
+namespace DevExpress.XtraEditors.Registrator
+{
+    [AttributeUsage(AttributeTargets.Class)]
+    public class UserRepositoryItemAttribute : Attribute
+    {
+        public UserRepositoryItemAttribute(string registerMethodName) { RegisterMethodName = registerMethodName; }
+
+        public string RegisterMethodName { get; }
+    }
+}
