@@ -13,11 +13,11 @@ namespace NewGantt
 		Asterisks
 	}
 	public enum TaskStyle 
-	{ BulletedList, Box, Bullet = BulletedList }
+	{ BulletedList, Box, Bullet = BulletedList, List = BulletedList }
 	public enum TasksAreaStyle 
-	{ List, Mixed, Box }
+	{ List, Mixed, Box, Boxes = Box, Bulleted = List }
 	public enum TaskColumnHeaderStyle 
-	{ OneColumn, MultiColumn, DoNotShow }
+	{ OneColumn, MultiColumn, DoNotShow, None = DoNotShow, NoColumns = DoNotShow, MergedRows = DoNotShow, OneLine = OneColumn, TwoLines = MultiColumn, AllColumns = MultiColumn }
 
 
 }

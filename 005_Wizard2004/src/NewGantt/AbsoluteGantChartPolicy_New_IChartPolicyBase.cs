@@ -27,6 +27,16 @@ namespace NewGantt
             fitTestIncludeBarTotalLabels = fitParams.IncludeBarTotalLabels;
         }
 
+        /// <summary>
+        /// Sets the smallest and largest font sizes label fitting may use: the session defaults,
+        /// unless the chart carries its own.
+        /// </summary>
+        public void SetMinimumAndMaximum()
+        {
+            if (!customFitTestParameters)
+                Session.SetDefaultFitTest(this);
+        }
+
         public int FitTestMaximumFontSize
         {
             get { return fitTestMaximumFontSize; }

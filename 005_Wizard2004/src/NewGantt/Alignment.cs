@@ -24,6 +24,9 @@ namespace NewGantt
 		MiddleRight		= 0x22,
 		BottomLeft		= 0x0c,
 		BottomCenter	= 0x14,
-		BottomRight		= 0x24
+		BottomRight		= 0x24,
+
+		HCenter			= Center,
+		VCenter			= Middle
 	}
 }

@@ -6,6 +6,11 @@ namespace NewGantt
 	public enum AppearanceStyle 
 	{ 
 		Default, 
-		Alternative 
+		Alternative,
+		Normal = Default,
+		Shading = Default,
+		Round = Alternative,
+		Bar = Alternative,
+		Alt = Alternative
 	}
 }

@@ -6,6 +6,19 @@ namespace NewGantt
     /// </summary>
     public class DateFormat
     {
+        public DateFormat()
+        {
+        }
+
+        /// <summary>
+        /// A format with today's date as its sample.
+        /// </summary>
+        public DateFormat(string format)
+        {
+            this.format = format;
+            this.sample = System.DateTime.Today.ToString(format);
+        }
+
         private string id;
         private string format;
         private string sample;

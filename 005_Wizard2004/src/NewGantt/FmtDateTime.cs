@@ -7,6 +7,26 @@ namespace NewGantt
 {
     public class FmtDateTime
     {
+        /// <summary>
+        /// The day, month and year parts are ordered as in the culture's short date pattern and joined
+        /// with its date separator; extraPatterns are composite patterns whose {0} is the separator.
+        /// </summary>
+        public FmtDateTime(CultureInfo ci, string[] extraPatterns)
+        {
+            this.extraPatterns = extraPatterns ?? new string[0];
+            formats = new List<string>();
+            standardPatterns = new List<string>();
+            separator = ci.DateTimeFormat.DateSeparator;
+            partOrder = new SortedList<int, string>();
+            string pattern = ci.DateTimeFormat.ShortDatePattern.ToLowerInvariant();
+            foreach (string part in new string[] { "d", "m", "y" })
+            {
+                int position = pattern.IndexOf(part);
+                if (position >= 0)
+                    partOrder.Add(position, part);
+            }
+        }
+
         private SortedList<int, string> partOrder;
         private List<string> formats;
         private string separator;

@@ -3,5 +3,5 @@ namespace NewGantt
 	/// <summary>
 	/// NotSetYet is 0, so an unassigned style reads as NotSetYet.
 	/// </summary>
-	public enum TimelineStyle { NotSetYet, Process, Bar, Bracket, Line }
+	public enum TimelineStyle { NotSetYet, Process, Bar, Bracket, Line, ProcessTL = Process, SwimLine = Bracket }
 }

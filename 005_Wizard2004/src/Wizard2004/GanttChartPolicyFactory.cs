@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Xml;
 using System.Xml.XPath;
-using Consultingwerk;
-using Shell;
 using NewGantt;
 
 namespace Wizard2004
@@ -40,13 +38,13 @@ namespace Wizard2004
             catch (XPathException ex)
             {
                 // Error while loading the template
-                Shell.SysMessage.DisplayErrorMessage(ex.ToString(), null);
+                Shell.SysMessage.DisplayErrorMessage(ex.ToString(), (string)null);
                 return null;
             }
 
             catch (Exception ex)
             {
-                Shell.SysMessage.DisplayErrorMessage(ex.ToString(), null);
+                Shell.SysMessage.DisplayErrorMessage(ex.ToString(), (string)null);
                 return null;
             }
             finally

@@ -14,6 +14,17 @@ namespace Wizard2004
 		TaskLevel1,				// 6
 		TaskLevel2,				// 7
         ExtraColumn1,           // 8
-        ExtraColumn2            // 9
+        ExtraColumn2,           // 9
+		None = -1,
+		Gantt_Margin_Top = Top,
+		Gantt_Margin_Bottom = Bottom,
+		Gantt_Margin_Left = Left,
+		Gantt_Margin_Right = Right,
+		Gantt_Margin_Header_Height = HeaderHeight,
+		Gantt_Margin_Task_Right = TaskColumnRight,
+		Gantt_Margin_Task_L1 = TaskLevel1,
+		Gantt_Margin_Task_L2 = TaskLevel2,
+		Gantt_Margin_Extra_Column1 = ExtraColumn1,
+		Gantt_Margin_Extra_Column2 = ExtraColumn2
 	}
 }

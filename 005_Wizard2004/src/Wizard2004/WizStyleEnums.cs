@@ -133,7 +133,8 @@ namespace Wizard2004
 	public enum DatePatternEnum
 	{
 		ShortDate = 0,
-		LongDate
+		LongDate,
+		ShortPattern = ShortDate
 	}
 
 	public enum DatesFormatEnum

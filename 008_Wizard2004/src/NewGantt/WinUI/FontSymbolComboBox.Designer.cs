@@ -53,7 +53,7 @@ namespace NewGantt.WinUI
             // 
             this.uxSymbolsContainer.Color = null;
             this.uxSymbolsContainer.DashColor = null;
-            this.uxSymbolsContainer.DashStyle = Wizard2004.WizardUITypes.TaskPane.BorderDashStyle.Solid;
+            this.uxSymbolsContainer.DashStyle = NewGantt.BorderDashStyle.Solid;
             resources.ApplyResources(this.uxSymbolsContainer, "uxSymbolsContainer");
             this.uxSymbolsContainer.Name = "uxSymbolsContainer";
             this.uxSymbolsContainer.Pattern = null;

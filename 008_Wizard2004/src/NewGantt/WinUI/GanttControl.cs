@@ -372,7 +372,7 @@ namespace NewGantt.WinUI
             float dy = (pt.Y - LassoStart.Y);
             if (Math.Sqrt(Math.Pow(dx, 2) + Math.Pow(dy, 2)) > chartPolicy.StyleController.minOffset)
             {
-                CPController.SelectObjectsInLasso(LassoRect, Control.ModifierKeys);
+                CPController.SelectObjectsInLasso(LassoRect, (Key)Control.ModifierKeys);
             }
             Lasso = false;
         }
@@ -827,7 +827,7 @@ namespace NewGantt.WinUI
             }
 
             IHSelectable selectable = null;
-            HoverResult hv = chartPolicy.MouseDown(MouseClickLocation, e.Button, ref selectable);
+            HoverResult hv = chartPolicy.MouseDown(MouseClickLocation, (MGMouseButtons)e.Button, ref selectable);
 
             // is the user is attempting to resize a margin line
             if (chartPolicy.Layout.CapturedLine != null)
@@ -1053,8 +1053,8 @@ namespace NewGantt.WinUI
                         {
                             if (!doAction)
                             {
-                                (selectedObject as IWizLabel).MouseOffset = new PointF(pt.X - selectedObject.Location.X,
-                                    pt.Y - selectedObject.Location.Y);
+                                (selectedObject as IWizLabel).MouseOffset = new PointF(pt.X - (selectedObject as IWizLabel).Location.X,
+                                    pt.Y - (selectedObject as IWizLabel).Location.Y);
                             }
                             else
                             {
@@ -1092,7 +1092,7 @@ namespace NewGantt.WinUI
             // Hover is skipped only when a lasso and a timeline preview are both active.
             if (!(Lasso && StartDrawTimeline != null))
             {
-                hv = chartPolicy.MouseMove(pt, Button, ModifierKeys);
+                hv = chartPolicy.MouseMove(pt, (MGMouseButtons)Button, (MGKeys)ModifierKeys);
 
                 if (hv != null)
                 {
@@ -1205,7 +1205,7 @@ namespace NewGantt.WinUI
 
             // MouseUp returns true only when the chart changed, so ChartChanged is raised only
             // then.
-            if (chartPolicy.MouseUp(pt, Button, copy))
+            if (chartPolicy.MouseUp(pt, (MGMouseButtons)Button, copy))
             {
                 OnChartChanged();
             }
@@ -1317,7 +1317,7 @@ namespace NewGantt.WinUI
                 }
 
             }
-            else if (CPController.KeyDown(e.KeyCode, e.Modifiers))
+            else if (CPController.KeyDown((Key)e.KeyCode, (Key)e.Modifiers))
             {
                 Invalidate();
             }

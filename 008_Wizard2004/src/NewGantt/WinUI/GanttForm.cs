@@ -36,6 +36,60 @@ namespace NewGantt.WinUI
 {
 	public partial class GanttForm : Form, IAppWindow, IChartForm
 	{
+		private const int WM_SETCUROR = 0x0020;
+		private const int WM_NCHITTEST = 0x0084;
+		private const int WM_SYSCOMMAND = 0x0112;
+		private const int SC_MAXIMIZE = 0xF030;
+		private const int HTCAPTION = 2;
+		private const int HTLEFT = 10;
+		private const int HTRIGHT = 11;
+		private const int HTTOP = 12;
+		private const int HTTOPLEFT = 13;
+		private const int HTTOPRIGHT = 14;
+		private const int HTBOTTOM = 15;
+		private const int HTBOTTOMLEFT = 16;
+		private const int HTBOTTOMRIGHT = 17;
+		private const int MAX_PASTE_TEXT_LENGTH = 100;
+
+		/// <summary>
+		/// Hosted over a PowerPoint slide: no ribbon, a sizing border of grips.
+		/// </summary>
+		private readonly bool isFromPPT;
+		private AppearanceMerged mergedApp;
+		private bool textUpdating;
+		private Rectangle oldRectangle;
+		private IntPtr parentHWND;
+		private IntPtr pptHWND;
+		private IntPtr res;
+
+		public GanttForm(bool isFromPPT)
+		{
+			this.isFromPPT = isFromPPT;
+			InitializeComponent();
+			InitUI();
+		}
+
+		protected AbsoluteGantChartPolicy_New chartPolicy
+		{
+			get { return uxGanttControl.ChartPolicy as AbsoluteGantChartPolicy_New; }
+		}
+
+		protected GanttController CPController
+		{
+			get { return uxGanttControl.CPController; }
+		}
+
+		void uxGanttControl_ChartChanged(object sender, EventArgs e)
+		{
+			OnFormatChanged();
+		}
+
+		void Session_UndoStackChanged(object sender, EventArgs e)
+		{
+			cmdUndo.Enabled = Session.UndoStack.CanUndo;
+			cmdRedo.Enabled = Session.UndoStack.CanRedo;
+		}
+
 		void InitUI()
 		{
 			InitFontSize();
@@ -450,7 +504,7 @@ namespace NewGantt.WinUI
 			{
 				Appearance a = null;
 				if (SelectedObject is TimelinesHeaderRow)
-					a = (chartPolicy.TimelinesHeader as SelectableRectWithLabel).Appearance;
+					a = chartPolicy.TimelinesHeader.Appearance;
 				else if (SelectedObject is ColumnHeader)
 					a = (SelectedObject as ColumnHeader).Appearance;
 
@@ -506,8 +560,8 @@ namespace NewGantt.WinUI
 		private void timelineStyleControl1_Changed(object sender, EventArgs e)
 		{
 			chartPolicy.RecalculateChart();
-			this.Session.UndoStack.Add(chartPolicy, UndoOperationEnum.Move, null);
-			mergedApp = this.ext2.GetMergedAppearance(this.SelectedObjects);
+			Session.UndoStack.Add(chartPolicy, UndoOperationEnum.Move, null);
+			mergedApp = ext2.GetMergedAppearance(this.SelectedObjects);
 			SetControlsFromMergedAppearance();
 			this.Invalidate(true);
 		}

@@ -14,7 +14,7 @@ namespace NewGantt.WinUI
         private IContainer components;
         private Wizard2004.WizardUITypes.TaskPane.PopupContainerEditEx uxStyle;
         private DevExpress.XtraEditors.PopupContainerControl uxPopupContainer;
-        public _ucTLLineProperties uxProperties;
+        public _ucTLProcessProperties uxProperties;
 
         public event EventHandler<EventArgs> ValueChanged;
 
@@ -39,7 +39,7 @@ namespace NewGantt.WinUI
         protected void SetControl()
         {
             uxStyle.ShowBorder = true;
-            uxStyle.DashStyle = appearance.Line.DashStyle;
+            uxStyle.DashStyle = (BorderDashStyle)appearance.Line.DashStyle;
             uxStyle.DashColor = appearance.BackColor;
         }
 
@@ -86,7 +86,7 @@ namespace NewGantt.WinUI
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LineStyleComboBox));
             this.uxPopupContainer = new DevExpress.XtraEditors.PopupContainerControl();
-            this.uxProperties = new _ucTLLineProperties();
+            this.uxProperties = new _ucTLProcessProperties();
             this.uxStyle = new Wizard2004.WizardUITypes.TaskPane.PopupContainerEditEx();
             ((System.ComponentModel.ISupportInitialize)(this.uxPopupContainer)).BeginInit();
             this.uxPopupContainer.SuspendLayout();

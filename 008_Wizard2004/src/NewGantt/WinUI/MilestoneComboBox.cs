@@ -14,7 +14,7 @@ namespace NewGantt.WinUI
         private IContainer components;
         private Wizard2004.WizardUITypes.TaskPane.PopupContainerEditEx uxStyle;
         private DevExpress.XtraEditors.PopupContainerControl uxPopupContainer;
-        public _ucMilestoneProperties uxProperties;
+        public _ucTLProcessProperties uxProperties;
 
         public event EventHandler<EventArgs> ValueChanged;
 
@@ -79,7 +79,7 @@ namespace NewGantt.WinUI
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MilestoneComboBox));
             this.uxStyle = new Wizard2004.WizardUITypes.TaskPane.PopupContainerEditEx();
             this.uxPopupContainer = new DevExpress.XtraEditors.PopupContainerControl();
-            this.uxProperties = new _ucMilestoneProperties();
+            this.uxProperties = new _ucTLProcessProperties();
             ((System.ComponentModel.ISupportInitialize)(this.uxStyle.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.uxPopupContainer)).BeginInit();
             this.uxPopupContainer.SuspendLayout();

@@ -349,8 +349,8 @@ namespace NewGantt.WinUI
             this.uxLabelBulletIndentation = new DevExpress.XtraEditors.LabelControl();
             this.label23 = new DevExpress.XtraEditors.LabelControl();
             this.label1 = new DevExpress.XtraEditors.LabelControl();
-            this.Level2SymbolComboBox = new Wizard2004.FontSymbolComboBox();
-            this.Level3SymbolComboBox = new Wizard2004.FontSymbolComboBox();
+            this.Level2SymbolComboBox = new FontSymbolComboBox();
+            this.Level3SymbolComboBox = new FontSymbolComboBox();
             this.uxLevel2Auto = new DevExpress.XtraEditors.CheckEdit();
             this.uxLevel3Auto = new DevExpress.XtraEditors.CheckEdit();
             this.uxBulletsLevelIndentation = new DevExpress.XtraEditors.SpinEditEx();

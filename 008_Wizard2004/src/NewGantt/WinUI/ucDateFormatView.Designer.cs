@@ -109,7 +109,7 @@ namespace NewGantt.WinUI
             // 
             // sourceFormats
             // 
-            this.sourceFormats.DataSource = typeof(RenreTra.DateFormat);
+            this.sourceFormats.DataSource = typeof(NewGantt.DateFormat);
             // 
             // uxAuto
             // 
@@ -166,7 +166,7 @@ namespace NewGantt.WinUI
 		private System.Windows.Forms.BindingSource sourceFormats;
 		private DevExpress.XtraEditors.LabelControl labelControl1;
 		private DevExpress.XtraEditors.LabelControl labelControl2;
-		private System.Collections.Generic.List<RenreTra.DateFormat> availableFormats = new System.Collections.Generic.List<RenreTra.DateFormat>();
+		private System.Collections.Generic.List<NewGantt.DateFormat> availableFormats = new System.Collections.Generic.List<NewGantt.DateFormat>();
 		private DevExpress.XtraEditors.CheckEdit uxAuto;
 	}
 }

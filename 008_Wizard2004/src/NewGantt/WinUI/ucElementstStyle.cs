@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Wizard2004;
 using Wizard2004.TaskPane;
+using Label = System.Windows.Forms.Label;
 
 namespace NewGantt.WinUI
 {
