@@ -1,0 +1,181 @@
+// Stand-in for DevExpress.XtraBars.BarManager: owns bar items, puts its bars as tool strips on its form, shows context menus and runs item shortcuts.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraBars.Helpers.Docking;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraBars
+{
+    public class BarManager : Component, ISupportInitialize
+    {
+        Control form;
+        Bar mainMenu;
+        DockManager dockManager;
+        int initCount, updateCount;
+        readonly Dictionary<Control, PopupMenu> contextMenus = new Dictionary<Control, PopupMenu>();
+        ShortcutFilter shortcutFilter;
+
+        public BarManager()
+        {
+            Bars = new Bars(this);
+            DockControls = new BarDockControls(this);
+            Items = CreateItems();
+        }
+
+        public BarManager(IContainer container) : this() { container?.Add(this); }
+
+        internal virtual BarItems CreateItems() { return new BarItems(this); }
+
+        public bool AllowCustomization { get; set; } = true;
+        public bool AllowMoveBarOnToolbar { get; set; } = true;
+        public bool AllowQuickCustomization { get; set; } = true;
+        public bool AllowShowToolbarsPopup { get; set; } = true;
+        public bool UseAltKeyForMenu { get; set; } = true;
+        public bool UseF10KeyForMenu { get; set; } = true;
+        public int MaxItemId { get; set; }
+        public BarAndDockingController Controller { get; set; }
+        public Bars Bars { get; }
+        public BarItems Items { get; }
+        public BarDockControls DockControls { get; }
+        public BarManagerCategoryCollection Categories { get; } = new BarManagerCategoryCollection();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+
+        /// <summary>The ImageList or ImageCollection the items' ImageIndex refers to.</summary>
+        public object Images { get; set; }
+
+        public Control Form { get { return form; } set { form = value; Attach(); } }
+
+        public Bar MainMenu { get { return mainMenu; } set { mainMenu = value; Attach(); } }
+
+        /// <summary>The dock manager of the manager's form (the one set here, else the one working on the same form).</summary>
+        public DockManager DockManager
+        {
+            get { return dockManager ?? DockManager.FindFor(OwnerControl); }
+            set { dockManager = value; }
+        }
+
+        public event ItemClickEventHandler ItemClick;
+        public event QueryShowPopupMenuEventHandler QueryShowPopupMenu;
+        public event HighlightedLinkChangedEventHandler HighlightedLinkChanged;
+
+        /// <summary>The control the manager works on (its form; a ribbon's manager: the ribbon).</summary>
+        internal virtual Control OwnerControl { get { return form; } }
+
+        public void BeginInit() { initCount++; }
+
+        public void EndInit()
+        {
+            if (initCount > 0)
+                initCount--;
+            Attach();
+        }
+
+        public void BeginUpdate()
+        {
+            updateCount++;
+            OwnerControl?.FindForm()?.SuspendLayout();
+        }
+
+        public void EndUpdate()
+        {
+            if (updateCount == 0)
+                return;
+            updateCount--;
+            OwnerControl?.FindForm()?.ResumeLayout(true);
+        }
+
+        /// <summary>Right-clicking the control shows the menu (after QueryShowPopupMenu, which may swap or cancel it).</summary>
+        public void SetPopupContextMenu(Control control, PopupMenu menu)
+        {
+            if (control == null)
+                return;
+            if (!contextMenus.ContainsKey(control))
+                control.MouseUp += Control_MouseUp;
+            contextMenus[control] = menu;
+        }
+
+        void Control_MouseUp(object sender, MouseEventArgs e)
+        {
+            var control = (Control)sender;
+            PopupMenu menu;
+            if (e.Button != MouseButtons.Right || !contextMenus.TryGetValue(control, out menu))
+                return;
+            var args = new QueryShowPopupMenuEventArgs(menu);
+            QueryShowPopupMenu?.Invoke(this, args);
+            if (!args.Cancel && args.Menu != null)
+                args.Menu.ShowPopup(control.PointToScreen(e.Location));
+        }
+
+        internal void RaiseItemClick(ItemClickEventArgs e) { ItemClick?.Invoke(this, e); }
+
+        internal void RaiseHighlightedLinkChanged(BarItemLink link) { HighlightedLinkChanged?.Invoke(this, new HighlightedLinkChangedEventArgs(link)); }
+
+        /// <summary>Puts the bars on the form (in its dock controls when there are) once the designer code is done.</summary>
+        internal void Attach()
+        {
+            if (initCount > 0)
+                return;
+            if (form != null)
+                foreach (Bar bar in Bars) {
+                    ToolStrip strip = bar.GetStrip();
+                    Control host = (Control)DockControls[strip.Dock] ?? form;
+                    if (strip.Parent != host) {
+                        host.Controls.Add(strip);
+                        if (strip is MenuStrip menuStrip && form is Form f && f.MainMenuStrip == null)
+                            f.MainMenuStrip = menuStrip;
+                    }
+                    (host as BarDockControl)?.FitToStrips();
+                }
+            if (OwnerControl != null && shortcutFilter == null) {
+                shortcutFilter = new ShortcutFilter(this);
+                Application.AddMessageFilter(shortcutFilter);
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && shortcutFilter != null) {
+                Application.RemoveMessageFilter(shortcutFilter);
+                shortcutFilter = null;
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>Runs the item whose shortcut is pressed while the manager's form is active.</summary>
+        internal bool ProcessShortcut(Keys keyData)
+        {
+            Form owner = OwnerControl?.FindForm();
+            if (owner == null || System.Windows.Forms.Form.ActiveForm != owner)
+                return false;
+            foreach (BarItem item in Items) {
+                BarShortcut s = item.ItemShortcut;
+                if (s != null && s.IsExist && s.SecondKey == Keys.None && s.Key == keyData && item.Enabled && item.IsShown) {
+                    item.OnClick(null);
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        sealed class ShortcutFilter : IMessageFilter
+        {
+            const int WM_KEYDOWN = 0x100, WM_SYSKEYDOWN = 0x104;
+            readonly WeakReference manager;
+
+            internal ShortcutFilter(BarManager manager) { this.manager = new WeakReference(manager); }
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                if (m.Msg != WM_KEYDOWN && m.Msg != WM_SYSKEYDOWN)
+                    return false;
+                var owner = manager.Target as BarManager;
+                Keys key = (Keys)((long)m.WParam & 0xFFFF) | Control.ModifierKeys;
+                return owner != null && owner.ProcessShortcut(key);
+            }
+        }
+    }
+}
