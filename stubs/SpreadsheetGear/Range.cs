@@ -332,23 +332,22 @@ namespace SpreadsheetGear
 
         /// <summary>
         /// Stores a value: numbers, bool, DateTime (a serial number, given a date format when the cell has none), ValueError;
-        /// a string starting with '=' is a formula, one starting with an apostrophe is text shown without it, any other string is text.
+        /// a string is read as if typed (formula, number, date, text; an apostrophe keeps it text). Null or DBNull empties the cell.
         /// </summary>
         void SetCellValue(int row, int column, object value)
         {
-            if (value == null) {
+            if (value == null || value is DBNull) {
                 GetCell(row, column)?.SetBlank();
+                return;
+            }
+            string s = value as string;
+            if (s != null) {
+                Enter(row, column, s);
                 return;
             }
             ICell cell = MakeCell(row, column);
             if (cell.CellType == CellType.Formula) cell.RemoveFormula();
-            string s = value as string;
-            if (s != null) {
-                if (s.Length > 1 && s[0] == '=') SetFormula(cell, s.Substring(1));
-                else if (s.Length > 0 && s[0] == '\'') SetText(cell, s.Substring(1), true);
-                else if (s.Length == 0) cell.SetBlank();
-                else SetText(cell, s, false);
-            } else if (value is bool) {
+            if (value is bool) {
                 cell.SetCellValue((bool)value);
             } else if (value is DateTime) {
                 SetDate(cell, (DateTime)value, null);
@@ -425,12 +424,12 @@ namespace SpreadsheetGear
                 return;
             }
             ICell cell = MakeCell(row, column);
-            if (text.Length > 1 && text[0] == '=') {
-                SetFormula(cell, text.Substring(1));
-                return;
-            }
             if (cell.CellStyle.GetDataFormatString() == "@") {
                 SetText(cell, text, false);
+                return;
+            }
+            if (text.Length > 1 && text[0] == '=') {
+                SetFormula(cell, text.Substring(1));
                 return;
             }
             object value;
@@ -440,8 +439,8 @@ namespace SpreadsheetGear
                 SetDate(cell, (DateTime)value, format);
                 return;
             }
-            if (text[0] == '\'') {
-                SetText(cell, (string)value, true);
+            if (value is string) {
+                SetText(cell, (string)value, text[0] == '\'');
                 return;
             }
             SetCellValue(row, column, value);
