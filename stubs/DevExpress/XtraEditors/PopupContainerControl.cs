@@ -7,6 +7,8 @@ namespace DevExpress.XtraEditors
     {
         bool shownInPopup;
 
+        public PopupContainerControl() { Visible = false; }
+
         /// <summary>The settings of the editor that drops this control down (set when it is given as that editor's PopupControl).</summary>
         public RepositoryItemPopupContainerEdit PopupContainerProperties { get; internal set; }
 
