@@ -80,3 +80,9 @@ namespace DevExpress.XtraSpreadsheet.Menu
     /// <summary>Anchor: the data sheet imports this namespace.</summary>
     static class NamespaceAnchor { }
 }
+
+namespace DevExpress.Office.Model
+{
+    /// <summary>Anchor: the data sheet imports this namespace of the spreadsheet's document layer.</summary>
+    static class NamespaceAnchor { }
+}
