@@ -166,6 +166,8 @@ namespace SpreadsheetGear
                 Sheet.SetColumnHidden(to, Sheet.IsColumnHidden(from));
                 ICellStyle style = Sheet.GetColumnStyle(from);
                 if (style != null) Sheet.SetDefaultColumnStyle(to, style);
+                Sheet.SetColumnWidth(from, Sheet.DefaultColumnWidth * 256);
+                Sheet.SetColumnHidden(from, false);
             }
         }
 

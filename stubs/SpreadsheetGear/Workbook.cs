@@ -84,18 +84,13 @@ namespace SpreadsheetGear
 
         // ---- changes and calculation ----
 
-        internal void FunctionsChanged()
-        {
-            evaluator = null;
-            conditions = null;
-            MarkChanged();
-        }
-
         /// <summary>Cells changed: formulas are recalculated when next read (in automatic mode) and views repaint.</summary>
         internal void MarkChanged()
         {
             dirty = true;
             parsing = null;
+            evaluator = null;
+            conditions = null;
             Changed?.Invoke(this, EventArgs.Empty);
         }
 
@@ -110,7 +105,7 @@ namespace SpreadsheetGear
             dirty = false;
             XSSFFormulaEvaluator ev = Evaluator;
             ev.ClearAllCachedResultValues();
-            if (conditions != null) conditions.ClearAllCachedValues();
+            conditions = null;
             foreach (Worksheet ws in Sheets)
                 foreach (IRow row in ws.Sheet)
                     foreach (ICell cell in row) {

@@ -63,7 +63,7 @@ namespace SpreadsheetGear
         public void Add(Function function)
         {
             functions[function.Name] = function;
-            foreach (Workbook b in Books) b.FunctionsChanged();
+            foreach (Workbook b in Books) b.MarkChanged();
         }
 
         public void GetLock()
