@@ -16,6 +16,7 @@ namespace DevExpress.XtraEditors
         {
             SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer
                 | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
+            SetStyle(ControlStyles.StandardDoubleClick, false);
             BackColor = Color.Transparent;
             Size = new Size(75, 19);
             EditValue = false;

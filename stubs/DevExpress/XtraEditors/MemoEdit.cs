@@ -1,6 +1,5 @@
 // Stand-in for DevExpress.XtraEditors.MemoEdit: a multi-line text editor.
 using System.Windows.Forms;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
@@ -12,7 +11,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
 
         /// <summary>The menu manager (e.g. a ribbon) whose menus the editor uses.</summary>
-        public IDXMenuManager MenuManager { get; set; }
+        public object MenuManager { get; set; }
 
         internal override Control CreateInnerEditor()
         {
