@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.Utils.Controls;
 
 using System.IO;
 
@@ -17,8 +16,6 @@ using DevExpress.XtraBars.Ribbon;
 using System.Resources;
 using Wizard2004;
 using DevExpress.XtraBars;
-using DevExpress.XtraEditors.Filtering;
-using DevExpress.XtraEditors.ColorPickEditControls;
 using RenreTra;
 
 namespace NewGantt.WinUI

@@ -12,7 +12,6 @@ using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraWaitForm;
 using Wizard2004;
 using System.Diagnostics;
 

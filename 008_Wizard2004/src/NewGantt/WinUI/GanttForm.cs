@@ -30,7 +30,6 @@ using System.Xml.Linq;
 using DevExpress.Utils.Drawing;
 using System.Management;
 using System.Web.Services;
-using DevExpress.Utils.Paint;
 
 namespace NewGantt.WinUI
 {
@@ -98,7 +97,7 @@ namespace NewGantt.WinUI
 			InitializeStaticUI();
 
 			if (isFromPPT)
-				this.Padding = new Padding(IMGResources.GripV.Width);
+				this.Padding = new System.Windows.Forms.Padding(IMGResources.GripV.Width);
 
 			ribbon.Manager.QueryShowPopupMenu += Manager_QueryShowPopupMenu;
 			uxGanttControl.SelectedObjectChanged += uxGanttControl_SelectedObjectChanged;

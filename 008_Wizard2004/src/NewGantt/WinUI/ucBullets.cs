@@ -12,13 +12,10 @@ namespace NewGantt.WinUI
     using System.IO.Compression;
     using System.Resources;
     using System.Drawing.Drawing2D;
-    using WizardResourceManager;    
     using DevExpress.Data;
-    using DevExpress.Data.Filtering;
     using DevExpress.Utils;
     using DevExpress.XtraBars;
     using DevExpress.XtraBars.Ribbon;
-    using DevExpress.XtraBars.Ribbon.ViewInfo;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.DXErrorProvider;
@@ -31,9 +28,6 @@ namespace NewGantt.WinUI
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraLayout;
     using DevExpress.XtraScheduler;
-    using DevExpress.XtraScheduler.Services;
-    using DevExpress.XtraScheduler.Drawing;
-    using DevExpress.XtraScheduler.Services.Implementation;
     using Wizard2004;
     using Wizard2004.TaskPane;
     using NewGantt;
