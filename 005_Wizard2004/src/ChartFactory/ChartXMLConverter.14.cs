@@ -20,48 +20,48 @@ namespace ChartFactory
             // An empty collection writes no BarComparisonLines element at all.
             if (b.BarComparisonLines.Count > 0)
             {
-                this.qU8SVQUvt4.WriteStartElement("BarComparisonLines");
+                this.xmlWriter.WriteStartElement("BarComparisonLines");
                 foreach (BarComparisonLine barComparisonLine in b.BarComparisonLines)
                 {
                     this.WriteBarComparisonLine(barComparisonLine);
                 }
-                this.qU8SVQUvt4.WriteEndElement();
+                this.xmlWriter.WriteEndElement();
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void WriteBarComparisonLine(BarComparisonLine b)
         {
-            this.qU8SVQUvt4.WriteStartElement("BarComparisonLine");
+            this.xmlWriter.WriteStartElement("BarComparisonLine");
             // The shared adornment line attributes are written first and read back first by
             // ReadBarComparisonLine.
             this.WriteAdornmentLine(b);
             if (b.ShouldSerializeArrowSize())
             {
-                this.qU8SVQUvt4.WriteAttributeString("ArrowSize", XmlConvert.ToString(b.ArrowSize));
+                this.xmlWriter.WriteAttributeString("ArrowSize", XmlConvert.ToString(b.ArrowSize));
             }
             // Status is written as its integer value. Enum.Parse in the reader accepts that
             // numeric string.
-            this.qU8SVQUvt4.WriteAttributeString("Status", XmlConvert.ToString((int)b.LineStatus));
+            this.xmlWriter.WriteAttributeString("Status", XmlConvert.ToString((int)b.LineStatus));
             // Only the offset that matches the status is written. On load the other offset is
             // reset to 0.
             if (b.LineStatus == AdornmentLineStatus.Automatic)
             {
-                this.qU8SVQUvt4.WriteAttributeString("ForcedOffset", XmlConvert.ToString(b.ForcedOffset));
+                this.xmlWriter.WriteAttributeString("ForcedOffset", XmlConvert.ToString(b.ForcedOffset));
             }
             else
             {
-                this.qU8SVQUvt4.WriteAttributeString("MovedOffset", XmlConvert.ToString(b.MovedOffset));
+                this.xmlWriter.WriteAttributeString("MovedOffset", XmlConvert.ToString(b.MovedOffset));
             }
             // A missing bar writes no attribute. On load the line then keeps the bar it already
             // has.
             if (b.StartBar != null)
             {
-                this.qU8SVQUvt4.WriteAttributeString("StartBar", XmlConvert.ToString(b.StartBar.ColumnIndex));
+                this.xmlWriter.WriteAttributeString("StartBar", XmlConvert.ToString(b.StartBar.ColumnIndex));
             }
             if (b.EndBar != null)
             {
-                this.qU8SVQUvt4.WriteAttributeString("EndBar", XmlConvert.ToString(b.EndBar.ColumnIndex));
+                this.xmlWriter.WriteAttributeString("EndBar", XmlConvert.ToString(b.EndBar.ColumnIndex));
             }
             // Stacked lines are tied to whole bars only. Otherwise the segment is stored as its
             // index in the bar's visible segment list: DataPointBar for line charts, ClusterBar
@@ -70,41 +70,41 @@ namespace ChartFactory
             {
                 if (b.IsLineChart)
                 {
-                    this.qU8SVQUvt4.WriteAttributeString("StartSegment", XmlConvert.ToString(((DataPointBar)b.StartBar).VisibleSegments.IndexOf(b.StartSegment)));
-                    this.qU8SVQUvt4.WriteAttributeString("EndSegment", XmlConvert.ToString(((DataPointBar)b.EndBar).VisibleSegments.IndexOf(b.EndSegment)));
+                    this.xmlWriter.WriteAttributeString("StartSegment", XmlConvert.ToString(((DataPointBar)b.StartBar).VisibleSegments.IndexOf(b.StartSegment)));
+                    this.xmlWriter.WriteAttributeString("EndSegment", XmlConvert.ToString(((DataPointBar)b.EndBar).VisibleSegments.IndexOf(b.EndSegment)));
                 }
                 else
                 {
-                    this.qU8SVQUvt4.WriteAttributeString("StartSegment", XmlConvert.ToString(((ClusterBar)b.StartBar).VisibleBarSegmentsAndOtherSegments.IndexOf(b.StartSegment)));
-                    this.qU8SVQUvt4.WriteAttributeString("EndSegment", XmlConvert.ToString(((ClusterBar)b.EndBar).VisibleBarSegmentsAndOtherSegments.IndexOf(b.EndSegment)));
+                    this.xmlWriter.WriteAttributeString("StartSegment", XmlConvert.ToString(((ClusterBar)b.StartBar).VisibleBarSegmentsAndOtherSegments.IndexOf(b.StartSegment)));
+                    this.xmlWriter.WriteAttributeString("EndSegment", XmlConvert.ToString(((ClusterBar)b.EndBar).VisibleBarSegmentsAndOtherSegments.IndexOf(b.EndSegment)));
                 }
             }
-            this.qU8SVQUvt4.WriteAttributeString("Title", b.Title);
-            this.qU8SVQUvt4.WriteAttributeString("UseShortName", XmlConvert.ToString(b.TitleInLabelText));
-            this.qU8SVQUvt4.WriteAttributeString("ValueInLabelText", XmlConvert.ToString(b.ValueInLabelText));
-            this.qU8SVQUvt4.WriteAttributeString("ShowNumberCalculation", XmlConvert.ToString(b.ShowNumberCalculation));
-            this.qU8SVQUvt4.WriteAttributeString("ShowPercentCalculation", XmlConvert.ToString(b.ShowPercentCalculation));
+            this.xmlWriter.WriteAttributeString("Title", b.Title);
+            this.xmlWriter.WriteAttributeString("UseShortName", XmlConvert.ToString(b.TitleInLabelText));
+            this.xmlWriter.WriteAttributeString("ValueInLabelText", XmlConvert.ToString(b.ValueInLabelText));
+            this.xmlWriter.WriteAttributeString("ShowNumberCalculation", XmlConvert.ToString(b.ShowNumberCalculation));
+            this.xmlWriter.WriteAttributeString("ShowPercentCalculation", XmlConvert.ToString(b.ShowPercentCalculation));
             if (!b.NumberFormatFollowsDefaults)
             {
-                this.qU8SVQUvt4.WriteAttributeString("ValueFollowsDefaults", XmlConvert.ToString(b.NumberFormatFollowsDefaults));
+                this.xmlWriter.WriteAttributeString("ValueFollowsDefaults", XmlConvert.ToString(b.NumberFormatFollowsDefaults));
                 // ValueFollowsDefaults is written only when it is false. The reader treats a
                 // missing attribute as true and then takes the policy default format.
-                WriteFormatNumber(b.ValueNumberFormat, ((IBarComparisonLines)this.P8ZSAiOhUd).BarComparisonLinesFormatNumber, "ValueNumberFormat");
+                WriteFormatNumber(b.ValueNumberFormat, ((IBarComparisonLines)this.chart).BarComparisonLinesFormatNumber, "ValueNumberFormat");
             }
             if (!b.PercentNumberFormatFollowsDefaults)
             {
                 // The percent format goes in its own PercentNumberFormatting element, while the
                 // value format goes straight under the line element. The reader looks for each one
                 // in these same places.
-                this.qU8SVQUvt4.WriteStartElement("PercentNumberFormatting");
-                this.qU8SVQUvt4.WriteAttributeString("PercentNumberFormatFollowsDefaults", XmlConvert.ToString(b.PercentNumberFormatFollowsDefaults));
-                WriteFormatNumber(b.PercentNumberFormat, ((IBarComparisonLines)this.P8ZSAiOhUd).BarComparisonLinesPercentNumberFormat, "PercentNumberFormat");
-                this.qU8SVQUvt4.WriteEndElement();
+                this.xmlWriter.WriteStartElement("PercentNumberFormatting");
+                this.xmlWriter.WriteAttributeString("PercentNumberFormatFollowsDefaults", XmlConvert.ToString(b.PercentNumberFormatFollowsDefaults));
+                WriteFormatNumber(b.PercentNumberFormat, ((IBarComparisonLines)this.chart).BarComparisonLinesPercentNumberFormat, "PercentNumberFormat");
+                this.xmlWriter.WriteEndElement();
             }
             // The label is written under its type name. The reader selects it again with a
             // Label[@Type] match on Bar_Comparison_Line_Label.
             this.WriteLabel(b.Label.LabelType.ToString(), b.Label);
-            this.qU8SVQUvt4.WriteEndElement();
+            this.xmlWriter.WriteEndElement();
         }
 
         #endregion
@@ -411,15 +411,15 @@ namespace ChartFactory
             // factory default.
             if (b.BarComparisonLinesFormatNumber != null)
             {
-                this.qU8SVQUvt4.WriteStartElement("ValueNumberFormatting");
+                this.xmlWriter.WriteStartElement("ValueNumberFormatting");
                 WriteFormatNumber(b.BarComparisonLinesFormatNumber, ChartComponentFactory.BarComparisonLinesValuesNumberFormat, "NumberFormat");
-                this.qU8SVQUvt4.WriteEndElement();
+                this.xmlWriter.WriteEndElement();
             }
             if (b.BarComparisonLinesPercentNumberFormat != null)
             {
-                this.qU8SVQUvt4.WriteStartElement("PercentNumberFormatting");
+                this.xmlWriter.WriteStartElement("PercentNumberFormatting");
                 WriteFormatNumber(b.BarComparisonLinesPercentNumberFormat, ChartComponentFactory.BarComparisonLinesPercentValuesNumberFormat, "NumberFormat");
-                this.qU8SVQUvt4.WriteEndElement();
+                this.xmlWriter.WriteEndElement();
             }
         }
 

@@ -29,35 +29,35 @@ namespace ChartFactory
 
 			LabelTypeEnum labelType;
 
-			this.qU8SVQUvt4.WriteStartElement("Bar");
+			this.xmlWriter.WriteStartElement("Bar");
 
-			this.qU8SVQUvt4.WriteAttributeString("ColumnIndex", XmlConvert.ToString(a.ColumnIndex));
+			this.xmlWriter.WriteAttributeString("ColumnIndex", XmlConvert.ToString(a.ColumnIndex));
 			//Save Name
-			this.qU8SVQUvt4.WriteAttributeString("Name", a.Name);
+			this.xmlWriter.WriteAttributeString("Name", a.Name);
 
 			// Display order is stored only for a custom sort; other sort types work out the order
 			// themselves.
 			if( b is BarChartPolicy && ((BarChartPolicy)b).SortType == SortTypeEnum.Custom )
-				this.qU8SVQUvt4.WriteAttributeString("DisplayOrder", XmlConvert.ToString(a.DisplayOrder));
+				this.xmlWriter.WriteAttributeString("DisplayOrder", XmlConvert.ToString(a.DisplayOrder));
 
 			if( !a.Visible ) 
-				this.qU8SVQUvt4.WriteAttributeString("Visible", XmlConvert.ToString(a.Visible));
+				this.xmlWriter.WriteAttributeString("Visible", XmlConvert.ToString(a.Visible));
 
 			ClusterBar cBar = a as ClusterBar;
 			if( cBar != null )
 			{
 				if( cBar.IsPlaceholderBar)
-					this.qU8SVQUvt4.WriteAttributeString("IsPlaceholderBar", XmlConvert.ToString(cBar.IsPlaceholderBar));
+					this.xmlWriter.WriteAttributeString("IsPlaceholderBar", XmlConvert.ToString(cBar.IsPlaceholderBar));
 
 				// The sort position is needed only for a bar that is excluded from sorting.
 				if( ! cBar.IncludeInSort)
 				{
-					this.qU8SVQUvt4.WriteAttributeString("IncludeInSort", XmlConvert.ToString(cBar.IncludeInSort));
-					this.qU8SVQUvt4.WriteAttributeString("ExcludedFromSortPosition",	XmlConvert.ToString(cBar.ExcludedFromSortPosition));
+					this.xmlWriter.WriteAttributeString("IncludeInSort", XmlConvert.ToString(cBar.IncludeInSort));
+					this.xmlWriter.WriteAttributeString("ExcludedFromSortPosition",	XmlConvert.ToString(cBar.ExcludedFromSortPosition));
 				}
 
-				this.qU8SVQUvt4.WriteAttributeString("Width", XmlConvert.ToString(cBar.Width));
-				this.qU8SVQUvt4.WriteAttributeString("ShowBarSegmentLabels",
+				this.xmlWriter.WriteAttributeString("Width", XmlConvert.ToString(cBar.Width));
+				this.xmlWriter.WriteAttributeString("ShowBarSegmentLabels",
 					XmlConvert.ToString(cBar.ShowBarSegmentLabels));
 			}
 
@@ -72,7 +72,7 @@ namespace ChartFactory
 				}
 				if (o.Style.IsPatternCustom)
 				{
-					this.qU8SVQUvt4.WriteAttributeString(
+					this.xmlWriter.WriteAttributeString(
 						"Pat", XmlConvert.ToString(o.Style.Pattern.DisplayOrderUI));
 				}
 			}
@@ -81,15 +81,15 @@ namespace ChartFactory
 			{
 				CascadeBar cascadeBar = a as CascadeBar;
 				if( cascadeBar.IsTotalCascadeBar )
-					this.qU8SVQUvt4.WriteAttributeString("IsTotalCascadeBar",
+					this.xmlWriter.WriteAttributeString("IsTotalCascadeBar",
 						XmlConvert.ToString(cascadeBar.IsTotalCascadeBar));
 				// A cascade bar is linked to its previous bar by column index, because the object
 				// reference itself cannot be stored.
 				if( cascadeBar.PreviousBar !=  null )
-					this.qU8SVQUvt4.WriteAttributeString("PreviousBarColumnIndex",
+					this.xmlWriter.WriteAttributeString("PreviousBarColumnIndex",
 						XmlConvert.ToString( cascadeBar.PreviousBar.ColumnIndex ) ) ;
 				if( cascadeBar.RemovePreviousBar )
-					this.qU8SVQUvt4.WriteAttributeString("RemovePreviousBar",
+					this.xmlWriter.WriteAttributeString("RemovePreviousBar",
 						XmlConvert.ToString(cascadeBar.RemovePreviousBar));
 			}
 
@@ -97,7 +97,7 @@ namespace ChartFactory
 			{
 				DataPointBar dPoint = a as DataPointBar;
 				if( ! dPoint.IncludeBarLabel ) 
-					this.qU8SVQUvt4.WriteAttributeString("IncludeBarLabel",
+					this.xmlWriter.WriteAttributeString("IncludeBarLabel",
 						XmlConvert.ToString(dPoint.IncludeBarLabel));
 
 				// Every attribute of this Bar element must be written before any child content.
@@ -105,12 +105,12 @@ namespace ChartFactory
 				if( dPoint.DataTableFormat != DataTableFormat.NotAvailable &&
 					dPoint.DataTableEntry != null )
 				{
-					this.qU8SVQUvt4.WriteAttributeString("DataTable_Format", XmlConvert.ToString((int)dPoint.DataTableFormat));
+					this.xmlWriter.WriteAttributeString("DataTable_Format", XmlConvert.ToString((int)dPoint.DataTableFormat));
 					if( dPoint.DataTableEntry.TotalText != String.Empty )
-						this.qU8SVQUvt4.WriteAttributeString("DataTable_TotalText_Value", dPoint.DataTableEntry.TotalText);
+						this.xmlWriter.WriteAttributeString("DataTable_TotalText_Value", dPoint.DataTableEntry.TotalText);
 
 					if( dPoint.DataTableEntry.AutoTotal )
-						this.qU8SVQUvt4.WriteAttributeString("DataTable_TotalText_Auto", XmlConvert.ToString(dPoint.DataTableEntry.AutoTotal));
+						this.xmlWriter.WriteAttributeString("DataTable_TotalText_Auto", XmlConvert.ToString(dPoint.DataTableEntry.AutoTotal));
 
 					IDataTable dTable = b as IDataTable;
 					// A custom number format is stored together with the chart's data-table
@@ -186,7 +186,7 @@ namespace ChartFactory
 				}
 			}
 
-			this.qU8SVQUvt4.WriteEndElement();
+			this.xmlWriter.WriteEndElement();
 
 			#endregion Implementation
 		}
@@ -214,14 +214,14 @@ namespace ChartFactory
 
 			if (list.Count > 0)
 			{
-				this.qU8SVQUvt4.WriteStartElement("Bar_Segments");
+				this.xmlWriter.WriteStartElement("Bar_Segments");
 
 				foreach( Segment saved in list )
 				{
 					this.SaveSegment( saved );
 				}
 
-				this.qU8SVQUvt4.WriteEndElement();
+				this.xmlWriter.WriteEndElement();
 			}
 
 			#endregion Implementation
@@ -236,7 +236,7 @@ namespace ChartFactory
 		{
 			#region Implementation
 			// Segments are loaded only for bar chart policies.
-			if( P8ZSAiOhUd as BarChartPolicy == null)
+			if( chart as BarChartPolicy == null)
 				return;
 
 			#region Loop
@@ -249,10 +249,10 @@ namespace ChartFactory
 			{
 				string key = iterNodes.Current.GetAttribute("Name", String.Empty);
 
-				if( AQnSq6ku03.Segments.Contains(key) )
+				if( bb_scatChart.Segments.Contains(key) )
 				{
-					LoadSegment((Segment) AQnSq6ku03.Segments[key],
-						AQnSq6ku03, iterNodes.Current);
+					LoadSegment((Segment) bb_scatChart.Segments[key],
+						bb_scatChart, iterNodes.Current);
 				}
 			}
 
@@ -411,23 +411,23 @@ namespace ChartFactory
 		{
 			#region Implementation
 
-			this.qU8SVQUvt4.WriteStartElement("Bar");
+			this.xmlWriter.WriteStartElement("Bar");
 				
-			this.qU8SVQUvt4.WriteAttributeString("Name", s.Key);
+			this.xmlWriter.WriteAttributeString("Name", s.Key);
 			// XmlConvert uses invariant formatting, so the value reads back the same way whatever
 			// the machine culture is.
-			this.qU8SVQUvt4.WriteAttributeString("Val", XmlConvert.ToString(s.Value));
-			this.qU8SVQUvt4.WriteAttributeString("Text", s.Text);
+			this.xmlWriter.WriteAttributeString("Val", XmlConvert.ToString(s.Value));
+			this.xmlWriter.WriteAttributeString("Text", s.Text);
 
 			BarSegment barSegment = s as BarSegment;
 			if( barSegment != null)
 			{
 				if(barSegment.IsInOther) 
-					this.qU8SVQUvt4.WriteAttributeString("In_Others", XmlConvert.ToString(barSegment.IsInOther));
+					this.xmlWriter.WriteAttributeString("In_Others", XmlConvert.ToString(barSegment.IsInOther));
 				if(barSegment.Style.IsColorCustom)
 					SaveColor(barSegment.Style.Color, "Col");
 				if(barSegment.Style.IsPatternCustom)
-					this.qU8SVQUvt4.WriteAttributeString("Pat", barSegment.Style.Pattern.DisplayOrderUI.ToString());
+					this.xmlWriter.WriteAttributeString("Pat", barSegment.Style.Pattern.DisplayOrderUI.ToString());
 
 				SaveBorder(barSegment.Style.Border);
 			}
@@ -444,7 +444,7 @@ namespace ChartFactory
 				this.SaveLabel(labelType.ToString(), dpSeg.Label);
 			}
 			
-			this.qU8SVQUvt4.WriteEndElement();
+			this.xmlWriter.WriteEndElement();
 
 			#endregion Implementation
 		}

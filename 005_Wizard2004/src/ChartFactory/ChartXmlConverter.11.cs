@@ -32,15 +32,15 @@ namespace ChartFactory
 					if (!link.ManualLink && !link.RemovedAutomaticLink && link.SegmentLinkStyle.IsDefault)
 						continue;
 
-					MyWriter.WriteStartElement(ChartElementsString.Get(ChartElement.BarChartSegmentLinks));
+					xmlWriter.WriteStartElement(ChartElementsString.Get(ChartElement.BarChartSegmentLinks));
 					if (link.RemovedAutomaticLink)
-						MyWriter.WriteAttributeString(ChartElementsString.Get(ChartElement.BarSegmentLinkRemoved), XmlConvert.ToString(link.RemovedAutomaticLink));
+						xmlWriter.WriteAttributeString(ChartElementsString.Get(ChartElement.BarSegmentLinkRemoved), XmlConvert.ToString(link.RemovedAutomaticLink));
 					// ManualLink is written only when false, so a link element without this
 					// attribute loads back as manual on the reader side's default.
 					if (!link.ManualLink)
-						MyWriter.WriteAttributeString(ChartElementsString.Get(ChartElement.BarSegmentLinkManualLink), XmlConvert.ToString(link.ManualLink));
+						xmlWriter.WriteAttributeString(ChartElementsString.Get(ChartElement.BarSegmentLinkManualLink), XmlConvert.ToString(link.ManualLink));
 					if (!link.Visible)
-						MyWriter.WriteAttributeString(ChartElementsString.Get(ChartElement.BarSegmentLinkVisible), XmlConvert.ToString(link.Visible));
+						xmlWriter.WriteAttributeString(ChartElementsString.Get(ChartElement.BarSegmentLinkVisible), XmlConvert.ToString(link.Visible));
 
 					// Source is written before destination; the reader takes the first
 					// ConnectionPoint child as source and the second as destination, so this order
@@ -48,9 +48,9 @@ namespace ChartFactory
 					SaveConnectionPoint(link.SourcePoint);
 					SaveConnectionPoint(link.DestinationPoint);
 
-					SaveShapeProperties(link.SegmentLinkStyle, MyWriter, "SegmentLinkStyle");
+					SaveShapeProperties(link.SegmentLinkStyle, xmlWriter, "SegmentLinkStyle");
 
-					MyWriter.WriteEndElement();
+					xmlWriter.WriteEndElement();
 				}
 			}
 		}
@@ -61,20 +61,20 @@ namespace ChartFactory
 		/// <param name="point">Connection point</param>
 		private void SaveConnectionPoint(ConnectionPoint point)
 		{
-			MyWriter.WriteStartElement(ChartElementsString.Get(ChartElement.ConnectionPointElement));
+			xmlWriter.WriteStartElement(ChartElementsString.Get(ChartElement.ConnectionPointElement));
 			// Rectangle is stored as four space-separated values in X, Y, Width, Height order, for
 			// example "10 20 30 40"; the reader parses the same layout.
-			MyWriter.WriteAttributeString(ChartElementsString.Get(ChartElement.ConnectionPointRectangle), XmlConvert.ToString(point.Rectangle.X) + " " + XmlConvert.ToString(point.Rectangle.Y) + " " + XmlConvert.ToString(point.Rectangle.Size.Width) + " " + XmlConvert.ToString(point.Rectangle.Size.Height));
-			MyWriter.WriteAttributeString(ChartElementsString.Get(ChartElement.ConnectionPointRealPoint), XmlConvert.ToString(point.RealPoint.X) + " " + XmlConvert.ToString(point.RealPoint.Y));
-			MyWriter.WriteAttributeString("ColumnIndex", XmlConvert.ToString(point.ColumnIndex));
+			xmlWriter.WriteAttributeString(ChartElementsString.Get(ChartElement.ConnectionPointRectangle), XmlConvert.ToString(point.Rectangle.X) + " " + XmlConvert.ToString(point.Rectangle.Y) + " " + XmlConvert.ToString(point.Rectangle.Size.Width) + " " + XmlConvert.ToString(point.Rectangle.Size.Height));
+			xmlWriter.WriteAttributeString(ChartElementsString.Get(ChartElement.ConnectionPointRealPoint), XmlConvert.ToString(point.RealPoint.X) + " " + XmlConvert.ToString(point.RealPoint.Y));
+			xmlWriter.WriteAttributeString("ColumnIndex", XmlConvert.ToString(point.ColumnIndex));
 			// Enums are stored as their integer values, so renumbering SegmentSide or Location
 			// members changes the meaning of saved files.
-			MyWriter.WriteAttributeString("SegmentSide", XmlConvert.ToString((Int32)point.SegmentSide));
-			MyWriter.WriteAttributeString("Location", XmlConvert.ToString((Int32)point.Location));
+			xmlWriter.WriteAttributeString("SegmentSide", XmlConvert.ToString((Int32)point.SegmentSide));
+			xmlWriter.WriteAttributeString("Location", XmlConvert.ToString((Int32)point.Location));
 			// The parent segment is stored by key, not by reference; the reader resolves it by
 			// searching the chart's segments for a matching key.
-			MyWriter.WriteAttributeString("ParentSegmentNumber", point.ParentSegment.Key);
-			MyWriter.WriteEndElement();
+			xmlWriter.WriteAttributeString("ParentSegmentNumber", point.ParentSegment.Key);
+			xmlWriter.WriteEndElement();
 		}
 		#endregion BarSegmentLinksSerializer
 
@@ -236,8 +236,8 @@ namespace ChartFactory
 		{
 			if (barchart == null)
 				throw new ArgumentNullException("barchart", "IBarTotals is null within Functions.SaveBarTotalsProperties");
-			if (MyWriter == null)
-				throw new ArgumentNullException("MyWriter", "MyWriter is null within Functions.SaveBarTotalsProperties");
+			if (xmlWriter == null)
+				throw new ArgumentNullException("xmlWriter", "xmlWriter is null within Functions.SaveBarTotalsProperties");
 
 			IStackedBars stacked = barchart as IStackedBars;
 
@@ -252,30 +252,30 @@ namespace ChartFactory
 
 			// attributes are written only when they differ from their defaults to keep the file small
 
-			MyWriter.WriteStartElement("CalculatedValuesProperties");
+			xmlWriter.WriteStartElement("CalculatedValuesProperties");
 
 			if (barchart.IncludeBarTotals == false)
 			{
-				MyWriter.WriteAttributeString("IncludeBarTotals", XmlConvert.ToString(false));
+				xmlWriter.WriteAttributeString("IncludeBarTotals", XmlConvert.ToString(false));
 			}
 
 			if (barchart.ShowZeroTotals == true)
 			{
-				MyWriter.WriteAttributeString("ShowZeroTotals", XmlConvert.ToString(true));
+				xmlWriter.WriteAttributeString("ShowZeroTotals", XmlConvert.ToString(true));
 			}
 
 			if (stacked != null)
 			{
 				if (stacked.ShowTotalAsSumWithNegative)
 				{
-					MyWriter.WriteAttributeString("ShowTotalAsSumWithNegative", XmlConvert.ToString(true));
+					xmlWriter.WriteAttributeString("ShowTotalAsSumWithNegative", XmlConvert.ToString(true));
 				}
 
 				if (stacked.ShowNegativeTotalAbove)
 				{
 					// This attribute is produced by SaveBoolAsString rather than XmlConvert, so
 					// its text must stay readable by the Get<bool> call on load.
-					MyWriter.WriteAttributeString("ShowNegativeTotalAbove", (string)SaveBoolAsString(true));
+					xmlWriter.WriteAttributeString("ShowNegativeTotalAbove", (string)SaveBoolAsString(true));
 				}
 			}
 
@@ -289,7 +289,7 @@ namespace ChartFactory
 			{
 				SaveStringFormat(barchart.BarTotalsY2NumberFormat, ChartComponentFactory.BarTotalsNumberFormat, "BarTotalsY2NumberFormat");
 			}
-			MyWriter.WriteEndElement();
+			xmlWriter.WriteEndElement();
 		}
 		#endregion
 

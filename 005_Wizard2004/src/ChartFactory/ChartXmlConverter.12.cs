@@ -16,7 +16,7 @@ namespace ChartFactory {
       if (lines == null) {
         throw new ArgumentNullException("lines", "ChartFactory.ChartXmlConverter.ToXmlGrandTotals() value cannot be null.");
       }
-      if (this.qU8SVQUvt4 == null) {
+      if (this.xmlWriter == null) {
         throw new ArgumentNullException("writer", "ChartFactory.ChartXmlConverter.ConvertToPriravio() value cannot be null.");
       }
       // Skips the whole GrandTotals element only when the grand total is included, its label needs
@@ -25,11 +25,11 @@ namespace ChartFactory {
       if (!(!lines.IncludeGrandTotal || (lines.LabelGrandTotal.ShouldSerialize() || !((NumberFormat)lines.GrandTotalNumberFormat).Equals(ChartComponentFactory.GrandTotalNumberFormat)))) {
         return;
       }
-      this.qU8SVQUvt4.WriteStartElement("GrandTotals");
+      this.xmlWriter.WriteStartElement("GrandTotals");
       // IncludeGrandTotal is written only when false. A reader that finds no attribute must
       // therefore treat it as true.
       if (!lines.IncludeGrandTotal) {
-        this.qU8SVQUvt4.WriteAttributeString("IncludeGrandTotal", false.ToString());
+        this.xmlWriter.WriteAttributeString("IncludeGrandTotal", false.ToString());
       }
       this.ToXmlLabel(((IWizLabel)lines.LabelGrandTotal).LabelType.ToString(), (IWizLabel)lines.LabelGrandTotal);
       // The factory default format is never written, so an unchanged format adds nothing to the
@@ -37,23 +37,23 @@ namespace ChartFactory {
       if (!lines.GrandTotalNumberFormat.Equals(ChartComponentFactory.GrandTotalNumberFormat)) {
         this.ToXmlNumberFormat(lines.GrandTotalNumberFormat, ChartComponentFactory.GrandTotalNumberFormat, "GrandTotalNumberFormat");
       }
-      this.qU8SVQUvt4.WriteEndElement();
+      this.xmlWriter.WriteEndElement();
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void ToXmlBorder(WizBorder border) {
       if (!border.ShouldSerialize()) {
         return;
       }
-      this.qU8SVQUvt4.WriteStartElement("Border");
-      this.qU8SVQUvt4.WriteAttributeString("IsCustom", XmlConvert.ToString(border.IsCustom));
-      this.qU8SVQUvt4.WriteAttributeString("BorderType", XmlConvert.ToString((int)border.BorderType));
-      this.qU8SVQUvt4.WriteAttributeString("AllowPartialBorder", border.AllowPartialBorder.ToString());
+      this.xmlWriter.WriteStartElement("Border");
+      this.xmlWriter.WriteAttributeString("IsCustom", XmlConvert.ToString(border.IsCustom));
+      this.xmlWriter.WriteAttributeString("BorderType", XmlConvert.ToString((int)border.BorderType));
+      this.xmlWriter.WriteAttributeString("AllowPartialBorder", border.AllowPartialBorder.ToString());
       this.ToXmlColor(border.Color, "Color");
-      this.qU8SVQUvt4.WriteAttributeString("DashStyle", XmlConvert.ToString((int)border.Style));
-      this.qU8SVQUvt4.WriteAttributeString("Width", XmlConvert.ToString((float)border.Width));
+      this.xmlWriter.WriteAttributeString("DashStyle", XmlConvert.ToString((int)border.Style));
+      this.xmlWriter.WriteAttributeString("Width", XmlConvert.ToString((float)border.Width));
       // Both the pixel width and its HiMetric form are written, so a reader can fall back to
       // WidthInHiMetrics when Width is absent.
-      this.qU8SVQUvt4.WriteAttributeString("WidthInHiMetrics", XmlConvert.ToString((float)Conv.ToHiMetrics(border.Width)));
+      this.xmlWriter.WriteAttributeString("WidthInHiMetrics", XmlConvert.ToString((float)Conv.ToHiMetrics(border.Width)));
       if (border.All.ShouldSerialize("All")) {
         this.ToXmlBorderLine("All", border.All);
       }
@@ -69,7 +69,7 @@ namespace ChartFactory {
       if (border.Top.ShouldSerialize("Top")) {
         this.ToXmlBorderLine("Top", border.Top);
       }
-      this.qU8SVQUvt4.WriteEndElement();
+      this.xmlWriter.WriteEndElement();
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void ToXmlBorderLine(string name, BorderLine line) {
@@ -78,21 +78,21 @@ namespace ChartFactory {
       if (!line.ShouldSerializeColor(name) && !line.ShouldSerializeStyle(name)) {
         return;
       }
-      this.qU8SVQUvt4.WriteStartElement(name);
-      this.qU8SVQUvt4.WriteAttributeString("BorderType", ((int)line.BorderType).ToString());
+      this.xmlWriter.WriteStartElement(name);
+      this.xmlWriter.WriteAttributeString("BorderType", ((int)line.BorderType).ToString());
       if (line.ShouldSerializeColor(name)) {
         this.ToXmlColor(line.Color, "Color");
       }
       if (line.ShouldSerializeStyle(name)) {
-        this.qU8SVQUvt4.WriteAttributeString("DashStyle", XmlConvert.ToString((int)line.Style));
+        this.xmlWriter.WriteAttributeString("DashStyle", XmlConvert.ToString((int)line.Style));
         // Angle is tied to the style flag and is written only together with DashStyle.
-        this.qU8SVQUvt4.WriteAttributeString("Angle", XmlConvert.ToString(line.Angle));
+        this.xmlWriter.WriteAttributeString("Angle", XmlConvert.ToString(line.Angle));
       }
       if (line.ShouldSerializeWidth(name)) {
-        this.qU8SVQUvt4.WriteAttributeString("Width", XmlConvert.ToString((float)line.Width));
-        this.qU8SVQUvt4.WriteAttributeString("WidthInHiMetrics", XmlConvert.ToString((float)Conv.ToHiMetrics(line.Width)));
+        this.xmlWriter.WriteAttributeString("Width", XmlConvert.ToString((float)line.Width));
+        this.xmlWriter.WriteAttributeString("WidthInHiMetrics", XmlConvert.ToString((float)Conv.ToHiMetrics(line.Width)));
       }
-      this.qU8SVQUvt4.WriteEndElement();
+      this.xmlWriter.WriteEndElement();
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     private bool ReadXmlBorderLine(string name, BorderLine line, XPathNavigator parent, float defaultWidth) {
@@ -197,35 +197,35 @@ namespace ChartFactory {
       if (growthLines.GrowthLines.Count <= 0) {
         return;
       }
-      this.qU8SVQUvt4.WriteStartElement("Lines");
+      this.xmlWriter.WriteStartElement("Lines");
       foreach (WizardGrowthLine line in growthLines.GrowthLines) {
         this.ToXmlGrowthLine(line);
       }
-      this.qU8SVQUvt4.WriteEndElement();
+      this.xmlWriter.WriteEndElement();
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void ToXmlGrowthLine(WizardGrowthLine lines) {
-      this.qU8SVQUvt4.WriteStartElement("GrowthLine");
+      this.xmlWriter.WriteStartElement("GrowthLine");
       this.GetAngle(lines);
       if (lines.ShouldSerializeArrowSize()) {
-        this.qU8SVQUvt4.WriteAttributeString("ArrowSize", XmlConvert.ToString(lines.ArrowSize));
+        this.xmlWriter.WriteAttributeString("ArrowSize", XmlConvert.ToString(lines.ArrowSize));
       }
-      this.qU8SVQUvt4.WriteAttributeString("LineStatus", XmlConvert.ToString((int)lines.LineStatus));
+      this.xmlWriter.WriteAttributeString("LineStatus", XmlConvert.ToString((int)lines.LineStatus));
       // A midpoint of PointF.Empty, that is (0, 0), counts as not moved and is left out. A reader
       // must default both offsets to 0.
       if (!lines.MovedMidPoint.Equals(PointF.Empty)) {
-        this.qU8SVQUvt4.WriteAttributeString("OffSetX", XmlConvert.ToString(lines.MovedMidPoint.X));
-        this.qU8SVQUvt4.WriteAttributeString("OffSetY", XmlConvert.ToString(lines.MovedMidPoint.Y));
+        this.xmlWriter.WriteAttributeString("OffSetX", XmlConvert.ToString(lines.MovedMidPoint.X));
+        this.xmlWriter.WriteAttributeString("OffSetY", XmlConvert.ToString(lines.MovedMidPoint.Y));
       }
       // ForcedOffset is written only for Standard lines.
       if (lines.LineStatus == GrowthLineStatus.Standard) {
-        this.qU8SVQUvt4.WriteAttributeString("ForcedOffset", XmlConvert.ToString(lines.ForcedOffset));
+        this.xmlWriter.WriteAttributeString("ForcedOffset", XmlConvert.ToString(lines.ForcedOffset));
       }
       if (lines.StartBar != null) {
-        this.qU8SVQUvt4.WriteAttributeString("StartBar", XmlConvert.ToString(lines.StartBar.ColumnIndex));
+        this.xmlWriter.WriteAttributeString("StartBar", XmlConvert.ToString(lines.StartBar.ColumnIndex));
       }
       if (lines.EndBar != null) {
-        this.qU8SVQUvt4.WriteAttributeString("EndBar", XmlConvert.ToString(lines.EndBar.ColumnIndex));
+        this.xmlWriter.WriteAttributeString("EndBar", XmlConvert.ToString(lines.EndBar.ColumnIndex));
       }
       // Segment positions are stored as indexes into the bar's visible segment list, so they
       // depend on that list's order when read back. IndexOf returns -1 if the segment is not in
@@ -234,39 +234,39 @@ namespace ChartFactory {
       // EndBar is null or of another type, although the writes above allow null bars.
       if (!lines.IsStacked) {
         if (lines.IsLineChart) {
-          this.qU8SVQUvt4.WriteAttributeString("StartBarSegmentWalkingDirection", XmlConvert.ToString(((DataPointBar)lines.StartBar).VisibleSegments.IndexOf(lines.StartSegment)));
-          this.qU8SVQUvt4.WriteAttributeString("EndBarSegmentWalkingDirection", XmlConvert.ToString(((DataPointBar)lines.EndBar).VisibleSegments.IndexOf(lines.EndSegment)));
+          this.xmlWriter.WriteAttributeString("StartBarSegmentWalkingDirection", XmlConvert.ToString(((DataPointBar)lines.StartBar).VisibleSegments.IndexOf(lines.StartSegment)));
+          this.xmlWriter.WriteAttributeString("EndBarSegmentWalkingDirection", XmlConvert.ToString(((DataPointBar)lines.EndBar).VisibleSegments.IndexOf(lines.EndSegment)));
         } else {
           // Written with ToString instead of XmlConvert. For an int this gives the same digits
           // under the usual cultures.
-          this.qU8SVQUvt4.WriteAttributeString("StartBarSegmentWalkingDirection", ((ClusterBar)lines.StartBar).VisibleBarSegmentsAndOtherSegments.IndexOf(lines.StartSegment).ToString());
-          this.qU8SVQUvt4.WriteAttributeString("EndBarSegmentWalkingDirection", XmlConvert.ToString(((ClusterBar)lines.EndBar).VisibleBarSegmentsAndOtherSegments.IndexOf(lines.EndSegment)));
+          this.xmlWriter.WriteAttributeString("StartBarSegmentWalkingDirection", ((ClusterBar)lines.StartBar).VisibleBarSegmentsAndOtherSegments.IndexOf(lines.StartSegment).ToString());
+          this.xmlWriter.WriteAttributeString("EndBarSegmentWalkingDirection", XmlConvert.ToString(((ClusterBar)lines.EndBar).VisibleBarSegmentsAndOtherSegments.IndexOf(lines.EndSegment)));
         }
       }
-      this.qU8SVQUvt4.WriteAttributeString("ShowCAGR", XmlConvert.ToString(lines.ShowCAGR));
-      this.qU8SVQUvt4.WriteAttributeString("UseBarsAsYears", XmlConvert.ToString(lines.UseBarsAsYears));
+      this.xmlWriter.WriteAttributeString("ShowCAGR", XmlConvert.ToString(lines.ShowCAGR));
+      this.xmlWriter.WriteAttributeString("UseBarsAsYears", XmlConvert.ToString(lines.UseBarsAsYears));
       // WriteAttributeString writes an empty attribute when Title is null.
-      this.qU8SVQUvt4.WriteAttributeString("Title", lines.Title);
-      this.qU8SVQUvt4.WriteAttributeString("IncludeTitleInLabelText", lines.TitleInLabelText.ToString());
-      this.qU8SVQUvt4.WriteAttributeString("IncludeValueInLabelText", lines.ValueInLabelText.ToString());
-      this.qU8SVQUvt4.WriteAttributeString("ShowNumberCalculation", XmlConvert.ToString(lines.ShowNumberCalculation));
-      this.qU8SVQUvt4.WriteAttributeString("ShowPercentCalculation", XmlConvert.ToString(lines.ShowPercentCalculation));
+      this.xmlWriter.WriteAttributeString("Title", lines.Title);
+      this.xmlWriter.WriteAttributeString("IncludeTitleInLabelText", lines.TitleInLabelText.ToString());
+      this.xmlWriter.WriteAttributeString("IncludeValueInLabelText", lines.ValueInLabelText.ToString());
+      this.xmlWriter.WriteAttributeString("ShowNumberCalculation", XmlConvert.ToString(lines.ShowNumberCalculation));
+      this.xmlWriter.WriteAttributeString("ShowPercentCalculation", XmlConvert.ToString(lines.ShowPercentCalculation));
       // The value format is written only when it no longer follows the defaults. It is compared
       // against the growth-line default held on P8ZSAiOhUd.
       if (!lines.NumberFormatFollowsDefaults) {
-        this.qU8SVQUvt4.WriteAttributeString("NumberFormatFollowsDefaults", XmlConvert.ToString(lines.NumberFormatFollowsDefaults));
-        this.ToXmlNumberFormat(lines.ValueNumberFormat, ((IGrowthLines)this.P8ZSAiOhUd).GrowthLinesFormatNumber, "GrowthLineValueFormat");
+        this.xmlWriter.WriteAttributeString("NumberFormatFollowsDefaults", XmlConvert.ToString(lines.NumberFormatFollowsDefaults));
+        this.ToXmlNumberFormat(lines.ValueNumberFormat, ((IGrowthLines)this.chart).GrowthLinesFormatNumber, "GrowthLineValueFormat");
       }
       // The percent format sits in its own child element, unlike the value format, which is
       // written straight into GrowthLine. Readers must look for it there.
       if (!lines.PercentNumberFormatFollowsDefaults) {
-        this.qU8SVQUvt4.WriteStartElement("PercentNumberFormat");
-        this.qU8SVQUvt4.WriteAttributeString("PercentNumberFormatFollowsDefaults", XmlConvert.ToString(lines.PercentNumberFormatFollowsDefaults));
-        this.ToXmlNumberFormat((NumberFormat)lines.PercentNumberFormat, ((IGrowthLines)this.P8ZSAiOhUd).GrowthLinesPercentNumberFormat, "GrowthLinePercentFormat");
-        this.qU8SVQUvt4.WriteEndElement();
+        this.xmlWriter.WriteStartElement("PercentNumberFormat");
+        this.xmlWriter.WriteAttributeString("PercentNumberFormatFollowsDefaults", XmlConvert.ToString(lines.PercentNumberFormatFollowsDefaults));
+        this.ToXmlNumberFormat((NumberFormat)lines.PercentNumberFormat, ((IGrowthLines)this.chart).GrowthLinesPercentNumberFormat, "GrowthLinePercentFormat");
+        this.xmlWriter.WriteEndElement();
       }
       this.ToXmlLabel(lines.Label.LabelType.ToString(), lines.Label);
-      this.qU8SVQUvt4.WriteEndElement();
+      this.xmlWriter.WriteEndElement();
     }
   }
 }

@@ -39,24 +39,24 @@ namespace ChartFactory
 					// Average and vertical lines store their dash style under
 					// IS_USING_DEFAULT_STYLE, not LINE_STYLE. ReadXmlElement reads the same tags,
 					// so both sides must change together.
-					qU8SVQUvt4.WriteAttributeString(XmlTag.IS_USING_DEFAULT_STYLE, XmlConvert.ToString((int)line.Style.Style.Value));
+					xmlWriter.WriteAttributeString(XmlTag.IS_USING_DEFAULT_STYLE, XmlConvert.ToString((int)line.Style.Style.Value));
 				}
 				else
 				{
-					qU8SVQUvt4.WriteAttributeString(XmlTag.LINE_STYLE, XmlConvert.ToString((int)line.Style.Style.Value));
+					xmlWriter.WriteAttributeString(XmlTag.LINE_STYLE, XmlConvert.ToString((int)line.Style.Style.Value));
 				}
 			}
 
 			// Both widths are written in HiMetrics for the older-layout reader. The pixel width is
 			// written separately only when it is not the default.
-			qU8SVQUvt4.WriteAttributeString(XmlTag.STYLE_WIDTH, XmlConvert.ToString(Conv.ToHiMetrics(line.Style.Width.Value)));
-			qU8SVQUvt4.WriteAttributeString(XmlTag.DEFAULT_STYLE_WIDTH, XmlConvert.ToString(Conv.ToHiMetrics(line.Style.Width.DefaultValue)));
+			xmlWriter.WriteAttributeString(XmlTag.STYLE_WIDTH, XmlConvert.ToString(Conv.ToHiMetrics(line.Style.Width.Value)));
+			xmlWriter.WriteAttributeString(XmlTag.DEFAULT_STYLE_WIDTH, XmlConvert.ToString(Conv.ToHiMetrics(line.Style.Width.DefaultValue)));
 
-			qU8SVQUvt4.WriteAttributeString(XmlTag.IS_USING_DEFAULT_WIDTH, XmlConvert.ToString(line.Style.Width.IsDefault));
+			xmlWriter.WriteAttributeString(XmlTag.IS_USING_DEFAULT_WIDTH, XmlConvert.ToString(line.Style.Width.IsDefault));
 
 			if (line.Style.Width.IsDefault == false)
 			{
-				qU8SVQUvt4.WriteAttributeString(XmlTag.STYLE_PIXEL, XmlConvert.ToString(line.Style.Width.Value));
+				xmlWriter.WriteAttributeString(XmlTag.STYLE_PIXEL, XmlConvert.ToString(line.Style.Width.Value));
 			}
 		}
 
@@ -142,20 +142,20 @@ namespace ChartFactory
 
 			if (gl.GrowthLinesFormatNumber != null)
 			{
-				qU8SVQUvt4.WriteStartElement(XmlTag.GROWTH_VALUE_FORMAT_NUMBER);
+				xmlWriter.WriteStartElement(XmlTag.GROWTH_VALUE_FORMAT_NUMBER);
 
 				this.WriteFormatNumberElement(gl.GrowthLinesFormatNumber,
 					ChartComponentFactory.GrowthLinesValuesNumberFormat, XmlTag.GROWTH_VALUE_FORMAT_NUMBER);
 
 				// Close Node
-				qU8SVQUvt4.WriteEndElement();
+				xmlWriter.WriteEndElement();
 			}
 
 			// Custom Growth Percentage Format Number.
 
 			if (gl.GrowthLinesPercentNumberFormat != null)
 			{
-				qU8SVQUvt4.WriteStartElement(XmlTag.GROWTH_PERCENT_FORMAT_NUMBER);
+				xmlWriter.WriteStartElement(XmlTag.GROWTH_PERCENT_FORMAT_NUMBER);
 
 				// Write the Format Number.
 
@@ -163,7 +163,7 @@ namespace ChartFactory
 					ChartComponentFactory.GrowthLinesPercentValuesNumberFormat, XmlTag.GROWTH_PERCENT_FORMAT_NUMBER);
 
 				// Close Node
-				qU8SVQUvt4.WriteEndElement();
+				xmlWriter.WriteEndElement();
 			}
 		}
 

@@ -116,21 +116,21 @@ namespace ChartFactory
 
             // These calls run before any line is written, presumably so the visible bar and
             // segment lists used for index lookups below are current.
-            AQnSq6ku03.GetSeriesForDisplay();
+            bb_scatChart.GetSeriesForDisplay();
 
             if (lines is BarChartPolicy)
             {
                 (lines as BarChartPolicy).GetBarsForDisplay();
             }
 
-            qU8SVQUvt4.WriteStartElement(@"segmentComparisonLines");
+            xmlWriter.WriteStartElement(@"segmentComparisonLines");
 
             foreach (SegmentComparisonLine line in lines.SegmentComparisonLines)
             {
                 WriteSegmentComparisonLine(line);
             }
 
-            qU8SVQUvt4.WriteEndElement();
+            xmlWriter.WriteEndElement();
         }
 
         /// <summary>
@@ -139,66 +139,66 @@ namespace ChartFactory
         /// <param name="line"></param>
         private void WriteSegmentComparisonLine(SegmentComparisonLine line)
         {
-            qU8SVQUvt4.WriteStartElement(@"segmentComparisonLine");
+            xmlWriter.WriteStartElement(@"segmentComparisonLine");
 
             IA5NGWyY4Z(line);
 
             if (line.ShowArrow)
             {
-                qU8SVQUvt4.WriteAttributeString(@"arrowSize", XmlConvert.ToString(line.ArrowSize));
+                xmlWriter.WriteAttributeString(@"arrowSize", XmlConvert.ToString(line.ArrowSize));
             }
 
             // The status is written as its integer value; the reader parses it with Enum.Parse,
             // which accepts numeric strings too.
-            qU8SVQUvt4.WriteAttributeString(@"lineStatus", XmlConvert.ToString((int)line.LineStatus));
+            xmlWriter.WriteAttributeString(@"lineStatus", XmlConvert.ToString((int)line.LineStatus));
 
             // A zero offset is not written, and an Automatic line never writes one; the reader
             // restores zero in both cases.
             if (line.LineStatus != AdornmentLineStatus.Automatic && line.MovedOffset != 0f)
             {
-                qU8SVQUvt4.WriteAttributeString(@"movedOffset", XmlConvert.ToString(line.MovedOffset));
+                xmlWriter.WriteAttributeString(@"movedOffset", XmlConvert.ToString(line.MovedOffset));
             }
 
             if (line.StartBar != null)
             {
-                qU8SVQUvt4.WriteAttributeString(@"startBarIndex", XmlConvert.ToString(line.StartBar.ColumnIndex));
+                xmlWriter.WriteAttributeString(@"startBarIndex", XmlConvert.ToString(line.StartBar.ColumnIndex));
             }
 
             if (line.EndBar != null)
             {
-                qU8SVQUvt4.WriteAttributeString(@"endBarIndex", XmlConvert.ToString(line.EndBar.ColumnIndex));
+                xmlWriter.WriteAttributeString(@"endBarIndex", XmlConvert.ToString(line.EndBar.ColumnIndex));
             }
 
             // Segment indexes are positions in the visible segment lists, not absolute indexes, so
             // the reader must resolve them against the same visible lists.
             if (line.IsStacked)
             {
-                qU8SVQUvt4.WriteAttributeString(@"startBarSegmentIndex", XmlConvert.ToString((line.StartBar as StackedBar).VisibleDataPointSegments.IndexOf(line.StartBarSegment)));
-                qU8SVQUvt4.WriteAttributeString(@"endBarSegmentIndex", XmlConvert.ToString((line.EndBar as StackedBar).VisibleDataPointSegments.IndexOf(line.EndBarSegment)));
+                xmlWriter.WriteAttributeString(@"startBarSegmentIndex", XmlConvert.ToString((line.StartBar as StackedBar).VisibleDataPointSegments.IndexOf(line.StartBarSegment)));
+                xmlWriter.WriteAttributeString(@"endBarSegmentIndex", XmlConvert.ToString((line.EndBar as StackedBar).VisibleDataPointSegments.IndexOf(line.EndBarSegment)));
             }
             else if (line.IsLineChart)
             {
-                qU8SVQUvt4.WriteAttributeString(@"startBarSegmentIndex", XmlConvert.ToString((line.StartBar as DataPointBar).VisibleSegments.IndexOf(line.StartSegment)));
-                qU8SVQUvt4.WriteAttributeString(@"endBarSegmentIndex", XmlConvert.ToString((line.EndBar as DataPointBar).VisibleSegments.IndexOf(line.EndSegment)));
+                xmlWriter.WriteAttributeString(@"startBarSegmentIndex", XmlConvert.ToString((line.StartBar as DataPointBar).VisibleSegments.IndexOf(line.StartSegment)));
+                xmlWriter.WriteAttributeString(@"endBarSegmentIndex", XmlConvert.ToString((line.EndBar as DataPointBar).VisibleSegments.IndexOf(line.EndSegment)));
             }
             else
             {
-                qU8SVQUvt4.WriteAttributeString(@"startBarSegmentIndex", XmlConvert.ToString((line.StartBar as ClusterBar).VisibleDataPointSegments.IndexOf(line.StartSegment)));
-                qU8SVQUvt4.WriteAttributeString(@"endBarSegmentIndex", XmlConvert.ToString(((ArrayList)(line.EndBar as ClusterBar).VisibleDataPointSegments).IndexOf(line.EndSegment)));
+                xmlWriter.WriteAttributeString(@"startBarSegmentIndex", XmlConvert.ToString((line.StartBar as ClusterBar).VisibleDataPointSegments.IndexOf(line.StartSegment)));
+                xmlWriter.WriteAttributeString(@"endBarSegmentIndex", XmlConvert.ToString(((ArrayList)(line.EndBar as ClusterBar).VisibleDataPointSegments).IndexOf(line.EndSegment)));
             }
 
-            qU8SVQUvt4.WriteAttributeString(@"title", line.Title);
-            qU8SVQUvt4.WriteAttributeString(@"titleInLabelText", XmlConvert.ToString(line.TitleInLabelText));
-            qU8SVQUvt4.WriteAttributeString(@"valueInLabelText", XmlConvert.ToString(line.ValueInLabelText));
-            qU8SVQUvt4.WriteAttributeString(@"showNumberCalculation", XmlConvert.ToString(line.ShowNumberCalculation));
-            qU8SVQUvt4.WriteAttributeString(@"showPercentCalculation", XmlConvert.ToString(line.ShowPercentCalculation));
+            xmlWriter.WriteAttributeString(@"title", line.Title);
+            xmlWriter.WriteAttributeString(@"titleInLabelText", XmlConvert.ToString(line.TitleInLabelText));
+            xmlWriter.WriteAttributeString(@"valueInLabelText", XmlConvert.ToString(line.ValueInLabelText));
+            xmlWriter.WriteAttributeString(@"showNumberCalculation", XmlConvert.ToString(line.ShowNumberCalculation));
+            xmlWriter.WriteAttributeString(@"showPercentCalculation", XmlConvert.ToString(line.ShowPercentCalculation));
 
             // The default value format is written only when the line leaves the defaults. The
             // reader then falls back to true and a clone of the chart default.
             if (!line.NumberFormatFollowsDefaults)
             {
-                qU8SVQUvt4.WriteAttributeString(@"numberFormatFollowsDefaults", XmlConvert.ToString(line.NumberFormatFollowsDefaults));
-                hoMSXQRv0b(line.ValueNumberFormat, (P8ZSAiOhUd as ISegmentComparisonLines).SegmentComparisonLinesFormatNumber, @"valueNumberFormat");
+                xmlWriter.WriteAttributeString(@"numberFormatFollowsDefaults", XmlConvert.ToString(line.NumberFormatFollowsDefaults));
+                hoMSXQRv0b(line.ValueNumberFormat, (chart as ISegmentComparisonLines).SegmentComparisonLinesFormatNumber, @"valueNumberFormat");
             }
 
             // The percent settings go into their own child element, while the value settings are
@@ -206,15 +206,15 @@ namespace ChartFactory
             // same layout.
             if (!line.PercentNumberFormatFollowsDefaults)
             {
-                qU8SVQUvt4.WriteStartElement(@"percentNumberFormatSettings");
-                qU8SVQUvt4.WriteAttributeString(@"percentNumberFormatFollowsDefaults", XmlConvert.ToString(line.PercentNumberFormatFollowsDefaults));
-                hoMSXQRv0b(line.PercentNumberFormat, (P8ZSAiOhUd as ISegmentComparisonLines).SegmentComparisonLinesPercentNumberFormat, @"percentNumberFormat");
-                qU8SVQUvt4.WriteEndElement();
+                xmlWriter.WriteStartElement(@"percentNumberFormatSettings");
+                xmlWriter.WriteAttributeString(@"percentNumberFormatFollowsDefaults", XmlConvert.ToString(line.PercentNumberFormatFollowsDefaults));
+                hoMSXQRv0b(line.PercentNumberFormat, (chart as ISegmentComparisonLines).SegmentComparisonLinesPercentNumberFormat, @"percentNumberFormat");
+                xmlWriter.WriteEndElement();
             }
 
             kY2Saw2g9Z(line.Label.LabelType.ToString(), line.Label);
 
-            qU8SVQUvt4.WriteEndElement();
+            xmlWriter.WriteEndElement();
         }
 
         /// <summary>

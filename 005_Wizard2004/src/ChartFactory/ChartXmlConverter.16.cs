@@ -18,19 +18,19 @@ namespace ChartFactory {
             // Each format gets its own element, so either may be absent from the output.
             if (cscl.SegmentComparisonLinesFormatNumber != null)
             {
-                qU8SVQUvt4.WriteStartElement("SegmentColumnsDimension");
+                xmlWriter.WriteStartElement("SegmentColumnsDimension");
                 writeNumberFormat(cscl.SegmentComparisonLinesFormatNumber
                     , ChartComponentFactory.SegmentComparisonLinesValuesNumberFormat
                     , "SegmentColumnsValuesFormatNumber");
-                qU8SVQUvt4.WriteEndElement();
+                xmlWriter.WriteEndElement();
             }
             if (cscl.SegmentComparisonLinesPercentNumberFormat != null)
             {
-                qU8SVQUvt4.WriteStartElement("SegmentColumnsDimension");
+                xmlWriter.WriteStartElement("SegmentColumnsDimension");
                 writeNumberFormat(cscl.SegmentComparisonLinesPercentNumberFormat,
                     ChartComponentFactory.SegmentComparisonLinesPercentValuesNumberFormat 
                     , "SegmentColumnsPercentValuesFormatNumber");
-                qU8SVQUvt4.WriteEndElement();
+                xmlWriter.WriteEndElement();
             }
         }
 
@@ -128,11 +128,11 @@ namespace ChartFactory {
                 Version version = new Version();
                 try
                 {
-                    if (P8ZSAiOhUd != null)
+                    if (chart != null)
                     {
                         // An empty modified stamp falls back to the created stamp; a null modified
                         // stamp is not empty and is parsed, throwing into the catch below.
-                        string ver = P8ZSAiOhUd.ModifiedVersion != "" ? P8ZSAiOhUd.ModifiedVersion : P8ZSAiOhUd.CreatedVersion;
+                        string ver = chart.ModifiedVersion != "" ? chart.ModifiedVersion : chart.CreatedVersion;
                         version = new Version(ver);
                     }
                 }

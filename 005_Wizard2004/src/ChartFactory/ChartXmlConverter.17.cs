@@ -12,81 +12,81 @@ namespace ChartFactory
         {
             // For any policy that is not a BarBubbleScatterChartPolicy, the method writes nothing.
             // It returns before opening an element, so no end element is needed on this path.
-            this.AQnSq6ku03 = this.P8ZSAiOhUd as BarBubbleScatterChartPolicy;
-            if (this.AQnSq6ku03 == null)
+            this.bb_scatChart = this.chart as BarBubbleScatterChartPolicy;
+            if (this.bb_scatChart == null)
             {
                 return;
             }
 
             // This element stays open until the final WriteEndElement. Every nested start below
             // must be closed before that point, or the final call closes the wrong element.
-            this.qU8SVQUvt4.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114234));
+            this.xmlWriter.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114234));
             // Label display is written only when it differs from the default for this chart type.
             // A reader must treat a missing attribute as that per-type default, not as a fixed
             // value. The enum is stored as its integer, so renumbering SeriesLabelDisplay members
             // changes the meaning of saved files.
-            if (this.AQnSq6ku03.SeriesLabelDisplay != ChartComponentFactory.DefaultSeriesLabelDisplay(this.AQnSq6ku03.ChartType))
+            if (this.bb_scatChart.SeriesLabelDisplay != ChartComponentFactory.DefaultSeriesLabelDisplay(this.bb_scatChart.ChartType))
             {
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114270), XmlConvert.ToString((int)this.AQnSq6ku03.SeriesLabelDisplay));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114270), XmlConvert.ToString((int)this.bb_scatChart.SeriesLabelDisplay));
             }
             // Written only when false. A missing attribute therefore has to be read back as true.
-            if (!this.AQnSq6ku03.ShowSeriesTextLabels)
+            if (!this.bb_scatChart.ShowSeriesTextLabels)
             {
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114310), XmlConvert.ToString(this.AQnSq6ku03.ShowSeriesTextLabels));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114310), XmlConvert.ToString(this.bb_scatChart.ShowSeriesTextLabels));
             }
-            this.iKQOS9Rrkp9bsAyHs77(this.qU8SVQUvt4, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114354), XmlConvert.ToString(this.AQnSq6ku03.UseSeriesBarsWithEmptyNames));
-            this.iKQOS9Rrkp9bsAyHs77(this.qU8SVQUvt4, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114412), XmlConvert.ToString(this.P8ZSAiOhUd.AutoSmartPlaceAllUnplaced));
+            this.iKQOS9Rrkp9bsAyHs77(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114354), XmlConvert.ToString(this.bb_scatChart.UseSeriesBarsWithEmptyNames));
+            this.iKQOS9Rrkp9bsAyHs77(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114412), XmlConvert.ToString(this.chart.AutoSmartPlaceAllUnplaced));
 
             // P8ZSAiOhUd and AQnSq6ku03 are the same object here. The first is used for members
             // declared on the general policy type, the second for members of the cast type.
-            this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114466), XmlConvert.ToString(this.P8ZSAiOhUd.TransposeData));
-            this.iKQOS9Rrkp9bsAyHs77(this.qU8SVQUvt4, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114496), XmlConvert.ToString(this.AQnSq6ku03.ChartAppearance.ChartLines.ValueAxes.Width));
-            this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114540), (string)this.E7jY9uRKc8P0nU48eD2(this.iYMZo9kWFBGWedKyqJo(this.AQnSq6ku03.ChartAppearance.ChartLines.ChartBorder)));
-            this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114598), XmlConvert.ToString(this.AQnSq6ku03.ChartAppearance.ChartLines.SegmentBorder.Width));
-            this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114660), (string)this.E7jY9uRKc8P0nU48eD2(this.AQnSq6ku03.ChartAppearance.ChartLines.LineSeries.Width));
-            this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114708), XmlConvert.ToString(this.iYMZo9kWFBGWedKyqJo(this.AQnSq6ku03.ChartAppearance.ChartLines.GrowthLines)));
+            this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114466), XmlConvert.ToString(this.chart.TransposeData));
+            this.iKQOS9Rrkp9bsAyHs77(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114496), XmlConvert.ToString(this.bb_scatChart.ChartAppearance.ChartLines.ValueAxes.Width));
+            this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114540), (string)this.E7jY9uRKc8P0nU48eD2(this.iYMZo9kWFBGWedKyqJo(this.bb_scatChart.ChartAppearance.ChartLines.ChartBorder)));
+            this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114598), XmlConvert.ToString(this.bb_scatChart.ChartAppearance.ChartLines.SegmentBorder.Width));
+            this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114660), (string)this.E7jY9uRKc8P0nU48eD2(this.bb_scatChart.ChartAppearance.ChartLines.LineSeries.Width));
+            this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114708), XmlConvert.ToString(this.iYMZo9kWFBGWedKyqJo(this.bb_scatChart.ChartAppearance.ChartLines.GrowthLines)));
 
-            this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114762), XmlConvert.ToString(this.AQnSq6ku03.UseColorsFromSpreadsheet));
+            this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114762), XmlConvert.ToString(this.bb_scatChart.UseColorsFromSpreadsheet));
 
             // XYChartPolicy is tested against P8ZSAiOhUd, so the bubble scale is written only when
             // that object is also a BubbleChartPolicy.
-            XYChartPolicy xyPolicy = this.P8ZSAiOhUd as XYChartPolicy;
+            XYChartPolicy xyPolicy = this.chart as XYChartPolicy;
             // A scale power of zero counts as the default and is left out. Any nonzero value,
             // negative included, is written.
             if ((xyPolicy is BubbleChartPolicy) && (xyPolicy.GlobalDataScalePow != 0))
             {
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114814), XmlConvert.ToString(xyPolicy.GlobalDataScalePow));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114814), XmlConvert.ToString(xyPolicy.GlobalDataScalePow));
             }
             // Pie charts keep their scale power under a separate attribute from bubbles. Zero is
             // again omitted.
-            IPieChart pieChart = this.P8ZSAiOhUd as IPieChart;
+            IPieChart pieChart = this.chart as IPieChart;
             if ((pieChart != null) && (pieChart.GlobalDataScalePow != 0))
             {
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114854), (string)this.oCQCZIRnBTt2NWxXo4j(pieChart.GlobalDataScalePow));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114854), (string)this.oCQCZIRnBTt2NWxXo4j(pieChart.GlobalDataScalePow));
             }
 
-            IOtherSeries otherSeries = this.AQnSq6ku03 as IOtherSeries;
+            IOtherSeries otherSeries = this.bb_scatChart as IOtherSeries;
             // The Other row index is written only when an Other series exists. A null Other leaves
             // no attribute, rather than an empty or sentinel index.
             if ((otherSeries != null) && (otherSeries.Other != null))
             {
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114894), (string)this.oCQCZIRnBTt2NWxXo4j(otherSeries.Other.RowIndex));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114894), (string)this.oCQCZIRnBTt2NWxXo4j(otherSeries.Other.RowIndex));
             }
-            ISeriesComparisonLines comparisonLines = this.AQnSq6ku03 as ISeriesComparisonLines;
+            ISeriesComparisonLines comparisonLines = this.bb_scatChart as ISeriesComparisonLines;
             if ((comparisonLines != null) && comparisonLines.ShowComparisonLines)
             {
                 // Written only when comparison lines are shown. The value comes from
                 // n8Yc7ecBaTQPGC7GCHT, not from ShowComparisonLines itself.
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114920), XmlConvert.ToString(this.n8Yc7ecBaTQPGC7GCHT(comparisonLines)));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114920), XmlConvert.ToString(this.n8Yc7ecBaTQPGC7GCHT(comparisonLines)));
             }
-            BarMekkoChartPolicy mekkoPolicy = this.AQnSq6ku03 as BarMekkoChartPolicy;
+            BarMekkoChartPolicy mekkoPolicy = this.bb_scatChart as BarMekkoChartPolicy;
             // The bar width row only matters for a user-specified width, so computed widths leave
             // it out.
             if ((mekkoPolicy != null) && (mekkoPolicy.BarWidthType == BarWidthTypeEnum.UserSpecified))
             {
-                this.iKQOS9Rrkp9bsAyHs77(this.qU8SVQUvt4, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114962), XmlConvert.ToString(mekkoPolicy.BarWidthRowIndex));
+                this.iKQOS9Rrkp9bsAyHs77(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114962), XmlConvert.ToString(mekkoPolicy.BarWidthRowIndex));
             }
-            BarChartPolicy barPolicy = this.AQnSq6ku03 as BarChartPolicy;
+            BarChartPolicy barPolicy = this.bb_scatChart as BarChartPolicy;
             if (barPolicy != null)
             {
                 // UserSpecified stores a row index and GrandTotal stores the enum name. Every
@@ -94,161 +94,161 @@ namespace ChartFactory
                 // for those.
                 if (barPolicy.Serie100PercentType == Serie100PercentTypeEnum.UserSpecified)
                 {
-                    this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114998), (string)this.oCQCZIRnBTt2NWxXo4j(barPolicy.Serie100PercentRowIndex));
+                    this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114998), (string)this.oCQCZIRnBTt2NWxXo4j(barPolicy.Serie100PercentRowIndex));
                 }
                 else if (barPolicy.Serie100PercentType == Serie100PercentTypeEnum.GrandTotal)
                 {
                     // Stored by member name, not number. Renaming GrandTotal breaks reading of
                     // files already saved.
-                    this.iKQOS9Rrkp9bsAyHs77(this.qU8SVQUvt4, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115048), barPolicy.Serie100PercentType.ToString());
+                    this.iKQOS9Rrkp9bsAyHs77(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115048), barPolicy.Serie100PercentType.ToString());
                 }
             }
 
-            ISeriesAsNetLine netLine = this.AQnSq6ku03 as ISeriesAsNetLine;
+            ISeriesAsNetLine netLine = this.bb_scatChart as ISeriesAsNetLine;
             if ((netLine != null) && netLine.IncludeNetLineValues)
             {
                 // Written only when true, so absence means false.
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115090), XmlConvert.ToString(netLine.IncludeNetLineValues));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115090), XmlConvert.ToString(netLine.IncludeNetLineValues));
             }
-            IBarSorting barSorting = this.AQnSq6ku03 as IBarSorting;
+            IBarSorting barSorting = this.bb_scatChart as IBarSorting;
             // NoSort is omitted. Other sort orders are stored as integers, so the numbering of
             // SortTypeEnum has to stay stable for saved files.
             if ((barSorting != null) && (barSorting.BarSortOrder != SortTypeEnum.NoSort))
             {
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115134), XmlConvert.ToString((int)barSorting.BarSortOrder));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115134), XmlConvert.ToString((int)barSorting.BarSortOrder));
             }
-            ISeriesSorting seriesSorting = this.AQnSq6ku03 as ISeriesSorting;
+            ISeriesSorting seriesSorting = this.bb_scatChart as ISeriesSorting;
             if ((seriesSorting != null) && (seriesSorting.SeriesSortOrder != SortTypeEnum.NoSort))
             {
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115162), XmlConvert.ToString((int)seriesSorting.SeriesSortOrder));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115162), XmlConvert.ToString((int)seriesSorting.SeriesSortOrder));
             }
             // Unlike most flags in this method, this one is always written for bar charts, true or
             // false.
             if (barPolicy != null)
             {
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115196), XmlConvert.ToString(barPolicy.PositiveNumbersReversedOrder));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115196), XmlConvert.ToString(barPolicy.PositiveNumbersReversedOrder));
             }
-            ILineChart lineChart = this.AQnSq6ku03 as ILineChart;
+            ILineChart lineChart = this.bb_scatChart as ILineChart;
             if (lineChart != null)
             {
                 // Both line flags are written only when true. A missing attribute means false.
                 if (lineChart.UseLineStyles)
                 {
-                    this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115248), XmlConvert.ToString(lineChart.UseLineStyles));
+                    this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115248), XmlConvert.ToString(lineChart.UseLineStyles));
                 }
                 if (lineChart.UseMarkersOnly)
                 {
-                    this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115278), XmlConvert.ToString(lineChart.UseMarkersOnly));
+                    this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115278), XmlConvert.ToString(lineChart.UseMarkersOnly));
                 }
             }
-            IStackedClusterBarGaps clusterGaps = this.AQnSq6ku03 as IStackedClusterBarGaps;
+            IStackedClusterBarGaps clusterGaps = this.bb_scatChart as IStackedClusterBarGaps;
             // A cluster count of 0 or 1 is treated as no clustering and left out. Only 2 or more
             // is saved.
             if ((clusterGaps != null) && (clusterGaps.ClusterByCount > 1))
             {
-                this.iKQOS9Rrkp9bsAyHs77(this.qU8SVQUvt4, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115310), this.oCQCZIRnBTt2NWxXo4j(clusterGaps.ClusterByCount));
+                this.iKQOS9Rrkp9bsAyHs77(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115310), this.oCQCZIRnBTt2NWxXo4j(clusterGaps.ClusterByCount));
             }
-            IBarGaps barGaps = this.AQnSq6ku03 as IBarGaps;
+            IBarGaps barGaps = this.bb_scatChart as IBarGaps;
             // Computed gaps are derived at layout time, so only a non-computed gap value is saved.
             if ((barGaps != null) && (barGaps.BarGapType != BarWidthTypeEnum.Computed))
             {
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115342), (string)this.E7jY9uRKc8P0nU48eD2(barGaps.BarGapValue));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115342), (string)this.E7jY9uRKc8P0nU48eD2(barGaps.BarGapValue));
             }
             // This is the same object as barPolicy. The data table flags below are always written
             // for bar charts.
-            BarChartPolicy dataTablePolicy = this.AQnSq6ku03 as BarChartPolicy;
+            BarChartPolicy dataTablePolicy = this.bb_scatChart as BarChartPolicy;
             if (dataTablePolicy != null)
             {
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115368), XmlConvert.ToString(dataTablePolicy.FixedWidthDataTable));
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115410), XmlConvert.ToString(dataTablePolicy.FixedHeightDataTable));
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115454), XmlConvert.ToString(dataTablePolicy.DataRowsOrderIsReverse));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115368), XmlConvert.ToString(dataTablePolicy.FixedWidthDataTable));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115410), XmlConvert.ToString(dataTablePolicy.FixedHeightDataTable));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115454), XmlConvert.ToString(dataTablePolicy.DataRowsOrderIsReverse));
                 // ColoringMode is stored by member name, so renaming its members changes what
                 // older files resolve to.
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115502), dataTablePolicy.ColoringMode.ToString());
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115502), dataTablePolicy.ColoringMode.ToString());
                 // The extra value from IWdAvocbU5P4ladrnF2 is written only for bar policies that
                 // also implement IOtherSeries.
-                if (this.AQnSq6ku03 is IOtherSeries)
+                if (this.bb_scatChart is IOtherSeries)
                 {
-                    this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115530), XmlConvert.ToString(this.IWdAvocbU5P4ladrnF2(dataTablePolicy)));
+                    this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115530), XmlConvert.ToString(this.IWdAvocbU5P4ladrnF2(dataTablePolicy)));
                 }
             }
-            ScatterChartPolicy scatterPolicy = this.AQnSq6ku03 as ScatterChartPolicy;
+            ScatterChartPolicy scatterPolicy = this.bb_scatChart as ScatterChartPolicy;
             if (scatterPolicy != null)
             {
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115580), XmlConvert.ToString(scatterPolicy.IncludeIntercept));
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115616), (string)this.O0kBCQR6CrUrhZe2O5t(this.jDeUIHcKM6vu8fTAyD3(scatterPolicy)));
-                this.iKQOS9Rrkp9bsAyHs77(this.qU8SVQUvt4, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115656), XmlConvert.ToString(scatterPolicy.IncludeR2));
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115678), XmlConvert.ToString(scatterPolicy.IncludeSlope));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115580), XmlConvert.ToString(scatterPolicy.IncludeIntercept));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115616), (string)this.O0kBCQR6CrUrhZe2O5t(this.jDeUIHcKM6vu8fTAyD3(scatterPolicy)));
+                this.iKQOS9Rrkp9bsAyHs77(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115656), XmlConvert.ToString(scatterPolicy.IncludeR2));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115678), XmlConvert.ToString(scatterPolicy.IncludeSlope));
                 this.aVONqmNgAk(scatterPolicy);
                 this.gvhNVXjkX9(scatterPolicy);
             }
-            if (this.AQnSq6ku03 is BarMekkoChartPolicy)
+            if (this.bb_scatChart is BarMekkoChartPolicy)
             {
                 // The Mekko attributes are written only for BarMekkoChartPolicy, which also has
                 // its row-based bar width saved earlier.
-                this.iKQOS9Rrkp9bsAyHs77(this.qU8SVQUvt4, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115706), this.O0kBCQR6CrUrhZe2O5t(((BarMekkoChartPolicy)this.AQnSq6ku03).UseLinearXAxix));
-                this.iKQOS9Rrkp9bsAyHs77(this.qU8SVQUvt4, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115738), XmlConvert.ToString(((BarMekkoChartPolicy)this.AQnSq6ku03).SortByAbsValue));
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115770), XmlConvert.ToString(this.BJ8kvicx1fiQyvn2rBu((BarMekkoChartPolicy)this.AQnSq6ku03)));
+                this.iKQOS9Rrkp9bsAyHs77(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115706), this.O0kBCQR6CrUrhZe2O5t(((BarMekkoChartPolicy)this.bb_scatChart).UseLinearXAxix));
+                this.iKQOS9Rrkp9bsAyHs77(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115738), XmlConvert.ToString(((BarMekkoChartPolicy)this.bb_scatChart).SortByAbsValue));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115770), XmlConvert.ToString(this.BJ8kvicx1fiQyvn2rBu((BarMekkoChartPolicy)this.bb_scatChart)));
             }
-            PieChartPolicy piePolicy = this.AQnSq6ku03 as PieChartPolicy;
+            PieChartPolicy piePolicy = this.bb_scatChart as PieChartPolicy;
             if (piePolicy != null)
             {
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115796), XmlConvert.ToString(piePolicy.StartAngle));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115796), XmlConvert.ToString(piePolicy.StartAngle));
             }
             // Every attribute of the outer element must already be written by this point.
             // XmlWriter throws InvalidOperationException if an attribute is written after child
             // content has started.
-            ChartLinesController.SaveToXml(((ChartAppearance)this.RG8sJPksiknQ4mkCq4L(this.AQnSq6ku03)).ChartLines, this.qU8SVQUvt4, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115820));
+            ChartLinesController.SaveToXml(((ChartAppearance)this.RG8sJPksiknQ4mkCq4L(this.bb_scatChart)).ChartLines, this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115820));
 
-            if (this.AQnSq6ku03 != null)
+            if (this.bb_scatChart != null)
             {
                 // This child element and the axis style inside it are written for every policy
                 // that reaches here. The cast to IAxesStyle assumes every
                 // BarBubbleScatterChartPolicy implements that interface, or it throws
                 // InvalidCastException.
-                this.qU8SVQUvt4.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115844));
+                this.xmlWriter.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115844));
                 // The width is saved in HiMetric units, so a reader must convert back from
                 // HiMetrics before applying it.
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115878), XmlConvert.ToString(Conv.ToHiMetrics(((IAxesStyle)this.AQnSq6ku03).DefaultAxisLineStyle.Width.Value)));
-                this.pGySpl3lts(((IAxesStyle)this.AQnSq6ku03).DefaultAxisLineStyle, this.qU8SVQUvt4, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115922));
-                this.qU8SVQUvt4.WriteEndElement();
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115878), XmlConvert.ToString(Conv.ToHiMetrics(((IAxesStyle)this.bb_scatChart).DefaultAxisLineStyle.Width.Value)));
+                this.pGySpl3lts(((IAxesStyle)this.bb_scatChart).DefaultAxisLineStyle, this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115922));
+                this.xmlWriter.WriteEndElement();
             }
 
-            ILinearYAxis linearYAxis = this.AQnSq6ku03 as ILinearYAxis;
+            ILinearYAxis linearYAxis = this.bb_scatChart as ILinearYAxis;
             if (linearYAxis != null)
             {
-                this.x5ZSUR86lI(this.AQnSq6ku03.ChartType, linearYAxis.YAxis);
+                this.x5ZSUR86lI(this.bb_scatChart.ChartType, linearYAxis.YAxis);
             }
-            ILinearY2Axis linearY2Axis = this.AQnSq6ku03 as ILinearY2Axis;
+            ILinearY2Axis linearY2Axis = this.bb_scatChart as ILinearY2Axis;
             // The secondary Y axis is saved only when at least one series is assigned to it. An
             // unused Y2 axis leaves no element.
             if ((linearY2Axis != null) && linearY2Axis.Y2Axis.HasSeriesAssigned)
             {
-                this.x5ZSUR86lI(this.AQnSq6ku03.ChartType, linearY2Axis.Y2Axis);
+                this.x5ZSUR86lI(this.bb_scatChart.ChartType, linearY2Axis.Y2Axis);
             }
-            ILinearXAxis linearXAxis = this.AQnSq6ku03 as ILinearXAxis;
+            ILinearXAxis linearXAxis = this.bb_scatChart as ILinearXAxis;
             // The linear and categorical X axes are each skipped when null, so a policy can save
             // neither, one or both.
             if ((linearXAxis != null) && (linearXAxis.XAxis != null))
             {
-                this.x5ZSUR86lI(this.AQnSq6ku03.ChartType, linearXAxis.XAxis);
+                this.x5ZSUR86lI(this.bb_scatChart.ChartType, linearXAxis.XAxis);
             }
-            ICategoricalXAxis categoricalXAxis = this.AQnSq6ku03 as ICategoricalXAxis;
+            ICategoricalXAxis categoricalXAxis = this.bb_scatChart as ICategoricalXAxis;
             if ((categoricalXAxis != null) && (categoricalXAxis.XAxis != null))
             {
-                this.x5ZSUR86lI(this.AQnSq6ku03.ChartType, categoricalXAxis.XAxis);
+                this.x5ZSUR86lI(this.bb_scatChart.ChartType, categoricalXAxis.XAxis);
             }
 
             // This element is always written with both the current and the default segment border
             // colour. A reader can therefore tell a changed colour from the default.
-            this.qU8SVQUvt4.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115944));
-            this.IcfJiRsVS4(this.AQnSq6ku03.SegmentBorderColor, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115986));
-            this.IcfJiRsVS4(this.AQnSq6ku03.DefaultSegmentBorderColor, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116026));
-            this.qU8SVQUvt4.WriteEndElement();
+            this.xmlWriter.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115944));
+            this.IcfJiRsVS4(this.bb_scatChart.SegmentBorderColor, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115986));
+            this.IcfJiRsVS4(this.bb_scatChart.DefaultSegmentBorderColor, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116026));
+            this.xmlWriter.WriteEndElement();
 
-            ISegmentValues values = this.AQnSq6ku03 as ISegmentValues;
-            ISeriesAsNetLine x = this.AQnSq6ku03 as ISeriesAsNetLine;
-            ILineChart chart = this.AQnSq6ku03 as ILineChart;
+            ISegmentValues values = this.bb_scatChart as ISegmentValues;
+            ISeriesAsNetLine x = this.bb_scatChart as ISeriesAsNetLine;
+            ILineChart chart = this.bb_scatChart as ILineChart;
             if (values != null)
             {
                 // The number format element is opened only if at least one setting here differs
@@ -268,25 +268,25 @@ namespace ChartFactory
                     || ((chart != null) && !chart.LineSeriesY2NumberFormat.Equals(ChartComponentFactory.LinesValuesNumberFormat));
                 if (writeFormats)
                 {
-                    this.qU8SVQUvt4.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116080));
+                    this.xmlWriter.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116080));
                     // Each flag below is written only in its non-default direction.
                     // ShowValueLabels and ShowPercentPartLabels are written when true, and
                     // ShowValuePartLabels only when false.
                     if (values.ShowValueLabels)
                     {
-                        this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116110), XmlConvert.ToString(values.ShowValueLabels));
+                        this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116110), XmlConvert.ToString(values.ShowValueLabels));
                     }
                     if (!values.ShowValuePartLabels)
                     {
-                        this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116144), XmlConvert.ToString(values.ShowValuePartLabels));
+                        this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116144), XmlConvert.ToString(values.ShowValuePartLabels));
                     }
                     if (values.ShowPercentPartLabels)
                     {
-                        this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116184), XmlConvert.ToString(values.ShowPercentPartLabels));
+                        this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116184), XmlConvert.ToString(values.ShowPercentPartLabels));
                     }
                     if (values.ShowLineSegmentValues)
                     {
-                        this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116228), (string)this.O0kBCQR6CrUrhZe2O5t(values.ShowLineSegmentValues));
+                        this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116228), (string)this.O0kBCQR6CrUrhZe2O5t(values.ShowLineSegmentValues));
                     }
                     this.hoMSXQRv0b(values.SegmentNumberFormat, ChartComponentFactory.SegmentValuesNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116274));
                     this.hoMSXQRv0b(values.SegmentY2NumberFormat, ChartComponentFactory.SegmentValuesNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116302));
@@ -305,120 +305,120 @@ namespace ChartFactory
                         this.hoMSXQRv0b(chart.LineSeriesNumberFormat, ChartComponentFactory.LinesValuesNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116500));
                         this.hoMSXQRv0b(chart.LineSeriesY2NumberFormat, ChartComponentFactory.LinesValuesNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116536));
                     }
-                    this.qU8SVQUvt4.WriteEndElement();
+                    this.xmlWriter.WriteEndElement();
                 }
             }
 
-            INormativeBand nband = this.AQnSq6ku03 as INormativeBand;
+            INormativeBand nband = this.bb_scatChart as INormativeBand;
             if (nband != null)
             {
                 this.GCMNikJwFJ(nband);
             }
 
-            IDataTable table = this.AQnSq6ku03 as IDataTable;
+            IDataTable table = this.bb_scatChart as IDataTable;
             if (table != null)
             {
                 // For IDataTable policies this element is always opened, even if the format inside
                 // it equals the default.
-                this.qU8SVQUvt4.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116588));
+                this.xmlWriter.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116588));
                 this.hoMSXQRv0b(table.DataTableNumberFormat, ChartComponentFactory.DataTableNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116610));
-                this.qU8SVQUvt4.WriteEndElement();
+                this.xmlWriter.WriteEndElement();
             }
-            this.KTmJVyUigR(this.AQnSq6ku03);
-            if (this.AQnSq6ku03 is BarChartPolicy)
+            this.KTmJVyUigR(this.bb_scatChart);
+            if (this.bb_scatChart is BarChartPolicy)
             {
-                this.JNQJDWTkBt(this.AQnSq6ku03 as BarChartPolicy);
+                this.JNQJDWTkBt(this.bb_scatChart as BarChartPolicy);
             }
-            this.PwTNvYnbgY(this.AQnSq6ku03);
-            if (this.AQnSq6ku03 is BarChartPolicy)
+            this.PwTNvYnbgY(this.bb_scatChart);
+            if (this.bb_scatChart is BarChartPolicy)
             {
-                this.pGySpl3lts((this.AQnSq6ku03 as BarChartPolicy).SegmentLinksLineStyle, this.qU8SVQUvt4, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116638));
-                this.U4eNSlMvmC(this.AQnSq6ku03 as BarChartPolicy);
+                this.pGySpl3lts((this.bb_scatChart as BarChartPolicy).SegmentLinksLineStyle, this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116638));
+                this.U4eNSlMvmC(this.bb_scatChart as BarChartPolicy);
             }
-            if (this.AQnSq6ku03 is IGrowthLines)
+            if (this.bb_scatChart is IGrowthLines)
             {
-                this.Ur1NaXFAQF(this.AQnSq6ku03 as IGrowthLines);
-                this.QRoNWw30Ic(this.AQnSq6ku03 as IGrowthLines);
+                this.Ur1NaXFAQF(this.bb_scatChart as IGrowthLines);
+                this.QRoNWw30Ic(this.bb_scatChart as IGrowthLines);
             }
-            if (this.AQnSq6ku03 is IBarComparisonLines)
+            if (this.bb_scatChart is IBarComparisonLines)
             {
-                this.qRQNMi94LD(this.AQnSq6ku03 as IBarComparisonLines);
-                this.VdwNC4nOoa(this.AQnSq6ku03 as IBarComparisonLines);
+                this.qRQNMi94LD(this.bb_scatChart as IBarComparisonLines);
+                this.VdwNC4nOoa(this.bb_scatChart as IBarComparisonLines);
             }
-            if (this.AQnSq6ku03 is ISegmentComparisonLines)
+            if (this.bb_scatChart is ISegmentComparisonLines)
             {
-                this.uiLN1TxZOR(this.AQnSq6ku03 as ISegmentComparisonLines);
-                this.FIPNHsI0sR(this.AQnSq6ku03 as ISegmentComparisonLines);
+                this.uiLN1TxZOR(this.bb_scatChart as ISegmentComparisonLines);
+                this.FIPNHsI0sR(this.bb_scatChart as ISegmentComparisonLines);
             }
 
             // The legend is saved only when it exists and is visible. A hidden legend writes
             // nothing, so a reader must not expect its settings back.
-            if ((this.O279qccwlxLKN3bvBk8(this.AQnSq6ku03) != null) && this.AQnSq6ku03.Legend.Visible)
+            if ((this.O279qccwlxLKN3bvBk8(this.bb_scatChart) != null) && this.bb_scatChart.Legend.Visible)
             {
-                this.ynPSHkUIju(this.ipiJUTkX2lbDOsgNUAc(this.AQnSq6ku03), this.AQnSq6ku03.Legend);
+                this.ynPSHkUIju(this.ipiJUTkX2lbDOsgNUAc(this.bb_scatChart), this.bb_scatChart.Legend);
             }
-            BubbleChartPolicy bubblePolicy = this.AQnSq6ku03 as BubbleChartPolicy;
+            BubbleChartPolicy bubblePolicy = this.bb_scatChart as BubbleChartPolicy;
             if (bubblePolicy != null)
             {
                 this.fj3N0LYfUQ(bubblePolicy.ReferenceBubble);
             }
-            IQuadrantLines quadrantLines = this.AQnSq6ku03 as IQuadrantLines;
+            IQuadrantLines quadrantLines = this.bb_scatChart as IQuadrantLines;
             if (quadrantLines != null)
             {
                 this.S6TNxkRlK2(quadrantLines);
             }
 
             // A null ChartBorder writes no border element at all.
-            if (this.AQnSq6ku03.ChartBorder != null)
+            if (this.bb_scatChart.ChartBorder != null)
             {
                 // For non-XY charts with a custom border, JcrNIx2Vh1 runs once before the border
                 // element opens and again inside it at the custom branch below. Both writes land
                 // in the output, in that order.
-                if (!(this.AQnSq6ku03 is XYChartPolicy) && this.AQnSq6ku03.ChartBorder.IsCustom)
+                if (!(this.bb_scatChart is XYChartPolicy) && this.bb_scatChart.ChartBorder.IsCustom)
                 {
-                    this.JcrNIx2Vh1(this.AQnSq6ku03.ChartBorder);
+                    this.JcrNIx2Vh1(this.bb_scatChart.ChartBorder);
                 }
-                this.qU8SVQUvt4.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116684));
+                this.xmlWriter.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116684));
                 // The border width is stored in HiMetrics and the style as its enum integer, so
                 // the numbering of the style enum must stay stable.
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116710), XmlConvert.ToString(Conv.ToHiMetrics(this.AQnSq6ku03.ChartBorder.Width)));
-                this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116746), XmlConvert.ToString((int)this.AQnSq6ku03.ChartBorder.Style));
-                if (this.AQnSq6ku03.ChartBorder.IsCustom)
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116710), XmlConvert.ToString(Conv.ToHiMetrics(this.bb_scatChart.ChartBorder.Width)));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116746), XmlConvert.ToString((int)this.bb_scatChart.ChartBorder.Style));
+                if (this.bb_scatChart.ChartBorder.IsCustom)
                 {
                     // Custom borders also save the default border colour, so the change can be
                     // compared against it when read back.
-                    this.IcfJiRsVS4(this.AQnSq6ku03.DefaultCharBorderColor, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116760));
-                    this.JcrNIx2Vh1((WizBorder)this.qYcg6pceV1m5XOD4yIp(this.AQnSq6ku03));
+                    this.IcfJiRsVS4(this.bb_scatChart.DefaultCharBorderColor, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116760));
+                    this.JcrNIx2Vh1((WizBorder)this.qYcg6pceV1m5XOD4yIp(this.bb_scatChart));
                 }
-                this.qU8SVQUvt4.WriteEndElement();
+                this.xmlWriter.WriteEndElement();
             }
 
-            IGrowthShare growthShare = this.AQnSq6ku03 as IGrowthShare;
+            IGrowthShare growthShare = this.bb_scatChart as IGrowthShare;
             if (growthShare != null)
             {
                 this.UgpNADSMfu(growthShare);
             }
-            if (this.AQnSq6ku03 is INormativeBand)
+            if (this.bb_scatChart is INormativeBand)
             {
-                this.GCMNikJwFJ(this.AQnSq6ku03 as INormativeBand);
+                this.GCMNikJwFJ(this.bb_scatChart as INormativeBand);
             }
-            IGrandTotal grandTotal = this.AQnSq6ku03 as IGrandTotal;
+            IGrandTotal grandTotal = this.bb_scatChart as IGrandTotal;
             if (grandTotal != null)
             {
                 this.amYN4S4c6M(grandTotal);
             }
-            IBarTotals barTotals = this.AQnSq6ku03 as IBarTotals;
+            IBarTotals barTotals = this.bb_scatChart as IBarTotals;
             if (barTotals != null)
             {
                 this.YCMNegh2Q9(barTotals);
             }
-            if (this.AQnSq6ku03 is BubbleChartPolicy)
+            if (this.bb_scatChart is BubbleChartPolicy)
             {
-                this.EJLNzXm1Cs(this.AQnSq6ku03 as BubbleChartPolicy);
+                this.EJLNzXm1Cs(this.bb_scatChart as BubbleChartPolicy);
             }
             // This closes the element opened at the start of the method. It relies on every nested
             // start above having been closed by its own end call.
-            this.qU8SVQUvt4.WriteEndElement();
+            this.xmlWriter.WriteEndElement();
         }
     }
 }

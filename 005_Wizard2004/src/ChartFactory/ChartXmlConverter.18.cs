@@ -22,7 +22,7 @@ namespace ChartFactory
             // The type tests below all check this cast. When the policy is not a
             // BarBubbleScatterChartPolicy, the cast gives null and every block guarded by an 'as'
             // test is skipped.
-            AQnSq6ku03 = P8ZSAiOhUd as BarBubbleScatterChartPolicy;
+            bb_scatChart = chart as BarBubbleScatterChartPolicy;
 
             PrepareNavigator(nav);
             chartAreasIter = nav.Select(EncodedStrings.Get(116810));
@@ -33,10 +33,10 @@ namespace ChartFactory
                 // Enum.Parse is case-sensitive here and throws ArgumentException for a name that
                 // is not a SeriesLabelDisplayEnum member. A numeric string is accepted even when
                 // it matches no defined member.
-                AQnSq6ku03.SeriesLabelDisplay = (SeriesLabelDisplayEnum)System.Enum.Parse(typeof(SeriesLabelDisplayEnum), attributeValue);
+                bb_scatChart.SeriesLabelDisplay = (SeriesLabelDisplayEnum)System.Enum.Parse(typeof(SeriesLabelDisplayEnum), attributeValue);
                 // The new display mode is pushed straight into the labels; true is passed through
                 // unchanged.
-                AQnSq6ku03.UpdateLabelDisplay(true);
+                bb_scatChart.UpdateLabelDisplay(true);
             }
 
             attributeValue = chartAreasIter.Current.GetAttribute(EncodedStrings.Get(116908), string.Empty);
@@ -45,37 +45,37 @@ namespace ChartFactory
                 // XmlConvert.ToBoolean accepts only "true", "false", "1" or "0", with surrounding
                 // whitespace allowed. Anything else throws FormatException, which stops the
                 // conversion.
-                AQnSq6ku03.ShowSeriesTextLabels = XmlConvert.ToBoolean(attributeValue);
+                bb_scatChart.ShowSeriesTextLabels = XmlConvert.ToBoolean(attributeValue);
             }
 
             attributeValue = chartAreasIter.Current.GetAttribute(EncodedStrings.Get(116952), string.Empty);
             if (attributeValue != string.Empty)
             {
-                AQnSq6ku03.UseSeriesBarsWithEmptyNames = NodeExt.Get<bool>(chartAreasIter, EncodedStrings.Get(117010), false);
+                bb_scatChart.UseSeriesBarsWithEmptyNames = NodeExt.Get<bool>(chartAreasIter, EncodedStrings.Get(117010), false);
             }
             // This is read with a false default, not the current value. A file without the
             // attribute therefore turns the option off instead of keeping what the policy had.
-            P8ZSAiOhUd.AutoSmartPlaceAllUnplaced = NodeExt.Get<bool>(chartAreasIter, EncodedStrings.Get(117068), false);
+            chart.AutoSmartPlaceAllUnplaced = NodeExt.Get<bool>(chartAreasIter, EncodedStrings.Get(117068), false);
 
             // Like the line above, a missing attribute sets TransposeData to false.
-            P8ZSAiOhUd.TransposeData = NodeExt.Get<bool>(chartAreasIter, EncodedStrings.Get(117122), false);
+            chart.TransposeData = NodeExt.Get<bool>(chartAreasIter, EncodedStrings.Get(117122), false);
 
             XMLAttributesReader reader = new XMLAttributesReader(chartAreasIter.Current);
-            XYChartPolicy xyChartPolicy = P8ZSAiOhUd as XYChartPolicy;
+            XYChartPolicy xyChartPolicy = chart as XYChartPolicy;
             if (xyChartPolicy is BubbleChartPolicy)
             {
                 // Here the current value is the fallback, so a missing attribute leaves
                 // GlobalDataScalePow unchanged. Only bubble charts read it through the XY policy.
                 xyChartPolicy.GlobalDataScalePow = reader.Get<int>(EncodedStrings.Get(117152), xyChartPolicy.GlobalDataScalePow);
             }
-            IPieChart pieChart = P8ZSAiOhUd as IPieChart;
+            IPieChart pieChart = chart as IPieChart;
             if (pieChart != null)
             {
                 // Pie charts keep their own scale power, with the same keep-current fallback.
                 pieChart.GlobalDataScalePow = reader.Get<int>(EncodedStrings.Get(117192), pieChart.GlobalDataScalePow);
             }
 
-            BarChartPolicy barPolicy = AQnSq6ku03 as BarChartPolicy;
+            BarChartPolicy barPolicy = bb_scatChart as BarChartPolicy;
             if (barPolicy != null)
             {
                 attributeValue = chartAreasIter.Current.GetAttribute(EncodedStrings.Get(117232), string.Empty);
@@ -100,7 +100,7 @@ namespace ChartFactory
 
                 // Only bar policies that also implement IOtherSeries store the order of the other
                 // series.
-                if (AQnSq6ku03 is IOtherSeries)
+                if (bb_scatChart is IOtherSeries)
                 {
                     attributeValue = chartAreasIter.Current.GetAttribute(EncodedStrings.Get(117366), string.Empty);
                     if (attributeValue != string.Empty)
@@ -112,7 +112,7 @@ namespace ChartFactory
                 barPolicy.ColoringMode = NodeExt.Get<ColoringMode>(chartAreasIter, EncodedStrings.Get(117416), ColoringMode.BeforeSort);
             }
 
-            ScatterChartPolicy scatterChartPolicy = AQnSq6ku03 as ScatterChartPolicy;
+            ScatterChartPolicy scatterChartPolicy = bb_scatChart as ScatterChartPolicy;
             if (scatterChartPolicy != null)
             {
                 attributeValue = chartAreasIter.Current.GetAttribute(EncodedStrings.Get(117444), string.Empty);
@@ -142,7 +142,7 @@ namespace ChartFactory
                 }
             }
 
-            BarMekkoChartPolicy mekkoChartPolicy = AQnSq6ku03 as BarMekkoChartPolicy;
+            BarMekkoChartPolicy mekkoChartPolicy = bb_scatChart as BarMekkoChartPolicy;
             if (mekkoChartPolicy != null)
             {
                 // The attribute name must match the spelling in saved files exactly. Correcting it
@@ -166,7 +166,7 @@ namespace ChartFactory
                 }
             }
 
-            PieChartPolicy pieChartPolicy = AQnSq6ku03 as PieChartPolicy;
+            PieChartPolicy pieChartPolicy = bb_scatChart as PieChartPolicy;
             if (pieChartPolicy != null)
             {
                 attributeValue = chartAreasIter.Current.GetAttribute("StartAngle", string.Empty);
@@ -178,9 +178,9 @@ namespace ChartFactory
                 }
             }
 
-            ISegmentValues segmentValues = AQnSq6ku03 as ISegmentValues;
-            ISeriesAsNetLine seriesAsNetLine = AQnSq6ku03 as ISeriesAsNetLine;
-            ILineChart lineChart = AQnSq6ku03 as ILineChart;
+            ISegmentValues segmentValues = bb_scatChart as ISegmentValues;
+            ISeriesAsNetLine seriesAsNetLine = bb_scatChart as ISeriesAsNetLine;
+            ILineChart lineChart = bb_scatChart as ILineChart;
             // The block is entered when the policy is any one of the three kinds. Each of them
             // reads the label node that follows.
             if (segmentValues != null || seriesAsNetLine != null || lineChart != null)
@@ -224,7 +224,7 @@ namespace ChartFactory
                     // untouched.
                     if (changed)
                     {
-                        AQnSq6ku03.UpdateLabelDisplay(true);
+                        bb_scatChart.UpdateLabelDisplay(true);
                     }
 
                     XPathNodeIterator seriesTextIter = chartAreasIter.Current.Select(EncodedStrings.Get(117940));
@@ -369,7 +369,7 @@ namespace ChartFactory
             // upgrade.
             if (chartAreasIter.MoveNext())
             {
-                INormativeBand normativeBand = AQnSq6ku03 as INormativeBand;
+                INormativeBand normativeBand = bb_scatChart as INormativeBand;
                 if (normativeBand != null)
                 {
                     // Older files store band visibility differently; this converts them onto the
@@ -378,7 +378,7 @@ namespace ChartFactory
                 }
             }
 
-            IGrandTotal chartPolicy = AQnSq6ku03 as IGrandTotal;
+            IGrandTotal chartPolicy = bb_scatChart as IGrandTotal;
             if (chartPolicy != null)
             {
                 // Grand total settings are read only for policies implementing IGrandTotal, and
@@ -388,11 +388,11 @@ namespace ChartFactory
                 {
                     // Both the grand total view and the full policy are passed, so the loader can
                     // reach settings outside IGrandTotal.
-                    LoadGrandTotalSettings(chartPolicy, AQnSq6ku03, chartAreasIter.Current);
+                    LoadGrandTotalSettings(chartPolicy, bb_scatChart, chartAreasIter.Current);
                 }
             }
 
-            IBarTotals barChartPolicy = AQnSq6ku03 as IBarTotals;
+            IBarTotals barChartPolicy = bb_scatChart as IBarTotals;
             if (barChartPolicy != null)
             {
                 // Bar total settings are likewise optional; a missing node leaves the totals as

@@ -31,16 +31,16 @@ namespace ChartFactory
 			string sValue ;
 			XPathNodeIterator iter ;
 
-			policy = chartPolicy as BarBubbleScatterChartPolicy ;
-			BarChartPolicy barPolicy = policy as BarChartPolicy ;
+			bb_scatChart = chart as BarBubbleScatterChartPolicy ;
+			BarChartPolicy barPolicy = bb_scatChart as BarChartPolicy ;
 
 			navigator.MoveToRoot() ;
 			XPathNavigator v = navigator.Clone() ;
 
 			//-----Chart Lines
 
-			ChartLinesController.LoadFromXml( policy.ChartAppearance.ChartLines, v, "ChartLines" ) ;
-			ChartLines lines = policy.ChartAppearance.ChartLines ;
+			ChartLinesController.LoadFromXml( bb_scatChart.ChartAppearance.ChartLines, v, "ChartLines" ) ;
+			ChartLines lines = bb_scatChart.ChartAppearance.ChartLines ;
 
 			// Files saved before this version kept widths as unscaled values and had no stored
 			// dash styles. This branch rebuilds them: it divides widths by CHART_SCALE_FACTOR and
@@ -54,9 +54,9 @@ namespace ChartFactory
 				// CHART_SCALE_FACTOR = 1.5 this gives 1.0.
 				float segmentBorderWidth = 1.5f / WizDrawingUtilities.CHART_SCALE_FACTOR ;
 
-				if ( policy is BarChartPolicy )
+				if ( bb_scatChart is BarChartPolicy )
 				{
-					BarChartPolicy barChartPolicy = policy as BarChartPolicy ;
+					BarChartPolicy barChartPolicy = bb_scatChart as BarChartPolicy ;
 					string sSegmentBorderWidth = iter.Current.GetAttribute( "SegmentBorderWidth", string.Empty ) ;
 
 					if ( sSegmentBorderWidth != string.Empty )
@@ -65,9 +65,9 @@ namespace ChartFactory
 					barChartPolicy.SegmentBorderWidth = segmentBorderWidth ;
 				}
 				else
-				if ( policy is BubbleChartPolicy )
+				if ( bb_scatChart is BubbleChartPolicy )
 				{
-					BubbleChartPolicy bubbleChartPolicy = policy as BubbleChartPolicy ;
+					BubbleChartPolicy bubbleChartPolicy = bb_scatChart as BubbleChartPolicy ;
 					string sSegmentBorderWidth = iter.Current.GetAttribute( "SegmentBorderWidth", string.Empty ) ;
 
 					if ( sSegmentBorderWidth != string.Empty )
@@ -82,22 +82,22 @@ namespace ChartFactory
 
 				// Seeds both colours from the line style so that they are set even when neither
 				// colour node below is present.
-				chartPolicy.SegmentBorderColor = chartPolicy.DefaultSegmentBorderColor = (WizColor)lines.SegmentBorder.Color.Clone() ;
+				chart.SegmentBorderColor = chart.DefaultSegmentBorderColor = (WizColor)lines.SegmentBorder.Color.Clone() ;
 
 				iter = v.Select( "SegmentBorderColor" ) ;
 				if ( iter.MoveNext() )
 				{
 					WizColor wizColor = AssignWizColorFromXml( iter.Current, "Color" ) ;
 					if ( wizColor != null )
-						policy.SegmentBorderColor = (WizColor)wizColor.Clone() ;
+						bb_scatChart.SegmentBorderColor = (WizColor)wizColor.Clone() ;
 
 					// The default colour follows the loaded colour unless a separate DefaultColor
 					// is stored.
-					policy.DefaultSegmentBorderColor = (WizColor)policy.SegmentBorderColor.Clone() ;
+					bb_scatChart.DefaultSegmentBorderColor = (WizColor)bb_scatChart.SegmentBorderColor.Clone() ;
 
 					wizColor = AssignWizColorFromXml( iter.Current, "DefaultColor" ) ;
 					if ( wizColor != null )
-						policy.DefaultSegmentBorderColor = (WizColor)wizColor.Clone() ;
+						bb_scatChart.DefaultSegmentBorderColor = (WizColor)wizColor.Clone() ;
 				}
 				else
 				{
@@ -106,14 +106,14 @@ namespace ChartFactory
 
 					// Files without a SegmentBorderColor node may name the colour under
 					// ChartPolicyCharacteristics. An unknown name keeps the current colour.
-					string colorName = NodeExt.Get<string>( iter, "SegmentBorderColor", chartPolicy.SegmentBorderColor.Name ) ;
+					string colorName = NodeExt.Get<string>( iter, "SegmentBorderColor", chart.SegmentBorderColor.Name ) ;
 					WizColor namedColor = WizColor.WizardColors.GetByName( colorName ) ;
 
-					chartPolicy.SegmentBorderColor = namedColor != null ? (WizColor)namedColor.Clone() : chartPolicy.SegmentBorderColor ;
-					chartPolicy.DefaultSegmentBorderColor = (WizColor)chartPolicy.SegmentBorderColor.Clone() ;
+					chart.SegmentBorderColor = namedColor != null ? (WizColor)namedColor.Clone() : chart.SegmentBorderColor ;
+					chart.DefaultSegmentBorderColor = (WizColor)chart.SegmentBorderColor.Clone() ;
 				}
 
-				lines.SegmentBorder.Color = (WizColor)chartPolicy.DefaultSegmentBorderColor.Clone() ;
+				lines.SegmentBorder.Color = (WizColor)chart.DefaultSegmentBorderColor.Clone() ;
 
 				iter = v.Select( "ChartLines" ) ;
 
@@ -192,14 +192,14 @@ namespace ChartFactory
 			{
 				// Newer files store their own colours, so the default simply follows the loaded
 				// segment border.
-				policy.DefaultSegmentBorderColor = (WizColor)lines.SegmentBorder.Color.Clone() ;
+				bb_scatChart.DefaultSegmentBorderColor = (WizColor)lines.SegmentBorder.Color.Clone() ;
 
 				iter = v.Select( "ExternalAttributes" ) ;
 				iter.MoveNext() ;
 
-				if ( policy is BarChartPolicy )
+				if ( bb_scatChart is BarChartPolicy )
 				{
-					BarChartPolicy barChartPolicy = policy as BarChartPolicy ;
+					BarChartPolicy barChartPolicy = bb_scatChart as BarChartPolicy ;
 					string sSegmentBorderWidth = iter.Current.GetAttribute( "SegmentBorderWidth", string.Empty ) ;
 
 					if ( sSegmentBorderWidth != string.Empty )
@@ -214,9 +214,9 @@ namespace ChartFactory
 					}
 				}
 				else
-				if ( policy is BubbleChartPolicy )
+				if ( bb_scatChart is BubbleChartPolicy )
 				{
-					BubbleChartPolicy bubbleChartPolicy = policy as BubbleChartPolicy ;
+					BubbleChartPolicy bubbleChartPolicy = bb_scatChart as BubbleChartPolicy ;
 					string sSegmentBorderWidth = iter.Current.GetAttribute( "SegmentBorderWidth", string.Empty ) ;
 
 					if ( sSegmentBorderWidth != string.Empty )
@@ -240,53 +240,53 @@ namespace ChartFactory
 			{
 				bool drawSegmentBorder = true ;
 
-				if ( chartPolicy is BarChartPolicy ) 
+				if ( chart is BarChartPolicy ) 
 				{
-					drawSegmentBorder = ( chartPolicy as BarChartPolicy ).DrawSegmentBorders ;
+					drawSegmentBorder = ( chart as BarChartPolicy ).DrawSegmentBorders ;
 				}
 				else
-					if ( chartPolicy is BubbleChartPolicy ) 
+					if ( chart is BubbleChartPolicy ) 
 				{
-					drawSegmentBorder = ( chartPolicy as BubbleChartPolicy ).DrawBubbleBorder ;
+					drawSegmentBorder = ( chart as BubbleChartPolicy ).DrawBubbleBorder ;
 				}
 
 				WizBorder.defaultBorderStyle = drawSegmentBorder
-					? (int) chartPolicy.ChartAppearance.ChartLines.SegmentBorder.DashStyle
+					? (int) chart.ChartAppearance.ChartLines.SegmentBorder.DashStyle
 					: -1 ;
 			}
 
 			// We are very explicit here to make sure that we don't configure other kinds of charts which we did not intend to use this code with.
-			var bubbleChart = policy as BubbleChartPolicy ;
+			var bubbleChart = bb_scatChart as BubbleChartPolicy ;
 			if ( bubbleChart != null )
 			{
 				// Must run before the ReferenceBubble node is read, so that stored properties can
 				// override this default.
-				bubbleChart.ReferenceBubble.DefaultBorderStyle = policy.ChartAppearance.ChartLines.ReferenceBubbleBorder.GetDarkColorSubstitute() ;
+				bubbleChart.ReferenceBubble.DefaultBorderStyle = bb_scatChart.ChartAppearance.ChartLines.ReferenceBubbleBorder.GetDarkColorSubstitute() ;
 
 				iter = navigator.Select( "ChartPolicy/ReferenceBubble" ) ;
 				if ( iter.MoveNext() )
 				{
-					this.GetReferenceBubblePropertiesFromXml( bubbleChart.ReferenceBubble, policy, iter.Current ) ;
+					this.GetReferenceBubblePropertiesFromXml( bubbleChart.ReferenceBubble, bb_scatChart, iter.Current ) ;
 				}
 			}
 
 			// Refreshes the border colours after the default segment border colour above has been
 			// settled.
-			if ( chartPolicy is BarChartPolicy )
+			if ( chart is BarChartPolicy )
 			{
-				( chartPolicy as BarChartPolicy ).UpdateBordersColors() ;
+				( chart as BarChartPolicy ).UpdateBordersColors() ;
 			}
 			else
-			if ( chartPolicy is BubbleChartPolicy )
+			if ( chart is BubbleChartPolicy )
 			{
-				BubbleChartPolicy bubbleChartPolicy = chartPolicy as BubbleChartPolicy ;
+				BubbleChartPolicy bubbleChartPolicy = chart as BubbleChartPolicy ;
 				bubbleChartPolicy.UpdateBordersColors() ;
 
 				// A custom bubble border width loaded from XML is kept, and only a non-custom one
 				// follows the line style.
 				if ( !bubbleChartPolicy.ReferenceBubble.IsBubbleBorderCustom() )
 				{
-					bubbleChartPolicy.ReferenceBubble.SetBubbleBorderWidth( policy.ChartAppearance.ChartLines.ReferenceBubbleBorder.Width ) ;
+					bubbleChartPolicy.ReferenceBubble.SetBubbleBorderWidth( bb_scatChart.ChartAppearance.ChartLines.ReferenceBubbleBorder.Width ) ;
 				}
 			}
 
@@ -297,7 +297,7 @@ namespace ChartFactory
 
 			sValue = iter.Current.GetAttribute( "UseColorsFromSpreadsheet", string.Empty ) ;
 			if ( sValue != string.Empty )
-				policy.UseColorsFromSpreadsheet = XmlConvert.ToBoolean( sValue ) ;
+				bb_scatChart.UseColorsFromSpreadsheet = XmlConvert.ToBoolean( sValue ) ;
 
 			// Reads from the root clone, so it does not disturb iter, which is read again just
 			// below.
@@ -308,7 +308,7 @@ namespace ChartFactory
 
 			if ( sValue != string.Empty )
 			{
-				BarMekkoChartPolicy mekkoPolicy = policy as BarMekkoChartPolicy ;
+				BarMekkoChartPolicy mekkoPolicy = bb_scatChart as BarMekkoChartPolicy ;
 				if ( mekkoPolicy != null )
 				{
 					// The false argument is passed through as it stands. Bars and labels are then
@@ -319,7 +319,7 @@ namespace ChartFactory
 				}
 			}
 
-			BarChartPolicy barChart = policy as BarChartPolicy ;
+			BarChartPolicy barChart = bb_scatChart as BarChartPolicy ;
 			if ( barChart != null )
 			{
 				// An explicit 100% row takes priority. Only without one is a stored GrandTotal
@@ -337,7 +337,7 @@ namespace ChartFactory
 				}
 			}
 
-			ScatterChartPolicy scatterPolicy = policy as ScatterChartPolicy ;
+			ScatterChartPolicy scatterPolicy = bb_scatChart as ScatterChartPolicy ;
 			if ( scatterPolicy != null )
 			{
 				iter = navigator.Select( "ScatterSettings" ) ;
@@ -393,23 +393,23 @@ namespace ChartFactory
 			sValue = iter.Current.GetAttribute( "Number", string.Empty ) ;
 			if ( sValue != string.Empty )
 			{
-				IOtherSeries otherSeries = policy as IOtherSeries ;
+				IOtherSeries otherSeries = bb_scatChart as IOtherSeries ;
 				if ( otherSeries != null )
 					otherSeries.AddOtherSeries( XmlConvert.ToInt32( sValue ) ) ;
 			}
 
 			if ( ModifiedBefore( "ChartSaveControlVersion" ) )
 			{
-				chartPolicy.DefaultCharBorderColor = (WizColor)WizColor.FieldColor.Clone() ;
+				chart.DefaultCharBorderColor = (WizColor)WizColor.FieldColor.Clone() ;
 
 				// Old files get a fixed solid 1.5 border marked custom. The custom flag stops the
 				// later loading steps from overwriting its colour, width and style.
-				if ( chartPolicy.ChartBorder != null )
+				if ( chart.ChartBorder != null )
 				{
-					chartPolicy.ChartBorder.Color = (WizColor)chartPolicy.DefaultCharBorderColor.Clone() ;
-					chartPolicy.ChartBorder.Width = 1.5f ;
-					chartPolicy.ChartBorder.Style = DashStyle.Solid ;
-					chartPolicy.ChartBorder.IsCustom = true ;
+					chart.ChartBorder.Color = (WizColor)chart.DefaultCharBorderColor.Clone() ;
+					chart.ChartBorder.Width = 1.5f ;
+					chart.ChartBorder.Style = DashStyle.Solid ;
+					chart.ChartBorder.IsCustom = true ;
 				}
 			}
 
@@ -423,32 +423,32 @@ namespace ChartFactory
 
 				// Without a stored colour, the default border colour falls back to the chart-lines
 				// border colour.
-				chartPolicy.DefaultCharBorderColor = borderColor != null ? borderColor : policy.ChartAppearance.ChartLines.ChartBorder.Color ;
+				chart.DefaultCharBorderColor = borderColor != null ? borderColor : bb_scatChart.ChartAppearance.ChartLines.ChartBorder.Color ;
 
-				if ( chartPolicy.ChartBorder != null && !chartPolicy.ChartBorder.IsCustom )
-					chartPolicy.ChartBorder.Color = (WizColor)chartPolicy.DefaultCharBorderColor.Clone() ;
+				if ( chart.ChartBorder != null && !chart.ChartBorder.IsCustom )
+					chart.ChartBorder.Color = (WizColor)chart.DefaultCharBorderColor.Clone() ;
 
 				iter = iter.Current.Select( "Border" ) ;
 				if ( iter.MoveNext() )
-					this.LoadBorder( chartPolicy.ChartBorder, iter.Current, policy.ChartAppearance.ChartLines.ChartBorder.Width ) ;
+					this.LoadBorder( chart.ChartBorder, iter.Current, bb_scatChart.ChartAppearance.ChartLines.ChartBorder.Width ) ;
 			}
 
 			iter = navigator.Select( "ChartBorderStyle" ) ;
 
 			if ( iter != null && iter.Count > 0 && iter.MoveNext() )
-				this.LoadBorder( policy.ChartBorder, iter.Current, policy.ChartAppearance.ChartLines.ChartBorder.Width ) ;
+				this.LoadBorder( bb_scatChart.ChartBorder, iter.Current, bb_scatChart.ChartAppearance.ChartLines.ChartBorder.Width ) ;
 
 			// Only a non-custom border takes its width from the ChartBorder node and its style
 			// from the chart lines.
-			if ( policy.ChartBorder != null && !policy.ChartBorder.IsCustom )
+			if ( bb_scatChart.ChartBorder != null && !bb_scatChart.ChartBorder.IsCustom )
 			{
 				if ( sChartBorderWidth != string.Empty )
-					policy.ChartBorder.Width = Conv.HiMetricsToPixel( XmlConvert.ToSingle( sChartBorderWidth ) ) ;
+					bb_scatChart.ChartBorder.Width = Conv.HiMetricsToPixel( XmlConvert.ToSingle( sChartBorderWidth ) ) ;
 
-				policy.ChartBorder.Style = policy.ChartAppearance.ChartLines.ChartBorder.DashStyle ;
+				bb_scatChart.ChartBorder.Style = bb_scatChart.ChartAppearance.ChartLines.ChartBorder.DashStyle ;
 			}
 
-			IDataTable iChartPolicy = policy as IDataTable ;
+			IDataTable iChartPolicy = bb_scatChart as IDataTable ;
 			if ( iChartPolicy != null )
 			{
 				iter = navigator.Select( "DataTableNumberFormat" ) ;
@@ -476,12 +476,12 @@ namespace ChartFactory
 				// LineNumber indexes policy.Series directly, so it must be a valid index.
 				// UpdateChartObjects runs once, after all lines are loaded, if any line asked for
 				// it.
-				if ( this.AttachLineAttributes( policy, (Series)policy.Series[ lineNumber ], iter.Current ) )
+				if ( this.AttachLineAttributes( bb_scatChart, (Series)bb_scatChart.Series[ lineNumber ], iter.Current ) )
 					updateChartObjects = true ;
 			}
 
 			if ( updateChartObjects )
-				chartPolicy.UpdateChartObjects() ;
+				chart.UpdateChartObjects() ;
 
 			if ( this.IsLoadingCancelled() )
 				return ;
@@ -494,7 +494,7 @@ namespace ChartFactory
 			sValue = iter.Current.GetAttribute( "BarSortOrder", string.Empty ) ;
 			if ( sValue != string.Empty )
 			{
-				IBarSorting barSorting = policy as IBarSorting ;
+				IBarSorting barSorting = bb_scatChart as IBarSorting ;
 				if ( barSorting != null )
 					barSorting.BarSortOrder = (SortTypeEnum)Enum.Parse( typeof ( SortTypeEnum ), sValue ) ;
 			}
@@ -507,7 +507,7 @@ namespace ChartFactory
 				{
 					int barNumber = XmlConvert.ToInt32( iter.Current.GetAttribute( "BarNumber", string.Empty ) ) ;
 					// BarNumber indexes barPolicy.Bars directly and must be in range.
-					this.AttachBarAttributes( (Bar)barPolicy.Bars[ barNumber ], policy, iter.Current ) ;
+					this.AttachBarAttributes( (Bar)barPolicy.Bars[ barNumber ], bb_scatChart, iter.Current ) ;
 				}
 			}
 
@@ -518,7 +518,7 @@ namespace ChartFactory
 
 			// Recalculates before segment attributes are applied, since those look up the series
 			// and segments that the calculation produces.
-			policy.RecalculateChart() ;
+			bb_scatChart.RecalculateChart() ;
 
 			navigator.MoveToRoot() ;
 
@@ -529,7 +529,7 @@ namespace ChartFactory
 				if ( wizColor != null )
 				{
 					// New feature:  This will be the new chart-wide base color
-					policy.SetBaseColor( (WizColor)wizColor.Clone() ) ;
+					bb_scatChart.SetBaseColor( (WizColor)wizColor.Clone() ) ;
 				}
 			}
 
@@ -538,7 +538,7 @@ namespace ChartFactory
 			while ( iter.MoveNext() )
 			{
 				int seriesNumber = System.Xml.XmlConvert.ToInt32( iter.Current.GetAttribute( "SeriesNumber", string.Empty ) ) ;
-				this.SetSeriesLineAttachedAttributes( policy, (Series)policy.Series[ seriesNumber ], iter.Current ) ;
+				this.SetSeriesLineAttachedAttributes( bb_scatChart, (Series)bb_scatChart.Series[ seriesNumber ], iter.Current ) ;
 			}
 
 			iter = navigator.Select( "AttributesAttachedToSegments/IndividualSegmentOverridden" ) ;
@@ -548,9 +548,9 @@ namespace ChartFactory
 				string sName = iter.Current.GetAttribute( "Name", string.Empty ) ;
 
 				// Segments that are no longer in the chart are skipped.
-				if ( policy.Segments.Contains( sName ) )
+				if ( bb_scatChart.Segments.Contains( sName ) )
 				{
-					this.SetSegmentLineAttachedAttributes( (Segment)policy.Segments[ sName ], policy, iter.Current ) ;
+					this.SetSegmentLineAttachedAttributes( (Segment)bb_scatChart.Segments[ sName ], bb_scatChart, iter.Current ) ;
 				}
 			}
 
@@ -567,7 +567,7 @@ namespace ChartFactory
 
 			sValue = navigator.GetAttribute( "AttachedSeriesSortOrder", string.Empty ) ;
 
-			ISeriesSorting sorting = policy as ISeriesSorting ;
+			ISeriesSorting sorting = bb_scatChart as ISeriesSorting ;
 			if ( sValue != string.Empty && sorting != null )
 			{
 				sorting.SeriesSortOrder = (SortTypeEnum)Enum.Parse( typeof ( SortTypeEnum ), sValue ) ;
@@ -579,100 +579,100 @@ namespace ChartFactory
 				sorting.SeriesSortOrder = SortTypeEnum.BiggestOnLeftBottom ;
 			}
 
-			if ( policy is BarChartPolicy )
+			if ( bb_scatChart is BarChartPolicy )
 			{
 				string sStyle = navigator.GetAttribute( "PositiveNumbersReversedOrder", string.Empty ) ;
 				if ( sStyle != string.Empty )
-					( policy as BarChartPolicy ).PositiveNumbersReversedOrder = XmlConvert.ToBoolean( sStyle ) ;
+					( bb_scatChart as BarChartPolicy ).PositiveNumbersReversedOrder = XmlConvert.ToBoolean( sStyle ) ;
 
-				Type barType = policy.GetType() ;
+				Type barType = bb_scatChart.GetType() ;
 				// Invokes the property setter with no arguments, looked up by reflection on the
 				// runtime type. The lookup returns null and nothing runs when the type exposes no
 				// public setter.
 				MethodInfo setMethod = barType.GetMethod( "set_UseColorsFromSpreadsheet" ) ;
 				if ( setMethod != null )
 				{
-					setMethod.Invoke( policy, new object[ 0 ] ) ;
+					setMethod.Invoke( bb_scatChart, new object[ 0 ] ) ;
 				}
 			}
 
 			navigator.MoveToRoot() ;
 
-			if ( policy is IGrowthLines )
+			if ( bb_scatChart is IGrowthLines )
 			{
 				// Growth lines locate their series and bars through the display lists, so these
 				// lists are built first.
-				policy.GetSeriesForDisplay() ;
+				bb_scatChart.GetSeriesForDisplay() ;
 
-				if ( policy is BarChartPolicy )
-					( policy as BarChartPolicy ).GetBarsForDisplay() ;
+				if ( bb_scatChart is BarChartPolicy )
+					( bb_scatChart as BarChartPolicy ).GetBarsForDisplay() ;
 
-				IGrowthLines growthLines = policy as IGrowthLines ;
+				IGrowthLines growthLines = bb_scatChart as IGrowthLines ;
 				this.LoadGrowthLinesSettings( growthLines, navigator ) ;
 
 				iter = navigator.Select( "GrowthLines/GrowthLine" ) ;
 				while ( iter.MoveNext() )
 				{
-					WizardGrowthLine growthLine = new WizardGrowthLine( policy ) ;
-					this.LoadGrowthLine( growthLine, policy, iter.Current ) ;
+					WizardGrowthLine growthLine = new WizardGrowthLine( bb_scatChart ) ;
+					this.LoadGrowthLine( growthLine, bb_scatChart, iter.Current ) ;
 					growthLines.GrowthLines.Add( growthLine ) ;
 				}
 			}
 
-			if ( policy is BarChartPolicy )
+			if ( bb_scatChart is BarChartPolicy )
 			{
 				iter = navigator.Select( "SegmentLinks" ) ;
 				if ( iter.MoveNext() )
-					this.LoadLineStyle( ( policy as BarChartPolicy ).SegmentLinksLineStyle, iter.Current, "SegmentLinks" ) ;
+					this.LoadLineStyle( ( bb_scatChart as BarChartPolicy ).SegmentLinksLineStyle, iter.Current, "SegmentLinks" ) ;
 			}
 
-			if ( policy is IBarComparisonLines )
+			if ( bb_scatChart is IBarComparisonLines )
 			{
-				if ( policy is BarChartPolicy )
-					( policy as BarChartPolicy ).GetBarsForDisplay() ;
+				if ( bb_scatChart is BarChartPolicy )
+					( bb_scatChart as BarChartPolicy ).GetBarsForDisplay() ;
 
-				IBarComparisonLines barComparisonLines = policy as IBarComparisonLines ;
+				IBarComparisonLines barComparisonLines = bb_scatChart as IBarComparisonLines ;
 				this.LoadBarComparisonLinesSettings( barComparisonLines, navigator ) ;
 
 				iter = navigator.Select( "BarComparisonLines/BarComparisonLine" ) ;
 				while ( iter.MoveNext() )
 				{
-					BarComparisonLine comparisonLine = new BarComparisonLine( policy ) ;
-					this.LoadBarComparisonLine( comparisonLine, policy, iter.Current ) ;
+					BarComparisonLine comparisonLine = new BarComparisonLine( bb_scatChart ) ;
+					this.LoadBarComparisonLine( comparisonLine, bb_scatChart, iter.Current ) ;
 					barComparisonLines.BarComparisonLines.Add( comparisonLine ) ;
 				}
 			}
 
-			if ( policy is ISegmentComparisonLines )
+			if ( bb_scatChart is ISegmentComparisonLines )
 			{
-				policy.GetSeriesForDisplay() ;
+				bb_scatChart.GetSeriesForDisplay() ;
 
-				if ( policy is BarChartPolicy )
-					( policy as BarChartPolicy ).GetBarsForDisplay() ;
+				if ( bb_scatChart is BarChartPolicy )
+					( bb_scatChart as BarChartPolicy ).GetBarsForDisplay() ;
 
-				if ( chartPolicy is LineChartPolicy )
+				if ( chart is LineChartPolicy )
 				{
 					// Segment comparison lines refer to segments by display position, so segments
 					// are sorted for display before the lines are loaded. Any policy that is not a
 					// LineChartPolicy is cast to BarChartPolicy here and must be one.
-					foreach ( DataPointBar dataPointBar in ( policy as LineChartPolicy ).BarsDisplayOrder )
+					foreach ( DataPointBar dataPointBar in ( bb_scatChart as LineChartPolicy ).BarsDisplayOrder )
 						dataPointBar.SortLineSegmentsForDisplay() ;
 				}
 				else
 				{
-					BarChartPolicy segmentBarPolicy = policy as BarChartPolicy ;
+					BarChartPolicy segmentBarPolicy = bb_scatChart as BarChartPolicy ;
 					foreach ( ClusterBar clusterBar in segmentBarPolicy.BarsDisplayOrder )
 						clusterBar.SortSegmentsForDisplay( segmentBarPolicy.DisplayOtherSeriesFirst ) ;
 				}
 
-				ISegmentComparisonLines segmentComparisonLines = policy as ISegmentComparisonLines ;
+				ISegmentComparisonLines segmentComparisonLines = bb_scatChart as ISegmentComparisonLines ;
 				this.LoadSegmentComparisonLinesSettings( segmentComparisonLines, navigator ) ;
 
 				iter = navigator.Select( "SegmentComparisonLines/SegmentComparisonLine" ) ;
 				while ( iter.MoveNext() )
 				{
-					SegmentComparisonLine comparisonLine = new SegmentComparisonLine( policy ) ;
-					this.LoadSegmentComparisonLine( comparisonLine, policy, iter.Current ) ;
+					SegmentComparisonLine comparisonLine = new SegmentComparisonLine( bb_scatChart ) ;
+					this.LoadSegmentComparisonLine( comparisonLine, bb_scatChart, iter.Current ) ;
 					segmentComparisonLines.SegmentComparisonLines.Add( comparisonLine ) ;
 				}
 			}
@@ -682,19 +682,19 @@ namespace ChartFactory
 			{
 				// Making the legend visible is what tells the loader it is present. An old legend
 				// is restored and fitted before its saved layout and format are applied over it.
-				policy.InitializeLegend() ;
-				policy.Legend.Visible = true ;
+				bb_scatChart.InitializeLegend() ;
+				bb_scatChart.Legend.Visible = true ;
 
-				if ( !policy.Legend.newLegend )
+				if ( !bb_scatChart.Legend.newLegend )
 				{
-					policy.Legend.Restore() ;
-					policy.CalculateChartLegend() ;
-					policy.LabelManager.FitTestLegend( true ) ;
+					bb_scatChart.Legend.Restore() ;
+					bb_scatChart.CalculateChartLegend() ;
+					bb_scatChart.LabelManager.FitTestLegend( true ) ;
 				}
 
-				this.LoadLegendLayout( policy, policy.Legend, iter.Current ) ;
-				this.LoadLegendFormat( policy, policy.Legend, iter.Current ) ;
-				policy.ChartLayout.AdjustToLegend( policy.Legend ) ;
+				this.LoadLegendLayout( bb_scatChart, bb_scatChart.Legend, iter.Current ) ;
+				this.LoadLegendFormat( bb_scatChart, bb_scatChart.Legend, iter.Current ) ;
+				bb_scatChart.ChartLayout.AdjustToLegend( bb_scatChart.Legend ) ;
 			}
 
 			if ( this.IsLoadingCancelled() )
@@ -711,7 +711,7 @@ namespace ChartFactory
 			sValue = navigator.GetAttribute( "ShowComparisonLines", string.Empty ) ;
 			if ( sValue != string.Empty )
 			{
-				ISeriesComparisonLines seriesComparisonLines = policy as ISeriesComparisonLines ;
+				ISeriesComparisonLines seriesComparisonLines = bb_scatChart as ISeriesComparisonLines ;
 				if ( seriesComparisonLines != null )
 					seriesComparisonLines.ShowComparisonLines = XmlConvert.ToBoolean( sValue ) ;
 			}
@@ -719,7 +719,7 @@ namespace ChartFactory
 			sValue = navigator.GetAttribute( "IncludeNetLineValues", string.Empty ) ;
 			if ( sValue != string.Empty )
 			{
-				ISeriesAsNetLine seriesAsNetLine = policy as ISeriesAsNetLine ;
+				ISeriesAsNetLine seriesAsNetLine = bb_scatChart as ISeriesAsNetLine ;
 				if ( seriesAsNetLine != null )
 					seriesAsNetLine.IncludeNetLineValues = XmlConvert.ToBoolean( sValue ) ;
 			}
@@ -727,7 +727,7 @@ namespace ChartFactory
 			sValue = navigator.GetAttribute( "UseLineStyles", string.Empty ) ;
 			if ( sValue != string.Empty )
 			{
-				ILineChart iLine_chart = policy as ILineChart ;
+				ILineChart iLine_chart = bb_scatChart as ILineChart ;
 				if ( iLine_chart != null )
 					iLine_chart.UseLineStyles = XmlConvert.ToBoolean( sValue ) ;
 			}
@@ -735,7 +735,7 @@ namespace ChartFactory
 			sValue = navigator.GetAttribute( "UseMarkersOnly", string.Empty ) ;
 			if ( sValue != string.Empty )
 			{
-				ILineChart iLine_chart = policy as ILineChart ;
+				ILineChart iLine_chart = bb_scatChart as ILineChart ;
 				if ( iLine_chart != null )
 					iLine_chart.UseMarkersOnly = XmlConvert.ToBoolean( sValue ) ;
 			}
@@ -743,7 +743,7 @@ namespace ChartFactory
 			string attributeValue1 = navigator.GetAttribute( "ClusterByCount", string.Empty ) ;
 			if ( attributeValue1 != string.Empty )
 			{
-				IStackedClusterBarGaps stacked = policy as IStackedClusterBarGaps ;
+				IStackedClusterBarGaps stacked = bb_scatChart as IStackedClusterBarGaps ;
 				if ( stacked != null )
 					stacked.ClusterByCount = XmlConvert.ToInt32( attributeValue1 ) ;
 			}
@@ -751,7 +751,7 @@ namespace ChartFactory
 			attributeValue1 = navigator.GetAttribute( "BarGap", string.Empty ) ;
 			if ( attributeValue1 != string.Empty )
 			{
-				IBarGaps barGaps = policy as IBarGaps ;
+				IBarGaps barGaps = bb_scatChart as IBarGaps ;
 				if ( barGaps != null )
 				{
 					// A stored bar gap always switches the gap type to user-specified.
@@ -760,7 +760,7 @@ namespace ChartFactory
 				}
 			}
 
-			IQuadrantLines iQuadrant = policy as IQuadrantLines ;
+			IQuadrantLines iQuadrant = bb_scatChart as IQuadrantLines ;
 
 			if ( iQuadrant != null )
 			{
@@ -775,18 +775,18 @@ namespace ChartFactory
 			iter = navigator.Select( "GrowthShare" ) ;
 			if ( iter.MoveNext() )
 			{
-				IGrowthShare growthShare = policy as IGrowthShare ;
+				IGrowthShare growthShare = bb_scatChart as IGrowthShare ;
 				if ( growthShare != null )
 					this.AddGrowthShareInformation( growthShare, iter.Current ) ;
 			}
 
 			iter = navigator.Select( "NormativeBand" ) ;
-			if ( iter.MoveNext() && policy is INormativeBand )
+			if ( iter.MoveNext() && bb_scatChart is INormativeBand )
 			{
-				this.AddNormativeBandLineInformation( policy as INormativeBand, iter.Current ) ;
+				this.AddNormativeBandLineInformation( bb_scatChart as INormativeBand, iter.Current ) ;
 			}
 
-			IGrandTotal iGrandTotal = policy as IGrandTotal ;
+			IGrandTotal iGrandTotal = bb_scatChart as IGrandTotal ;
 			if ( iGrandTotal != null )
 			{
 				iter = navigator.Select( "LabelGrandTotalNumberFormat" ) ;
@@ -803,7 +803,7 @@ namespace ChartFactory
 					{
 						iGrandTotal.SetGrandTotalText() ;
 					}
-					this.LoadLabelGrandTotalNumberFormat( iGrandTotal, policy, iter.Current ) ;
+					this.LoadLabelGrandTotalNumberFormat( iGrandTotal, bb_scatChart, iter.Current ) ;
 				}
 				else
 				{
@@ -813,7 +813,7 @@ namespace ChartFactory
 				}
 			}
 
-			if ( policy is BubbleChartPolicy )
+			if ( bb_scatChart is BubbleChartPolicy )
 			{
 				iter = navigator.Select( "DataSets" ) ;
 
@@ -821,7 +821,7 @@ namespace ChartFactory
 				{
 					XPathNodeIterator setIter = iter.Current.Select( "DataSet" ) ;
 
-					DataSets dataSets = ( policy as BubbleChartPolicy ).dataSets ;
+					DataSets dataSets = ( bb_scatChart as BubbleChartPolicy ).dataSets ;
 					if ( dataSets == null )
 						dataSets = new DataSets() ;
 
@@ -844,7 +844,7 @@ namespace ChartFactory
 					}
 
 					if ( dataSets != null && dataSets.Count > 0 )
-						( policy as BubbleChartPolicy ).dataSets = dataSets ;
+						( bb_scatChart as BubbleChartPolicy ).dataSets = dataSets ;
 				}
 			}
 
@@ -857,7 +857,7 @@ namespace ChartFactory
 
 			// Runs last, so that the layout is applied after the legend and other elements have
 			// changed the chart's size.
-			this.LoadChartLayout( chartPolicy.ChartLayout, v ) ;
+			this.LoadChartLayout( chart.ChartLayout, v ) ;
 		}
 
 		#endregion

@@ -37,7 +37,7 @@ namespace ChartFactory
 			{
 				// The chart's fit test parameters are needed to turn a label into Asian vertical
 				// form.
-				IFitTestParameters parameters = P8ZSAiOhUd;  //the chart is extended for Fit Test methods;  it's a circular dependency, so this is necessary.
+				IFitTestParameters parameters = chart;  //the chart is extended for Fit Test methods;  it's a circular dependency, so this is necessary.
 				label.SetAsianVertical( parameters );
 			}
 
@@ -192,7 +192,7 @@ namespace ChartFactory
 					|| label.LabelType != LabelTypeEnum.Y2_Axis_Title_Label
 					|| rotation == LabelFactory.GetDefaultRotation( LabelTypeEnum.Y2_Axis_Title_Label ) )
 				{
-					label.Rotate( rotation, P8ZSAiOhUd, true );
+					label.Rotate( rotation, chart, true );
 				}
 			}
 			else if ( !label.IsAsianVerticalLabel && label.IsRotated
@@ -200,7 +200,7 @@ namespace ChartFactory
 			{
 				// No Rotation attribute was stored; rotation is still 0 here, so a rotated axis
 				// title is turned back to horizontal.
-				label.Rotate( rotation, P8ZSAiOhUd, true );
+				label.Rotate( rotation, chart, true );
 			}
 
 			// When no Rotation attribute is read, this passes 0 to the parent axis as its label

@@ -17,150 +17,150 @@ namespace ChartFactory
         {
             // The cast throws InvalidCastException unless the chart is a ChartPolicy. The field is
             // cleared at the end, so it only holds a value while this method runs.
-            P8ZSAiOhUd = (ChartPolicy)chart;
+            chart = (ChartPolicy)chart;
 
-            qU8SVQUvt4 = XMLWriter;
-            qU8SVQUvt4.WriteStartElement("chart");
+            xmlWriter = XMLWriter;
+            xmlWriter.WriteStartElement("chart");
             // Sets xml:space="preserve" so readers keep leading, trailing and repeated whitespace
             // in text such as labels.
-            qU8SVQUvt4.WriteAttributeString("xml", "space", null, "preserve");
-            qU8SVQUvt4.WriteAttributeString("engineversion", System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
-            qU8SVQUvt4.WriteAttributeString("charttype", XmlConvert.ToString((int)chart.ChartType));
+            xmlWriter.WriteAttributeString("xml", "space", null, "preserve");
+            xmlWriter.WriteAttributeString("engineversion", System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+            xmlWriter.WriteAttributeString("charttype", XmlConvert.ToString((int)chart.ChartType));
             if (chart.GeneralizedType != GeneralizedType.None)
-                qU8SVQUvt4.WriteAttributeString("generalizedtype", chart.GeneralizedType.ToString());
-            qU8SVQUvt4.WriteAttributeString("orientation", chart.ChartOrientation.ToString());
-            qU8SVQUvt4.WriteAttributeString("guid", XmlConvert.ToString(chart.GUID));
-            qU8SVQUvt4.WriteAttributeString("presentationtype", ((Presentation)Settings.Current.ActivePresentation).PresentationType);
+                xmlWriter.WriteAttributeString("generalizedtype", chart.GeneralizedType.ToString());
+            xmlWriter.WriteAttributeString("orientation", chart.ChartOrientation.ToString());
+            xmlWriter.WriteAttributeString("guid", XmlConvert.ToString(chart.GUID));
+            xmlWriter.WriteAttributeString("presentationtype", ((Presentation)Settings.Current.ActivePresentation).PresentationType);
             // Always written empty, and locale is always "default".
-            qU8SVQUvt4.WriteAttributeString("presentationlanguage", "");
-            qU8SVQUvt4.WriteAttributeString("locale", "default");
-            qU8SVQUvt4.WriteAttributeString("papersize", Wizard2004.Session.Presentation.PaperSize);
-            qU8SVQUvt4.WriteAttributeString("language", XmlConvert.ToString(Wizard2004.Session.Presentation.LangID));
-            qU8SVQUvt4.WriteAttributeString("backcolor", XmlConvert.ToString(Wizard2004.Session.Presentation.WizardBackgroundColor.Color.ToArgb()));
+            xmlWriter.WriteAttributeString("presentationlanguage", "");
+            xmlWriter.WriteAttributeString("locale", "default");
+            xmlWriter.WriteAttributeString("papersize", Wizard2004.Session.Presentation.PaperSize);
+            xmlWriter.WriteAttributeString("language", XmlConvert.ToString(Wizard2004.Session.Presentation.LangID));
+            xmlWriter.WriteAttributeString("backcolor", XmlConvert.ToString(Wizard2004.Session.Presentation.WizardBackgroundColor.Color.ToArgb()));
             // Local mode writes the time with the machine's UTC offset. The pair below records the
             // same save moment as local time and as UTC.
-            qU8SVQUvt4.WriteAttributeString("datecreated", XmlConvert.ToString(Wizard2004.Session.Presentation.DateCreated, XmlDateTimeSerializationMode.Local));
-            qU8SVQUvt4.WriteAttributeString("lastmodified", XmlConvert.ToString(DateTime.Now, XmlDateTimeSerializationMode.Local));
-            qU8SVQUvt4.WriteAttributeString("lastmodifiedutc", XmlConvert.ToString(DateTime.Now, XmlDateTimeSerializationMode.Utc));
-            qU8SVQUvt4.WriteAttributeString("outputfontname", Wizard2004.Session.Presentation.OutputFontName);
-            qU8SVQUvt4.WriteAttributeString("fareastoutputfontname", Wizard2004.Session.Presentation.FarEastOutputFontName);
+            xmlWriter.WriteAttributeString("datecreated", XmlConvert.ToString(Wizard2004.Session.Presentation.DateCreated, XmlDateTimeSerializationMode.Local));
+            xmlWriter.WriteAttributeString("lastmodified", XmlConvert.ToString(DateTime.Now, XmlDateTimeSerializationMode.Local));
+            xmlWriter.WriteAttributeString("lastmodifiedutc", XmlConvert.ToString(DateTime.Now, XmlDateTimeSerializationMode.Utc));
+            xmlWriter.WriteAttributeString("outputfontname", Wizard2004.Session.Presentation.OutputFontName);
+            xmlWriter.WriteAttributeString("fareastoutputfontname", Wizard2004.Session.Presentation.FarEastOutputFontName);
             // An empty size writes no width or height, so the reader has to handle both being
             // absent.
             if (!chart.Size.IsEmpty)
             {
-                qU8SVQUvt4.WriteAttributeString("width", XmlConvert.ToString(chart.Size.Width));
-                qU8SVQUvt4.WriteAttributeString("height", XmlConvert.ToString(chart.Size.Height));
+                xmlWriter.WriteAttributeString("width", XmlConvert.ToString(chart.Size.Width));
+                xmlWriter.WriteAttributeString("height", XmlConvert.ToString(chart.Size.Height));
             }
-            qU8SVQUvt4.WriteAttributeString("createdversion", chart.CreatedVersion);
+            xmlWriter.WriteAttributeString("createdversion", chart.CreatedVersion);
             // The test is on ModifiedVersion, but the value written is ChartVersion.
             if (chart.ModifiedVersion != String.Empty)
-                qU8SVQUvt4.WriteAttributeString("chartversion", chart.ChartVersion);
-            qU8SVQUvt4.WriteAttributeString("chartstyle", XmlConvert.ToString((int)chart.ChartStyle));
-            qU8SVQUvt4.WriteAttributeString("patternalgorithm", XmlConvert.ToString((int)P8ZSAiOhUd.PatternAlgorithm));
+                xmlWriter.WriteAttributeString("chartversion", chart.ChartVersion);
+            xmlWriter.WriteAttributeString("chartstyle", XmlConvert.ToString((int)chart.ChartStyle));
+            xmlWriter.WriteAttributeString("patternalgorithm", XmlConvert.ToString((int)chart.PatternAlgorithm));
             if (chart.PaletteName != "")
-                qU8SVQUvt4.WriteAttributeString("palettename", chart.PaletteName);
+                xmlWriter.WriteAttributeString("palettename", chart.PaletteName);
 
-            qU8SVQUvt4.WriteAttributeString("backgroundtransparency", XmlConvert.ToString(chart.BackgroundTransparency));
+            xmlWriter.WriteAttributeString("backgroundtransparency", XmlConvert.ToString(chart.BackgroundTransparency));
             // usebackgroundcolor is written only when a background color object exists.
-            if (P8ZSAiOhUd.ChartBackgroundColor != null)
-                qU8SVQUvt4.WriteAttributeString("usebackgroundcolor", XmlConvert.ToString(P8ZSAiOhUd.UseBackgroundColor));
-            qU8SVQUvt4.WriteAttributeString("defaultfontname", chart.DefaultFontName);
-            qU8SVQUvt4.WriteAttributeString("fontiscustom", XmlConvert.ToString(chart.FontIsCustom));
-            qU8SVQUvt4.WriteAttributeString("defaultasianfontname", chart.DefaultAsianFontName);
-            qU8SVQUvt4.WriteAttributeString("asianfontiscustom", XmlConvert.ToString(chart.AsianFontIsCustom));
-            qU8SVQUvt4.WriteAttributeString("rotateandflipasiancharacters", chart.RotateAndFlipAsianCharacters.ToString());
-            qU8SVQUvt4.WriteAttributeString("fittestuserfontislarger", XmlConvert.ToString(chart.FitTestUserFontIsLarger));
+            if (chart.ChartBackgroundColor != null)
+                xmlWriter.WriteAttributeString("usebackgroundcolor", XmlConvert.ToString(chart.UseBackgroundColor));
+            xmlWriter.WriteAttributeString("defaultfontname", chart.DefaultFontName);
+            xmlWriter.WriteAttributeString("fontiscustom", XmlConvert.ToString(chart.FontIsCustom));
+            xmlWriter.WriteAttributeString("defaultasianfontname", chart.DefaultAsianFontName);
+            xmlWriter.WriteAttributeString("asianfontiscustom", XmlConvert.ToString(chart.AsianFontIsCustom));
+            xmlWriter.WriteAttributeString("rotateandflipasiancharacters", chart.RotateAndFlipAsianCharacters.ToString());
+            xmlWriter.WriteAttributeString("fittestuserfontislarger", XmlConvert.ToString(chart.FitTestUserFontIsLarger));
             if (chart.OutputFormat != Settings.Current.DefaultOutputFormat)
-                qU8SVQUvt4.WriteAttributeString("outputformat", chart.OutputFormat);
+                xmlWriter.WriteAttributeString("outputformat", chart.OutputFormat);
 
             // Tick-label and vertical-title settings apply only to charts with a linear Y or Y2
             // axis.
-            if (P8ZSAiOhUd is Wizard2004.ILinearYAxis || P8ZSAiOhUd is Wizard2004.ILinearY2Axis)
+            if (chart is Wizard2004.ILinearYAxis || chart is Wizard2004.ILinearY2Axis)
             {
-                qU8SVQUvt4.WriteAttributeString("formatoutertics", XmlConvert.ToString(P8ZSAiOhUd.FormatOuterTicLabelsOnly));
-                qU8SVQUvt4.WriteAttributeString("verticaltitleorientation", P8ZSAiOhUd.VerticalAxisTitleOrientation.ToString());
+                xmlWriter.WriteAttributeString("formatoutertics", XmlConvert.ToString(chart.FormatOuterTicLabelsOnly));
+                xmlWriter.WriteAttributeString("verticaltitleorientation", chart.VerticalAxisTitleOrientation.ToString());
             }
 
             // A negative index means no segment border color is set, and then the attribute is
             // left out.
-            if (P8ZSAiOhUd.SegmentBorderColor.Index >= 0)
+            if (chart.SegmentBorderColor.Index >= 0)
             {
-                qU8SVQUvt4.WriteAttributeString("segmentbordercolor", P8ZSAiOhUd.SegmentBorderColor.Name);
+                xmlWriter.WriteAttributeString("segmentbordercolor", chart.SegmentBorderColor.Name);
             }
 
 
-            if (P8ZSAiOhUd is Wizard2004.BarChartPolicy)
+            if (chart is Wizard2004.BarChartPolicy)
             {
-                Wizard2004.BarChartPolicy bcpc = P8ZSAiOhUd as Wizard2004.BarChartPolicy;
+                Wizard2004.BarChartPolicy bcpc = chart as Wizard2004.BarChartPolicy;
                 // The border width is stored in HiMetric units.
-                qU8SVQUvt4.WriteAttributeString("segmentborderwidth", XmlConvert.ToString(Wizard2004.Conv.ToHiMetrics(bcpc.SegmentBorderWidth)));
-                qU8SVQUvt4.WriteAttributeString("plotwidth", XmlConvert.ToString(bcpc.PlotWidth));
+                xmlWriter.WriteAttributeString("segmentborderwidth", XmlConvert.ToString(Wizard2004.Conv.ToHiMetrics(bcpc.SegmentBorderWidth)));
+                xmlWriter.WriteAttributeString("plotwidth", XmlConvert.ToString(bcpc.PlotWidth));
             }
 
-            if (P8ZSAiOhUd is Wizard2004.BubbleChartPolicy)
+            if (chart is Wizard2004.BubbleChartPolicy)
             {
-                Wizard2004.BubbleChartPolicy bcpc = P8ZSAiOhUd as Wizard2004.BubbleChartPolicy;
+                Wizard2004.BubbleChartPolicy bcpc = chart as Wizard2004.BubbleChartPolicy;
                 // The HiMetric bubble border width is written under the name "bubblebordercolor".
                 // It uses culture-dependent ToString rather than XmlConvert.
-                qU8SVQUvt4.WriteAttributeString("bubblebordercolor", Wizard2004.Conv.ToHiMetrics(bcpc.BubbleBorderWidth).ToString());
-                qU8SVQUvt4.WriteAttributeString("bubblemaxdiameter", XmlConvert.ToString(bcpc.MaxBubbleDiameter));
+                xmlWriter.WriteAttributeString("bubblebordercolor", Wizard2004.Conv.ToHiMetrics(bcpc.BubbleBorderWidth).ToString());
+                xmlWriter.WriteAttributeString("bubblemaxdiameter", XmlConvert.ToString(bcpc.MaxBubbleDiameter));
             }
             if (chart.ExcelDataSourceName != String.Empty)
-                qU8SVQUvt4.WriteAttributeString("name", chart.ExcelDataSourceName);
+                xmlWriter.WriteAttributeString("name", chart.ExcelDataSourceName);
             if (chart.ExcelDataSourceRange != String.Empty)
-                qU8SVQUvt4.WriteAttributeString("range", chart.ExcelDataSourceRange);
+                xmlWriter.WriteAttributeString("range", chart.ExcelDataSourceRange);
             if (chart.ExcelDataSourceRangeAddress != String.Empty)
-                qU8SVQUvt4.WriteAttributeString("address", chart.ExcelDataSourceRangeAddress);
+                xmlWriter.WriteAttributeString("address", chart.ExcelDataSourceRangeAddress);
             if (chart.ExcelDataSourceRangeGUID != String.Empty)
-                qU8SVQUvt4.WriteAttributeString("guid", chart.ExcelDataSourceRangeGUID);
+                xmlWriter.WriteAttributeString("guid", chart.ExcelDataSourceRangeGUID);
             if (chart.ExcelDataSourceRangeTime != String.Empty)
-                qU8SVQUvt4.WriteAttributeString("time", chart.ExcelDataSourceRangeTime);
+                xmlWriter.WriteAttributeString("time", chart.ExcelDataSourceRangeTime);
             // All three flags share the attribute name Settings.AttrConst_ExcelData. If more than
             // one is true, the writer sees a duplicate attribute and throws.
             if (chart.ExcelDataSourceAutoUpdate)
-                qU8SVQUvt4.WriteAttributeString(Settings.AttrConst_ExcelData, Settings.AttrConst_AutoUpdate);
+                xmlWriter.WriteAttributeString(Settings.AttrConst_ExcelData, Settings.AttrConst_AutoUpdate);
             if (chart.ExcelDataSourceDataOverwritten)
-                qU8SVQUvt4.WriteAttributeString(Settings.AttrConst_ExcelData, Settings.AttrConst_DataOverwritten);
+                xmlWriter.WriteAttributeString(Settings.AttrConst_ExcelData, Settings.AttrConst_DataOverwritten);
             if (chart is SYROREL.Charts.XY.ScatterChartPolicy && ((SYROREL.Charts.XY.ScatterChartPolicy)chart).AddEndPointPerSeries)
-                qU8SVQUvt4.WriteAttributeString(Settings.AttrConst_ExcelData, Settings.AttrConst_AddLabelIfLineChart);
+                xmlWriter.WriteAttributeString(Settings.AttrConst_ExcelData, Settings.AttrConst_AddLabelIfLineChart);
 
-            qU8SVQUvt4.WriteAttributeString("iscustomnumbersettings", XmlConvert.ToString(P8ZSAiOhUd.NumberFormatSettings.IsCustomSettings));
-            qU8SVQUvt4.WriteAttributeString("decimalseparator", P8ZSAiOhUd.NumberFormatSettings.DecimalSeparator);
-            qU8SVQUvt4.WriteAttributeString("thousandseparator", P8ZSAiOhUd.NumberFormatSettings.ThousandSeparator);
-            Wizard2004.NegativeNumberFormatStyleEnum negopt = P8ZSAiOhUd.NumberFormatSettings.NegativeNumberFormat;
+            xmlWriter.WriteAttributeString("iscustomnumbersettings", XmlConvert.ToString(chart.NumberFormatSettings.IsCustomSettings));
+            xmlWriter.WriteAttributeString("decimalseparator", chart.NumberFormatSettings.DecimalSeparator);
+            xmlWriter.WriteAttributeString("thousandseparator", chart.NumberFormatSettings.ThousandSeparator);
+            Wizard2004.NegativeNumberFormatStyleEnum negopt = chart.NumberFormatSettings.NegativeNumberFormat;
             // NoDash is stored as DashBefore plus DropMinus="true". For example, NoDash is written
             // as negativenumbers=(int)DashBefore together with DropMinus="true". When DropMinus is
             // absent, the format is taken from negativenumbers alone.
-            if (P8ZSAiOhUd.NumberFormatSettings.NegativeNumberFormat == Wizard2004.NegativeNumberFormatStyleEnum.NoDash)
+            if (chart.NumberFormatSettings.NegativeNumberFormat == Wizard2004.NegativeNumberFormatStyleEnum.NoDash)
             {
                 negopt = Wizard2004.NegativeNumberFormatStyleEnum.DashBefore;
-                qU8SVQUvt4.WriteAttributeString("DropMinus", XmlConvert.ToString(true));
+                xmlWriter.WriteAttributeString("DropMinus", XmlConvert.ToString(true));
             }
-            qU8SVQUvt4.WriteAttributeString("negativenumbers", XmlConvert.ToString((int)negopt));
+            xmlWriter.WriteAttributeString("negativenumbers", XmlConvert.ToString((int)negopt));
 
-            qU8SVQUvt4.WriteAttributeString("locklabels", XmlConvert.ToString(chart.LabelsLocked));
+            xmlWriter.WriteAttributeString("locklabels", XmlConvert.ToString(chart.LabelsLocked));
 
             // Decrement, spread and quotient are written only when they differ from this chart
             // type's defaults. A reader must fall back to those same defaults when they are
             // missing.
             Wizard2004.FitTestParameters fitParams = Settings.Current.GetFitTestParameters(GMConvert.ToChartType(chart));
             if (chart.FitTestFontSizeDecrement != fitParams.PointSizeDecrement)
-                qU8SVQUvt4.WriteAttributeString("decrement", XmlConvert.ToString(chart.FitTestFontSizeDecrement));
+                xmlWriter.WriteAttributeString("decrement", XmlConvert.ToString(chart.FitTestFontSizeDecrement));
             if (chart.FitTestFontSizeSpread != fitParams.PointSizeRange)
-                qU8SVQUvt4.WriteAttributeString("spread", XmlConvert.ToString(chart.FitTestFontSizeSpread));
+                xmlWriter.WriteAttributeString("spread", XmlConvert.ToString(chart.FitTestFontSizeSpread));
             if (chart.FitTestQuotient != fitParams.Quotient)
-                qU8SVQUvt4.WriteAttributeString("fittestquotient", XmlConvert.ToString(chart.FitTestQuotient));
-            qU8SVQUvt4.WriteAttributeString("fittestmaximumfontsize", XmlConvert.ToString(chart.FitTestMaximumFontSize));
-            qU8SVQUvt4.WriteAttributeString("fittestminimumfontsize", XmlConvert.ToString(chart.FitTestMinimumFontSize));
-            qU8SVQUvt4.WriteAttributeString("fittestsmartplaceminimumfontsize", XmlConvert.ToString(chart.FitTestSmartPlaceMinimumFontSize));
-            qU8SVQUvt4.WriteAttributeString("maximumfontpoint", XmlConvert.ToString(chart.MaximumFontPoint));
+                xmlWriter.WriteAttributeString("fittestquotient", XmlConvert.ToString(chart.FitTestQuotient));
+            xmlWriter.WriteAttributeString("fittestmaximumfontsize", XmlConvert.ToString(chart.FitTestMaximumFontSize));
+            xmlWriter.WriteAttributeString("fittestminimumfontsize", XmlConvert.ToString(chart.FitTestMinimumFontSize));
+            xmlWriter.WriteAttributeString("fittestsmartplaceminimumfontsize", XmlConvert.ToString(chart.FitTestSmartPlaceMinimumFontSize));
+            xmlWriter.WriteAttributeString("maximumfontpoint", XmlConvert.ToString(chart.MaximumFontPoint));
             // Only the false value is written, so a missing attribute means a custom fit test.
             if (!chart.CustomFitTest)
-                qU8SVQUvt4.WriteAttributeString("customfittest", XmlConvert.ToString(chart.CustomFitTest));
+                xmlWriter.WriteAttributeString("customfittest", XmlConvert.ToString(chart.CustomFitTest));
 
             // WriteFitTestSettings writes to the writer passed in here. It may add child content,
             // so attributes are not safe after this call.
-            WriteFitTestSettings(qU8SVQUvt4);
+            WriteFitTestSettings(xmlWriter);
 
             // The currencies written come from the global custom list, not from the chart. Entries
             // with null or empty text are skipped.
@@ -168,11 +168,11 @@ namespace ChartFactory
             {
                 if (String.IsNullOrEmpty(c.Text))
                     continue;
-                qU8SVQUvt4.WriteStartElement("currency");
-                qU8SVQUvt4.WriteAttributeString("text", c.Text);
-                qU8SVQUvt4.WriteAttributeString("isbeforenumber", XmlConvert.ToString(c.IsBeforeNumber));
-                qU8SVQUvt4.WriteAttributeString("spaces", XmlConvert.ToString(c.Spaces));
-                qU8SVQUvt4.WriteEndElement();
+                xmlWriter.WriteStartElement("currency");
+                xmlWriter.WriteAttributeString("text", c.Text);
+                xmlWriter.WriteAttributeString("isbeforenumber", XmlConvert.ToString(c.IsBeforeNumber));
+                xmlWriter.WriteAttributeString("spaces", XmlConvert.ToString(c.Spaces));
+                xmlWriter.WriteEndElement();
             }
 
             // As with currencies, the global custom units are written and entries without text are
@@ -181,11 +181,11 @@ namespace ChartFactory
             {
                 if (String.IsNullOrEmpty(u.Text))
                     continue;
-                qU8SVQUvt4.WriteStartElement("unit");
-                qU8SVQUvt4.WriteAttributeString("text", u.Text);
-                qU8SVQUvt4.WriteAttributeString("spacesafter", XmlConvert.ToString(u.SpacesAfter));
-                qU8SVQUvt4.WriteAttributeString("spacesbefore", XmlConvert.ToString(u.SpacesBefore));
-                qU8SVQUvt4.WriteEndElement();
+                xmlWriter.WriteStartElement("unit");
+                xmlWriter.WriteAttributeString("text", u.Text);
+                xmlWriter.WriteAttributeString("spacesafter", XmlConvert.ToString(u.SpacesAfter));
+                xmlWriter.WriteAttributeString("spacesbefore", XmlConvert.ToString(u.SpacesBefore));
+                xmlWriter.WriteEndElement();
             }
 
             ArrayList convHist = chart.GetConversionHistory();
@@ -193,20 +193,20 @@ namespace ChartFactory
             // becomes its own history element.
             if (convHist.Count > 0)
             {
-                qU8SVQUvt4.WriteStartElement("conversionhistory");
+                xmlWriter.WriteStartElement("conversionhistory");
                 foreach (string confline in convHist)
-                    qU8SVQUvt4.WriteElementString("history", confline);
+                    xmlWriter.WriteElementString("history", confline);
 
-                qU8SVQUvt4.WriteEndElement();
+                xmlWriter.WriteEndElement();
             }
 
             WriteChartComponents();
 
-            if (P8ZSAiOhUd.ChartLayout != null)
+            if (chart.ChartLayout != null)
             {
                 // The last argument is true only when a border exists and its top or right side is
                 // visible.
-                WriteChartLayout(chart.ChartType, P8ZSAiOhUd.ChartLayout, P8ZSAiOhUd.ChartBorder != null && (P8ZSAiOhUd.ChartBorder.Top.Visible || P8ZSAiOhUd.ChartBorder.Right.Visible));
+                WriteChartLayout(chart.ChartType, chart.ChartLayout, chart.ChartBorder != null && (chart.ChartBorder.Top.Visible || chart.ChartBorder.Right.Visible));
             }
             WriteChartType();
 
@@ -223,12 +223,12 @@ namespace ChartFactory
 
             // Closes the "chart" element. Every child writer above must close its own elements, or
             // this closes the wrong one.
-            qU8SVQUvt4.WriteEndElement();
+            xmlWriter.WriteEndElement();
 
             // Fields are reset so the converter holds no reference to the chart after writing.
-            AQnSq6ku03 = null;
+            bb_scatChart = null;
 
-            P8ZSAiOhUd = null;
+            chart = null;
         }
 
         /// <summary>

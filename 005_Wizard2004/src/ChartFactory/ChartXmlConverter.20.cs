@@ -20,9 +20,9 @@ namespace ChartFactory
         {
             LinearAxis currentAxis;
             XPathNodeIterator axisIterator;
-            if (_barBubbleScatterChartPolicy != null)
+            if (bb_scatChart != null)
             {
-                ILinearYAxis iLinearYAxis = _barBubbleScatterChartPolicy as ILinearYAxis;
+                ILinearYAxis iLinearYAxis = bb_scatChart as ILinearYAxis;
                 if (iLinearYAxis != null)
                 {
                     // y axis
@@ -51,29 +51,29 @@ namespace ChartFactory
 
             // Update DefaultAxisLineStyle BEFORE updating the axes.
 
-            _barBubbleScatterChartPolicy.GetSeriesForDisplay();
+            bb_scatChart.GetSeriesForDisplay();
 
-            if (_barBubbleScatterChartPolicy is BarChartPolicy)
+            if (bb_scatChart is BarChartPolicy)
             {
-                (_barBubbleScatterChartPolicy as BarChartPolicy).GetBarsForDisplay();
+                (bb_scatChart as BarChartPolicy).GetBarsForDisplay();
             }
 
             // check for a special method to turn off redundant labels or perform some other such optimization
-            System.Reflection.MethodInfo turnOffRedundantLabelsMethodInfo = _barBubbleScatterChartPolicy.GetType().GetMethod(StringDecoder.Decode(123056));
+            System.Reflection.MethodInfo turnOffRedundantLabelsMethodInfo = bb_scatChart.GetType().GetMethod(StringDecoder.Decode(123056));
             if (turnOffRedundantLabelsMethodInfo != null)
             {
                 // If a second optional method exists it is invoked first; the redundant label
                 // method runs only after it.
-                System.Reflection.MethodInfo tag = _barBubbleScatterChartPolicy.GetType().GetMethod(StringDecoder.Decode(123086));
+                System.Reflection.MethodInfo tag = bb_scatChart.GetType().GetMethod(StringDecoder.Decode(123086));
                 if (null != tag)
-                    tag.Invoke(_barBubbleScatterChartPolicy, new object[] { });
-                turnOffRedundantLabelsMethodInfo.Invoke(_barBubbleScatterChartPolicy, new object[] { });
+                    tag.Invoke(bb_scatChart, new object[] { });
+                turnOffRedundantLabelsMethodInfo.Invoke(bb_scatChart, new object[] { });
             }
 
-            IAxesStyle iASOC = _barBubbleScatterChartPolicy as IAxesStyle;
+            IAxesStyle iASOC = bb_scatChart as IAxesStyle;
             if (iASOC != null)
             {
-                iASOC.DefaultAxisLineStyle = _barBubbleScatterChartPolicy.ChartAppearance.ChartLines.ValueAxes.GetDarkColorSubstituteWizLineStyle();
+                iASOC.DefaultAxisLineStyle = bb_scatChart.ChartAppearance.ChartLines.ValueAxes.GetDarkColorSubstituteWizLineStyle();
 
                 // apply sketch theme to the value axes
                 AddSketchTheme(iASOC.DefaultAxisLineStyle, chart, StringDecoder.Decode(123124));
@@ -84,7 +84,7 @@ namespace ChartFactory
                 iASOC.UpdateAxesDefaultStyle(false);
             }
 
-            ILinearYAxis iLinearYAxis = _barBubbleScatterChartPolicy as ILinearYAxis;
+            ILinearYAxis iLinearYAxis = bb_scatChart as ILinearYAxis;
             if (iLinearYAxis != null)
             {
                 XPathNodeIterator axisIterator = chart.Select(string.Format(StringDecoder.Decode(123234), iLinearYAxis.YAxis.Type()));
@@ -100,7 +100,7 @@ namespace ChartFactory
                 }
             }
 
-            ILinearY2Axis iLinearY2Axis = _barBubbleScatterChartPolicy as ILinearY2Axis;
+            ILinearY2Axis iLinearY2Axis = bb_scatChart as ILinearY2Axis;
             if (iLinearY2Axis != null)
             {
                 XPathNodeIterator axisIterator = chart.Select(string.Format(StringDecoder.Decode(123324), iLinearY2Axis.Y2Axis.Type()));
@@ -116,22 +116,22 @@ namespace ChartFactory
 
             // The X axis can be null even when the policy exposes it, so the null check comes
             // before any access.
-            if (_barBubbleScatterChartPolicy is ILinearXAxis && ((ILinearXAxis)_barBubbleScatterChartPolicy).XAxis != null)
+            if (bb_scatChart is ILinearXAxis && ((ILinearXAxis)bb_scatChart).XAxis != null)
             {
-                XPathNodeIterator axisIterator = chart.Select(string.Format(StringDecoder.Decode(123414), ((ILinearXAxis)_barBubbleScatterChartPolicy).XAxis.Type()));
+                XPathNodeIterator axisIterator = chart.Select(string.Format(StringDecoder.Decode(123414), ((ILinearXAxis)bb_scatChart).XAxis.Type()));
                 if (axisIterator.MoveNext())
                 {
-                    ((ILinearXAxis)_barBubbleScatterChartPolicy).XAxis = (LinearAxis)GetAxis(((ILinearXAxis)_barBubbleScatterChartPolicy).XAxis, axisIterator.Current);
+                    ((ILinearXAxis)bb_scatChart).XAxis = (LinearAxis)GetAxis(((ILinearXAxis)bb_scatChart).XAxis, axisIterator.Current);
                     hasBreaks = hasBreaks
-                                || ((ILinearXAxis)_barBubbleScatterChartPolicy).XAxis.AxisBreaks.Count > 0;
+                                || ((ILinearXAxis)bb_scatChart).XAxis.AxisBreaks.Count > 0;
                     hasScaling = hasScaling
-                                 || ((ILinearXAxis)_barBubbleScatterChartPolicy).XAxis.GlobalDataScalePow != 0;
+                                 || ((ILinearXAxis)bb_scatChart).XAxis.GlobalDataScalePow != 0;
                 }
             }
 
-            if (_barBubbleScatterChartPolicy is ICategoricalXAxis)
+            if (bb_scatChart is ICategoricalXAxis)
             {
-                ICategoricalXAxis categoricalXChartPolicy = _barBubbleScatterChartPolicy as ICategoricalXAxis;
+                ICategoricalXAxis categoricalXChartPolicy = bb_scatChart as ICategoricalXAxis;
                 if (categoricalXChartPolicy.XAxis != null)
                 {
                     XPathNodeIterator axisIterator = chart.Select(string.Format(StringDecoder.Decode(123504), categoricalXChartPolicy.XAxis.Type()));
@@ -141,9 +141,9 @@ namespace ChartFactory
                     }
 
                     // Mekko bar charts are excluded from the axis gap placeholder update.
-                    if (_barBubbleScatterChartPolicy is BarChartPolicy && !(_barBubbleScatterChartPolicy is BarMekkoChartPolicy))
+                    if (bb_scatChart is BarChartPolicy && !(bb_scatChart is BarMekkoChartPolicy))
                     {
-                        BarChartPolicy barChartPolicy = _barBubbleScatterChartPolicy as BarChartPolicy;
+                        BarChartPolicy barChartPolicy = bb_scatChart as BarChartPolicy;
                         barChartPolicy.UpdateAxisGapPlaceholders(false);
                     }
                 }
@@ -160,7 +160,7 @@ namespace ChartFactory
             // when neither is present the rebuild is skipped.
             if (hasBreaks || hasScaling)
             {
-                _barBubbleScatterChartPolicy.UpdateChartObjects();
+                bb_scatChart.UpdateChartObjects();
             }
         }
 
@@ -316,26 +316,26 @@ namespace ChartFactory
 
         private void WriteAverageLine(AverageLine averageLine)
         {
-            _writer.WriteStartElement(StringDecoder.Decode(124120));
+            xmlWriter.WriteStartElement(StringDecoder.Decode(124120));
             // LineStatus is saved as its integer value; Enum.Parse on read accepts numeric
             // strings, so the round trip holds.
-            _writer.WriteAttributeString(StringDecoder.Decode(124146), XmlConvert.ToString((int)averageLine.LineStatus));
-            _writer.WriteAttributeString(StringDecoder.Decode(124162), XmlConvert.ToString(averageLine.Value));
-            _writer.WriteAttributeString(StringDecoder.Decode(124176), averageLine.Title);
-            _writer.WriteAttributeString(StringDecoder.Decode(124190), XmlConvert.ToString(averageLine.TitleInLabelText));
-            _writer.WriteAttributeString(StringDecoder.Decode(124218), XmlConvert.ToString(averageLine.ValueInLabelText));
-            _writer.WriteAttributeString(StringDecoder.Decode(124246), averageLine.YAxis.ToString());
+            xmlWriter.WriteAttributeString(StringDecoder.Decode(124146), XmlConvert.ToString((int)averageLine.LineStatus));
+            xmlWriter.WriteAttributeString(StringDecoder.Decode(124162), XmlConvert.ToString(averageLine.Value));
+            xmlWriter.WriteAttributeString(StringDecoder.Decode(124176), averageLine.Title);
+            xmlWriter.WriteAttributeString(StringDecoder.Decode(124190), XmlConvert.ToString(averageLine.TitleInLabelText));
+            xmlWriter.WriteAttributeString(StringDecoder.Decode(124218), XmlConvert.ToString(averageLine.ValueInLabelText));
+            xmlWriter.WriteAttributeString(StringDecoder.Decode(124246), averageLine.YAxis.ToString());
             WriteLineAppearance(averageLine);
 
             // An X axis line is written as Y for the legacy axis attribute, so readers that only
             // know Y and Y2 still load it.
             if (averageLine.YAxis == DimensionEnum.Y || averageLine.YAxis == DimensionEnum.X)
             {
-                _writer.WriteAttributeString(StringDecoder.Decode(124268), DimensionEnum.Y.ToString());
+                xmlWriter.WriteAttributeString(StringDecoder.Decode(124268), DimensionEnum.Y.ToString());
             }
             else
             {
-                _writer.WriteAttributeString(StringDecoder.Decode(124298),
+                xmlWriter.WriteAttributeString(StringDecoder.Decode(124298),
                                              DimensionEnum.Y2.ToString());
             }
 
@@ -343,24 +343,24 @@ namespace ChartFactory
             // leaves it true.
             if (!averageLine.NumberFormatFollowsDefaults)
             {
-                _writer.WriteAttributeString(StringDecoder.Decode(124328), XmlConvert.ToString(averageLine.NumberFormatFollowsDefaults));
+                xmlWriter.WriteAttributeString(StringDecoder.Decode(124328), XmlConvert.ToString(averageLine.NumberFormatFollowsDefaults));
 
                 // Lines on X2 or Y2 compare against the Y2 axis format; all others compare against
                 // the Y axis. The child is written only when it differs, which assumes the policy
                 // implements the matching axis interface.
                 if (averageLine.YAxis.IsX2orY2())
                 {
-                    WriteChildIfNotEquivalent(averageLine.ValueNumberFormat, (_chartPolicy as ILinearY2Axis).Y2Axis.NumberFormat, StringDecoder.Decode(124384));
+                    WriteChildIfNotEquivalent(averageLine.ValueNumberFormat, (chart as ILinearY2Axis).Y2Axis.NumberFormat, StringDecoder.Decode(124384));
                 }
                 else
                 {
                     WriteChildIfNotEquivalent(averageLine.ValueNumberFormat,
-                        (_chartPolicy as ILinearYAxis).YAxis.NumberFormat, StringDecoder.Decode(124412));
+                        (chart as ILinearYAxis).YAxis.NumberFormat, StringDecoder.Decode(124412));
                 }
             }
 
             WriteLabelText(LabelTypeEnum.Average_Line_Label.ToString(), averageLine.Label);
-            _writer.WriteEndElement();
+            xmlWriter.WriteEndElement();
         }
         /// <summary>
         /// Each attribute is optional; a missing one leaves the corresponding property of the break
@@ -409,25 +409,25 @@ namespace ChartFactory
         }
         private void WriteAxisBreak(AxisBreak axisBreak)
         {
-            _writer.WriteStartElement(StringDecoder.Decode(124522));
+            xmlWriter.WriteStartElement(StringDecoder.Decode(124522));
 
-            _writer.WriteAttributeString(StringDecoder.Decode(124544), XmlConvert.ToString(axisBreak.Min));
-            _writer.WriteAttributeString(StringDecoder.Decode(124554), XmlConvert.ToString(axisBreak.Max));
-            _writer.WriteAttributeString(StringDecoder.Decode(124564), XmlConvert.ToString((int)axisBreak.Style));
+            xmlWriter.WriteAttributeString(StringDecoder.Decode(124544), XmlConvert.ToString(axisBreak.Min));
+            xmlWriter.WriteAttributeString(StringDecoder.Decode(124554), XmlConvert.ToString(axisBreak.Max));
+            xmlWriter.WriteAttributeString(StringDecoder.Decode(124564), XmlConvert.ToString((int)axisBreak.Style));
             // Height is written only when it is not the default, so an absent attribute leaves the
             // break's default height on read.
             if (!axisBreak.IsDefaultHeight)
             {
-                _writer.WriteAttributeString(StringDecoder.Decode(124578), XmlConvert.ToString(axisBreak.Height));
+                xmlWriter.WriteAttributeString(StringDecoder.Decode(124578), XmlConvert.ToString(axisBreak.Height));
             }
 
             // BarColumnIndex is nullable; the attribute is omitted when it is null, and reading
             // then leaves the index unset.
             if (axisBreak.BarColumnIndex != null)
             {
-                _writer.WriteAttributeString(StringDecoder.Decode(124594), XmlConvert.ToString(axisBreak.BarColumnIndex.Value));
+                xmlWriter.WriteAttributeString(StringDecoder.Decode(124594), XmlConvert.ToString(axisBreak.BarColumnIndex.Value));
             }
-            _writer.WriteEndElement();
+            xmlWriter.WriteEndElement();
         }
         /// <summary>
         /// Mirrors PopulateAverageLine, but the position is a percentage from the axis rather than

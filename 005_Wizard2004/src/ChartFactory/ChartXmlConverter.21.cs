@@ -22,18 +22,18 @@ namespace ChartFactory
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void WriteAndSaveVertConstLines(VerticalLine constLine)
         {
-            qU8SVQUvt4.WriteStartElement("verticalLine");
+            xmlWriter.WriteStartElement("verticalLine");
             // The line status is stored as its integer value, not as its enum name.
-            qU8SVQUvt4.WriteAttributeString("status", XmlConvert.ToString((int)constLine.LineStatus));
-            qU8SVQUvt4.WriteAttributeString("percentFromAxis", XmlConvert.ToString(constLine.PercentFromAxis));
-            qU8SVQUvt4.WriteAttributeString("valueInLabelText", XmlConvert.ToString(constLine.ValueInLabelText));
-            qU8SVQUvt4.WriteAttributeString("titleInLabelText", XmlConvert.ToString(constLine.TitleInLabelText));
-            qU8SVQUvt4.WriteAttributeString(Res.GetString(125148), GetVerticalLineText(constLine));
+            xmlWriter.WriteAttributeString("status", XmlConvert.ToString((int)constLine.LineStatus));
+            xmlWriter.WriteAttributeString("percentFromAxis", XmlConvert.ToString(constLine.PercentFromAxis));
+            xmlWriter.WriteAttributeString("valueInLabelText", XmlConvert.ToString(constLine.ValueInLabelText));
+            xmlWriter.WriteAttributeString("titleInLabelText", XmlConvert.ToString(constLine.TitleInLabelText));
+            xmlWriter.WriteAttributeString(Res.GetString(125148), GetVerticalLineText(constLine));
             WriteVerticalLineStyle(constLine);
             // The label is tagged Vertical_Line_Label so it can be picked out among the labels on
             // load.
             WriteLabel(LabelTypeEnum.Vertical_Line_Label.ToString(), constLine.Label);
-            qU8SVQUvt4.WriteEndElement();
+            xmlWriter.WriteEndElement();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -139,27 +139,27 @@ namespace ChartFactory
         {
             if (bubble == null)
                 throw new ArgumentNullException(Res.GetString(125656), Res.GetString(125690));
-            if (qU8SVQUvt4 == null)
+            if (xmlWriter == null)
                 throw new ArgumentNullException(Res.GetString(125764), Res.GetString(125786));
 
-            qU8SVQUvt4.WriteStartElement(Res.GetString(125860));
-            qU8SVQUvt4.WriteAttributeString(Res.GetString(125894), XmlConvert.ToString(bubble.Automatic));
-            qU8SVQUvt4.WriteAttributeString(Res.GetString(125916), XmlConvert.ToString(bubble.Visible));
-            XmlAttributesCreator.AddWriteableAttribute(qU8SVQUvt4, Res.GetString(125934), bubble.Title);
-            qU8SVQUvt4.WriteAttributeString(Res.GetString(125948), XmlConvert.ToString(bubble.Value));
+            xmlWriter.WriteStartElement(Res.GetString(125860));
+            xmlWriter.WriteAttributeString(Res.GetString(125894), XmlConvert.ToString(bubble.Automatic));
+            xmlWriter.WriteAttributeString(Res.GetString(125916), XmlConvert.ToString(bubble.Visible));
+            XmlAttributesCreator.AddWriteableAttribute(xmlWriter, Res.GetString(125934), bubble.Title);
+            xmlWriter.WriteAttributeString(Res.GetString(125948), XmlConvert.ToString(bubble.Value));
 
             // The bubble colour, and the flag marking it custom, are written only when the colour
             // differs from the default. On load, a missing colour restores the default.
             if (bubble.IsBubbleColorCustom())
             {
                 WriteColor(bubble.GetBubbleColor(), Res.GetString(125962));
-                qU8SVQUvt4.WriteAttributeString(Res.GetString(125976), XmlConvert.ToString(bubble.IsBubbleColorCustom()));
+                xmlWriter.WriteAttributeString(Res.GetString(125976), XmlConvert.ToString(bubble.IsBubbleColorCustom()));
             }
             if (bubble.IsBubblePatternCustom())
             {
                 // The pattern is written by DisplayOrderUI, the same key the loader resolves with
                 // GetByDisplayOrderUI.
-                qU8SVQUvt4.WriteAttributeString(Res.GetString(126006), XmlConvert.ToString(bubble.GetBubblePattern().DisplayOrderUI));
+                xmlWriter.WriteAttributeString(Res.GetString(126006), XmlConvert.ToString(bubble.GetBubblePattern().DisplayOrderUI));
             }
             WriteLabel(LabelTypeEnum.Reference_Bubble_Label.ToString(), bubble.Label);
 
@@ -167,19 +167,19 @@ namespace ChartFactory
             // defaults are used otherwise.
             if (bubble.IsBubbleBorderCustom())
             {
-                qU8SVQUvt4.WriteStartElement(Res.GetString(126024));
+                xmlWriter.WriteStartElement(Res.GetString(126024));
                 WriteColor(bubble.GetBubbleBorderColor(), Res.GetString(126040));
                 // DashStyle.ToString writes the enum name, which the loader parses back with
                 // Enum.Parse.
-                qU8SVQUvt4.WriteAttributeString(Res.GetString(126054), bubble.GetBubbleBorder().ToString());
-                qU8SVQUvt4.WriteAttributeString(Res.GetString(126080), XmlConvert.ToString(bubble.GetBubbleBorderWidth()));
-                qU8SVQUvt4.WriteAttributeString(Res.GetString(126122), XmlConvert.ToString(bubble.IsBorderVisible));
-                qU8SVQUvt4.WriteEndElement();
+                xmlWriter.WriteAttributeString(Res.GetString(126054), bubble.GetBubbleBorder().ToString());
+                xmlWriter.WriteAttributeString(Res.GetString(126080), XmlConvert.ToString(bubble.GetBubbleBorderWidth()));
+                xmlWriter.WriteAttributeString(Res.GetString(126122), XmlConvert.ToString(bubble.IsBorderVisible));
+                xmlWriter.WriteEndElement();
             }
 
             // The number format is written relative to the reference bubble's default format.
             WriteNumberFormat(bubble.NumberFormat, ReferenceBubble.DefaultNumberFormat, Res.GetString(126156));
-            qU8SVQUvt4.WriteEndElement();
+            xmlWriter.WriteEndElement();
         }
 
         #endregion
@@ -217,7 +217,7 @@ namespace ChartFactory
             // dark-colour substitute applied, before the file's line properties are read.
             // Properties missing from the node therefore fall back to the chart style, and the
             // chart's own style object is never changed.
-            quadLines.QuadrantLinesStyle = WizDrawingExtensions.GetDarkColorSubstituteWizLineStyle((ChartLineStyle)P8ZSAiOhUd.ChartAppearance.ChartLines.Clone());
+            quadLines.QuadrantLinesStyle = WizDrawingExtensions.GetDarkColorSubstituteWizLineStyle((ChartLineStyle)chart.ChartAppearance.ChartLines.Clone());
 
             GetLinePropertiesFromFile(quadLines.QuadrantLinesStyle, node, Res.GetString(126504));
         }
@@ -227,7 +227,7 @@ namespace ChartFactory
         {
             if (quadLines == null)
                 throw new ArgumentNullException(Res.GetString(126544), Res.GetString(126558));
-            if (qU8SVQUvt4 == null)
+            if (xmlWriter == null)
                 throw new ArgumentNullException(Res.GetString(126612), Res.GetString(126634));
 
             // Nothing is written when both quadrant lines are hidden and both values are zero, so
@@ -237,17 +237,17 @@ namespace ChartFactory
                 !(quadLines.VerticalLineVisible || quadLines.VerticalLineValue != 0))
                 return;
 
-            qU8SVQUvt4.WriteStartElement(Res.GetString(126708));
+            xmlWriter.WriteStartElement(Res.GetString(126708));
             // The visible flags are written only when they are true. A missing flag leaves the
             // reader's current value in place, whereas both values are always written.
             if (quadLines.HorizontalLineVisible)
-                qU8SVQUvt4.WriteAttributeString(Res.GetString(126738), XmlConvert.ToString(quadLines.HorizontalLineVisible));
-            qU8SVQUvt4.WriteAttributeString(Res.GetString(126784), XmlConvert.ToString(quadLines.HorizontalLineValue));
+                xmlWriter.WriteAttributeString(Res.GetString(126738), XmlConvert.ToString(quadLines.HorizontalLineVisible));
+            xmlWriter.WriteAttributeString(Res.GetString(126784), XmlConvert.ToString(quadLines.HorizontalLineValue));
             if (quadLines.VerticalLineVisible)
-                XmlAttributesCreator.AddWriteableAttribute(qU8SVQUvt4, Res.GetString(126826), XmlConvert.ToString(quadLines.VerticalLineVisible));
-            qU8SVQUvt4.WriteAttributeString(Res.GetString(126868), XmlConvert.ToString(quadLines.VerticalLineValue));
-            PutStyleInFile(quadLines.QuadrantLinesStyle, qU8SVQUvt4, Res.GetString(126906));
-            qU8SVQUvt4.WriteEndElement();
+                XmlAttributesCreator.AddWriteableAttribute(xmlWriter, Res.GetString(126826), XmlConvert.ToString(quadLines.VerticalLineVisible));
+            xmlWriter.WriteAttributeString(Res.GetString(126868), XmlConvert.ToString(quadLines.VerticalLineValue));
+            PutStyleInFile(quadLines.QuadrantLinesStyle, xmlWriter, Res.GetString(126906));
+            xmlWriter.WriteEndElement();
         }
 
         #endregion
@@ -282,21 +282,21 @@ namespace ChartFactory
         {
             if (band == null)
                 throw new ArgumentNullException(Res.GetString(127200), Res.GetString(127214));
-            if (qU8SVQUvt4 == null)
+            if (xmlWriter == null)
             {
                 throw new ArgumentNullException(Res.GetString(127268), Res.GetString(127290));
             }
-            qU8SVQUvt4.WriteStartElement(Res.GetString(127364));
+            xmlWriter.WriteStartElement(Res.GetString(127364));
             // The band settings and the automatic flag are written only for a manual band. An
             // automatic band is saved as an empty element, which the reader treats as automatic.
             if (!band.NormativeBand.Automatic)
             {
-                XmlAttributesCreator.AddWriteableAttribute(qU8SVQUvt4, Res.GetString(127394), XmlConvert.ToString(band.NormativeBand.Intercept));
-                qU8SVQUvt4.WriteAttributeString(Res.GetString(127416), XmlConvert.ToString(band.NormativeBand.Slope));
-                qU8SVQUvt4.WriteAttributeString(Res.GetString(127430), XmlConvert.ToString(band.NormativeBand.Width));
-                qU8SVQUvt4.WriteAttributeString(Res.GetString(127444), XmlConvert.ToString(band.NormativeBand.Automatic));
+                XmlAttributesCreator.AddWriteableAttribute(xmlWriter, Res.GetString(127394), XmlConvert.ToString(band.NormativeBand.Intercept));
+                xmlWriter.WriteAttributeString(Res.GetString(127416), XmlConvert.ToString(band.NormativeBand.Slope));
+                xmlWriter.WriteAttributeString(Res.GetString(127430), XmlConvert.ToString(band.NormativeBand.Width));
+                xmlWriter.WriteAttributeString(Res.GetString(127444), XmlConvert.ToString(band.NormativeBand.Automatic));
             }
-            qU8SVQUvt4.WriteEndElement();
+            xmlWriter.WriteEndElement();
         }
 
         #endregion

@@ -22,28 +22,28 @@ namespace ChartFactory
 			{
 				throw new ArgumentNullException( "axis", "axis argument was null" );
 			}
-			if ( qU8SVQUvt4 == null )
+			if ( xmlWriter == null )
 			{
 				throw new ArgumentNullException( "writer", "writer was null" );
 			}
-			qU8SVQUvt4.WriteStartElement( "growthShare" );
+			xmlWriter.WriteStartElement( "growthShare" );
 			// Exact double comparison: a value computed as 0.1 by arithmetic may differ slightly
 			// from the literal 0.1 and would then be written.
 			if ( axis.CompetitiveLineValue != 1.0 )
 			{
 				// ToString() uses the current culture, so the written number follows the machine's
 				// decimal separator rather than the invariant XML form.
-				qU8SVQUvt4.WriteAttributeString( "competitiveLineValue", axis.CompetitiveLineValue.ToString() );
+				xmlWriter.WriteAttributeString( "competitiveLineValue", axis.CompetitiveLineValue.ToString() );
 			}
 			if ( axis.GrowthLineValue != 0.1 )
 			{
-				qU8SVQUvt4.WriteAttributeString( "growthLineValue", axis.GrowthLineValue.ToString() );
+				xmlWriter.WriteAttributeString( "growthLineValue", axis.GrowthLineValue.ToString() );
 			}
 			if ( axis.ShareLineValue != 1.5 )
 			{
-				qU8SVQUvt4.WriteAttributeString( "shareLineValue", axis.ShareLineValue.ToString() );
+				xmlWriter.WriteAttributeString( "shareLineValue", axis.ShareLineValue.ToString() );
 			}
-			qU8SVQUvt4.WriteEndElement();
+			xmlWriter.WriteEndElement();
 		}
 
 		/// <summary>
@@ -62,23 +62,23 @@ namespace ChartFactory
 			}
 			if ( arrayList.Count > 0 )
 			{
-				qU8SVQUvt4.WriteStartElement( "lines" );
+				xmlWriter.WriteStartElement( "lines" );
 				// The connection type is cast and written by enum name, while marker and dash
 				// values elsewhere are written as integers.
-				qU8SVQUvt4.WriteAttributeString( "connectionType", ( (ConnectionType)policy.DataSetConnectionType ).ToString() );
+				xmlWriter.WriteAttributeString( "connectionType", ( (ConnectionType)policy.DataSetConnectionType ).ToString() );
 				foreach ( DataSet dataSet2 in arrayList )
 				{
 					SerializeDataSet( dataSet2 );
 				}
-				qU8SVQUvt4.WriteEndElement();
+				xmlWriter.WriteEndElement();
 			}
 		}
 
 		private void SerializeRegressionPolicy( ScatterChartPolicy axes )
 		{
-			qU8SVQUvt4.WriteStartElement( "regressionPolicy" );
+			xmlWriter.WriteStartElement( "regressionPolicy" );
 			SerializeNumberFormat( axes.RegressionNumberFormat, ChartComponentFactory.RegressionLinesValuesNumberFormat, "labelFormat" );
-			qU8SVQUvt4.WriteEndElement();
+			xmlWriter.WriteEndElement();
 		}
 
 		private void DeserializeRegressionPolicy( ScatterChartPolicy axes, XPathNavigator navigator )
@@ -98,28 +98,28 @@ namespace ChartFactory
 
 		private void SerializeSingleRegressionLine( RegressionLine line )
 		{
-			qU8SVQUvt4.WriteStartElement( "regressionLine" );
+			xmlWriter.WriteStartElement( "regressionLine" );
 			// visible and showLabels are always written, unlike the style attributes, so loading
 			// restores them even when they are at their defaults.
-			qU8SVQUvt4.WriteAttributeString( "visible", XmlConvert.ToString( line.Visible ) );
-			qU8SVQUvt4.WriteAttributeString( "showLabels", XmlConvert.ToString( line.ShowLabels ) );
+			xmlWriter.WriteAttributeString( "visible", XmlConvert.ToString( line.Visible ) );
+			xmlWriter.WriteAttributeString( "showLabels", XmlConvert.ToString( line.ShowLabels ) );
 			if ( line.LineStyleInfo.IsColorCustom )
 			{
 				WriteColorToAttribute( line.LineStyleInfo.Color, "color" );
 			}
 			if ( line.LineStyleInfo.IsCustom )
 			{
-				qU8SVQUvt4.WriteAttributeString( "dashStyle", XmlConvert.ToString( (int)( (DataLineStyle)line.LineStyleInfo ).DashStyle ) );
-				qU8SVQUvt4.WriteAttributeString( "width", XmlConvert.ToString( line.LineStyleInfo.Width ) );
+				xmlWriter.WriteAttributeString( "dashStyle", XmlConvert.ToString( (int)( (DataLineStyle)line.LineStyleInfo ).DashStyle ) );
+				xmlWriter.WriteAttributeString( "width", XmlConvert.ToString( line.LineStyleInfo.Width ) );
 				// Both the pixel width and the HiMetric width are written; the reader prefers
 				// width and falls back to widthInHiMetrics only when width is absent.
-				qU8SVQUvt4.WriteAttributeString( "widthInHiMetrics", XmlConvert.ToString( Conv.ToHiMetrics( line.LineStyleInfo.Width ) ) );
+				xmlWriter.WriteAttributeString( "widthInHiMetrics", XmlConvert.ToString( Conv.ToHiMetrics( line.LineStyleInfo.Width ) ) );
 			}
 			SerializeChartLabel( "labelIntercept", line.LabelIntercept );
 			SerializeChartLabel( "labelEquation", line.LabelEquation );
 			SerializeChartLabel( "labelR2", line.LabelR2 );
 			SerializeChartLabel( "labelSlope", line.LabelSlope );
-			qU8SVQUvt4.WriteEndElement();
+			xmlWriter.WriteEndElement();
 		}
 
 		private void DeserializeSingleRegressionLine( RegressionLine regressionLine, DataSet ds, ScatterChartPolicy axes, XPathNavigator child )
@@ -211,13 +211,13 @@ namespace ChartFactory
 
 		private void SerializeDataSet( DataSet line )
 		{
-			qU8SVQUvt4.WriteStartElement( "line" );
-			qU8SVQUvt4.WriteAttributeString( "name", line.Name );
+			xmlWriter.WriteStartElement( "line" );
+			xmlWriter.WriteAttributeString( "name", line.Name );
 			// showConnectionLine is written only when true, so the reader leaves the existing
 			// value when the attribute is absent.
 			if ( line.ShowConnectionLine )
 			{
-				qU8SVQUvt4.WriteAttributeString( "showConnectionLine", XmlConvert.ToString( line.ShowConnectionLine ) );
+				xmlWriter.WriteAttributeString( "showConnectionLine", XmlConvert.ToString( line.ShowConnectionLine ) );
 			}
 			if ( line.SeriesStyle.IsColorCustom )
 			{
@@ -227,21 +227,21 @@ namespace ChartFactory
 			// custom if either is present.
 			if ( line.SeriesStyle.IsMarkerStyleCustom )
 			{
-				qU8SVQUvt4.WriteAttributeString( "markerSize", XmlConvert.ToString( line.SeriesStyle.MarkerSize ) );
-				qU8SVQUvt4.WriteAttributeString( "markerType", XmlConvert.ToString( (int)line.SeriesStyle.MarkerType ) );
+				xmlWriter.WriteAttributeString( "markerSize", XmlConvert.ToString( line.SeriesStyle.MarkerSize ) );
+				xmlWriter.WriteAttributeString( "markerType", XmlConvert.ToString( (int)line.SeriesStyle.MarkerType ) );
 			}
 			if ( line.SeriesStyle.IsLineStyleCustom )
 			{
-				qU8SVQUvt4.WriteAttributeString( "lineDashStyle", XmlConvert.ToString( (int)( (SeriesLineStyle)line.SeriesStyle ).LineDashStyle ) );
-				qU8SVQUvt4.WriteAttributeString( "lineWidth", XmlConvert.ToString( line.SeriesStyle.LineWidth ) );
-				qU8SVQUvt4.WriteAttributeString( "lineWidthInHimetrics", XmlConvert.ToString( Conv.ToHiMetrics( line.SeriesStyle.LineWidth ) ) );
+				xmlWriter.WriteAttributeString( "lineDashStyle", XmlConvert.ToString( (int)( (SeriesLineStyle)line.SeriesStyle ).LineDashStyle ) );
+				xmlWriter.WriteAttributeString( "lineWidth", XmlConvert.ToString( line.SeriesStyle.LineWidth ) );
+				xmlWriter.WriteAttributeString( "lineWidthInHimetrics", XmlConvert.ToString( Conv.ToHiMetrics( line.SeriesStyle.LineWidth ) ) );
 			}
 			// showLine is always written.
-			qU8SVQUvt4.WriteAttributeString( "showLine", XmlConvert.ToString( line.SeriesStyle.ShowLine ) );
+			xmlWriter.WriteAttributeString( "showLine", XmlConvert.ToString( line.SeriesStyle.ShowLine ) );
 			// Every written line carries a regressionLine element, which the reader needs in order
 			// to restore the regression settings.
 			SerializeSingleRegressionLine( line.RegressionLine );
-			qU8SVQUvt4.WriteEndElement();
+			xmlWriter.WriteEndElement();
 		}
 
 		private void DeserializeDataSet( DataSet line, ScatterChartPolicy axes, XPathNavigator node )

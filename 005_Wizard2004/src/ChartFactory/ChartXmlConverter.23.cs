@@ -44,7 +44,7 @@ namespace ChartFactory
             // no empty element appears in the output.
             if (dataSetsToWrite.Count > 0)
             {
-                qU8SVQUvt4.WriteStartElement(aKSnnkD6RI(129714));
+                xmlWriter.WriteStartElement(aKSnnkD6RI(129714));
                 enumerator = dataSetsToWrite.GetEnumerator();
                 try
                 {
@@ -60,7 +60,7 @@ namespace ChartFactory
                     if (disposable != null)
                         disposable.Dispose();
                 }
-                qU8SVQUvt4.WriteEndElement();
+                xmlWriter.WriteEndElement();
             }
         }
 
@@ -71,8 +71,8 @@ namespace ChartFactory
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void WriteDataSet(DataSet dataSet)
         {
-            qU8SVQUvt4.WriteStartElement(aKSnnkD6RI(129764));
-            qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(129794), dataSet.Name);
+            xmlWriter.WriteStartElement(aKSnnkD6RI(129764));
+            xmlWriter.WriteAttributeString(aKSnnkD6RI(129794), dataSet.Name);
             if (dataSet.AreaStyle.IsColorCustom)
             {
                 IcfJiRsVS4(dataSet.AreaStyle.Color, aKSnnkD6RI(129804));
@@ -82,13 +82,13 @@ namespace ChartFactory
                 // The pattern is stored by its UI display order, not by object, and ReadDataSet
                 // maps it back through WizardPatterns.GetByDisplayOrderUI, so the two must stay in
                 // step.
-                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(129818), XmlConvert.ToString(dataSet.AreaStyle.Pattern.DisplayOrderUI));
+                xmlWriter.WriteAttributeString(aKSnnkD6RI(129818), XmlConvert.ToString(dataSet.AreaStyle.Pattern.DisplayOrderUI));
             }
             if (dataSet.AreaStyle.Border.IsCustom)
             {
                 JcrNIx2Vh1(dataSet.AreaStyle.Border);
             }
-            qU8SVQUvt4.WriteEndElement();
+            xmlWriter.WriteEndElement();
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace ChartFactory
             // any field they share.
             while (borderNodes.MoveNext())
             {
-                psxNLlHg9R(dataSet.AreaStyle.Border, borderNodes.Current, AQnSq6ku03.ChartAppearance.ChartLines.SegmentBorder.Width);
+                psxNLlHg9R(dataSet.AreaStyle.Border, borderNodes.Current, bb_scatChart.ChartAppearance.ChartLines.SegmentBorder.Width);
             }
         }
 
@@ -143,84 +143,84 @@ namespace ChartFactory
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void WriteGanttChart()
         {
-            fiASrKOgrp = P8ZSAiOhUd as GanttChartPolicy;
-            if (fiASrKOgrp == null)
+            gc = chart as GanttChartPolicy;
+            if (gc == null)
             {
                 return;
             }
-            qU8SVQUvt4.WriteStartElement(aKSnnkD6RI(130034));
+            xmlWriter.WriteStartElement(aKSnnkD6RI(130034));
             // Date range attributes are written only when the auto range is off, because
             // ReadGanttChart reads the start and end dates only in that case.
-            if (!fiASrKOgrp.UseAutoDateRange)
+            if (!gc.UseAutoDateRange)
             {
-                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130070), (string)O0kBCQR6CrUrhZe2O5t(fiASrKOgrp.UseAutoDateRange));
-                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130106), XmlConvert.ToString(fiASrKOgrp.RangeStartDate));
-                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130138), XmlConvert.ToString(fiASrKOgrp.RangeEndDate));
+                xmlWriter.WriteAttributeString(aKSnnkD6RI(130070), (string)O0kBCQR6CrUrhZe2O5t(gc.UseAutoDateRange));
+                xmlWriter.WriteAttributeString(aKSnnkD6RI(130106), XmlConvert.ToString(gc.RangeStartDate));
+                xmlWriter.WriteAttributeString(aKSnnkD6RI(130138), XmlConvert.ToString(gc.RangeEndDate));
             }
-            qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130166), XmlConvert.ToString((int)fiASrKOgrp.ShowResourceColumn));
+            xmlWriter.WriteAttributeString(aKSnnkD6RI(130166), XmlConvert.ToString((int)gc.ShowResourceColumn));
             // Gridline flags are written only when set; the reader defaults missing ones to false
             // or None, so omitting them round-trips.
-            if (fiASrKOgrp.DisplayTaskDataAreaGridlines)
+            if (gc.DisplayTaskDataAreaGridlines)
             {
-                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130206), (string)O0kBCQR6CrUrhZe2O5t(fiASrKOgrp.DisplayTaskDataAreaGridlines));
+                xmlWriter.WriteAttributeString(aKSnnkD6RI(130206), (string)O0kBCQR6CrUrhZe2O5t(gc.DisplayTaskDataAreaGridlines));
             }
-            if (fiASrKOgrp.DisplayResourceDataAreaGridlines)
+            if (gc.DisplayResourceDataAreaGridlines)
             {
-                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130266), (string)O0kBCQR6CrUrhZe2O5t(fiASrKOgrp.DisplayResourceDataAreaGridlines));
+                xmlWriter.WriteAttributeString(aKSnnkD6RI(130266), (string)O0kBCQR6CrUrhZe2O5t(gc.DisplayResourceDataAreaGridlines));
             }
-            if (fiASrKOgrp.DisplayHorizTimelineDataAreaGridlines)
+            if (gc.DisplayHorizTimelineDataAreaGridlines)
             {
-                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130334), XmlConvert.ToString(fiASrKOgrp.DisplayHorizTimelineDataAreaGridlines));
+                xmlWriter.WriteAttributeString(aKSnnkD6RI(130334), XmlConvert.ToString(gc.DisplayHorizTimelineDataAreaGridlines));
             }
-            if ((int)uONUo5IKuHMSn2QCgsS(fiASrKOgrp) != 0)
+            if ((int)uONUo5IKuHMSn2QCgsS(gc) != 0)
             {
-                iKQOS9Rrkp9bsAyHs77(qU8SVQUvt4, aKSnnkD6RI(130412), XmlConvert.ToString((int)fiASrKOgrp.DisplayVertTimelineDataAreaGridlines));
+                iKQOS9Rrkp9bsAyHs77(xmlWriter, aKSnnkD6RI(130412), XmlConvert.ToString((int)gc.DisplayVertTimelineDataAreaGridlines));
             }
-            qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130488), (string)oCQCZIRnBTt2NWxXo4j((int)fiASrKOgrp.ShadingType));
-            iKQOS9Rrkp9bsAyHs77(qU8SVQUvt4, aKSnnkD6RI(130514), XmlConvert.ToString((int)B8SLjeIxoFpmvhiRJYk(fiASrKOgrp)));
-            if (Sd71DDIv0H501Htbduy(fiASrKOgrp.FitTestTable))
+            xmlWriter.WriteAttributeString(aKSnnkD6RI(130488), (string)oCQCZIRnBTt2NWxXo4j((int)gc.ShadingType));
+            iKQOS9Rrkp9bsAyHs77(xmlWriter, aKSnnkD6RI(130514), XmlConvert.ToString((int)B8SLjeIxoFpmvhiRJYk(gc)));
+            if (Sd71DDIv0H501Htbduy(gc.FitTestTable))
             {
-                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130552), XmlConvert.ToString(fiASrKOgrp.FitTestTable.Locked));
+                xmlWriter.WriteAttributeString(aKSnnkD6RI(130552), XmlConvert.ToString(gc.FitTestTable.Locked));
             }
-            LabelTypeEnum labelType = fiASrKOgrp.TaskTitleLabel.LabelType;
-            kY2Saw2g9Z(labelType.ToString(), fiASrKOgrp.TaskTitleLabel);
+            LabelTypeEnum labelType = gc.TaskTitleLabel.LabelType;
+            kY2Saw2g9Z(labelType.ToString(), gc.TaskTitleLabel);
             int resourceIndex = 0;
             // Exactly two resource columns, indexes 0 and 1, are always written, so
             // ResourcesAlignment and ResourceTitleLabels must hold at least two entries.
             while (resourceIndex < 2)
             {
-                qU8SVQUvt4.WriteStartElement(aKSnnkD6RI(130592));
-                iKQOS9Rrkp9bsAyHs77(qU8SVQUvt4, aKSnnkD6RI(130624), XmlConvert.ToString(resourceIndex));
-                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(130632), XmlConvert.ToString((int)fiASrKOgrp.ResourcesAlignment[resourceIndex]));
-                labelType = fiASrKOgrp.ResourceTitleLabels[resourceIndex].LabelType;
-                kY2Saw2g9Z(labelType.ToString(), fiASrKOgrp.ResourceTitleLabels[resourceIndex]);
-                qU8SVQUvt4.WriteEndElement();
+                xmlWriter.WriteStartElement(aKSnnkD6RI(130592));
+                iKQOS9Rrkp9bsAyHs77(xmlWriter, aKSnnkD6RI(130624), XmlConvert.ToString(resourceIndex));
+                xmlWriter.WriteAttributeString(aKSnnkD6RI(130632), XmlConvert.ToString((int)gc.ResourcesAlignment[resourceIndex]));
+                labelType = gc.ResourceTitleLabels[resourceIndex].LabelType;
+                kY2Saw2g9Z(labelType.ToString(), gc.ResourceTitleLabels[resourceIndex]);
+                xmlWriter.WriteEndElement();
                 resourceIndex++;
             }
             // The defaults for this chart type are passed with each stored parameter set,
             // presumably so each can be compared against them when written.
-            FitTestParameters defaultParameters = Wizard2004.Settings.Current.GetFitTestParameters(fiASrKOgrp.GeneralizedType);
-            kDdJOOHut1(defaultParameters, (FitTestParameters)OdYpl8Imkkk4fLLUZmP(fiASrKOgrp.FitTestTable, aKSnnkD6RI(130654)), aKSnnkD6RI(130704));
-            kDdJOOHut1(defaultParameters, (FitTestParameters)OdYpl8Imkkk4fLLUZmP(fiASrKOgrp.FitTestTable, aKSnnkD6RI(130754)), aKSnnkD6RI(130812));
-            kDdJOOHut1(defaultParameters, fiASrKOgrp.FitTestTable.GetParameters(aKSnnkD6RI(130870)), aKSnnkD6RI(130904));
-            kDdJOOHut1(defaultParameters, fiASrKOgrp.FitTestTable.GetParameters(aKSnnkD6RI(130938)), aKSnnkD6RI(130992));
-            kDdJOOHut1(defaultParameters, (FitTestParameters)OdYpl8Imkkk4fLLUZmP(V7ojYVIwmpoLpC2Scvr(fiASrKOgrp), aKSnnkD6RI(131046)), aKSnnkD6RI(131100));
+            FitTestParameters defaultParameters = Wizard2004.Settings.Current.GetFitTestParameters(gc.GeneralizedType);
+            kDdJOOHut1(defaultParameters, (FitTestParameters)OdYpl8Imkkk4fLLUZmP(gc.FitTestTable, aKSnnkD6RI(130654)), aKSnnkD6RI(130704));
+            kDdJOOHut1(defaultParameters, (FitTestParameters)OdYpl8Imkkk4fLLUZmP(gc.FitTestTable, aKSnnkD6RI(130754)), aKSnnkD6RI(130812));
+            kDdJOOHut1(defaultParameters, gc.FitTestTable.GetParameters(aKSnnkD6RI(130870)), aKSnnkD6RI(130904));
+            kDdJOOHut1(defaultParameters, gc.FitTestTable.GetParameters(aKSnnkD6RI(130938)), aKSnnkD6RI(130992));
+            kDdJOOHut1(defaultParameters, (FitTestParameters)OdYpl8Imkkk4fLLUZmP(V7ojYVIwmpoLpC2Scvr(gc), aKSnnkD6RI(131046)), aKSnnkD6RI(131100));
             // The custom shading period is written only for manual shading, matching the reader,
             // which looks for it only in that case.
-            if (fiASrKOgrp.ShadingType == ShadingTypeEnum.Manual)
+            if (gc.ShadingType == ShadingTypeEnum.Manual)
             {
-                qU8SVQUvt4.WriteStartElement(aKSnnkD6RI(131154));
-                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(131184), XmlConvert.ToString(fiASrKOgrp.CustomShadingPeriod.Level));
-                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(131198), XmlConvert.ToString(((WizTimePeriod)EvwUTnIeTbLlm1X6vmR(fiASrKOgrp)).StartPeriodDate));
-                qU8SVQUvt4.WriteAttributeString(aKSnnkD6RI(131212), XmlConvert.ToString(fiASrKOgrp.CustomShadingPeriod.EndPeriodDate));
-                qU8SVQUvt4.WriteEndElement();
+                xmlWriter.WriteStartElement(aKSnnkD6RI(131154));
+                xmlWriter.WriteAttributeString(aKSnnkD6RI(131184), XmlConvert.ToString(gc.CustomShadingPeriod.Level));
+                xmlWriter.WriteAttributeString(aKSnnkD6RI(131198), XmlConvert.ToString(((WizTimePeriod)EvwUTnIeTbLlm1X6vmR(gc)).StartPeriodDate));
+                xmlWriter.WriteAttributeString(aKSnnkD6RI(131212), XmlConvert.ToString(gc.CustomShadingPeriod.EndPeriodDate));
+                xmlWriter.WriteEndElement();
             }
-            GIZSPmS92s((WizHeader)ote43lI19nAf7fPPkH4(fiASrKOgrp));
-            if (fiASrKOgrp.DateLine != null)
+            GIZSPmS92s((WizHeader)ote43lI19nAf7fPPkH4(gc));
+            if (gc.DateLine != null)
             {
-                mFFSeYho97(fiASrKOgrp.DateLine);
+                mFFSeYho97(gc.DateLine);
             }
-            IEnumerator taskEnumerator = fiASrKOgrp.Tasks.Values.GetEnumerator();
+            IEnumerator taskEnumerator = gc.Tasks.Values.GetEnumerator();
             try
             {
                 while (taskEnumerator.MoveNext())
@@ -235,7 +235,7 @@ namespace ChartFactory
                 if (disposable != null)
                     disposable.Dispose();
             }
-            qU8SVQUvt4.WriteEndElement();
+            xmlWriter.WriteEndElement();
         }
 
         /// <summary>
@@ -245,7 +245,7 @@ namespace ChartFactory
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ReadGanttChart(XPathNavigator navigator)
         {
-            fiASrKOgrp = P8ZSAiOhUd as GanttChartPolicy;
+            gc = chart as GanttChartPolicy;
             // Moves to the document root so the chart query is not relative to wherever the caller
             // left the navigator.
             navigator.MoveToRoot();
@@ -257,23 +257,23 @@ namespace ChartFactory
             XMLAttributesReader attributes = new XMLAttributesReader(chartNodes.Current);
             // The auto date range defaults to true, and the explicit dates are read only after it
             // is set, because they depend on it.
-            mh0U1lIzO5cVbroSORb(fiASrKOgrp, attributes.Get<bool>(aKSnnkD6RI(131280), true));
-            if (!fiASrKOgrp.UseAutoDateRange)
+            mh0U1lIzO5cVbroSORb(gc, attributes.Get<bool>(aKSnnkD6RI(131280), true));
+            if (!gc.UseAutoDateRange)
             {
-                fiASrKOgrp.RangeStartDate = attributes.Get<long>(aKSnnkD6RI(131316), fiASrKOgrp.RangeStartDate);
-                fiASrKOgrp.RangeEndDate = attributes.Get<long>(aKSnnkD6RI(131348), iyHENY9a3um28Z1VFr1(fiASrKOgrp));
+                gc.RangeStartDate = attributes.Get<long>(aKSnnkD6RI(131316), gc.RangeStartDate);
+                gc.RangeEndDate = attributes.Get<long>(aKSnnkD6RI(131348), iyHENY9a3um28Z1VFr1(gc));
             }
-            fiASrKOgrp.ShowResourceColumn = attributes.Get<ResourceColumnSelection>(aKSnnkD6RI(131376), fiASrKOgrp.ShowResourceColumn);
-            PKXJmvHiIa(P8ZSAiOhUd.ChartLayout, navigator);
-            fiASrKOgrp.DisplayTaskDataAreaGridlines = attributes.Get<bool>(aKSnnkD6RI(131416), false);
-            VwX7Mu95VIDTTeb98pj(fiASrKOgrp, attributes.Get<bool>(aKSnnkD6RI(131476), false));
-            fiASrKOgrp.DisplayHorizTimelineDataAreaGridlines = attributes.Get<bool>(aKSnnkD6RI(131544), false);
-            fiASrKOgrp.DisplayVertTimelineDataAreaGridlines = attributes.Get<HeaderTypeEnum>(aKSnnkD6RI(131622), HeaderTypeEnum.None);
-            fiASrKOgrp.ShadingType = attributes.Get<ShadingTypeEnum>(aKSnnkD6RI(131698), fiASrKOgrp.ShadingType);
-            fiASrKOgrp.LabelsDisplayMask = attributes.Get<GanttLabelDisplayEnum>(aKSnnkD6RI(131724), fiASrKOgrp.LabelsDisplayMask);
+            gc.ShowResourceColumn = attributes.Get<ResourceColumnSelection>(aKSnnkD6RI(131376), gc.ShowResourceColumn);
+            PKXJmvHiIa(chart.ChartLayout, navigator);
+            gc.DisplayTaskDataAreaGridlines = attributes.Get<bool>(aKSnnkD6RI(131416), false);
+            VwX7Mu95VIDTTeb98pj(gc, attributes.Get<bool>(aKSnnkD6RI(131476), false));
+            gc.DisplayHorizTimelineDataAreaGridlines = attributes.Get<bool>(aKSnnkD6RI(131544), false);
+            gc.DisplayVertTimelineDataAreaGridlines = attributes.Get<HeaderTypeEnum>(aKSnnkD6RI(131622), HeaderTypeEnum.None);
+            gc.ShadingType = attributes.Get<ShadingTypeEnum>(aKSnnkD6RI(131698), gc.ShadingType);
+            gc.LabelsDisplayMask = attributes.Get<GanttLabelDisplayEnum>(aKSnnkD6RI(131724), gc.LabelsDisplayMask);
             // A missing lock attribute yields a locked table, matching the writer, which omits the
             // attribute in some cases.
-            fiASrKOgrp.FitTestTable.Locked = attributes.Get<bool>(aKSnnkD6RI(131762), true);
+            gc.FitTestTable.Locked = attributes.Get<bool>(aKSnnkD6RI(131762), true);
             XPathNodeIterator headerNodes = (XPathNodeIterator)aIZEvUNEOcqj0YdrpWW(chartNodes.Current, aKSnnkD6RI(131802));
             if (headerNodes.MoveNext())
             {
@@ -282,7 +282,7 @@ namespace ChartFactory
             XPathNodeIterator taskTitleNodes = chartNodes.Current.Select(string.Format(aKSnnkD6RI(131824), Wizard2004.LabelTypeEnum.Tasks_Title_Label.ToString()));
             if (taskTitleNodes.MoveNext())
             {
-                yXIS2ndDbD(fiASrKOgrp.TaskTitleLabel, (XPathNavigator)YP0r8uNINh70l1PItEd(taskTitleNodes));
+                yXIS2ndDbD(gc.TaskTitleLabel, (XPathNavigator)YP0r8uNINh70l1PItEd(taskTitleNodes));
             }
             XPathNodeIterator resourceNodes = chartNodes.Current.Select(aKSnnkD6RI(131860));
             while (resourceNodes.MoveNext())
@@ -295,46 +295,46 @@ namespace ChartFactory
                 {
                     continue;
                 }
-                fiASrKOgrp.ResourcesAlignment[resourceIndex] = resourceAttributes.Get<ContentAlignment>(aKSnnkD6RI(131900), fiASrKOgrp.ResourcesAlignment[resourceIndex]);
+                gc.ResourcesAlignment[resourceIndex] = resourceAttributes.Get<ContentAlignment>(aKSnnkD6RI(131900), gc.ResourcesAlignment[resourceIndex]);
                 XPathNodeIterator labelNodes = resourceNodes.Current.Select(aKSnnkD6RI(131922));
                 if (!labelNodes.MoveNext())
                 {
                     continue;
                 }
-                IWizLabel label = fiASrKOgrp.ResourceTitleLabels[resourceIndex];
+                IWizLabel label = gc.ResourceTitleLabels[resourceIndex];
                 yXIS2ndDbD(label, (XPathNavigator)YP0r8uNINh70l1PItEd(labelNodes));
             }
             XPathNodeIterator parameterNodes = chartNodes.Current.Select(aKSnnkD6RI(131936));
             // The lock state just read is saved, the table unlocked so parameter sets can be
             // added, and the saved state restored afterwards.
-            bool wasLocked = fiASrKOgrp.FitTestTable.Locked;
-            ERB51L9pR3K4rioefUB(fiASrKOgrp.FitTestTable, false);
+            bool wasLocked = gc.FitTestTable.Locked;
+            ERB51L9pR3K4rioefUB(gc.FitTestTable, false);
             while (parameterNodes.MoveNext())
             {
                 FitTestParameters parameters = new FitTestParameters();
                 string parametersName = "";
                 pnMJkv6Rot(parameters, out parametersName, parameterNodes.Current);
-                fiASrKOgrp.FitTestTable.AddParamters(parametersName, parameters);
+                gc.FitTestTable.AddParamters(parametersName, parameters);
             }
-            ERB51L9pR3K4rioefUB(V7ojYVIwmpoLpC2Scvr(fiASrKOgrp), wasLocked);
+            ERB51L9pR3K4rioefUB(V7ojYVIwmpoLpC2Scvr(gc), wasLocked);
             // The chart is recalculated after the date range and fit-test parameters are in place
             // and before the shading period, date line and tasks are applied.
-            fiASrKOgrp.RecalculateChart();
-            if (fiASrKOgrp.ShadingType == ShadingTypeEnum.Manual)
+            gc.RecalculateChart();
+            if (gc.ShadingType == ShadingTypeEnum.Manual)
             {
                 // A manual shading period is created when missing, so reading the period
                 // attributes always has a target even if the period element is absent.
-                if (fiASrKOgrp.CustomShadingPeriod == null)
+                if (gc.CustomShadingPeriod == null)
                 {
-                    fiASrKOgrp.CustomShadingPeriod = new WizTimePeriod();
+                    gc.CustomShadingPeriod = new WizTimePeriod();
                 }
                 XPathNodeIterator periodNodes = chartNodes.Current.Select(aKSnnkD6RI(131974));
                 if (cFFjoLNTG04VnSUrY5L(periodNodes))
                 {
                     XMLAttributesReader periodAttributes = new XMLAttributesReader(periodNodes.Current);
-                    NNRrR79Rt4OVUfFVeCV(fiASrKOgrp.CustomShadingPeriod, periodAttributes.Get<int>(aKSnnkD6RI(132004), wrATM49VtTH63daoW4m(fiASrKOgrp.CustomShadingPeriod)));
-                    fiASrKOgrp.CustomShadingPeriod.StartPeriodDate = periodAttributes.Get<long>(aKSnnkD6RI(132018), fiASrKOgrp.CustomShadingPeriod.StartPeriodDate);
-                    ((WizTimePeriod)EvwUTnIeTbLlm1X6vmR(fiASrKOgrp)).EndPeriodDate = periodAttributes.Get<long>(aKSnnkD6RI(132032), fiASrKOgrp.CustomShadingPeriod.EndPeriodDate);
+                    NNRrR79Rt4OVUfFVeCV(gc.CustomShadingPeriod, periodAttributes.Get<int>(aKSnnkD6RI(132004), wrATM49VtTH63daoW4m(gc.CustomShadingPeriod)));
+                    gc.CustomShadingPeriod.StartPeriodDate = periodAttributes.Get<long>(aKSnnkD6RI(132018), gc.CustomShadingPeriod.StartPeriodDate);
+                    ((WizTimePeriod)EvwUTnIeTbLlm1X6vmR(gc)).EndPeriodDate = periodAttributes.Get<long>(aKSnnkD6RI(132032), gc.CustomShadingPeriod.EndPeriodDate);
                 }
             }
             XPathNodeIterator dateLineNodes = chartNodes.Current.Select(aKSnnkD6RI(132042));
@@ -342,11 +342,11 @@ namespace ChartFactory
             {
                 // A date line object is created only when the XML contains one; an existing date
                 // line is otherwise kept unchanged.
-                if (fiASrKOgrp.DateLine == null)
+                if (gc.DateLine == null)
                 {
-                    fiASrKOgrp.DateLine = new WizDateLine();
+                    gc.DateLine = new WizDateLine();
                 }
-                Rp3SEn6IGQ(fiASrKOgrp.DateLine, dateLineNodes.Current);
+                Rp3SEn6IGQ(gc.DateLine, dateLineNodes.Current);
             }
             XPathNodeIterator taskNodes = chartNodes.Current.Select(aKSnnkD6RI(132068));
             while (taskNodes.MoveNext())
@@ -354,7 +354,7 @@ namespace ChartFactory
                 X8uSSxe2TH(taskNodes.Current);
             }
             // Border colors are refreshed last, after all tasks have been read.
-            fiASrKOgrp.UpdateBorderColors();
+            gc.UpdateBorderColors();
         }
     }
 }

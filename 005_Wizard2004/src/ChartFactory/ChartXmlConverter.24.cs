@@ -22,9 +22,9 @@ namespace ChartFactory
 			string key;
 			// The id written is the task's key in the chart's task list, which TasksFromXml uses
 			// as an index into that list when reading back.
-			key = fiASrKOgrp.Tasks.GetKey(fiASrKOgrp.Tasks.IndexOfValue(task)).ToString();
-			qU8SVQUvt4.WriteStartElement("task");
-			qU8SVQUvt4.WriteAttributeString("task_id", key);
+			key = gc.Tasks.GetKey(gc.Tasks.IndexOfValue(task)).ToString();
+			xmlWriter.WriteStartElement("task");
+			xmlWriter.WriteAttributeString("task_id", key);
 
 			if (task.ShadingColor != null)
 			{
@@ -56,7 +56,7 @@ namespace ChartFactory
 						MilestoneToXml(m, key2);
 				}
 			}
-			qU8SVQUvt4.WriteEndElement();
+			xmlWriter.WriteEndElement();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -67,7 +67,7 @@ namespace ChartFactory
 			WizTask task;
 			XMLAttributesReader o = new XMLAttributesReader(htPath);
 			index = o.Get<int>("task_id", 0);
-			task = (WizTask)fiASrKOgrp.Tasks[index];
+			task = (WizTask)gc.Tasks[index];
 			task.ShadingColor = ColorStylesFromXml(htPath, task.ShadingColor);
 
 			XPathNodeIterator labels = htPath.Select("label[@type='" + LabelTypeEnum.Task_Label + "']");
@@ -106,14 +106,14 @@ namespace ChartFactory
 			// custom shading period on start, end and level, or it has a label to serialize, or it
 			// has a background colour. Because && binds tighter than ||, the three matching tests
 			// form one condition.
-			if (this.fiASrKOgrp.CustomShadingPeriod != null && p.StartPeriodDate == this.fiASrKOgrp.CustomShadingPeriod.StartPeriodDate && p.EndPeriodDate == this.fiASrKOgrp.CustomShadingPeriod.EndPeriodDate && p.Level == this.fiASrKOgrp.CustomShadingPeriod.Level || p.Label.ShouldSerialize() || p.BackgroundColor != null)
+			if (this.gc.CustomShadingPeriod != null && p.StartPeriodDate == this.gc.CustomShadingPeriod.StartPeriodDate && p.EndPeriodDate == this.gc.CustomShadingPeriod.EndPeriodDate && p.Level == this.gc.CustomShadingPeriod.Level || p.Label.ShouldSerialize() || p.BackgroundColor != null)
 			{
-				this.qU8SVQUvt4.WriteStartElement("level2_header");
-				this.qU8SVQUvt4.WriteAttributeString("index", index.ToString());
+				this.xmlWriter.WriteStartElement("level2_header");
+				this.xmlWriter.WriteAttributeString("index", index.ToString());
 				if (p.BackgroundColor != null)
 					this.ColorStylesToXml(p.BackgroundColor, "period_color");
 				this.LabelToXml(((IWizLabel)p.Label).LabelType.ToString(), p.Label);
-				this.qU8SVQUvt4.WriteEndElement();
+				this.xmlWriter.WriteEndElement();
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -130,7 +130,7 @@ namespace ChartFactory
 				// Only the "custom_shading" attribute makes this period the chart's custom shading
 				// period; nothing here clears an earlier one.
 				if (att.ValueIsTrue("custom_shading"))
-					fiASrKOgrp.CustomShadingPeriod = occ;
+					gc.CustomShadingPeriod = occ;
 				XPathNodeIterator labels = htPath.Select( "label[@type='"+LabelTypeEnum.Time_Period_Label+"']");
 				if (labels.MoveNext())
 					StandardFromXml(occ.Label, labels.Current);
@@ -139,37 +139,37 @@ namespace ChartFactory
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void HeaderToXml(WizHeader h)
 		{
-			qU8SVQUvt4.WriteStartElement("time_axis");
+			xmlWriter.WriteStartElement("time_axis");
 			// Formats are stored as their integer ids; TimePeriodsFromXml reads them back as
 			// IDTimeHeadingEnum.
-			qU8SVQUvt4.WriteAttributeString("level1_id", XmlConvert.ToString((int)h.Level1.FormatID));
-			qU8SVQUvt4.WriteAttributeString("level2_id", XmlConvert.ToString((int)h.Level2.FormatID));
-			qU8SVQUvt4.WriteAttributeString("date_format", (string)DatesFormatEnumToString((int)h.DateFormat));
-			qU8SVQUvt4.WriteAttributeString("date_display_format", h.DateDisplayFormat);
+			xmlWriter.WriteAttributeString("level1_id", XmlConvert.ToString((int)h.Level1.FormatID));
+			xmlWriter.WriteAttributeString("level2_id", XmlConvert.ToString((int)h.Level2.FormatID));
+			xmlWriter.WriteAttributeString("date_format", (string)DatesFormatEnumToString((int)h.DateFormat));
+			xmlWriter.WriteAttributeString("date_display_format", h.DateDisplayFormat);
 
 			if (h.BackgroundColor != null)
 				ColorStylesToXml(h.BackgroundColor, "header_color");
 
 			// A nested "time_axis" element holds the level-1 periods; TimePeriodsFromXml reads it
 			// as the first "time_axis" child and looks for "tp_munit" entries in it.
-			qU8SVQUvt4.WriteStartElement("time_axis");
+			xmlWriter.WriteStartElement("time_axis");
 			for (int i = 0; i < ((ArrayList)h.Level1TimePeriods).Count; i++)
 			{
 
 				TimePeriodToXml(h.Level1TimePeriods[i] as WizTimePeriod, i);
 
 			}
-			qU8SVQUvt4.WriteEndElement();
+			xmlWriter.WriteEndElement();
 
-			this.qU8SVQUvt4.WriteStartElement("level2_headers");
+			this.xmlWriter.WriteStartElement("level2_headers");
 
 			for (int h2 = 0; h2 < h.Level2TimePeriods.Count; h2++)
 			{
 				TimePeriodToXml(h.Level2TimePeriods[h2] as WizTimePeriod, h2);
 			}
 
-			this.qU8SVQUvt4.WriteEndElement();
-			qU8SVQUvt4.WriteEndElement();
+			this.xmlWriter.WriteEndElement();
+			xmlWriter.WriteEndElement();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void TimePeriodsFromXml(XPathNavigator htPath)
@@ -182,28 +182,28 @@ namespace ChartFactory
 			if (level1 == IDTimeHeadingEnum.Obsolete)
 				level1 = IDTimeHeadingEnum.Abs_Monthly_TLA;
 
-			fiASrKOgrp.Header.Level1 = Wizard2004.Settings.Current.GetTimePeriodFormat(level1);
+			gc.Header.Level1 = Wizard2004.Settings.Current.GetTimePeriodFormat(level1);
 			IDTimeHeadingEnum level2 = IDTimeHeadingEnum.Obsolete;
 			level2 = new XMLAttributesReader(htPath).Get<IDTimeHeadingEnum>("level2_id", level2);
 			if (level2 == IDTimeHeadingEnum.Obsolete)
 				level2 = IDTimeHeadingEnum.Abs_Weekly_Sun;
-			fiASrKOgrp.Header.Level2 = (WizTimePeriodFormat)Wizard2004.Settings.Current.GetTimePeriodFormat(level2);
+			gc.Header.Level2 = (WizTimePeriodFormat)Wizard2004.Settings.Current.GetTimePeriodFormat(level2);
 
-			this.fiASrKOgrp.Header.DateFormat = (DatesFormatEnum)new XMLAttributesReader(htPath).Get<DatesFormatEnum>("date_format", fiASrKOgrp.Header.DateFormat);
-			this.fiASrKOgrp.Header.DateDisplayFormat = (string)new XMLAttributesReader(htPath).Get<string>("date_display_format", fiASrKOgrp.Header.DateDisplayFormat);
+			this.gc.Header.DateFormat = (DatesFormatEnum)new XMLAttributesReader(htPath).Get<DatesFormatEnum>("date_format", gc.Header.DateFormat);
+			this.gc.Header.DateDisplayFormat = (string)new XMLAttributesReader(htPath).Get<string>("date_display_format", gc.Header.DateDisplayFormat);
 
-			this.fiASrKOgrp.Header.BackgroundColor = ColorStylesFromXml(htPath, this.fiASrKOgrp.Header.BackgroundColor);
+			this.gc.Header.BackgroundColor = ColorStylesFromXml(htPath, this.gc.Header.BackgroundColor);
 			// Formats and header settings are applied before the stored periods, because the
 			// per-period overrides below index into Level1TimePeriods and Level2TimePeriods as
 			// they stand at this point.
-			HeaderFromXml(fiASrKOgrp.Header);
+			HeaderFromXml(gc.Header);
 
 			XPathNodeIterator axes = htPath.Select("time_axis");
 			if (axes.MoveNext())
 			{
 				XPathNodeIterator indexes = axes.Current.Select("tp_munit");
 				while (indexes.MoveNext())
-					Level1FromXml(fiASrKOgrp.Header.Level1TimePeriods, indexes.Current);
+					Level1FromXml(gc.Header.Level1TimePeriods, indexes.Current);
 			}
 
 			XPathNodeIterator upperAxes = htPath.Select("level2_headers");
@@ -211,22 +211,22 @@ namespace ChartFactory
 			{
 				XPathNodeIterator indexes = upperAxes.Current.Select("level2_header");
 				while (indexes.MoveNext())
-					Level1FromXml(fiASrKOgrp.Header.Level2TimePeriods, indexes.Current);
+					Level1FromXml(gc.Header.Level2TimePeriods, indexes.Current);
 			}
 			// The parent is set last, after all header fields have been assigned.
-			fiASrKOgrp.Header.Parent = this.fiASrKOgrp;
+			gc.Header.Parent = this.gc;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void DateLineToXml(WizDateLine d)
 		{
-			qU8SVQUvt4.WriteStartElement("marker_line");
+			xmlWriter.WriteStartElement("marker_line");
 			// The date is written as its raw Value; when read back, it is rebuilt as an absolute
 			// or relative date depending on the chart type.
-			qU8SVQUvt4.WriteAttributeString("date", XmlConvert.ToString(d.Date.Value));
+			xmlWriter.WriteAttributeString("date", XmlConvert.ToString(d.Date.Value));
 			LineStylesToXml(d.TimeLineStyle);
 			MarkerStylesToXml(0, d.StartMarkerStyle);
 			MarkerStylesToXml(1, d.EndMarkerStyle);
-			qU8SVQUvt4.WriteEndElement();
+			xmlWriter.WriteEndElement();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void DateLineFromXml(WizDateLine line, XPathNavigator htPath)
@@ -238,7 +238,7 @@ namespace ChartFactory
 			// A missing date leaves the line's current date unchanged; -1 therefore cannot be
 			// stored as a real date.
 			if (num != -1L)
-				if (fiASrKOgrp is AbsoluteGanttChart)
+				if (gc is AbsoluteGanttChart)
 					line.Date = new WizDateAbsolute(num, null);
 				else
 					line.Date = new WizDateRelative(num);
@@ -250,24 +250,24 @@ namespace ChartFactory
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void TimeLineToXml(WizTimeLine t, string dataLabel)
 		{
-			qU8SVQUvt4.WriteStartElement("event");
+			xmlWriter.WriteStartElement("event");
 
 			// dataLabel is the occurrence key; OccurrenceFromXml parses it as an int index into
 			// the task's occurrences.
-			qU8SVQUvt4.WriteAttributeString("data_label", dataLabel);
+			xmlWriter.WriteAttributeString("data_label", dataLabel);
 
 			this.LineStylesToXml(t.TimeLineStyle);
 
 			// Visibility flags are written only when true; the reader treats a missing flag as
 			// false.
 			if (t.EndDateLabel.Visible)
-				qU8SVQUvt4.WriteAttributeString("end_date", XmlConvert.ToString(true));
+				xmlWriter.WriteAttributeString("end_date", XmlConvert.ToString(true));
 			if (t.StartDateLabel.Visible)
-				qU8SVQUvt4.WriteAttributeString("start_date", XmlConvert.ToString(true));
+				xmlWriter.WriteAttributeString("start_date", XmlConvert.ToString(true));
 			if (t.DurationLabel.Visible)
-				qU8SVQUvt4.WriteAttributeString("duration", XmlConvert.ToString(true));
+				xmlWriter.WriteAttributeString("duration", XmlConvert.ToString(true));
 			if (t.CustomLabel.Visible)
-				qU8SVQUvt4.WriteAttributeString("custom_label", (string)XmlConvert.ToString(true));
+				xmlWriter.WriteAttributeString("custom_label", (string)XmlConvert.ToString(true));
 			this.StringVisibleToXml(t.EndDateLabel.LabelType.ToString(), (IWizLabel)t.EndDateLabel);
 			this.StringVisibleToXml(t.DurationLabel.LabelType.ToString(), t.DurationLabel);
 			this.StringVisibleToXml(t.StartDateLabel.LabelType.ToString(), (IWizLabel)t.StartDateLabel);
@@ -275,7 +275,7 @@ namespace ChartFactory
 			StringVisibleToXml(((IWizLabel)t.CustomLabel).LabelType.ToString(), t.CustomLabel);
 			this.MarkerStylesToXml(0, t.StartMarkerStyle);
 			this.MarkerStylesToXml(1, t.EndMarkerStyle);
-			qU8SVQUvt4.WriteEndElement();
+			xmlWriter.WriteEndElement();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -18,20 +18,20 @@ namespace ChartFactory
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExportMilestoneLabels(WizMilestone wizMilestone, string StartMarkerStyle)
         {
-            qU8SVQUvt4.WriteStartElement("Milestone");
-            qU8SVQUvt4.WriteAttributeString("StartMarkerStyle", StartMarkerStyle);
+            xmlWriter.WriteStartElement("Milestone");
+            xmlWriter.WriteAttributeString("StartMarkerStyle", StartMarkerStyle);
 
             if (wizMilestone.StartDateLabel.Visible)
-                qU8SVQUvt4.WriteAttributeString("ShowStartMarkerLabel", XmlConvert.ToString(true));
+                xmlWriter.WriteAttributeString("ShowStartMarkerLabel", XmlConvert.ToString(true));
 
             if (wizMilestone.CustomLabel.Visible)
-                qU8SVQUvt4.WriteAttributeString("ShowCustomLabel", XmlConvert.ToString(true));
+                xmlWriter.WriteAttributeString("ShowCustomLabel", XmlConvert.ToString(true));
                         
             ExportLabel(((IWizLabel)wizMilestone).LabelType.ToString(), wizMilestone.StartDateLabel);
             ExportLabel(wizMilestone.CustomLabel.LabelType.ToString(), wizMilestone.CustomLabel);
             ExportMarkerStyle(0, wizMilestone.StartMarkerStyle);
 
-            qU8SVQUvt4.WriteEndElement();
+            xmlWriter.WriteEndElement();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -65,18 +65,18 @@ namespace ChartFactory
             if (!settings.IsCustom && !settings.IsColorCustom)
                 return;
 
-            qU8SVQUvt4.WriteStartElement("DataPointMarker");
-            qU8SVQUvt4.WriteAttributeString("Occurrence", occurrence.ToString());
+            xmlWriter.WriteStartElement("DataPointMarker");
+            xmlWriter.WriteAttributeString("Occurrence", occurrence.ToString());
 
             if (settings.IsCustom)
             {
-                qU8SVQUvt4.WriteAttributeString("Shape", XmlConvert.ToString((int)settings.MarkerType));
-                qU8SVQUvt4.WriteAttributeString("Size", XmlConvert.ToString(settings.Size));
+                xmlWriter.WriteAttributeString("Shape", XmlConvert.ToString((int)settings.MarkerType));
+                xmlWriter.WriteAttributeString("Size", XmlConvert.ToString(settings.Size));
             }
             if (settings.IsColorCustom)
                 ExportColor(settings.Color, "Color");
 
-            qU8SVQUvt4.WriteEndElement();
+            xmlWriter.WriteEndElement();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -119,9 +119,9 @@ namespace ChartFactory
             if (ls.IsCustom)
             {
                 if (ls.DashStyle != LineStyle.DefaultLineStyle.DashStyle || ls.Width == LineStyle.DefaultLineStyle.Weight)
-                    qU8SVQUvt4.WriteAttributeString("Type", XmlConvert.ToString((int)ls.DashStyle));
+                    xmlWriter.WriteAttributeString("Type", XmlConvert.ToString((int)ls.DashStyle));
                 if (ls.Width != LineStyle.DefaultLineStyle.Weight)
-                    qU8SVQUvt4.WriteAttributeString("Weight", XmlConvert.ToString(ls.Width));
+                    xmlWriter.WriteAttributeString("Weight", XmlConvert.ToString(ls.Width));
             }
             if (ls.IsColorCustom)
                 ExportColor(ls.Color, "Color");

@@ -28,41 +28,41 @@ namespace ChartFactory
         [MethodImplAttribute(MethodImplOptions.NoInlining)]
         void WriteLabelStatus(string displayOrderString, IWizLabel label)
         {
-            qU8SVQUvt4.WriteStartElement("LabelStatus");
-            qU8SVQUvt4.WriteAttributeString("DisplayOrder", displayOrderString);
-            qU8SVQUvt4.WriteAttributeString("LabelType", XmlConvert.ToString((int) label.LabelType));
+            xmlWriter.WriteStartElement("LabelStatus");
+            xmlWriter.WriteAttributeString("DisplayOrder", displayOrderString);
+            xmlWriter.WriteAttributeString("LabelType", XmlConvert.ToString((int) label.LabelType));
             if (label.IsAsianVerticalLabel)
-                qU8SVQUvt4.WriteAttributeString("IsAsianVerticalLabel", XmlConvert.ToString(true));
+                xmlWriter.WriteAttributeString("IsAsianVerticalLabel", XmlConvert.ToString(true));
 
-            qU8SVQUvt4.WriteAttributeString("Status", label.Status.ToString());
+            xmlWriter.WriteAttributeString("Status", label.Status.ToString());
             // IsResized is written only when Status is not already Resized, so the same fact is
             // not stored twice. Annotated below follows the same rule.
             if (label.IsResized && label.Status != LabelStatusEnum.Resized)
-                qU8SVQUvt4.WriteAttributeString("IsResized", XmlConvert.ToString(true));
+                xmlWriter.WriteAttributeString("IsResized", XmlConvert.ToString(true));
 
             if (label.Annotated && label.Status != LabelStatusEnum.Annotated)
-                qU8SVQUvt4.WriteAttributeString("Annotated", XmlConvert.ToString(true));
+                xmlWriter.WriteAttributeString("Annotated", XmlConvert.ToString(true));
 
             // SpecialFontSize is kept only for unchanged labels. The cast unwraps the non-null
             // value.
             if (label.Status == LabelStatusEnum.NoChange)
                 if (label.SpecialFontSize != null)
-                    qU8SVQUvt4.WriteAttributeString("SpecialFontSize", XmlConvert.ToString((float)label.SpecialFontSize));
+                    xmlWriter.WriteAttributeString("SpecialFontSize", XmlConvert.ToString((float)label.SpecialFontSize));
 
             // Stored as "X,Y" in XmlConvert's invariant form, for example "12.5,30".
             if (label.IsManualLabel)
-                qU8SVQUvt4.WriteAttributeString("UserLocation", XmlConvert.ToString(label.Location.X) + "," + XmlConvert.ToString(label.Location.Y));
+                xmlWriter.WriteAttributeString("UserLocation", XmlConvert.ToString(label.Location.X) + "," + XmlConvert.ToString(label.Location.Y));
             // The default side elbow size is omitted.
             if (label.Elbow != WizDrawingUtilities.SIDE_ELBOW_SIZE)
-                qU8SVQUvt4.WriteAttributeString("Elbow", XmlConvert.ToString(label.Elbow));
+                xmlWriter.WriteAttributeString("Elbow", XmlConvert.ToString(label.Elbow));
             if (label.IsTextChanged)
-                qU8SVQUvt4.WriteAttributeString("Text", label.Text);
+                xmlWriter.WriteAttributeString("Text", label.Text);
 
             float fontSize = label.FontSize;
             // A Resized label stores its font size only when it is a real number. NaN is left out.
             if (label.Status == LabelStatusEnum.Edited || label.Status == LabelStatusEnum.Moved ||
                 (label.Status == LabelStatusEnum.Resized && !Single.IsNaN(fontSize)))
-                qU8SVQUvt4.WriteAttributeString("FontSize", XmlConvert.ToString(label.FontSize));
+                xmlWriter.WriteAttributeString("FontSize", XmlConvert.ToString(label.FontSize));
 
             if (label.IsColorChanged)
             {
@@ -71,16 +71,16 @@ namespace ChartFactory
 
             // Edited labels always store the CJKV family, even when the flag is unset.
             if (label.IsCJKVFamilyChanged || label.Status == LabelStatusEnum.Edited)
-                qU8SVQUvt4.WriteAttributeString("CJKVFontFamily", label.CJKVFontFamily);
+                xmlWriter.WriteAttributeString("CJKVFontFamily", label.CJKVFontFamily);
 
             if (label.Status == LabelStatusEnum.Edited || label.Status == LabelStatusEnum.Moved)
-                qU8SVQUvt4.WriteAttributeString("FontFamily", label.FontFamily);
+                xmlWriter.WriteAttributeString("FontFamily", label.FontFamily);
 
             if (label.IsNonCJKVFamilyChanged)
-                qU8SVQUvt4.WriteAttributeString("IsNonCJKVFamilyChanged", XmlConvert.ToString(true));
+                xmlWriter.WriteAttributeString("IsNonCJKVFamilyChanged", XmlConvert.ToString(true));
 
             if (label.IsCJKVFamilyChanged)
-                qU8SVQUvt4.WriteAttributeString("IsCJKVFamilyChanged", XmlConvert.ToString(true));
+                xmlWriter.WriteAttributeString("IsCJKVFamilyChanged", XmlConvert.ToString(true));
 
             // bold, italic, and underline are already in FontStyle bits or
             //     are handled explicitly below
@@ -108,15 +108,15 @@ namespace ChartFactory
                 // Other label types have no series to compare against, so only set styles are
                 // written, as "true".
                 if (label.Bold)
-                    qU8SVQUvt4.WriteAttributeString("Bold", XmlConvert.ToString(true));
+                    xmlWriter.WriteAttributeString("Bold", XmlConvert.ToString(true));
                 if (label.Italic)
-                    qU8SVQUvt4.WriteAttributeString("Italic", XmlConvert.ToString(true));
+                    xmlWriter.WriteAttributeString("Italic", XmlConvert.ToString(true));
                 if (label.Underline)
-                    qU8SVQUvt4.WriteAttributeString("Underline", XmlConvert.ToString(true));
+                    xmlWriter.WriteAttributeString("Underline", XmlConvert.ToString(true));
             }
             // Strikeout is not part of the series comparison and is written for every label type.
             if (label.Strikeout)
-                qU8SVQUvt4.WriteAttributeString("Strikeout", XmlConvert.ToString(true));
+                xmlWriter.WriteAttributeString("Strikeout", XmlConvert.ToString(true));
 
             if (label.IsRotated || label.IsManualLabel)
             {
@@ -128,56 +128,56 @@ namespace ChartFactory
                 {
                 }
                 else
-                    qU8SVQUvt4.WriteAttributeString("Rotation", XmlConvert.ToString(label.Rotation));
+                    xmlWriter.WriteAttributeString("Rotation", XmlConvert.ToString(label.Rotation));
             }
             else if ((label.LabelType == LabelTypeEnum.Y_Axis_Title_Label &&
                       label.Rotation != LabelFactory.GetDefaultRotation(LabelTypeEnum.Y_Axis_Title_Label)) ||
                      (label.LabelType == LabelTypeEnum.Y2_Axis_Title_Label &&
                       label.Rotation != LabelFactory.GetDefaultRotation(LabelTypeEnum.Y2_Axis_Title_Label)))
             {
-                qU8SVQUvt4.WriteAttributeString("Rotation", XmlConvert.ToString(label.Rotation));
+                xmlWriter.WriteAttributeString("Rotation", XmlConvert.ToString(label.Rotation));
             }
 
             if (label.IsAlignmentChanged)
-                qU8SVQUvt4.WriteAttributeString("LineAlignment", label.LineAlignment.ToString()); // for text alignment
+                xmlWriter.WriteAttributeString("LineAlignment", label.LineAlignment.ToString()); // for text alignment
             // MiddleCenter is the implied default and is omitted.
             if (label.ContentAlignment != ContentAlignment.MiddleCenter)
-                qU8SVQUvt4.WriteAttributeString("ContentAlignment", label.ContentAlignment.ToString());
+                xmlWriter.WriteAttributeString("ContentAlignment", label.ContentAlignment.ToString());
             // Wrapping is assumed on, so only false is written.
             if (label.WordWrap == false)
-                qU8SVQUvt4.WriteAttributeString("WordWrap", XmlConvert.ToString(false));
+                xmlWriter.WriteAttributeString("WordWrap", XmlConvert.ToString(false));
             if (label.WordWrapManual)
-                qU8SVQUvt4.WriteAttributeString("WordWrapManual", XmlConvert.ToString(true));
+                xmlWriter.WriteAttributeString("WordWrapManual", XmlConvert.ToString(true));
             if (label.IsTextChanged)
-                qU8SVQUvt4.WriteAttributeString("IsTextChanged", XmlConvert.ToString(true));
+                xmlWriter.WriteAttributeString("IsTextChanged", XmlConvert.ToString(true));
 
             if (label.Opaque)
-                qU8SVQUvt4.WriteAttributeString("Opaque", XmlConvert.ToString(true));
+                xmlWriter.WriteAttributeString("Opaque", XmlConvert.ToString(true));
 
             CenteredAnchoredWizLabel cawLabel = label as CenteredAnchoredWizLabel;
             if (cawLabel != null)
             {
-                qU8SVQUvt4.WriteAttributeString("RotationAlignment", XmlConvert.ToString((int)cawLabel.RotationAlignment));
+                xmlWriter.WriteAttributeString("RotationAlignment", XmlConvert.ToString((int)cawLabel.RotationAlignment));
             }
 
             WizBulletLabel wizbl = label as WizBulletLabel;
             if (wizbl != null)
             {
-                qU8SVQUvt4.WriteAttributeString("BulletIndentation", XmlConvert.ToString(wizbl.Indentation));
-                qU8SVQUvt4.WriteAttributeString("BulletTextIndentation", XmlConvert.ToString(wizbl.TextIndentation));
-                qU8SVQUvt4.WriteAttributeString("BulletFontFamily", wizbl.Bullet.FontFamily);
-                qU8SVQUvt4.WriteAttributeString("Bullet", wizbl.Bullet.Text);
+                xmlWriter.WriteAttributeString("BulletIndentation", XmlConvert.ToString(wizbl.Indentation));
+                xmlWriter.WriteAttributeString("BulletTextIndentation", XmlConvert.ToString(wizbl.TextIndentation));
+                xmlWriter.WriteAttributeString("BulletFontFamily", wizbl.Bullet.FontFamily);
+                xmlWriter.WriteAttributeString("Bullet", wizbl.Bullet.Text);
             }
 
             WizLabel wl = label as WizLabel;
             // The annotation line is assumed shown, so only false is written. Hidden labels skip
             // it.
             if (!wl.ShowAnnotationLine && wl.Status != LabelStatusEnum.Hidden)
-                qU8SVQUvt4.WriteAttributeString("ShowAnnotationLine", XmlConvert.ToString(wl.ShowAnnotationLine));
+                xmlWriter.WriteAttributeString("ShowAnnotationLine", XmlConvert.ToString(wl.ShowAnnotationLine));
 
             // Default anchor type is omitted. Other values are stored as their integer.
             if (wl.AnnotationAnchorType != AnnotationAnchorType.Default)
-                qU8SVQUvt4.WriteAttributeString("AnnotationAnchorType", XmlConvert.ToString((int)wl.AnnotationAnchorType));
+                xmlWriter.WriteAttributeString("AnnotationAnchorType", XmlConvert.ToString((int)wl.AnnotationAnchorType));
 
             // if not smart placed
             DisplayString cds = label.CurrentDisplayString as DisplayString;
@@ -199,7 +199,7 @@ namespace ChartFactory
                 {
                     WriteDisplayStringRun(
                         cds[i],
-                        qU8SVQUvt4,
+                        xmlWriter,
                         label.Color.DisplayOrderUI,
                         label.FontSize,
                         isBold,
@@ -208,7 +208,7 @@ namespace ChartFactory
                         isStrikeout);
                 }
             }
-            qU8SVQUvt4.WriteEndElement();
+            xmlWriter.WriteEndElement();
         }
         #endregion
 
@@ -221,11 +221,11 @@ namespace ChartFactory
         private void WriteFontStyle(FontStyle style, IWizLabel label)
         {
             if (style.HasFlag(FontStyle.Bold) != label.Bold)
-                qU8SVQUvt4.WriteAttributeString("Bold", XmlConvert.ToString(label.Bold));
+                xmlWriter.WriteAttributeString("Bold", XmlConvert.ToString(label.Bold));
             if (style.HasFlag(FontStyle.Italic) != label.Italic)
-                qU8SVQUvt4.WriteAttributeString("Italic", XmlConvert.ToString(label.Italic));
+                xmlWriter.WriteAttributeString("Italic", XmlConvert.ToString(label.Italic));
             if (style.HasFlag(FontStyle.Underline) != label.Underline)
-                qU8SVQUvt4.WriteAttributeString("Underline", XmlConvert.ToString(label.Underline));
+                xmlWriter.WriteAttributeString("Underline", XmlConvert.ToString(label.Underline));
         }
     }
 }

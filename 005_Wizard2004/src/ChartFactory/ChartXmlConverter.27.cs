@@ -115,75 +115,75 @@ namespace ChartFactory
         {
             if (legend == null)
                 throw new ArgumentNullException("arg_legend", "Legend Is Null");
-            if (qU8SVQUvt4 == null)
+            if (xmlWriter == null)
                 throw new ArgumentNullException("arg_xmlWriter", "Xml writer is not initialized");
 
             // Attributes must all be written before the legend item child elements below, since
             // XmlWriter accepts attributes only directly after the start element.
-            qU8SVQUvt4.WriteStartElement(Constants.sMkXmlNodeLegend);
+            xmlWriter.WriteStartElement(Constants.sMkXmlNodeLegend);
             // required/internal
-            qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendEnabled, System.Xml.XmlConvert.ToString(legend.Visible));
+            xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendEnabled, System.Xml.XmlConvert.ToString(legend.Visible));
 
             if (!legend.newLegend)
             {
-                qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendBorderStyle, System.Xml.XmlConvert.ToString((int)legend.BorderStyle));
-                qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendVerticalAnchor, System.Xml.XmlConvert.ToString((int)legend.VerticalAnchor));
-                qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendHorizontalAnchor, System.Xml.XmlConvert.ToString((int)legend.HorizontalAnchor));
+                xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendBorderStyle, System.Xml.XmlConvert.ToString((int)legend.BorderStyle));
+                xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendVerticalAnchor, System.Xml.XmlConvert.ToString((int)legend.VerticalAnchor));
+                xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendHorizontalAnchor, System.Xml.XmlConvert.ToString((int)legend.HorizontalAnchor));
 
-                qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendFitTestFixedFont, System.Xml.XmlConvert.ToString(legend.FitTestFixedFont));
-                qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendItemAutoArrangeSpacing, XmlConvert.ToString(legend.AutomaticItemSpacing));
-                qU8SVQUvt4.WriteNonNullAttrStr(Constants.sMkXmlAttr4LegendItemAutoArrangeGroup, System.Xml.XmlConvert.ToString(legend.AutomaticItemPosition));
+                xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendFitTestFixedFont, System.Xml.XmlConvert.ToString(legend.FitTestFixedFont));
+                xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendItemAutoArrangeSpacing, XmlConvert.ToString(legend.AutomaticItemSpacing));
+                xmlWriter.WriteNonNullAttrStr(Constants.sMkXmlAttr4LegendItemAutoArrangeGroup, System.Xml.XmlConvert.ToString(legend.AutomaticItemPosition));
 
                 // Transparent and border are written only when false, so a reader is expected to
                 // assume true when they are absent.
                 if (!legend.Transparent)
-                    qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendTransparent, System.Xml.XmlConvert.ToString(legend.Transparent));
+                    xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendTransparent, System.Xml.XmlConvert.ToString(legend.Transparent));
 
                 // The order is written only when it differs from the default for this chart
                 // subtype, so the stored file depends on that default when read back.
                 if (legend.LegendItemOrder != WPolicyCommon.GetDefaultLegendOrder(chartSubType))
-                    qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendOrder, System.Xml.XmlConvert.ToString((int)legend.LegendItemOrder));
+                    xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendOrder, System.Xml.XmlConvert.ToString((int)legend.LegendItemOrder));
 
                 if (!legend.HasBorder)
-                    qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendBorder, System.Xml.XmlConvert.ToString(legend.HasBorder));
+                    xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendBorder, System.Xml.XmlConvert.ToString(legend.HasBorder));
 
                 // The position is stored only for a manually placed legend, as "X", separator,
                 // "Y", for example 10 and 20 give "10" + separator + "20".
                 if (!(legend.AutomaticPosition))
-                    qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendPosition, System.Xml.XmlConvert.ToString(legend.Location.X) + Constants.sPointSeparator + System.Xml.XmlConvert.ToString(legend.Location.Y));
+                    xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendPosition, System.Xml.XmlConvert.ToString(legend.Location.X) + Constants.sPointSeparator + System.Xml.XmlConvert.ToString(legend.Location.Y));
 
-                qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendSize, System.Xml.XmlConvert.ToString(legend.Size.Width) + Constants.sPointSeparator + System.Xml.XmlConvert.ToString(legend.Size.Height));
+                xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendSize, System.Xml.XmlConvert.ToString(legend.Size.Width) + Constants.sPointSeparator + System.Xml.XmlConvert.ToString(legend.Size.Height));
             }
             else
             {
                 // In the new-legend branch the default position attribute is filled from the
                 // border style value.
-                qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendDefaultPosition, System.Xml.XmlConvert.ToString((int)legend.BorderStyle));
+                xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendDefaultPosition, System.Xml.XmlConvert.ToString((int)legend.BorderStyle));
 
-                qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendFitTestFixedFont, (XmlConvert.ToString(legend.FitTestFixedFont)));
-                qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4EnforceFixedFontFitTest, System.Xml.XmlConvert.ToString(legend.LegendFontEnforced));
-                qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendTransparent, System.Xml.XmlConvert.ToString(legend.Transparent));
-                qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendBorder, System.Xml.XmlConvert.ToString(legend.HasBorder));
+                xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendFitTestFixedFont, (XmlConvert.ToString(legend.FitTestFixedFont)));
+                xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4EnforceFixedFontFitTest, System.Xml.XmlConvert.ToString(legend.LegendFontEnforced));
+                xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendTransparent, System.Xml.XmlConvert.ToString(legend.Transparent));
+                xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendBorder, System.Xml.XmlConvert.ToString(legend.HasBorder));
 
                 // Enum.Parse throws ArgumentException when the settings string is not a member
                 // name of LegendDefaultPositionEnum, which stops the whole write.
                 Wizard2004.LegendDefaultPositionEnum defLegendPosition = (Wizard2004.LegendDefaultPositionEnum)Enum.Parse(typeof(Wizard2004.LegendDefaultPositionEnum), Wizard2004.Settings.Current.DefaultLegendPoisition);
                 Wizard2004.LegendDefaults legendDefaults = Wizard2004.Settings.Current.LegendDefaults.GetLegendDefaultsForPosition(legend.DefaultPosition);// use DefaultLegendPoition anyways since the smart legend will be always defaulted to "Right" position
 
-                qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendPositionSmart, legend.DefaultPosition.ToString());
-                qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendOrder, legend.LegendItemOrder.ToString());
+                xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendPositionSmart, legend.DefaultPosition.ToString());
+                xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendOrder, legend.LegendItemOrder.ToString());
                 //legends defaults
-                qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendsVAlign, legend.LegendItemsVAlignment.ToString());
-                qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendsHAlign, legend.LegendItemsHAlignment.ToString());
-                qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendsDisplayOrder, legend.DisplayOrder.ToString());
+                xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendsVAlign, legend.LegendItemsVAlignment.ToString());
+                xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendsHAlign, legend.LegendItemsHAlignment.ToString());
+                xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendsDisplayOrder, legend.DisplayOrder.ToString());
 
                 #region `text labels attributes`
                 // Here newLegend is always true, so this reduces to "not automatic position":
                 // position and size are stored only for a manually placed legend.
                 if (!(legend.AutomaticPosition && legend.newLegend))
                 {
-                    qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendPosition, System.Xml.XmlConvert.ToString(legend.Location.X) + Constants.sPointSeparator + System.Xml.XmlConvert.ToString(legend.Location.Y));
-                    qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendSize, System.Xml.XmlConvert.ToString(legend.Size.Width) + Constants.sPointSeparator + System.Xml.XmlConvert.ToString(legend.Size.Height));
+                    xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendPosition, System.Xml.XmlConvert.ToString(legend.Location.X) + Constants.sPointSeparator + System.Xml.XmlConvert.ToString(legend.Location.Y));
+                    xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendSize, System.Xml.XmlConvert.ToString(legend.Size.Width) + Constants.sPointSeparator + System.Xml.XmlConvert.ToString(legend.Size.Height));
                 }
 
                 // Colour and font attributes are written only when changed or set, keeping
@@ -193,29 +193,29 @@ namespace ChartFactory
 
                 if (legend.IsCJKVFamilyChanged)
                 {
-                    qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendCjkvFamily, legend.CJKVFontFamily);
-                    qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendCjkvUseCJKV, System.Xml.XmlConvert.ToString(true));
+                    xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendCjkvFamily, legend.CJKVFontFamily);
+                    xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendCjkvUseCJKV, System.Xml.XmlConvert.ToString(true));
                 }
 
                 if (legend.IsNonCJKVFamilyChanged)
                 {
-                    qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4EnforceFontFamily, System.Xml.XmlConvert.ToString(true));
-                    qU8SVQUvt4.WriteNonNullAttrStr(Constants.sMkXmlAttr4LegendFontFamily, legend.FontFamily);
+                    xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4EnforceFontFamily, System.Xml.XmlConvert.ToString(true));
+                    xmlWriter.WriteNonNullAttrStr(Constants.sMkXmlAttr4LegendFontFamily, legend.FontFamily);
                 }
 
                 if (legend.Bold)
-                    qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendBoldfont, XmlConvert.ToString(true));
+                    xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendBoldfont, XmlConvert.ToString(true));
                 if (legend.Italic)
-                    qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendItalicFont, System.Xml.XmlConvert.ToString(true));
+                    xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendItalicFont, System.Xml.XmlConvert.ToString(true));
                 if (legend.Underline)
-                    qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendUnderlineFont, System.Xml.XmlConvert.ToString(legend.Underline));
+                    xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendUnderlineFont, System.Xml.XmlConvert.ToString(legend.Underline));
                 #endregion
 
                 if (legend.Strikeout)
-                    qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendStrikeout, System.Xml.XmlConvert.ToString(true));
+                    xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendStrikeout, System.Xml.XmlConvert.ToString(true));
 
                 if (legend.invisibleItems)
-                    qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendHideInvisibleItems, System.Xml.XmlConvert.ToString(true));
+                    xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendHideInvisibleItems, System.Xml.XmlConvert.ToString(true));
             }
 
             // Null entries in the item list are skipped rather than written as empty elements.
@@ -227,7 +227,7 @@ namespace ChartFactory
             }
             // Closes the legend element opened above; item elements written by StoreLegendItem are
             // its children.
-            qU8SVQUvt4.WriteEndElement();
+            xmlWriter.WriteEndElement();
         }
 
         /// <summary>
@@ -237,26 +237,26 @@ namespace ChartFactory
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void StoreLegendItem(Legend.LegendItem item)
         {
-            qU8SVQUvt4.WriteStartElement(Constants.sMkXmlNodeLegendItem);
+            xmlWriter.WriteStartElement(Constants.sMkXmlNodeLegendItem);
             // The key written here is what ProvideAdditionalLegendProperties uses to find the item
             // again when reading.
-            qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendItemKey, item.Key);
-            qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4ItemDisplayIndex, System.Xml.XmlConvert.ToString(item.DisplayIndex));
-            qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendItemVisibility, XmlConvert.ToString(item.Visible));
-            qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4AutofitHide, XmlConvert.ToString(item.AutoFitTestHide));
+            xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendItemKey, item.Key);
+            xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4ItemDisplayIndex, System.Xml.XmlConvert.ToString(item.DisplayIndex));
+            xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendItemVisibility, XmlConvert.ToString(item.Visible));
+            xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4AutofitHide, XmlConvert.ToString(item.AutoFitTestHide));
             if (!(item.GetLegend().newLegend))
             {
                 // Position is stored only for items the user moved; size is always stored for the
                 // old legend.
                 if (item.Moved)
-                    qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendItemPosition, System.Xml.XmlConvert.ToString(item.Location.X) + Constants.sPointSeparator + System.Xml.XmlConvert.ToString(item.Location.Y));
+                    xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendItemPosition, System.Xml.XmlConvert.ToString(item.Location.X) + Constants.sPointSeparator + System.Xml.XmlConvert.ToString(item.Location.Y));
                 
-                qU8SVQUvt4.WriteAttributeString(Constants.sMkXmlAttr4LegendItemSize, System.Xml.XmlConvert.ToString(item.Size.Width) + Constants.sPointSeparator + System.Xml.XmlConvert.ToString(item.Size.Height));
+                xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendItemSize, System.Xml.XmlConvert.ToString(item.Size.Width) + Constants.sPointSeparator + System.Xml.XmlConvert.ToString(item.Size.Height));
             }
             // The label is written as a child of the item element, before the item element is
             // closed.
             SaveTextLabel(Wizard2004C.WZC.sWizTextLabelNode, item.Label);
-            qU8SVQUvt4.WriteEndElement();
+            xmlWriter.WriteEndElement();
         }
 
         #endregion       

@@ -81,7 +81,7 @@ namespace ChartFactory
 					this.ApplyXmlOnNumberFormat(linearAxis.NumberFormat, xpathIterator.Current);
 				}
 				System.Xml.XPath.XPathNodeIterator xpathIterator_doInline_0 = axisNavigator.Select("ACryLoUBe4MjS3bW8l");
-				BarBubbleScatterChartPolicy barBubbleScatterChartPolicy = P8ZSAiOhUd as BarBubbleScatterChartPolicy;
+				BarBubbleScatterChartPolicy barBubbleScatterChartPolicy = chart as BarBubbleScatterChartPolicy;
 				// The chart picture is calculated before any average line is created from the
 				// chart.
 				if (barBubbleScatterChartPolicy != null)
@@ -90,15 +90,15 @@ namespace ChartFactory
 				}
 				while (xpathIterator_doInline_0.MoveNext())
 				{
-					AverageLine averageLine = new AverageLine(P8ZSAiOhUd, false);
+					AverageLine averageLine = new AverageLine(chart, false);
 					this.ApplyXmlOnAverageLine(averageLine, xpathIterator_doInline_0.Current);
 					linearAxis.AverageLines.Add(averageLine);
 				}
 				System.Xml.XPath.XPathNodeIterator xpathIterator_3 = axisNavigator.Select("axisBreak");
 				while (xpathIterator_3.MoveNext())
 				{
-					AxisBreak axisBreak = new AxisBreak(linearAxis, (P8ZSAiOhUd as IAxisBreak).GetDefaultAxisBreakStyle());
-					this.ApplyXmlOnAxisBreak(axisBreak, P8ZSAiOhUd, xpathIterator_3.Current);
+					AxisBreak axisBreak = new AxisBreak(linearAxis, (chart as IAxisBreak).GetDefaultAxisBreakStyle());
+					this.ApplyXmlOnAxisBreak(axisBreak, chart, xpathIterator_3.Current);
 					linearAxis.AxisBreaks.Add(axisBreak);
 				}
 				// Axis breaks change the scale, so the scale and ticks are rebuilt again, but only
@@ -109,7 +109,7 @@ namespace ChartFactory
 					linearAxis.CreateTickMarks();
 				}
 				// The break line style comes from the chart's appearance, not from the template.
-				linearAxis.AxisBreakLinesStyle = WizDrawingExtensions.GetDarkColorSubstituteWizLineStyle(P8ZSAiOhUd.ChartAppearance.ChartLines.AxisBreakLines);
+				linearAxis.AxisBreakLinesStyle = WizDrawingExtensions.GetDarkColorSubstituteWizLineStyle(chart.ChartAppearance.ChartLines.AxisBreakLines);
 				linearAxis.IsGridLinesVisible = attributes.Get<bool>("isGridLinesVisible", linearAxis.IsGridLinesVisible);
 				xmlAttribute = axisNavigator.GetAttribute("9ysCKhN9i", string.Empty);
 				bool isGridLinesVisible;
@@ -122,7 +122,7 @@ namespace ChartFactory
 					isGridLinesVisible = false;
 				}
 				linearAxis.IsGridLinesVisible = isGridLinesVisible;
-				linearAxis.GridLinesStyle = WizDrawingExtensions.GetDarkColorSubstituteWizLineStyle(P8ZSAiOhUd.ChartAppearance.ChartLines.GridLines);
+				linearAxis.GridLinesStyle = WizDrawingExtensions.GetDarkColorSubstituteWizLineStyle(chart.ChartAppearance.ChartLines.GridLines);
 				// The gridline style is reset from the chart appearance first, then overridden by
 				// any stored "gridLines" values.
 				this.ApplyStreamPropToLine(linearAxis.GridLinesStyle, axisNavigator, "gridLines");
@@ -146,7 +146,7 @@ namespace ChartFactory
 				System.Xml.XPath.XPathNodeIterator xpathIterator_5 = axisNavigator.Select("iyug7VU9NXRkRVO7CpL");
 				while (xpathIterator_5.MoveNext())
 				{
-					VerticalLine verticalLine = new VerticalLine(P8ZSAiOhUd);
+					VerticalLine verticalLine = new VerticalLine(chart);
 					this.ApplyXmlOnVerticalLine(verticalLine, xpathIterator_5.Current);
 					// Each vertical line is built against the chart, styled from its element, then
 					// added through the axis.

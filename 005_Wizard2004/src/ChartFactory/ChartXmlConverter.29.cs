@@ -32,7 +32,7 @@ namespace ChartFactory
                 throw new ArgumentNullException("axis", "axis is null");
             }
 
-            if (qU8SVQUvt4 == null)
+            if (xmlWriter == null)
             {
                 throw new ArgumentNullException("m_writer", "m_writer is null");
             }
@@ -61,7 +61,7 @@ namespace ChartFactory
             }
             else
             {
-                defAxis = ChartComponentFactory.DefaultAxis(subType, axis.Type(), P8ZSAiOhUd.ChartOrientation);
+                defAxis = ChartComponentFactory.DefaultAxis(subType, axis.Type(), chart.ChartOrientation);
             }
 
             // defAxis is the baseline for every per-attribute comparison below, so the attributes
@@ -98,9 +98,9 @@ namespace ChartFactory
 
             // Attributes must all be written before any child element below, since XmlWriter
             // cannot add attributes once content has started.
-            qU8SVQUvt4.WriteStartElement("PropsAxis");
+            xmlWriter.WriteStartElement("PropsAxis");
 
-            XmlWriter writer = qU8SVQUvt4;
+            XmlWriter writer = xmlWriter;
             string str = "AxisMode";
             var axisType = axis.Type();
             writer.WriteAttributeString(str, axisType.ToString());
@@ -109,70 +109,70 @@ namespace ChartFactory
             {
                 // SwapAxis carries no value of its own; it is written only when the side is
                 // swapped.
-                qU8SVQUvt4.WriteAttributeString("SwapAxis", nw1SFBrlyB);
+                xmlWriter.WriteAttributeString("SwapAxis", nw1SFBrlyB);
             }
 
             // Every LogAxis gets DefaultSide, whatever its settings.
             if (axis is LogAxis)
             {
-                qU8SVQUvt4.WriteAttributeString("DefaultSide", nw1SFBrlyB);
+                xmlWriter.WriteAttributeString("DefaultSide", nw1SFBrlyB);
             }
 
             if (axis.AreLabelsHidden != defAxis.AreLabelsHidden)
             {
-                qU8SVQUvt4.WriteAttributeString("LabelsHidden", XmlConvert.ToString(axis.AreLabelsHidden));
+                xmlWriter.WriteAttributeString("LabelsHidden", XmlConvert.ToString(axis.AreLabelsHidden));
             }
 
             if (axis.AreTickMarksHidden != defAxis.AreTickMarksHidden)
             {
-                WriteAttributeEncodedString(qU8SVQUvt4, "TickMarksHidden", XmlConvert.ToString(axis.AreTickMarksHidden));
+                WriteAttributeEncodedString(xmlWriter, "TickMarksHidden", XmlConvert.ToString(axis.AreTickMarksHidden));
             }
 
             if (axis.IsLineHidden != defAxis.IsLineHidden)
             {
-                qU8SVQUvt4.WriteAttributeString("LineHidden", XmlConvert.ToString(axis.IsLineHidden));
+                xmlWriter.WriteAttributeString("LineHidden", XmlConvert.ToString(axis.IsLineHidden));
             }
 
             if (axis.Visible != defAxis.Visible)
             {
-                qU8SVQUvt4.WriteAttributeString("Visible", XmlConvert.ToString(axis.Visible));
+                xmlWriter.WriteAttributeString("Visible", XmlConvert.ToString(axis.Visible));
             }
 
             if (axis.Title != defAxis.Title)
             {
-                WriteAttributeEncodedString(qU8SVQUvt4, "Title", axis.Title);
+                WriteAttributeEncodedString(xmlWriter, "Title", axis.Title);
             }
 
             if (axis.Dimension != defAxis.Dimension)
             {
                 // The test compares Dimension, but the stored value is the alignment returned by
                 // GetDimAlignment.
-                qU8SVQUvt4.WriteAttributeString("D_Alignment", XmlConvert.ToString((int)GetDimAlignment(axis)));
+                xmlWriter.WriteAttributeString("D_Alignment", XmlConvert.ToString((int)GetDimAlignment(axis)));
             }
 
             if (axis.MajorTickMarkPosition != defAxis.MajorTickMarkPosition)
             {
-                qU8SVQUvt4.WriteAttributeString("MajorTickPosition", XmlConvert.ToString((int)axis.MajorTickMarkPosition));
+                xmlWriter.WriteAttributeString("MajorTickPosition", XmlConvert.ToString((int)axis.MajorTickMarkPosition));
             }
 
             if (axis.MinorTickMarkPosition != defAxis.MinorTickMarkPosition)
             {
-                qU8SVQUvt4.WriteAttributeString("MinorTickPosition", XmlConvert.ToString((int)axis.MinorTickMarkPosition));
+                xmlWriter.WriteAttributeString("MinorTickPosition", XmlConvert.ToString((int)axis.MinorTickMarkPosition));
             }
 
             if (axis.TickMarkLabelPosition != defAxis.TickMarkLabelPosition)
             {
-                qU8SVQUvt4.WriteAttributeString("TickLabelPosition", XmlConvert.ToString((int)axis.TickMarkLabelPosition));
+                xmlWriter.WriteAttributeString("TickLabelPosition", XmlConvert.ToString((int)axis.TickMarkLabelPosition));
             }
 
             if (axis.LineStyle != defAxis.LineStyle)
             {
-                WriteAttributeEncodedString(qU8SVQUvt4, "LineStyle", XmlConvert.ToString((int)axis.LineStyle));
+                WriteAttributeEncodedString(xmlWriter, "LineStyle", XmlConvert.ToString((int)axis.LineStyle));
             }
 
             if (axis.MajorGridLines != defAxis.MajorGridLines)
             {
-                qU8SVQUvt4.WriteAttributeString("MajorGridLines", XmlConvert.ToString(axis.MajorGridLines));
+                xmlWriter.WriteAttributeString("MajorGridLines", XmlConvert.ToString(axis.MajorGridLines));
             }
 
             // A defAxis that is not a LinearAxis (for example a categorical default) skips the
@@ -183,53 +183,53 @@ namespace ChartFactory
             {
                 if (linearAxis.IsZeroLineVisible != defaultLinearAxis.IsZeroLineVisible)
                 {
-                    qU8SVQUvt4.WriteAttributeString("AreZeroLineVisible", XmlConvert.ToString(linearAxis.IsZeroLineVisible));
+                    xmlWriter.WriteAttributeString("AreZeroLineVisible", XmlConvert.ToString(linearAxis.IsZeroLineVisible));
                 }
 
                 if (linearAxis.IsScaleComputed != defaultLinearAxis.IsScaleComputed)
                 {
-                    qU8SVQUvt4.WriteAttributeString("AreScaleValuesComputed", XmlConvert.ToString(linearAxis.IsScaleComputed));
+                    xmlWriter.WriteAttributeString("AreScaleValuesComputed", XmlConvert.ToString(linearAxis.IsScaleComputed));
                 }
                 if (linearAxis.IsScaleReversed != defaultLinearAxis.IsScaleReversed)
                 {
-                    qU8SVQUvt4.WriteAttributeString("IsReversed", XmlConvert.ToString(linearAxis.IsScaleReversed));
+                    xmlWriter.WriteAttributeString("IsReversed", XmlConvert.ToString(linearAxis.IsScaleReversed));
                 }
 
                 // A fixed scale is only meaningful with all four bounds, so they are written
                 // together whenever the scale is not computed, with no comparison to the default.
                 if (linearAxis.IsScaleComputed == false)
                 {
-                    qU8SVQUvt4.WriteAttributeString("ScaleMaxValue", XmlConvert.ToString(linearAxis.ScaleMaxValue));
-                    qU8SVQUvt4.WriteAttributeString("ScaleMinValue", XmlConvert.ToString(linearAxis.ScaleMinValue));
-                    qU8SVQUvt4.WriteAttributeString("Increment", XmlConvert.ToString(linearAxis.MajorScaleInterval));
-                    qU8SVQUvt4.WriteAttributeString("MinorScaleInterval", XmlConvert.ToString(linearAxis.GetMinScaleInterval));
+                    xmlWriter.WriteAttributeString("ScaleMaxValue", XmlConvert.ToString(linearAxis.ScaleMaxValue));
+                    xmlWriter.WriteAttributeString("ScaleMinValue", XmlConvert.ToString(linearAxis.ScaleMinValue));
+                    xmlWriter.WriteAttributeString("Increment", XmlConvert.ToString(linearAxis.MajorScaleInterval));
+                    xmlWriter.WriteAttributeString("MinorScaleInterval", XmlConvert.ToString(linearAxis.GetMinScaleInterval));
                 }
 
                 if (linearAxis.ScaleNumberDisplay != defaultLinearAxis.ScaleNumberDisplay)
                 {
-                    qU8SVQUvt4.WriteAttributeString("NumberDisplay", XmlConvert.ToString((int)linearAxis.ScaleNumberDisplay));
+                    xmlWriter.WriteAttributeString("NumberDisplay", XmlConvert.ToString((int)linearAxis.ScaleNumberDisplay));
                 }
 
                 // These four are written whenever the linear block runs, whether or not they
                 // differ from the default.
-                qU8SVQUvt4.WriteAttributeString("HasSeriesAssigned", XmlConvert.ToString(linearAxis.HasSeriesAssigned));
-                qU8SVQUvt4.WriteAttributeString("ZeroLineStyle", XmlConvert.ToString((int)linearAxis.ZeroLineStyle));
-                qU8SVQUvt4.WriteAttributeString("IsHundredPercent", XmlConvert.ToString(linearAxis.IsHundredPercent));
-                qU8SVQUvt4.WriteAttributeString("EnableTickLabels", XmlConvert.ToString(linearAxis.EnableTickLabels));
+                xmlWriter.WriteAttributeString("HasSeriesAssigned", XmlConvert.ToString(linearAxis.HasSeriesAssigned));
+                xmlWriter.WriteAttributeString("ZeroLineStyle", XmlConvert.ToString((int)linearAxis.ZeroLineStyle));
+                xmlWriter.WriteAttributeString("IsHundredPercent", XmlConvert.ToString(linearAxis.IsHundredPercent));
+                xmlWriter.WriteAttributeString("EnableTickLabels", XmlConvert.ToString(linearAxis.EnableTickLabels));
 
                 // A power of zero is not written, so a loaded axis without ScaleDataScalePow is
                 // expected to read it as zero.
                 if (linearAxis.GlobalDataScalePow != 0)
                 {
-                    qU8SVQUvt4.WriteAttributeString("ScaleDataScalePow", XmlConvert.ToString(linearAxis.GlobalDataScalePow));
+                    xmlWriter.WriteAttributeString("ScaleDataScalePow", XmlConvert.ToString(linearAxis.GlobalDataScalePow));
                 }
 
                 // The grid-line style is only saved where the axis reports grid lines as
                 // available.
                 if (linearAxis.AreGridLinesAvailable())
                 {
-                    qU8SVQUvt4.WriteAttributeString("AreGridLinesVisible", XmlConvert.ToString(linearAxis.IsGridLinesVisible));
-                    WriteLineStyle(linearAxis.GridLinesStyle, qU8SVQUvt4, "AxisGridlinesLineStyle");
+                    xmlWriter.WriteAttributeString("AreGridLinesVisible", XmlConvert.ToString(linearAxis.IsGridLinesVisible));
+                    WriteLineStyle(linearAxis.GridLinesStyle, xmlWriter, "AxisGridlinesLineStyle");
                 }
 
                 // This writes nothing when the format equals the default axis format.
@@ -239,22 +239,22 @@ namespace ChartFactory
                 // point.
                 if (linearAxis.AverageLines.Count > 0)
                 {
-                    qU8SVQUvt4.WriteStartElement("AverageMarks");
+                    xmlWriter.WriteStartElement("AverageMarks");
                     foreach (AverageLine line in linearAxis.AverageLines)
                     {
                         SaveNonVisualComponents(line);
                     }
-                    qU8SVQUvt4.WriteEndElement(); //AverageMarks
+                    xmlWriter.WriteEndElement(); //AverageMarks
                 }
 
                 if (linearAxis.AxisBreaks.Count > 0)
                 {
-                    qU8SVQUvt4.WriteStartElement("AxisBreaks");
+                    xmlWriter.WriteStartElement("AxisBreaks");
                     foreach (AxisBreak line in linearAxis.AxisBreaks)
                     {
                         SaveNonVisualComponents(line);
                     }
-                    qU8SVQUvt4.WriteEndElement();//AxisBreaks
+                    xmlWriter.WriteEndElement();//AxisBreaks
                 }
             }
 
@@ -263,30 +263,30 @@ namespace ChartFactory
                 // IsReversed is written only when true, which matches the check above that forces
                 // a write for reversed categorical axes.
                 if (categoricalAxis.IsReversed)
-                    qU8SVQUvt4.WriteAttributeString("IsReversed", XmlConvert.ToString(categoricalAxis.IsReversed));
+                    xmlWriter.WriteAttributeString("IsReversed", XmlConvert.ToString(categoricalAxis.IsReversed));
 
-                qU8SVQUvt4.WriteAttributeString("BarGapType", XmlConvert.ToString((int)categoricalAxis.BarGapType));
-                qU8SVQUvt4.WriteAttributeString("BarGapWidthPercent", XmlConvert.ToString(categoricalAxis.BarGapWidthPercent));
-                qU8SVQUvt4.WriteAttributeString("AllowShowTickMarks", XmlConvert.ToString(categoricalAxis.AllowShowTickMarks));
-                qU8SVQUvt4.WriteAttributeString("ClusterByCount", XmlConvert.ToString(categoricalAxis.ClusterByCount));
-                qU8SVQUvt4.WriteAttributeString("ShowEveryNthTickMark", XmlConvert.ToString(categoricalAxis.ShowEveryNthTickMark));
+                xmlWriter.WriteAttributeString("BarGapType", XmlConvert.ToString((int)categoricalAxis.BarGapType));
+                xmlWriter.WriteAttributeString("BarGapWidthPercent", XmlConvert.ToString(categoricalAxis.BarGapWidthPercent));
+                xmlWriter.WriteAttributeString("AllowShowTickMarks", XmlConvert.ToString(categoricalAxis.AllowShowTickMarks));
+                xmlWriter.WriteAttributeString("ClusterByCount", XmlConvert.ToString(categoricalAxis.ClusterByCount));
+                xmlWriter.WriteAttributeString("ShowEveryNthTickMark", XmlConvert.ToString(categoricalAxis.ShowEveryNthTickMark));
                 // The placeholders are saved as one comma-joined attribute, for example 2, 5 and 7
                 // become "2,5,7"; an empty collection gives an empty string.
-                qU8SVQUvt4.WriteAttributeString("GapsPlaceholders", string.Join(",", categoricalAxis.GapsPlaceholders));
+                xmlWriter.WriteAttributeString("GapsPlaceholders", string.Join(",", categoricalAxis.GapsPlaceholders));
 
                 if (categoricalAxis.GetVerticalLines().Count > 0)
                 {
-                    qU8SVQUvt4.WriteStartElement("VerticalLines");
+                    xmlWriter.WriteStartElement("VerticalLines");
                     foreach (VerticalLine line in categoricalAxis.GetVerticalLines())
                     {
                         SaveNonVisualComponents(line);
                     }
-                    qU8SVQUvt4.WriteEndElement();//VerticalLines
+                    xmlWriter.WriteEndElement();//VerticalLines
 
                 }
             }
 
-            WriteLineStyle(axis.AxisLineStyle, qU8SVQUvt4, "AxisLineStyle");
+            WriteLineStyle(axis.AxisLineStyle, xmlWriter, "AxisLineStyle");
 
             SaveNonVisualComponents("AxisLabel", axis.Label);
 
@@ -303,7 +303,7 @@ namespace ChartFactory
             }
 
             // This closes PropsAxis, so every child written above must already be closed.
-            qU8SVQUvt4.WriteEndElement(); //PropsAxis
+            xmlWriter.WriteEndElement(); //PropsAxis
         }
 
         //Save the number format to xml.
@@ -320,7 +320,7 @@ namespace ChartFactory
                 throw new ArgumentNullException("defaultFormat", "defaultFormat is null");
             }
 
-            if (qU8SVQUvt4 == null)
+            if (xmlWriter == null)
             {
                 throw new ArgumentNullException("m_writer", "m_writer is null");
             }

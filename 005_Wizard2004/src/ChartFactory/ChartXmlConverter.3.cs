@@ -45,7 +45,7 @@ namespace ChartFactory
 			// chart is left behind after the throw.
 			if (chartSubType == ChartSubTypeEnum.Unknown || chartSubType == ChartSubTypeEnum.WizardNet)
 			{
-				this.ChartPolicy = null;
+				this.chart = null;
 				throw new InvalidChartTypeException(chartSubType);
 			}
 
@@ -64,17 +64,17 @@ namespace ChartFactory
 			GeneralizedType type = NodeExt.Get<GeneralizedType>(chartIterator, "GeneralizedChartType", GeneralizedType.Unknown);
 			if (type == GeneralizedType.Unknown)
 			{
-				this.ChartPolicy = (ChartPolicy)ChartPolicyFactory.CreateNewChart(chartSubType);
+				this.chart = (ChartPolicy)ChartPolicyFactory.CreateNewChart(chartSubType);
 			}
 			else
 			{
-				this.ChartPolicy = (ChartPolicy)ChartPolicyFactory.CreateNewChart(type);
-				this.ChartPolicy.ChartOrientation = NodeExt.Get<ChartOrientation>(chartIterator, "ChartOrientation", ChartOrientation.Vertical);
+				this.chart = (ChartPolicy)ChartPolicyFactory.CreateNewChart(type);
+				this.chart.ChartOrientation = NodeExt.Get<ChartOrientation>(chartIterator, "ChartOrientation", ChartOrientation.Vertical);
 			}
 
-			this.ChartPolicy.GUID = chartGuid;
+			this.chart.GUID = chartGuid;
 
-			this.CreateEnginePalette(this.ChartPolicy);
+			this.CreateEnginePalette(this.chart);
 
 			// Presentation dates and fonts come from the chart file only when it is loaded
 			// standalone. A missing Width or Height stays 0.
@@ -104,16 +104,16 @@ namespace ChartFactory
 				if (attrib != string.Empty)
 					imageSize.Height = XmlConvert.ToSingle(attrib);
 
-				this.ChartPolicy.Size = imageSize;
-				this.ChartPolicy.InitializeChartData();
+				this.chart.Size = imageSize;
+				this.chart.InitializeChartData();
 			}
 			else
 			{
 				// Inside a presentation the chart takes its size from the presentation slot. The
 				// stored Width and Height are kept only as SavedSize. Chart data is initialised
 				// after Size is set in both branches.
-				this.ChartPolicy.Size = Session.Presentation.CalculateChartSize(presentationInfo.Width, presentationInfo.Height);
-				this.ChartPolicy.InitializeChartData();
+				this.chart.Size = Session.Presentation.CalculateChartSize(presentationInfo.Width, presentationInfo.Height);
+				this.chart.InitializeChartData();
 
 				savedSize = new SizeF();
 				value = chartIterator.Current.GetAttribute("Width", string.Empty);
@@ -124,28 +124,28 @@ namespace ChartFactory
 				if (value != string.Empty)
 					savedSize.Height = XmlConvert.ToSingle(value);
 
-				this.ChartPolicy.SavedSize = savedSize;
+				this.chart.SavedSize = savedSize;
 			}
 
 			// The scale factor and the reference bubble depend on the final Size, so these calls
 			// must follow the size branch above.
-			Session.Presentation.AdjustChartScaleFactor(this.ChartPolicy.Size.Height);
+			Session.Presentation.AdjustChartScaleFactor(this.chart.Size.Height);
 
 			Settings.Current.GetFitTestParameters(ChartPolicy.GeneralizedType);
 
-			if (this.ChartPolicy is BubbleChartPolicy)
-				(this.ChartPolicy as BubbleChartPolicy).ReferenceBubble.AdjustReferenceBubleSize(this.ChartPolicy.Size.Height);
+			if (this.chart is BubbleChartPolicy)
+				(this.chart as BubbleChartPolicy).ReferenceBubble.AdjustReferenceBubleSize(this.chart.Size.Height);
 
 			attrib = chartIterator.Current.GetAttribute("CreatedVersion", string.Empty);
 			if (attrib != string.Empty)
-				this.ChartPolicy.CreatedVersion = attrib;
+				this.chart.CreatedVersion = attrib;
 
 			attrib = chartIterator.Current.GetAttribute("DateFormat", string.Empty);
 			if (attrib != string.Empty)
-				this.ChartPolicy.DateFormat = attrib;
+				this.chart.DateFormat = attrib;
 
 			// Gantt charts always use the MultiColor style, and any saved ChartStyle is ignored.
-			if (this.ChartPolicy is GanttChartPolicy)
+			if (this.chart is GanttChartPolicy)
 				ChartPolicy.ChartStyle = FormatChartStyleEnum.MultiColor;
 			else
 			{
@@ -159,81 +159,81 @@ namespace ChartFactory
 			attrib = chartIterator.Current.GetAttribute("PatternAlgorithm", string.Empty);
 			if (attrib != string.Empty)
 			{
-				this.ChartPolicy.PatternAlgorithm = (PatternAlgorithmEnum)Enum.Parse(typeof(PatternAlgorithmEnum), attrib);
+				this.chart.PatternAlgorithm = (PatternAlgorithmEnum)Enum.Parse(typeof(PatternAlgorithmEnum), attrib);
 			}
 			else
 			{
-				this.ChartPolicy.PatternAlgorithm = Settings.Current.PatternAlgorithm;
+				this.chart.PatternAlgorithm = Settings.Current.PatternAlgorithm;
 			}
 
 			attrib = chartIterator.Current.GetAttribute("PaletteName", string.Empty);
 			if (attrib != string.Empty)
-				this.ChartPolicy.PaletteName = attrib;
+				this.chart.PaletteName = attrib;
 
 			attrib = chartIterator.Current.GetAttribute("BackgroundTransparency", string.Empty);
 			if (attrib != string.Empty)
-				this.ChartPolicy.BackgroundTransparency = XmlConvert.ToDouble(attrib);
+				this.chart.BackgroundTransparency = XmlConvert.ToDouble(attrib);
 
 			attrib = chartIterator.Current.GetAttribute("UseBackgroundColor", string.Empty);
 			if (attrib != string.Empty)
-				this.ChartPolicy.UseBackgroundColor = XmlConvert.ToBoolean(attrib);
+				this.chart.UseBackgroundColor = XmlConvert.ToBoolean(attrib);
 
-            this.ChartPolicy.DefaultFontName = chartIterator.Current.Get("DefaultFontName", Settings.Current.OutputFontName);
-			this.ChartPolicy.FontIsCustom = chartIterator.Current.Get("FontIsCustom", false);
-			this.ChartPolicy.RotateAndFlipAsianCharacters = chartIterator.Current.Get("RotateAndFlipAsian", Settings.Current.RotateAndFlipEnabled);
-			this.ChartPolicy.HasFarEastFont = chartIterator.Current.Get("FarEastFont", Settings.Current.FarEastFontDefined);
-			this.ChartPolicy.AsianFontIsCustom = chartIterator.Current.Get("AsianFontIsCustom", false);
-			this.ChartPolicy.DefaultAsianFontName = chartIterator.Current.Get("DefaultAsianFontName", Settings.Current.FarEastOutputFontName);
+            this.chart.DefaultFontName = chartIterator.Current.Get("DefaultFontName", Settings.Current.OutputFontName);
+			this.chart.FontIsCustom = chartIterator.Current.Get("FontIsCustom", false);
+			this.chart.RotateAndFlipAsianCharacters = chartIterator.Current.Get("RotateAndFlipAsian", Settings.Current.RotateAndFlipEnabled);
+			this.chart.HasFarEastFont = chartIterator.Current.Get("FarEastFont", Settings.Current.FarEastFontDefined);
+			this.chart.AsianFontIsCustom = chartIterator.Current.Get("AsianFontIsCustom", false);
+			this.chart.DefaultAsianFontName = chartIterator.Current.Get("DefaultAsianFontName", Settings.Current.FarEastOutputFontName);
 
 			value = chartIterator.Current.GetAttribute("OutputFormat", string.Empty);
 			if (value != string.Empty)
-				this.ChartPolicy.OutputFormat = value;
+				this.chart.OutputFormat = value;
 			else
 			{
-				this.ChartPolicy.OutputFormat = Settings.Current.DefaultOutputFormat;
+				this.chart.OutputFormat = Settings.Current.DefaultOutputFormat;
 				// This applies only when no OutputFormat is saved. The grouped setting overrides
 				// the default format.
 				if (Settings.Current.SaveChartAsGrouped)
-					this.ChartPolicy.OutputFormat = "GroupedPPT2007";
+					this.chart.OutputFormat = "GroupedPPT2007";
 			}
 
-			if (this.ChartPolicy is ILinearYAxis ||
-				this.ChartPolicy is ILinearY2Axis)
+			if (this.chart is ILinearYAxis ||
+				this.chart is ILinearY2Axis)
 			{
-				this.ChartPolicy.FormatOuterTicLabelsOnly = NodeExt.Get<bool>(chartIterator, "FormatOuterTicLabelsOnly", Settings.Current.FeaturesList.ContainsKey("2019_UpdatesWizLabelsOnOuterTicsOnly"));
-				this.ChartPolicy.VerticalAxisTitleOrientation = NodeExt.Get<OrientationEnum>(chartIterator, "VerticalAxisTitleOrientation", Settings.Current.VerticalAxisTitleOrientation);
+				this.chart.FormatOuterTicLabelsOnly = NodeExt.Get<bool>(chartIterator, "FormatOuterTicLabelsOnly", Settings.Current.FeaturesList.ContainsKey("2019_UpdatesWizLabelsOnOuterTicsOnly"));
+				this.chart.VerticalAxisTitleOrientation = NodeExt.Get<OrientationEnum>(chartIterator, "VerticalAxisTitleOrientation", Settings.Current.VerticalAxisTitleOrientation);
 			}
 
-			if (this.ChartPolicy is BarChartPolicy)
-				(this.ChartPolicy as BarChartPolicy).DrawSegmentBorders = NodeExt.Get<bool>(chartIterator, "DrawSegmentBorders", WizBorder.defaultBorderStyle != -1);
-			if (this.ChartPolicy is BubbleChartPolicy)
-				(this.ChartPolicy as BubbleChartPolicy).DrawBubbleBorder = NodeExt.Get<bool>(chartIterator, "DrawBubbleBorder", true);
+			if (this.chart is BarChartPolicy)
+				(this.chart as BarChartPolicy).DrawSegmentBorders = NodeExt.Get<bool>(chartIterator, "DrawSegmentBorders", WizBorder.defaultBorderStyle != -1);
+			if (this.chart is BubbleChartPolicy)
+				(this.chart as BubbleChartPolicy).DrawBubbleBorder = NodeExt.Get<bool>(chartIterator, "DrawBubbleBorder", true);
 
 			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceName", string.Empty);
-			this.ChartPolicy.ExcelDataSourceName = excelSourceName;
+			this.chart.ExcelDataSourceName = excelSourceName;
 			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceRange", string.Empty);
-			this.ChartPolicy.ExcelDataSourceRange = excelSourceName;
+			this.chart.ExcelDataSourceRange = excelSourceName;
 			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceRangeGUID", string.Empty);
-			this.ChartPolicy.ExcelDataSourceRangeGUID = excelSourceName;
+			this.chart.ExcelDataSourceRangeGUID = excelSourceName;
 			// A linked source with a name or range but no range GUID is given a GUID string, so
 			// the link is not treated as unset.
-			if (this.ChartPolicy.ExcelDataSourceRangeGUID == "")
+			if (this.chart.ExcelDataSourceRangeGUID == "")
 			{
-				if (this.ChartPolicy.ExcelDataSourceName != "" || this.ChartPolicy.ExcelDataSourceRange != "")
-					this.ChartPolicy.ExcelDataSourceRangeGUID = new Guid().ToString();
+				if (this.chart.ExcelDataSourceName != "" || this.chart.ExcelDataSourceRange != "")
+					this.chart.ExcelDataSourceRangeGUID = new Guid().ToString();
 			}
 			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceRangeTime", string.Empty);
-			this.ChartPolicy.ExcelDataSourceRangeTime = excelSourceName;
+			this.chart.ExcelDataSourceRangeTime = excelSourceName;
 			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceRangeAddress", string.Empty);
-			this.ChartPolicy.ExcelDataSourceRangeAddress = excelSourceName;
+			this.chart.ExcelDataSourceRangeAddress = excelSourceName;
 			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceAutoUpdate", string.Empty);
 			// These flags are true only for the exact lowercase text "true". "True" or "1" read as
 			// false.
-			this.ChartPolicy.ExcelDataSourceAutoUpdate = excelSourceName == "true";
+			this.chart.ExcelDataSourceAutoUpdate = excelSourceName == "true";
 			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceDataOverwritten", string.Empty);
-			this.ChartPolicy.ExcelDataSourceDataOverwritten = excelSourceName == "true";
+			this.chart.ExcelDataSourceDataOverwritten = excelSourceName == "true";
 			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceUpdateOnOpen", string.Empty);
-			this.ChartPolicy.ExcelDataSourceUpdateOnOpen = excelSourceName == "true";
+			this.chart.ExcelDataSourceUpdateOnOpen = excelSourceName == "true";
 
 			SortedList rangeAddresses = new SortedList();
 			patternIterator = iterator.Select("*/exceldatasourceranges/range");
@@ -248,8 +248,8 @@ namespace ChartFactory
 			}
 			// The stored address for the active range replaces the ExcelDataSourceRangeAddress
 			// attribute.
-			if (rangeAddresses.Count > 0 && rangeAddresses.ContainsKey(this.ChartPolicy.ExcelDataSourceRange))
-				this.ChartPolicy.ExcelDataSourceRangeAddress = (string)rangeAddresses[this.ChartPolicy.ExcelDataSourceRange];
+			if (rangeAddresses.Count > 0 && rangeAddresses.ContainsKey(this.chart.ExcelDataSourceRange))
+				this.chart.ExcelDataSourceRangeAddress = (string)rangeAddresses[this.chart.ExcelDataSourceRange];
 
             // presentationInfo is null when the chart is opened on its own, so no
             // presentation-level number format can apply.
@@ -261,7 +261,7 @@ namespace ChartFactory
                isDecimalSeparatorSetting = true;
 
             isCustomSettings = NodeExt.Get<bool>(chartIterator, "IsCustomSettings", false);
-            this.ChartPolicy.NumberFormatSettings.IsCustomSettings = isCustomSettings;
+            this.chart.NumberFormatSettings.IsCustomSettings = isCustomSettings;
 
 			value = chartIterator.Current.GetAttribute("DecimalSeparator", string.Empty);
 			if (value != string.Empty)
@@ -278,16 +278,16 @@ namespace ChartFactory
                     // when they already were.
                     if (!isDecimalSeparatorSetting | isCustomSettings)
 					{
-						this.ChartPolicy.NumberFormatSettings.IsCustomSettings = true;
+						this.chart.NumberFormatSettings.IsCustomSettings = true;
 					}
 
-					this.ChartPolicy.NumberFormatSettings.DecimalSeparator = value;
+					this.chart.NumberFormatSettings.DecimalSeparator = value;
 				}
 			}
 			else
 			{
 				NumberFormat.CustomDecimalSeparator = false;
-				this.ChartPolicy.NumberFormatSettings.DecimalSeparator = NumberFormat.RegistryDecimalSeparator;
+				this.chart.NumberFormatSettings.DecimalSeparator = NumberFormat.RegistryDecimalSeparator;
 			}
 
 			value = chartIterator.Current.GetAttribute("ThousandSeparator", string.Empty);
@@ -302,16 +302,16 @@ namespace ChartFactory
 					NumberFormat.CustomThousandSeparator = true;
                     if (!isDecimalSeparatorSetting | isCustomSettings)
 					{
-						this.ChartPolicy.NumberFormatSettings.IsCustomSettings = true;
+						this.chart.NumberFormatSettings.IsCustomSettings = true;
 					}
 
-					this.ChartPolicy.NumberFormatSettings.ThousandSeparator = value;
+					this.chart.NumberFormatSettings.ThousandSeparator = value;
 				}
 			}
 			else
 			{
 				NumberFormat.CustomThousandSeparator = false;
-				this.ChartPolicy.NumberFormatSettings.ThousandSeparator = NumberFormat.RegistryThousandSeparator;
+				this.chart.NumberFormatSettings.ThousandSeparator = NumberFormat.RegistryThousandSeparator;
 			}
 
 			// The negative number style from the file overrides the global NumberFormat only under
@@ -323,7 +323,7 @@ namespace ChartFactory
 				// UseMinus wins over any saved NegativeNumberFormat value.
 				if (useMinus)
 					negNumFormat = NegativeNumberFormatStyleEnum.NoDash;
-				NumberFormatSettings settings = (NumberFormatSettings)this.ChartPolicy.NumberFormatSettings;
+				NumberFormatSettings settings = (NumberFormatSettings)this.chart.NumberFormatSettings;
 				NegativeNumberFormatStyleEnum negStyle;
 				negStyle = settings.NegativeNumberFormat = negNumFormat;
 				NumberFormat.NegativeNumberFormat = negStyle;
@@ -388,7 +388,7 @@ namespace ChartFactory
 			}
 
 			ReadLegendInfo(iterator);
-			ReadGeneratedAnnotationLabelsInfo((ChartLayout)this.ChartPolicy, iterator);
+			ReadGeneratedAnnotationLabelsInfo((ChartLayout)this.chart, iterator);
 			// This assumes a labels element exists. chartIterator.Current then refers to it, and
 			// the zone inset read below uses that same node.
 			chartIterator = iterator.Select("*/labels");
@@ -397,18 +397,18 @@ namespace ChartFactory
 			XMLAttributesReader atrReader = new XMLAttributesReader(chartIterator.Current);
 			// Each label fit setting keeps the policy's current value when its attribute is
 			// absent.
-			this.ChartPolicy.LabelsLocked = atrReader.Get("Locked", this.ChartPolicy.LabelsLocked);
-			this.ChartPolicy.FitTestMaximumFontSize = atrReader.Get("MaxFontSize", this.ChartPolicy.FitTestMaximumFontSize);
-			this.ChartPolicy.FitTestMinimumFontSize = atrReader.Get("MinFontSize", this.ChartPolicy.FitTestMinimumFontSize);
-			this.ChartPolicy.FitTestSmartPlaceMinimumFontSize = atrReader.Get("SmartPlaceMinFontSize", this.ChartPolicy.FitTestSmartPlaceMinimumFontSize);
-			this.ChartPolicy.MaximumFontPoint = atrReader.Get("MaxFontPoint", this.ChartPolicy.MaximumFontPoint);
+			this.chart.LabelsLocked = atrReader.Get("Locked", this.chart.LabelsLocked);
+			this.chart.FitTestMaximumFontSize = atrReader.Get("MaxFontSize", this.chart.FitTestMaximumFontSize);
+			this.chart.FitTestMinimumFontSize = atrReader.Get("MinFontSize", this.chart.FitTestMinimumFontSize);
+			this.chart.FitTestSmartPlaceMinimumFontSize = atrReader.Get("SmartPlaceMinFontSize", this.chart.FitTestSmartPlaceMinimumFontSize);
+			this.chart.MaximumFontPoint = atrReader.Get("MaxFontPoint", this.chart.MaximumFontPoint);
 			patternIterator = iterator.Select("*/ms:history");
 			conversionHistory = new ArrayList();
 			while (patternIterator.MoveNext())
 			{
 				conversionHistory.Add(patternIterator.Current.Value);
 			}
-			this.ChartPolicy.SetConversionHistory(conversionHistory);
+			this.chart.SetConversionHistory(conversionHistory);
 
 			// Each stage records its name through SetExceptionIterator. HandleConvertException
 			// returning true aborts the load with null.
@@ -421,15 +421,15 @@ namespace ChartFactory
 			if (!this.RefreshTheme || Session.UpdateOnlyBorders)
 			{
 				this.ReadLabelInfo(iterator.Select("*/labels/labelmanager"), true);
-				this.ChartPolicy.ChartAppearance = Settings.Current.ChartAppearance.Clone();
-				this.ChartPolicy.UpdateCustomColors();
+				this.chart.ChartAppearance = Settings.Current.ChartAppearance.Clone();
+				this.chart.UpdateCustomColors();
 			}
 
 			if (this.HandleConvertException())
 				return null;
 
 			this.SetExceptionIterator("Reading Zone Insets");
-			if (this.ChartPolicy is BarBubbleScatterChartPolicy)
+			if (this.chart is BarBubbleScatterChartPolicy)
 				this.ReadZoneInsetSettings(chartIterator.Current);
 
 			if (this.HandleConvertException())
@@ -441,15 +441,15 @@ namespace ChartFactory
 				return null;
 
 			this.SetExceptionIterator("Load Y Axis");
-			if (this.ChartPolicy is BarBubbleScatterChartPolicy)
+			if (this.chart is BarBubbleScatterChartPolicy)
 			{
-				ILinearYAxis linearY = this.ChartPolicy as ILinearYAxis;
+				ILinearYAxis linearY = this.chart as ILinearYAxis;
 				if (linearY != null)
 				{
 					LoadLinearAxisSettings(linearY.YAxis, iterator);
 				}
 
-				ILinearXAxis linearX = this.ChartPolicy as ILinearXAxis;
+				ILinearXAxis linearX = this.chart as ILinearXAxis;
 				if (linearX != null)
 				{
 					if (linearX.XAxis != null)
@@ -459,25 +459,25 @@ namespace ChartFactory
 
 			// The finally block always restores the temporary size, including on an early return
 			// of null inside the try.
-			this.ChartPolicy.AutoSmartPlaceAllUnplacedReady = false;
+			this.chart.AutoSmartPlaceAllUnplacedReady = false;
 			try
 			{
 				this.ApplyPatternAlgorithmAndInitializeSections(iterator);
 				// Default fonts are applied before layout and again after
 				// RefreshAllLabelsCollection, so labels created during layout also receive them.
-				value = !string.IsNullOrEmpty(this.ChartPolicy.DefaultFontName) ? this.ChartPolicy.DefaultFontName : Settings.Current.OutputFontName;
-				this.ChartPolicy.LabelManager.SetDefaultFontFamily(value, value);
+				value = !string.IsNullOrEmpty(this.chart.DefaultFontName) ? this.chart.DefaultFontName : Settings.Current.OutputFontName;
+				this.chart.LabelManager.SetDefaultFontFamily(value, value);
 
-				value = !string.IsNullOrEmpty(this.ChartPolicy.DefaultAsianFontName) ? this.ChartPolicy.DefaultAsianFontName : Settings.Current.DefaultFarEastOutputFontName;
-				this.ChartPolicy.LabelManager.SetDefaultAsianFontFamily(value);
+				value = !string.IsNullOrEmpty(this.chart.DefaultAsianFontName) ? this.chart.DefaultAsianFontName : Settings.Current.DefaultFarEastOutputFontName;
+				this.chart.LabelManager.SetDefaultAsianFontFamily(value);
 
 				if (this.HandleConvertException())
 					return null;
 
 				this.SetExceptionIterator("Layout Chart");
-				if (this.ChartPolicy is BarBubbleScatterChartPolicy)
+				if (this.chart is BarBubbleScatterChartPolicy)
 					this.LayoutBarBubbleChart(iterator);
-				else if (this.ChartPolicy is GanttChartPolicy)
+				else if (this.chart is GanttChartPolicy)
 					this.LayoutGanttChart(iterator); 
 				if (this.HandleConvertException())
 					return null;
@@ -500,7 +500,7 @@ namespace ChartFactory
 						ChartPolicy p = ChartPolicy;
 						p.ChartAppearance.ChartLines.SegmentBorder.Color = (WizColor)color.Clone();
 						p.DefaultSegmentBorderColor = (WizColor)color.Clone();
-						this.ChartPolicy.SegmentBorderColor = p.DefaultSegmentBorderColor;
+						this.chart.SegmentBorderColor = p.DefaultSegmentBorderColor;
 					}
 					else
 						CP.Controller.TriggerManualRedraw();
@@ -514,36 +514,36 @@ namespace ChartFactory
 					return null;
 
 				this.SetExceptionIterator("Default and Runtime labels");
-				this.ChartPolicy.LabelManager.RefreshAllLabelsCollection();
-				value = !string.IsNullOrEmpty(this.ChartPolicy.DefaultFontName) ? this.ChartPolicy.DefaultFontName : Settings.Current.OutputFontName;
-				this.ChartPolicy.LabelManager.SetDefaultFontFamily(value, value);
-				value = !string.IsNullOrEmpty(this.ChartPolicy.DefaultAsianFontName) ? this.ChartPolicy.DefaultAsianFontName : Settings.Current.DefaultFarEastOutputFontName;
-				this.ChartPolicy.LabelManager.SetDefaultAsianFontFamily(value);
+				this.chart.LabelManager.RefreshAllLabelsCollection();
+				value = !string.IsNullOrEmpty(this.chart.DefaultFontName) ? this.chart.DefaultFontName : Settings.Current.OutputFontName;
+				this.chart.LabelManager.SetDefaultFontFamily(value, value);
+				value = !string.IsNullOrEmpty(this.chart.DefaultAsianFontName) ? this.chart.DefaultAsianFontName : Settings.Current.DefaultFarEastOutputFontName;
+				this.chart.LabelManager.SetDefaultAsianFontFamily(value);
 				if (this.HandleConvertException())
 					return null;
 			}
 			finally
 			{
-				this.ChartPolicy.SettingTemporarySize(true);
+				this.chart.SettingTemporarySize(true);
 			}
 
 			this.SetExceptionIterator("Recalc");
-			this.ChartPolicy.RecalculateChart();
+			this.chart.RecalculateChart();
 
 			if (this.HandleConvertException())
 				return null;
 
 			this.SetExceptionIterator("Read Chart Data");
 			// Bar data is loaded after the first recalculation and then needs a second one.
-			if (this.ChartPolicy is BarChartPolicy)
+			if (this.chart is BarChartPolicy)
 			{
 				this.GetChartDataNew(iterator);
-				this.ChartPolicy.RecalculateChart();
+				this.chart.RecalculateChart();
 			}
 
 			//fit test must happen after chart data is loaded to have proper minimum font size for labels
 			ChartPolicy.AdjustResizedChart();
-			foreach(IWizLabel label in this.ChartPolicy.GetChartLabels())
+			foreach(IWizLabel label in this.chart.GetChartLabels())
 			{
 				if (label.LabelType == LabelTypeEnum.Y_Axis_Title_Label || label.LabelType == LabelTypeEnum.Y2_Axis_Title_Label)
 				{
@@ -561,14 +561,14 @@ namespace ChartFactory
 				}
 			}
 			// The loaded chart's line settings become the global appearance for later charts.
-			Settings.Current.ChartAppearance.ChartLines = (ChartLines)this.ChartPolicy.ChartAppearance.ChartLines.Clone();
+			Settings.Current.ChartAppearance.ChartLines = (ChartLines)this.chart.ChartAppearance.ChartLines.Clone();
 
 			this.exceptionIterator = null;
 
 			// ChartPolicy is cleared before returning, so the converter holds no reference to the
 			// returned chart.
-			ChartPolicy result = this.ChartPolicy;
-			this.ChartPolicy = null;
+			ChartPolicy result = this.chart;
+			this.chart = null;
             return result;
         }
     }

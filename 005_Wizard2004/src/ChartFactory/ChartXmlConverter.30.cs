@@ -26,31 +26,31 @@ namespace ChartFactory
 		{
 			// Each call writes exactly one element; attributes follow, and the element is closed
 			// before returning, so callers get no open element back.
-			qU8SVQUvt4.WriteStartElement(elementName);
+			xmlWriter.WriteStartElement(elementName);
 			if (useAuto)
 			{
 				// When useAuto is true this attribute is written up front; if n.UseAutoFormat also
 				// differs from defn, the same attribute name is written a second time further
 				// down.
-				qU8SVQUvt4.WriteAttributeString("UseAutoFormat", XmlConvert.ToString(useAuto));
+				xmlWriter.WriteAttributeString("UseAutoFormat", XmlConvert.ToString(useAuto));
 			}
 			// ShowAsPercentage and ScaleDigits are always written, while the flags in between are
 			// written only when they differ from defn, so a reader must take defn as the value for
 			// any absent flag.
-			qU8SVQUvt4.WriteAttributeString("ShowAsPercentage", XmlConvert.ToString(n.ShowAsPercentage));
-			if (n.UseAutoFormat != defn.UseAutoFormat) qU8SVQUvt4.WriteAttributeString("UseAutoFormat", XmlConvert.ToString(n.UseAutoFormat));
-			if (n.UseThousandSeparator != defn.UseThousandSeparator) qU8SVQUvt4.WriteAttributeString("UseThousandSeparator", XmlConvert.ToString(n.UseThousandSeparator));
-			if (n.DecimalPlaces != defn.DecimalPlaces) qU8SVQUvt4.WriteAttributeString("DecimalPlaces", XmlConvert.ToString(n.DecimalPlaces));
-			if (n.ShowSign != defn.ShowSign) qU8SVQUvt4.WriteAttributeString("ShowSign", XmlConvert.ToString(n.ShowSign));
-			if (n.ShowBrackets != defn.ShowBrackets) qU8SVQUvt4.WriteAttributeString("ShowBrackets", XmlConvert.ToString(n.ShowBrackets));
-			if (n.NewLine != defn.NewLine) qU8SVQUvt4.WriteAttributeString("NewLine", XmlConvert.ToString(n.NewLine));
-			if (n.TrimTrailingZeros != defn.TrimTrailingZeros) qU8SVQUvt4.WriteAttributeString("TrimTrailingZeros", XmlConvert.ToString(n.TrimTrailingZeros));
+			xmlWriter.WriteAttributeString("ShowAsPercentage", XmlConvert.ToString(n.ShowAsPercentage));
+			if (n.UseAutoFormat != defn.UseAutoFormat) xmlWriter.WriteAttributeString("UseAutoFormat", XmlConvert.ToString(n.UseAutoFormat));
+			if (n.UseThousandSeparator != defn.UseThousandSeparator) xmlWriter.WriteAttributeString("UseThousandSeparator", XmlConvert.ToString(n.UseThousandSeparator));
+			if (n.DecimalPlaces != defn.DecimalPlaces) xmlWriter.WriteAttributeString("DecimalPlaces", XmlConvert.ToString(n.DecimalPlaces));
+			if (n.ShowSign != defn.ShowSign) xmlWriter.WriteAttributeString("ShowSign", XmlConvert.ToString(n.ShowSign));
+			if (n.ShowBrackets != defn.ShowBrackets) xmlWriter.WriteAttributeString("ShowBrackets", XmlConvert.ToString(n.ShowBrackets));
+			if (n.NewLine != defn.NewLine) xmlWriter.WriteAttributeString("NewLine", XmlConvert.ToString(n.NewLine));
+			if (n.TrimTrailingZeros != defn.TrimTrailingZeros) xmlWriter.WriteAttributeString("TrimTrailingZeros", XmlConvert.ToString(n.TrimTrailingZeros));
 			// Unit and Currency are written whenever their info object is set, without comparing
 			// against defn; a null info object leaves the attribute out.
-			if (n.UnitInfo != null) qU8SVQUvt4.WriteAttributeString("Unit", n.UnitInfo.Text);
-			if (n.CurrencyInfo != null) qU8SVQUvt4.WriteAttributeString("Currency", n.CurrencyInfo.Text);
-			qU8SVQUvt4.WriteAttributeString("ScaleDigits", XmlConvert.ToString(n.ActualScaleDigits));
-			qU8SVQUvt4.WriteEndElement();
+			if (n.UnitInfo != null) xmlWriter.WriteAttributeString("Unit", n.UnitInfo.Text);
+			if (n.CurrencyInfo != null) xmlWriter.WriteAttributeString("Currency", n.CurrencyInfo.Text);
+			xmlWriter.WriteAttributeString("ScaleDigits", XmlConvert.ToString(n.ActualScaleDigits));
+			xmlWriter.WriteEndElement();
 		}
 		/// <summary>
 		/// Load theme based on template if possible; load the template itself as fallback
@@ -189,7 +189,7 @@ namespace ChartFactory
 				theme.FromXml(nodes.Current);
 				// Nodes loaded here are applied to the instance's own policy field rather than to
 				// a caller-supplied one.
-				LoadWorkers(theme, P8ZSAiOhUd, noFontsAndSegmentBorders);
+				LoadWorkers(theme, chart, noFontsAndSegmentBorders);
 				return true;
 			}
 		}
@@ -233,19 +233,19 @@ namespace ChartFactory
 				theme.Gantt[en.ToString()] = Wizard2004.WizColor.NoShadingColor.Name;
 			}
 
-			theme.NetLineColor = P8ZSAiOhUd.ChartAppearance.ChartLines.NetLineSeries.Color.Name;
-			theme.AxesLinesColor = P8ZSAiOhUd.ChartAppearance.ChartLines.ValueAxes.Color.Name;
-			theme.SegmentBorderColor = P8ZSAiOhUd.ChartAppearance.ChartLines.CategoryAxes.Color.Name;
+			theme.NetLineColor = chart.ChartAppearance.ChartLines.NetLineSeries.Color.Name;
+			theme.AxesLinesColor = chart.ChartAppearance.ChartLines.ValueAxes.Color.Name;
+			theme.SegmentBorderColor = chart.ChartAppearance.ChartLines.CategoryAxes.Color.Name;
 
-			theme.AdornmentLinesColor = P8ZSAiOhUd.ChartAppearance.ChartLines.AverageLines.Color.Name;
-			theme.ChartBorderColor = P8ZSAiOhUd.ChartAppearance.ChartLines.ChartBorder.Color.Name;
-			theme.BubblesScattersBackgroundColor = P8ZSAiOhUd.ChartAppearance.ChartLines.BubblesScattersBackground.Name;
+			theme.AdornmentLinesColor = chart.ChartAppearance.ChartLines.AverageLines.Color.Name;
+			theme.ChartBorderColor = chart.ChartAppearance.ChartLines.ChartBorder.Color.Name;
+			theme.BubblesScattersBackgroundColor = chart.ChartAppearance.ChartLines.BubblesScattersBackground.Name;
 
 			// Every ChartLines property of type ChartLineStyle that has a colour is stored under
 			// its property name; this covers and repeats the individually named lines above.
-			SetTheme(theme, P8ZSAiOhUd.ChartAppearance.ChartLines);
-			theme.FontName = P8ZSAiOhUd.DefaultFontName;
-			theme.Ranges.FontName = P8ZSAiOhUd.DefaultFontName;
+			SetTheme(theme, chart.ChartAppearance.ChartLines);
+			theme.FontName = chart.DefaultFontName;
+			theme.Ranges.FontName = chart.DefaultFontName;
 		}
 
 		[MethodImplAttribute(MethodImplOptions.NoInlining)]

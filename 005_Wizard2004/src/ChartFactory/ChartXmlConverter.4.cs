@@ -128,27 +128,27 @@ namespace ChartFactory
 			int m;
 			DataCell dataCell2;
 
-			if (!P8ZSAiOhUd.ChartDataArray.HasData())
+			if (!chart.ChartDataArray.HasData())
 			{
 				return;
 			}
 
-			qU8SVQUvt4.WriteStartElement("sheet");
+			xmlWriter.WriteStartElement("sheet");
 
 			conditions = new FormatConditions();
-			numOfColumns = P8ZSAiOhUd.ChartDataArray.ColumnCount;
-			if (P8ZSAiOhUd is XYChartPolicy)
+			numOfColumns = chart.ChartDataArray.ColumnCount;
+			if (chart is XYChartPolicy)
 			{
 				// XY charts write at most five columns; any further data columns are dropped from
 				// the sheet.
 				numOfColumns = Math.Min(5, numOfColumns);
 			}
 
-			for (i = 0; i < P8ZSAiOhUd.ChartDataArray.RowCount; i++)
+			for (i = 0; i < chart.ChartDataArray.RowCount; i++)
 			{
 				for (k = 0; k < numOfColumns; k++)
 				{
-					dataCell = P8ZSAiOhUd.ChartDataArray[i, k];
+					dataCell = chart.ChartDataArray[i, k];
 					if (dataCell == null || !dataCell.HasFormatConditions)
 					{
 						continue;
@@ -163,32 +163,32 @@ namespace ChartFactory
 			// can point at a rule by its position in this shared list.
 			WriteCondtionalFormats(conditions);
 
-			for (l = 0; l < P8ZSAiOhUd.ChartDataArray.RowCount; l++)
+			for (l = 0; l < chart.ChartDataArray.RowCount; l++)
 			{
-				qU8SVQUvt4.WriteStartElement("cells");
+				xmlWriter.WriteStartElement("cells");
 				for (m = 0; m < numOfColumns; m++)
 				{
-					dataCell2 = P8ZSAiOhUd.ChartDataArray[l, m];
-					qU8SVQUvt4.WriteStartElement("c");
+					dataCell2 = chart.ChartDataArray[l, m];
+					xmlWriter.WriteStartElement("c");
 					if (dataCell2 != null)
 					{
 						if (dataCell2.Formula != null && dataCell2.Formula != string.Empty)
 						{
-							qU8SVQUvt4.WriteAttributeString("fml", dataCell2.Formula);
+							xmlWriter.WriteAttributeString("fml", dataCell2.Formula);
 						}
 						if (dataCell2.Value != null && dataCell2.PrefixChar != string.Empty)
 						{
-							qU8SVQUvt4.WriteAttributeString("function", dataCell2.PrefixChar);
+							xmlWriter.WriteAttributeString("function", dataCell2.PrefixChar);
 						}
 						// The value -5002 is treated as "no reading order", and the attribute is
 						// omitted for it.
 						if (dataCell2.ReadingOrder != -5002)
 						{
-							qU8SVQUvt4.WriteAttributeString("ro", dataCell2.ReadingOrder.ToString());
+							xmlWriter.WriteAttributeString("ro", dataCell2.ReadingOrder.ToString());
 						}
 						if (dataCell2.CellFormat != null && !dataCell2.CellFormat.Equals("General"))
 						{
-							qU8SVQUvt4.WriteAttributeString("fmt", dataCell2.CellFormat.ToString());
+							xmlWriter.WriteAttributeString("fmt", dataCell2.CellFormat.ToString());
 						}
 						if (dataCell2.HasFormatConditions)
 						{
@@ -198,7 +198,7 @@ namespace ChartFactory
 						{
 							// Colours are written as hex ARGB without a prefix, the form that the
 							// reader parses with AllowHexSpecifier.
-							qU8SVQUvt4.WriteAttributeString("backcolor", dataCell2.BackColor.Color.ToArgb().ToString("X"));
+							xmlWriter.WriteAttributeString("backcolor", dataCell2.BackColor.Color.ToArgb().ToString("X"));
 						}
 						if (dataCell2.Value != null)
 						{
@@ -208,7 +208,7 @@ namespace ChartFactory
 							if (chType != null
 								&& (chType.FullName != typeof(double).FullName))
 							{
-								qU8SVQUvt4.WriteAttributeString("type", chType.ToString());
+								xmlWriter.WriteAttributeString("type", chType.ToString());
 							}
 							string data = dataCell2.Get().ToString();
 							// Cells prefixed with "@" are written as their text unchanged. Other
@@ -240,14 +240,14 @@ namespace ChartFactory
 								}
 
 							}
-							qU8SVQUvt4.WriteString(data);
+							xmlWriter.WriteString(data);
 						}
 					}
-					qU8SVQUvt4.WriteEndElement();
+					xmlWriter.WriteEndElement();
 				}
-				qU8SVQUvt4.WriteEndElement();
+				xmlWriter.WriteEndElement();
 			}
-			qU8SVQUvt4.WriteEndElement();
+			xmlWriter.WriteEndElement();
 		}
 
 		private void WriteCondtionalFormats(FormatConditions conditions)
@@ -258,28 +258,28 @@ namespace ChartFactory
 			count = conditions.Count;
 			if (count > 0)
 			{
-				qU8SVQUvt4.WriteStartElement("cellconditional");
+				xmlWriter.WriteStartElement("cellconditional");
 				for (i = 0; i < count; i++)
 				{
 					WriteConditionalFormat(conditions[i], i);
 
 				}
-				qU8SVQUvt4.WriteEndElement();
+				xmlWriter.WriteEndElement();
 			}
 		}
 
 		private void WriteConditionalFormat(FormatCondition condition, int index)
 		{
-			qU8SVQUvt4.WriteStartElement("cellcondition");
+			xmlWriter.WriteStartElement("cellcondition");
 
-			qU8SVQUvt4.WriteAttributeString("colorrulelistpos", XmlConvert.ToString(index));
-			qU8SVQUvt4.WriteAttributeString("color", condition.Color.Color.ToArgb().ToString("X"));
-			qU8SVQUvt4.WriteAttributeString("op", ((int)condition.Operator).ToString());
-			qU8SVQUvt4.WriteAttributeString("f1", condition.Formula1);
+			xmlWriter.WriteAttributeString("colorrulelistpos", XmlConvert.ToString(index));
+			xmlWriter.WriteAttributeString("color", condition.Color.Color.ToArgb().ToString("X"));
+			xmlWriter.WriteAttributeString("op", ((int)condition.Operator).ToString());
+			xmlWriter.WriteAttributeString("f1", condition.Formula1);
 
-			qU8SVQUvt4.WriteAttributeString("cf3d", condition.F3DChart);
+			xmlWriter.WriteAttributeString("cf3d", condition.F3DChart);
 
-			qU8SVQUvt4.WriteEndElement();
+			xmlWriter.WriteEndElement();
 		}
 
 		private void WriteConditionalFormatReferences(FormatConditions existingConditions, FormatConditions referringConditions)
@@ -308,7 +308,7 @@ namespace ChartFactory
 				if (colIndices != string.Empty)
 				{
 					colIndices = colIndices.TrimEnd(',');
-					qU8SVQUvt4.WriteAttributeString("conditionrefs", colIndices);
+					xmlWriter.WriteAttributeString("conditionrefs", colIndices);
 				}
 			}
 		}

@@ -24,15 +24,15 @@ namespace ChartFactory
                 return;
             }
             // Save.
-            qU8SVQUvt4.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95714));
-            qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95752), name);
-            qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95762), XmlConvert.ToString(parameters.MinimumSmartPlacePointSize));
-            qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95818), XmlConvert.ToString(parameters.PointSizeBegin));
-            qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95850), XmlConvert.ToString(parameters.PointSizeDecrement));
-            qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95890), XmlConvert.ToString(parameters.PointSizeEnd));
-            qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95918), XmlConvert.ToString(parameters.PointSizeRange));
-            qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95950), XmlConvert.ToString(parameters.Quotient));
-            qU8SVQUvt4.WriteEndElement();
+            xmlWriter.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95714));
+            xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95752), name);
+            xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95762), XmlConvert.ToString(parameters.MinimumSmartPlacePointSize));
+            xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95818), XmlConvert.ToString(parameters.PointSizeBegin));
+            xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95850), XmlConvert.ToString(parameters.PointSizeDecrement));
+            xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95890), XmlConvert.ToString(parameters.PointSizeEnd));
+            xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95918), XmlConvert.ToString(parameters.PointSizeRange));
+            xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95950), XmlConvert.ToString(parameters.Quotient));
+            xmlWriter.WriteEndElement();
         }
         private void ReadChartData(XPathNavigator doc)
         {
@@ -48,7 +48,7 @@ namespace ChartFactory
             // Create array.
             object[,] sourceData = aNsJfKf4MH(doc);
 
-            P8ZSAiOhUd.SetChartData(sourceData);
+            chart.SetChartData(sourceData);
             // Get conditional formatting.
             FormatConditions formatCondition = new FormatConditions();
             Bb4J5WkKIq(doc, formatCondition);
@@ -60,7 +60,7 @@ namespace ChartFactory
                 cellIterator = sourceRowIterator.Current.SelectChildren(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95512), string.Empty);
                 for (col = 0; cellIterator.MoveNext(); col++)
                 {
-                    dataCell = P8ZSAiOhUd.ChartDataArray[row, col];
+                    dataCell = chart.ChartDataArray[row, col];
                     if (dataCell == null)
                     {
                         continue;
@@ -148,8 +148,8 @@ namespace ChartFactory
             }
             // Chart objects are updated and the chart recalculated only once, after every cell has
             // been filled in.
-            P8ZSAiOhUd.UpdateChartObjects();
-            P8ZSAiOhUd.RecalculateChart();
+            chart.UpdateChartObjects();
+            chart.RecalculateChart();
         }
         private void ReadChartLayout(ChartLayout chartLayout, XPathNavigator plotsNav)
         {
@@ -226,17 +226,17 @@ namespace ChartFactory
                 chartLayout.LeftInnerMarginAutoAdjust = chProps.Get<bool>(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(96936), false);
                 
                 // Border for versions 3 to 7 only.
-                if (VersionModified.Major < 8 && VersionModified.Major > 2 && this.P8ZSAiOhUd is XYChartPolicy && P8ZSAiOhUd.ChartBorder != null)
+                if (VersionModified.Major < 8 && VersionModified.Major > 2 && this.chart is XYChartPolicy && chart.ChartBorder != null)
                 {
-                    BorderLine bottom = P8ZSAiOhUd.ChartBorder.Bottom;
-                    BorderLine left = P8ZSAiOhUd.ChartBorder.Left;
+                    BorderLine bottom = chart.ChartBorder.Bottom;
+                    BorderLine left = chart.ChartBorder.Left;
                     bool val;
-                    P8ZSAiOhUd.ChartBorder.Right.Visible = val = P8ZSAiOhUd.ChartBorder.Top.Visible = chProps.ValueIsTrue(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(96990));
+                    chart.ChartBorder.Right.Visible = val = chart.ChartBorder.Top.Visible = chProps.ValueIsTrue(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(96990));
                     left.Visible = val;
                     bottom.Visible = val;
-                    P8ZSAiOhUd.DefaultCharBorderColor = (WizColor)WizColor.FieldColor.Clone();
-                    P8ZSAiOhUd.ChartBorder.Color = (WizColor)P8ZSAiOhUd.DefaultCharBorderColor.Clone();
-                    P8ZSAiOhUd.ChartBorder.IsCustom = true;
+                    chart.DefaultCharBorderColor = (WizColor)WizColor.FieldColor.Clone();
+                    chart.ChartBorder.Color = (WizColor)chart.DefaultCharBorderColor.Clone();
+                    chart.ChartBorder.IsCustom = true;
                 }
                 // Get margins layout if possible.
                 chartLayout.MarginsLayout = Settings.Current.MarginsLayout;
@@ -290,28 +290,28 @@ namespace ChartFactory
             ResizeLine resizeLine;
 
             // Save margins
-            this.qU8SVQUvt4.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97052));
+            this.xmlWriter.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97052));
             // Save horizontal and vertical data objects.
             if (chartLayout.ShowVerticalDataTable == true)
             {
-                qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97078), XmlConvert.ToString(chartLayout.ShowVerticalDataTable));
+                xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97078), XmlConvert.ToString(chartLayout.ShowVerticalDataTable));
             }
             if (chartLayout.ShowHorizontalDataTable == true)
             {
-                qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97124), XmlConvert.ToString(chartLayout.ShowHorizontalDataTable));
+                xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97124), XmlConvert.ToString(chartLayout.ShowHorizontalDataTable));
             }
             if (chartLayout.ShowLegendBottom == true)
             {
-                qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97174), XmlConvert.ToString(chartLayout.ShowLegendBottom));
+                xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97174), XmlConvert.ToString(chartLayout.ShowLegendBottom));
             }
-            qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97210), XmlConvert.ToString(Threed));
+            xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97210), XmlConvert.ToString(Threed));
             // Save type.
-            qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97242), XmlConvert.ToString((int)Qdst5xNmFx2m69DfJiO(chartLayout)));
+            xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97242), XmlConvert.ToString((int)Qdst5xNmFx2m69DfJiO(chartLayout)));
             if (chartLayout.CustomLayout == true)
             {
-                qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97272), XmlConvert.ToString(chartLayout.CustomLayout));
+                xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97272), XmlConvert.ToString(chartLayout.CustomLayout));
             }
-            qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97300), XmlConvert.ToString(chartLayout.LeftInnerMarginAutoAdjust));
+            xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97300), XmlConvert.ToString(chartLayout.LeftInnerMarginAutoAdjust));
 
             // Lines that are not new are written first, and new lines second under a different
             // element name. The reader expects the same split, and only new lines are capped at 1
@@ -326,10 +326,10 @@ namespace ChartFactory
                     {
                         continue;
                     }
-                    this.qU8SVQUvt4.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97354));
-                    this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97370), XmlConvert.ToString((int)resizeLine.MarginType));
-                    this.qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97382), XmlConvert.ToString(resizeLine.PercentValue));
-                    qU8SVQUvt4.WriteEndElement();
+                    this.xmlWriter.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97354));
+                    this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97370), XmlConvert.ToString((int)resizeLine.MarginType));
+                    this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97382), XmlConvert.ToString(resizeLine.PercentValue));
+                    xmlWriter.WriteEndElement();
                 }
             }
             finally
@@ -352,10 +352,10 @@ namespace ChartFactory
                     {
                         continue;
                     }
-                    qU8SVQUvt4.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97396));
-                    qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97418), XmlConvert.ToString((int)resizeLine.MarginType));
-                    qU8SVQUvt4.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97430), XmlConvert.ToString(resizeLine.PercentValue));
-                    qU8SVQUvt4.WriteEndElement();
+                    xmlWriter.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97396));
+                    xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97418), XmlConvert.ToString((int)resizeLine.MarginType));
+                    xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97430), XmlConvert.ToString(resizeLine.PercentValue));
+                    xmlWriter.WriteEndElement();
                 }
             }
             finally
@@ -366,7 +366,7 @@ namespace ChartFactory
                     disposable.Dispose();
                 }
             }
-            this.qU8SVQUvt4.WriteEndElement();
+            this.xmlWriter.WriteEndElement();
         }
     }
 }

@@ -20,29 +20,29 @@ namespace ChartFactory
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExportSheetControlSettings()
         {
-            qU8SVQUvt4.WriteStartElement(StringTable.Get(97444));
-            foreach (KeyValuePair<int, double> column in P8ZSAiOhUd.SheetControlColumnWidths)
+            xmlWriter.WriteStartElement(StringTable.Get(97444));
+            foreach (KeyValuePair<int, double> column in chart.SheetControlColumnWidths)
             {
-                qU8SVQUvt4.WriteStartElement(StringTable.Get(97492));
-                qU8SVQUvt4.WriteAttributeString(StringTable.Get(97518), XmlConvert.ToString(column.Key));
-                qU8SVQUvt4.WriteAttributeString(StringTable.Get(97532), XmlConvert.ToString(column.Value));
-                qU8SVQUvt4.WriteEndElement();
+                xmlWriter.WriteStartElement(StringTable.Get(97492));
+                xmlWriter.WriteAttributeString(StringTable.Get(97518), XmlConvert.ToString(column.Key));
+                xmlWriter.WriteAttributeString(StringTable.Get(97532), XmlConvert.ToString(column.Value));
+                xmlWriter.WriteEndElement();
             }
-            foreach (KeyValuePair<int, double> row in P8ZSAiOhUd.SheetControlRowHeights)
+            foreach (KeyValuePair<int, double> row in chart.SheetControlRowHeights)
             {
-                qU8SVQUvt4.WriteStartElement(StringTable.Get(97546));
-                qU8SVQUvt4.WriteAttributeString(StringTable.Get(97568), XmlConvert.ToString(row.Key));
-                qU8SVQUvt4.WriteAttributeString(StringTable.Get(97582), XmlConvert.ToString(row.Value));
-                qU8SVQUvt4.WriteEndElement();
+                xmlWriter.WriteStartElement(StringTable.Get(97546));
+                xmlWriter.WriteAttributeString(StringTable.Get(97568), XmlConvert.ToString(row.Key));
+                xmlWriter.WriteAttributeString(StringTable.Get(97582), XmlConvert.ToString(row.Value));
+                xmlWriter.WriteEndElement();
             }
-            qU8SVQUvt4.WriteEndElement();
+            xmlWriter.WriteEndElement();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ImportSheetControlSettings(XPathNavigator node)
         {
-            ImportSheetControlValues(node, StringTable.Get(97596), P8ZSAiOhUd.SheetControlColumnWidths);
-            ImportSheetControlValues(node, StringTable.Get(97690), P8ZSAiOhUd.SheetControlRowHeights);
+            ImportSheetControlValues(node, StringTable.Get(97596), chart.SheetControlColumnWidths);
+            ImportSheetControlValues(node, StringTable.Get(97690), chart.SheetControlRowHeights);
         }
 
         /// <summary>
@@ -73,15 +73,15 @@ namespace ChartFactory
         {
             if (color.Index < 0)
             {
-                qU8SVQUvt4.WriteAttributeString(StringTable.Get(97808), GetDrawingColor(color).ToArgb().ToString(StringTable.Get(97820)));
+                xmlWriter.WriteAttributeString(StringTable.Get(97808), GetDrawingColor(color).ToArgb().ToString(StringTable.Get(97820)));
                 // Only indexes -1 and -2 also carry name and intensity, which the importer needs
                 // to rebuild them.
                 if (color.Index == -2 || color.Index == -1)
                 {
                     if (color.Name.StartsWith(StringTable.Get(97826)))
                         color.Name = StringTable.Get(97832);
-                    qU8SVQUvt4.WriteAttributeString(StringTable.Get(97844), color.Name);
-                    qU8SVQUvt4.WriteAttributeString(StringTable.Get(97866), GetColorIntensity(color).ToString());
+                    xmlWriter.WriteAttributeString(StringTable.Get(97844), color.Name);
+                    xmlWriter.WriteAttributeString(StringTable.Get(97866), GetColorIntensity(color).ToString());
                 }
                 return;
             }
@@ -89,12 +89,12 @@ namespace ChartFactory
             // otherwise the palette is searched by RGB.
             if (color.Index < WizColor.WizardColors.Count && color.Equals((object)WizColor.WizardColors.GetByDisplayOrderUI(color.DisplayOrderUI)))
             {
-                qU8SVQUvt4.WriteAttributeString(attributeName, XmlConvert.ToString(color.DisplayOrderUI));
+                xmlWriter.WriteAttributeString(attributeName, XmlConvert.ToString(color.DisplayOrderUI));
                 return;
             }
             WizColor byRgb = WizColor.WizardColors.GetByRGB(color.Color);
             if (byRgb != null)
-                qU8SVQUvt4.WriteAttributeString(attributeName, XmlConvert.ToString(byRgb.DisplayOrderUI));
+                xmlWriter.WriteAttributeString(attributeName, XmlConvert.ToString(byRgb.DisplayOrderUI));
         }
 
         /// <summary>
@@ -191,12 +191,12 @@ namespace ChartFactory
             }
             if (sortedSeries.Count <= 0)
                 return;
-            qU8SVQUvt4.WriteStartElement(StringTable.Get(97970));
+            xmlWriter.WriteStartElement(StringTable.Get(97970));
             foreach (Series series in sortedSeries)
             {
                 ExportSeries(chart, series);
             }
-            qU8SVQUvt4.WriteEndElement();
+            xmlWriter.WriteEndElement();
         }
     }
 }

@@ -18,20 +18,20 @@ namespace ChartFactory
         void WriteSerieFontInfo(Series series)
         {
             // フォント情報セット
-            qU8SVQUvt4.WriteStartElement("font");
+            xmlWriter.WriteStartElement("font");
             // The font element is always written, even when every setting is default and it ends
             // up with no attributes.
             if (series.CustomFont.WesternFontName != null)
-                qU8SVQUvt4.WriteAttributeString("font", series.CustomFont.WesternFontName);
+                xmlWriter.WriteAttributeString("font", series.CustomFont.WesternFontName);
             if (series.CustomFont.AsianFontName != null)
-                qU8SVQUvt4.WriteAttributeString("font_cjk", series.CustomFont.AsianFontName);
+                xmlWriter.WriteAttributeString("font_cjk", series.CustomFont.AsianFontName);
             if (series.CustomFont.FontColor != null)
                 SetColorInfo(series.CustomFont.FontColor, "fore_color");
             // A FontStyle of 0 is treated as default and skipped; any other value is written as
             // its integer.
             if (series.CustomFont.FontStyle != 0)
-                qU8SVQUvt4.WriteAttributeString("style", XmlConvert.ToString((int)series.CustomFont.FontStyle));
-            qU8SVQUvt4.WriteEndElement();
+                xmlWriter.WriteAttributeString("style", XmlConvert.ToString((int)series.CustomFont.FontStyle));
+            xmlWriter.WriteEndElement();
         }
 
         /// <summary>
@@ -41,31 +41,31 @@ namespace ChartFactory
         /// </summary>
         void WriteVisualMaterial(BarBubbleScatterChartPolicy chart, Series series)
         {
-            qU8SVQUvt4.WriteStartElement("serie");
-            qU8SVQUvt4.WriteAttributeString("name", series.Name);
-            qU8SVQUvt4.WriteAttributeString("row_index", XmlConvert.ToString(series.RowIndex));
+            xmlWriter.WriteStartElement("serie");
+            xmlWriter.WriteAttributeString("name", series.Name);
+            xmlWriter.WriteAttributeString("row_index", XmlConvert.ToString(series.RowIndex));
             // A negative CustomSortOrder writes no sort_order attribute.
             if (series.CustomSortOrder >= 0)
-                qU8SVQUvt4.WriteAttributeString("sort_order", XmlConvert.ToString(series.CustomSortOrder));
+                xmlWriter.WriteAttributeString("sort_order", XmlConvert.ToString(series.CustomSortOrder));
             // Visible, IncludeInTotal and DataTableFormat are written only when they differ from
             // true, true and NoDataTable.
             if (!series.Visible)
-                qU8SVQUvt4.WriteAttributeString("visible", XmlConvert.ToString(series.Visible));
+                xmlWriter.WriteAttributeString("visible", XmlConvert.ToString(series.Visible));
             if (!series.IncludeInTotal)
-                qU8SVQUvt4.WriteAttributeString("is_total_include", XmlConvert.ToString(series.IncludeInTotal));
+                xmlWriter.WriteAttributeString("is_total_include", XmlConvert.ToString(series.IncludeInTotal));
             if (series.DataTableFormat != DataTableFormatEnum.NoDataTable)
-                qU8SVQUvt4.WriteAttributeString("data_table", XmlConvert.ToString((int)series.DataTableFormat));
+                xmlWriter.WriteAttributeString("data_table", XmlConvert.ToString((int)series.DataTableFormat));
             // The is_line flag needs both a chart that implements ISeriesDisplay and a LineSeries.
             if (chart is ISeriesDisplay && series is LineSeries)
-                qU8SVQUvt4.WriteAttributeString("is_line", XmlConvert.ToString(true));
+                xmlWriter.WriteAttributeString("is_line", XmlConvert.ToString(true));
             if (series is NetLineSeries)
-                qU8SVQUvt4.WriteAttributeString("is_net_line", XmlConvert.ToString(true));
+                xmlWriter.WriteAttributeString("is_net_line", XmlConvert.ToString(true));
 
             ISeriesAxis axisSeries = series as ISeriesAxis;
             // The Y axis is the default and is not written; only other axis types produce
             // axis_type.
             if (axisSeries != null && axisSeries.Axis.Type() != AxisType.YAxis)
-                qU8SVQUvt4.WriteAttributeString("axis_type", XmlConvert.ToString((int)axisSeries.Axis.Type()));
+                xmlWriter.WriteAttributeString("axis_type", XmlConvert.ToString((int)axisSeries.Axis.Type()));
 
             OtherSeries other = series as OtherSeries;
             ICustomStyle style = series as ICustomStyle;
@@ -76,7 +76,7 @@ namespace ChartFactory
                 if (style.Style.IsColorCustom)
                     SetColorInfo(((AreaStyle)style.Style).Color, "color");
                 if (style.Style.IsPatternCustom)
-                    qU8SVQUvt4.WriteAttributeString("fill", XmlConvert.ToString((Int32)style.Style.Pattern));
+                    xmlWriter.WriteAttributeString("fill", XmlConvert.ToString((Int32)style.Style.Pattern));
             }
 
             if (series is ISeriesLineStyle)
@@ -86,24 +86,24 @@ namespace ChartFactory
                     SetColorInfo(iseriesStyle.SeriesStyle.Color, "line_color");
                 if (iseriesStyle.SeriesStyle.IsLineStyleCustom)
                 {
-                    qU8SVQUvt4.WriteAttributeString("line_dashed", XmlConvert.ToString((Int32)iseriesStyle.SeriesStyle.LineDashStyle));
-                    qU8SVQUvt4.WriteAttributeString("line_type", XmlConvert.ToString(ScatterInLine.WzLineStyleToChartFactory(iseriesStyle.SeriesStyle)));
+                    xmlWriter.WriteAttributeString("line_dashed", XmlConvert.ToString((Int32)iseriesStyle.SeriesStyle.LineDashStyle));
+                    xmlWriter.WriteAttributeString("line_type", XmlConvert.ToString(ScatterInLine.WzLineStyleToChartFactory(iseriesStyle.SeriesStyle)));
                     // The line width is converted to HiMetric units before writing.
-                    qU8SVQUvt4.WriteAttributeString("line_width", XmlConvert.ToString(Wizard2004.Conv.ToHiMetrics(((ISeriesLineStyle)series).SeriesStyle.LineWidth)));
+                    xmlWriter.WriteAttributeString("line_width", XmlConvert.ToString(Wizard2004.Conv.ToHiMetrics(((ISeriesLineStyle)series).SeriesStyle.LineWidth)));
                 }
                 if (iseriesStyle.SeriesStyle.IsMarkerStyleCustom)
                 {
-                    qU8SVQUvt4.WriteAttributeString("marker_type", XmlConvert.ToString((int)iseriesStyle.SeriesStyle.MarkerType));
+                    xmlWriter.WriteAttributeString("marker_type", XmlConvert.ToString((int)iseriesStyle.SeriesStyle.MarkerType));
                     // The marker size is omitted when it equals the standard size for the marker
                     // type, so only a non-default size is stored.
                     if (iseriesStyle.SeriesStyle.MarkerSize != MarkerStyle.GetStandardMarkerSize(iseriesStyle.SeriesStyle.MarkerType))
                     {
-                        qU8SVQUvt4.WriteAttributeString("marker_size", XmlConvert.ToString(iseriesStyle.SeriesStyle.MarkerSize));
+                        xmlWriter.WriteAttributeString("marker_size", XmlConvert.ToString(iseriesStyle.SeriesStyle.MarkerSize));
                     }
                 }
                 // Unlike the other style settings, line_show is written for every line-style
                 // series, whether or not it was customised.
-                qU8SVQUvt4.WriteAttributeString("line_show", XmlConvert.ToString(iseriesStyle.SeriesStyle.ShowLine));
+                xmlWriter.WriteAttributeString("line_show", XmlConvert.ToString(iseriesStyle.SeriesStyle.ShowLine));
 
             }
 
@@ -111,47 +111,47 @@ namespace ChartFactory
             {
                 // Convert.ToString writes "True"/"False", while XmlConvert writes "true"/"false".
                 // Any reader of is_explode and is_outlier sees the capitalised form.
-                qU8SVQUvt4.WriteAttributeString("is_explode", Convert.ToString(((PieSeries)series).IsHighlighted));
+                xmlWriter.WriteAttributeString("is_explode", Convert.ToString(((PieSeries)series).IsHighlighted));
             }
 
             DataPointSeries pointSeries = series as DataPointSeries;
             if (pointSeries != null)
             {
-                qU8SVQUvt4.WriteAttributeString("label_x_value", XmlConvert.ToString(pointSeries.LabelIncludeXValue));
-                qU8SVQUvt4.WriteAttributeString("label_y_value", XmlConvert.ToString(pointSeries.LabelIncludeYValue));
+                xmlWriter.WriteAttributeString("label_x_value", XmlConvert.ToString(pointSeries.LabelIncludeXValue));
+                xmlWriter.WriteAttributeString("label_y_value", XmlConvert.ToString(pointSeries.LabelIncludeYValue));
             }
 
             // 積み上げ棒グラフ専用
             if (series is StackedBarSeries)
             {
                 StackedBarSeries wz_series = (StackedBarSeries)series;
-                qU8SVQUvt4.WriteAttributeString("is_sorting_include", XmlConvert.ToString(wz_series.IncludeInSort));
-                qU8SVQUvt4.WriteAttributeString("is_sorting_positive", XmlConvert.ToString(wz_series.ExcludedFromSortPosition));
+                xmlWriter.WriteAttributeString("is_sorting_include", XmlConvert.ToString(wz_series.IncludeInSort));
+                xmlWriter.WriteAttributeString("is_sorting_positive", XmlConvert.ToString(wz_series.ExcludedFromSortPosition));
                 // Convert.ToString is used here as well, so is_outlier is written capitalised for
                 // stacked bars but lowercase for bubbles at line 121.
-                qU8SVQUvt4.WriteAttributeString("is_outlier", Convert.ToString(wz_series.IsOtherSeries));
-                qU8SVQUvt4.WriteAttributeString("is_unit", XmlConvert.ToString(wz_series.UseAsBarWidths));
+                xmlWriter.WriteAttributeString("is_outlier", Convert.ToString(wz_series.IsOtherSeries));
+                xmlWriter.WriteAttributeString("is_unit", XmlConvert.ToString(wz_series.UseAsBarWidths));
             }
             // 分布図専用
             if (series is BubbleSeries)
             {
                 BubbleSeries wz_series = (BubbleSeries)series;
-                qU8SVQUvt4.WriteAttributeString("is_sorting_include", XmlConvert.ToString(wz_series.IncludeInSort));
-                qU8SVQUvt4.WriteAttributeString("is_use_position_by_index", XmlConvert.ToString(wz_series.ExcludedFromSortPosition));
-                qU8SVQUvt4.WriteAttributeString("is_outlier", XmlConvert.ToString(wz_series.Outlier));
-                qU8SVQUvt4.WriteAttributeString("is_company", XmlConvert.ToString(wz_series.IncludeInNormativeBand));
+                xmlWriter.WriteAttributeString("is_sorting_include", XmlConvert.ToString(wz_series.IncludeInSort));
+                xmlWriter.WriteAttributeString("is_use_position_by_index", XmlConvert.ToString(wz_series.ExcludedFromSortPosition));
+                xmlWriter.WriteAttributeString("is_outlier", XmlConvert.ToString(wz_series.Outlier));
+                xmlWriter.WriteAttributeString("is_company", XmlConvert.ToString(wz_series.IncludeInNormativeBand));
             }
             if (series is ScatterSeries)
             {
-                qU8SVQUvt4.WriteAttributeString("item_en_name", ((ScatterSeries)series).DataSetKey);
+                xmlWriter.WriteAttributeString("item_en_name", ((ScatterSeries)series).DataSetKey);
             }
 
             if (series.DataTableEntry.TotalText != String.Empty)
-                qU8SVQUvt4.WriteAttributeString("entry_total_str", series.DataTableEntry.TotalText);
+                xmlWriter.WriteAttributeString("entry_total_str", series.DataTableEntry.TotalText);
 
             // データテーブル全般
             if (series.DataTableEntry.AutoTotal)
-                qU8SVQUvt4.WriteAttributeString("entry_total", XmlConvert.ToString(series.DataTableEntry.AutoTotal));
+                xmlWriter.WriteAttributeString("entry_total", XmlConvert.ToString(series.DataTableEntry.AutoTotal));
 
             //  Area Chart Specific
             if (series is AreaSeries)
@@ -243,7 +243,7 @@ namespace ChartFactory
 
             WriteSerieFontInfo(series);
 
-            qU8SVQUvt4.WriteEndElement();
+            xmlWriter.WriteEndElement();
         }
 
         void WriteBarSerie(BarChartPolicy chart)
@@ -264,10 +264,10 @@ namespace ChartFactory
             // No series element is written when there are no bars to write.
             if (list.Count > 0)
             {
-                qU8SVQUvt4.WriteStartElement("series");
+                xmlWriter.WriteStartElement("series");
                 foreach (Bar ser in list)
                     WriteDataSerie(ser, chart);
-                qU8SVQUvt4.WriteEndElement();
+                xmlWriter.WriteEndElement();
             }
         }
     }

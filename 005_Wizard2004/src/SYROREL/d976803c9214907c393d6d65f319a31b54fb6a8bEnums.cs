@@ -7,7 +7,11 @@ namespace SYROREL
 	{
 		HeaderBackground, BorderAndLines, TaskShading, TimePeriodHightlight, TimeShading, LineBracket, LineBracketAlt, Milestone, MilestoneAlt, Dateline, DatelineAlt,
 		ProcessBackground, ProcessBorder, BarBackground, BarBorder, ProcessBackgroundAlt, ProcessBorderAlt, BarBackgroundAlt, BarBorderAlt,
-		DateShading, DateShadingAlt, TimeSeparators, TaskSeparators, DateShadingBorder, DateShadingBorderAlt, TaskList, TaskGridlines
+		DateShading, DateShadingAlt, TimeSeparators, TaskSeparators, DateShadingBorder, DateShadingBorderAlt, TaskList, TaskGridlines,
+		ChartLines,
+		TaskZebraShading,
+		ShadingBorder,
+		ShadingBorderAlt
 	}
 
 	/// <summary>
@@ -19,6 +23,7 @@ namespace SYROREL
 		NoChange = 0, ColorChanged = 0x0001, FormatChanged = 0x0002, RegionChanged = 0x0004,
 		ColorSaved = 0x0008, FormatSaved = 0x0010, RegionSaved = 0x0020,
 		ImportedData = 0x0400,
-		ImportedDataSaved = 0x0800
+		ImportedDataSaved = 0x0800,
+		Modified
 	}
 }

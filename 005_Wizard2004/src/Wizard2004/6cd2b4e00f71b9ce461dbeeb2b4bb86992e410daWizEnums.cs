@@ -8,7 +8,14 @@ namespace Wizard2004
 		XAxis = 0,
 		YAxis	= 1,
 		Y2Axis	= 2,
-		SpiderAxis	= 3
+		SpiderAxis	= 3,
+		YRight,
+		YLeft,
+		XBottom,
+		Right,
+		LEFT,
+		Y,
+		secondary
 	}
 	public enum HorizontalAnchorEnum
 	{

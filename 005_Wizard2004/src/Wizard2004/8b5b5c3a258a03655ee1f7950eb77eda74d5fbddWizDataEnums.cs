@@ -24,7 +24,18 @@ namespace Wizard2004
 		ReferenceBubbleBorder,
 		SegmentLinks,
 		AnnotationLines,
-		AxisBreakLines
+		AxisBreakLines,
+		AxesLines,
+		DataColumnTotals,
+		AxesBreakLines,
+		NetLines,
+		SegmentLink,
+		Annotation,
+		SegmentProjectingLines,
+		SegmentBorders,
+		Legend,
+		RefBubble,
+		AxesTicks
 	};
 
 	/// <summary>
@@ -67,6 +78,12 @@ namespace Wizard2004
 		Level1,
 		Level2,
 		Both,
+		Unused,
+		AllNetwork,
+		Relative,
+		NONE = None,
+		Default,
+		REPEAT_CHART_HEADER
 	}
 
 	public enum CellsShiftEnum
@@ -84,17 +101,35 @@ namespace Wizard2004
 	{
 		Computed		= 1,
 		UserSpecified	= 2,
+		Data,
+		Automatic,
+		Serie1Series,
+		Series,
+		Auto,
+		Percentage,
+		UserSpec,
+		FromRowIndex,
+		SelectRow,
+		StackedBarDescriptionWidth,
+		BarWidthSerie,
+		User,
+		manual
 	}
 
 	public enum DataSetLineEnum
 	{
 		SpreadSheetOrder	= 0,	//spreadsheet order
-		LeftToRight			= 1		//left to right into the box
+		LeftToRight			= 1,	//left to right into the box
+		Every,
+		None,
+		LeftToRightSort
 	}
 
 	public enum DataChangeTypeEnum
 	{
-		AddOtherSeries = 0
+		AddOtherSeries = 0,
+		DataRestructure,
+		Values
 	}
 
 	public enum ElbowChangeDirectionEnum 
@@ -106,7 +141,11 @@ namespace Wizard2004
 	public enum FormatAxesTabs 
 	{
 		Default = 0,
-		ReferenceBubble
+		ReferenceBubble,
+		Axis,
+		BubbleTab,
+		Reference,
+		Axes
 	}
 	/// <summary>
 	/// Default is last (9) here, while PlaceHolder takes 0, unlike the other Format tab enums.
@@ -123,6 +162,18 @@ namespace Wizard2004
 		BarLinks,
 		Visibility,
 		Default,
+		Bars,
+		Order,
+		Totals,
+		Cascade,
+		Width,
+		BarGaps,
+		BarDataTable,
+		LabelsOther,
+		Legend,
+		Text,
+		All,
+		Labels
 	}
 	public enum FormatChartTabs
 	{
@@ -140,6 +191,29 @@ namespace Wizard2004
 		GrowthShareLines,
 		NormativeBand,
 		Values,
+		Regression,
+		Numbers,
+		Chart,
+		FitTest,
+		Forecast,
+		ReferenceLine,
+		Axis,
+		Bar,
+		BarComparison,
+		Calculation,
+		GanttChart,
+		GanttDateLines,
+		GanttHorizTimeLine,
+		GanttPeriodHeaderFooter,
+		GanttVertTimeLine,
+		GrowthLine,
+		Legend,
+		MajorGridlineXAxis,
+		MajorGridlineYAxis,
+		Shading,
+		Titles,
+		Quadrants,
+		eNormativeBand
 	}
 	/// <summary>
 	/// Values are declared out of order (2, 4, 3), and 0 and 1 name no member.
@@ -149,6 +223,22 @@ namespace Wizard2004
 		MultiColor = 2,
 		NoShading = 4,
 		BlackAndWhite = 3,
+		Multicolor = MultiColor,
+		BW,
+		None,
+		NoGradient,
+		DefaultPalette,
+		ctdpStylePie,
+		ctdpStyleBar,
+		ctdpStyleStandard,
+		MonochromaticBlue,
+		ModeMono,
+		ModeMulticolor,
+		ShadesOfOneColor,
+		Color,
+		Default,
+		ColorByGroup,
+		MonoChromatic
 	}
 	public enum FormatSeriesTabs
 	{
@@ -169,13 +259,44 @@ namespace Wizard2004
 		RegressionLabel,
 		DataSetLine,
 		NormativeBand,
-		ShowAsLines
+		ShowAsLines,
+		Series,
+		SeriesAndAxes,
+		SeriesLabels,
+		XValues,
+		SeriesColorPattern,
+		Percent100,
+		MisterDataLabelPosition,
+		MisterOverlaps,
+		PlotView,
+		Extras,
+		PlotTexts,
+		TreeMap,
+		DataTable,
+		SubSubRows,
+		Bubble,
+		GeneralSeries,
+		XFontSeries,
+		ThresholdSeries,
+		LineStyleSeries,
+		LineOutlineColorSeries,
+		LineThicknessSeries,
+		PatternSeries,
+		PaintColorPerSerie,
+		OutlineColorPerSerie,
+		OutlineThicknessPerSerie,
+		YFontSeries,
+		LineStyleSingleSeries,
+		LineColorSingleSeries,
+		LineThicknessSingleSeries,
+		Shading
 	}
 	public enum FormatSegmentLabelsEnum
 	{
 		ShowNoValues = 0,
 		ShowValuesAndLabels,
-		ShowValuesOnly
+		ShowValuesOnly,
+		Hide
 	}
 
 	/// <summary>
@@ -193,6 +314,16 @@ namespace Wizard2004
 		AfterSort,
 		BySegment,
 		ByBar,
+		BySeriesBeforeSort,
+		BySeriesAfterSort,
+		ByColumn,
+		NoColoring,
+		ByBars,
+		BySegments,
+		Bar,
+		BarsAsPartsOfSereis,
+		ByCategory,
+		BySeries
 	}
 
 	public interface IAbsoluteDates : IGanttChartPolicy

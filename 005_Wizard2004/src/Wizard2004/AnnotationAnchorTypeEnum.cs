@@ -10,6 +10,7 @@ namespace Wizard2004
 		anchorBottom,
 		anchorRight,
 		anchorLeft,
-		anchorCenterEllipse
+		anchorCenterEllipse,
+		ParentEdge
 	}
 }

@@ -10,6 +10,7 @@ namespace Wizard2004
 		Hourly,
 		Daily,
 		Monthly,
-		Weekly
+		Weekly,
+		None
 	}
 }

@@ -9,6 +9,15 @@ namespace Wizard2004
         ListView1 = 0x01,
         ListView2 = 0x02,
         ListView3 = 0x03,
-        ListView4 = 0x04
+        ListView4 = 0x04,
+        All,
+        Placed,
+        SmartPlaced,
+        Hidden,
+        Current,
+        List1,
+        List2,
+        List3,
+        List4
     }
 }

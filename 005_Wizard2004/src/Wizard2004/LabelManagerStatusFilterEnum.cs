@@ -14,6 +14,26 @@ namespace Wizard2004
         ShowManual = 6,
         ShowEdited = 7,
         ShowHidden = 8,
-        ShowResized = 9
+        ShowResized = 9,
+        Status_ALL,
+        Status_Placed,
+        Status_Unplaced,
+        Status_SmartPlaced,
+        Status_Annotated,
+        Status_Other,
+        Status_Moved,
+        Status_Edited,
+        Status_Hidden,
+        Status_Resized,
+        All,
+        Placed,
+        UnPlaced,
+        SmartPlaced,
+        Annotated,
+        InOther,
+        Moved,
+        Edited,
+        Hidden,
+        Resized
     }
 }

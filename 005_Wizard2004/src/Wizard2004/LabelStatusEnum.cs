@@ -13,6 +13,21 @@ namespace Wizard2004
         In_Other = 5,
         SmartPlaced = 6,
         Annotated = 7,
-        Hidden = 8
+        Hidden = 8,
+        IsHidden,
+        IsFloating,
+        IsMoved,
+        IsEdited,
+        IsSmartPlaced,
+        IsAnnotated,
+        None,
+        NoChange,
+        Automatic,
+        Normal,
+        lsAutomatic,
+        IsAttached,
+        IsMinimized,
+        IsLocked,
+        Default
     }
 }

@@ -36,6 +36,10 @@ namespace Wizard2004
         Top1,
 
         [Description(" ")]
-        Bottom1
+        Bottom1,
+        Above,
+        RightMiddle,
+        None,
+        Below
     }
 }

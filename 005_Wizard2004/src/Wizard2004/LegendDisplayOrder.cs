@@ -23,6 +23,8 @@ namespace Wizard2004
         /// the row wise.
         /// </summary>
         [Description("Columns First")]
-        VerticalHorisotal
+        VerticalHorisotal,
+        ByColumn,
+        ByRow
     }
 }

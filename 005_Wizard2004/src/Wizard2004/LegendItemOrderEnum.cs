@@ -10,6 +10,18 @@ namespace Wizard2004
         ReversedSpreadSheetOrder,
         SeriesDisplayInFirstBar,
         SeriesDisplayInLastBar,
-        SortedBarOrder
+        SortedBarOrder,
+        Custom,
+        UserDefine,
+        FirstBar,
+        LastBar,
+        UserOrder,
+        LeftToRight,
+        UserDefinedOrder,
+        Ascending,
+        Descending,
+        Default,
+        Normal,
+        ByStack
     }
 }

@@ -12,6 +12,7 @@ namespace Wizard2004
 		Center,
 		Bottom,
 		Spread,
-		CAGR
+		CAGR,
+		Middle
 	}
 }

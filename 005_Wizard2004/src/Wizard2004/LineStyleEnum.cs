@@ -12,6 +12,7 @@ namespace Wizard2004
         Dashed = 3,
         Dot = 4,
         DashDot = 5,
-        DashDotDot = 6
+        DashDotDot = 6,
+        None
     }
 }

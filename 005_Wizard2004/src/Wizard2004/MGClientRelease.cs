@@ -16,6 +16,8 @@ namespace Wizard2004
 		Advent,
 		Evlavio,
 		GARMETRA,
-		CyviRo
+		CyviRo,
+		Normal,
+		ciPPTCentral
 	}
 }

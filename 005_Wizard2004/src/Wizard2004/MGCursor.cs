@@ -18,7 +18,25 @@ namespace Wizard2004
         Arrow = 9,
         HSplit = 10,
         VSplit = 11,
-        NoMoveVert = 12
+        NoMoveVert = 12,
+        NoInplaceEditCursor,
+        ResizeObj,
+        MoveTaskCursor,
+        Copy,
+        MGNone,
+        MGDefault,
+        MGWaitCursor,
+        MGCross,
+        MGNo,
+        MGSizeNS,
+        MGSizeNESW,
+        MGSizeNWSE,
+        MGSizeWE,
+        MGMove,
+        MGArrow,
+        MGHSplit,
+        MGVSplit,
+        MGTaskUpDown
     }
 
 }

@@ -6,6 +6,12 @@ namespace Wizard2004
     public enum MarginsLayoutEnum
     {
         Normal = 0,
-        Narrow = 1
+        Narrow = 1,
+        BarsBubbles,
+        LayoutImage,
+        Default,
+        Reset,
+        LayoutAxis,
+        Standard
     }
 }

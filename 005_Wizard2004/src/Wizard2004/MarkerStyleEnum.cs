@@ -20,6 +20,12 @@ namespace Wizard2004
         Triangle = 12,
         DownTriangle = 13,
         LeftTriangle = 14,
-        RightTriangle = 15
+        RightTriangle = 15,
+        Diamond,
+        TriangleUp,
+        TriangleDown,
+        Rectangle,
+        NoMarker,
+        nomarkers
     }
 }

@@ -10,6 +10,15 @@ namespace Wizard2004
         DashBeforeWithSpace,
         DashAfter,
         DashAfterWithSpace,
-        NoDash = -1
+        NoDash = -1,
+        LeadingMinus,
+        TrailingMinus,
+        NegativeSign,
+        LeadingMinusSpace,
+        TrailingMinusSpace,
+        Default,
+        LeadingMinusWithSpace,
+        TrailingMinusWithSpace,
+        None
     }
 }

@@ -14,6 +14,15 @@ namespace Wizard2004
         UnitInfo,
         UseThousandSeparator,
         NewLine,
-        ShowPlusSign
+        ShowPlusSign,
+        TheSame,
+        ShowAsPercent,
+        ShowPercentSign,
+        ShowPercentInBrackets,
+        DecimalPlacesIsAuto,
+        CurrencySelected,
+        UnitsSelected,
+        ShowSeparator,
+        ShowOnNewLine
     }
 }

@@ -7,6 +7,7 @@ namespace Wizard2004
     {
         Vertical = 1,	// extends upwards
         Horizontal = 2,	// extends to the right
-        TopTickLabel = 3
+        TopTickLabel = 3,
+        HorizontalMixed
     }
 }

@@ -7,6 +7,7 @@ namespace Wizard2004
     {
         Context,
         LeftToRight,
-        RightToLeft
+        RightToLeft,
+        NotSet
     }
 }

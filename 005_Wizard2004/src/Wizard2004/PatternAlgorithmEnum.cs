@@ -7,6 +7,8 @@ namespace Wizard2004
 	{
 		NoPattern,
 		Old,
-		New
+		New,
+		ModeNone,
+		ModePattern
 	}
 }

@@ -13,6 +13,7 @@ namespace Wizard2004
         MiddleCenter,
         BottomLeft,
         BottomRight,
-        BottomCenter
+        BottomCenter,
+        Center
     }
 }

@@ -14,6 +14,11 @@ namespace Wizard2004
         LinesColor_StyleOff,
         LinesColor_StyleOn,
         LinesNoShading_StyleOff,
-        LinesNoShading_StyleOn
+        LinesNoShading_StyleOn,
+        ShadesPalettes,
+        SecondaryLinesCustomColors,
+        SecondaryLinesSingleColor,
+        LineEnhLineDrawOrder,
+        LineDrawOrder
     }
 }

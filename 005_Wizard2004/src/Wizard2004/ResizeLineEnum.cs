@@ -17,6 +17,7 @@ namespace Wizard2004
         RightDataColumn,
         LeftResourceColumn,
         LeftHeader,
-        BottomLegend
+        BottomLegend,
+        FirstSeriesOffsetStart
     }
 }

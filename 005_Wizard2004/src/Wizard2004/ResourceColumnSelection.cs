@@ -9,6 +9,17 @@ namespace Wizard2004
         None = 0, 
         Column1 = 1,
         Column2 = 2,
-        Both = 3
+        Both = 3,
+        DisplayAll,
+        BOTH = Both,
+        DisplayTaskNamesOnly,
+        NONE = None,
+        FUNCTIONs_HOURLYRATE,
+        L4_HOURLYRATE,
+        FUNCTIONs_L4,
+        DisplayResourcesOnly,
+        DisplayTaskNamesAndResources,
+        DisplayResourcesAndPercentageComplete,
+        XAxis
     }
 }

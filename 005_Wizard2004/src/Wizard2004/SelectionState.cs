@@ -14,6 +14,9 @@ namespace Wizard2004
 		Deselected,
 		Focused,
 		Selected,
-		NotFocused
+		NotFocused,
+		Normal,
+		Hover,
+		Exit
 	}
 }

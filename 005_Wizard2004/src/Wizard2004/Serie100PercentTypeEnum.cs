@@ -22,6 +22,11 @@ namespace Wizard2004
         /// <summary>
         /// GrandTotal takes the implicit value 3, following UserSpecified = 2.
         /// </summary>
-        GrandTotal
+        GrandTotal,
+        Serie1Series,
+        User,
+        RowIndex,
+        SelectSeries,
+        Serie100
     }
 }

@@ -19,6 +19,11 @@ namespace Wizard2004
 
 		ShowLastBarOnly = 0x0003,
 
-		ShowAllOutside = 0x0004
+		ShowAllOutside = 0x0004,
+		Hide_All = HideAll,
+		Show_All = ShowAll,
+		First_Bar_Only,
+		Last_Bar_Only,
+		All_Outside
 	}
 }

@@ -13,11 +13,11 @@ namespace Wizard2004
         public bool ForceNumberFormat
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return this.gBSLgJ2AfN; }                 
+            get { return this.forceNumberFormat; }                 
             // The setter is protected, so only this class and derived classes can switch forced
             // number formatting on or off.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            protected set { this.gBSLgJ2AfN = value; }
+            protected set { this.forceNumberFormat = value; }
         }
 
 
@@ -38,9 +38,9 @@ namespace Wizard2004
             // This is static, so the value is shared by every Settings instance. It can be set
             // before InitializeUsing runs.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return Settings.FUpLDv4XFI; }
+            get { return Settings.loadingLocation; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { Settings.FUpLDv4XFI = value; }
+            set { Settings.loadingLocation = value; }
         }
         #region Constructors (2) 
         /// <summary>
@@ -382,9 +382,9 @@ namespace Wizard2004
         public Dictionary<DimensionEnum, AxisTitleSetting> AxisTitlePreferences
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return this.yRnLzKtE5N; }
+            get { return this.axisTitlePreferences; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            protected set { this.yRnLzKtE5N = value; }
+            protected set { this.axisTitlePreferences = value; }
         }
 
         public bool FarEastFontDefined
@@ -426,9 +426,9 @@ namespace Wizard2004
             // The setter is protected, so only this class and derived settings classes can change
             // the limit.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return this.t2aWur4Q4G; }
+            get { return this.maxExcelShapesPerWorkSheet; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            protected set { this.t2aWur4Q4G = value; }
+            protected set { this.maxExcelShapesPerWorkSheet = value; }
         }
 
         /// <summary>
@@ -439,9 +439,9 @@ namespace Wizard2004
             // The setter is protected, so callers outside the settings hierarchy can only read the
             // limit.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return this.Ki7Wv9kTMX; }
+            get { return this.maxExcelNames; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            protected set { this.Ki7Wv9kTMX = value; }
+            protected set { this.maxExcelNames = value; }
         }
 
         /// <summary>
@@ -450,9 +450,9 @@ namespace Wizard2004
         public bool EnableLegacyEditor
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return this.NUIWbVJCiV; }
+            get { return this.enableLegacyEditor; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { this.NUIWbVJCiV = value; }
+            set { this.enableLegacyEditor = value; }
         }
 
         #endregion Properties 

@@ -18,11 +18,11 @@ namespace Wizard2004 {
         /// Flag with a public getter and a protected setter: only this class or a subclass can
         /// change it, while callers only read it.
         /// </summary>
-        public bool EnableApplyPMandRunFitTest { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return D8wWJ3gNek; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { D8wWJ3gNek = value; } }
+        public bool EnableApplyPMandRunFitTest { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return enableApplyPMandRunFitTest; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { enableApplyPMandRunFitTest = value; } }
 
-        public bool LeftInnerMarginAutoAdjust { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return YxMWNSC9SG; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { YxMWNSC9SG = value; } }
+        public bool LeftInnerMarginAutoAdjust { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return leftInnerMarginAutoAdjust; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { leftInnerMarginAutoAdjust = value; } }
 
-                public CheckingFrequency LegacyEditorWarningFrequency { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return U3HWS0cyiu; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { U3HWS0cyiu = value; } }
+                public CheckingFrequency LegacyEditorWarningFrequency { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return legacyEditorWarningFrequency; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { legacyEditorWarningFrequency = value; } }
 
                 public float MaxChartSize { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return maxChartSize; } }
 
@@ -32,7 +32,7 @@ namespace Wizard2004 {
         /// This returns the live dictionary, not a copy, so callers can change the Gantt margins in
         /// place.
         /// </summary>
-        public Dictionary<MarginType, double> GanttMargins { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return IDHWhvpGlZ; } }
+        public Dictionary<MarginType, double> GanttMargins { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return ganttMargins; } }
 
         public  MarginsLayoutEnum MarginsLayout { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return marginsLayout; } }
         /// <summary>
@@ -188,7 +188,7 @@ namespace Wizard2004 {
         public bool CheckForUpdates { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get{return checkForUpdates;} }
         public bool EnablePreferenceManager { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get{return enablePreferenceManager;} }
 
-        public bool EnableUpdateBordersAllCharts { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return H8UWs8H1S3; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { H8UWs8H1S3 = value; } }
+        public bool EnableUpdateBordersAllCharts { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return enableUpdateBordersAllCharts; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { enableUpdateBordersAllCharts = value; } }
 
         public bool EnableImportFromMSGraph { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get{return enableImportFromMSGraph;} }
 
@@ -271,15 +271,15 @@ namespace Wizard2004 {
 
         public  PatternAlgorithmEnum PatternAlgorithm { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get{return patternAlgorithm;} }
 
-        public ColoringMode ColoringMode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return GDZWPOGfmD; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { GDZWPOGfmD = value; } }
+        public ColoringMode ColoringMode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return _coloringMode; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { _coloringMode = value; } }
 
         public string SaveChartMethod { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get{return saveChartMethod;} [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { saveChartMethod = value; } }
 
         public bool SaveChartDataInAlternativeText { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get{return saveChartDataInAlternativeText;} [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { saveChartDataInAlternativeText = value; } }
 
-        public bool SaveChartAsGrouped { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return a4YWQXSjp6; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { a4YWQXSjp6 = value; } }
+        public bool SaveChartAsGrouped { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return saveChartAsGrouped; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { saveChartAsGrouped = value; } }
 
-        public bool ShowMargins { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return H6bWeNCNCo; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { H6bWeNCNCo = value; } }
+        public bool ShowMargins { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return showMargins; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]set { showMargins = value; } }
 
         /// <summary>
         /// An enforced value, when one has been set, overrides the user setting. Assigning
@@ -320,7 +320,7 @@ namespace Wizard2004 {
 
         public  int ForcedUILanguage { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get {return forcedUILanguage;} }
 
-        public string DataEditorType { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return xORWEbWmB7; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { xORWEbWmB7 = value; } }
+        public string DataEditorType { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return dataEditorType; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { dataEditorType = value; } }
 
         public  bool  ShowOutlierCoordinates { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return showOutlierCoordinates; } }
 
@@ -339,10 +339,10 @@ namespace Wizard2004 {
         /// These selection and activation switches are all read-only to callers. Only this class or
         /// a subclass can set them.
         /// </summary>
-        public bool DisableWindowsSelection { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return OGBWZ0S9Jk; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { OGBWZ0S9Jk = value; } }
-        public bool DisableSlideSelection { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return GvZW4vo4pl; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { GvZW4vo4pl = value; } }
-        public bool DisableWindowsActivate { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return sEIWIvOFos; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { sEIWIvOFos = value; } }
-        public bool DisableRefreshAfterWindowsSelection { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return TPgW8OddPH; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { TPgW8OddPH = value; } }
-        public bool DisableRefreshAfterWindowsActivate { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return OkfWjbeKlt; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { OkfWjbeKlt = value; } }
+        public bool DisableWindowsSelection { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return disableWindowsSelection; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { disableWindowsSelection = value; } }
+        public bool DisableSlideSelection { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return disableSlideSelection; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { disableSlideSelection = value; } }
+        public bool DisableWindowsActivate { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return disableWindowsActivate; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { disableWindowsActivate = value; } }
+        public bool DisableRefreshAfterWindowsSelection { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return disableRefreshAfterWindowsSelection; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { disableRefreshAfterWindowsSelection = value; } }
+        public bool DisableRefreshAfterWindowsActivate { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return disableRefreshAfterWindowsActivate; } [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]protected set { disableRefreshAfterWindowsActivate = value; } }
     }
 }

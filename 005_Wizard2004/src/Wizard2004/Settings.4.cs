@@ -21,11 +21,11 @@ namespace Wizard2004
             // NoInlining keeps every accessor in this class a real method call, so the JIT never
             // folds a read into the caller. Keep the attribute on any accessor added here.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return M6oWLanDlC; }
+            get { return disableShapesOnSlideSelection; }
             // The setter is protected, so only this class and subclasses can change the value.
             // Other code can only read it, which is how subclasses override the defaults.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { M6oWLanDlC = value; }
+            protected set { disableShapesOnSlideSelection = value; }
         }
 
         /// <summary>
@@ -49,9 +49,9 @@ namespace Wizard2004
             // The getter returns only the stored flag; nothing in this accessor ties it to
             // ResizeFontSize.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return DnXWW3IJnp; }
+            get { return resizeLineWidth; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { DnXWW3IJnp = value; }
+            protected set { resizeLineWidth = value; }
         }
 
         /// <summary>
@@ -62,9 +62,9 @@ namespace Wizard2004
             // The getter returns only the stored flag; nothing here checks it against
             // ResizeLineWidth.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return B6tW9ruWwQ; }
+            get { return resizeFontSize; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { B6tW9ruWwQ = value; }
+            protected set { resizeFontSize = value; }
         }
 
         /// <summary>
@@ -75,9 +75,9 @@ namespace Wizard2004
         public float LetterFullPageTop
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return EcLWG1WI5J; }
+            get { return letterFullPageTop; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { EcLWG1WI5J = value; }
+            protected set { letterFullPageTop = value; }
         }
 
         /// <summary>
@@ -87,9 +87,9 @@ namespace Wizard2004
         public float LetterFullPageLeft
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return Xo1Wcx8Jdf; }
+            get { return letterFullPageLeft; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { Xo1Wcx8Jdf = value; }
+            protected set { letterFullPageLeft = value; }
         }
 
         /// <summary>
@@ -99,9 +99,9 @@ namespace Wizard2004
         public float LetterFullPageWidth
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return LxBW6iCcPL; }
+            get { return letterFullPageWidth; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { LxBW6iCcPL = value; }
+            protected set { letterFullPageWidth = value; }
         }
 
         /// <summary>
@@ -111,9 +111,9 @@ namespace Wizard2004
         public float LetterFullPageHeight
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return dhQWaqE7wx; }
+            get { return letterFullPageHeight; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { dhQWaqE7wx = value; }
+            protected set { letterFullPageHeight = value; }
         }
 
         /// <summary>
@@ -123,9 +123,9 @@ namespace Wizard2004
         public float LetterHalfPageTop
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return tahWlV1noo; }
+            get { return letterHalfPageTop; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { tahWlV1noo = value; }
+            protected set { letterHalfPageTop = value; }
         }
 
         /// <summary>
@@ -134,9 +134,9 @@ namespace Wizard2004
         public float LetterHalfPageLeft
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return A1PWCjmXD0; }
+            get { return letterHalfPageLeft; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { A1PWCjmXD0 = value; }
+            protected set { letterHalfPageLeft = value; }
         }
 
         /// <summary>
@@ -145,9 +145,9 @@ namespace Wizard2004
         public float LetterHalfPageWidth
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return lNJWtpv4jr; }
+            get { return letterHalfPageWidth; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { lNJWtpv4jr = value; }
+            protected set { letterHalfPageWidth = value; }
         }
 
         /// <summary>
@@ -156,9 +156,9 @@ namespace Wizard2004
         public float LetterHalfPageHeight
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return OcRW2EN2Tq; }
+            get { return letterHalfPageHeight; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { OcRW2EN2Tq = value; }
+            protected set { letterHalfPageHeight = value; }
         }
 
 
@@ -169,9 +169,9 @@ namespace Wizard2004
         public float A4FullPageTop
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return wqZWMwWPcp; }
+            get { return a4FullPageTop; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { wqZWMwWPcp = value; }
+            protected set { a4FullPageTop = value; }
         }
 
         /// <summary>
@@ -180,9 +180,9 @@ namespace Wizard2004
         public float A4FullPageLeft
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return CnqWBB8udN; }
+            get { return a4FullPageLeft; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { CnqWBB8udN = value; }
+            protected set { a4FullPageLeft = value; }
         }
 
         /// <summary>
@@ -191,9 +191,9 @@ namespace Wizard2004
         public float A4FullPageWidth
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return Qt8WHGQVaA; }
+            get { return a4FullPageWidth; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { Qt8WHGQVaA = value; }
+            protected set { a4FullPageWidth = value; }
         }
 
         /// <summary>
@@ -202,9 +202,9 @@ namespace Wizard2004
         public float A4FullPageHeight
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return VW0WRpPiRG; }
+            get { return a4FullPageHeight; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { VW0WRpPiRG = value; }
+            protected set { a4FullPageHeight = value; }
         }
 
         /// <summary>
@@ -213,9 +213,9 @@ namespace Wizard2004
         public float A4HalfPageTop
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return ubCWTAxlyC; }
+            get { return a4HalfPageTop; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { ubCWTAxlyC = value; }
+            protected set { a4HalfPageTop = value; }
         }
 
         /// <summary>
@@ -224,9 +224,9 @@ namespace Wizard2004
         public float A4HalfPageLeft
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return a15W1nHpWM; }
+            get { return a4HalfPageLeft; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { a15W1nHpWM = value; }
+            protected set { a4HalfPageLeft = value; }
         }
 
         /// <summary>
@@ -235,9 +235,9 @@ namespace Wizard2004
         public float A4HalfPageWidth
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return HYYWp7Aj6g; }
+            get { return a4HalfPageWidth; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { HYYWp7Aj6g = value; }
+            protected set { a4HalfPageWidth = value; }
         }
 
         /// <summary>
@@ -246,9 +246,9 @@ namespace Wizard2004
         public float A4HalfPageHeight
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return uBNWUjbsbi; }
+            get { return a4HalfPageHeight; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { uBNWUjbsbi = value; }
+            protected set { a4HalfPageHeight = value; }
         }
 
 
@@ -258,9 +258,9 @@ namespace Wizard2004
         public float WidescreenFullPageTop
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return HGVWYIwHLx; }
+            get { return widescreenFullPageTop; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { HGVWYIwHLx = value; }
+            protected set { widescreenFullPageTop = value; }
         }
 
         /// <summary>
@@ -269,9 +269,9 @@ namespace Wizard2004
         public float WidescreenFullPageLeft
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return SWEWXcRxOm; }
+            get { return widescreenFullPageLeft; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { SWEWXcRxOm = value; }
+            protected set { widescreenFullPageLeft = value; }
         }
 
         /// <summary>
@@ -280,9 +280,9 @@ namespace Wizard2004
         public float WidescreenFullPageWidth
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return hFaWoKtdy7; }
+            get { return widescreenFullPageWidth; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { hFaWoKtdy7 = value; }
+            protected set { widescreenFullPageWidth = value; }
         }
 
         /// <summary>
@@ -291,9 +291,9 @@ namespace Wizard2004
         public float WidescreenFullPageHeight
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return oTfW5VLWGS; }
+            get { return widescreenFullPageHeight; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { oTfW5VLWGS = value; }
+            protected set { widescreenFullPageHeight = value; }
         }
 
 
@@ -304,9 +304,9 @@ namespace Wizard2004
         public float WidescreenHalfPageTop
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return tr7WKn8h38; }
+            get { return widescreenHalfPageTop; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { tr7WKn8h38 = value; }
+            protected set { widescreenHalfPageTop = value; }
         }
 
         /// <summary>
@@ -315,9 +315,9 @@ namespace Wizard2004
         public float WidescreenHalfPageLeft
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return PbuWf6mtIi; }
+            get { return widescreenHalfPageLeft; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { PbuWf6mtIi = value; }
+            protected set { widescreenHalfPageLeft = value; }
         }
 
         /// <summary>
@@ -326,9 +326,9 @@ namespace Wizard2004
         public float WidescreenHalfPageWidth
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return uPkWnOb4OQ; }
+            get { return widescreenHalfPageWidth; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { uPkWnOb4OQ = value; }
+            protected set { widescreenHalfPageWidth = value; }
         }
 
         /// <summary>
@@ -337,9 +337,9 @@ namespace Wizard2004
         public float WidescreenHalfPageHeight
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return UnuW3HTxvQ; }
+            get { return widescreenHalfPageHeight; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { UnuW3HTxvQ = value; }
+            protected set { widescreenHalfPageHeight = value; }
         }
 
 
@@ -352,9 +352,9 @@ namespace Wizard2004
             // This is an int, so a fractional font size cannot be stored here. No range check is
             // applied.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return LHIWOFPeqw; }
+            get { return ganttFontSize; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { LHIWOFPeqw = value; }
+            protected set { ganttFontSize = value; }
         }
 
         /// <summary>
@@ -365,9 +365,9 @@ namespace Wizard2004
             // A single width applies to every border of the Gantt group; no per-side value exists
             // in this class.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return E3SWkjce4r; }
+            get { return ganttBorderWidth; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { E3SWkjce4r = value; }
+            protected set { ganttBorderWidth = value; }
         }
 
         /// <summary>
@@ -378,9 +378,9 @@ namespace Wizard2004
             // The getter returns the stored reference itself, so changes made through it are seen
             // by every reader.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return DSbWmu2ya3; }
+            get { return ganttDefaultTimeline; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { DSbWmu2ya3 = value; }
+            protected set { ganttDefaultTimeline = value; }
         }
 
         /// <summary>
@@ -391,9 +391,9 @@ namespace Wizard2004
             // The getter returns the stored reference itself, so changes made through it are seen
             // by every reader.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return gK5W0AO2H1; }
+            get { return tasksStyle; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { gK5W0AO2H1 = value; }
+            protected set { tasksStyle = value; }
         }
 
         /// <summary>
@@ -403,9 +403,9 @@ namespace Wizard2004
         public TaskColumnHeaderStyle TaskColumnHeaderStyle
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return eggWyWNqM9; }
+            get { return _taskColumnHeaderStyle; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { eggWyWNqM9 = value; }
+            protected set { _taskColumnHeaderStyle = value; }
         }
 
 
@@ -416,9 +416,9 @@ namespace Wizard2004
         {
             // Stored as an int with no range check, so a negative indent passes through unchanged.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return Xk7WxBU3rV; }
+            get { return textIndentInBoxes; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { Xk7WxBU3rV = value; }
+            protected set { textIndentInBoxes = value; }
         }
 
         /// <summary>
@@ -429,9 +429,9 @@ namespace Wizard2004
             // This flag is only stored. WeekFirstDay below does not read it, so whatever honours
             // this flag must be done by the caller.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return HcKW7K8RJ3; }
+            get { return useSystemWeekFirstDay; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { HcKW7K8RJ3 = value; }
+            protected set { useSystemWeekFirstDay = value; }
         }
 
         /// <summary>
@@ -442,9 +442,9 @@ namespace Wizard2004
             // The getter returns the stored day regardless of UseSystemWeekFirstDay; no system
             // lookup happens here.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return SadWiP6Wxs; }
+            get { return weekFirstDay; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { SadWiP6Wxs = value; }
+            protected set { weekFirstDay = value; }
         }
 
         /// <summary>
@@ -453,9 +453,9 @@ namespace Wizard2004
         public string WeekendDays
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return XOJWdUG4XD; }
+            get { return weekendDays; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { XOJWdUG4XD = value; }
+            protected set { weekendDays = value; }
         }
 
         /// <summary>
@@ -466,9 +466,9 @@ namespace Wizard2004
             // This is the System.Globalization rule (FirstDay, FirstFullWeek or FirstFourDayWeek).
             // The getter returns it even when CalculateWeekNumberingRule is true.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return CO6WAEYJcS; }
+            get { return weekNumberingRule; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { CO6WAEYJcS = value; }
+            protected set { weekNumberingRule = value; }
         }
 
         /// <summary>
@@ -479,9 +479,9 @@ namespace Wizard2004
             // This flag is only stored. WeekNumberingRule does not read it, so any calculation it
             // enables happens outside these accessors.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return QWQWVlEmbP; }
+            get { return calculateWeekNumberingRule; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { QWQWVlEmbP = value; }
+            protected set { calculateWeekNumberingRule = value; }
         }
 
         /// <summary>
@@ -492,9 +492,9 @@ namespace Wizard2004
             // This value is added once per bullet level. For example, with 10, a third-level
             // bullet gets 20 beyond the first level.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return HZFWqiaPjJ; }
+            get { return bulletsLevelIndent; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { HZFWqiaPjJ = value; }
+            protected set { bulletsLevelIndent = value; }
         }
 
         public float BulletsTextIndent
@@ -502,9 +502,9 @@ namespace Wizard2004
             // Stored as a float with no range check. It is kept separately from
             // BulletsLevelIndent.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return XcMWr2p26T; }
+            get { return bulletsTextIndent; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { XcMWr2p26T = value; }
+            protected set { bulletsTextIndent = value; }
         }
 
         /// <summary>
@@ -514,9 +514,9 @@ namespace Wizard2004
         {
             // Stored independently of ShowExtraColumn2; either column can be enabled alone.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return JSLWFZu3yc; }
+            get { return showExtraColumn1; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { JSLWFZu3yc = value; }
+            protected set { showExtraColumn1 = value; }
         }
 
         /// <summary>
@@ -526,9 +526,9 @@ namespace Wizard2004
         {
             // Stored independently of ShowExtraColumn1; either column can be enabled alone.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return UxtWwWqocf; }
+            get { return showExtraColumn2; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { UxtWwWqocf = value; }
+            protected set { showExtraColumn2 = value; }
         }
 
         /// <summary>
@@ -539,18 +539,18 @@ namespace Wizard2004
         {
             // A single side applies to both extra columns; they cannot be split across sides.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return vN0WgD97pe; }
+            get { return showExtraColumnsOnTheRight; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { vN0WgD97pe = value; }
+            protected set { showExtraColumnsOnTheRight = value; }
         }
 
         public float HighlightPathInflate
         {
             // This float is separate from TaskHighlightPathInflate, which holds its own value.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return yc3WDkxZII; }
+            get { return highlightPathInflate; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { yc3WDkxZII = value; }
+            protected set { highlightPathInflate = value; }
         }
 
         public Color HighlightColor
@@ -558,36 +558,36 @@ namespace Wizard2004
             // Color is a struct, so callers get a copy and cannot change the stored colour through
             // it.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return PFsWz07yeq; }
+            get { return highlightColor; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { PFsWz07yeq = value; }
+            protected set { highlightColor = value; }
         }
 
         public float SelectionPathInflate
         {
             // This float is separate from TaskSelectionPathInflate.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return YEb9u1r4o1; }
+            get { return selectionPathInflate; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { YEb9u1r4o1 = value; }
+            protected set { selectionPathInflate = value; }
         }
 
         public Color SelectionColor
         {
             // Color is a struct, so the getter returns a copy.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return OJY9vdLNZU; }
+            get { return selectionColor; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { OJY9vdLNZU = value; }
+            protected set { selectionColor = value; }
         }
 
         public int SelectionOpacity
         {
             // Stored as an int with no range check; any scaling or clamping happens in the caller.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return BHV9b2wVW5; }
+            get { return selectionOpacity; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { BHV9b2wVW5 = value; }
+            protected set { selectionOpacity = value; }
         }
 
         /// <summary>
@@ -597,9 +597,9 @@ namespace Wizard2004
         {
             // Task-level counterpart of HighlightPathInflate, kept as a separate value.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return vvI9JFHXBy; }
+            get { return taskHighlightPathInflate; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { vvI9JFHXBy = value; }
+            protected set { taskHighlightPathInflate = value; }
         }
 
         /// <summary>
@@ -609,27 +609,27 @@ namespace Wizard2004
         {
             // Task-level counterpart of SelectionPathInflate, kept as a separate value.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return ddq9NTLRql; }
+            get { return taskSelectionPathInflate; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { ddq9NTLRql = value; }
+            protected set { taskSelectionPathInflate = value; }
         }
 
         public Color TimeMarkerColor
         {
             // Color is a struct, so the getter returns a copy.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return s689SN8nF6; }
+            get { return timeMarkerColor; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { s689SN8nF6 = value; }
+            protected set { timeMarkerColor = value; }
         }
 
         public Color EmptyAutoRangeColor
         {
             // Color is a struct, so the getter returns a copy.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return Q9Y9hOSCZl; }
+            get { return emptyAutoRangeColor; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { Q9Y9hOSCZl = value; }
+            protected set { emptyAutoRangeColor = value; }
         }
 
         /// <summary>
@@ -639,9 +639,9 @@ namespace Wizard2004
         public Color PaddingColor {
             // Color is a struct, so the getter returns a copy.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return oFx9sFWYo0; }
+            get { return paddingColor; }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set { oFx9sFWYo0 = value; }
+            protected set { paddingColor = value; }
         }
 
         /// <summary>
@@ -650,9 +650,9 @@ namespace Wizard2004
         public float PaddingWidth {
             // Stored as a float with no range check.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get => cbB9Pf9ah5;
+            get => paddingWidth;
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set => cbB9Pf9ah5 = value;
+            protected set => paddingWidth = value;
         }
 
         /// <summary>
@@ -661,9 +661,9 @@ namespace Wizard2004
         public int PaddingOpacity {
             // Returned exactly as stored.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get => V3J9Q7Wik8;
+            get => paddingOpacity;
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set => V3J9Q7Wik8 = value;
+            protected set => paddingOpacity = value;
         }
         /// <summary>
         /// A single size applies to both OutsideLeftMarker and OutsideRightMarker.
@@ -671,9 +671,9 @@ namespace Wizard2004
         public float OutsideMarkerSize {
             // Stored as a float with no range check.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get => FJG9eybcHP;
+            get => outsideMarkerSize;
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set => FJG9eybcHP = value;
+            protected set => outsideMarkerSize = value;
         }
 
         /// <summary>
@@ -683,9 +683,9 @@ namespace Wizard2004
         public MarkerStyleEnum OutsideLeftMarker {
             // Returned exactly as stored.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get => pvk9E7ZtAK;
+            get => outsideLeftMarker;
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set => pvk9E7ZtAK = value;
+            protected set => outsideLeftMarker = value;
         }
 
         /// <summary>
@@ -694,9 +694,9 @@ namespace Wizard2004
         public MarkerStyleEnum OutsideRightMarker {
             // Returned exactly as stored.
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get => eRX9ZSKdA9; 
+            get => outsideRightMarker; 
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            protected set => eRX9ZSKdA9 = value;
+            protected set => outsideRightMarker = value;
         }
         #endregion
     }

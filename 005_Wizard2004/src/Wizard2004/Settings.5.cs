@@ -9,8 +9,8 @@ namespace Wizard2004 {
         /// or a subclass can change a value.
         /// </summary>
         public bool UseSystemDateSettings {
-            get { return this.eZk94qHgsB; }
-            protected set { this.eZk94qHgsB = value; }
+            get { return this.useSystemDateSettings; }
+            protected set { this.useSystemDateSettings = value; }
         }
 
         /// <summary>
@@ -19,8 +19,8 @@ namespace Wizard2004 {
         /// UseSystemDateSettings is kept separately and the two are not kept in step by this type.
         /// </summary>
         public string DateFormatString {
-            get { return this.pcc9ITWaZ0; }
-            protected set { this.pcc9ITWaZ0 = value; }
+            get { return this.dateFormatString; }
+            protected set { this.dateFormatString = value; }
         }
 
         /// <summary>
@@ -28,8 +28,8 @@ namespace Wizard2004 {
         /// into a culture must cope with unknown or zero values.
         /// </summary>
         public int DateCultureID {
-            get { return this.JYp98YyWCp; }
-            protected set { this.JYp98YyWCp = value; }
+            get { return this.dateCultureID; }
+            protected set { this.dateCultureID = value; }
         }
 
         /// <summary>
@@ -37,8 +37,8 @@ namespace Wizard2004 {
         /// change to one leaves the other as it was.
         /// </summary>
         public DatePatternEnum DateFormatPattern {
-            get { return this.XAH9j5INOY; }
-            protected set { this.XAH9j5INOY = value; }
+            get { return this.dateFormatPattern; }
+            protected set { this.dateFormatPattern = value; }
         }
 
         /// <summary>
@@ -46,8 +46,8 @@ namespace Wizard2004 {
         /// unchanged.
         /// </summary>
         public float TipsDistance {
-            get { return this.XXW9LKevsU; }
-            protected set { this.XXW9LKevsU = value; }
+            get { return this.tipsDistance; }
+            protected set { this.tipsDistance = value; }
         }
 
         /// <summary>
@@ -55,18 +55,18 @@ namespace Wizard2004 {
         /// on its own.
         /// </summary>
         public float ProcessHeight {
-            get { return this.vLV9W8LdxM; }
-            protected set { this.vLV9W8LdxM = value; }
+            get { return this.processHeight; }
+            protected set { this.processHeight = value; }
         }
 
         public bool ProcessShowStartTip {
-            get { return this.Tdo991Mf68; }
-            protected set { this.Tdo991Mf68 = value; }
+            get { return this.processShowStartTip; }
+            protected set { this.processShowStartTip = value; }
         }
 
         public bool ProcessShowEndTip {
-            get { return this.umQ9G5HsgC; }
-            protected set { this.umQ9G5HsgC = value; }
+            get { return this.processShowEndTip; }
+            protected set { this.processShowEndTip = value; }
         }
 
         /// <summary>
@@ -75,31 +75,31 @@ namespace Wizard2004 {
         /// be copied between the groups without a conversion.
         /// </summary>
         public BorderDashStyle ProcessBorderStyle {
-            get { return this.YKJ9cC2jkj; }
-            protected set { this.YKJ9cC2jkj = value; }
+            get { return this.processBorderStyle; }
+            protected set { this.processBorderStyle = value; }
         }
 
         /// <summary>
         /// The width is stored as given. A zero or negative value reaches drawing code unchanged.
         /// </summary>
         public float ProcessBorderWidth {
-            get { return this.Sb596PApvl; }
-            protected set { this.Sb596PApvl = value; }
+            get { return this.processBorderWidth; }
+            protected set { this.processBorderWidth = value; }
         }
 
         public MarkerStyleEnum ProcessStartMarker {
-            get { return this.mCn9aYAwdC; }
-            protected set { this.mCn9aYAwdC = value; }
+            get { return this.processStartMarker; }
+            protected set { this.processStartMarker = value; }
         }
 
         public MarkerStyleEnum ProcessEndMarker {
-            get { return this.Dpm9lHSF5s; }
-            protected set { this.Dpm9lHSF5s = value; }
+            get { return this.processEndMarker; }
+            protected set { this.processEndMarker = value; }
         }
 
         public float ProcessTipWidth {
-            get { return this.Ciu9CskUfo; }
-            protected set { this.Ciu9CskUfo = value; }
+            get { return this.processTipWidth; }
+            protected set { this.processTipWidth = value; }
         }
 
         /// <summary>
@@ -107,43 +107,43 @@ namespace Wizard2004 {
         /// primary value never updates the alternate.
         /// </summary>
         public float ProcessAltHeight {
-            get { return this.VDv9tp4xb8; }
-            protected set { this.VDv9tp4xb8 = value; }
+            get { return this.processAltHeight; }
+            protected set { this.processAltHeight = value; }
         }
 
         public bool ProcessAltShowStartTip {
-            get { return this.kld92sZoFR; }
-            protected set { this.kld92sZoFR = value; }
+            get { return this.processAltShowStartTip; }
+            protected set { this.processAltShowStartTip = value; }
         }
 
         public bool ProcessAltShowEndTip {
-            get { return this.Mev9MrxNik; }
-            protected set { this.Mev9MrxNik = value; }
+            get { return this.processAltShowEndTip; }
+            protected set { this.processAltShowEndTip = value; }
         }
 
         public BorderDashStyle ProcessAltBorderStyle {
-            get { return this.wAg9BsD4X4; }
-            protected set { this.wAg9BsD4X4 = value; }
+            get { return this.processAltBorderStyle; }
+            protected set { this.processAltBorderStyle = value; }
         }
 
         public float ProcessAltBorderWidth {
-            get { return this.tSA9HT7S0c; }
-            protected set { this.tSA9HT7S0c = value; }
+            get { return this.processAltBorderWidth; }
+            protected set { this.processAltBorderWidth = value; }
         }
 
         public MarkerStyleEnum ProcessAltStartMarker {
-            get { return this.OOv9RjWNFH; }
-            protected set { this.OOv9RjWNFH = value; }
+            get { return this.processAltStartMarker; }
+            protected set { this.processAltStartMarker = value; }
         }
 
         public MarkerStyleEnum ProcessAltEndMarker {
-            get { return this.Ukt9TDTIRH; }
-            protected set { this.Ukt9TDTIRH = value; }
+            get { return this.processAltEndMarker; }
+            protected set { this.processAltEndMarker = value; }
         }
 
         public float ProcessAltTipWidth {
-            get { return this.MfW91CaCZ3; }
-            protected set { this.MfW91CaCZ3 = value; }
+            get { return this.processAltTipWidth; }
+            protected set { this.processAltTipWidth = value; }
         }
 
         /// <summary>
@@ -151,124 +151,124 @@ namespace Wizard2004 {
         /// groups in the same order when adding a member.
         /// </summary>
         public float BarHeight {
-            get { return this.k1k9pHgTeq; }
-            protected set { this.k1k9pHgTeq = value; }
+            get { return this.barHeight; }
+            protected set { this.barHeight = value; }
         }
 
         public bool BarShowStartTip {
-            get { return this.JWI9UtHiW8; }
-            protected set { this.JWI9UtHiW8 = value; }
+            get { return this.barShowStartTip; }
+            protected set { this.barShowStartTip = value; }
         }
 
         public bool BarShowEndTip {
-            get { return this.oPm9YmUMke; }
-            protected set { this.oPm9YmUMke = value; }
+            get { return this.barShowEndTip; }
+            protected set { this.barShowEndTip = value; }
         }
 
         public BorderDashStyle BarBorderStyle {
-            get { return this.SiK9XbSm4O; }
-            protected set { this.SiK9XbSm4O = value; }
+            get { return this.barBorderStyle; }
+            protected set { this.barBorderStyle = value; }
         }
 
         public float BarBorderWidth {
-            get { return this.gmy9oXJYCu; }
-            protected set { this.gmy9oXJYCu = value; }
+            get { return this.barBorderWidth; }
+            protected set { this.barBorderWidth = value; }
         }
 
         public MarkerStyleEnum BarStartMarker {
-            get { return this.wft95n8r20; }
-            protected set { this.wft95n8r20 = value; }
+            get { return this.barStartMarker; }
+            protected set { this.barStartMarker = value; }
         }
 
         public MarkerStyleEnum BarEndMarker {
-            get { return this.gPs9KswKm9; }
-            protected set { this.gPs9KswKm9 = value; }
+            get { return this.barEndMarker; }
+            protected set { this.barEndMarker = value; }
         }
 
         public float BarTipWidth {
-            get { return this.fCY9fy2Cu2; }
-            protected set { this.fCY9fy2Cu2 = value; }
+            get { return this.barTipWidth; }
+            protected set { this.barTipWidth = value; }
         }
 
         public float BarAltHeight {
-            get { return this.AA69ntO7w7; }
-            protected set { this.AA69ntO7w7 = value; }
+            get { return this.barAltHeight; }
+            protected set { this.barAltHeight = value; }
         }
 
         public bool BarAltShowStartTip {
-            get { return this.LIG93QgEls; }
-            protected set { this.LIG93QgEls = value; }
+            get { return this.barAltShowStartTip; }
+            protected set { this.barAltShowStartTip = value; }
         }
 
         public bool BarAltShowEndTip {
-            get { return this.Hsv9O1HbeS; }
-            protected set { this.Hsv9O1HbeS = value; }
+            get { return this.barAltShowEndTip; }
+            protected set { this.barAltShowEndTip = value; }
         }
 
         public BorderDashStyle BarAltBorderStyle {
-            get { return this.WDM9kSDElf; }
-            protected set { this.WDM9kSDElf = value; }
+            get { return this.barAltBorderStyle; }
+            protected set { this.barAltBorderStyle = value; }
         }
 
         public float BarAltBorderWidth {
-            get { return this.yZG9mv5Sjh; }
-            protected set { this.yZG9mv5Sjh = value; }
+            get { return this.barAltBorderWidth; }
+            protected set { this.barAltBorderWidth = value; }
         }
 
         public MarkerStyleEnum BarAltStartMarker {
-            get { return this.LT290ci9CA; }
-            protected set { this.LT290ci9CA = value; }
+            get { return this.barAltStartMarker; }
+            protected set { this.barAltStartMarker = value; }
         }
 
         public MarkerStyleEnum BarAltEndMarker {
-            get { return this.StJ9yiAS1g; }
-            protected set { this.StJ9yiAS1g = value; }
+            get { return this.barAltEndMarker; }
+            protected set { this.barAltEndMarker = value; }
         }
 
         public float BarAltTipWidth {
-            get { return this.kNG9xQNdgW; }
-            protected set { this.kNG9xQNdgW = value; }
+            get { return this.barAltTipWidth; }
+            protected set { this.barAltTipWidth = value; }
         }
 
         /// <summary>
         /// Milestones have only a size and a marker, with no border or tip settings.
         /// </summary>
         public float MilestoneMarkerSize {
-            get { return this.H2297ItWky; }
-            protected set { this.H2297ItWky = value; }
+            get { return this._milestoneMarkerSize; }
+            protected set { this._milestoneMarkerSize = value; }
         }
 
         public MarkerStyleEnum MilestoneMarker {
-            get { return this.HJ79iIG3xa; }
-            protected set { this.HJ79iIG3xa = value; }
+            get { return this.milestoneMarker; }
+            protected set { this.milestoneMarker = value; }
         }
 
         public float MilestoneAltMarkerSize {
-            get { return this.mjw9dEjyHY; }
-            protected set { this.mjw9dEjyHY = value; }
+            get { return this.milestoneAltMarkerSize; }
+            protected set { this.milestoneAltMarkerSize = value; }
         }
 
         public MarkerStyleEnum MilestoneAltMarker {
-            get { return this.FU39AOELLj; }
-            protected set { this.FU39AOELLj = value; }
+            get { return this.milestoneAltMarker; }
+            protected set { this.milestoneAltMarker = value; }
         }
 
         public float DatelineMarkerSize {
-            get { return this.De19Vdk8fe; }
-            protected set { this.De19Vdk8fe = value; }
+            get { return this.datelineMarkerSize; }
+            protected set { this.datelineMarkerSize = value; }
         }
 
         /// <summary>
         /// The top and bottom markers are independent, so the two ends of a date line may differ.
         /// </summary>
         public MarkerStyleEnum DatelineTopMarker {
-            get { return this.kZV9qis0pr; }
-            protected set { this.kZV9qis0pr = value; }
+            get { return this.datelineTopMarker; }
+            protected set { this.datelineTopMarker = value; }
         }
 
         public MarkerStyleEnum DatelineBottomMarker {
-            get { return this.IVP9rrVk8h; }
-            protected set { this.IVP9rrVk8h = value; }
+            get { return this.datelineBottomMarker; }
+            protected set { this.datelineBottomMarker = value; }
         }
 
         /// <summary>
@@ -276,53 +276,53 @@ namespace Wizard2004 {
         /// depends on a dash pattern that this type does not store.
         /// </summary>
         public DashStyle DatelineDashStyle {
-            get { return this.Uvq9F4lsXT; }
-            protected set { this.Uvq9F4lsXT = value; }
+            get { return this.datelineDashStyle; }
+            protected set { this.datelineDashStyle = value; }
         }
 
         public float DatelineWidth {
-            get { return this.whl9wnvFlL; }
-            protected set { this.whl9wnvFlL = value; }
+            get { return this.datelineWidth; }
+            protected set { this.datelineWidth = value; }
         }
 
         public float DatelineAltMarkerSize {
-            get { return this.Iys9gxdVVi; }
-            protected set { this.Iys9gxdVVi = value; }
+            get { return this.datelineAltMarkerSize; }
+            protected set { this.datelineAltMarkerSize = value; }
         }
 
         public MarkerStyleEnum DatelineAltTopMarker {
-            get { return this.rJC9DSC2io; }
-            protected set { this.rJC9DSC2io = value; }
+            get { return this.datelineAltTopMarker; }
+            protected set { this.datelineAltTopMarker = value; }
         }
 
         public MarkerStyleEnum DatelineAltBottomMarker {
-            get { return this.sM59zJ4q51; }
-            protected set { this.sM59zJ4q51 = value; }
+            get { return this.datelineAltBottomMarker; }
+            protected set { this.datelineAltBottomMarker = value; }
         }
 
         public DashStyle DatelineAltDashStyle {
-            get { return this.ROfGuqMiE9; }
-            protected set { this.ROfGuqMiE9 = value; }
+            get { return this.datelineAltDashStyle; }
+            protected set { this.datelineAltDashStyle = value; }
         }
 
         public float DatelineAltWidth {
-            get { return this.iKNGvgPFme; }
-            protected set { this.iKNGvgPFme = value; }
+            get { return this.datelineAltWidth; }
+            protected set { this.datelineAltWidth = value; }
         }
 
         public float BracketLineWidth {
-            get { return this.i8hGb69pYE; }
-            protected set { this.i8hGb69pYE = value; }
+            get { return this._bracketLineWidth; }
+            protected set { this._bracketLineWidth = value; }
         }
 
         public float BracketMarkerSize {
-            get { return this.t7ZGJvVsDe; }
-            protected set { this.t7ZGJvVsDe = value; }
+            get { return this.bracketMarkerSize; }
+            protected set { this.bracketMarkerSize = value; }
         }
 
         public DashStyle BracketDashStyle {
-            get { return this.M8VGNARXyg; }
-            protected set { this.M8VGNARXyg = value; }
+            get { return this._bracketDashStyle; }
+            protected set { this._bracketDashStyle = value; }
         }
 
         /// <summary>
@@ -330,8 +330,8 @@ namespace Wizard2004 {
         /// direction from this type. Any direction for it must come from elsewhere.
         /// </summary>
         public bool BracketIsUp {
-            get { return this.jVPGSf0fv0; }
-            protected set { this.jVPGSf0fv0 = value; }
+            get { return this.bracketIsUp; }
+            protected set { this.bracketIsUp = value; }
         }
 
         /// <summary>
@@ -339,18 +339,18 @@ namespace Wizard2004 {
         /// matches the primary group minus BracketIsUp.
         /// </summary>
         public float BracketAltLineWidth {
-            get { return this.lC7GhTUNUL; }
-            protected set { this.lC7GhTUNUL = value; }
+            get { return this.bracketAltLineWidth; }
+            protected set { this.bracketAltLineWidth = value; }
         }
 
         public float BracketAltMarkerSize {
-            get { return this.hHLGsGnbKk; }
-            protected set { this.hHLGsGnbKk = value; }
+            get { return this.bracketAltMarkerSize; }
+            protected set { this.bracketAltMarkerSize = value; }
         }
 
         public DashStyle BracketAltDashStyle {
-            get { return this.OOqGPBS3T3; }
-            protected set { this.OOqGPBS3T3 = value; }
+            get { return this.bracketAltDashStyle; }
+            protected set { this.bracketAltDashStyle = value; }
         }
     }
 }

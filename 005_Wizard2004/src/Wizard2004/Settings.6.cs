@@ -11,11 +11,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return yrKGQ9RWtX;
+				return bracketAltIsUp;
 			}
 			protected set
 			{
-				yrKGQ9RWtX = value;
+				bracketAltIsUp = value;
 			}
 		}
 
@@ -23,11 +23,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return cPaGekNwuW;
+				return _lineWidth;
 			}
 			protected set
 			{
-				cPaGekNwuW = value;
+				_lineWidth = value;
 			}
 		}
 
@@ -35,11 +35,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return QtqGEvdsZL;
+				return lineMarkerSize;
 			}
 			protected set
 			{
-				QtqGEvdsZL = value;
+				lineMarkerSize = value;
 			}
 		}
 
@@ -47,11 +47,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return RMkGZa4TqU;
+				return _lineDashStyle;
 			}
 			protected set
 			{
-				RMkGZa4TqU = value;
+				_lineDashStyle = value;
 			}
 		}
 
@@ -59,11 +59,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return KfBG4RadSu;
+				return _lineStartMarker;
 			}
 			protected set
 			{
-				KfBG4RadSu = value;
+				_lineStartMarker = value;
 			}
 		}
 
@@ -71,11 +71,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return NVHGINuABT;
+				return _lineEndMarker;
 			}
 			protected set
 			{
-				NVHGINuABT = value;
+				_lineEndMarker = value;
 			}
 		}
 
@@ -83,11 +83,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return Su2G8tUt5H;
+				return lineAltWidth;
 			}
 			protected set
 			{
-				Su2G8tUt5H = value;
+				lineAltWidth = value;
 			}
 		}
 
@@ -95,11 +95,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return SQ5GjsnnXl;
+				return lineAltMarkerSize;
 			}
 			protected set
 			{
-				SQ5GjsnnXl = value;
+				lineAltMarkerSize = value;
 			}
 		}
 
@@ -107,11 +107,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return C35GLZ6qJU;
+				return lineAltDashStyle;
 			}
 			protected set
 			{
-				C35GLZ6qJU = value;
+				lineAltDashStyle = value;
 			}
 		}
 
@@ -119,11 +119,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return gLHGWTkBla;
+				return lineAltStartMarker;
 			}
 			protected set
 			{
-				gLHGWTkBla = value;
+				lineAltStartMarker = value;
 			}
 		}
 
@@ -131,11 +131,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return ObLG9HMh4k;
+				return lineAltEndMarker;
 			}
 			protected set
 			{
-				ObLG9HMh4k = value;
+				lineAltEndMarker = value;
 			}
 		}
 
@@ -143,11 +143,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return OSfGGccsBr;
+				return dateshadingBorderStyle;
 			}
 			protected set
 			{
-				OSfGGccsBr = value;
+				dateshadingBorderStyle = value;
 			}
 		}
 
@@ -155,11 +155,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return FX9GckP4TA;
+				return dateshadingBorderWidth;
 			}
 			protected set
 			{
-				FX9GckP4TA = value;
+				dateshadingBorderWidth = value;
 			}
 		}
 
@@ -167,11 +167,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return aIKG6uHC3M;
+				return dateshadingTransparency;
 			}
 			protected set
 			{
-				aIKG6uHC3M = value;
+				dateshadingTransparency = value;
 			}
 		}
 
@@ -179,11 +179,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return Wi4Ga7YZsj;
+				return dateshadingShowOnFront;
 			}
 			protected set
 			{
-				Wi4Ga7YZsj = value;
+				dateshadingShowOnFront = value;
 			}
 		}
 
@@ -191,11 +191,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return oFeGlGrPAB;
+				return dateshadingAltBorderStyle;
 			}
 			protected set
 			{
-				oFeGlGrPAB = value;
+				dateshadingAltBorderStyle = value;
 			}
 		}
 
@@ -203,11 +203,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return a64GCSWMui;
+				return dateshadingAltBorderWidth;
 			}
 			protected set
 			{
-				a64GCSWMui = value;
+				dateshadingAltBorderWidth = value;
 			}
 		}
 
@@ -215,11 +215,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return LAOGt9UlaJ;
+				return dateshadingAltTransparency;
 			}
 			protected set
 			{
-				LAOGt9UlaJ = value;
+				dateshadingAltTransparency = value;
 			}
 		}
 
@@ -227,11 +227,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return NgUG28raNq;
+				return dateshadingAltShowOnFront;
 			}
 			protected set
 			{
-				NgUG28raNq = value;
+				dateshadingAltShowOnFront = value;
 			}
 		}
 

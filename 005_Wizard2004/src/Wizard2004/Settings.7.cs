@@ -547,17 +547,17 @@ namespace Wizard2004
 		public virtual OrientationEnum VerticalAxisTitleOrientation
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get { return pvbGBAuesd; }
+			get { return verticalAxisTitleOrientation; }
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			set { pvbGBAuesd = value; }
+			set { verticalAxisTitleOrientation = value; }
 		}
 
 		public bool OpenFormatChartForNewChart
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get { return FulGHMPCcS; }
+			get { return openFormatChartForNewChart; }
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			set { FulGHMPCcS = value; }
+			set { openFormatChartForNewChart = value; }
 		}
 	}
 }

@@ -8,6 +8,12 @@ namespace Wizard2004
 		None,
 		AutomaticLevel1,
 		AutomaticLevel2,
-		Manual
+		Manual,
+		Custom,
+		CustomShadingPeriod,
+		Columns,
+		Rows,
+		NONE = None,
+		ColumnsRows
 	}
 }

@@ -14,6 +14,10 @@ namespace Wizard2004
 		Top,
 		Left,
 		Right,
-		Bottom
+		Bottom,
+		top = Top,
+		left = Left,
+		bottom = Bottom,
+		right = Right
 	}
 }

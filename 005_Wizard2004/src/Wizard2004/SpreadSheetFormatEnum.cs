@@ -10,6 +10,13 @@ namespace Wizard2004
         BubbleCharts = 2,
         GanttCharts = 3,
         ScatterCharts = 4,
-        RadarCharts = 5
+        RadarCharts = 5,
+        Gantt,
+        Scatter,
+        Bar,
+        Bubble,
+        Spider,
+        BubbleChart,
+        SpiderChart
     }
 }

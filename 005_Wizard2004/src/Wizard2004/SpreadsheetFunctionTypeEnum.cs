@@ -8,7 +8,16 @@ namespace Wizard2004
 	/// </summary>
 	public enum SpreadsheetFunctionTypeEnum
 	{
-		None, Average, Count, CountNums, Max, Min, Sum
+		None, Average, Count, CountNums, Max, Min, Sum,
+		CountNumbers,
+		ByColumn,
+		BySheet,
+		ByWorkbook,
+		PageOrderForthThenAcross,
+		PageOrderDownThenOver,
+		PageOrderOverThenDown,
+		PageOrderAcrossThenForth,
+		Custom
 	}
 	/// <summary>
 	/// Maps each function type to the spreadsheet formula text it stands for.

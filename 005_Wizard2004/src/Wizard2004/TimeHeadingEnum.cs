@@ -12,6 +12,8 @@ namespace Wizard2004
         WeeklyRelative,
         WeeklySun,
         WeeklyMon,
-        Daily
+        Daily,
+        NoHeading,
+        NONE = None
     }
 }

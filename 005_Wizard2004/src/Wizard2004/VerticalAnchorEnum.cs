@@ -5,13 +5,19 @@ namespace Wizard2004
         None,
         Bottom,
         Middle,
-        Top
+        Top,
+        Center
     }
 
     public enum VisibilityCtrlTypeEnum
     {
         VisibleOnly,
         VisibleWithData,
-        VisibleWithDataAndCAGR
+        VisibleWithDataAndCAGR,
+        Visibility,
+        DataTable,
+        Raw,
+        All,
+        Minimal
     }
 }

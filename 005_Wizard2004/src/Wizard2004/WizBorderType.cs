@@ -6,6 +6,11 @@ namespace Wizard2004
 			MariMekkoChartBorder,
 			StackedBarChartBorder,
 			BarMekkoChartBorder,
-			BubbleScatterChartBorder
+			BubbleScatterChartBorder,
+			Pie3DChart,
+			MariPriravioChartBorder,
+			BarPriravioChartBorder,
+			BarChart3D,
+			LineChart3D
 	}
 }

@@ -45,7 +45,8 @@ namespace Wizard2004
 	public enum AsianVerticalLineDrawingOrder : byte
 	{
 		RIGHT_TO_LEFT = 0,
-		LEFT_TO_RIGHT = 1
+		LEFT_TO_RIGHT = 1,
+		Default
 	}
 
 	public enum AxisBreakPosition
@@ -57,12 +58,14 @@ namespace Wizard2004
 
 	public enum BorderCompareTypeEnum
 	{
-		StyleCompare = 0
+		StyleCompare = 0,
+		Standard
 	}
 
 	public enum BorderLineCompareTypeEnum
 	{
-		StyleCompare = 0
+		StyleCompare = 0,
+		Standard
 	}
 
 	public enum BrushClass
@@ -79,14 +82,23 @@ namespace Wizard2004
 		Vertical			= 1,
 		Horizontal			= 2,
 		VerticalFlipped		= 4,
-		HorizontalFlipped	= 8
+		HorizontalFlipped	= 8,
+		Gantt,
+		Both,
+		Transpose,
+		Row,
+		DataTable,
+		TimeInternallyFar
 	}
 
 	public enum ChartPolicyChangeReasonEnum
 	{
 		SomeChanges = 0,
 		Undo,
-		Redo
+		Redo,
+		PropertyEdit,
+		ChartTypeChange,
+		DataFileSelect
 	}
 
 	/// <summary>
@@ -127,20 +139,60 @@ namespace Wizard2004
 		Graph = 0,
 		Table,
 		GraphAndTable,
-		CAGR
+		CAGR,
+		None,
+		ChartAndTableData,
+		ChartAndTableText,
+		Chart,
+		ChartAndData,
+		TableData,
+		Hidden,
+		NotInDataTable,
+		Data,
+		CagrTableData,
+		Both,
+		InChartAndDataTable,
+		Subtotal,
+		NoDataTable,
+		ChartOnly,
+		ShowOnlyLabel,
+		ShowValueAndLabel,
+		DataSourceOnly,
+		CAGROnly,
+		InDataTable,
+		Total,
+		Sheet,
+		show_in_data_table_only,
+		Hide,
+		TableNoGraphKey,
+		HIDDEN = Hidden,
+		LegendOnly,
+		InsideBar,
+		NewChart,
+		ValueAndDataTable,
+		BarToClusterCenter,
+		DataTableOnly,
+		Value,
+		combined_data_and_chart
 	}
 
 	public enum DatePatternEnum
 	{
 		ShortDate = 0,
 		LongDate,
-		ShortPattern = ShortDate
+		ShortPattern = ShortDate,
+		LocalFormatPattern
 	}
 
 	public enum DatesFormatEnum
 	{
 		AbsoluteDates = 0,
-		RelativeDates
+		RelativeDates,
+		Date,
+		Absolute,
+		Relative,
+		DateAndTime,
+		Time
 	}
 
 	/// <summary>
@@ -154,13 +206,42 @@ namespace Wizard2004
 		Y = 2,
 		[Description("2Y")]
 		Y2 = 4,
-		X2 = 5
+		X2 = 5,
+		YAxis,
+		YAxis2,
+		Horizontal,
+		DIM_VALUEY,
+		DIM_VALUEY2,
+		NONE,
+		None = NONE,
+		Y2Axis,
+		Y2H,
+		Depth,
+		Value,
+		Undefined,
+		Vertical,
+		XAxis,
+		Y2AxisLogarithmic,
+		Square,
+		Two,
+		Y2Dimension,
+		Axis2,
+		Y1,
+		SecondYAxis
 	}
 
 	public enum DrawLabelTypeEnum
 	{
 		DrawAutomaticLabelsOnly = 0,
-		DrawManualLabelsOnly
+		DrawManualLabelsOnly,
+		DrawAllLabels,
+		DrawAutoLabelsOnly,
+		DrawNonManualLabelsOnly,
+		DrawBoth,
+		DrawOnlyLabels,
+		DrawNotManualLabelsOnly,
+		DrawDataLabelsOnly,
+		DrawAnyLabels
 	}
 
 	public enum ExcelRangeType
@@ -169,7 +250,19 @@ namespace Wizard2004
 		ColumnChanges,
 		RowChanges,
 		DataChange,
-		OtherChange
+		OtherChange,
+		Columns,
+		Rows,
+		Multiple,
+		VerticalLine,
+		HorizontalLine,
+		Undefined,
+		Unkwon,
+		Cell,
+		Empty,
+		NotSpecified,
+		None,
+		SingleSeries
 	}
 
 	/// <summary>
@@ -185,6 +278,9 @@ namespace Wizard2004
 		ShowTimeLineFreeForm	= 0x08,
 		ShowMilestoneDate		= 0x10,
 		ShowMilestoneFreeForm	= 0x20,
-		ShowAll					= 0x3F
+		ShowAll					= 0x3F,
+		None,
+		ShowNone,
+		All
 	}
 }

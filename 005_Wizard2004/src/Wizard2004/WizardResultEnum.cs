@@ -5,7 +5,14 @@ namespace Wizard2004
         Ok,
         Cancel,
         Error,
-        NotReady
+        NotReady,
+        None,
+        FormResultOK,
+        OKEnum,
+        Previous,
+        corruptLocalCopy,
+        releaseLock,
+        Save
     }
 
 }

@@ -5,7 +5,21 @@ namespace Wizard2004
 	public enum AdornmentLineStatus
 	{
 		Automatic,
-		Modified
+		Modified,
+		None,
+		UserChanged,
+		Created,
+		Default,
+		OK,
+		Auto,
+		UserEntered,
+		Manual,
+		Pasted,
+		NotSet,
+		UserSet,
+		Normal,
+		Wizard,
+		Custom
 	}
 	/// <summary>
 	/// The trailing numbers must match declaration order; reordering members makes them wrong.
@@ -32,7 +46,9 @@ namespace Wizard2004
 		ChangeStartBar,
 		ChangeEndBar,
 		InvalidAction,
-		None
+		None,
+		ChangeStartSegment,
+		ChangeEndSegment
 	}
 
 	/// <summary>
@@ -51,5 +67,29 @@ namespace Wizard2004
         GreaterEqual = 7,
         LessEqual = 8,
         ManualColor = 9,
+        GreaterThan,
+        LessThan,
+        GreaterThanOrEqual,
+        LessThanOrEqual,
+        NONE = None,
+        IsEmpty,
+        GreaterOrEqual,
+        LessOrEqual,
+        Undefined,
+        Expression,
+        EQUAL = Equal,
+        GREATER = Greater,
+        GREATER_EQUAL = GreaterEqual,
+        LESS = Less,
+        LESS_EQUAL = LessEqual,
+        NOT_EQUAL = NotEqual,
+        BETWEEN = Between,
+        NOT_BETWEEN = NotBetween,
+        NOT_BLANKS,
+        GreaterOrEqualThan,
+        LessOrEqualThan,
+        No_Condition,
+        EqualTo,
+        NoOp
 	}
 }
