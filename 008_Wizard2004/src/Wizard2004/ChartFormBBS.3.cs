@@ -7,7 +7,6 @@ using System.IO;
 
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;

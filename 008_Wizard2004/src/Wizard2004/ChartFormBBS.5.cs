@@ -1,4 +1,3 @@
-using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Views.Grid;
 using RenreTra;
 using System;

@@ -5,9 +5,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using DevExpress.BonusSkins;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraEditors;
 
 namespace Wizard2004

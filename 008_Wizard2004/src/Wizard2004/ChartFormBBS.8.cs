@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using RenreTra;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Alerter;
 using DevExpress.Utils;
 
 namespace Wizard2004

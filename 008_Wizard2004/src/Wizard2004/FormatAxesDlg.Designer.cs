@@ -26,11 +26,11 @@ namespace Wizard2004
             this.nfEditor = new NumberFormatEditor();
             this.textBox1 = new System.Windows.Forms.TextBox();
             this.yAxisTabPage = new System.Windows.Forms.TabPage();
-            this.yAxisControl = new SYROREL.Client.Controls.LinearAxisControl();
+            this.yAxisControl = new Wizard2004.LinearAxisControl();
             this.secondaryYAxisTabPage = new System.Windows.Forms.TabPage();
-            this.secYAxisControl = new SYROREL.Client.Controls.LinearAxisControl();
+            this.secYAxisControl = new Wizard2004.LinearAxisControl();
             this.xAxisTabPage = new System.Windows.Forms.TabPage();
-            this.xAxisControl = new SYROREL.Client.Controls.CategoricalAxisControl();
+            this.xAxisControl = new Wizard2004.CategoricalAxisControl();
             this.tabControl.SuspendLayout();
             this.bubbleTabPage.SuspendLayout();
             this.visibilityGroupBox.SuspendLayout();

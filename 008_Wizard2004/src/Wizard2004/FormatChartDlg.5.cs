@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using SpreadsheetGear;
 using Microsoft.Win32;
 
 namespace Wizard2004

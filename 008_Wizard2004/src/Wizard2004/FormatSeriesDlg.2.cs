@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 
-using SpreadsheetGear;
 
 using DevExpress.XtraEditors;
 

@@ -4,11 +4,8 @@ namespace Wizard2004
 	using System;
 	using System.Drawing.Drawing2D;
 	using System.Windows.Forms;
-	using SpreadsheetGear;
-	using SpreadsheetGear.Charting;
 	using Wizard2004.Controls;
 	using System.Xml.Serialization;
-    using SpreadsheetGear.Drawing;
 
     #endregion
 

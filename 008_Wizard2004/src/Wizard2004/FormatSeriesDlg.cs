@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Data;
-using SpreadsheetGear;
 using Wizard2004;
 using DevExpress.XtraBars;
 

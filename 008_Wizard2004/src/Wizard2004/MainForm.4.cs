@@ -3,10 +3,6 @@ namespace Wizard2004
 	using DevExpress.XtraBars;
 	using DevExpress.XtraBars.Docking;
 	using DevExpress.XtraBars.Ribbon;
-	using DevExpress.XtraBars.Controls;
-	using DevExpress.XtraBars.Library;
-	using DevExpress.XtraGrid.Views.Layout.Events;
-	using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 	using System;
 	using System.Runtime.InteropServices;
 	using System.Windows.Forms;

@@ -5,7 +5,6 @@ namespace Wizard2004
 {
 	using DevExpress.XtraBars;
 	using DevExpress.XtraBars.Ribbon;
-	using DevExpress.XtraGrid.Views.Layout;
 	using DevExpress.XtraEditors.Repository;
 	using DevExpress.XtraLayout;
 

@@ -5,7 +5,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
 
 using RenreTra;
-using SpreadsheetGear;
 using Wizard2004;
 
 namespace Wizard2004

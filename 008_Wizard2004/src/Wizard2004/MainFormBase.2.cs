@@ -13,6 +13,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
 using SYROREL.Utils.Debugging;
+using static Wizard2004.SpellChecker;
 
 namespace Wizard2004
 {

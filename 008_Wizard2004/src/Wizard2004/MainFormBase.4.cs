@@ -4,7 +4,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraScrollableControl;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using Wizard2004;

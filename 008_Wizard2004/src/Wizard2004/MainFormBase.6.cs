@@ -10,8 +10,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 
-using DevExpress.XtraEditors.Popup;
-using DevExpress.XtraSplashScreen;
 
 namespace Wizard2004
 {

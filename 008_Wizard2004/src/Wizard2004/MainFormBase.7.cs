@@ -586,7 +586,7 @@ namespace Wizard2004
       // The incoming flag only drives auto-update; read-only state is decided solely by whether
       // the sheet control carries a non-empty string Tag.
       isEnabled = (string.IsNullOrEmpty(sheetControl.Tag as string));
-      ((Wizard.ISheetControl)sender).MakeReadonly(!isEnabled);
+      ((ISheetControl)sender).MakeReadonly(!isEnabled);
     }
 
     private void mgr_SheetChanged(object sender, UndoOperationEnum op)

@@ -18,7 +18,6 @@ using DevExpress.XtraBars.Ribbon;
 using System.Security;
 using System.Dynamic;
 using System.Security.Cryptography;
-using DevExpress.XtraEditors.Container;
 
 namespace Wizard2004
 {

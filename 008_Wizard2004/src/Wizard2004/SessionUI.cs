@@ -14,7 +14,6 @@ namespace Wizard2004
   using System.Text;
   using System.Threading;
   using System.Windows.Forms;
-  using DevExpress.Data.Utils;
   using DevExpress.XtraBars;
   using SYROREL;
   using SYROREL.Charts.Gantt;

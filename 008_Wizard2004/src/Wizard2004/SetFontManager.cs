@@ -45,7 +45,7 @@ namespace Wizard2004
 			}
 			if (selected.Count > 0)
 			{
-				dialog = new LabelFontDialog(Session.MetafileGraphics.Graphics, MoreWizLabels.WizColor.WizardColors);
+				dialog = new LabelFontDialog(Session.MetafileGraphics.Graphics, WizColor.WizardColors);
 				if (sample != null)
 				{
 					dialog.InitialColor = sample.Color;
@@ -103,7 +103,7 @@ namespace Wizard2004
 
 			if (selected.Count > 0)
 			{
-				dialog = new LabelFontDialog(Session.MetafileGraphics.Graphics, MoreWizLabels.WizColor.WizardColors);
+				dialog = new LabelFontDialog(Session.MetafileGraphics.Graphics, WizColor.WizardColors);
 				// Reset per dialog session; only Apply sets it, so a Cancel with no Apply leaves
 				// the labels untouched.
 				didColorChange = false;

@@ -48,7 +48,7 @@ namespace Wizard2004.TaskPane
             this.ucScatterLineConnectionOrder = new Wizard2004.TaskPane.Series.ScatterLineConnectionOrder();
             this.ucRegressionLinesControl = new Wizard2004.TaskPane.Chart.RegressionLinesControl();
             this.ucNormativeBand = new Wizard2004.TaskPane.Chart.NormativeBandControl();
-            this.uxSeriesOptionsSortControl = new Wizard2004.WizardUITypes.TaskPane.Series.SeriesOptionsSortControl();
+            this.uxSeriesOptionsSortControl = new Wizard2004.WizardUITypes.TaskPane.Series.SortSeriesControlFormatChart();
             ((System.ComponentModel.ISupportInitialize)(this.uxTabControl)).BeginInit();
             this.uxTabControl.SuspendLayout();
             this.tabVisibility.SuspendLayout();
@@ -198,7 +198,7 @@ namespace Wizard2004.TaskPane
         private Wizard2004.TaskPane.Chart.NormativeBandControl ucNormativeBand;
         private DevExpress.XtraTab.XtraTabPage tabStyle;
         private Wizard2004.TaskPane.Series.SeriesStyleControl ucSeriesStyleControl;
-        private Wizard2004.WizardUITypes.TaskPane.Series.SeriesOptionsSortControl uxSeriesOptionsSortControl;
+        private Wizard2004.WizardUITypes.TaskPane.Series.SortSeriesControlFormatChart uxSeriesOptionsSortControl;
         private DevExpress.XtraTab.XtraTabPage tabGroupStyle;
         private Wizard2004.TaskPane.Series.DataSetStyleControl ucGroupStyleControl;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;

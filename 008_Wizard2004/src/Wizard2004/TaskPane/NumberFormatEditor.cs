@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using System.ComponentModel;
-using SpreadsheetGear;
 using Microsoft.Win32;
 using DevExpress.XtraEditors;
 using Resources = Wizard2004.Properties.Resources;

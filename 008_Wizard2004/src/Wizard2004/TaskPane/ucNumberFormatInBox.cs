@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using DevExpress.XtraEditors.Repository;
 using System.Drawing;
-using DevExpress.Data.Mask;
 using System.Windows.Forms;
 using DevExpress.Utils;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using Wizard2004.ml_resources;
-using SpreadsheetGear;
 
 namespace Wizard2004.ml_resources {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -10,7 +10,6 @@ using Wizard2004.Properties;
 using System.Collections.Generic;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Views.Layout;
 using System.Linq;
 using System.Xml.Serialization;
 using SYROREL.Utils;

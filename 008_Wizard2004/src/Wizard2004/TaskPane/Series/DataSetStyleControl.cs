@@ -659,7 +659,7 @@ namespace Wizard2004.TaskPane.Series
 				gvShowMode.FocusedColumn = hitInfo.Column;
 				gvShowMode.FocusedRowHandle = hitInfo.RowHandle;
 				this.gvShowMode.ShowEditor();
-				CheckEdit edit = this.gvShowMode.ActiveEditor as CheckEdit;
+				DevExpress.XtraEditors.CheckEdit edit = this.gvShowMode.ActiveEditor as DevExpress.XtraEditors.CheckEdit;
 				if (edit == null) return;
 
 				edit.Toggle();

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Skins;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -15,7 +14,6 @@ using DevExpress.XtraEditors;
 
 
 
-using DevExpress.XtraGrid.Localization;
 namespace Wizard2004.TaskPane.Series
 {
 	/// <summary>

@@ -3,7 +3,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Registrator;
 using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
-using DevExpress.Utils.Serializing;
 using DevExpress.XtraEditors.Drawing;
 using System.Drawing;
 using System.Windows.Forms;
