@@ -26,7 +26,9 @@ namespace DevExpress.XtraBars
                     return;
                 editValue = value;
                 Changed();
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
+                // A value set between BeginUpdate and EndUpdate (from code) raises no event.
+                if (!IsUpdating)
+                    EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -60,9 +62,9 @@ namespace DevExpress.XtraBars
         {
             readonly BarEditItem item;
             readonly BarItemLink link;
-            readonly BaseEdit editor;
-            readonly Control input;
             readonly Label label;
+            Control input;
+            BaseEdit editor;
             bool syncing;
 
             internal EditHost(BarEditItem item, BarItemLink link) : base(new Panel())
@@ -70,12 +72,23 @@ namespace DevExpress.XtraBars
                 this.item = item;
                 this.link = link;
                 AutoSize = false;
-                editor = item.edit?.CreateEditor();
-                input = editor ?? (Control)new TextBox();
-                input.Dock = DockStyle.Fill;
                 label = new Label { AutoSize = true, Dock = DockStyle.Left, TextAlign = ContentAlignment.MiddleLeft };
-                Control.Controls.Add(input);
                 Control.Controls.Add(label);
+                SetInput();
+            }
+
+            /// <summary>Puts a new editor showing the item's value (made quietly, so the repository item's handlers see no change).</summary>
+            void SetInput()
+            {
+                if (input != null) {
+                    Control.Controls.Remove(input);
+                    input.Dispose();
+                }
+                editor = BarUtils.CreateEditor(item.edit, item.editValue);
+                input = editor ?? (Control)new TextBox { Text = Convert.ToString(item.editValue) };
+                input.Dock = DockStyle.Fill;
+                Control.Controls.Add(input);
+                input.BringToFront();
                 Control.Height = Math.Max(input.PreferredSize.Height, 22);
                 if (editor != null)
                     editor.EditValueChanged += (s, e) => {
@@ -97,14 +110,13 @@ namespace DevExpress.XtraBars
                 string caption = link.Caption;
                 label.Text = caption;
                 label.Visible = !string.IsNullOrEmpty(caption);
-                syncing = true;
-                try {
-                    if (editor != null)
-                        editor.EditValue = item.editValue;
-                    else
-                        input.Text = Convert.ToString(item.editValue);
-                }
-                finally {
+                if (editor != null && (editor.Properties != item.edit || !Equals(editor.EditValue, editor.ConvertEditValue(item.editValue))))
+                    SetInput();
+                else if (editor == null && item.edit != null)
+                    SetInput();
+                else if (editor == null) {
+                    syncing = true;
+                    input.Text = Convert.ToString(item.editValue);
                     syncing = false;
                 }
                 int width = (item.Width > 0 ? item.Width : 100) + (label.Visible ? label.PreferredWidth : 0);

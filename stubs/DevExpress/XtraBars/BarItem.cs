@@ -51,7 +51,7 @@ namespace DevExpress.XtraBars
 
         public event ItemClickEventHandler ItemClick;
 
-        /// <summary>Holds back the refresh of the shown menu items until EndUpdate.</summary>
+        /// <summary>Holds back the refresh of the shown menu items (and value-change events) until EndUpdate.</summary>
         public void BeginUpdate() { updateCount++; }
 
         public void EndUpdate()
@@ -59,6 +59,8 @@ namespace DevExpress.XtraBars
             if (updateCount > 0 && --updateCount == 0)
                 Changed();
         }
+
+        internal bool IsUpdating { get { return updateCount > 0; } }
 
         internal bool IsShown { get { return visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime; } }
 

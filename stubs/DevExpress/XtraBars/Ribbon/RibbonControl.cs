@@ -126,7 +126,7 @@ namespace DevExpress.XtraBars.Ribbon
                 if (page == selectedPage)
                     tabs.SelectedTab = tab;
             }
-            Height = tabs.TabPages.Count == 0 ? 0 : tabs.ItemSize.Height + stripHeight + 12;
+            Height = tabs.TabPages.Count == 0 ? 0 : Math.Max(tabs.ItemSize.Height, Font.Height + 10) + stripHeight + 8;
         }
     }
 }

@@ -9,6 +9,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Drawing;
@@ -24,6 +25,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         const int Invalid = GridControl.InvalidRowHandle;
         readonly Dictionary<GridColumn, DataGridViewColumn> shown = new Dictionary<GridColumn, DataGridViewColumn>();
+        readonly Dictionary<RepositoryItem, BaseEdit> displayEditors = new Dictionary<RepositoryItem, BaseEdit>();
         int lastRow = Invalid, lastRowCount, updateCount;
         GridColumn lastColumn;
         BaseEdit activeEditor;
@@ -273,12 +275,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 CustomRowCellEdit(this, e);
                 item = e.RepositoryItem;
             }
-            BaseEdit editor = item?.CreateEditor();
+            BaseEdit editor = BarUtils.CreateEditor(item, GetCellValue(row, column));
             if (editor == null) {
                 Grid.BeginEdit(true);
                 return;
             }
-            editor.EditValue = GetCellValue(row, column);
             editor.Bounds = Grid.GetCellDisplayRectangle(shown[column].Index, row, false);
             activeEditor = editor;
             editRow = row;
@@ -600,6 +601,15 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         void Grid_MouseMove(object sender, MouseEventArgs e) { MouseMove?.Invoke(this, DXMouseEventArgs.GetMouseArgs(e)); }
 
+        /// <summary>A hidden editor of the repository item, kept to turn cell values into its display text.</summary>
+        BaseEdit DisplayEditor(RepositoryItem item)
+        {
+            BaseEdit editor;
+            if (!displayEditors.TryGetValue(item, out editor))
+                displayEditors[item] = editor = BarUtils.CreateEditor(item, null);
+            return editor;
+        }
+
         /// <summary>Cell texts by the column's display format; colours by the format conditions and RowCellStyle handlers.</summary>
         void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
@@ -608,6 +618,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             if (column.DisplayFormat.FormatType != FormatType.None && e.Value != null && !(e.Value is DBNull) && e.DesiredType == typeof(string)) {
                 e.Value = column.DisplayFormat.GetDisplayText(e.Value);
+                e.FormattingApplied = true;
+            }
+            else if (column.ColumnEdit != null && e.DesiredType == typeof(string) && DisplayEditor(column.ColumnEdit) is TextEdit text) {
+                // The text the column's editor would show (e.g. a combo item's description).
+                e.Value = text.GetDisplayText(e.Value is DBNull ? null : e.Value);
                 e.FormattingApplied = true;
             }
             foreach (StyleFormatCondition condition in FormatConditions)
