@@ -158,12 +158,6 @@ namespace SpreadsheetGear.Windows.Forms
             if (updating > 0 && --updating == 0) ShowSheet();
         }
 
-        /// <summary>Ends an in-cell edit, storing what was typed.</summary>
-        public new void EndEdit()
-        {
-            base.EndEdit();
-        }
-
         // ---- following the model ----
 
         /// <summary>Points the grid at the active worksheet and its window state.</summary>
