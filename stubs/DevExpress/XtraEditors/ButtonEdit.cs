@@ -89,8 +89,9 @@ namespace DevExpress.XtraEditors
                 Image = eb.Image, Enabled = eb.Enabled, TabStop = false, FlatStyle = FlatStyle.Flat, Tag = eb
             };
             b.FlatAppearance.BorderSize = 0;
-            if (!string.IsNullOrEmpty(eb.ToolTip))
-                Utils.ToolTipController.Shared.SetToolTip(b, eb.ToolTip);
+            string tip = !string.IsNullOrEmpty(eb.ToolTip) ? eb.ToolTip : eb.SuperTip?.ToText();
+            if (!string.IsNullOrEmpty(tip))
+                Utils.ToolTipController.Shared.SetToolTip(b, tip);
             b.Click += (s, e) => PerformButtonClick(eb);
             return b;
         }
@@ -106,6 +107,20 @@ namespace DevExpress.XtraEditors
             ButtonPressedEventArgs e = new ButtonPressedEventArgs(button);
             ButtonClick?.Invoke(this, e);
             Properties.RaiseButtonClick(this, e);
+        }
+
+        /// <summary>A button's shortcut key clicks it.</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.Handled)
+                return;
+            foreach (EditorButton eb in Properties.Buttons)
+                if (eb.Shortcut != null && eb.Shortcut.Key != Keys.None && eb.Shortcut.Key == e.KeyData) {
+                    PerformButtonClick(eb);
+                    e.Handled = true;
+                    return;
+                }
         }
 
         /// <summary>The text area: the editor less its buttons.</summary>

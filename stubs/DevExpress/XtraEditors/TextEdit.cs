@@ -90,6 +90,18 @@ namespace DevExpress.XtraEditors
             base.OnPropertiesChanged();
         }
 
+        /// <summary>With ValidateOnEnterKey, Enter validates the editor (Validating, then Validated when not cancelled).</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.Enter && !e.Handled && Properties.ValidateOnEnterKey) {
+                System.ComponentModel.CancelEventArgs ce = new System.ComponentModel.CancelEventArgs();
+                OnValidating(ce);
+                if (!ce.Cancel)
+                    OnValidated(EventArgs.Empty);
+            }
+        }
+
         protected override void OnEnter(EventArgs e)
         {
             base.OnEnter(e);
