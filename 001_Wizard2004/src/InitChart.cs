@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using SYROREL.Utils.Debugging;
 using System.Xml.XPath;
 using System.Xml;
-using SYROREL.Common.Utils;
-using Shell;
 
 
 namespace Wizard2004

@@ -6,19 +6,9 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Threading;
 
-using TigerText;
 
-using SYROREL.Extensions.System.IO;
-using SYROREL.Extensions.System.Windows.Forms;
-using SYROREL.Extensions.System.Text;
-using SYROREL.Extensions.System.Diagnostics;
-using SYROREL.Extensions.System.Runtime.InteropServices;
-using SYROREL.Extensions.System.Globalization;
 using SYROREL.Utils;
 using SYROREL.Utils.Debugging;
-using SYROREL.Utils.Office;
-using SYROREL.Utils.System.Diagnostics;
-using SYROREL.Utils.System.Windows.Forms; // Contains Extension methods
 
 namespace Wizard2004
 {

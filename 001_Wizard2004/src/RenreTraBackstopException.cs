@@ -1,6 +1,5 @@
 using System;
 using SYROREL.Utils.Debugging;
-using SYROREL.Utils.System.Runtime.Serialization;
 
 namespace Wizard2004
 {

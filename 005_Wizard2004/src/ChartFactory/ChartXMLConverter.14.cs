@@ -3,7 +3,6 @@ using System.Xml;
 using System.Xml.XPath;
 using System.Runtime.CompilerServices;
 using Wizard2004;
-using WizardResourceManager;
 
 namespace ChartFactory
 {

@@ -6,9 +6,7 @@ using System;
 using System.Collections;
 using System.Drawing.Drawing2D;
 
-using Wizard2004.Controls.TabularFormControl;
 using Wizard2004;
-using WizardDS;
 using System.Drawing;
 using System.Xml.Xsl;
 namespace ChartFactory

@@ -2,7 +2,6 @@ namespace ChartFactory
 {
     using System.Runtime.CompilerServices;
     using System.Xml;
-    using TTwMu9IR3fOhAEbEaBa;
     using Wizard2004;
 
     public partial class ChartXmlConverter

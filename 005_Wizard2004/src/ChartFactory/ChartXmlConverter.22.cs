@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Xml;
 using System.Xml.XPath;
 using Wizard2004;
-using Wizard2004.DataSets;
 
 namespace ChartFactory
 {

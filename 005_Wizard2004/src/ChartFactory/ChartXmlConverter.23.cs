@@ -5,8 +5,6 @@ using System.Xml;
 using System.Xml.XPath;
 using System.Drawing;
 using Wizard2004;
-using Wizard2004.DataSets;
-using Wizard2004.PatternStyle;
 using SYROREL.Charts.Gantt;
 using static T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i;
 

@@ -4,12 +4,9 @@ using System.Xml.XPath;
 using System.Xml.Schema;
 using System.Drawing;
 using System.Collections;
-using SYROREL.ExecuteEnlgine;
 
 using SYROREL.Charts;
 using SYROREL.Charts.Gantt;
-using SYROREL.Charts.Schedule;
-using SYROREL.Charts.Meks;
 using Wizard2004;
 
 namespace ChartFactory

@@ -2,12 +2,8 @@ using System;
 using System.Drawing;
 using System.Xml;
 
-using PriravioCommon;
 using Wizard2004;
-using DocumentFormat;
 using ChartFactory;
-using MathHelpers;
-using RendererFileFormat;
 
 using System.Xml.Serialization;
 using System.Xml.Schema;

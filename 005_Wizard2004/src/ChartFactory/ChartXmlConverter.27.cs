@@ -5,8 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Xml;
 using System.Xml.XPath;
 using System.Runtime.CompilerServices;
-using ChartFactory.Properties;
-using Wizard;
 using System.Data;
 using Wizard2004;
 

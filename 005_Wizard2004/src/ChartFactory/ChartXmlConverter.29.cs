@@ -5,12 +5,6 @@ using System.Xml;
 using System.Xml.XPath;
 using System.Xml.Serialization;
 using Wizard2004;
-using MADM2014;
-using ChartFactory.Curves;
-using ChartFactory.Curves.MA1053;
-using ChartFactory.Locale;
-using ChartFactory.Curves.MA1053.Diagnostics;
-using ChartFactory.Curves.Curax;
 using System.Xml.Schema;
 
 namespace ChartFactory

@@ -7,7 +7,6 @@ namespace ChartFactory
 	using System.Xml.XPath;
 	using System.Reflection;
 	using System.Runtime.CompilerServices;
-	using KSG;
 
 	/// <summary>
 	/// Xml converter of chart policies based on chart types

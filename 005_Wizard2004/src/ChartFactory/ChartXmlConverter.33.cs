@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.XPath;
-using WizardResourceManager;
 using Wizard2004;
 
 

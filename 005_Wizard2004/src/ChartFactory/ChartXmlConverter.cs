@@ -5,7 +5,6 @@ using System.Xml;
 using System.Runtime.CompilerServices;
 
 using Wizard2004;
-using Wizard2004.Shell;
 using SYROREL.Charts.Gantt;
 
 namespace ChartFactory

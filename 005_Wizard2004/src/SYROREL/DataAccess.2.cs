@@ -6,6 +6,7 @@ using System.Xml.XPath;
 using System.Runtime.CompilerServices;
 using Wizard2004;
 using WizardPath = Wizard2004.Settings.WizardPath;
+using RegistryValueKind = Microsoft.Win32.RegistryValueKind;
 
 namespace SYROREL
 {

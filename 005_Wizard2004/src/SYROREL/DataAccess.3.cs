@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Collections.Generic;
 using Wizard2004;
+using RegistryValueKind = Microsoft.Win32.RegistryValueKind;
 
 namespace SYROREL
 {

@@ -9,6 +9,7 @@ using System.Data;
 using System.Runtime.CompilerServices;
 
 using Wizard2004;
+using RegistryValueKind = Microsoft.Win32.RegistryValueKind;
 
 namespace SYROREL
 {

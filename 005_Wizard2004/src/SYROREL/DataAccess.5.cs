@@ -6,8 +6,6 @@ using System.Drawing;
 
 using System.Xml;
 
-using Wizard2004.Settings;
-using Wizard2004.Shell;
 
 using RegistryKey = Wizard2004.RegistryKey;
 

@@ -4,10 +4,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Xml.XPath;
-using Wizard2004.Settings;
 using System.Runtime.CompilerServices;
 using RegistryKey = Wizard2004.RegistryKey;
-using RegistryValueKind = Wizard2004.RegistryValueKind;
+using RegistryValueKind = Microsoft.Win32.RegistryValueKind;
 
 namespace SYROREL
 {

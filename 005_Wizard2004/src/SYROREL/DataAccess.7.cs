@@ -3,8 +3,8 @@ using System.Collections;
 using System.Data;
 using System.Linq;
 using System.Xml.XPath;
-using WizardResourceManager;
 using Wizard2004;
+using RegistryValueKind = Microsoft.Win32.RegistryValueKind;
 
 namespace SYROREL
 {

@@ -3,8 +3,6 @@ using System.Xml;
 using System.IO;
 using Wizard2004;
 using Wizard2004.Properties;
-using Wizard2004.Shell;
-using Wizard2004.DB;
 using System.Xml.XPath;
 using System.Globalization;
 
@@ -275,7 +273,7 @@ public partial class DataAccess
 							// Written with the invariant culture so GetRegistryMargins, which
 							// parses with the invariant culture, reads the same number back
 							// whatever the user's locale.
-							key3.SetValue((valueNames[i]), Convert.ToDouble(MarginsList.BarsBubbles[sName].PercentValue).ToString(System.Globalization.CultureInfo.InvariantCulture), Wizard2004.RegistryValueKind.String);
+							key3.SetValue((valueNames[i]), Convert.ToDouble(MarginsList.BarsBubbles[sName].PercentValue).ToString(System.Globalization.CultureInfo.InvariantCulture), Microsoft.Win32.RegistryValueKind.String);
 						}
 						catch
 						{
@@ -285,7 +283,7 @@ public partial class DataAccess
 					{
 						try
 						{
-							key3.SetValue((valueNames[i]), MarginsList.BarsBubbles[sName].Enable.ToString(), Wizard2004.RegistryValueKind.String);
+							key3.SetValue((valueNames[i]), MarginsList.BarsBubbles[sName].Enable.ToString(), Microsoft.Win32.RegistryValueKind.String);
 						}
 						catch
 						{
@@ -295,7 +293,7 @@ public partial class DataAccess
 					{
 						try
 						{
-							key3.SetValue((valueNames[i]), MarginsList.BarsBubbles[sName].Name.ToString(), Wizard2004.RegistryValueKind.String);
+							key3.SetValue((valueNames[i]), MarginsList.BarsBubbles[sName].Name.ToString(), Microsoft.Win32.RegistryValueKind.String);
 						}
 						catch
 						{
@@ -314,7 +312,7 @@ public partial class DataAccess
 					{
 						try
 						{
-							key3.SetValue((valueNames[i]), Convert.ToDouble(MarginsList.Gantt[sName].PercentValue).ToString(System.Globalization.CultureInfo.InvariantCulture), Wizard2004.RegistryValueKind.String);
+							key3.SetValue((valueNames[i]), Convert.ToDouble(MarginsList.Gantt[sName].PercentValue).ToString(System.Globalization.CultureInfo.InvariantCulture), Microsoft.Win32.RegistryValueKind.String);
 						}
 						catch
 						{
@@ -324,7 +322,7 @@ public partial class DataAccess
 					{
 						try
 						{
-							key3.SetValue((valueNames[i]), MarginsList.Gantt[sName].Enable.ToString(), Wizard2004.RegistryValueKind.String);
+							key3.SetValue((valueNames[i]), MarginsList.Gantt[sName].Enable.ToString(), Microsoft.Win32.RegistryValueKind.String);
 						}
 						catch
 						{
@@ -334,7 +332,7 @@ public partial class DataAccess
 					{
 						try
 						{
-							key3.SetValue((valueNames[i]), MarginsList.Gantt[sName].Name.ToString(), Wizard2004.RegistryValueKind.String);
+							key3.SetValue((valueNames[i]), MarginsList.Gantt[sName].Name.ToString(), Microsoft.Win32.RegistryValueKind.String);
 						}
 						catch
 						{

@@ -3,8 +3,8 @@ using System.Xml;
 using System.Xml.XPath;
 using System.Threading;
 using System.Globalization;
-using Wizard2004.Settings;
 using Wizard2004;
+using RegistryValueKind = Microsoft.Win32.RegistryValueKind;
 
 namespace SYROREL
 {

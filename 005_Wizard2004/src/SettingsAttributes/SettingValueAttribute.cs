@@ -1,6 +1,5 @@
 using System;
 using System.Security.AccessControl;
-using WizardResourceManager;
 namespace SettingsAttributes
 {
 /// <summary>

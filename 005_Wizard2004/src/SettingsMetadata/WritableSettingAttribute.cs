@@ -1,5 +1,4 @@
 using System;
-using WizardResourceManager;
 namespace SettingsMetadata
 {
 /// <summary>

@@ -2,14 +2,10 @@ namespace Wizard2004
 {
     using System;
 
-    using YAF.Core;
     #region Using directives.
-    using NumberFormat;
-    using ChartPolicies;
     using System.Drawing;
 
 
-    using YAF2006 ;
     #endregion
 
     /// <summary>

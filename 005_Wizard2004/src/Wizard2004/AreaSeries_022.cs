@@ -3,20 +3,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.Serialization;
 using System.Timers;
-using WizActorLib;
-using AppearanceLib;
-using WizBehaviorLib;
-using GeometryLib;
-using WizardResourceManager;
-using Shell;
-using UILib;
 using System.Diagnostics;
 using System.CodeDom;
-using OfficeLib;
-using TextOM;
-using PublishingLib;
-using CrossbarLib;
-using Utilities;
 
 namespace Wizard2004
 {

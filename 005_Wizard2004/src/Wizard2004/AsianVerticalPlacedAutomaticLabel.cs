@@ -1,9 +1,5 @@
 using System;
 
-using Wizard.Runtime;
-using Wizard;
-using Wizard.ChartModel;
-using Wizard.DrawingAreaModel;
 using System.Drawing;
 using System.Runtime.Serialization;
 

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.Serialization;
 using System.Text;
-using Wizard2004.Eq;
-using Wizard2004.Ext;
 
 namespace Wizard2004
 {

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Runtime.Serialization;
 using System.Collections;
-using Wizard2004.Editors;
-using WizardResourceManager;
 
 namespace Wizard2004 {
     /// <summary>

@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using Wizard2004;
-using FormLib;
 using Microsoft.Win32;
 using System.Xml.Linq;
-using AppLib;
-using Wizard2004DD;
 using System.Collections.Specialized;using System.Runtime.CompilerServices;
 
 namespace Wizard2004

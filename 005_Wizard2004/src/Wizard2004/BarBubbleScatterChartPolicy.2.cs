@@ -1,7 +1,4 @@
 #define DEBUGPERFORMANCELOG
-using ChartApplication.Enums;
-using PptHelper;
-using Shell;
 using System;
 using System.Collections;
 using System.Drawing;
@@ -9,15 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
-using Wizard2004.ChartDecor;
-using Wizard2004.DataPoints;
 using Wizard2004.Properties;
-using WizardDrawing;
-using WizardDrawing.Arrows;
-using WizardDrawing.Effects;
-using WizardEngine.Engine;
-using WizardStates;
-using WPFExtras;
 using Dock = ChartApplication.Enums.Dock;
 using XmlHelper = Wizard2004.XmlControl.XmlHelper;
 using Application = ChartApplication.Enums.Application;

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Drawing;
 using System.Xml.Serialization;
 using System.Runtime.CompilerServices;
-using WizResourceManager;
 
 namespace Wizard2004
 {

@@ -1,12 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
-using Priravio.Drawing;
-using Priravio.Common;
-using Priravio.Graphics.ImageEditing;
-using Priravio.UI;
-using Priravio.Word;
-using static Priravio.Utils.Java;
 
 
 

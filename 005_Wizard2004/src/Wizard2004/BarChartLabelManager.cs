@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Drawing;
-using Wizard.Resources;
 
 namespace Wizard2004
 {

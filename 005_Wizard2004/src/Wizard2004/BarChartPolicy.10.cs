@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using Wizard2004;
-using Wizard2004.Draw;
 using System.Linq;
 
 namespace Wizard2004

@@ -5,8 +5,6 @@ using System.Collections;
 using System.Runtime.CompilerServices;
 using System.Text;
 
-using ExceptionDS;
-using CDI;
 
 namespace Wizard2004
 {

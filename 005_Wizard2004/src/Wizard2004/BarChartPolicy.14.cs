@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Text;
 using wingdi = WingDi;
 using setting = Settings;
-using Manager;
 using System.Runtime.CompilerServices;
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using Wizard2004.Properties;
-using Wizard2004.Serialization;
 
 namespace Wizard2004 {
   public abstract partial class BarChartPolicy : BarBubbleScatterChartPolicy, IBarChartPolicy, IHideShowBars, ISerie100Percent {

@@ -2,13 +2,7 @@ using System;
 using System.Collections;
 
 using System.Drawing;
-using Shell;
 
-using WizCommonDLL;
-using WizCommonGUI;
-using WizCommonRes;
-using WizException;
-using WizResourceManager;
 
 namespace Wizard2004
 {

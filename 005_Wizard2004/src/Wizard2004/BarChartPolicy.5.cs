@@ -2,15 +2,10 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using WizardResourceManager;
 using System.Collections.Generic;
-using Wizard2004.ChartTypes;
 using System.Linq;
 
 #region Editor Code
-using Wizard2004.EditorCommand;
-using Wizard2004.EditorElements;
-using Wizard2004.Wizard97Elements;
 #endregion
 
 namespace Wizard2004

@@ -4,7 +4,6 @@ namespace Wizard2004
     using System.Collections.Generic;
     using System.Linq;
 
-    using ChartPolicies;
 
     /// <summary>
     /// Source of bars from a Bar instance.

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Drawing.Drawing2D;
 using System.Runtime;
 
-using Wizard2004.Globalization.Wpf;
 using ResourceId = WizResources.ResourceId;
 
 namespace Wizard2004

@@ -3,11 +3,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using MS = Microsoft.Office.Core;
-using WC64XLib;
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Win32;
-using ApiSupport;
-using WizardGlobalDefinitions;
 using TaylorRuleType = Wizard2004.ModelAnalysis.RegressionAndModelAnalysis.TaylorRuleType;
 
 namespace Wizard2004

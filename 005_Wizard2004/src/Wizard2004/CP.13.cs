@@ -1,4 +1,3 @@
-using EngineLibrary.Extensions;
 using System.Collections;
 
 namespace Wizard2004

@@ -1,9 +1,6 @@
 using System;
-using PrivoTix.WizardConnection;
-using Wizard2004.WizardService;
 using System.Runtime.CompilerServices;
 using System.Drawing.Design;
-using PrivoTix.WizardConnection.Transform;
 using Wizard2004;
 
 namespace Wizard2004

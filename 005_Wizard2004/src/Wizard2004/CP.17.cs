@@ -2,11 +2,6 @@ using System;
 using System.Windows.Forms;
 using Wizard2004.Properties;
 using System.Drawing;
-using Mapack;
-using Wizard2004.WizardCOM;
-using Wizard2004.UserProfile;
-using Wizard2004.Bubbles;
-using Wizard2004.Bubbles.Reference;
 
 namespace Wizard2004
 {

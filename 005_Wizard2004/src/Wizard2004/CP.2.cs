@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using Wizard2004;
-using Wizard2004.Commanding;
 using Wizard2004.Properties;
 
 namespace Wizard2004

@@ -1,8 +1,4 @@
-using cmp = WizardResourceManager.NameTable;
-using Wizard2004.Common;
-using Wizard2004.Menus;
-using Wizard2004.DataModel;
-using Wizard2004.MenuExtensions;
+using cmp = Wizard2004.WizardResourceManager.NameTable;
 using System.Runtime.CompilerServices;
 
 namespace Wizard2004

@@ -1,7 +1,5 @@
 using ChartFactory;
 
-using Wizard2004.Components.Charting.ChartObjects.Axis;
-using Wizard2004.MicrosoftOffice.Wizard2004ActiveXShell;
 
 using Colors = Wizard2004.Components.Charting.Presentation.Colors;
 

@@ -2,11 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using Wizard2004.ChartFactory;
-using Wizard2004.Objects;
-using Wizard2004.UI;
-using Wizard2004.Lib;
-using Wizard2004.Engine.Lib;
 
 using ChartFactory = Wizard2004.ChartFactory;
 using System.Runtime.CompilerServices;

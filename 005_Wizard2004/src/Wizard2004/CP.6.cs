@@ -1,4 +1,3 @@
-using Mibedex.ApplicationFramework;
 using System;
 using System.Drawing;
 using System.Drawing.Design;

@@ -6,13 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Windows;
-using Wizard2004.Axes;
-using Wizard2004.Chart;
-using Wizard2004.Chart.Bars;
-using Wizard2004.Chart.Segments;
-using Wizard2004.Commands;
-using Wizard2004.Labels;
-using Wizard2004.NumberFormat;
 
 namespace Wizard2004
 {

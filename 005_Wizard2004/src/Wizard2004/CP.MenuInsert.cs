@@ -1,8 +1,5 @@
 using System;
 using SYROREL.Charts.Gantt;
-using SYROREL.WorkPanels;
-using Shell;
-using WizardPolicies;
 
 namespace Wizard2004
 {

@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using System.Security.Permissions;
 using System.Xml.Linq;
 
-using WizardResourceManager;
 
 namespace Wizard2004
 {

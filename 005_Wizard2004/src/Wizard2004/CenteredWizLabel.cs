@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Runtime.Serialization;
-using Wizard;
 
 namespace Wizard2004
 {

@@ -1,13 +1,5 @@
 using System;
 
-using Wizard;
-using Wizard.Runtime;
-using Wizard.ChartAreaModel;
-using Wizard.BarStandardChartAreaModel;
-using Wizard.ChartModel;
-using Wizard.XYStandardChartAreaModel;
-using Wizard.PieStandardChartAreaModel;
-using Wizard.DrawingAreaModel;
 namespace Wizard2004
 {
     #region ChartPolicyEventArgs Class

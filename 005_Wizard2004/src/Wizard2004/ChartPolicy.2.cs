@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.ComponentModel;
 
-using Wiz.Common;
 
 namespace Wizard2004
 {

@@ -4,13 +4,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Xml.Serialization;
 
-using Wizard2004.ToolbarServices;
-using Legend;
 using System.Runtime.CompilerServices;
-using WizCommonTuxedo;
-using WizardResourceManager;
-using Wizard3.Core;
-using WizSkiaLib;
 using System.Linq;
 
 namespace Wizard2004{

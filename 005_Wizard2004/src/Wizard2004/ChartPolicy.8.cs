@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows;
-using Wizard2004.Labels;
-using Wizard2004.Utils;
 using System.Reflection;
 
 namespace Wizard2004

@@ -4,11 +4,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Xml.Serialization;
-using Wizard2004.Undo;
-using Wizard2004.Serialization;
 using System.Runtime.Serialization;
 using System.Runtime.CompilerServices;
-using Wizard2004.BuildEngineService;
 
 namespace Wizard2004
 {

@@ -10,7 +10,6 @@ using System.Windows;
 using System.Windows.Media;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
-using MEKKOTAR37;
 using MyList = System.Collections.Generic.List<Wizard2004.Segment>;
 
 

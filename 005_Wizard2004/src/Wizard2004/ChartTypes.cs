@@ -4,7 +4,6 @@ namespace Wizard2004
     using System.Collections;
     using System.Resources;
     using System.Runtime.CompilerServices;
-    using WizardResourceManager;
 
     public partial class ChartType
     {

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
-using WizardResourceManager;
 
 namespace Wizard2004
 {

@@ -1,5 +1,4 @@
 using System;
-using Shell;
 using System.IO;
 using System.CodeDom.Compiler;
 

@@ -1,8 +1,5 @@
 using System.Collections;
 using System.Drawing.Drawing2D;
-using WizardResourceManager;
-using Wizard2004.DataImport;
-using Wizard2004.AppMath;
 
 namespace Wizard2004
 {

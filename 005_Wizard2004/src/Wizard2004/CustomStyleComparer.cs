@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 
-using Wizard;
 
 namespace Wizard2004
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections;
 using System.Security.Permissions;
-using Shell;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Wizard2004.Controllers;
 
 namespace Wizard2004
 {

@@ -1,6 +1,5 @@
 using System.Drawing.Drawing2D;
 
-using Wizard2004.Drawing;
 
 namespace Wizard2004
 {

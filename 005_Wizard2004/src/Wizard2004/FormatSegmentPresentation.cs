@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
-using Wizard2004.DataSets;
 
 namespace Wizard2004
 {

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Drawing.Drawing2D;
-using Wizard2004.DataImport;
 
 namespace Wizard2004
 {

@@ -2,9 +2,6 @@ using System;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using WizardResourceManager;
-using Wizard2004.DataImport;
-using Wizard2004.AppMath;
 
 namespace Wizard2004
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing.Drawing2D;
 using System.Runtime.Serialization;
-using Wizard2004.AppMath;
 
 namespace Wizard2004
 {

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 
-using Wizard2004.DataImport;
-using Wizard2004.AppMath;
 
 namespace Wizard2004
 {

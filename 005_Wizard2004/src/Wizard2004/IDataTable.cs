@@ -2,8 +2,6 @@ using System.Collections;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-using WizardResourceManager;
-using Wizard2004.AppMath;
 
 namespace Wizard2004
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using Wizard2004.Drawing;
 
 
 namespace Wizard2004

@@ -1,7 +1,5 @@
 using System.Drawing.Drawing2D;
-using WizardResourceManager;
 
-using Wizard2004.DataImport;
 
 namespace Wizard2004
 {

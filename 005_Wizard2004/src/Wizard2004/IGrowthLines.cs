@@ -2,7 +2,6 @@ using System.Collections;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-using WizardResourceManager;
 
 namespace Wizard2004
 {

@@ -1,4 +1,3 @@
-using Wizard2004.AppMath;
 
 namespace Wizard2004
 {

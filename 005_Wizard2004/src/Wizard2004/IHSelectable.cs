@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Wizard2004.AppMath;
 
 namespace Wizard2004
 {

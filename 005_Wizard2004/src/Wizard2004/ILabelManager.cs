@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Drawing;
-using WizardResourceManager;
 using Microsoft.Win32;
 using System.Windows.Forms;
 

@@ -1,5 +1,4 @@
 using System;
-using WizardResourceManager;
 using Microsoft.Win32;
 
 namespace Wizard2004

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Wizard2004.AppMath;
 
 
 namespace Wizard2004

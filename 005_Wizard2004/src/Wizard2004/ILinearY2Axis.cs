@@ -1,8 +1,6 @@
 using System.Collections;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using WizardResourceManager;
-using Wizard2004.AppMath;
 
 namespace Wizard2004
 {

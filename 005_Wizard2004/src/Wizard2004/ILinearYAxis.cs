@@ -1,7 +1,5 @@
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using WizardResourceManager;
-using Wizard2004.AppMath;
 
 namespace Wizard2004
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using IDispatch = System.Object;
-using WIDGUIDLib;
 using EnumApiType = WIDGUIDLib.Enums_ApiType;
 using EnumOrientation = WIDGUIDLib.Enums_LegendOrientation;
 using EnumLegReso = WIDGUIDLib.Enums_LegendResolution;
@@ -18,7 +17,6 @@ using EnumGraphLayoutOptions = WIDGUIDLib.Enums_PieGraphLayoutOptions;
 using TypeAxisLabelSpacing = WIDGUIDLib.Enums_AxisLabelSpacing;
 using TypeAxisLabelRotationOption = WIDGUIDLib.Enums_AxisLabelRotationOption;
 using TypAxPosCateg = WIDGUIDLib.Enums_CategoryAxisPosition;
-using IMBuildInfoLib;
 
 
 namespace Wizard2004

@@ -1,6 +1,3 @@
-using BUAPI;
-using Launcher;
-using PresentationEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,12 +6,6 @@ using System.Drawing.Design;
 using System.Drawing.Text;
 using System.Runtime.CompilerServices;
 using System.Windows;
-using Wizard2004.Annotation;
-using Wizard2004.Engine.Chart;
-using Wizard2004.Engine.Serialization;
-using Wizard2004.Engine.Data;
-using Wizard2004.Engine.Options;
-using Wizard2004.Engine.UI;
 using System.Linq;
 
 namespace Wizard2004

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Collections;
-using Shell;
 
 namespace Wizard2004
 {

@@ -6,9 +6,6 @@ using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
 using System.Windows.Forms;
-using Chart;
-using DataSelection;
-using WizardResourceManager;
 namespace Wizard2004
 {
 	public abstract partial class LabelManager : ILabelManager, ICloneable

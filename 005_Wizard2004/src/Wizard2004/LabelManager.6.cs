@@ -4,7 +4,6 @@ namespace Wizard2004
     using System.Collections;
     using System.Drawing;
     using System.Runtime.CompilerServices;
-    using ResourceManager;
 
     public abstract partial class LabelManager : ILabelManager, ICloneable
     {

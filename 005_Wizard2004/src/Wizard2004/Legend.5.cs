@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using System.Linq;
 using System.Xml.XPath;
 using System.Xml.Serialization;
-using WizardResourceManager;
 using System.Runtime.CompilerServices;
 
 

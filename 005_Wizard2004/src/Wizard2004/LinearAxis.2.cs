@@ -5,13 +5,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using WizardCore;
-using WizardCore.Data;
-using WizardCore.ExtObjects;
-using WizardCore.XML;
-using WizCache.Data;
-using WzR.IData;
-using XMLData;
 
 namespace Wizard2004
 {

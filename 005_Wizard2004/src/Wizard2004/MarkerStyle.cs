@@ -4,8 +4,6 @@ using System.Diagnostics;
 using System.Xml.Serialization;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Trm;
-using Trm.Collections;
 #endregion
 
 namespace Wizard2004

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Collections;
 using System.Runtime.Serialization;
-using WizardResourceManager;
 
 namespace Wizard2004
 {

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Runtime.Versioning;
 using System.Xml.XPath;
-using Shell;
 
 namespace Wizard2004
 {

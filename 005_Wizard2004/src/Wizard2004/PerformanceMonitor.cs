@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using Wizard2004;
-using WizardControls;
 
 
 namespace Wizard2004

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.Serialization;
 using System.Collections;
-using Priravio;
 using System.Text;
 
 namespace Wizard2004

@@ -4,7 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using System.Text;
-using Wizard2004.WizardServices;
 
 namespace Wizard2004
 {

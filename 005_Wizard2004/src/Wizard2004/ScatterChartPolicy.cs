@@ -8,9 +8,7 @@ using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using Shell;
 using Wizard2004;
-using MKS.Shared.Enumerations;
 using DataSet = Wizard2004.DataSets.DataSet;
 
 namespace Wizard2004

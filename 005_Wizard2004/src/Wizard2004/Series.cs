@@ -5,10 +5,8 @@ using System.Xml.Linq;
 using System.Runtime.Serialization;
 using System.Collections;
 using System.ComponentModel;
-using Wizard2004.Database;
 using System.Collections.Generic;
 using System.Text;
-using Wizard2004.ChartForm;
 
 namespace Wizard2004
 {

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO.IsolatedStorage;
-using WizardResourceManager;
 
 
 

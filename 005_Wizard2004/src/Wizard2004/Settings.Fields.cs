@@ -7,6 +7,19 @@ namespace Wizard2004
 {
     public partial class Settings
     {
+        /// <summary>
+        /// The settings in force, made by InitializeUsing.
+        /// </summary>
+        public static Settings Current
+        {
+            get { return current; }
+        }
+
+        /// <summary>
+        /// The chart appearance the settings define (draw orders, chart lines).
+        /// </summary>
+        public ChartAppearance ChartAppearance { get; set; } = new ChartAppearance();
+
         private float a4FullPageHeight;
         private float a4FullPageLeft;
         private float a4FullPageWidth;

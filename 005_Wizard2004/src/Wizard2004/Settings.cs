@@ -6,8 +6,6 @@ using System.Drawing.Imaging;
 using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Xml.XPath;
-using Wizard2004.Features;
-using Wizard2004.SpreadsheetFeatures;
 
 namespace Wizard2004 {
 	public partial class Settings {

@@ -3,7 +3,6 @@ namespace Wizard2004
     using System.Collections;
     using System.Collections.Generic;
 
-    using NumberFormat;
 
     /// <summary>
     /// An abstract source of items for a NumberFormatComboControl.

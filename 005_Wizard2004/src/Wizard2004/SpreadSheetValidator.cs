@@ -1,15 +1,9 @@
 using System.Windows;
 
-using Wizard;
-using Wizard.Runtime;
-using Displayer;
-using PointList;
-using OrdinalDataModel;
 
 
 using System.Drawing.Drawing2D;
 
-using WizardTypeConverter;
 
 namespace Wizard2004
 {

@@ -5,7 +5,6 @@ using System.Collections;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.Serialization;
-using WizardResourceManager;
 
 #endregion
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using DataSyncManager;
 using System.Runtime.ConstrainedExecution;
 
 namespace Wizard2004

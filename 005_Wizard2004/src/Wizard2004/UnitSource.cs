@@ -1,6 +1,5 @@
 namespace Wizard2004
 {
-    using NumberFormat;
 
     /// <summary>
     /// A source of Unit formats.

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Drawing;
 using System.Runtime.Serialization;
-using Wizard2004.AutomaticFitting;
 
 namespace Wizard2004
 {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
-using Wizard2004.ManualFitting;
 
 namespace Wizard2004
 {

@@ -4,7 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Collections;
 using System.Runtime.Serialization;
 using System.Runtime.CompilerServices;
-using WizardFoundation;
 
 namespace Wizard2004
 {

@@ -19,10 +19,10 @@ namespace Wizard2004
 			bool DEBUG = false;
 			// The template path and the source type are captured only on the first call; recursive
 			// calls reuse them so nested conversions keep the outermost mapping.
-			if (this.ELrUsGAZy6 == null || ELrUsGAZy6.Length < 1)
+			if (this.templatePath == null || templatePath.Length < 1)
 			{
-				ELrUsGAZy6 = this.GetTemplatePath(sourceType, targetType);
-				this.KYTUP0tFwk = sourceType;
+				templatePath = this.GetTemplatePath(sourceType, targetType);
+				this.templateSourceType = sourceType;
 			}
 			if (DEBUG) 
 			{
@@ -54,7 +54,7 @@ namespace Wizard2004
 							// An explicit mapping rule wins. Without one, a target property of the
 							// same name gives an identity mapping; otherwise the property is
 							// skipped.
-							WizConverterSource wizConverterSource = this.FindConverterSource( sourceType, targetType, pi.Name, this.ELrUsGAZy6, this.KYTUP0tFwk );
+							WizConverterSource wizConverterSource = this.FindConverterSource( sourceType, targetType, pi.Name, this.templatePath, this.templateSourceType );
 							if (wizConverterSource == null && targetType.GetProperty(pi.Name,BindingFlags.Public|BindingFlags.Instance) != null)
 								wizConverterSource = new WizConverterSource(sourceType, targetType, pi.Name, pi.Name);
 							if (wizConverterSource != null) 
@@ -108,7 +108,7 @@ namespace Wizard2004
 											{
 												foreach (object o in collection) 
 												{
-													object oTrans = this.ConvertObject(o, null, o.GetType(), this.GetConversionTargetType( o.GetType(), this.KYTUP0tFwk, this.ELrUsGAZy6) );
+													object oTrans = this.ConvertObject(o, null, o.GetType(), this.GetConversionTargetType( o.GetType(), this.templateSourceType, this.templatePath) );
 													// Converted items already in the target list are not
 													// added twice; equality follows the item type's
 													// Equals.
@@ -127,7 +127,7 @@ namespace Wizard2004
 												for (int i = 0; i < sourceArray.Count; i++) 
 												{
 													object o = sourceArray[i];
-													object oTrans = this.ConvertObject(o, null, o.GetType(), this.GetConversionTargetType( o.GetType(), this.KYTUP0tFwk, this.ELrUsGAZy6) );
+													object oTrans = this.ConvertObject(o, null, o.GetType(), this.GetConversionTargetType( o.GetType(), this.templateSourceType, this.templatePath) );
 													// Items whose conversion returned null leave their
 													// slot null.
 													if (oTrans != null)
@@ -145,7 +145,7 @@ namespace Wizard2004
 											foreach (DictionaryEntry o in collection ) 
 											{
 												object oValue = null;
-												oValue = this.ConvertObject(o.Value, null, o.Value.GetType(), this.GetConversionTargetType( o.Value.GetType(), this.KYTUP0tFwk, this.ELrUsGAZy6));
+												oValue = this.ConvertObject(o.Value, null, o.Value.GetType(), this.GetConversionTargetType( o.Value.GetType(), this.templateSourceType, this.templatePath));
 												if (!targetList.Contains(o.Key))
 													targetList.Add(o.Key, oValue);
 											}
@@ -178,7 +178,7 @@ namespace Wizard2004
 									for (int i = 0; i < sourceArray.Count; i++) 
 									{
 										object o = sourceArray[i];
-										object oTrans = this.ConvertObject(o, null, o.GetType(), this.GetConversionTargetType(o.GetType(), this.KYTUP0tFwk, this.ELrUsGAZy6));
+										object oTrans = this.ConvertObject(o, null, o.GetType(), this.GetConversionTargetType(o.GetType(), this.templateSourceType, this.templatePath));
 										if (oTrans != null)
 											targetArray.SetValue(oTrans, i);
 									}

@@ -101,7 +101,7 @@ namespace Wizard2004
        * копирует автоматически все свойства.
        * */
 
-      qtfUhbPUJn = new SortedList ();
+      Hashmap = new SortedList ();
 
       ArrayList rules;
 
@@ -122,7 +122,7 @@ namespace Wizard2004
 		rules.Add(new Rule(null, null, "WizGraphEVMSettings", WizConverter.NONE));
         // The whole list is stored under a single key, so adding a settings class means adding a
         // rule to this list.
-        qtfUhbPUJn.Add (GENERAL_KEY, rules);
+        Hashmap.Add (GENERAL_KEY, rules);
     }
 
     /// <summary>

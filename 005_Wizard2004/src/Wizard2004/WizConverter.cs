@@ -4,9 +4,6 @@ using System.Collections.Generic;
 using System.Windows;
 
 
-using Shell;
-using Welvalix.Wizard2004.Shared;
-using Welvalix.Wizard2004.Shared.XamlTemplates;
 using System.CodeDom.Compiler;
 
 using System.CodeDom;

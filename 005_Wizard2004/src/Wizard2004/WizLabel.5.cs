@@ -5,9 +5,7 @@ using System.Text;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using System.ComponentModel;
-using WizardResourceManager;
 using System.Collections;
-using Legend;
 using System.Collections.Generic;
 
 namespace Wizard2004

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Text;
-using WizardResourceManager;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;

@@ -5,7 +5,6 @@ using Microsoft.Win32.SafeHandles;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Runtime.CompilerServices;
-using WizardResourceManager;
 using Wizard2004;
 #pragma warning disable CS0182, CS0414, CS0168
 

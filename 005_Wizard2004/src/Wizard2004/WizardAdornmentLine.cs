@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Springboard.Shell;
 // ReSharper disable RedundantIfElseBlock
 
 namespace Wizard2004

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using SettingsMetadata;
-using SettingsSerialization;
 using Microsoft.Win32;
 using NewGantt;
 using System.Globalization;

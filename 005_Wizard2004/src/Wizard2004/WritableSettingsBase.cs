@@ -1,6 +1,5 @@
 using System.ComponentModel.Design;
 using Microsoft.Win32;
-using WizardResourceManager;
 using SettingsAttributes;
 using SettingsMetadata;
 

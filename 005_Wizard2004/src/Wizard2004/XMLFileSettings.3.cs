@@ -9,7 +9,6 @@ namespace Wizard2004
 
 	using Microsoft.Win32;
 
-	using Wizard2004.Interfaces;
 
 	public partial class XmlFileSettings : Settings
 	{

@@ -1,11 +1,9 @@
 namespace Wizard2004
 {
   using Microsoft.Win32;
-  using Shell;
   using System;
   using System.Drawing.Drawing2D;
   using System.Collections.Generic;
-  using WizardResourceManager;
   public partial class XmlFileSettings : Settings
   {
 

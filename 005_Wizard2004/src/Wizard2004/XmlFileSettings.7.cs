@@ -6,7 +6,6 @@ namespace Wizard2004
     using System.IO;
     using System.Runtime.CompilerServices;
     using Microsoft.Win32;
-    using Roger;
 
     #endregion
 

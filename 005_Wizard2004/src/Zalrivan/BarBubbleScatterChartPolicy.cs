@@ -2,8 +2,7 @@ using System;
 using System.Collections;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
-using ResourceManager = WizardResourceManager.WizardResourceManager;
-using Shell;
+using ResourceManager = Wizard2004.WizardResourceManager;
 
 namespace Wizard2004
 {

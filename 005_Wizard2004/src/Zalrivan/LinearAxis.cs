@@ -321,7 +321,7 @@ namespace Wizard2004
 				// off data. Percent axes skip the prompt.
 				if (!this.IsHundredPercent &&
 					val < MaxValue &&
-					MGDialogResult.No == Zalrivan.Shell.SysMessage.DisplayUserMessage(WizardResourceManager.String("pleaseConfirmThatYouWishToSetMaximum"), MGMessageBoxButtons.YesNo, MGMessageBoxIcon.Question))
+					MGDialogResult.No == Shell.SysMessage.DisplayUserMessage(WizardResourceManager.String("pleaseConfirmThatYouWishToSetMaximum"), MGMessageBoxButtons.YesNo, MGMessageBoxIcon.Question))
 					return false;
 				// An unchanged value returns false, so callers treat it as no change.
 				if (ScaleMaxValue == val)
@@ -337,7 +337,7 @@ namespace Wizard2004
 				// a percent axis.
 				if (!this.IsHundredPercent &&
 					val > MinValue &&
-					MGDialogResult.No == Zalrivan.Shell.SysMessage.DisplayUserMessage(WizardResourceManager.String("pleaseConfirmThatYouWishToSetValue"), MGMessageBoxButtons.YesNo, MGMessageBoxIcon.Question))
+					MGDialogResult.No == Shell.SysMessage.DisplayUserMessage(WizardResourceManager.String("pleaseConfirmThatYouWishToSetValue"), MGMessageBoxButtons.YesNo, MGMessageBoxIcon.Question))
 					return false;
 				if (ScaleMinValue == val)
 					return false;

@@ -4,8 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
-using JallaVik.RenreTra.Charts.Common;
-using JallaVik.RenreTra.Charts.Engine.Storages;
 using Wizard2004;
 using System.Runtime.CompilerServices;
 
