@@ -15,9 +15,9 @@ namespace NewGantt
 	public enum TaskStyle 
 	{ BulletedList, Box, Bullet = BulletedList, List = BulletedList }
 	public enum TasksAreaStyle 
-	{ List, Mixed, Box, Boxes = Box, Bulleted = List }
+	{ List, Mixed, Box, Boxes = Box, Bulleted = List, Process = Box }
 	public enum TaskColumnHeaderStyle 
-	{ OneColumn, MultiColumn, DoNotShow, None = DoNotShow, NoColumns = DoNotShow, MergedRows = DoNotShow, OneLine = OneColumn, TwoLines = MultiColumn, AllColumns = MultiColumn }
+	{ OneColumn, MultiColumn, DoNotShow, None = DoNotShow, NoColumns = DoNotShow, MergedRows = DoNotShow, OneLine = OneColumn, OnePartOnly = OneColumn, TwoLines = MultiColumn, AllColumns = MultiColumn }
 
 
 }

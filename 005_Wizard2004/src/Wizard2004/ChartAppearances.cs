@@ -90,7 +90,7 @@ namespace Wizard2004
             NoShadingColor = (WizColor)ca.NoShadingColor.Clone();
             PatternBackgroundColor = (WizColor)ca.PatternBackgroundColor.Clone();
             BubblesNoShadingColor = (WizColor)ca.BubblesNoShadingColor.Clone();
-            Gantt = ca.Gantt.Clone(null);
+            Gantt = ca.Gantt.Clone((NewGantt.StyleController)null);
             GanttBorderAndLinesColor = (WizColor)ca.GanttBorderAndLinesColor.Clone();
             WizLightColor = (WizColor)ca.WizLightColor.Clone();
             WizDarkColor = (WizColor)ca.WizDarkColor.Clone();
