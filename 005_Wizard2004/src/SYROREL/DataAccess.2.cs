@@ -26,7 +26,7 @@ namespace SYROREL
 			try
 			{
 				//delete first all old colors Colors exemple : Colors\ Colors.Groups\
-                string path = WizardPath.REGISTRY_PATH + EncodedStrings.Get(2246);
+                string path = Settings.WizardPath.REGISTRY_PATH + EncodedStrings.Get(2246);
 
 				RegistryKey rk;
 				string colorPath;
@@ -40,12 +40,12 @@ namespace SYROREL
 					// wcs.
 					WizColor[] list = wcs.SortedItemList;
 					
-					colorPath = WizardPath.REGISTRY_PATH + EncodedStrings.Get(2354);
+					colorPath = Settings.WizardPath.REGISTRY_PATH + EncodedStrings.Get(2354);
 					
 					// The key is opened writable so the colour tree can be deleted and recreated
 					// before any colour is written; with an empty list nothing is deleted and the
 					// old colours stay.
-					rk = WizardPath.WizardOpenSubKey(colorPath, true, false);
+					rk = Settings.WizardPath.WizardOpenSubKey(colorPath, true, false);
 					if (rk != null)
 						rk.DeleteSubKeyTree(EncodedStrings.Get(2446)); //if exists delete it
 					
@@ -64,7 +64,7 @@ namespace SYROREL
 							string colorKeyPath = path + EncodedStrings.Get(2478) + c.Name;
 							
 							//create the color key as subkey
-							rk = WizardPath.WizardCreateSubKey(colorKeyPath, false);
+							rk = Settings.WizardPath.WizardCreateSubKey(colorKeyPath, false);
 							
 							//set the sub colors for each color
 							if (c.SubBackgroundColorBW != null)
@@ -135,7 +135,7 @@ namespace SYROREL
                 WizColor c;
                 // If the key does not exist rk is null and the first GetValue throws, which the
                 // outer catch turns into null.
-                RegistryKey rk = WizardPath.WizardOpenSubKey(path, false, false);
+                RegistryKey rk = Settings.WizardPath.WizardOpenSubKey(path, false, false);
                 string Name = (string)rk.GetValue(EncodedStrings.Get(2938), "");
                 string Intensity = (string)rk.GetValue(EncodedStrings.Get(2962), "");
                 string Color = (string)rk.GetValue(EncodedStrings.Get(2984), "");
@@ -267,10 +267,10 @@ namespace SYROREL
 			{
                 // The path is never empty after the concatenation, so the check below always
                 // passes.
-                path = WizardPath.REGISTRY_PATH + EncodedStrings.Get(3686) + key + EncodedStrings.Get(3736);
+                path = Settings.WizardPath.REGISTRY_PATH + EncodedStrings.Get(3686) + key + EncodedStrings.Get(3736);
 				if (path != "")
 				{
-					rkMain = WizardPath.WizardOpenSubKey(path, false, false);
+					rkMain = Settings.WizardPath.WizardOpenSubKey(path, false, false);
 					string[] values = rkMain.GetValueNames();
 					
 					// The capacity is the upper bound, one less than the value count; SortedList

@@ -109,7 +109,7 @@ namespace SYROREL
 
         public string GetSegmentBorderColor()
         {
-            return GetRegistryValue<string>(Settings.WizardPath.REGISTRY_PATH + @"\SegmentBorder", "Color Name", "");
+            return aKeyGetValue<string>(Settings.WizardPath.REGISTRY_PATH + @"\SegmentBorder", "Color Name", "");
         }
 
         /// <summary>
@@ -139,12 +139,12 @@ namespace SYROREL
 
         private string GetRegistryValue(string name)
         {
-            return GetRegistryValue<string>(BIHbGtThnD, name, "");
+            return aKeyGetValue<string>(ganttColorsKey, name, "");
         }
 
         private string GetChartLineColor(ChartLineType lineType)
         {
-            return GetRegistryValue<string>(PsIbcxxa80, lineType.ToString(), "");
+            return aKeyGetValue<string>(chartLinesColorsKey, lineType.ToString(), "");
         }
 
         /// <summary>
@@ -205,33 +205,33 @@ namespace SYROREL
             // The keys are read with the indexer, so a dictionary missing any of these entries
             // throws KeyNotFoundException; saving stops at the first failed write, so earlier
             // values are kept and later ones are not written.
-            return SaveRegistryValue(BIHbGtThnD, "HeaderBackground",gantColors[GanttColorsEnum.HeaderBackground])
-                && SaveRegistryValue(BIHbGtThnD, "BorderAndLines",gantColors[GanttColorsEnum.BorderAndLines])
-                && SaveRegistryValue(BIHbGtThnD, "TaskShading",gantColors[GanttColorsEnum.TaskShading])
-				&& SaveRegistryValue(BIHbGtThnD, "TaskSeparators",gantColors[GanttColorsEnum.TaskSeparators])
-				&& SaveRegistryValue(BIHbGtThnD, "TaskList",gantColors[GanttColorsEnum.TaskList])
-				&& SaveRegistryValue(BIHbGtThnD, "TaskGridlines",gantColors[GanttColorsEnum.TaskGridlines])
-				&& SaveRegistryValue(BIHbGtThnD, "TimeSeparators", gantColors[GanttColorsEnum.TimeSeparators])
-				&& SaveRegistryValue(BIHbGtThnD, "TimePeriodHightlight",gantColors[GanttColorsEnum.TimePeriodHightlight])
-				&& SaveRegistryValue(BIHbGtThnD, "TimeShading",gantColors[GanttColorsEnum.TimeShading])
-				&& SaveRegistryValue(BIHbGtThnD, "DateShading",gantColors[GanttColorsEnum.DateShading])
-                && SaveRegistryValue(BIHbGtThnD, "DateShadingBorder",gantColors[GanttColorsEnum.DateShadingBorder])
-				&& SaveRegistryValue(BIHbGtThnD, "LineBracket",gantColors[GanttColorsEnum.LineBracket])
-				&& SaveRegistryValue(BIHbGtThnD, "Milestone",gantColors[GanttColorsEnum.Milestone])
-				&& SaveRegistryValue(BIHbGtThnD, "Dateline",gantColors[GanttColorsEnum.Dateline])
-				&& SaveRegistryValue(BIHbGtThnD, "ProcessBackground",gantColors[GanttColorsEnum.ProcessBackground])
-				&& SaveRegistryValue(BIHbGtThnD, "ProcessBorder",gantColors[GanttColorsEnum.ProcessBorder])
-				&& SaveRegistryValue(BIHbGtThnD, "BarBackground",gantColors[GanttColorsEnum.BarBackground])
-				&& SaveRegistryValue(BIHbGtThnD, "BarBorder",gantColors[GanttColorsEnum.BarBorder])
-				&& SaveRegistryValue(BIHbGtThnD, "ProcessBackgroundAlt",gantColors[GanttColorsEnum.ProcessBackgroundAlt])
-				&& SaveRegistryValue(BIHbGtThnD, "ProcessBorderAlt",gantColors[GanttColorsEnum.ProcessBorderAlt])
-				&& SaveRegistryValue(BIHbGtThnD, "BarBackgroundAlt",gantColors[GanttColorsEnum.BarBackgroundAlt])
-				&& SaveRegistryValue(BIHbGtThnD, "BarBorderAlt",gantColors[GanttColorsEnum.BarBorderAlt])
-				&& SaveRegistryValue(BIHbGtThnD, "LineBracketAlt",gantColors[GanttColorsEnum.LineBracketAlt])
-				&& SaveRegistryValue(BIHbGtThnD, "MilestoneAlt",gantColors[GanttColorsEnum.MilestoneAlt])
-				&& SaveRegistryValue(BIHbGtThnD, "DatelineAlt",gantColors[GanttColorsEnum.DatelineAlt])
-				&& SaveRegistryValue(BIHbGtThnD, "DateShadingAlt",gantColors[GanttColorsEnum.DateShadingAlt])
-                && SaveRegistryValue(BIHbGtThnD, "DateShadingBorderAlt",gantColors[GanttColorsEnum.DateShadingBorderAlt]);
+            return aKeysetValue(ganttColorsKey, "HeaderBackground",gantColors[GanttColorsEnum.HeaderBackground])
+                && aKeysetValue(ganttColorsKey, "BorderAndLines",gantColors[GanttColorsEnum.BorderAndLines])
+                && aKeysetValue(ganttColorsKey, "TaskShading",gantColors[GanttColorsEnum.TaskShading])
+				&& aKeysetValue(ganttColorsKey, "TaskSeparators",gantColors[GanttColorsEnum.TaskSeparators])
+				&& aKeysetValue(ganttColorsKey, "TaskList",gantColors[GanttColorsEnum.TaskList])
+				&& aKeysetValue(ganttColorsKey, "TaskGridlines",gantColors[GanttColorsEnum.TaskGridlines])
+				&& aKeysetValue(ganttColorsKey, "TimeSeparators", gantColors[GanttColorsEnum.TimeSeparators])
+				&& aKeysetValue(ganttColorsKey, "TimePeriodHightlight",gantColors[GanttColorsEnum.TimePeriodHightlight])
+				&& aKeysetValue(ganttColorsKey, "TimeShading",gantColors[GanttColorsEnum.TimeShading])
+				&& aKeysetValue(ganttColorsKey, "DateShading",gantColors[GanttColorsEnum.DateShading])
+                && aKeysetValue(ganttColorsKey, "DateShadingBorder",gantColors[GanttColorsEnum.DateShadingBorder])
+				&& aKeysetValue(ganttColorsKey, "LineBracket",gantColors[GanttColorsEnum.LineBracket])
+				&& aKeysetValue(ganttColorsKey, "Milestone",gantColors[GanttColorsEnum.Milestone])
+				&& aKeysetValue(ganttColorsKey, "Dateline",gantColors[GanttColorsEnum.Dateline])
+				&& aKeysetValue(ganttColorsKey, "ProcessBackground",gantColors[GanttColorsEnum.ProcessBackground])
+				&& aKeysetValue(ganttColorsKey, "ProcessBorder",gantColors[GanttColorsEnum.ProcessBorder])
+				&& aKeysetValue(ganttColorsKey, "BarBackground",gantColors[GanttColorsEnum.BarBackground])
+				&& aKeysetValue(ganttColorsKey, "BarBorder",gantColors[GanttColorsEnum.BarBorder])
+				&& aKeysetValue(ganttColorsKey, "ProcessBackgroundAlt",gantColors[GanttColorsEnum.ProcessBackgroundAlt])
+				&& aKeysetValue(ganttColorsKey, "ProcessBorderAlt",gantColors[GanttColorsEnum.ProcessBorderAlt])
+				&& aKeysetValue(ganttColorsKey, "BarBackgroundAlt",gantColors[GanttColorsEnum.BarBackgroundAlt])
+				&& aKeysetValue(ganttColorsKey, "BarBorderAlt",gantColors[GanttColorsEnum.BarBorderAlt])
+				&& aKeysetValue(ganttColorsKey, "LineBracketAlt",gantColors[GanttColorsEnum.LineBracketAlt])
+				&& aKeysetValue(ganttColorsKey, "MilestoneAlt",gantColors[GanttColorsEnum.MilestoneAlt])
+				&& aKeysetValue(ganttColorsKey, "DatelineAlt",gantColors[GanttColorsEnum.DatelineAlt])
+				&& aKeysetValue(ganttColorsKey, "DateShadingAlt",gantColors[GanttColorsEnum.DateShadingAlt])
+                && aKeysetValue(ganttColorsKey, "DateShadingBorderAlt",gantColors[GanttColorsEnum.DateShadingBorderAlt]);
         }        
 
         #endregion
@@ -241,7 +241,7 @@ namespace SYROREL
         public string GetNoShadingColor()
         {
             // A null value name reads the key's default value.
-            return GetRegistryValue<string>(tgjb61wgs2, null, "");
+            return aKeyGetValue<string>(noShadingKey, null, "");
         }
 
         public string GetNoShadingLinesColor(WizardColors wcs)
@@ -258,7 +258,7 @@ namespace SYROREL
 
         public bool SaveNoShading(string color)
         {
-            return SaveRegistryValue(tgjb61wgs2, null, color);
+            return aKeysetValue(noShadingKey, null, color);
         }
 
         #endregion

@@ -17,7 +17,7 @@ namespace SYROREL
 		public SortedList GetRegistryDefaultNumberFormat(string office)
 		{
 			SortedList dsNm = null;
-			string sRoot = WizardPath.REGISTRY_PATH + "\\Wizard\\Microsoft Products\\" + "MS_WIZARD_TRANSFORM" + "\\Settings\\IME";
+			string sRoot = Wizard2004.Settings.WizardPath.REGISTRY_PATH + "\\Wizard\\Microsoft Products\\" + "MS_WIZARD_TRANSFORM" + "\\Settings\\IME";
 			string sPath = "";
 			string[] TaskNms = null;
 			String val;
@@ -33,33 +33,33 @@ namespace SYROREL
 			{
 				if (office == "MEKKO")//最上位のキーの参照先の違いで分岐
 				{
-					sPath = WizardPath.REGISTRY_PATH + "\\Product\\Wizard2013\\Setting\\IME";
+					sPath = Wizard2004.Settings.WizardPath.REGISTRY_PATH + "\\Product\\Wizard2013\\Setting\\IME";
 				}
 				else if (office == "WORD")
 				{
-					sPath = WizardPath.REGISTRY_PATH + "\\Software\\Microsoft\\Office\\12.0\\Common\\Setting";
+					sPath = Wizard2004.Settings.WizardPath.REGISTRY_PATH + "\\Software\\Microsoft\\Office\\12.0\\Common\\Setting";
 				}
 				else if (office == "WORD2010")
 				{
-					sPath = WizardPath.AH_REGISTORY_2003 + "\\Software\\Microsoft\\Office\\14.0\\Common\\Setting";
+					sPath = Wizard2004.WizardPath.REGISTRY_PATH_BIT32 + "\\Software\\Microsoft\\Office\\14.0\\Common\\Setting";
 				}
 				else if (office == "WORD2013")
 				{
-					sPath = WizardPath.REGISTRY_PATH + "\\Software\\Microsoft\\Office\\15.0\\Common\\Setting";
+					sPath = Wizard2004.Settings.WizardPath.REGISTRY_PATH + "\\Software\\Microsoft\\Office\\15.0\\Common\\Setting";
 				}
 				else if (office == "WORD2016")
 				{
-					sPath = WizardPath.REGISTRY_PATH + "\\Software\\Microsoft\\Office\\16.0\\Common\\Setting";
+					sPath = Wizard2004.Settings.WizardPath.REGISTRY_PATH + "\\Software\\Microsoft\\Office\\16.0\\Common\\Setting";
 				}
 				else
 				{
-					sPath = WizardPath.REGISTRY_PATH + "\\Software\\Microsoft\\Office\\16.0\\Common\\Setting"; //2021以降はデフォルト参照先.
+					sPath = Wizard2004.Settings.WizardPath.REGISTRY_PATH + "\\Software\\Microsoft\\Office\\16.0\\Common\\Setting"; //2021以降はデフォルト参照先.
 				}
 
-				RegistryKey DataKey = WizardPath.WizardOpenSubKey(sPath, false, false);
+				RegistryKey DataKey = Wizard2004.Settings.WizardPath.WizardOpenSubKey(sPath, false, false);
 				if (DataKey == null)
 				{
-					DataKey = WizardPath.WizardOpenSubKey(sRoot, false, false);
+					DataKey = Wizard2004.Settings.WizardPath.WizardOpenSubKey(sRoot, false, false);
 				}
 				// If both the product key and the root key are missing, DataKey is null here, the
 				// call throws, and the caller gets null rather than the "223" default.
@@ -69,7 +69,7 @@ namespace SYROREL
 				{
 					// Values whose text is empty are skipped, so the list keeps only settings that
 					// carry a format.
-					val = WizardPath.aKeyGetValue(DataKey, TaskNms[j], null).ToString();
+					val = Wizard2004.Settings.WizardPath.aKeyGetValue(DataKey, TaskNms[j], null).ToString();
 
 					if (val != "")
 					{
@@ -175,7 +175,7 @@ namespace SYROREL
 		//DataAccess.GetRegistryOutputFont  Get font
 		public string GetRegistryOutputFont(string office)
 		{
-			string Registory = WizardPath.REGISTRY_PATH + "\\Settings\\IME";
+			string Registory = Wizard2004.Settings.WizardPath.REGISTRY_PATH + "\\Settings\\IME";
 			string sValue;
 
 			try
@@ -195,10 +195,10 @@ namespace SYROREL
 					Registory += "\\Initialize\\OutputFont";
 				}
 
-				RegistryKey KEY = WizardPath.WizardOpenSubKey(Registory, false, false);
+				RegistryKey KEY = Wizard2004.Settings.WizardPath.WizardOpenSubKey(Registory, false, false);
 				// Reads the unnamed default value of the key; a missing key leaves KEY null, the
 				// call throws, and null is returned.
-				sValue = WizardPath.aKeyGetValue(KEY, "", null).ToString();
+				sValue = Wizard2004.Settings.WizardPath.aKeyGetValue(KEY, "", null).ToString();
 				KEY.Close();
 
 				return sValue;
@@ -229,7 +229,7 @@ namespace SYROREL
 			int j;
 
 			//実行中officeバージョンレジストリの末端を取得
-			target = WizardPath.REGISTRY_PATH + "\\Wizard\\Microsoft Products" + GetOfficeCommonVer(office) + "\\Common\\" + office + "\\" + name;
+			target = Wizard2004.Settings.WizardPath.REGISTRY_PATH + "\\Wizard\\Microsoft Products" + GetOfficeCommonVer(office) + "\\Common\\" + office + "\\" + name;
 			val = defaultName;
 
 			try
@@ -237,12 +237,12 @@ namespace SYROREL
 				if (target != "")
 				{
 					//実行environment用キー
-					RegistryKey KEY = WizardPath.WizardOpenSubKey(target, false, false);
+					RegistryKey KEY = Wizard2004.Settings.WizardPath.WizardOpenSubKey(target, false, false);
 					if (KEY != null)
 					{
 						// The value is a semicolon-separated list of candidates; the first one
 						// found among installed fonts wins, otherwise defaultName is kept.
-						names = WizardPath.aKeyGetValue(KEY, "", null).ToString().Split(new char[] { ';' });
+						names = Wizard2004.Settings.WizardPath.aKeyGetValue(KEY, "", null).ToString().Split(new char[] { ';' });
 
 						for (j = 0; j < names.Length; j++)
 						{
@@ -290,13 +290,13 @@ namespace SYROREL
 		private static string GetOfficeCommonVer(string office)
 		{
 			string Common = "";
-			string KeyPath = WizardPath.REGISTRY_PATH + "\\Wizard\\" + "Microsoft Products";
+			string KeyPath = Wizard2004.Settings.WizardPath.REGISTRY_PATH + "\\Wizard\\" + "Microsoft Products";
 			string[] Products;
 			string[] SubKeys;
 			int i;
 			int j;
 
-			RegistryKey Key = WizardPath.WizardOpenSubKey(KeyPath.ToString(), false, false);
+			RegistryKey Key = Wizard2004.Settings.WizardPath.WizardOpenSubKey(KeyPath.ToString(), false, false);
 
 			if (Key != null && Key.GetSubKeyNames() != null)
 			{
@@ -309,7 +309,7 @@ namespace SYROREL
 					Str.Append("\\").Append(Products[j]).Append("\\Common");
 					// Key is reassigned on each pass, so only the last opened key is closed after
 					// the loop.
-					Key = WizardPath.WizardOpenSubKey(Str.ToString(), false, false);
+					Key = Wizard2004.Settings.WizardPath.WizardOpenSubKey(Str.ToString(), false, false);
 					if (Key != null && Key.GetSubKeyNames() != null)
 					{
 						SubKeys = Key.GetSubKeyNames();
@@ -466,17 +466,17 @@ namespace SYROREL
 
 			try
 			{
-				if (path.StartsWith(WizardPath.REGISTRY_PATH))
+				if (path.StartsWith(Wizard2004.Settings.WizardPath.REGISTRY_PATH))
 				{
 					// Strips a leading REGISTRY_PATH so full and relative paths both resolve under
 					// it.
-					path = path.Substring(WizardPath.REGISTRY_PATH.Length);
+					path = path.Substring(Wizard2004.Settings.WizardPath.REGISTRY_PATH.Length);
 				}
 
 				// A leading backslash left after stripping yields an empty first segment, so the
 				// built path gets a double separator.
 				keys = path.Split(new char[] { '\\' });
-				newKeyPath = WizardPath.REGISTRY_PATH;
+				newKeyPath = Wizard2004.Settings.WizardPath.REGISTRY_PATH;
 
 				// Opens or creates each level in turn so every missing parent exists before its
 				// child; the returned key is the deepest one.
@@ -486,10 +486,10 @@ namespace SYROREL
 					newKeyPath = newKeyPath + "\\" + tempSubKey;
 					// The intermediate keys opened here are not closed; only the last one is
 					// returned to the caller.
-					newKey = WizardPath.WizardOpenSubKey(newKeyPath, true, false);
+					newKey = Wizard2004.Settings.WizardPath.WizardOpenSubKey(newKeyPath, true, false);
 					if (newKey == null)
 					{
-						newKey = WizardPath.WizardCreateSubKey(newKeyPath, false);
+						newKey = Wizard2004.Settings.WizardPath.WizardCreateSubKey(newKeyPath, false);
 					}
 				}
 

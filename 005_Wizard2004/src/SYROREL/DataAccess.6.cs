@@ -19,11 +19,11 @@ namespace SYROREL
 			bool rValue = false;
             // The path is built from the first letter of the office name and the name itself, so
             // each application gets its own key.
-            string registryPath = WizardPath.REGISTRY_PATH + Help.OF_FIRST_LETTER_OF_OFFICE(office) + "\\" + office + "\\" + Help.WORD_CONFIGURATION;
+            string registryPath = Wizard2004.Settings.WizardPath.REGISTRY_PATH + Help.OF_FIRST_LETTER_OF_OFFICE(office) + "\\" + office + "\\" + Help.WORD_CONFIGURATION;
 
             try
             {
-                RegistryKey newSubKeys = WizardPath.WizardNewSubKey(registryPath + Help.KEY_PHONETIC_POINT_DEFAULT);
+                RegistryKey newSubKeys = Wizard2004.Settings.WizardPath.WizardCreateSubKey(registryPath + Help.KEY_PHONETIC_POINT_DEFAULT);
                 // Written as the key's default (unnamed) value.
                 newSubKeys.SetValue(string.Empty, font, RegistryValueKind.String);
 
@@ -47,7 +47,7 @@ namespace SYROREL
             bool rValue = false;
 
             // set registry path
-            string registryPath = WizardPath.REGISTRY_PATH + Help.WORD_CONFIGURATION;
+            string registryPath = Wizard2004.Settings.WizardPath.REGISTRY_PATH + Help.WORD_CONFIGURATION;
 
             try
             {
@@ -69,11 +69,11 @@ namespace SYROREL
                 }
 
                 // Set fet and few registries to the customized value. 
-                RegistryKey fet = WizardPath.WizardNewSubKey(registryPath + Help.WORD_DEFAULT_FET);
+                RegistryKey fet = Wizard2004.Settings.WizardPath.WizardCreateSubKey(registryPath + Help.WORD_DEFAULT_FET);
                 fet.SetValue(string.Empty, font, RegistryValueKind.String);
                 fet.Close();
 
-                RegistryKey few = WizardPath.WizardNewSubKey(registryPath + Help.WORD_DEFAULT_FEW);
+                RegistryKey few = Wizard2004.Settings.WizardPath.WizardCreateSubKey(registryPath + Help.WORD_DEFAULT_FEW);
                 few.SetValue(string.Empty, font, RegistryValueKind.String);
                 few.Close();
                 
@@ -103,24 +103,24 @@ namespace SYROREL
 				// the configuration path below.
 				if (office.Contains(Source.OFFICE_2003))
 				{
-					regKeyPath = (WizardPath.REGISTRY_PATH + @"Microsoft Office\" + office + @"\Wizard");
+					regKeyPath = (Wizard2004.Settings.WizardPath.REGISTRY_PATH + @"Microsoft Office\" + office + @"\Wizard");
 				}
 				else
 				{
 					if (office == Source.OFFICE_OUTLOOK_BODY)
 					{
-						regKeyPath = WizardPath.REGISTRY_PATH + Help.WORD_CONFIGURATION + Source.PRIRAVIO + Source.OFFICE_OUTLOOK + Source.PRIRAVIO_OUTLOOK_BODY_REG + Help.KEY_SHOW_ALL_Y_AXIS_UNIT_DEFAULT;
+						regKeyPath = Wizard2004.Settings.WizardPath.REGISTRY_PATH + Help.WORD_CONFIGURATION + Source.PRIRAVIO + Source.OFFICE_OUTLOOK + Source.PRIRAVIO_OUTLOOK_BODY_REG + Help.KEY_SHOW_ALL_Y_AXIS_UNIT_DEFAULT;
 					}
 					else
 					{
-						regKeyPath = (WizardPath.REGISTRY_PATH + Help.WORD_CONFIGURATION + Source.PRIRAVIO + office + Help.KEY_SHOW_ALL_Y_AXIS_UNIT_DEFAULT);
+						regKeyPath = (Wizard2004.Settings.WizardPath.REGISTRY_PATH + Help.WORD_CONFIGURATION + Source.PRIRAVIO + office + Help.KEY_SHOW_ALL_Y_AXIS_UNIT_DEFAULT);
 					}
 				}
-				rKey = WizardPath.WizardOpenSubKey(regKeyPath, false, false);
+				rKey = Wizard2004.Settings.WizardPath.WizardOpenSubKey(regKeyPath, false, false);
 
 				// Only the show-all value gives true; any other stored text gives false, and a
 				// missing value throws and returns false.
-				int isShowAllYAxisUnit = WizardPath.aKeyGetValue(rKey, Source.SHOW_ALL_UNIT_KEY, null).ToString() == Source.YSUT_SHOW_ALL_Y_AXIS_UNIT ? 1 : 0;
+				int isShowAllYAxisUnit = Wizard2004.Settings.WizardPath.aKeyGetValue(rKey, Source.SHOW_ALL_UNIT_KEY, null).ToString() == Source.YSUT_SHOW_ALL_Y_AXIS_UNIT ? 1 : 0;
 
 				//Close the registry
 				rKey.Close();
@@ -223,17 +223,17 @@ namespace SYROREL
 				// from the same key.
 				if (office.Contains(Source.OFFICE_2003))
 				{
-					regKeyPath = (WizardPath.REGISTRY_PATH + @"Microsoft Office\" + office + @"\Wizard");
+					regKeyPath = (Wizard2004.Settings.WizardPath.REGISTRY_PATH + @"Microsoft Office\" + office + @"\Wizard");
 				}
 				else
 				{
 					if (office == Source.OFFICE_OUTLOOK_BODY)
 					{
-						regKeyPath = WizardPath.REGISTRY_PATH + Help.WORD_CONFIGURATION + Source.PRIRAVIO + Source.OFFICE_OUTLOOK + Source.PRIRAVIO_OUTLOOK_BODY_REG + Help.KEY_SHOW_ALL_Y_AXIS_UNIT_DEFAULT;
+						regKeyPath = Wizard2004.Settings.WizardPath.REGISTRY_PATH + Help.WORD_CONFIGURATION + Source.PRIRAVIO + Source.OFFICE_OUTLOOK + Source.PRIRAVIO_OUTLOOK_BODY_REG + Help.KEY_SHOW_ALL_Y_AXIS_UNIT_DEFAULT;
 					}
 					else
 					{
-						regKeyPath = WizardPath.REGISTRY_PATH + Help.WORD_CONFIGURATION + Source.PRIRAVIO + office + Help.KEY_SHOW_ALL_Y_AXIS_UNIT_DEFAULT;
+						regKeyPath = Wizard2004.Settings.WizardPath.REGISTRY_PATH + Help.WORD_CONFIGURATION + Source.PRIRAVIO + office + Help.KEY_SHOW_ALL_Y_AXIS_UNIT_DEFAULT;
 					}
 				}
 				// Opened for writing without creating; if the key is absent the call or the write
@@ -268,7 +268,7 @@ namespace SYROREL
 
 				if (office.Contains(Source.OFFICE_2003))
 				{
-					regKeyPath = (WizardPath.REGISTRY_PATH + @"Microsoft Office\" + office + @"\Wizard");
+					regKeyPath = (Wizard2004.Settings.WizardPath.REGISTRY_PATH + @"Microsoft Office\" + office + @"\Wizard");
 				}
 				else
 				{
@@ -276,11 +276,11 @@ namespace SYROREL
 					{
 						// The Outlook body uses its own key under the Outlook path, not the shared
 						// y axis unit default key.
-						regKeyPath = WizardPath.REGISTRY_PATH + Help.WORD_CONFIGURATION + Source.PRIRAVIO + Source.OFFICE_OUTLOOK + Source.PRIRAVIO_OUTLOOK_BODY_REG + @"\OutlookYAxisUnitDefault";
+						regKeyPath = Wizard2004.Settings.WizardPath.REGISTRY_PATH + Help.WORD_CONFIGURATION + Source.PRIRAVIO + Source.OFFICE_OUTLOOK + Source.PRIRAVIO_OUTLOOK_BODY_REG + @"\OutlookYAxisUnitDefault";
 					}
 					else
 					{
-						regKeyPath = (WizardPath.REGISTRY_PATH + Help.WORD_CONFIGURATION + Source.PRIRAVIO + office + @"\YAxisUnitDefault");
+						regKeyPath = (Wizard2004.Settings.WizardPath.REGISTRY_PATH + Help.WORD_CONFIGURATION + Source.PRIRAVIO + office + @"\YAxisUnitDefault");
 					}
 				}
 				RegistryKey rKey = Wizard2004.Settings.WizardPath.WizardOpenSubKey(regKeyPath, false, false);

@@ -22,12 +22,12 @@ namespace SYROREL
             string sSubKey = nPath.Attributes["value"].Value;
             // "$maspath$" expands to the registry root, so one settings file can address keys
             // under it.
-            sSubKey = sSubKey.Replace("$maspath$", WizardPath.REGISTRY_PATH);
+            sSubKey = sSubKey.Replace("$maspath$", Settings.WizardPath.REGISTRY_PATH);
 
             // An empty path writes no values, but its child "setting" nodes are still visited.
             if (sSubKey != "")
             {
-                RegistryKey ck = WizardPath.WizardCreateSubKey(sSubKey, false);
+                RegistryKey ck = Settings.WizardPath.WizardCreateSubKey(sSubKey, false);
 
                 foreach (XmlNode file in nPath.SelectNodes("PriravioSetting"))
                 {
@@ -118,9 +118,9 @@ namespace SYROREL
             bool test;
             try
             {
-                RegistryKey sKey = WizardPath.WizardOpenSubKey(RmdbhOslAh, false, false);
+                RegistryKey sKey = Settings.WizardPath.WizardOpenSubKey(settingKey, false, false);
                 // The "SetNo" default matches no allowed value, so an absent entry refuses export.
-                allowExportTheme = (string)WizardPath.aKeyGetValue(sKey, "ExportTheme", "SetNo");
+                allowExportTheme = (string)Settings.WizardPath.aKeyGetValue(sKey, "ExportTheme", "SetNo");
                 test = IsExportThemeAllowed(allowExportTheme);
             }
             catch
@@ -134,11 +134,11 @@ namespace SYROREL
         {
             try
             {
-                RegistryKey sKey = WizardPath.WizardOpenSubKey(key, false,false);
+                RegistryKey sKey = Settings.WizardPath.WizardOpenSubKey(key, false,false);
 
                 // Converts the stored string to T. Any failure, including a missing key, returns
                 // defaultValue.
-                return (T)Convert.ChangeType((string)WizardPath.aKeyGetValue(sKey, propName, defaultValue), typeof(T));
+                return (T)Convert.ChangeType((string)Settings.WizardPath.aKeyGetValue(sKey, propName, defaultValue), typeof(T));
             }
             catch
             {
@@ -151,7 +151,7 @@ namespace SYROREL
             bool test;
             try
             {
-                RegistryKey sKey = WizardPath.WizardCreateSubKey(key, false);
+                RegistryKey sKey = Settings.WizardPath.WizardCreateSubKey(key, false);
                 sKey.SetValue(propName, value, RegistryValueKind.String);
                 sKey.Close();
                 test = true;
@@ -169,8 +169,8 @@ namespace SYROREL
             string alg_type = "WithPoint";
             try
             {
-                RegistryKey PatternKey = WizardPath.WizardOpenSubKey(RmdbhOslAh, false, false);
-                alg_type = (string)WizardPath.aKeyGetValue(PatternKey, "PatternType", "WithPoint");
+                RegistryKey PatternKey = Settings.WizardPath.WizardOpenSubKey(settingKey, false, false);
+                alg_type = (string)Settings.WizardPath.aKeyGetValue(PatternKey, "PatternType", "WithPoint");
                 // If the stored text is not a member name, the catch reads it as a number or falls
                 // back to 1.
                 returnItem = (PatternAlgorithmEnum)Enum.Parse(typeof(PatternAlgorithmEnum), alg_type);
@@ -189,14 +189,14 @@ namespace SYROREL
 
         public bool SavePatternAlgorithm(PatternAlgorithmEnum patternAlgorithmEnum)
         {
-            return aKeysetValue(RmdbhOslAh, "PatternType", patternAlgorithmEnum.ToString());
+            return aKeysetValue(settingKey, "PatternType", patternAlgorithmEnum.ToString());
         }
 
         private void update_pattern_style()
         {
             // Two separate writes; if the second fails, the first stays in place.
-            aKeysetValue(RmdbhOslAh, "chk_DefaultColorBW", "0");
-            aKeysetValue(RmdbhOslAh, "chk_DefaultPattern", "1");
+            aKeysetValue(settingKey, "chk_DefaultColorBW", "0");
+            aKeysetValue(settingKey, "chk_DefaultPattern", "1");
         }
 
         public FormatChartStyleEnum GetDefaultChartStyle()
@@ -205,8 +205,8 @@ namespace SYROREL
             string chartStyle = "Style3";
             try
             {
-                RegistryKey styleKey = WizardPath.WizardOpenSubKey(RmdbhOslAh, false, false);
-                chartStyle = (string)WizardPath.aKeyGetValue(styleKey, "DefaultChartStyle", "Style3");
+                RegistryKey styleKey = Settings.WizardPath.WizardOpenSubKey(settingKey, false, false);
+                chartStyle = (string)Settings.WizardPath.aKeyGetValue(styleKey, "DefaultChartStyle", "Style3");
                 returnItem = (FormatChartStyleEnum)Enum.Parse(typeof(FormatChartStyleEnum), chartStyle);
             }
             catch
@@ -223,7 +223,7 @@ namespace SYROREL
 
         public bool SaveDefaultChartStyle(FormatChartStyleEnum style)
         {
-            return aKeysetValue(RmdbhOslAh, "DefaultChartStyle", style.ToString());
+            return aKeysetValue(settingKey, "DefaultChartStyle", style.ToString());
         }
 
         #endregion
@@ -233,17 +233,17 @@ namespace SYROREL
         static DataAccess()
         {
             // Every preference in this file lives under the "Setting" subkey of the registry root.
-            DataAccess.RmdbhOslAh = (WizardPath.REGISTRY_PATH + "Setting");
+            DataAccess.settingKey = (Settings.WizardPath.REGISTRY_PATH + "Setting");
         }
 
         private static CultureInfo SaveAndChangeCurrentCulture()
         {
-            DataAccess.UmdbWueL5X = System.Threading.Thread.CurrentThread;
-            CultureInfo current = DataAccess.UmdbWueL5X.CurrentCulture;
+            DataAccess.currentThread = System.Threading.Thread.CurrentThread;
+            CultureInfo current = DataAccess.currentThread.CurrentCulture;
             // Stores the first culture ever seen and never replaces it.
-            if (DataAccess.fjFb9WKTsp == null)
+            if (DataAccess.originalCulture == null)
             {
-                DataAccess.fjFb9WKTsp = current;
+                DataAccess.originalCulture = current;
             }
 
 
@@ -251,11 +251,11 @@ namespace SYROREL
             {
                 // Parsing switches to "id-ID". If that culture cannot be created, the current
                 // culture is kept.
-                DataAccess.UmdbWueL5X.CurrentCulture = new CultureInfo("id-ID");
+                DataAccess.currentThread.CurrentCulture = new CultureInfo("id-ID");
             }
             catch
             {
-                DataAccess.UmdbWueL5X.CurrentCulture = current;
+                DataAccess.currentThread.CurrentCulture = current;
             }
             return current;
         }
@@ -268,7 +268,7 @@ namespace SYROREL
         {
             try
             {
-                DataAccess.UmdbWueL5X.CurrentCulture = search_culture_info;
+                DataAccess.currentThread.CurrentCulture = search_culture_info;
             }
             catch
             {

@@ -306,7 +306,7 @@ namespace Wizard2004
 			}
 			catch (Exception ex)
 			{
-				Shell.SysMessage.DisplayErrorMessage(ex.Message, null);
+				Shell.SysMessage.DisplayErrorMessage(ex.Message);
 			}
 		}
 
@@ -339,7 +339,7 @@ namespace Wizard2004
 			}
 			catch (Exception ex)
 			{
-				Shell.SysMessage.DisplayErrorMessage(ex.Message, null);
+				Shell.SysMessage.DisplayErrorMessage(ex.Message);
 			}
 		}
 		/// <summary>

@@ -1614,7 +1614,7 @@ namespace Wizard2004
             }
             else
             {
-                Shell.SysMessage.DisplayErrorMessage(Wizard2004.Resources.Please_select_a_Bar_Comparison, null);
+                Shell.SysMessage.DisplayErrorMessage(Wizard2004.Resources.Please_select_a_Bar_Comparison);
             }
 
             CheckBarComparisonLinesUI();

@@ -33,12 +33,12 @@ namespace Wizard2004
 
         public override void Annotate()
         {
-            Shell.SysMessage.DisplayErrorMessage(Resources.Annotate_is_not_valid_for_bubb, null);
+            Shell.SysMessage.DisplayErrorMessage(Resources.Annotate_is_not_valid_for_bubb);
         }
 
         public override void AnnotateAllUnplaced()
         {
-            Shell.SysMessage.DisplayErrorMessage(Resources.Annotate_All_Unplaced_is_not_v, null);
+            Shell.SysMessage.DisplayErrorMessage(Resources.Annotate_All_Unplaced_is_not_v);
         }
 
         // Creates the columns of the labels list view
@@ -210,7 +210,7 @@ namespace Wizard2004
             }
             catch (Exception e)
             {
-                Shell.SysMessage.DisplayErrorMessage(e.Message, null);
+                Shell.SysMessage.DisplayErrorMessage(e.Message);
             }
         }
 
@@ -238,7 +238,7 @@ namespace Wizard2004
             }
             catch (Exception e)
             {
-                Shell.SysMessage.DisplayErrorMessage(e.Message, null);
+                Shell.SysMessage.DisplayErrorMessage(e.Message);
             }
             finally
             {
@@ -372,7 +372,7 @@ namespace Wizard2004
             }
             catch (Exception e)
             {
-                Shell.SysMessage.DisplayErrorMessage(e.Message, null);
+                Shell.SysMessage.DisplayErrorMessage(e.Message);
                 // Any exception reports the fit test as passed, so the caller stops shrinking
                 // fonts instead of retrying.
                 return true;
@@ -450,7 +450,7 @@ namespace Wizard2004
             }
             catch (Exception e)
             {
-                Shell.SysMessage.DisplayErrorMessage(e.Message, null);
+                Shell.SysMessage.DisplayErrorMessage(e.Message);
             }
         }
         
@@ -816,7 +816,7 @@ namespace Wizard2004
             }
             catch(Exception e)
             {
-                Shell.SysMessage.DisplayErrorMessage(e.Message, null);
+                Shell.SysMessage.DisplayErrorMessage(e.Message);
             }
         }
         #endregion Public Member

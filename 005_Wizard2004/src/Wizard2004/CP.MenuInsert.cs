@@ -32,7 +32,7 @@ namespace Wizard2004
       {
         // Errors are reported to the user instead of being rethrown, so a failed insert leaves the
         // chart as it was and the menu handler returns normally.
-        Shell.SysMessage.DisplayErrorMessage(ex.Message, null);
+        Shell.SysMessage.DisplayErrorMessage(ex.Message);
       }
     }
 
@@ -57,7 +57,7 @@ namespace Wizard2004
       }
       catch (Exception ex)
       {
-        Shell.SysMessage.DisplayErrorMessage(ex.Message, null);
+        Shell.SysMessage.DisplayErrorMessage(ex.Message);
       }
     }
 
@@ -103,7 +103,7 @@ namespace Wizard2004
       }
       catch (Exception ex)
       {
-        Shell.SysMessage.DisplayErrorMessage(ex.Message, null);
+        Shell.SysMessage.DisplayErrorMessage(ex.Message);
       }
     }
 

@@ -46,7 +46,7 @@ namespace Wizard2004
 			}
 			catch (XPathException xpEx)
 			{
-				Shell.SysMessage.DisplayErrorMessage(xpEx.ToString(), null);
+				Shell.SysMessage.DisplayErrorMessage(xpEx.ToString());
 				return null;
 			}
 			catch (InvalidChartTypeException)
@@ -55,7 +55,7 @@ namespace Wizard2004
 			}
 			catch (Exception ex)
 			{
-				Shell.SysMessage.DisplayErrorMessage(ex.ToString(), null);
+				Shell.SysMessage.DisplayErrorMessage(ex.ToString());
 				return null;
 			}
 			finally
@@ -76,7 +76,7 @@ namespace Wizard2004
 			}
 			catch (XPathException xpEx)
 			{
-				Shell.SysMessage.DisplayErrorMessage(xpEx.ToString(), null);
+				Shell.SysMessage.DisplayErrorMessage(xpEx.ToString());
 				return null;
 			}
 			catch (InvalidChartTypeException)
@@ -85,7 +85,7 @@ namespace Wizard2004
 			}
 			catch (Exception ex)
 			{
-				Shell.SysMessage.DisplayErrorMessage(ex.ToString(), null);
+				Shell.SysMessage.DisplayErrorMessage(ex.ToString());
 				return null;
 			}
 			finally { doc = null; }
@@ -106,7 +106,7 @@ namespace Wizard2004
 			}
 			catch (Exception ex)
 			{
-				Shell.SysMessage.DisplayErrorMessage(ex.ToString(), null);
+				Shell.SysMessage.DisplayErrorMessage(ex.ToString());
 			}
 			finally
 			{
@@ -128,7 +128,7 @@ namespace Wizard2004
 			}
 			catch (Exception ex)
 			{
-				Shell.SysMessage.DisplayErrorMessage(ex.ToString(), null);
+				Shell.SysMessage.DisplayErrorMessage(ex.ToString());
 			}
 			finally
 			{
@@ -147,12 +147,12 @@ namespace Wizard2004
 			}
 			catch (XPathException xpEx)
 			{
-				Shell.SysMessage.DisplayErrorMessage(xpEx.ToString(), null);
+				Shell.SysMessage.DisplayErrorMessage(xpEx.ToString());
 				return null;
 			}
 			catch (Exception ex)
 			{
-				Shell.SysMessage.DisplayErrorMessage(ex.ToString(), null);
+				Shell.SysMessage.DisplayErrorMessage(ex.ToString());
 				return null;
 			}
 		}

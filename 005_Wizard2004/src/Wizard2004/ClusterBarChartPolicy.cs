@@ -1024,7 +1024,7 @@ namespace Wizard2004
             }
             else
             {
-                Shell.SysMessage.DisplayErrorMessage(Resources.Please_select_a_Growth_Line, null);
+                Shell.SysMessage.DisplayErrorMessage(Resources.Please_select_a_Growth_Line);
             }
 
             CheckGrowthLinesUI();
@@ -1051,7 +1051,7 @@ namespace Wizard2004
             }
             else
             {
-                Shell.SysMessage.DisplayErrorMessage(Resources.Please_select_a_Bar_Comparison, null);
+                Shell.SysMessage.DisplayErrorMessage(Resources.Please_select_a_Bar_Comparison);
             }
 
 

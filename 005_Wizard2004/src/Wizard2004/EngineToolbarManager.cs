@@ -29,6 +29,22 @@ namespace Wizard2004
             get { return ToolBarManager.Tool[toolName]; }
         }
 
+        public UIToolItem this[int toolId]
+        {
+            get
+            {
+                if (ToolBarManager.BarItems != null)
+                {
+                    foreach (DevExpress.XtraBars.BarItem item in ToolBarManager.BarItems)
+                    {
+                        if (item.Id == toolId)
+                            return ToolBarManager.Tool[item.Name];
+                    }
+                }
+                return ToolBarManager.Tool[toolId.ToString(System.Globalization.CultureInfo.InvariantCulture)];
+            }
+        }
+
         public UIToolItemsCollection Tools
         {
             get { return ToolBarManager.Tool; }

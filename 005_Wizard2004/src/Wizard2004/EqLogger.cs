@@ -41,6 +41,14 @@ namespace Wizard2004
 			nestResult = new Stack<bool>();
 		}
 
+		/// <summary>
+		/// Opens a nesting level named after the compared type; disposing closes it.
+		/// </summary>
+		public EqLogger(Type type)
+		{
+			PushNesting(type.Name);
+		}
+
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static void Reset()
 		{

@@ -6,6 +6,10 @@ namespace Wizard2004
 	public interface IToolbarManager
 	{
 		UIToolItem this[string toolName] { get; }
+		/// <summary>
+		/// The tool whose numeric id is toolId.
+		/// </summary>
+		UIToolItem this[int toolId] { get; }
 
 		void SetContextMenuFor(object sender, string menuKey = null);
 		MRUColors MRUColors { get; }

@@ -906,7 +906,7 @@ namespace Wizard2004
         {
             if (SelectedGrowthLine == null)
             {
-                Shell.SysMessage.DisplayErrorMessage(Resources.Please_select_a_Growth_Line, null);
+                Shell.SysMessage.DisplayErrorMessage(Resources.Please_select_a_Growth_Line);
                 CheckGrowthLinesUI();
                 return;
             }
@@ -957,7 +957,7 @@ namespace Wizard2004
             }
             else
             {
-                Shell.SysMessage.DisplayErrorMessage(Resources.Please_select_a_Bar_Comparison, null);
+                Shell.SysMessage.DisplayErrorMessage(Resources.Please_select_a_Bar_Comparison);
                 CheckBarComparisonLinesUI();
             }
 

@@ -35,7 +35,7 @@ namespace Wizard2004
         /// </summary>
         public override void Annotate()
         {
-            Shell.SysMessage.DisplayErrorMessage(Wizard2004.Resources.Annotate_is_not_valid_for_this, null);
+            Shell.SysMessage.DisplayErrorMessage(Wizard2004.Resources.Annotate_is_not_valid_for_this);
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace Wizard2004
         /// </summary>
         public override void AnnotateAllUnplaced()
         {
-            Shell.SysMessage.DisplayErrorMessage(Wizard2004.Resources.Annotate_all_Unplaces_is_not_v, null);
+            Shell.SysMessage.DisplayErrorMessage(Wizard2004.Resources.Annotate_all_Unplaces_is_not_v);
         }
 
         protected override void InitializeListViews()

@@ -1029,7 +1029,7 @@ namespace SYROREL.Charts.Gantt
 			}
 			catch (Exception ex)
 			{
-				Shell.SysMessage.DisplayErrorMessage( ex.Message, null );
+				Shell.SysMessage.DisplayErrorMessage( ex.Message);
 			}
 		}
 
@@ -1051,7 +1051,7 @@ namespace SYROREL.Charts.Gantt
 			}
 			catch (Exception ex)
 			{
-				Shell.SysMessage.DisplayErrorMessage( ex.Message, null );
+				Shell.SysMessage.DisplayErrorMessage( ex.Message);
 			}
 		}
 
@@ -1072,7 +1072,7 @@ namespace SYROREL.Charts.Gantt
 			}
 			catch (Exception ex)
 			{
-				Shell.SysMessage.DisplayErrorMessage( ex.Message, null );
+				Shell.SysMessage.DisplayErrorMessage( ex.Message);
 			}
 		}
 

@@ -1781,7 +1781,7 @@ namespace SYROREL.Charts.Gantt
 			}
 			catch (Exception ex)
 			{
-				Shell.SysMessage.DisplayErrorMessage(ex.Message, null);
+				Shell.SysMessage.DisplayErrorMessage(ex.Message);
 			}
 			finally
 			{
