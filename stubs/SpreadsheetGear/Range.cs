@@ -241,6 +241,14 @@ namespace SpreadsheetGear
             }
         }
 
+        /// <summary>Empties a cell; one without a format of its own goes altogether.</summary>
+        static void Empty(ICell cell)
+        {
+            if (cell == null) return;
+            if (cell.CellStyle.Index == 0 && cell.CellComment == null) cell.Row.RemoveCell(cell);
+            else cell.SetBlank();
+        }
+
         ICell FirstCell { get { return GetCell(First.FirstRow, First.FirstColumn); } }
 
         ICellStyle FirstStyle
@@ -277,7 +285,7 @@ namespace SpreadsheetGear
                 } else {
                     foreach (CellRangeAddress a in AreaList) {
                         if (value == null) {
-                            foreach (ICell cell in new List<ICell>(Existing(a))) cell.SetBlank();
+                            foreach (ICell cell in new List<ICell>(Existing(a))) Empty(cell);
                             continue;
                         }
                         if (Big(a)) throw new InvalidOperationException("Too many cells.");
@@ -337,7 +345,7 @@ namespace SpreadsheetGear
         void SetCellValue(int row, int column, object value)
         {
             if (value == null || value is DBNull) {
-                GetCell(row, column)?.SetBlank();
+                Empty(GetCell(row, column));
                 return;
             }
             string s = value as string;
@@ -405,7 +413,7 @@ namespace SpreadsheetGear
             set {
                 foreach (CellRangeAddress a in AreaList) {
                     if (string.IsNullOrEmpty(value)) {
-                        foreach (ICell cell in new List<ICell>(Existing(a))) cell.SetBlank();
+                        foreach (ICell cell in new List<ICell>(Existing(a))) Empty(cell);
                         continue;
                     }
                     if (Big(a)) throw new InvalidOperationException("Too many cells.");
@@ -420,7 +428,7 @@ namespace SpreadsheetGear
         internal void Enter(int row, int column, string text)
         {
             if (string.IsNullOrEmpty(text)) {
-                GetCell(row, column)?.SetBlank();
+                Empty(GetCell(row, column));
                 return;
             }
             ICell cell = MakeCell(row, column);

@@ -242,7 +242,7 @@ namespace SpreadsheetGear
             if (snap == null) {
                 if (dst == null) return;
                 if (style) dst.CellStyle = Wb.Book.GetCellStyleAt(0);
-                if (content && op == PasteOperation.None) dst.SetBlank();
+                if (content && op == PasteOperation.None) Empty(dst);
                 return;
             }
             var srcStyle = (ICellStyle)snap[3];
