@@ -10,5 +10,13 @@ namespace DevExpress.XtraBars
 
         public BarItemLinkCollection ItemLinks { get; }
         public MenuAppearance MenuAppearance { get; } = new MenuAppearance();
+        public ButtonGroupsLayout ButtonGroupsLayout { get; set; }
+        public MultiColumnOptions OptionsMultiColumn { get; } = new MultiColumnOptions();
+
+        /// <summary>How many columns the group's buttons are laid out in.</summary>
+        public class MultiColumnOptions
+        {
+            public int ColumnCount { get; set; }
+        }
     }
 }

@@ -16,6 +16,7 @@ namespace DevExpress.XtraBars
         BarItemVisibility visibility = BarItemVisibility.Always;
         BarShortcut shortcut;
         SuperToolTip superTip;
+        Image glyph;
         int updateCount;
         // The WinForms items currently showing this item (one per shown link).
         readonly List<ToolStripItem> views = new List<ToolStripItem>();
@@ -33,6 +34,7 @@ namespace DevExpress.XtraBars
         public RibbonItemStyles RibbonStyle { get; set; }
         public int Width { get; set; }
         public bool AllowRightClickInMenu { get; set; }
+        public bool CausesValidation { get; set; }
         public BarItemImageOptions ImageOptions { get; }
         public BarItemAppearances ItemAppearance { get; } = new BarItemAppearances();
 
@@ -46,6 +48,7 @@ namespace DevExpress.XtraBars
         public SuperToolTip SuperTip { get { return superTip; } set { superTip = value; Changed(); } }
         public BarShortcut ItemShortcut { get { return shortcut; } set { shortcut = value; Changed(); } }
         public string ShortcutKeyDisplayString { get { return shortcutText; } set { shortcutText = value; Changed(); } }
+        public Image Glyph { get { return glyph; } set { glyph = value; Changed(); } }
         public int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
         public int LargeImageIndex { get { return ImageOptions.LargeImageIndex; } set { ImageOptions.LargeImageIndex = value; } }
 
@@ -119,13 +122,15 @@ namespace DevExpress.XtraBars
                 mi.ShortcutKeyDisplayString = shortcutText ?? (shortcut != null && shortcut.IsExist ? shortcut.ToString() : null);
         }
 
-        /// <summary>The item's small image from the manager's image list or collection.</summary>
-        internal virtual Image GetImage()
+        /// <summary>The item's small image: its glyph, else the one from the manager's image list or collection.</summary>
+        internal Image GetImage()
         {
+            if (glyph != null)
+                return glyph;
             int i = ImageOptions.ImageIndex;
             object images = Manager?.Images;
             if (i < 0 || images == null)
-                return null;
+                return ImageOptions.LargeImage;
             if (images is ImageList list)
                 return i < list.Images.Count ? list.Images[i] : null;
             if (images is ImageCollection collection)

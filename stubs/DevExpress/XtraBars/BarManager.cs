@@ -17,6 +17,7 @@ namespace DevExpress.XtraBars
         DockManager dockManager;
         int initCount, updateCount;
         readonly Dictionary<Control, PopupMenu> contextMenus = new Dictionary<Control, PopupMenu>();
+        readonly HashSet<Control> hooked = new HashSet<Control>();
         ShortcutFilter shortcutFilter;
 
         public BarManager()
@@ -88,26 +89,41 @@ namespace DevExpress.XtraBars
             OwnerControl?.FindForm()?.ResumeLayout(true);
         }
 
-        /// <summary>Right-clicking the control shows the menu (after QueryShowPopupMenu, which may swap or cancel it).</summary>
+        /// <summary>
+        /// Right-clicking the control (or any control inside it) shows the menu, after QueryShowPopupMenu, whose handlers may swap
+        /// or cancel it.
+        /// </summary>
         public void SetPopupContextMenu(Control control, PopupMenu menu)
         {
             if (control == null)
                 return;
             if (!contextMenus.ContainsKey(control))
-                control.MouseUp += Control_MouseUp;
+                HookRightClick(control, control);
             contextMenus[control] = menu;
         }
 
-        void Control_MouseUp(object sender, MouseEventArgs e)
+        void HookRightClick(Control target, Control control)
         {
-            var control = (Control)sender;
+            if (!hooked.Add(control))
+                return;
+            control.MouseUp += (s, e) => {
+                if (e.Button == MouseButtons.Right)
+                    ShowContextMenu(target, control.PointToScreen(e.Location));
+            };
+            foreach (Control child in control.Controls)
+                HookRightClick(target, child);
+            control.ControlAdded += (s, e) => HookRightClick(target, e.Control);
+        }
+
+        void ShowContextMenu(Control target, Point screenPoint)
+        {
             PopupMenu menu;
-            if (e.Button != MouseButtons.Right || !contextMenus.TryGetValue(control, out menu))
+            if (!contextMenus.TryGetValue(target, out menu))
                 return;
             var args = new QueryShowPopupMenuEventArgs(menu);
             QueryShowPopupMenu?.Invoke(this, args);
             if (!args.Cancel && args.Menu != null)
-                args.Menu.ShowPopup(control.PointToScreen(e.Location));
+                args.Menu.ShowPopup(screenPoint);
         }
 
         internal void RaiseItemClick(ItemClickEventArgs e) { ItemClick?.Invoke(this, e); }

@@ -7,12 +7,10 @@ namespace DevExpress.XtraBars
 {
     public class BarStaticItem : BarItem
     {
-        Image glyph;
         BarStaticItemSize autoSize = BarStaticItemSize.Content;
         StringAlignment textAlignment = StringAlignment.Near;
 
         public BorderStyles Border { get; set; }
-        public Image Glyph { get { return glyph; } set { glyph = value; Changed(); } }
         public BarStaticItemSize AutoSize { get { return autoSize; } set { autoSize = value; Changed(); } }
         public StringAlignment TextAlignment { get { return textAlignment; } set { textAlignment = value; Changed(); } }
 
@@ -32,7 +30,5 @@ namespace DevExpress.XtraBars
             v.TextAlign = textAlignment == StringAlignment.Center ? ContentAlignment.MiddleCenter
                 : textAlignment == StringAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft;
         }
-
-        internal override Image GetImage() { return glyph ?? base.GetImage(); }
     }
 }
