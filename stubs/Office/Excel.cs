@@ -40,6 +40,7 @@ namespace Microsoft.Office.Interop.Excel {
         XlCalculation Calculation { get; set; }
         bool Visible { get; set; }
         string Version { get; }
+        string Build { get; }
         int Hwnd { get; }
         double Left { get; set; }
         double Top { get; set; }
@@ -53,6 +54,7 @@ namespace Microsoft.Office.Interop.Excel {
         dynamic InputBox(string Prompt, [Optional] object Title, [Optional] object Default, [Optional] object Left, [Optional] object Top,
             [Optional] object HelpFile, [Optional] object HelpContextID, [Optional] object Type);
         void SendKeys(object Keys, [Optional] object Wait);
+        double InchesToPoints(double Inches);
         void Quit();
     }
     [ComImport, Guid("000208D5-0000-0000-C000-000000000046"), CoClass(typeof(OfficeStandIn.Excel.ExcelApplication))]
@@ -283,6 +285,9 @@ namespace Microsoft.Office.Interop.Excel {
         double Height { get; }
         XlWindowState WindowState { get; set; }
         dynamic Selection { get; }
+        int Hwnd { get; }
+        int PointsToScreenPixelsX(int Points);
+        int PointsToScreenPixelsY(int Points);
         dynamic Activate();
     }
     public interface Windows : IEnumerable {
@@ -367,6 +372,8 @@ namespace Microsoft.Office.Interop.Excel {
         void ZOrder(MsoZOrderCmd ZOrderCmd);
         void PickUp();
         void Apply();
+        void Cut();
+        void Copy();
         ShapeRange Ungroup();
     }
     public interface GroupShapes : IEnumerable {

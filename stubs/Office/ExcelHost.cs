@@ -28,8 +28,9 @@ namespace OfficeStandIn.Excel {
         internal XlWorkbook activeBook;
         public readonly StandInCOMAddIns ComAddIns = new StandInCOMAddIns();
         public readonly StandInCommandBars Bars = new StandInCommandBars();
-        /// <summary>Set by the host: its window handle.</summary>
+        /// <summary>Set by the host: its window handle, and how sheet points map to screen pixels in its sheet pane.</summary>
         public IntPtr WindowHandle;
+        public Func<float, float, Point> PointsToScreen;
 
         public ExcelApplication() { books = new XlWorkbooks(this); }
 
@@ -49,6 +50,8 @@ namespace OfficeStandIn.Excel {
         public XlCalculation Calculation { get; set; } = XlCalculation.xlCalculationAutomatic;
         public bool Visible { get; set; } = true;
         public string Version { get { return "16.0"; } }
+        public string Build { get { return "0"; } }
+        public double InchesToPoints(double Inches) { return Inches * 72; }
         public int Hwnd { get { return WindowHandle.ToInt32(); } }
         public double Left { get; set; }
         public double Top { get; set; }
@@ -410,6 +413,7 @@ namespace OfficeStandIn.Excel {
         internal readonly Kind kind;
         internal XlRange(XlWorksheet sheet, IEnumerable<XlArea> areas, Kind kind = Kind.Cells) { this.sheet = sheet; this.areas = areas.ToList(); this.kind = kind; }
         XlArea A { get { return areas[0]; } }
+        public IList<XlArea> AreaList { get { return areas; } }
         internal XlArea Bounds { get { return new XlArea(areas.Min(a => a.R1), areas.Min(a => a.C1), areas.Max(a => a.R2), areas.Max(a => a.C2)); } }
         IWorkbook Wb { get { return sheet.book.wb; } }
 
@@ -956,6 +960,9 @@ namespace OfficeStandIn.Excel {
         public double Height { get { return book.app.Height; } }
         public XlWindowState WindowState { get; set; } = XlWindowState.xlNormal;
         public dynamic Selection { get { return book.ActiveSheetModel.selection; } }
+        public int Hwnd { get { return book.app.WindowHandle.ToInt32(); } }
+        public int PointsToScreenPixelsX(int Points) { return book.app.PointsToScreen == null ? Points * 96 / 72 : book.app.PointsToScreen(Points, 0).X; }
+        public int PointsToScreenPixelsY(int Points) { return book.app.PointsToScreen == null ? Points * 96 / 72 : book.app.PointsToScreen(0, Points).Y; }
         public dynamic Activate() { book.Activate(); return true; }
     }
 
@@ -1091,7 +1098,10 @@ namespace OfficeStandIn.Excel {
             }
             Revision.Touch();
         }
-        static XlShapeModel painter;
+        static XlShapeModel painter, clipboard;
+        public static XlShapeModel Clipboard { get { return clipboard; } }
+        public void Copy() { clipboard = this; }
+        public void Cut() { clipboard = CloneInto(new XlShapes(sheet)); Delete(); }
         public void PickUp() { painter = this; }
         public void Apply() { if (painter != null) { painter.fill.CopyTo(fill); painter.line.CopyTo(line); Revision.Touch(); } }
         public Microsoft.Office.Interop.Excel.ShapeRange Ungroup() {
@@ -1205,27 +1215,19 @@ namespace OfficeStandIn.Excel {
         public IList<XlShapeModel> Shapes { get { return items; } }
         internal static DrawingSelection For(List<XlShapeModel> list) {
             DrawingSelection d;
-            if (list.Count > 1) d = new DrawingObjects();
+            if (list.Count > 1) d = new Drawings.DrawingObjects();
             else switch (list[0].type) {
-                    case MsoShapeType.msoGroup: d = new GroupObject(); break;
-                    case MsoShapeType.msoPicture: d = new Picture(); break;
-                    case MsoShapeType.msoTextBox: d = new TextBox(); break;
-                    case MsoShapeType.msoLine: d = new Line(); break;
-                    case MsoShapeType.msoFreeform: d = new Drawing(); break;
-                    default: d = list[0].autoShape == MsoAutoShapeType.msoShapeOval ? (DrawingSelection)new Oval() : new Rectangle(); break;
+                    case MsoShapeType.msoGroup: d = new Drawings.GroupObject(); break;
+                    case MsoShapeType.msoPicture: d = new Drawings.Picture(); break;
+                    case MsoShapeType.msoTextBox: d = new Drawings.TextBox(); break;
+                    case MsoShapeType.msoLine: d = new Drawings.Line(); break;
+                    case MsoShapeType.msoFreeform: d = new Drawings.Drawing(); break;
+                    default: d = list[0].autoShape == MsoAutoShapeType.msoShapeOval ? (DrawingSelection)new Drawings.Oval() : new Drawings.Rectangle(); break;
                 }
             d.items = list;
             return d;
         }
     }
-    public class Rectangle : DrawingSelection { }
-    public class Oval : DrawingSelection { }
-    public class GroupObject : DrawingSelection { }
-    public class Picture : DrawingSelection { }
-    public class TextBox : DrawingSelection { }
-    public class Line : DrawingSelection { }
-    public class Drawing : DrawingSelection { }
-    public class DrawingObjects : DrawingSelection { }
 
     /// <summary>The plain XML listing of a workbook: sheets with their cells (value, formula, format), names, shapes (geometry, alternative text), pictures beside it.</summary>
     public static class XlListing {
@@ -1276,4 +1278,16 @@ namespace OfficeStandIn.Excel {
             w.WriteEndElement();
         }
     }
+}
+
+// The drawing-object classes Excel reports as the selection's type name.
+namespace OfficeStandIn.Excel.Drawings {
+    public class Rectangle : DrawingSelection { }
+    public class Oval : DrawingSelection { }
+    public class GroupObject : DrawingSelection { }
+    public class Picture : DrawingSelection { }
+    public class TextBox : DrawingSelection { }
+    public class Line : DrawingSelection { }
+    public class Drawing : DrawingSelection { }
+    public class DrawingObjects : DrawingSelection { }
 }

@@ -30,6 +30,7 @@ namespace Microsoft.Office.Interop.PowerPoint {
         Pane ActivePane { get; }
         int HWND { get; }
         Presentation Presentation { get; }
+        MsoTriState Active { get; }
         int PointsToScreenPixelsX(float Points);
         int PointsToScreenPixelsY(float Points);
         void Activate();

@@ -231,6 +231,7 @@ namespace OfficeStandIn.PowerPoint {
         public Pane ActivePane { get { return panes.active; } }
         public int HWND { get { return pres.app.SlidePaneHandle.ToInt32(); } }
         public Presentation Presentation { get { return pres; } }
+        public MsoTriState Active { get { return pres.app.activeWindow == this ? MsoTriState.msoTrue : MsoTriState.msoFalse; } }
         public int PointsToScreenPixelsX(float Points) { return pres.app.PointsToScreen == null ? (int)(Points * 96 / 72) : pres.app.PointsToScreen(Points, 0).X; }
         public int PointsToScreenPixelsY(float Points) { return pres.app.PointsToScreen == null ? (int)(Points * 96 / 72) : pres.app.PointsToScreen(0, Points).Y; }
         public void Activate() { pres.app.activeWindow = this; }
@@ -1027,11 +1028,11 @@ namespace OfficeStandIn.PowerPoint {
     }
 
     public class PptBullet : BulletFormat {
-        readonly PptTextFrame font = new PptTextFrame(null);
+        PptTextFrame font;
         public MsoTriState Visible { get; set; } = MsoTriState.msoFalse;
         public float RelativeSize { get; set; } = 1;
         public MsoTriState UseTextFont { get; set; } = MsoTriState.msoTrue;
-        public Font Font { get { return new PptFont(font, 0, 0); } }
+        public Font Font { get { return new PptFont(font ?? (font = new PptTextFrame(null)), 0, 0); } }
         public PpBulletType Type { get; set; } = PpBulletType.ppBulletNone;
         public PpNumberedBulletStyle Style { get; set; } = PpNumberedBulletStyle.ppBulletArabicPeriod;
         public string PictureFile { get; private set; }

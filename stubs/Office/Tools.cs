@@ -5,8 +5,8 @@ using Microsoft.Office.Core;
 using Microsoft.VisualStudio.Tools.Applications.Runtime;
 
 namespace Microsoft.VisualStudio.Tools.Applications.Runtime {
-    /// <summary>Marks the add-in class the host starts; the number orders several entry points in one assembly.</summary>
-    [AttributeUsage(AttributeTargets.Class)]
+    /// <summary>Marks the add-in class the host starts; the number orders several entry points in one assembly. Each piece of a partial class may carry it.</summary>
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed class StartupObjectAttribute : Attribute {
         public StartupObjectAttribute(int index) { Index = index; }
         public int Index { get; }

@@ -34,7 +34,7 @@ namespace Microsoft.Office.Interop.PowerPoint {
         ///Returns a Slide object that represents the current slide in an active presentation.
         /// </summary>
         [DispId(2006)]
-        object Slide {
+        dynamic Slide {
             // The slide is marshalled as a plain IDispatch object, so callers cast it to a slide
             // interface themselves.
             [DispId(2006)]
