@@ -53,21 +53,43 @@ namespace SheetGrid
 
         public static string FormatNumber(double value, ICellStyle style)
         {
-            if (style == null) return FormatNumber(value, "General");
-            return Formatter.FormatRawCellContents(value, style.DataFormat, style.GetDataFormatString() ?? "General");
+            string format = style?.GetDataFormatString();
+            if (IsGeneral(format)) return General(value);
+            return Formatter.FormatRawCellContents(value, style.DataFormat, format);
         }
 
         public static string FormatNumber(double value, string format)
         {
-            if (string.IsNullOrEmpty(format)) format = "General";
+            if (IsGeneral(format)) return General(value);
             int index = BuiltinFormats.GetBuiltinFormat(format);
             // Any index above the built-in ones: the formatter then goes by the format text.
             return Formatter.FormatRawCellContents(value, index < 0 ? 200 : index, format);
         }
 
+        static bool IsGeneral(string format)
+        {
+            return string.IsNullOrEmpty(format) || format.Equals("General", StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>A number in the General format: at most 11 characters, scientific when too big or too small.</summary>
+        static string General(double value)
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            double abs = Math.Abs(value);
+            if (abs == 0) return "0";
+            if (abs >= 1e11 || abs < 1e-9) {
+                string e = value.ToString("0.#####E+00", culture);
+                return e;
+            }
+            int whole = abs < 1 ? 1 : (int)Math.Floor(Math.Log10(abs)) + 1;
+            int decimals = Math.Max(0, Math.Min(10, 11 - whole - 1 - (value < 0 ? 1 : 0)));
+            double rounded = Math.Round(value, decimals, MidpointRounding.AwayFromZero);
+            return rounded.ToString(decimals == 0 ? "0" : "0." + new string('#', decimals), culture);
+        }
+
         public static FormatKind Kind(string format)
         {
-            if (string.IsNullOrEmpty(format) || format.Equals("General", StringComparison.OrdinalIgnoreCase)) return FormatKind.General;
+            if (IsGeneral(format)) return FormatKind.General;
             if (format == "@") return FormatKind.Text;
             bool currency = false, elapsed = false;
             var s = new StringBuilder();
