@@ -147,7 +147,7 @@ namespace SpreadsheetGear.Windows.Forms
             book.Set.ReleaseLock();
         }
 
-        /// <summary>Stops repainting until the matching EndUpdate.</summary>
+        /// <summary>Holds back following the sheet's window state (panes, selection) until the matching EndUpdate.</summary>
         public void BeginUpdate()
         {
             updating++;
@@ -230,7 +230,6 @@ namespace SpreadsheetGear.Windows.Forms
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            if (updating > 0) return;
             book.EnsureCalculated();
             base.OnPaint(e);
         }
