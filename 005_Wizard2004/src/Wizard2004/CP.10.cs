@@ -197,10 +197,10 @@ namespace Wizard2004
       EnableSegmentStyleMenuItems(true);
       Shell.Window[MenuItemSwitch.SelSgmtBorderPartial.ToString()].Enabled = a.Border.AllowPartialBorder;
       // The partial-border switches are shown only when the border allows partial edges.
-      Shell.Window[CustomSwitch.SelSgmtBorderAll.ToString()].Visible = Shell.Window[CustomSwitch.SelSgmtBorderNone.ToString()].Visible = Shell.Window[CustomSwitch.SelSgmtBorderTCB.ToString()].Visible = Shell.Window[CustomSwitch.SelSgmtBorderTLR.ToString()].Visible = a.Border.AllowPartialBorder;
+      Shell.Window[MenuItemSwitch.SelSgmtBorderAll.ToString()].Visible = Shell.Window[MenuItemSwitch.SelSgmtBorderNone.ToString()].Visible = Shell.Window[MenuItemSwitch.SelSgmtBorderTCB.ToString()].Visible = Shell.Window[MenuItemSwitch.SelSgmtBorderTLR.ToString()].Visible = a.Border.AllowPartialBorder;
       // The bool? values are compared with Equals, so a null (mixed) value leaves the item
       // unchecked.
-      Shell.Window[CustomSwitch.SelbarOff.ToString()].Checked = false.Equals(a.AllBorderCustom);
+      Shell.Window[MenuItemSwitch.SelbarOff.ToString()].Checked = false.Equals(a.AllBorderCustom);
       Shell.Window[MenuItemSwitch.SelSgmtBorderAll.ToString()].Checked = true.Equals(a.AllTopVisible);
       Shell.Window[MenuItemSwitch.SelSgmtBorderNone.ToString()].Checked = true.Equals(a.AllBottomVisible);
       Shell.Window[MenuItemSwitch.SelSgmtBorderTLR.ToString()].Checked = true.Equals(a.AllLeftVisible);
@@ -218,7 +218,7 @@ namespace Wizard2004
     public void EnableSegmentStyleMenuItems(bool enable)
     {
       Shell.Window[MenuItemSwitch.SelSegmentMenu.ToString()].Enabled = Shell.Window[MenuItemSwitch.SelSgmtKeyStyles.ToString()].Enabled = enable;
-      ((EngineToolbarManager)Engine.Current.Internal_ToolbarManager)[ToolbarMenus.Segment_Border.ToString()].Enabled = enable;
+      Shell.Window[ToolbarMenus.Segment_Border.ToString()].Enabled = enable;
 
       // Enabling only toggles availability. Disabling also clears the check states and the menu
       // value.
@@ -241,7 +241,7 @@ namespace Wizard2004
       if (enable)
         return;
       Shell.Window[MenuItemSwitch.SelSgmtBorderAll.ToString()].Checked = Shell.Window[MenuItemSwitch.SelSgmtBorderNone.ToString()].Checked = false;
-      ((EngineToolbarManager)Engine.Current.Internal_ToolbarManager)[ToolbarMenus.Segment_Border.ToString()].Checked = false;
+      Shell.Window[ToolbarMenus.Segment_Border.ToString()].Checked = false;
       Shell.Window[MenuItemSwitch.SelSgmtBorderTCB.ToString()].Checked = false;
       Shell.Window[MenuItemSwitch.SelSgmtBorderTLR.ToString()].Checked = false;
       Shell.Window[MenuItemSwitch.SelSegmentMenu.ToString()].Value = null;

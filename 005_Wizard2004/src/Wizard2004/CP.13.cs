@@ -15,11 +15,11 @@ namespace Wizard2004
             if (ams == null)
                 return;
 
-            ((EngineToolbarManager)Window.ToolbarManager)[IDs.PARTIAL_BORDER_TOOLBAR].Visible =
+            Shell.Window[IDs.PARTIAL_BORDER_TOOLBAR].Visible =
             Shell.Window[IDs.PARTIAL_BORDER_MENU].Visible =
             Shell.Window[IDs.PARTIAL_BORDER_SEPARATOR].Visible =
             Shell.Window[IDs.VISIBILITY_TOPLINE].Visible = ams.Border.AllowPartialBorder;
-            ((EngineToolbarManager)Window.ToolbarManager)[IDs.PIE_BORDER_STYLE_ALL].Checked = ams.AllBorderCustom != true;
+            Shell.Window[IDs.PIE_BORDER_STYLE_ALL].Checked = ams.AllBorderCustom != true;
 
             // Each side is checked only when every selected area shows it; a null "mixed" result
             // leaves it unchecked.
@@ -62,7 +62,7 @@ namespace Wizard2004
         {
             Shell.Window[IDs.AREA_BORDER_STYLE].Enabled =
             Shell.Window[IDs.AREA_BORDER_LEVEL].Enabled =
-                ((EngineToolbarManager)Window.ToolbarManager)[IDs.AREA_BORDER_WIDTH_TOOLBAR].Enabled =
+                Shell.Window[IDs.AREA_BORDER_WIDTH_TOOLBAR].Enabled =
                 Shell.Window[IDs.AREA_BORDER_STYLE_TOP].Enabled =
                 Shell.Window[IDs.AREA_BORDER_STYLE_BOTTOM].Enabled =
                 Shell.Window[IDs.AREA_BORDER_STYLE_LEFT].Enabled =
@@ -83,7 +83,7 @@ namespace Wizard2004
         {
             Shell.Window[IDs.PIE_BORDER_STYLE].Enabled =
             Shell.Window[IDs.PIE_BORDER_LEVEL].Enabled =
-                ((EngineToolbarManager)Window.ToolbarManager)[IDs.PIE_BORDER_WIDTH_TOOLBAR].Enabled =
+                Shell.Window[IDs.PIE_BORDER_WIDTH_TOOLBAR].Enabled =
                 Shell.Window[IDs.PIE_BORDER_WIDTH_COLOR].Enabled =
                 Shell.Window[IDs.PIE_BORDER_WIDTH_FRAME].Enabled =
                 Shell.Window[IDs.PIE_BORDER_SIDES].Enabled = enable;
@@ -94,7 +94,7 @@ namespace Wizard2004
                 Shell.Window[IDs.PIE_BORDER_STYLE_TOP].Checked =
                 Shell.Window[IDs.PIE_BORDER_STYLE_BOTTOM].Checked =
                 Shell.Window[IDs.PIE_BORDER_STYLE_LEFT].Checked =
-                ((EngineToolbarManager)Window.ToolbarManager)[IDs.PIE_BORDER_STYLE_ALL].Checked =
+                Shell.Window[IDs.PIE_BORDER_STYLE_ALL].Checked =
                 Shell.Window[IDs.PIE_BORDER_STYLE_RIGHT].Checked =
                 Shell.Window[IDs.PIE_BORDER_WIDTH_FRAME].Checked = false;
                 Shell.Window[IDs.PIE_BORDER_STYLE].Value = null;
@@ -107,7 +107,7 @@ namespace Wizard2004
         public void EnableAreaBarStyleMenuItems(bool enable)
         {
             Shell.Window[IDs.SEPARATION_COLOR].Enabled = enable;
-            ((EngineToolbarManager)Window.ToolbarManager)[IDs.BORDER_WIDTH].Enabled = enable;
+            Shell.Window[IDs.BORDER_WIDTH].Enabled = enable;
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace Wizard2004
 
         public void SeriesIncludeInSort()
         {
-            bool value = ((EngineToolbarManager)Window.ToolbarManager)[IDs.INCLUDE_IN_SORT].Checked;
+            bool value = Shell.Window[IDs.INCLUDE_IN_SORT].Checked;
             // Including in sort clears both "excluded" positions, since a series cannot be sorted
             // and also pinned.
             if (value)
@@ -197,8 +197,8 @@ namespace Wizard2004
                     // still pushes an undo step.
                     if (Shell.Window[IDs.SORT_EXCLUDED_TOP].Checked)
                     {
-                        ((EngineToolbarManager)Window.ToolbarManager)[IDs.INCLUDE_IN_SORT].Checked = false;
-                        ((EngineToolbarManager)Window.ToolbarManager)[IDs.SORT_EXCLUDED_BOTTOM].Checked = false;
+                        Shell.Window[IDs.INCLUDE_IN_SORT].Checked = false;
+                        Shell.Window[IDs.SORT_EXCLUDED_BOTTOM].Checked = false;
                         sbs.IncludeInSort = false;
                         // -1 pins the series at the top and 1 at the bottom, matching the method
                         // names.
@@ -250,7 +250,7 @@ namespace Wizard2004
             // The manage-codes item needs the policy to be both types at once.
             Shell.Window[IDs.BAR_MANAGE_CODES].Visible = chartPolicy is IPlaceHolderBars && chartPolicy is BarPriravioChartPolicy;
             Shell.Window[IDs.BAR_SORT].Visible = chartPolicy is IBarSorting;
-            ((EngineToolbarManager)Window.ToolbarManager)[IDs.BAR_USER_WIDTHS].Visible = chartPolicy is IBarUserWidths;
+            Shell.Window[IDs.BAR_USER_WIDTHS].Visible = chartPolicy is IBarUserWidths;
 
             // Runs after the event handlers and the visibility changes, so the update sees the
             // final menu state.

@@ -76,7 +76,7 @@ public partial class CP
         DataTableFormatEnum dataTableFormatEnum = DataTableFormatEnum.Graph;
         // CAGR takes precedence over the other ribbon states; GraphAndTable needs both its buttons
         // checked, and anything unmatched stays Graph.
-        if (((UIToolItem)((EngineToolbarManager)RibbonManager.ChartToolbarManager).Tools["cmdBarChartCAGR"]).Checked)
+        if (((UIToolItem)Shell.Window.Tools["cmdBarChartCAGR"]).Checked)
         {
             dataTableFormatEnum = DataTableFormatEnum.CAGR;
         }
@@ -131,7 +131,7 @@ public partial class CP
         {
             while (enumerator.MoveNext())
             {
-                ((IBarLabel)enumerator.Current).Label.Visible = ((EngineToolbarManager)RibbonManager.ChartToolbarManager)["cmdBarChartBarLabel"].Checked;
+                ((IBarLabel)enumerator.Current).Label.Visible = Shell.Window["cmdBarChartBarLabel"].Checked;
             }
         }
         finally
@@ -147,7 +147,7 @@ public partial class CP
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void ToggleBarInclusionInSort()
     {
-        bool IncludeInSort = ((EngineToolbarManager)RibbonManager.ChartToolbarManager)["cmdBarChartInclude"].Checked;
+        bool IncludeInSort = Shell.Window["cmdBarChartInclude"].Checked;
         {
             IEnumerator enumerator = chartPolicy.SelectedBars.GetEnumerator();
             try
@@ -170,8 +170,8 @@ public partial class CP
         // it acts as a one-shot command rather than a persistent toggle.
         if (IncludeInSort)
         {
-            ((UIToolItem)((EngineToolbarManager)RibbonManager.ChartToolbarManager).Tools["cmdBarChartInclude"]).Checked = false;
-            WizardShell.Shell.Window["cmdBarChartInclude"].Checked = false;
+            ((UIToolItem)Shell.Window.Tools["cmdBarChartInclude"]).Checked = false;
+            Shell.Window["cmdBarChartInclude"].Checked = false;
         }
         RecalculateAndPushIntoUndoStack(UndoOperationEnum.Bar_Include_In_Sort);
     }
@@ -179,7 +179,7 @@ public partial class CP
     private void ToggleSegmentInclusionInSort()
     {
         bool IncludeInSort;
-        IncludeInSort = WizardShell.Shell.Window["cmdSegmentChartInclude"].Checked;
+        IncludeInSort = Shell.Window["cmdSegmentChartInclude"].Checked;
         {
             IEnumerator enumerator = chartPolicy.SelectedBars.GetEnumerator();
             try
@@ -211,8 +211,8 @@ public partial class CP
         // Both copies of the button are reset so ribbon and window stay in step.
         if (IncludeInSort)
         {
-            ((EngineToolbarManager)RibbonManager.ChartToolbarManager)["cmdSegmentChartInclude"].Checked = false;
-            WizardShell.Shell.Window["cmdSegmentChartInclude"].Checked = false;
+            Shell.Window["cmdSegmentChartInclude"].Checked = false;
+            Shell.Window["cmdSegmentChartInclude"].Checked = false;
         }
         RecalculateAndPushIntoUndoStack(UndoOperationEnum.Bar_Include_In_Sort);
     }
@@ -221,7 +221,7 @@ public partial class CP
     {
         bool isExcluded;
         IStackedBar stbar;
-        isExcluded = WizardShell.Shell.Window["cmdSegmentChartExclude"].Checked;
+        isExcluded = Shell.Window["cmdSegmentChartExclude"].Checked;
         {
             IEnumerator enumerator = chartPolicy.SelectedBars.GetEnumerator();
             try
@@ -250,8 +250,8 @@ public partial class CP
         }
         if (isExcluded)
         {
-            ((EngineToolbarManager)RibbonManager.ChartToolbarManager)["cmdSegmentChartExclude"].Checked = false;
-            WizardShell.Shell.Window["cmdSegmentChartExclude"].Checked = false;
+            Shell.Window["cmdSegmentChartExclude"].Checked = false;
+            Shell.Window["cmdSegmentChartExclude"].Checked = false;
         }
         RecalculateAndPushIntoUndoStack(UndoOperationEnum.Bar_Include_In_Sort);
     }
@@ -265,7 +265,7 @@ public partial class CP
             {
                 while (enumerator.MoveNext())
                 {
-                    ((CascadeBar)enumerator.Current).IsTotalCascadeBar = ((EngineToolbarManager)RibbonManager.ChartToolbarManager)["cmdBarChartTotal"].Checked;
+                    ((CascadeBar)enumerator.Current).IsTotalCascadeBar = Shell.Window["cmdBarChartTotal"].Checked;
                 }
             }
             finally
@@ -325,7 +325,7 @@ public partial class CP
     {
         // The combo value is parsed as an integer and cast to DashStyle; unparsable input leaves
         // the style and undo stack untouched.
-        if (int.TryParse(WizardShell.Shell.Window["cmdLineStyle"].Value.ToString(), out var result))
+        if (int.TryParse(Shell.Window["cmdLineStyle"].Value.ToString(), out var result))
         {
             selectedLineSeriesStyle.Line.Style = (DashStyle)result;
             ApplyStyleToSelectedLineSeriering(ApplyStyleOptions.UseLineStyle, UndoOperationEnum.Apply_Line_Style);
@@ -341,7 +341,7 @@ public partial class CP
     public void SelectedLineSeriesMarkerChanged()
     {
         // The parsed integer becomes the marker style; input that does not parse makes no change.
-        if (int.TryParse(WizardShell.Shell.Window["cmdMarkerStyle"].Value.ToString(), out var result))
+        if (int.TryParse(Shell.Window["cmdMarkerStyle"].Value.ToString(), out var result))
         {
             ((MarkerStyleMultiselect)selectedLineSeriesStyle.Marker).Style = (MarkerStyleEnum?)result;
             ApplyStyleToSelectedLineSeriering(ApplyStyleOptions.UseMarkerStyle, UndoOperationEnum.Apply_Marker_Style);

@@ -91,14 +91,14 @@ namespace Wizard2004
 			if (DONT_USE.Equals(value) || MIXED.Equals(value))
 				newColor = null;
 			else if (value == null)
-				newColor = GetFormatToolbar().MRUColors.Get(styleProperty);
+				newColor = Shell.Window.MRUColors.Get(styleProperty);
 			else if (value is WizColor)
 			{
 				newColor = (WizColor) value;
 				// Only an explicit colour choice updates the recent list and the button image.
 				// Picking DONT_USE leaves both unchanged.
-				GetFormatToolbar().MRUColors[styleProperty] = ColorToString(newColor);
-				GetFormatToolbar().SetImageColor(styleProperty, newColor);
+				Shell.Window.MRUColors[styleProperty] = ColorToString(newColor);
+				Shell.Window.SetImageColor(styleProperty, newColor);
 			}
 
             return newColor;
@@ -117,13 +117,13 @@ namespace Wizard2004
 				// A null value reuses the last pattern picked for this property. MIXED is not
 				// tested here, so it falls through every branch and yields null, which means
 				// automatic pattern.
-				newPattern = GetFormatToolbar().MRUPatterns.Get(styleProperty);
+				newPattern = Shell.Window.MRUPatterns.Get(styleProperty);
 			}
 			else if (value is PatternStyle)
 			{
 				newPattern = (PatternStyle)value;
-				GetFormatToolbar().MRUPatterns[styleProperty] = newPattern.Name;
-				GetFormatToolbar().SetImagePattern(styleProperty, newPattern);
+				Shell.Window.MRUPatterns[styleProperty] = newPattern.Name;
+				Shell.Window.SetImagePattern(styleProperty, newPattern);
 			}
 			return newPattern;
 		}

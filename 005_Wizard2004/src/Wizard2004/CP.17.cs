@@ -22,7 +22,7 @@ namespace Wizard2004
 
         private void SelectAnyLineSerie_BorderColor(string strColor, object value)
         {
-            WizColor selectedcolor = InstantiateColorHandler(strColor, value);
+            WizColor selectedcolor = ClearColor(strColor, value);
 
             // For auto only the custom flag is cleared; the previously stored color stays in place
             // but is no longer used.
@@ -50,7 +50,7 @@ namespace Wizard2004
                 return;
             if (TolGrowthPolicy.SelectedGrowthLine == null)
                 return;
-            WizColor selectedcolor = InstantiateColorHandler(strColor, value);
+            WizColor selectedcolor = ClearColor(strColor, value);
             if (!Resources.auto.Equals(value))
             {
                 // A clone is stored so that later edits of the line color do not touch the
@@ -78,7 +78,7 @@ namespace Wizard2004
             if (TolBarComparisonPolicy.SelectedBarComparisonLine == null)
                 return;
 
-            WizColor selectedcolor = InstantiateColorHandler(strColor, value);
+            WizColor selectedcolor = ClearColor(strColor, value);
 
             if (!Resources.auto.Equals(value))
             {
@@ -100,7 +100,7 @@ namespace Wizard2004
                 return;
             if (TolSegmentPolicy.SelectedSegmentComparisonLine == null)
                 return;
-            WizColor selectedcolor = InstantiateColorHandler(strColor, value);
+            WizColor selectedcolor = ClearColor(strColor, value);
             if (!Resources.auto.Equals(value))
             {
                 TolSegmentPolicy.SelectedSegmentComparisonLine.Style.Color.Value = (WizColor)selectedcolor.Clone();
@@ -132,7 +132,7 @@ namespace Wizard2004
 
             // There is no auto branch here: the value from InstantiateColorHandler is assigned as
             // is, even when the auto entry was chosen.
-            averageLine.Style.Color.Value = InstantiateColorHandler(strColor, value);
+            averageLine.Style.Color.Value = ClearColor(strColor, value);
             RecalculateAndPushIntoUndoStack(UndoOperationEnum.Apply_Average_Line_Color);
         }
 
@@ -152,7 +152,7 @@ namespace Wizard2004
                 return;
             }
 
-            selectedLine.Style.Color.Value = InstantiateColorHandler(strColor, value);
+            selectedLine.Style.Color.Value = ClearColor(strColor, value);
             RecalculateAndPushIntoUndoStack(UndoOperationEnum.Apply_Vertical_LineColor);
         }
 
@@ -168,7 +168,7 @@ namespace Wizard2004
             if (!Resources.auto.Equals(value))
             {
                 selectedAxis.AxisLineStyle.Color.IsDefault = false;
-                selectedAxis.AxisLineStyle.Color.Value = InstantiateColorHandler(strColor, value);
+                selectedAxis.AxisLineStyle.Color.Value = ClearColor(strColor, value);
             }
             else
             {
@@ -182,14 +182,14 @@ namespace Wizard2004
             // The color is cloned so the style does not share its instance with the picker's
             // result. This cast expects the selected data set style to be a
             // SeriesLineStyleMultiselect.
-            WizColor selectedcolor = (WizColor)InstantiateColorHandler(strColor, value).Clone();
+            WizColor selectedcolor = (WizColor)ClearColor(strColor, value).Clone();
             ((SeriesLineStyleMultiselect)selectedDataSetSegmentsStyle).Color = selectedcolor;
             ApplyStyleToScatterDataLine(Controller.selectedDataSetSegmentsStyle, ApplyStyleOptions.UseColor, UndoOperationEnum.Apply_Color, false);
         }
 
         private void SelectTheRegression_InnerBorderColor(string strColor, object value)
         {
-            WizColor selectedcolor = (WizColor)InstantiateColorHandler(strColor, value).Clone();
+            WizColor selectedcolor = (WizColor)ClearColor(strColor, value).Clone();
             // The data set style takes priority over a lone regression line style. If both are
             // null, nothing is applied and no undo entry is recorded.
             if (selectedDataSetSegmentsStyle != null)
@@ -232,7 +232,7 @@ namespace Wizard2004
             if (!Resources.auto.Equals(value))
             {
                 autoColor = false;
-                selectedColor = (WizColor)InstantiateColorHandler(strColor, value).Clone();
+                selectedColor = (WizColor)ClearColor(strColor, value).Clone();
             }
             else
             {
@@ -280,7 +280,7 @@ namespace Wizard2004
                 WizColor selectedColor;
                 if (!Resources.auto.Equals(value))
                 {
-                    selectedColor = (WizColor)InstantiateColorHandler(strColor, value).Clone();
+                    selectedColor = (WizColor)ClearColor(strColor, value).Clone();
                 }
                 else
                 {

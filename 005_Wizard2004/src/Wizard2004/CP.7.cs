@@ -93,11 +93,11 @@ namespace Wizard2004 {
 					if (pWGL.NumberFormatFollowsDefaults) {
 						// The popup edits a clone, so toggling the percentage item later does not
 						// change the shared default format until it is copied back to this line.
-						CQgp0OVwQA = (NumberFormat)(this.ChartPolicy as IGrowthLines).GrowthLinesFormatNumber.Clone();
+						growthLineNumberFormat = (NumberFormat)(this.ChartPolicy as IGrowthLines).GrowthLinesFormatNumber.Clone();
 					} else {
-						CQgp0OVwQA = (NumberFormat)(pWGL.ValueNumberFormat.Clone());
+						growthLineNumberFormat = (NumberFormat)(pWGL.ValueNumberFormat.Clone());
 					}
-					Shell.Window[CommandNames.GrowthLinePopupMenu_GlPcntDifferences].Checked = CQgp0OVwQA.ShowAsPercentage;
+					Shell.Window[CommandNames.GrowthLinePopupMenu_GlPcntDifferences].Checked = growthLineNumberFormat.ShowAsPercentage;
 					// Shows the width in the weight field; the 2 is passed on to SetTLWeightValue.
 					SetTLWeightValue(Shell.Window[CommandNames.GrowthLinePopupMenu_GlWeightText], pWGL.Style.Width.Value, 2);
 					Shell.Window[CommandNames.GrowthLinePopupMenu_GlArrowSizeText].Value = pWGL.ArrowSize;
@@ -125,10 +125,10 @@ namespace Wizard2004 {
 			pWGL.LineStatus = AdornmentLineStatus.Modified;
 			// Relies on the working format filled by SetSelectedGrowthLineStyleMenuItems when the
 			// popup opened; calling this first would use a format left over from another line.
-			CQgp0OVwQA.ShowAsPercentage = Shell.Window[CommandNames.GrowthLinePopupMenu_GlPcntDifferences].Checked;
+			growthLineNumberFormat.ShowAsPercentage = Shell.Window[CommandNames.GrowthLinePopupMenu_GlPcntDifferences].Checked;
 			// CAGR is only offered for percentage display, so turning percentages off also turns
 			// CAGR off.
-			if (!CQgp0OVwQA.ShowAsPercentage) {
+			if (!growthLineNumberFormat.ShowAsPercentage) {
 				pWGL.ShowCAGR = false;
 			}
 			// Runs after ShowCAGR is settled so the label reflects both the new format and the
@@ -136,7 +136,7 @@ namespace Wizard2004 {
 			pWGL.AdjustCAGRLabel();
 			// Stores a clone so the line does not share the menu's working format, which the next
 			// menu open replaces.
-			pWGL.ValueNumberFormat = (NumberFormat)CQgp0OVwQA.Clone();
+			pWGL.ValueNumberFormat = (NumberFormat)growthLineNumberFormat.Clone();
 			RecalculateAndPushIntoUndoStack(UndoOperationEnum.Format_Numbers);
 		}
 
@@ -288,11 +288,11 @@ namespace Wizard2004 {
 					BarComparisonLine bc = (this.ChartPolicy as IBarComparisonLines).SelectedBarComparisonLine;
 					if (bc != null) {
 						if (bc.NumberFormatFollowsDefaults) {
-							CQgp0OVwQA = (NumberFormat)(this.ChartPolicy as IBarComparisonLines).BarComparisonLinesFormatNumber.Clone();
+							growthLineNumberFormat = (NumberFormat)(this.ChartPolicy as IBarComparisonLines).BarComparisonLinesFormatNumber.Clone();
 						} else {
-							CQgp0OVwQA = (NumberFormat)(bc.ValueNumberFormat.Clone());
+							growthLineNumberFormat = (NumberFormat)(bc.ValueNumberFormat.Clone());
 						}
-						Shell.Window[CommandNames.BarComparisonLinePopupMenu_BcPcntDifferences].Checked = CQgp0OVwQA.ShowAsPercentage;
+						Shell.Window[CommandNames.BarComparisonLinePopupMenu_BcPcntDifferences].Checked = growthLineNumberFormat.ShowAsPercentage;
 						SetTLWeightValue(Shell.Window[CommandNames.BarComparisonLinePopupMenu_BcWeightText], bc.Style.Width.Value, 2);
 						Shell.Window[CommandNames.BarComparisonLinePopupMenu_BcArrowSizeText].Value = bc.ArrowSize;
 						Shell.Window[CommandNames.BarComparisonLinePopupMenu_BcStyles].Value = (int)bc.Style.Style.Value;
@@ -311,8 +311,8 @@ namespace Wizard2004 {
 			bc.LineStatus = AdornmentLineStatus.Modified;
 			// Relies on the working format filled by SetSelectedBCLineStyleMenuItems for this
 			// line. Unlike the growth line, no CAGR state is touched here.
-			CQgp0OVwQA.ShowAsPercentage = Shell.Window[CommandNames.BarComparisonLinePopupMenu_BcPcntDifferences].Checked;
-			bc.ValueNumberFormat = (NumberFormat)CQgp0OVwQA.Clone();
+			growthLineNumberFormat.ShowAsPercentage = Shell.Window[CommandNames.BarComparisonLinePopupMenu_BcPcntDifferences].Checked;
+			bc.ValueNumberFormat = (NumberFormat)growthLineNumberFormat.Clone();
 			RecalculateAndPushIntoUndoStack(UndoOperationEnum.Format_Numbers);
 		}
 		#endregion Bar comparison line number/percentage setting method
@@ -356,9 +356,9 @@ namespace Wizard2004 {
 						// Segment lines that follow defaults take their format from the chart
 						// bounds, not from a per-type default as growth and bar-comparison lines
 						// do.
-						CQgp0OVwQA = (NumberFormat)((this.ChartPolicy as ISegmentComparisonLines).BoundsPolicy.ChartBounds as Bounds).ValueNumberFormat.Clone();
+						growthLineNumberFormat = (NumberFormat)((this.ChartPolicy as ISegmentComparisonLines).BoundsPolicy.ChartBounds as Bounds).ValueNumberFormat.Clone();
 					} else {
-						CQgp0OVwQA = (NumberFormat)(SCL.ValueNumberFormat.Clone());
+						growthLineNumberFormat = (NumberFormat)(SCL.ValueNumberFormat.Clone());
 					}
 				}
 			}

@@ -294,10 +294,10 @@ namespace Wizard2004
     {
       // Each item is visible only when the current chart policy implements the matching interface;
       // this is recomputed whenever the method runs.
-      this.Shell.Window[WIZARD_MENU.VIEW__REGRESSION].Visible = (this.chartPolicy is IRegressionLines);
-      this.Shell.Window[WIZARD_MENU.VIEW__QUADRANTS].Visible = (this.chartPolicy is IQuadrantLines);
-      this.Shell.Window[WIZARD_MENU.VIEW__NORMATIVE_BAND].Visible = (this.chartPolicy is INormativeBand);
-      this.Shell.Window[WIZARD_MENU.VIEW__GROWTH_SHARE].Visible = (this.chartPolicy is IGrowthShare);
+      Shell.Window[WIZARD_MENU.VIEW__REGRESSION].Visible = (this.chartPolicy is IRegressionLines);
+      Shell.Window[WIZARD_MENU.VIEW__QUADRANTS].Visible = (this.chartPolicy is IQuadrantLines);
+      Shell.Window[WIZARD_MENU.VIEW__NORMATIVE_BAND].Visible = (this.chartPolicy is INormativeBand);
+      Shell.Window[WIZARD_MENU.VIEW__GROWTH_SHARE].Visible = (this.chartPolicy is IGrowthShare);
       // Runs after the first visibility flags are set and before the rest; keep the order if these
       // calls read or reset the same menu items.
       Controller.initFormatSeriesMenus();
@@ -305,38 +305,38 @@ namespace Wizard2004
 
       // Chained assignment: both items get the same value, true when the chart has either a linear
       // Y or Y2 axis.
-      this.Shell.Window[WIZARD_MENU.VIEW__VERTICAL_AXIS].Visible = this.Shell.Window[(WIZARD_MENU.VIEW__DATA_MENU)].Visible = (this.chartPolicy is ILinearYAxis || this.chartPolicy is ILinearY2Axis);
-      this.Shell.Window[(WIZARD_MENU.VIEW__AXIS__VERTICAL_LINES)].Visible = (this.chartPolicy is IVerticalLines && (this.chartPolicy as IVerticalLines).VerticalLinesAvailable);
-      this.Shell.Window[(WIZARD_MENU.VIEW__LINES__VERTICAL_LINES)].Visible = this.Shell.Window[(WIZARD_MENU.VIEW__LINES__SEPARATOR1)].Visible = this.Shell.Window[(WIZARD_MENU.VIEW__LINES__SEPARATOR2)].Visible = this.Shell.Window[(WIZARD_MENU.VIEW__LINES__GROWTH)].Visible = (this.chartPolicy is IGrowthLines);
+      Shell.Window[WIZARD_MENU.VIEW__VERTICAL_AXIS].Visible = Shell.Window[(WIZARD_MENU.VIEW__DATA_MENU)].Visible = (this.chartPolicy is ILinearYAxis || this.chartPolicy is ILinearY2Axis);
+      Shell.Window[(WIZARD_MENU.VIEW__AXIS__VERTICAL_LINES)].Visible = (this.chartPolicy is IVerticalLines && (this.chartPolicy as IVerticalLines).VerticalLinesAvailable);
+      Shell.Window[(WIZARD_MENU.VIEW__LINES__VERTICAL_LINES)].Visible = Shell.Window[(WIZARD_MENU.VIEW__LINES__SEPARATOR1)].Visible = Shell.Window[(WIZARD_MENU.VIEW__LINES__SEPARATOR2)].Visible = Shell.Window[(WIZARD_MENU.VIEW__LINES__GROWTH)].Visible = (this.chartPolicy is IGrowthLines);
 
-      this.Shell.Window[(WIZARD_MENU.VIEW__MARKER__SEPARATOR2)].Visible = this.Shell.Window[(WIZARD_MENU.VIEW__MARKER__SYMBOLS)].Visible = (this.chartPolicy is IGrowthLines);
+      Shell.Window[(WIZARD_MENU.VIEW__MARKER__SEPARATOR2)].Visible = Shell.Window[(WIZARD_MENU.VIEW__MARKER__SYMBOLS)].Visible = (this.chartPolicy is IGrowthLines);
 
       // This assignment and the next both set the data menu visibility, so the value written at
       // 284 is overwritten; only the segment comparison check at 291 decides it in the end.
-      this.Shell.Window[(WIZARD_MENU.VIEW__DATA_MENU)].Visible = this.Shell.Window[WIZARD_MENU.VIEW__COMPARISON].Visible = (this.chartPolicy is IBarComparisonLines && !(this.chartPolicy is MarimekkoChartPolicy));
-      this.Shell.Window[(WIZARD_MENU.VIEW__DATA_MENU)].Visible = this.Shell.Window[WIZARD_MENU.VIEW__COMPARISON__SEGMENT_COMPARISON].Visible = (this.chartPolicy is ISegmentComparisonLines);
+      Shell.Window[(WIZARD_MENU.VIEW__DATA_MENU)].Visible = Shell.Window[WIZARD_MENU.VIEW__COMPARISON].Visible = (this.chartPolicy is IBarComparisonLines && !(this.chartPolicy is MarimekkoChartPolicy));
+      Shell.Window[(WIZARD_MENU.VIEW__DATA_MENU)].Visible = Shell.Window[WIZARD_MENU.VIEW__COMPARISON__SEGMENT_COMPARISON].Visible = (this.chartPolicy is ISegmentComparisonLines);
 
-      this.Shell.Window[(WIZARD_MENU.VIEW__SERIES__SEPARATOR1)].Visible = this.Shell.Window[(WIZARD_MENU.VIEW__SERIES)].Visible = this.Shell.Window[(WIZARD_MENU.VIEW__SERIES__SEPARATOR2)].Visible = (this.chartPolicy is IPieChart || this.chartPolicy is IAreaSeries);
-      this.Shell.Window[(WIZARD_MENU.VIEW__SERIES__ITEMS)].Visible = (this.chartPolicy is IPieChart);
-      this.Shell.Window[(WIZARD_MENU.VIEW__SERIES__DISPLAY)].Visible = this.Shell.Window[(WIZARD_MENU.VIEW__SERIES__AS_NET_LINE)].Visible = (this.chartPolicy is ISeriesDisplay);
-      this.Shell.Window[(WIZARD_MENU.VIEW__SERIES__COMPARISON)].Visible = (this.chartPolicy is ISeriesComparisonLines);
+      Shell.Window[(WIZARD_MENU.VIEW__SERIES__SEPARATOR1)].Visible = Shell.Window[(WIZARD_MENU.VIEW__SERIES)].Visible = Shell.Window[(WIZARD_MENU.VIEW__SERIES__SEPARATOR2)].Visible = (this.chartPolicy is IPieChart || this.chartPolicy is IAreaSeries);
+      Shell.Window[(WIZARD_MENU.VIEW__SERIES__ITEMS)].Visible = (this.chartPolicy is IPieChart);
+      Shell.Window[(WIZARD_MENU.VIEW__SERIES__DISPLAY)].Visible = Shell.Window[(WIZARD_MENU.VIEW__SERIES__AS_NET_LINE)].Visible = (this.chartPolicy is ISeriesDisplay);
+      Shell.Window[(WIZARD_MENU.VIEW__SERIES__COMPARISON)].Visible = (this.chartPolicy is ISeriesComparisonLines);
       // Overwrites the net line item set at 295, so it ends up depending only on ISeriesAsNetLine.
-      this.Shell.Window[(WIZARD_MENU.VIEW__SERIES__AS_NET_LINE)].Visible = (this.chartPolicy is ISeriesAsNetLine);
+      Shell.Window[(WIZARD_MENU.VIEW__SERIES__AS_NET_LINE)].Visible = (this.chartPolicy is ISeriesAsNetLine);
 
 
-      this.Shell.Window[WIZARD_MENU.VIEW__MARKER__SEPARATOR1].Visible = (this.chartPolicy is ISeriesAsNetLine || this.chartPolicy is ISeriesDisplay);
-      this.Shell.Window[(WIZARD_MENU.VIEW__SERIES__NET_LINE_AXIS)].Visible = this.chartPolicy is ISeriesAsNetLine;
-      this.Shell.Window[(WIZARD_MENU.VIEW__DATA_LABELS)].Visible = (this.chartPolicy is IDataTable);
-      this.Shell.Window[(WIZARD_MENU.VIEW__FORMAT_SELECTED_SERIES)].Visible = this.Shell.Window[(WIZARD_MENU.VIEW__FORMAT)].Visible = !(this.chartPolicy is GanttChartPolicy);
+      Shell.Window[WIZARD_MENU.VIEW__MARKER__SEPARATOR1].Visible = (this.chartPolicy is ISeriesAsNetLine || this.chartPolicy is ISeriesDisplay);
+      Shell.Window[(WIZARD_MENU.VIEW__SERIES__NET_LINE_AXIS)].Visible = this.chartPolicy is ISeriesAsNetLine;
+      Shell.Window[(WIZARD_MENU.VIEW__DATA_LABELS)].Visible = (this.chartPolicy is IDataTable);
+      Shell.Window[(WIZARD_MENU.VIEW__FORMAT_SELECTED_SERIES)].Visible = Shell.Window[(WIZARD_MENU.VIEW__FORMAT)].Visible = !(this.chartPolicy is GanttChartPolicy);
       toolbarManager[(WIZARD_TOOLBAR.TOOLBAR__DATA_TABLE)].Visible = (this.chartPolicy is IDataTable);
       // The data table item needs all three: a data table chart, not an area chart, and vertical
       // orientation. The toolbar button at 304 only needs the first.
-      this.Shell.Window[WIZARD_MENU.VIEW__DATA_TABLE].Visible = (this.chartPolicy is IDataTable
+      Shell.Window[WIZARD_MENU.VIEW__DATA_TABLE].Visible = (this.chartPolicy is IDataTable
         && !(this.chartPolicy is AreaChartPolicy)
         && ((this.chartPolicy as IDataTable).ChartOrientation == ChartOrientation.Vertical));
-      this.Shell.Window[WIZARD_MENU.VIEW__DATA_TABLE_BY_SELECTED_SERIES].Visible = this.chartPolicy is IDataTable;
+      Shell.Window[WIZARD_MENU.VIEW__DATA_TABLE_BY_SELECTED_SERIES].Visible = this.chartPolicy is IDataTable;
 
-      this.Shell.Window[(WIZARD_MENU.VIEW__CHART__AXIS_BREAKS)].Visible = this.chartPolicy is IAxisBreak;
+      Shell.Window[(WIZARD_MENU.VIEW__CHART__AXIS_BREAKS)].Visible = this.chartPolicy is IAxisBreak;
       Controller.InitSelectedSeriesMenu();
       
       Controller.UpdateTrendLine();

@@ -297,7 +297,7 @@ namespace Wizard2004
 				{
 					IBar bar;
 					IDataPointBar dataPointBar;
-					if ((bar = this.GetBarByLabel(wizLabel)) != null && (dataPointBar = bar as IDataPointBar) != null)
+					if ((bar = this.GetBarFromSelectedLabel(wizLabel)) != null && (dataPointBar = bar as IDataPointBar) != null)
 					{
 						CollectDataTableFormats(ref hasTable, ref hasTableOnly, ref hasGraphAndTable, ref hasCagr, dataPointBar);
 					}

@@ -2,7 +2,7 @@ using System;
 
 namespace Wizard2004
 {
-    internal class Constants
+    internal partial class Constants
     {
         #region Application Header
         public const string WizAppName = "Cydafen Graphics Wizard";

@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.Globalization;
 using System.Resources;
 
@@ -6,7 +5,7 @@ namespace Wizard2004
 {
     /// <summary>
     /// The core's strongly-typed resources: texts from Resources.resx (written by
-    /// Resources.gen.py from this class), images and icons as blank placeholders.
+    /// Resources.gen.py from this class).
     /// </summary>
     public class Resources
     {
@@ -26,11 +25,6 @@ namespace Wizard2004
         private static string S(string name)
         {
             return ResourceManager.GetString(name, Culture);
-        }
-
-        private static Bitmap Blank()
-        {
-            return new Bitmap(16, 16);
         }
 
         public static string A_fatal_error_has_occured_The_ => S("A_fatal_error_has_occured_The_");
@@ -154,7 +148,7 @@ namespace Wizard2004
         public static string Charts_on_the_following_slides => S("Charts_on_the_following_slides");
         public static string Charts_on_the_following_slides0 => S("Charts_on_the_following_slides0");
         public static string Check0 => S("Check0");
-        public static Bitmap Check2LightImg => Blank();
+        public static string Check2LightImg => S("Check2LightImg");
         public static string Check_Spelling => S("Check_Spelling");
         public static string China => S("China");
         public static string Choose_how_values_in_cells_are => S("Choose_how_values_in_cells_are");
@@ -489,7 +483,7 @@ namespace Wizard2004
         public static string Load_Setting_File => S("Load_Setting_File");
         public static string Lock_Unlock_Fit_Test => S("Lock_Unlock_Fit_Test");
         public static string Log_Axis_scale_must_be_greater => S("Log_Axis_scale_must_be_greater");
-        public static Bitmap LookIVNowImg => Blank();
+        public static string LookIVNowImg => S("LookIVNowImg");
         public static string M1_M2_M3_M12_M1 => S("M1_M2_M3_M12_M1");
         public static string MMM => S("MMM");
         public static string MMMM => S("MMMM");
@@ -525,7 +519,7 @@ namespace Wizard2004
         public static string Move_selected_row_one_level_Up => S("Move_selected_row_one_level_Up");
         public static string Moved => S("Moved");
         public static string Multicolor => S("Multicolor");
-        public static Bitmap NeedAnExplanationCheckPropertiesImg => Blank();
+        public static string NeedAnExplanationCheckPropertiesImg => S("NeedAnExplanationCheckPropertiesImg");
         public static string Negative_values_are_not_allowe => S("Negative_values_are_not_allowe");
         public static string Net_Line_Series => S("Net_Line_Series");
         public static string No_Errors_detected_in_Conversi => S("No_Errors_detected_in_Conversi");
@@ -534,7 +528,7 @@ namespace Wizard2004
         public static string None => S("None");
         public static string NoneBracketed => S("NoneBracketed");
         public static string North_America => S("North_America");
-        public static Bitmap NotReadImg2 => Blank();
+        public static string NotReadImg2 => S("NotReadImg2");
         public static string Not_Set => S("Not_Set");
         public static string November => S("November");
         public static string Number => S("Number");
@@ -867,7 +861,7 @@ namespace Wizard2004
         public static string W1_W2_W3_Week_52_Week_53 => S("W1_W2_W3_Week_52_Week_53");
         public static string W_0 => S("W_0");
         public static string Warning => S("Warning");
-        public static Bitmap WasBorderImg => Blank();
+        public static string WasBorderImg => S("WasBorderImg");
         public static string Wednesday => S("Wednesday");
         public static string Week1_Week2_Week3_Week52_Week5 => S("Week1_Week2_Week3_Week52_Week5");
         public static string Week_0 => S("Week_0");
@@ -960,7 +954,7 @@ namespace Wizard2004
         public static string days_remaining => S("days_remaining");
         public static string ddd => S("ddd");
         public static string dddd => S("dddd");
-        public static Bitmap growImg => Blank();
+        public static string growImg => S("growImg");
         public static string i_To_resolve_this_issue_Do_not => S("i_To_resolve_this_issue_Do_not");
         public static string i_To_resolve_this_issue_If_you => S("i_To_resolve_this_issue_If_you");
         public static string i_To_resolve_this_issue_Open_t => S("i_To_resolve_this_issue_Open_t");
@@ -993,7 +987,7 @@ namespace Wizard2004
         public static string refBorderInvisibleTool => S("refBorderInvisibleTool");
         public static string refResetBubbleStyleTool => S("refResetBubbleStyleTool");
         public static string s_were => S("s_were");
-        public static Bitmap shrinkImg => Blank();
+        public static string shrinkImg => S("shrinkImg");
         public static string space => S("space");
         public static string spaceParen => S("spaceParen");
         public static string strCP_literal_10 => S("strCP_literal_10");
@@ -1044,17 +1038,17 @@ namespace Wizard2004
         public static string ver => S("ver");
         public static string visible => S("visible");
         public static string yyyy => S("yyyy");
-        public static Bitmap ВродеНадоБыТолькоНаHasВЗапросахImg => Blank();
-        public static Bitmap ВродеНичегоВообщеНеМенялImg => Blank();
-        public static Bitmap ЕщеМолодецИмпортПоправилImg => Blank();
-        public static Bitmap ИмпортПовторно41FINALImg => Blank();
+        public static string ВродеНадоБыТолькоНаHasВЗапросахImg => S("ВродеНадоБыТолькоНаHasВЗапросахImg");
+        public static string ВродеНичегоВообщеНеМенялImg => S("ВродеНичегоВообщеНеМенялImg");
+        public static string ЕщеМолодецИмпортПоправилImg => S("ЕщеМолодецИмпортПоправилImg");
+        public static string ИмпортПовторно41FINALImg => S("ИмпортПовторно41FINALImg");
         public static string Кратко => S("Кратко");
-        public static Bitmap НеЯнеШагнулImg => Blank();
-        public static Bitmap НужнаПомощьСЧитывмСвойствИзИмпортаImg => Blank();
-        public static Bitmap ЧтениеДаннихУЖедановраздеImg => Blank();
+        public static string НеЯнеШагнулImg => S("НеЯнеШагнулImg");
+        public static string НужнаПомощьСЧитывмСвойствИзИмпортаImg => S("НужнаПомощьСЧитывмСвойствИзИмпортаImg");
+        public static string ЧтениеДаннихУЖедановраздеImg => S("ЧтениеДаннихУЖедановраздеImg");
         public static string близкIg3from => S("близкIg3from");
-        public static Bitmap диапазонNewImg => Blank();
-        public static Bitmap 应用WasHasNotImg => Blank();
+        public static string диапазонNewImg => S("диапазонNewImg");
+        public static string 应用WasHasNotImg => S("应用WasHasNotImg");
 
         /// <summary>
         /// Names of colours, patterns and line styles.
