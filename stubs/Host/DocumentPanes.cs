@@ -133,7 +133,7 @@ namespace OfficeHost {
                     for (int c = 1; c <= cols; c++) {
                         var cell = new RectangleF(Head + (c - 1) * Cw, r * Rh, Cw, Rh);
                         var range = (XlRange)s.Cells[r, c];
-                        int fill = (int)(double)range.Interior.Color;
+                        int fill = (int)(double)range.DisplayFormat.Interior.Color;
                         if (fill != 0xFFFFFF) using (var b = new SolidBrush(OfficeColor.ToColor(fill))) g.FillRectangle(b, cell);
                         g.DrawRectangle(Pens.LightGray, cell.X, cell.Y, cell.Width, cell.Height);
                         string text = range.Text;

@@ -27,6 +27,12 @@ namespace OfficeHost {
                 Console.Error.WriteLine("usage: OfficeHost powerpoint|excel [--addin path.dll] [--save file] [control ids | id=itemId | id#index | select:name ...]");
                 return 2;
             }
+            // Libraries the add-in's folder lacks come from this program's folder.
+            string hostDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            AppDomain.CurrentDomain.AssemblyResolve += (s, e) => {
+                string f = Path.Combine(hostDir, new AssemblyName(e.Name).Name + ".dll");
+                return File.Exists(f) ? Assembly.LoadFrom(f) : null;
+            };
             bool ppt = args[0] == "powerpoint";
             string addinPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ppt ? "WizardAddin.dll" : "WizardAddIn.Excel.dll");
             string save = "OfficeHost-result.xml";
@@ -35,6 +41,17 @@ namespace OfficeHost {
                 if (args[i] == "--addin" && i + 1 < args.Length) addinPath = Path.GetFullPath(args[++i]);
                 else if (args[i] == "--save" && i + 1 < args.Length) save = Path.GetFullPath(args[++i]);
                 else commands.Add(args[i]);
+            }
+            // As the VSTO runtime does, the add-in runs in an application domain based in its own folder (its plug-ins
+            // and config are found there); this program re-enters itself in that domain.
+            string addinDir = Path.GetDirectoryName(addinPath);
+            if (!string.Equals(Path.GetFullPath(AppDomain.CurrentDomain.BaseDirectory).TrimEnd('/', '\\'), addinDir.TrimEnd('/', '\\'), StringComparison.Ordinal)) {
+                var setup = new AppDomainSetup { ApplicationBase = addinDir };
+                if (File.Exists(addinPath + ".config")) setup.ConfigurationFile = addinPath + ".config";
+                AppDomain domain = AppDomain.CreateDomain(Path.GetFileNameWithoutExtension(addinPath), null, setup);
+                var forwarded = new List<string> { args[0], "--addin", addinPath, "--save", Path.GetFullPath(save) };
+                forwarded.AddRange(commands);
+                return domain.ExecuteAssembly(Assembly.GetExecutingAssembly().Location, forwarded.ToArray());
             }
             Application.EnableVisualStyles();
             var host = new HostForm(ppt, addinPath, commands, Path.GetFullPath(save));

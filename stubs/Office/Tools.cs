@@ -78,6 +78,12 @@ namespace Microsoft.Office.Tools {
 namespace Microsoft.Office.Tools.Ribbon {
     /// <summary>Creates ribbon designer objects; the add-ins build their ribbons from XML and ask it for nothing.</summary>
     public interface RibbonFactory { }
+
+    /// <summary>Base of the generated ThisRibbonCollection (Globals.Ribbons): the ribbons made by the designer, of which these add-ins have none.</summary>
+    public abstract class RibbonCollectionBase {
+        protected RibbonCollectionBase(RibbonFactory factory) { Factory = factory; }
+        protected RibbonFactory Factory { get; }
+    }
 }
 
 namespace Microsoft.Office.Tools.Excel {

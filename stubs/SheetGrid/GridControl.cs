@@ -698,14 +698,14 @@ namespace SheetGrid
             bool shift = e.Shift, ctrl = e.Control;
             e.Handled = true;
             switch (e.KeyCode) {
-                case Keys.Up: Move(-1, 0, shift, ctrl); break;
-                case Keys.Down: Move(1, 0, shift, ctrl); break;
-                case Keys.Left: Move(0, -1, shift, ctrl); break;
-                case Keys.Right: Move(0, 1, shift, ctrl); break;
-                case Keys.Tab: Move(0, shift ? -1 : 1, false, false); break;
-                case Keys.Enter: Move(shift ? -1 : 1, 0, false, false); break;
-                case Keys.PageDown: Move(VisibleCount(true, topRow), 0, shift, false); break;
-                case Keys.PageUp: Move(-VisibleCount(true, topRow), 0, shift, false); break;
+                case Keys.Up: MoveBy(-1, 0, shift, ctrl); break;
+                case Keys.Down: MoveBy(1, 0, shift, ctrl); break;
+                case Keys.Left: MoveBy(0, -1, shift, ctrl); break;
+                case Keys.Right: MoveBy(0, 1, shift, ctrl); break;
+                case Keys.Tab: MoveBy(0, shift ? -1 : 1, false, false); break;
+                case Keys.Enter: MoveBy(shift ? -1 : 1, 0, false, false); break;
+                case Keys.PageDown: MoveBy(VisibleCount(true, topRow), 0, shift, false); break;
+                case Keys.PageUp: MoveBy(-VisibleCount(true, topRow), 0, shift, false); break;
                 case Keys.Home:
                     if (ctrl) MoveTo(0, 0, shift); else MoveTo(activeRow, 0, shift);
                     break;
@@ -747,7 +747,7 @@ namespace SheetGrid
             editByTyping = true;
         }
 
-        void Move(int dr, int dc, bool extend, bool jump)
+        void MoveBy(int dr, int dc, bool extend, bool jump)
         {
             int row, column;
             if (extend) {
@@ -898,11 +898,11 @@ namespace SheetGrid
             switch (e.KeyCode) {
                 case Keys.Enter:
                     e.SuppressKeyPress = true;
-                    if (EndEdit()) Move(e.Shift ? -1 : 1, 0, false, false);
+                    if (EndEdit()) MoveBy(e.Shift ? -1 : 1, 0, false, false);
                     break;
                 case Keys.Tab:
                     e.SuppressKeyPress = true;
-                    if (EndEdit()) Move(0, e.Shift ? -1 : 1, false, false);
+                    if (EndEdit()) MoveBy(0, e.Shift ? -1 : 1, false, false);
                     break;
                 case Keys.Escape:
                     e.SuppressKeyPress = true;
@@ -913,7 +913,7 @@ namespace SheetGrid
                     e.SuppressKeyPress = true;
                     int dr = e.KeyCode == Keys.Up ? -1 : e.KeyCode == Keys.Down ? 1 : 0;
                     int dc = e.KeyCode == Keys.Left ? -1 : e.KeyCode == Keys.Right ? 1 : 0;
-                    if (EndEdit()) Move(dr, dc, false, false);
+                    if (EndEdit()) MoveBy(dr, dc, false, false);
                     break;
             }
         }

@@ -14,7 +14,7 @@ namespace SpreadsheetGear
         }
 
         public int Count { get { return wb.Book.NumberOfNames; } }
-        public IName this[int index] { get { return new Name(wb, wb.Book.GetNameAt(index)); } }
+        public IName this[int index] { get { return new Name(wb, wb.Book.GetAllNames()[index]); } }
 
         /// <summary>Defines (or redefines) a name; refersTo is a reference such as "=Sheet1!$A$1:$B$3".</summary>
         public IName Add(string name, string refersTo)

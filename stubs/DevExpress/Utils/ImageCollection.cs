@@ -38,6 +38,9 @@ namespace DevExpress.Utils
 
         public void AddImage(Image image) { images.Add(image); }
 
+        /// <summary>Puts a stock image at the index (at the end when the index is past it), under the given key name.</summary>
+        public void InsertGalleryImage(string name, string galleryPath, Image image, int index) { images.Insert(index, image, name); }
+
         /// <summary>
         /// Appends every image of the embedded .resources file <paramref name="resourceName"/> of <paramref name="assembly"/>
         /// (in key order, each key kept as the image's key name); without such a file, the images of the resource manager's set.

@@ -30,6 +30,15 @@ namespace DevExpress.Utils
                 SetKeyName(images.Count - 1, key);
         }
 
+        internal void Insert(int index, Image image, string key)
+        {
+            index = System.Math.Max(0, System.Math.Min(index, images.Count));
+            images.Insert(index, image);
+            while (keys.Count < index)
+                keys.Add(string.Empty);
+            keys.Insert(index, key ?? string.Empty);
+        }
+
         internal void Clear() { images.Clear(); keys.Clear(); }
 
         public IEnumerator GetEnumerator() { return images.GetEnumerator(); }

@@ -10,6 +10,9 @@ namespace DevExpress.Utils
 
         public int Add(BaseToolTipItem item) { items.Add(item); return items.Count - 1; }
 
+        /// <summary>Adds a text entry.</summary>
+        public int Add(string text) { return Add(new ToolTipItem { Text = text }); }
+
         public BaseToolTipItem this[int index] { get { return items[index]; } }
 
         public int Count { get { return items.Count; } }

@@ -72,8 +72,8 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        /// <summary>A click toggles the state; in a radio group (RadioGroupIndex set) it only checks.</summary>
-        void Toggle()
+        /// <summary>Toggles the state as a click does; in a radio group (RadioGroupIndex set) it only checks.</summary>
+        public void Toggle()
         {
             if (!Enabled || Properties.ReadOnly)
                 return;

@@ -75,7 +75,12 @@ namespace DevExpress.XtraEditors
                     KeyPreview = true, ControlBox = false
                 };
                 popupForm.Deactivate += (s, e) => { if (popupForm.Visible) ClosePopup(PopupCloseMode.Normal); };
-                popupForm.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) ClosePopup(PopupCloseMode.Cancel); };
+                popupForm.KeyDown += (s, e) => {
+                    if (e.KeyCode == Keys.Escape)
+                        ClosePopup(PopupCloseMode.Cancel);
+                    else if (Properties.CloseUpKey != null && e.KeyData == Properties.CloseUpKey.Key)
+                        ClosePopup(PopupCloseMode.CloseUpKey);
+                };
             }
             popupContent = content;
             contentParent = content.Parent;
@@ -86,7 +91,8 @@ namespace DevExpress.XtraEditors
             if (wanted.Height > 0) size.Height = wanted.Height;
             size.Width = Math.Max(size.Width, Math.Max(Width, Properties.PopupFormMinSize.Width));
             size.Height = Math.Max(size.Height, Properties.PopupFormMinSize.Height);
-            popupForm.FormBorderStyle = Properties.PopupSizeable ? FormBorderStyle.SizableToolWindow : FormBorderStyle.None;
+            popupForm.FormBorderStyle = Properties.PopupSizeable ? FormBorderStyle.SizableToolWindow
+                : Properties.PopupBorderStyle == PopupBorderStyles.NoBorder ? FormBorderStyle.None : FormBorderStyle.FixedSingle;
             contentParent?.Controls.Remove(content);
             content.Dock = DockStyle.Fill;
             popupForm.Controls.Add(content);

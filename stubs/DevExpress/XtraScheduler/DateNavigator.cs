@@ -25,7 +25,7 @@ namespace DevExpress.XtraScheduler
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 
         /// <summary>The settings of the time editor under the calendar.</summary>
-        public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
+        public RepositoryItemPopupBase CalendarTimeProperties { get; } = new RepositoryItemPopupBase();
 
         public bool AllowAnimatedContentChange { get; set; }
         public bool BoldAppointmentDates { get; set; }

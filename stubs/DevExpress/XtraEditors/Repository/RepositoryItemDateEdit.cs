@@ -10,7 +10,11 @@ namespace DevExpress.XtraEditors.Repository
         public override string EditorTypeName { get { return "DateEdit"; } }
 
         /// <summary>The settings of the time part shown under the calendar.</summary>
-        public RepositoryItemButtonEdit CalendarTimeProperties { get; } = new RepositoryItemButtonEdit();
+        public RepositoryItemPopupBase CalendarTimeProperties { get; } = new RepositoryItemPopupBase();
+
+        public DefaultBoolean CalendarTimeEditing { get; set; }
+        public bool HighlightHolidays { get; set; } = true;
+        public DefaultBoolean HighlightTodayCell { get; set; }
 
         public DayOfWeek FirstDayOfWeek { get; set; } = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek;
         public DefaultBoolean ShowOk { get; set; }

@@ -14,6 +14,12 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowPopupCloseButton { get; set; } = true;
         public ShowDropDown ShowDropDown { get; set; }
 
+        /// <summary>The key that closes the open drop-down.</summary>
+        public DevExpress.Utils.KeyShortcut CloseUpKey { get; set; }
+
+        /// <summary>NoBorder: the drop-down has no frame.</summary>
+        public PopupBorderStyles PopupBorderStyle { get; set; }
+
         /// <summary>Raised before the drop-down opens; cancelling keeps it closed.</summary>
         public event CancelEventHandler QueryPopUp;
 

@@ -469,6 +469,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 old.RowsRemoved -= Grid_RowsChanged;
                 old.DataBindingComplete -= Grid_DataBindingComplete;
                 old.KeyPress -= Grid_KeyPress;
+                old.Leave -= Grid_Leave;
             }
             shown.Clear();
             DataGridView grid = Grid;
@@ -491,6 +492,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.RowsRemoved += Grid_RowsChanged;
             grid.DataBindingComplete += Grid_DataBindingComplete;
             grid.KeyPress += Grid_KeyPress;
+            grid.Leave += Grid_Leave;
             OnColumnsChanged();
             ApplyOptions();
         }
@@ -569,6 +571,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         void Grid_Scroll(object sender, ScrollEventArgs e) { CloseEditor(); }
+
+        /// <summary>When the focus leaves the grid, the open editor's value goes into the data.</summary>
+        void Grid_Leave(object sender, EventArgs e) { PostEditor(); }
 
         /// <summary>Pressing the mouse on a cell with an editor opens the editor there.</summary>
         void Grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
