@@ -13,14 +13,14 @@ namespace Wizard2004 {
 	/// Summary description for AboutPriravioDialog.
 	/// </summary>
 	public class AboutPriravioDialog : Form {
-		private Label labelVersion;
-		private Label lblCopyright;
-		private Label labelStatus;
-		private Label labelSN;
-		private Label lblCaptionStatus;
-		private Label lblCaptionVersion;
-		private Label lblExpiration;
-		private Label lblExpDate;
+		private System.Windows.Forms.Label labelVersion;
+		private System.Windows.Forms.Label lblCopyright;
+		private System.Windows.Forms.Label labelStatus;
+		private System.Windows.Forms.Label labelSN;
+		private System.Windows.Forms.Label lblCaptionStatus;
+		private System.Windows.Forms.Label lblCaptionVersion;
+		private System.Windows.Forms.Label lblExpiration;
+		private System.Windows.Forms.Label lblExpDate;
 		private TextEdit txtSN;
 		private SimpleButton buttonOK;
 		private PictureEdit logoPicture;

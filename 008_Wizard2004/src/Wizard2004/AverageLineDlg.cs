@@ -48,6 +48,60 @@ namespace Wizard2004
 
 		#region Construction and Destruction
 
+		/// <summary>
+		/// Edits a copy of the line; GetSelectedLine returns the copy after OK. The value limits
+		/// come from the axes the line can be placed on.
+		/// </summary>
+		public AverageLineDlg(IChartPolicy chart, LinearAxis yAxis, LinearAxis y2Axis, AverageLine line, bool hasY2Axis)
+		{
+			InitializeComponent();
+			OnInitializeStrings();
+			m_chart = chart;
+			m_averageLine = (AverageLine)line.Clone();
+			m_hasY2Axis = hasY2Axis;
+			if (yAxis != null)
+			{
+				m_yAxisMaximumScaleValue = yAxis.MaxValue;
+				m_yAxisMinimumScaleValue = yAxis.MinValue;
+			}
+			if (y2Axis != null)
+			{
+				m_y2AxisMaximumScaleValue = y2Axis.MaxValue;
+				m_y2AxisMinimumScaleValue = y2Axis.MinValue;
+			}
+			m_CurrentYAxis = m_NewYAxis = m_averageLine.YAxis;
+			m_useCalY = m_averageLine.YAxis == DimensionEnum.YAxis && m_averageLine.LineStatus == AdornmentLineStatus.NotSet;
+			m_useCalY2 = m_averageLine.YAxis == DimensionEnum.YAxis2 && m_averageLine.LineStatus == AdornmentLineStatus.NotSet;
+			m_supportsCalculation = AverageLine.ChartSupportCalculation(chart);
+			curentValueOfXAxis = m_averageLine.Value;
+
+			m_doingPreviewRedraw = true;
+			colorComboBox.Colors = WizColor.WizardColors;
+			colorComboBox.SelectedColor = m_averageLine.Color;
+			lineStyleComboBox.SetLineColor(m_averageLine.Color.Color);
+			lineStyleComboBox.SelectedItem = m_averageLine.LineDashStyle;
+			widthUpDown.Value = LineStyle.GetWidthInPoints(m_averageLine.LineWidth);
+			labelTextBox.Text = m_averageLine.Title;
+			titleAndValueRadioButton.Checked = m_averageLine.TitleInLabelText && m_averageLine.ValueInLabelText;
+			titleOnlyRadioButton.Checked = m_averageLine.TitleInLabelText && !m_averageLine.ValueInLabelText;
+			valueOnlyRadioButton.Checked = !m_averageLine.TitleInLabelText;
+			valueTextBox.Text = curentValueOfXAxis.ToString();
+			calculatedValueRadioButton.Enabled = m_supportsCalculation;
+			calculatedValueRadioButton.Checked = m_supportsCalculation && m_averageLine.LineStatus == AdornmentLineStatus.NotSet;
+			userValueRadioButton.Checked = !calculatedValueRadioButton.Checked;
+			valueTextBox.Enabled = userValueRadioButton.Checked;
+			PopulateAxisCombo(hasY2Axis);
+			axisComboBox.SelectedItem = EnumHelper.GetDescriptionString(m_averageLine.YAxis);
+
+			m_NumberFormatter = m_averageLine.NumberFormatFollowsDefaults;
+			if (m_NumberFormatter || m_averageLine.ValueNumberFormat == null)
+				m_customNumberFormat = (NumberFormat)(m_averageLine.YAxis == DimensionEnum.YAxis2 ? (m_chart as ILinearY2Axis).Y2Axis.NumberFormat : (m_chart as ILinearYAxis).YAxis.NumberFormat).Clone();
+			else
+				m_customNumberFormat = (NumberFormat)m_averageLine.ValueNumberFormat.Clone();
+			numberFormatEditor.InitializeFormatEditor(m_customNumberFormat, ref m_units, ref m_currencies, true);
+			m_doingPreviewRedraw = false;
+		}
+
 		protected override void Dispose( bool disposing )
 		{
 			if( disposing )

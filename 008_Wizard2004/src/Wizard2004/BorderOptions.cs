@@ -29,14 +29,14 @@ namespace Wizard2004
 		private CheckBox chkLeft;
 		private CheckBox chkBottom;
 		private CheckBox chkTop;
-		private Label label1;
-		private Label label2;
+		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label label2;
 		private Panel pnlPreview;
 		private GroupBox groupBox4;
         private ColorComboBox ccrBorderColorCombo;
         private LineStyleComboBox lstSelect;
-		private Label label3;
-		private Label label4;
+		private System.Windows.Forms.Label label3;
+		private System.Windows.Forms.Label label4;
 		/// <summary>
 		/// True while code, not the user, is setting controls from the border, so change handlers
 		/// do not treat it as an edit.

@@ -10,19 +10,19 @@ namespace Wizard2004
 		private Button	                    buttonOk;
 		private TabControl				tabControl1;
 		private TabPage					tabPage1;
-		private Label					labelDescription;
-		private Label					labelType;
-		private Label					labelChartCreatedVersion;
-		private Label					labelChartCreated;
-		private Label					labelCreated;
-		private Label					labelPresentationValue;
-		private Label					label2;
-		private Label					labelOfficeValue;
-		private Label					label4;
+		private System.Windows.Forms.Label					labelDescription;
+		private System.Windows.Forms.Label					labelType;
+		private System.Windows.Forms.Label					labelChartCreatedVersion;
+		private System.Windows.Forms.Label					labelChartCreated;
+		private System.Windows.Forms.Label					labelCreated;
+		private System.Windows.Forms.Label					labelPresentationValue;
+		private System.Windows.Forms.Label					label2;
+		private System.Windows.Forms.Label					labelOfficeValue;
+		private System.Windows.Forms.Label					label4;
 		private GroupBox				groupBox1;
 		private GroupBox				groupBox2;
-		private Label					labelChartModifiedVersion;
-		private Label					labelChartModified;
+		private System.Windows.Forms.Label					labelChartModifiedVersion;
+		private System.Windows.Forms.Label					labelChartModified;
 		private GroupBox				groupBox4;
 		private TextBox         labelChartType;
 		private TextBox         labelChartDescription;
@@ -32,13 +32,13 @@ namespace Wizard2004
 		private ColumnHeader			Type;
 		private ColumnHeader			Date;
 		private ColumnHeader			Version;
-		private Label					labelCreatedVersion;
-		private Label					labelModifiedVersion;
-		private Label					labelModified;
+		private System.Windows.Forms.Label					labelCreatedVersion;
+		private System.Windows.Forms.Label					labelModifiedVersion;
+		private System.Windows.Forms.Label					labelModified;
 		private Button	buttonShowLogFile;
 
 
-		private Label labelLogFile;
+		private System.Windows.Forms.Label labelLogFile;
 		private System.Windows.Forms.Label labelHistory;
 		private System.Windows.Forms.Label labelPaletteValue;
 		private System.Windows.Forms.Label labelPalettename;  

@@ -14,12 +14,12 @@ namespace Wizard2004
         private NumericUpDown maximumFontSizeUpDown;
         private Button setDefaultsButton;
         private IFitTestParameters parameters;
-        private Label fontRelationLabel;
-        private Label fontSizeSpreadLabel;
-        private Label fontSizeDecrementLabel;
-        private Label maximumFontSizeLabel;
-        private Label minimumFontSizeLabel;
-        private Label smartPlaceMinimumFontSizeLabel;
+        private System.Windows.Forms.Label fontRelationLabel;
+        private System.Windows.Forms.Label fontSizeSpreadLabel;
+        private System.Windows.Forms.Label fontSizeDecrementLabel;
+        private System.Windows.Forms.Label maximumFontSizeLabel;
+        private System.Windows.Forms.Label minimumFontSizeLabel;
+        private System.Windows.Forms.Label smartPlaceMinimumFontSizeLabel;
         private System.ComponentModel.Container components;
 
         protected override void Dispose(bool disposing)
@@ -36,17 +36,17 @@ namespace Wizard2004
             System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(FitTestCtrl));
             this.fitTestGroupBox = new GroupBox();
             this.smartPlaceMinimumFontSizeUpDown = new NumericUpDown();
-            this.fontRelationLabel = new Label();
+            this.fontRelationLabel = new System.Windows.Forms.Label();
             this.quotientUpDown = new NumericUpDown();
-            this.fontSizeSpreadLabel = new Label();
+            this.fontSizeSpreadLabel = new System.Windows.Forms.Label();
             this.fontSizeDecrementUpDown = new NumericUpDown();
             this.fontSizeSpreadUpDown = new NumericUpDown();
             this.minimumFontSizeUpDown = new NumericUpDown();
             this.maximumFontSizeUpDown = new NumericUpDown();
-            this.fontSizeDecrementLabel = new Label();
-            this.maximumFontSizeLabel = new Label();
-            this.minimumFontSizeLabel = new Label();
-            this.smartPlaceMinimumFontSizeLabel = new Label();
+            this.fontSizeDecrementLabel = new System.Windows.Forms.Label();
+            this.maximumFontSizeLabel = new System.Windows.Forms.Label();
+            this.minimumFontSizeLabel = new System.Windows.Forms.Label();
+            this.smartPlaceMinimumFontSizeLabel = new System.Windows.Forms.Label();
             this.setDefaultsButton = new Button();
             this.fitTestGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)this.smartPlaceMinimumFontSizeUpDown).BeginInit();

@@ -21,20 +21,20 @@ namespace Wizard2004
 			// after it in the same block overrides the resource value. Renaming a control breaks
 			// its resource lookup.
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormatChartDlg));
-			this.q92rwkfcI0 = new System.Windows.Forms.TabControl();
+			this.tcMain = new System.Windows.Forms.TabControl();
 			this.wA5rJ3WYAQ = new System.Windows.Forms.TabPage();
-			this.pkLXYjuD0a = new Wizard2004.Controls.DateLineAbsoluteCtrl();
+			this.absoluteDateLineCtrl = new Wizard2004.Controls.DateLineAbsoluteCtrl();
 			this.YE1XxLhDqp = new System.Windows.Forms.GroupBox();
 			this.ebV6qrYOT8 = new System.Windows.Forms.Label();
 			this.tVP6VNMgvC = new System.Windows.Forms.Label();
 			this.qmSXBV5PV7 = new System.Windows.Forms.Label();
-			this.ujBXamhwDk = new Wizard2004.Controls.AlignmentCtrl();
-			this.jggX6bpX9A = new Wizard2004.Controls.AlignmentCtrl();
-			this.jtUXNd9DBs = new Wizard2004.Controls.ResourcesCtrl();
+			this.resource1AlignmentCtrl = new Wizard2004.Controls.AlignmentCtrl();
+			this.resource2AlignmentCtrl = new Wizard2004.Controls.AlignmentCtrl();
+			this.resourceColumnsCtrl = new Wizard2004.Controls.ResourcesCtrl();
 			this.Y9brkF9eOR = new System.Windows.Forms.GroupBox();
 			this.F4JrgGAY1m = new WizNumericUpDown();
 			this.ADXXgcN8nF = new System.Windows.Forms.GroupBox();
-			this.HmPXZ0aETq = new System.Windows.Forms.CheckBox();
+			this.chkTransparent = new System.Windows.Forms.CheckBox();
 			this.QPuXI0R24P = new System.Windows.Forms.GroupBox();
 			this.OiXXvNp4r8 = new System.Windows.Forms.CheckBox();
 			this.ntJrmnlwma = new System.Windows.Forms.GroupBox();
@@ -44,29 +44,29 @@ namespace Wizard2004
 			this.ah0rxkB69t = new System.Windows.Forms.GroupBox();
 			this.CU6rcuugXB = new System.Windows.Forms.Panel();
 			this.jTJrsf9iY7 = new ChartControl();
-			this.r0DXSAgyQS = new DateLineRelativeCtrl();
-			this.ambXRjeVkh = new System.Windows.Forms.TabPage();
+			this.relativeDateLineCtrl = new DateLineRelativeCtrl();
+			this.tabTimeScale = new System.Windows.Forms.TabPage();
 			this.YA8XjVM5mV = new System.Windows.Forms.GroupBox();
-			this.I2t6AZXSTs = new System.Windows.Forms.CheckBox();
-			this.kD26GQTOhK = new System.Windows.Forms.ComboBox();
-			this.N5YXzUS4ur = new System.Windows.Forms.CheckBox();
+			this.chkHighLightPeriod = new System.Windows.Forms.CheckBox();
+			this.cboLabelPosition = new System.Windows.Forms.ComboBox();
+			this.chkShowLabels = new System.Windows.Forms.CheckBox();
 			this.Yx0XWvkQZb = new System.Windows.Forms.GroupBox();
-			this.hS8XbZ8IG8 = new System.Windows.Forms.Panel();
-			this.zIhX5sOXqO = new ChartControl();
+			this.pnlTimeScalePreview = new System.Windows.Forms.Panel();
+			this.chartPreview = new ChartControl();
 			this.HbyXdvTa8P = new System.Windows.Forms.GroupBox();
-			this.f9gXo50p4U = new System.Windows.Forms.ComboBox();
-			this.o2BX4PQcpg = new System.Windows.Forms.ComboBox();
+			this.ultraTimeformatLevel1Type = new System.Windows.Forms.ComboBox();
+			this.ultraTimeformatLevel2Type = new System.Windows.Forms.ComboBox();
 			this.IOLXfZ6Pwr = new System.Windows.Forms.Label();
 			this.hBkXlYmXsL = new System.Windows.Forms.Label();
-			this.feqXXAa3H8 = new System.Windows.Forms.Panel();
-			this.yc2XcIpEJy = new System.Windows.Forms.TabPage();
-			this.QPFXr5GXor = new Wizard2004.Controls.ShadingCtrl();
-			this.fVMX7wRJeA = new Wizard2004.Controls.GridLinesCtrl();
+			this.pnlDateRange = new System.Windows.Forms.Panel();
+			this.tabGridlines = new System.Windows.Forms.TabPage();
+			this.wizHeadersCtrl = new Wizard2004.Controls.ShadingCtrl();
+			this.gridlinesCtrl = new Wizard2004.Controls.GridLinesCtrl();
 			this.f11XsP7DsC = new System.Windows.Forms.GroupBox();
-			this.wLdX8TgcmN = new System.Windows.Forms.Panel();
-			this.FpqXmGqGWJ = new ChartControl();
+			this.pnlGridlinesPreview = new System.Windows.Forms.Panel();
+			this.gridlinesPreview = new ChartControl();
 			this.lJarfVLQrb = new System.Windows.Forms.TabPage();
-			this.P32rQNX4AT = new FormatTotalsCtrl();
+			this.vBarTotals = new FormatTotalsCtrl();
 			this.a5tXthnjNf = new System.Windows.Forms.TabPage();
 			this.BDbX3p1C74 = new System.Windows.Forms.GroupBox();
 			this.PbhXCbLFGH = new System.Windows.Forms.Label();
@@ -122,12 +122,12 @@ namespace Wizard2004
 			this.dPsrzFoW3X = new System.Windows.Forms.CheckBox();
 			this.BUrrNuHNeI = new System.Windows.Forms.TabPage();
 			this.cJgX2jfQsG = new System.Windows.Forms.GroupBox();
-			this.OrEXe4urIi = new NumberFormatEditor();
+			this.numberFormatCtrl = new NumberFormatEditor();
 			this.EnPrYxsrw5 = new System.Windows.Forms.GroupBox();
-			this.fWGXwH0IDu = new System.Windows.Forms.CheckBox();
+			this.chkIncludeObjectCount = new System.Windows.Forms.CheckBox();
 			this.tqZrr4PSlO = new System.Windows.Forms.CheckBox();
-			this.kr9rS4GE09 = new System.Windows.Forms.CheckBox();
-			this.amKr7KJWTs = new System.Windows.Forms.CheckBox();
+			this.chkIncludeIntercept = new System.Windows.Forms.CheckBox();
+			this.chkIncludeSlope = new System.Windows.Forms.CheckBox();
 			this.XiY6ElH849 = new System.Windows.Forms.TabPage();
 			this.tRu6ecbXkr = new System.Windows.Forms.GroupBox();
 			this.emA6IoQvLu = new System.Windows.Forms.Panel();
@@ -138,19 +138,19 @@ namespace Wizard2004
 			this.aBW6nmNpdW = new System.Windows.Forms.PictureBox();
 			this.BJF6955ld1 = new System.Windows.Forms.Label();
 			this.do16Clhtit = new System.Windows.Forms.Label();
-			this.FA96icmtgP = new System.Windows.Forms.TextBox();
-			this.ow26OWcVYA = new System.Windows.Forms.TextBox();
+			this.txtANSIFont = new System.Windows.Forms.TextBox();
+			this.txtAsianFont = new System.Windows.Forms.TextBox();
 			this.Jlc6HaSCvd = new System.Windows.Forms.Label();
 			this.hqu6phStyZ = new System.Windows.Forms.Label();
-			this.rdd6LeyFjr = new System.Windows.Forms.ListBox();
-			this.aSf6MtY6nV = new System.Windows.Forms.ListBox();
+			this.lstExistingFonts = new System.Windows.Forms.ListBox();
+			this.lstAsianFonts = new System.Windows.Forms.ListBox();
 			this.Etn6tPcO4H = new System.Windows.Forms.Label();
-			this.AKv6RcUFtp = new System.Windows.Forms.TabPage();
+			this.growthLinesTab = new System.Windows.Forms.TabPage();
 			this.yqx6xIh7a6 = new System.Windows.Forms.GroupBox();
 			this.lU468uRZkA = new System.Windows.Forms.Button();
 			this.uc66PiUwSx = new System.Windows.Forms.Button();
 			this.Ler6TPEcSK = new System.Windows.Forms.Button();
-			this.H7i64j54iT = new System.Windows.Forms.ListView();
+			this.lstGrowthLines = new System.Windows.Forms.ListView();
 			this.oid6oK3OEP = new System.Windows.Forms.ColumnHeader();
 			this.V2t656MO4F = new System.Windows.Forms.ColumnHeader();
 			this.JgI6Wexufl = new System.Windows.Forms.ColumnHeader();
@@ -161,7 +161,7 @@ namespace Wizard2004
 			this.iug6cqAEHd = new System.Windows.Forms.Button();
 			this.HcS6sG966U = new System.Windows.Forms.Button();
 			this.kbd6m7fvsZ = new System.Windows.Forms.Button();
-			this.lTw6y9Lkax = new System.Windows.Forms.TabPage();
+			this.barComparisonTab = new System.Windows.Forms.TabPage();
 			this.XsX6kcbFXr = new System.Windows.Forms.GroupBox();
 			this.DrP6QpKEv0 = new System.Windows.Forms.Button();
 			this.sPg6ZmGiCK = new System.Windows.Forms.Button();
@@ -182,7 +182,7 @@ namespace Wizard2004
 			// Each SuspendLayout here is matched by a ResumeLayout(false) near the end. This keeps
 			// every container from re-laying out after each Add and property change. Remove one
 			// half and the containers either lay out repeatedly or stay suspended.
-			this.q92rwkfcI0.SuspendLayout();
+			this.tcMain.SuspendLayout();
 			this.wA5rJ3WYAQ.SuspendLayout();
 			this.YE1XxLhDqp.SuspendLayout();
 			this.Y9brkF9eOR.SuspendLayout();
@@ -192,14 +192,14 @@ namespace Wizard2004
 			this.ntJrmnlwma.SuspendLayout();
 			this.ah0rxkB69t.SuspendLayout();
 			this.CU6rcuugXB.SuspendLayout();
-			this.ambXRjeVkh.SuspendLayout();
+			this.tabTimeScale.SuspendLayout();
 			this.YA8XjVM5mV.SuspendLayout();
 			this.Yx0XWvkQZb.SuspendLayout();
-			this.hS8XbZ8IG8.SuspendLayout();
+			this.pnlTimeScalePreview.SuspendLayout();
 			this.HbyXdvTa8P.SuspendLayout();
-			this.yc2XcIpEJy.SuspendLayout();
+			this.tabGridlines.SuspendLayout();
 			this.f11XsP7DsC.SuspendLayout();
-			this.wLdX8TgcmN.SuspendLayout();
+			this.pnlGridlinesPreview.SuspendLayout();
 			this.lJarfVLQrb.SuspendLayout();
 			this.a5tXthnjNf.SuspendLayout();
 			this.BDbX3p1C74.SuspendLayout();
@@ -234,11 +234,11 @@ namespace Wizard2004
 			this.BtC6hwkHkT.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.UYp6JAXNAn)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aBW6nmNpdW)).BeginInit();
-			this.AKv6RcUFtp.SuspendLayout();
+			this.growthLinesTab.SuspendLayout();
 			this.yqx6xIh7a6.SuspendLayout();
 			this.HHW6dgDZuA.SuspendLayout();
 			this.TKh6lNjb2B.SuspendLayout();
-			this.lTw6y9Lkax.SuspendLayout();
+			this.barComparisonTab.SuspendLayout();
 			this.XsX6kcbFXr.SuspendLayout();
 			this.Ujb6Xj9l1S.SuspendLayout();
 			this.aGP66Omdsn.SuspendLayout();
@@ -246,26 +246,26 @@ namespace Wizard2004
 			// 
 			// q92rwkfcI0
 			// 
-			resources.ApplyResources(this.q92rwkfcI0, "q92rwkfcI0");
+			resources.ApplyResources(this.tcMain, "q92rwkfcI0");
 			// Tabs appear in the order they are added, and SelectedIndex refers to that order.
 			// Reordering these lines changes which page any index-based code reaches.
-			this.q92rwkfcI0.Controls.Add(this.wA5rJ3WYAQ);
-			this.q92rwkfcI0.Controls.Add(this.ambXRjeVkh);
-			this.q92rwkfcI0.Controls.Add(this.yc2XcIpEJy);
-			this.q92rwkfcI0.Controls.Add(this.lJarfVLQrb);
-			this.q92rwkfcI0.Controls.Add(this.a5tXthnjNf);
-			this.q92rwkfcI0.Controls.Add(this.Y7drdePwM4);
-			this.q92rwkfcI0.Controls.Add(this.w6vXOY9jjc);
-			this.q92rwkfcI0.Controls.Add(this.rmDr4JebVb);
-			this.q92rwkfcI0.Controls.Add(this.q1SrXkX0aU);
-			this.q92rwkfcI0.Controls.Add(this.BUrrNuHNeI);
-			this.q92rwkfcI0.Controls.Add(this.XiY6ElH849);
-			this.q92rwkfcI0.Controls.Add(this.BtC6hwkHkT);
-			this.q92rwkfcI0.Controls.Add(this.AKv6RcUFtp);
-			this.q92rwkfcI0.Controls.Add(this.lTw6y9Lkax);
-			this.q92rwkfcI0.Name = "q92rwkfcI0";
+			this.tcMain.Controls.Add(this.wA5rJ3WYAQ);
+			this.tcMain.Controls.Add(this.tabTimeScale);
+			this.tcMain.Controls.Add(this.tabGridlines);
+			this.tcMain.Controls.Add(this.lJarfVLQrb);
+			this.tcMain.Controls.Add(this.a5tXthnjNf);
+			this.tcMain.Controls.Add(this.Y7drdePwM4);
+			this.tcMain.Controls.Add(this.w6vXOY9jjc);
+			this.tcMain.Controls.Add(this.rmDr4JebVb);
+			this.tcMain.Controls.Add(this.q1SrXkX0aU);
+			this.tcMain.Controls.Add(this.BUrrNuHNeI);
+			this.tcMain.Controls.Add(this.XiY6ElH849);
+			this.tcMain.Controls.Add(this.BtC6hwkHkT);
+			this.tcMain.Controls.Add(this.growthLinesTab);
+			this.tcMain.Controls.Add(this.barComparisonTab);
+			this.tcMain.Name = "q92rwkfcI0";
 			// The dialog opens on the first tab added above.
-			this.q92rwkfcI0.SelectedIndex = 0;
+			this.tcMain.SelectedIndex = 0;
 			// 
 			// wA5rJ3WYAQ
 			// 
@@ -273,24 +273,24 @@ namespace Wizard2004
 			this.wA5rJ3WYAQ.BackColor = System.Drawing.SystemColors.Control;
 			// Child order sets z-order. Controls added earlier are drawn above those added later
 			// where they overlap.
-			this.wA5rJ3WYAQ.Controls.Add(this.pkLXYjuD0a);
+			this.wA5rJ3WYAQ.Controls.Add(this.absoluteDateLineCtrl);
 			this.wA5rJ3WYAQ.Controls.Add(this.YE1XxLhDqp);
 			this.wA5rJ3WYAQ.Controls.Add(this.Y9brkF9eOR);
 			this.wA5rJ3WYAQ.Controls.Add(this.ADXXgcN8nF);
 			this.wA5rJ3WYAQ.Controls.Add(this.QPuXI0R24P);
 			this.wA5rJ3WYAQ.Controls.Add(this.ntJrmnlwma);
 			this.wA5rJ3WYAQ.Controls.Add(this.ah0rxkB69t);
-			this.wA5rJ3WYAQ.Controls.Add(this.r0DXSAgyQS);
+			this.wA5rJ3WYAQ.Controls.Add(this.relativeDateLineCtrl);
 			this.wA5rJ3WYAQ.Name = "wA5rJ3WYAQ";
 			// 
 			// pkLXYjuD0a
 			// 
-			resources.ApplyResources(this.pkLXYjuD0a, "pkLXYjuD0a");
-			this.pkLXYjuD0a.DateLineSelected = false;
+			resources.ApplyResources(this.absoluteDateLineCtrl, "pkLXYjuD0a");
+			this.absoluteDateLineCtrl.DateLineSelected = false;
 			// This fixed date is only the value set at design time. Any date the user should see
 			// has to be set after this method runs.
-			this.pkLXYjuD0a.DateSelected = new System.DateTime(2006, 4, 21, 9, 1, 5, 484);
-			this.pkLXYjuD0a.Name = "pkLXYjuD0a";
+			this.absoluteDateLineCtrl.DateSelected = new System.DateTime(2006, 4, 21, 9, 1, 5, 484);
+			this.absoluteDateLineCtrl.Name = "pkLXYjuD0a";
 			// 
 			// YE1XxLhDqp
 			// 
@@ -298,9 +298,9 @@ namespace Wizard2004
 			this.YE1XxLhDqp.Controls.Add(this.ebV6qrYOT8);
 			this.YE1XxLhDqp.Controls.Add(this.tVP6VNMgvC);
 			this.YE1XxLhDqp.Controls.Add(this.qmSXBV5PV7);
-			this.YE1XxLhDqp.Controls.Add(this.ujBXamhwDk);
-			this.YE1XxLhDqp.Controls.Add(this.jggX6bpX9A);
-			this.YE1XxLhDqp.Controls.Add(this.jtUXNd9DBs);
+			this.YE1XxLhDqp.Controls.Add(this.resource1AlignmentCtrl);
+			this.YE1XxLhDqp.Controls.Add(this.resource2AlignmentCtrl);
+			this.YE1XxLhDqp.Controls.Add(this.resourceColumnsCtrl);
 			this.YE1XxLhDqp.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.YE1XxLhDqp.Name = "YE1XxLhDqp";
 			this.YE1XxLhDqp.TabStop = false;
@@ -322,22 +322,22 @@ namespace Wizard2004
 			// 
 			// ujBXamhwDk
 			// 
-			resources.ApplyResources(this.ujBXamhwDk, "ujBXamhwDk");
-			this.ujBXamhwDk.Alignment = System.Drawing.ContentAlignment.MiddleCenter;
-			this.ujBXamhwDk.Name = "ujBXamhwDk";
+			resources.ApplyResources(this.resource1AlignmentCtrl, "ujBXamhwDk");
+			this.resource1AlignmentCtrl.Alignment = System.Drawing.ContentAlignment.MiddleCenter;
+			this.resource1AlignmentCtrl.Name = "ujBXamhwDk";
 			// 
 			// jggX6bpX9A
 			// 
-			resources.ApplyResources(this.jggX6bpX9A, "jggX6bpX9A");
-			this.jggX6bpX9A.Alignment = System.Drawing.ContentAlignment.MiddleCenter;
-			this.jggX6bpX9A.Name = "jggX6bpX9A";
+			resources.ApplyResources(this.resource2AlignmentCtrl, "jggX6bpX9A");
+			this.resource2AlignmentCtrl.Alignment = System.Drawing.ContentAlignment.MiddleCenter;
+			this.resource2AlignmentCtrl.Name = "jggX6bpX9A";
 			// 
 			// jtUXNd9DBs
 			// 
-			resources.ApplyResources(this.jtUXNd9DBs, "jtUXNd9DBs");
+			resources.ApplyResources(this.resourceColumnsCtrl, "jtUXNd9DBs");
 			// This control is limited to the X-axis set of resource columns.
-			this.jtUXNd9DBs.Columns = Wizard2004.Controls.ResourcesCtrl.ResourceColumnSelection.XAxis;
-			this.jtUXNd9DBs.Name = "jtUXNd9DBs";
+			this.resourceColumnsCtrl.Columns = ResourceColumnSelection.XAxis;
+			this.resourceColumnsCtrl.Name = "jtUXNd9DBs";
 			// 
 			// Y9brkF9eOR
 			// 
@@ -355,23 +355,23 @@ namespace Wizard2004
 			// after the cap, so later values are always checked against it.
 			this.F4JrgGAY1m.Maximum = new decimal(new int[] { 360, 0, 0, 0 });
 			this.F4JrgGAY1m.Name = "F4JrgGAY1m";
-			this.F4JrgGAY1m.ValueChanged += new System.EventHandler(this.UQVSKAdNh7);
+			this.F4JrgGAY1m.ValueChanged += new System.EventHandler(this.pieangleup_ValueChanged);
 			// 
 			// ADXXgcN8nF
 			// 
 			resources.ApplyResources(this.ADXXgcN8nF, "ADXXgcN8nF");
-			this.ADXXgcN8nF.Controls.Add(this.HmPXZ0aETq);
+			this.ADXXgcN8nF.Controls.Add(this.chkTransparent);
 			this.ADXXgcN8nF.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.ADXXgcN8nF.Name = "ADXXgcN8nF";
 			this.ADXXgcN8nF.TabStop = false;
 			// 
 			// HmPXZ0aETq
 			// 
-			resources.ApplyResources(this.HmPXZ0aETq, "HmPXZ0aETq");
-			this.HmPXZ0aETq.Name = "HmPXZ0aETq";
+			resources.ApplyResources(this.chkTransparent, "HmPXZ0aETq");
+			this.chkTransparent.Name = "HmPXZ0aETq";
 			// CheckedChanged fires on programmatic changes as well as clicks. Setting Checked
 			// while loading also runs this handler.
-			this.HmPXZ0aETq.CheckedChanged += new System.EventHandler(this.GHDrqYeJTc);
+			this.chkTransparent.CheckedChanged += new System.EventHandler(this.chkTransparent_CheckedChanged);
 			// 
 			// QPuXI0R24P
 			// 
@@ -385,7 +385,7 @@ namespace Wizard2004
 			// 
 			resources.ApplyResources(this.OiXXvNp4r8, "OiXXvNp4r8");
 			this.OiXXvNp4r8.Name = "OiXXvNp4r8";
-			this.OiXXvNp4r8.CheckedChanged += new System.EventHandler(this.BEC7SMH7OY);
+			this.OiXXvNp4r8.CheckedChanged += new System.EventHandler(this.ViewChartFrame_CheckedChanged);
 			// 
 			// ntJrmnlwma
 			// 
@@ -404,19 +404,19 @@ namespace Wizard2004
 			// All three radio buttons share one handler. Changing the choice raises it once for
 			// the button being cleared and once for the one being set, so the handler should check
 			// which button is now Checked.
-			this.Ccar2NXAFr.CheckedChanged += new System.EventHandler(this.ftqSyYEj0g);
+			this.Ccar2NXAFr.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
 			// 
 			// nXJreUGGLc
 			// 
 			resources.ApplyResources(this.nXJreUGGLc, "nXJreUGGLc");
 			this.nXJreUGGLc.Name = "nXJreUGGLc";
-			this.nXJreUGGLc.CheckedChanged += new System.EventHandler(this.ftqSyYEj0g);
+			this.nXJreUGGLc.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
 			// 
 			// sSYrIH90B9
 			// 
 			resources.ApplyResources(this.sSYrIH90B9, "sSYrIH90B9");
 			this.sSYrIH90B9.Name = "sSYrIH90B9";
-			this.sSYrIH90B9.CheckedChanged += new System.EventHandler(this.ftqSyYEj0g);
+			this.sSYrIH90B9.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
 			// 
 			// ah0rxkB69t
 			// 
@@ -449,91 +449,91 @@ namespace Wizard2004
 			// 
 			// r0DXSAgyQS
 			// 
-			resources.ApplyResources(this.r0DXSAgyQS, "r0DXSAgyQS");
-			this.r0DXSAgyQS.DateLineSelected = false;
+			resources.ApplyResources(this.relativeDateLineCtrl, "r0DXSAgyQS");
+			this.relativeDateLineCtrl.DateLineSelected = false;
 			// The relative date-line control starts at a zero offset.
-			this.r0DXSAgyQS.DateSelected = ((long)(0));
-			this.r0DXSAgyQS.Name = "r0DXSAgyQS";
+			this.relativeDateLineCtrl.DateSelected = ((long)(0));
+			this.relativeDateLineCtrl.Name = "r0DXSAgyQS";
 			// 
 			// ambXRjeVkh
 			// 
-			resources.ApplyResources(this.ambXRjeVkh, "ambXRjeVkh");
-			this.ambXRjeVkh.BackColor = System.Drawing.SystemColors.Control;
-			this.ambXRjeVkh.Controls.Add(this.YA8XjVM5mV);
-			this.ambXRjeVkh.Controls.Add(this.Yx0XWvkQZb);
-			this.ambXRjeVkh.Controls.Add(this.HbyXdvTa8P);
-			this.ambXRjeVkh.Controls.Add(this.feqXXAa3H8);
-			this.ambXRjeVkh.Name = "ambXRjeVkh";
+			resources.ApplyResources(this.tabTimeScale, "ambXRjeVkh");
+			this.tabTimeScale.BackColor = System.Drawing.SystemColors.Control;
+			this.tabTimeScale.Controls.Add(this.YA8XjVM5mV);
+			this.tabTimeScale.Controls.Add(this.Yx0XWvkQZb);
+			this.tabTimeScale.Controls.Add(this.HbyXdvTa8P);
+			this.tabTimeScale.Controls.Add(this.pnlDateRange);
+			this.tabTimeScale.Name = "ambXRjeVkh";
 			// 
 			// YA8XjVM5mV
 			// 
 			resources.ApplyResources(this.YA8XjVM5mV, "YA8XjVM5mV");
-			this.YA8XjVM5mV.Controls.Add(this.I2t6AZXSTs);
-			this.YA8XjVM5mV.Controls.Add(this.kD26GQTOhK);
-			this.YA8XjVM5mV.Controls.Add(this.N5YXzUS4ur);
+			this.YA8XjVM5mV.Controls.Add(this.chkHighLightPeriod);
+			this.YA8XjVM5mV.Controls.Add(this.cboLabelPosition);
+			this.YA8XjVM5mV.Controls.Add(this.chkShowLabels);
 			this.YA8XjVM5mV.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.YA8XjVM5mV.Name = "YA8XjVM5mV";
 			this.YA8XjVM5mV.TabStop = false;
 			// 
 			// I2t6AZXSTs
 			// 
-			resources.ApplyResources(this.I2t6AZXSTs, "I2t6AZXSTs");
-			this.I2t6AZXSTs.Name = "I2t6AZXSTs";
+			resources.ApplyResources(this.chkHighLightPeriod, "I2t6AZXSTs");
+			this.chkHighLightPeriod.Name = "I2t6AZXSTs";
 			// Both CheckStateChanged and Click are hooked. Click is raised only by user action,
 			// while CheckStateChanged also follows code that sets the state, so any logic meant
 			// only for the user belongs in the Click handler.
-			this.I2t6AZXSTs.CheckStateChanged += new System.EventHandler(this.l2jrnjgoMP);
-			this.I2t6AZXSTs.Click += new System.EventHandler(this.Rm2r17Xkmd);
+			this.chkHighLightPeriod.CheckStateChanged += new System.EventHandler(this.chkLabels_CheckedChanged);
+			this.chkHighLightPeriod.Click += new System.EventHandler(this.chkHighLightPeriod_CheckedChanged);
 			// 
 			// kD26GQTOhK
 			// 
-			resources.ApplyResources(this.kD26GQTOhK, "kD26GQTOhK");
+			resources.ApplyResources(this.cboLabelPosition, "kD26GQTOhK");
 			// DropDownList allows no typed text. The selection can only be one of the listed items
 			// or none.
-			this.kD26GQTOhK.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.kD26GQTOhK.Name = "kD26GQTOhK";
+			this.cboLabelPosition.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cboLabelPosition.Name = "kD26GQTOhK";
 			// SelectionChangeCommitted is raised only when the user commits a choice. Setting
 			// SelectedIndex from code doesn't raise it, so loading the list doesn't trigger the
 			// handler.
-			this.kD26GQTOhK.SelectionChangeCommitted += new System.EventHandler(this.V0orueYecO);
+			this.cboLabelPosition.SelectionChangeCommitted += new System.EventHandler(this.cboLabelPosition_SelectedIndexChanged);
 			// 
 			// N5YXzUS4ur
 			// 
-			resources.ApplyResources(this.N5YXzUS4ur, "N5YXzUS4ur");
-			this.N5YXzUS4ur.Name = "N5YXzUS4ur";
-			this.N5YXzUS4ur.Click += new System.EventHandler(this.QAkrClArQh);
+			resources.ApplyResources(this.chkShowLabels, "N5YXzUS4ur");
+			this.chkShowLabels.Name = "N5YXzUS4ur";
+			this.chkShowLabels.Click += new System.EventHandler(this.chkShowGanttDispLab_CheckedChanged);
 			// 
 			// Yx0XWvkQZb
 			// 
 			resources.ApplyResources(this.Yx0XWvkQZb, "Yx0XWvkQZb");
-			this.Yx0XWvkQZb.Controls.Add(this.hS8XbZ8IG8);
+			this.Yx0XWvkQZb.Controls.Add(this.pnlTimeScalePreview);
 			this.Yx0XWvkQZb.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.Yx0XWvkQZb.Name = "Yx0XWvkQZb";
 			this.Yx0XWvkQZb.TabStop = false;
 			// 
 			// hS8XbZ8IG8
 			// 
-			resources.ApplyResources(this.hS8XbZ8IG8, "hS8XbZ8IG8");
-			this.hS8XbZ8IG8.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.hS8XbZ8IG8.Controls.Add(this.zIhX5sOXqO);
-			this.hS8XbZ8IG8.Name = "hS8XbZ8IG8";
+			resources.ApplyResources(this.pnlTimeScalePreview, "hS8XbZ8IG8");
+			this.pnlTimeScalePreview.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.pnlTimeScalePreview.Controls.Add(this.chartPreview);
+			this.pnlTimeScalePreview.Name = "hS8XbZ8IG8";
 			// 
 			// zIhX5sOXqO
 			// 
-			resources.ApplyResources(this.zIhX5sOXqO, "zIhX5sOXqO");
-			this.zIhX5sOXqO.ChartPolicy = null;
-			this.zIhX5sOXqO.IsEnabled = true;
-			this.zIhX5sOXqO.Name = "zIhX5sOXqO";
-			this.zIhX5sOXqO.ResizeMode = false;
-			this.zIhX5sOXqO.TabStop = false;
-			this.zIhX5sOXqO.Thumbnail = false;
-			this.zIhX5sOXqO.ZoomPercentage = 1D;
+			resources.ApplyResources(this.chartPreview, "zIhX5sOXqO");
+			this.chartPreview.ChartPolicy = null;
+			this.chartPreview.IsEnabled = true;
+			this.chartPreview.Name = "zIhX5sOXqO";
+			this.chartPreview.ResizeMode = false;
+			this.chartPreview.TabStop = false;
+			this.chartPreview.Thumbnail = false;
+			this.chartPreview.ZoomPercentage = 1D;
 			// 
 			// HbyXdvTa8P
 			// 
 			resources.ApplyResources(this.HbyXdvTa8P, "HbyXdvTa8P");
-			this.HbyXdvTa8P.Controls.Add(this.f9gXo50p4U);
-			this.HbyXdvTa8P.Controls.Add(this.o2BX4PQcpg);
+			this.HbyXdvTa8P.Controls.Add(this.ultraTimeformatLevel1Type);
+			this.HbyXdvTa8P.Controls.Add(this.ultraTimeformatLevel2Type);
 			this.HbyXdvTa8P.Controls.Add(this.IOLXfZ6Pwr);
 			this.HbyXdvTa8P.Controls.Add(this.hBkXlYmXsL);
 			this.HbyXdvTa8P.FlatStyle = System.Windows.Forms.FlatStyle.System;
@@ -542,23 +542,23 @@ namespace Wizard2004
 			// 
 			// f9gXo50p4U
 			// 
-			resources.ApplyResources(this.f9gXo50p4U, "f9gXo50p4U");
-			this.f9gXo50p4U.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			resources.ApplyResources(this.ultraTimeformatLevel1Type, "f9gXo50p4U");
+			this.ultraTimeformatLevel1Type.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			// The drop-down list opens 300 pixels wide, wider than the box itself, so long entries
 			// stay readable.
-			this.f9gXo50p4U.DropDownWidth = 300;
-			this.f9gXo50p4U.Name = "f9gXo50p4U";
+			this.ultraTimeformatLevel1Type.DropDownWidth = 300;
+			this.ultraTimeformatLevel1Type.Name = "f9gXo50p4U";
 			// This handler runs only on a user-committed choice, like the other combo box on this
 			// page.
-			this.f9gXo50p4U.SelectionChangeCommitted += new System.EventHandler(this.KrDSSCmQtk);
+			this.ultraTimeformatLevel1Type.SelectionChangeCommitted += new System.EventHandler(this.cbTimeformatLevel1Type_SelectedIndexChanged);
 			// 
 			// o2BX4PQcpg
 			// 
-			resources.ApplyResources(this.o2BX4PQcpg, "o2BX4PQcpg");
-			this.o2BX4PQcpg.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.o2BX4PQcpg.DropDownWidth = 300;
-			this.o2BX4PQcpg.Name = "o2BX4PQcpg";
-			this.o2BX4PQcpg.SelectionChangeCommitted += new System.EventHandler(this.I4IS7KKfPw);
+			resources.ApplyResources(this.ultraTimeformatLevel2Type, "o2BX4PQcpg");
+			this.ultraTimeformatLevel2Type.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.ultraTimeformatLevel2Type.DropDownWidth = 300;
+			this.ultraTimeformatLevel2Type.Name = "o2BX4PQcpg";
+			this.ultraTimeformatLevel2Type.SelectionChangeCommitted += new System.EventHandler(this.cbTimeformatLevel2Type_SelectedIndexChanged);
 			// 
 			// IOLXfZ6Pwr
 			// 
@@ -574,71 +574,71 @@ namespace Wizard2004
 			// 
 			// feqXXAa3H8
 			// 
-			resources.ApplyResources(this.feqXXAa3H8, "feqXXAa3H8");
-			this.feqXXAa3H8.Name = "feqXXAa3H8";
+			resources.ApplyResources(this.pnlDateRange, "feqXXAa3H8");
+			this.pnlDateRange.Name = "feqXXAa3H8";
 			// 
 			// yc2XcIpEJy
 			// 
-			resources.ApplyResources(this.yc2XcIpEJy, "yc2XcIpEJy");
-			this.yc2XcIpEJy.BackColor = System.Drawing.SystemColors.Control;
-			this.yc2XcIpEJy.Controls.Add(this.QPFXr5GXor);
-			this.yc2XcIpEJy.Controls.Add(this.fVMX7wRJeA);
-			this.yc2XcIpEJy.Controls.Add(this.f11XsP7DsC);
-			this.yc2XcIpEJy.Name = "yc2XcIpEJy";
+			resources.ApplyResources(this.tabGridlines, "yc2XcIpEJy");
+			this.tabGridlines.BackColor = System.Drawing.SystemColors.Control;
+			this.tabGridlines.Controls.Add(this.wizHeadersCtrl);
+			this.tabGridlines.Controls.Add(this.gridlinesCtrl);
+			this.tabGridlines.Controls.Add(this.f11XsP7DsC);
+			this.tabGridlines.Name = "yc2XcIpEJy";
 			// 
 			// QPFXr5GXor
 			// 
-			resources.ApplyResources(this.QPFXr5GXor, "QPFXr5GXor");
-			this.QPFXr5GXor.Name = "QPFXr5GXor";
-			this.QPFXr5GXor.ShadingPeriod = null;
-			this.QPFXr5GXor.ShadingType = ShadingTypeEnum.None;
+			resources.ApplyResources(this.wizHeadersCtrl, "QPFXr5GXor");
+			this.wizHeadersCtrl.Name = "QPFXr5GXor";
+			this.wizHeadersCtrl.ShadingPeriod = null;
+			this.wizHeadersCtrl.ShadingType = ShadingTypeEnum.None;
 			// 
 			// fVMX7wRJeA
 			// 
-			resources.ApplyResources(this.fVMX7wRJeA, "fVMX7wRJeA");
-			this.fVMX7wRJeA.HorizontalTimeLineSelected = false;
-			this.fVMX7wRJeA.Name = "fVMX7wRJeA";
-			this.fVMX7wRJeA.TabStop = false;
-			this.fVMX7wRJeA.TaskDescriptionSelected = false;
-			this.fVMX7wRJeA.VerticalTimeLineSelected = HeaderTypeEnum.Default;
+			resources.ApplyResources(this.gridlinesCtrl, "fVMX7wRJeA");
+			this.gridlinesCtrl.HorizontalTimeLineSelected = false;
+			this.gridlinesCtrl.Name = "fVMX7wRJeA";
+			this.gridlinesCtrl.TabStop = false;
+			this.gridlinesCtrl.TaskDescriptionSelected = false;
+			this.gridlinesCtrl.VerticalTimeLineSelected = HeaderTypeEnum.Default;
 			// 
 			// f11XsP7DsC
 			// 
 			resources.ApplyResources(this.f11XsP7DsC, "f11XsP7DsC");
-			this.f11XsP7DsC.Controls.Add(this.wLdX8TgcmN);
+			this.f11XsP7DsC.Controls.Add(this.pnlGridlinesPreview);
 			this.f11XsP7DsC.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.f11XsP7DsC.Name = "f11XsP7DsC";
 			this.f11XsP7DsC.TabStop = false;
 			// 
 			// wLdX8TgcmN
 			// 
-			resources.ApplyResources(this.wLdX8TgcmN, "wLdX8TgcmN");
-			this.wLdX8TgcmN.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.wLdX8TgcmN.Controls.Add(this.FpqXmGqGWJ);
-			this.wLdX8TgcmN.Name = "wLdX8TgcmN";
+			resources.ApplyResources(this.pnlGridlinesPreview, "wLdX8TgcmN");
+			this.pnlGridlinesPreview.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.pnlGridlinesPreview.Controls.Add(this.gridlinesPreview);
+			this.pnlGridlinesPreview.Name = "wLdX8TgcmN";
 			// 
 			// FpqXmGqGWJ
 			// 
-			resources.ApplyResources(this.FpqXmGqGWJ, "FpqXmGqGWJ");
-			this.FpqXmGqGWJ.ChartPolicy = null;
-			this.FpqXmGqGWJ.IsEnabled = true;
-			this.FpqXmGqGWJ.Name = "FpqXmGqGWJ";
-			this.FpqXmGqGWJ.ResizeMode = false;
-			this.FpqXmGqGWJ.TabStop = false;
-			this.FpqXmGqGWJ.Thumbnail = false;
-			this.FpqXmGqGWJ.ZoomPercentage = 1D;
+			resources.ApplyResources(this.gridlinesPreview, "FpqXmGqGWJ");
+			this.gridlinesPreview.ChartPolicy = null;
+			this.gridlinesPreview.IsEnabled = true;
+			this.gridlinesPreview.Name = "FpqXmGqGWJ";
+			this.gridlinesPreview.ResizeMode = false;
+			this.gridlinesPreview.TabStop = false;
+			this.gridlinesPreview.Thumbnail = false;
+			this.gridlinesPreview.ZoomPercentage = 1D;
 			// 
 			// lJarfVLQrb
 			// 
 			resources.ApplyResources(this.lJarfVLQrb, "lJarfVLQrb");
 			this.lJarfVLQrb.BackColor = System.Drawing.SystemColors.Control;
-			this.lJarfVLQrb.Controls.Add(this.P32rQNX4AT);
+			this.lJarfVLQrb.Controls.Add(this.vBarTotals);
 			this.lJarfVLQrb.Name = "lJarfVLQrb";
 			// 
 			// P32rQNX4AT
 			// 
-			resources.ApplyResources(this.P32rQNX4AT, "P32rQNX4AT");
-			this.P32rQNX4AT.Name = "P32rQNX4AT";
+			resources.ApplyResources(this.vBarTotals, "P32rQNX4AT");
+			this.vBarTotals.Name = "P32rQNX4AT";
 			// 
 			// a5tXthnjNf
 			// 
@@ -675,7 +675,7 @@ namespace Wizard2004
 			this.Xu7XJtglmL.Name = "Xu7XJtglmL";
 			// ValueChanged also fires when code assigns Value, so initial loading runs this
 			// handler.
-			this.Xu7XJtglmL.ValueChanged += new System.EventHandler(this.lIISL6bH9x);
+			this.Xu7XJtglmL.ValueChanged += new System.EventHandler(this.numCompetitiveLine_ValueChanged);
 			// 
 			// fTeXnP1ak2
 			// 
@@ -688,7 +688,7 @@ namespace Wizard2004
 			resources.ApplyResources(this.GDEX9U4pmV, "GDEX9U4pmV");
 			this.GDEX9U4pmV.DecimalPlaces = 1;
 			this.GDEX9U4pmV.Name = "GDEX9U4pmV";
-			this.GDEX9U4pmV.ValueChanged += new System.EventHandler(this.j2tSptIhgv);
+			this.GDEX9U4pmV.ValueChanged += new System.EventHandler(this.numGrowthLine_ValueChanged);
 			// 
 			// WP4X0nesSh
 			// 
@@ -701,7 +701,7 @@ namespace Wizard2004
 			resources.ApplyResources(this.dSDXET3Tye, "dSDXET3Tye");
 			this.dSDXET3Tye.DecimalPlaces = 1;
 			this.dSDXET3Tye.Name = "dSDXET3Tye";
-			this.dSDXET3Tye.ValueChanged += new System.EventHandler(this.iAuSHDmkZO);
+			this.dSDXET3Tye.ValueChanged += new System.EventHandler(this.numShareLine_ValueChanged);
 			// 
 			// BSgXUbbGD4
 			// 
@@ -766,7 +766,7 @@ namespace Wizard2004
 			this.dtlXTEWrvB.Name = "dtlXTEWrvB";
 			// This spacing up-down keeps the default decimal places and increment, so it steps in
 			// whole numbers.
-			this.dtlXTEWrvB.ValueChanged += new System.EventHandler(this.Bs7SiFP6MM);
+			this.dtlXTEWrvB.ValueChanged += new System.EventHandler(this.VerticalLineValue_ValueChanged);
 			// 
 			// P8YXKbe0X1
 			// 
@@ -779,7 +779,7 @@ namespace Wizard2004
 			resources.ApplyResources(this.gZ9XDYbJNX, "gZ9XDYbJNX");
 			this.gZ9XDYbJNX.Name = "gZ9XDYbJNX";
 			// This checkbox's CheckedChanged also fires on programmatic changes.
-			this.gZ9XDYbJNX.CheckedChanged += new System.EventHandler(this.sQVSqmoSMU);
+			this.gZ9XDYbJNX.CheckedChanged += new System.EventHandler(this.VerticalLineVisible_CheckedChanged);
 			// 
 			// iAZXFZ77Zu
 			// 
@@ -801,13 +801,13 @@ namespace Wizard2004
 			// 
 			resources.ApplyResources(this.LMCXkljHUZ, "LMCXkljHUZ");
 			this.LMCXkljHUZ.Name = "LMCXkljHUZ";
-			this.LMCXkljHUZ.ValueChanged += new System.EventHandler(this.l91ShQcC0o);
+			this.LMCXkljHUZ.ValueChanged += new System.EventHandler(this.HorizontalLineValue_ValueChanged);
 			// 
 			// qBkXQfL0Am
 			// 
 			resources.ApplyResources(this.qBkXQfL0Am, "qBkXQfL0Am");
 			this.qBkXQfL0Am.Name = "qBkXQfL0Am";
-			this.qBkXQfL0Am.CheckedChanged += new System.EventHandler(this.kWvSVImuyy);
+			this.qBkXQfL0Am.CheckedChanged += new System.EventHandler(this.HorizontalLineVisible_CheckedChanged);
 			// 
 			// wSNXMclSRQ
 			// 
@@ -866,19 +866,19 @@ namespace Wizard2004
 			// 
 			resources.ApplyResources(this.qyL6K1YvQ5, "qyL6K1YvQ5");
 			this.qyL6K1YvQ5.Name = "qyL6K1YvQ5";
-			this.qyL6K1YvQ5.Click += new System.EventHandler(this.okRSwq6tmf);
+			this.qyL6K1YvQ5.Click += new System.EventHandler(this.btnRestoreAll_Click);
 			// 
 			// RxK6D82c96
 			// 
 			resources.ApplyResources(this.RxK6D82c96, "RxK6D82c96");
 			this.RxK6D82c96.Name = "RxK6D82c96";
-			this.RxK6D82c96.Click += new System.EventHandler(this.JxVS1BwNfp);
+			this.RxK6D82c96.Click += new System.EventHandler(this.btnDelete_Click);
 			// 
 			// IjX6F65YPF
 			// 
 			resources.ApplyResources(this.IjX6F65YPF, "IjX6F65YPF");
 			this.IjX6F65YPF.Name = "IjX6F65YPF";
-			this.IjX6F65YPF.Click += new System.EventHandler(this.JlVSuJnh2V);
+			this.IjX6F65YPF.Click += new System.EventHandler(this.btnDeleteAll_Click);
 			// 
 			// JqZr8D7Wje
 			// 
@@ -909,7 +909,7 @@ namespace Wizard2004
 			this.JqZr8D7Wje.View = System.Windows.Forms.View.Details;
 			// DoubleClick on the list is raised only after a row is hit. The handler still needs
 			// to cope with an empty selection.
-			this.JqZr8D7Wje.DoubleClick += new System.EventHandler(this.gI3S3kCtHB);
+			this.JqZr8D7Wje.DoubleClick += new System.EventHandler(this.EditSelectedLine);
 			// 
 			// nbnrPXNSHS
 			// 
@@ -939,19 +939,19 @@ namespace Wizard2004
 			// 
 			resources.ApplyResources(this.FWir58lIT5, "FWir58lIT5");
 			this.FWir58lIT5.Name = "FWir58lIT5";
-			this.FWir58lIT5.Click += new System.EventHandler(this.O0CSUAq4nB);
+			this.FWir58lIT5.Click += new System.EventHandler(this.btnRestore_Click);
 			// 
 			// Jx5rWrxfj3
 			// 
 			resources.ApplyResources(this.Jx5rWrxfj3, "Jx5rWrxfj3");
 			this.Jx5rWrxfj3.Name = "Jx5rWrxfj3";
-			this.Jx5rWrxfj3.Click += new System.EventHandler(this.iNGSCV4uZM);
+			this.Jx5rWrxfj3.Click += new System.EventHandler(this.btnEdit_Click);
 			// 
 			// g7PrbrcQiZ
 			// 
 			resources.ApplyResources(this.g7PrbrcQiZ, "g7PrbrcQiZ");
 			this.g7PrbrcQiZ.Name = "g7PrbrcQiZ";
-			this.g7PrbrcQiZ.Click += new System.EventHandler(this.wI6SnInAM2);
+			this.g7PrbrcQiZ.Click += new System.EventHandler(this.btnAdd_Click);
 			// 
 			// q1SrXkX0aU
 			// 
@@ -1027,7 +1027,7 @@ namespace Wizard2004
 			// 0.50.
 			this.jU9XV36QRq.Increment = new decimal(new int[] { 5, 0, 0, 65536 });
 			this.jU9XV36QRq.Name = "jU9XV36QRq";
-			this.jU9XV36QRq.ValueChanged += new System.EventHandler(this.djT7zrGL3v);
+			this.jU9XV36QRq.ValueChanged += new System.EventHandler(this.NormativeBandIntercept_ValueChanged);
 			// 
 			// yp6XALNSU0
 			// 
@@ -1036,7 +1036,7 @@ namespace Wizard2004
 			// Same half-unit step as the previous up-down, encoded the same way.
 			this.yp6XALNSU0.Increment = new decimal(new int[] { 5, 0, 0, 65536 });
 			this.yp6XALNSU0.Name = "yp6XALNSU0";
-			this.yp6XALNSU0.ValueChanged += new System.EventHandler(this.MfWSGexBoS);
+			this.yp6XALNSU0.ValueChanged += new System.EventHandler(this.NormativeBandWidth_ValueChanged);
 			// 
 			// FFoXG1muey
 			// 
@@ -1045,14 +1045,14 @@ namespace Wizard2004
 			// Same half-unit step as the other two up-downs in this group.
 			this.FFoXG1muey.Increment = new decimal(new int[] { 5, 0, 0, 65536 });
 			this.FFoXG1muey.Name = "FFoXG1muey";
-			this.FFoXG1muey.ValueChanged += new System.EventHandler(this.JXD7j0U73O);
+			this.FFoXG1muey.ValueChanged += new System.EventHandler(this.NormativeBandSlope_ValueChanged);
 			// 
 			// dPsrzFoW3X
 			// 
 			resources.ApplyResources(this.dPsrzFoW3X, "dPsrzFoW3X");
 			this.dPsrzFoW3X.Name = "dPsrzFoW3X";
 			// This checkbox's handler also runs when code sets Checked.
-			this.dPsrzFoW3X.CheckedChanged += new System.EventHandler(this.Xow7aHQ2BI);
+			this.dPsrzFoW3X.CheckedChanged += new System.EventHandler(this.NormativeBandAutomatic_CheckedChanged);
 			// 
 			// BUrrNuHNeI
 			// 
@@ -1065,33 +1065,33 @@ namespace Wizard2004
 			// cJgX2jfQsG
 			// 
 			resources.ApplyResources(this.cJgX2jfQsG, "cJgX2jfQsG");
-			this.cJgX2jfQsG.Controls.Add(this.OrEXe4urIi);
+			this.cJgX2jfQsG.Controls.Add(this.numberFormatCtrl);
 			this.cJgX2jfQsG.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.cJgX2jfQsG.Name = "cJgX2jfQsG";
 			this.cJgX2jfQsG.TabStop = false;
 			// 
 			// OrEXe4urIi
 			// 
-			resources.ApplyResources(this.OrEXe4urIi, "OrEXe4urIi");
-			this.OrEXe4urIi.Name = "OrEXe4urIi";
+			resources.ApplyResources(this.numberFormatCtrl, "OrEXe4urIi");
+			this.numberFormatCtrl.Name = "OrEXe4urIi";
 			// 
 			// EnPrYxsrw5
 			// 
 			resources.ApplyResources(this.EnPrYxsrw5, "EnPrYxsrw5");
-			this.EnPrYxsrw5.Controls.Add(this.fWGXwH0IDu);
+			this.EnPrYxsrw5.Controls.Add(this.chkIncludeObjectCount);
 			this.EnPrYxsrw5.Controls.Add(this.tqZrr4PSlO);
-			this.EnPrYxsrw5.Controls.Add(this.kr9rS4GE09);
-			this.EnPrYxsrw5.Controls.Add(this.amKr7KJWTs);
+			this.EnPrYxsrw5.Controls.Add(this.chkIncludeIntercept);
+			this.EnPrYxsrw5.Controls.Add(this.chkIncludeSlope);
 			this.EnPrYxsrw5.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.EnPrYxsrw5.Name = "EnPrYxsrw5";
 			this.EnPrYxsrw5.TabStop = false;
 			// 
 			// fWGXwH0IDu
 			// 
-			resources.ApplyResources(this.fWGXwH0IDu, "fWGXwH0IDu");
+			resources.ApplyResources(this.chkIncludeObjectCount, "fWGXwH0IDu");
 			// These four checkboxes have no handlers, so their state counts only when it is read,
 			// for example on OK.
-			this.fWGXwH0IDu.Name = "fWGXwH0IDu";
+			this.chkIncludeObjectCount.Name = "fWGXwH0IDu";
 			// 
 			// tqZrr4PSlO
 			// 
@@ -1100,13 +1100,13 @@ namespace Wizard2004
 			// 
 			// kr9rS4GE09
 			// 
-			resources.ApplyResources(this.kr9rS4GE09, "kr9rS4GE09");
-			this.kr9rS4GE09.Name = "kr9rS4GE09";
+			resources.ApplyResources(this.chkIncludeIntercept, "kr9rS4GE09");
+			this.chkIncludeIntercept.Name = "kr9rS4GE09";
 			// 
 			// amKr7KJWTs
 			// 
-			resources.ApplyResources(this.amKr7KJWTs, "amKr7KJWTs");
-			this.amKr7KJWTs.Name = "amKr7KJWTs";
+			resources.ApplyResources(this.chkIncludeSlope, "amKr7KJWTs");
+			this.chkIncludeSlope.Name = "amKr7KJWTs";
 			// 
 			// XiY6ElH849
 			// 
@@ -1153,7 +1153,7 @@ namespace Wizard2004
 			this.Eu562i2Myq.BackColor = System.Drawing.SystemColors.Control;
 			// BorderChange uses the control's own delegate type. The handler's signature must
 			// match BorderOptions.BorderChanged.
-			this.Eu562i2Myq.BorderChange += new BorderOptions.BorderChanged(this.m6a7Xl0QCm);
+			this.Eu562i2Myq.BorderChange += new BorderOptions.BorderChanged(this.BorderOptions_Changed);
 			// 
 			// BtC6hwkHkT
 			// 
@@ -1163,12 +1163,12 @@ namespace Wizard2004
 			this.BtC6hwkHkT.Controls.Add(this.aBW6nmNpdW);
 			this.BtC6hwkHkT.Controls.Add(this.BJF6955ld1);
 			this.BtC6hwkHkT.Controls.Add(this.do16Clhtit);
-			this.BtC6hwkHkT.Controls.Add(this.FA96icmtgP);
-			this.BtC6hwkHkT.Controls.Add(this.ow26OWcVYA);
+			this.BtC6hwkHkT.Controls.Add(this.txtANSIFont);
+			this.BtC6hwkHkT.Controls.Add(this.txtAsianFont);
 			this.BtC6hwkHkT.Controls.Add(this.Jlc6HaSCvd);
 			this.BtC6hwkHkT.Controls.Add(this.hqu6phStyZ);
-			this.BtC6hwkHkT.Controls.Add(this.rdd6LeyFjr);
-			this.BtC6hwkHkT.Controls.Add(this.aSf6MtY6nV);
+			this.BtC6hwkHkT.Controls.Add(this.lstExistingFonts);
+			this.BtC6hwkHkT.Controls.Add(this.lstAsianFonts);
 			this.BtC6hwkHkT.Controls.Add(this.Etn6tPcO4H);
 			this.BtC6hwkHkT.Name = "BtC6hwkHkT";
 			// 
@@ -1196,18 +1196,18 @@ namespace Wizard2004
 			// 
 			// FA96icmtgP
 			// 
-			resources.ApplyResources(this.FA96icmtgP, "FA96icmtgP");
-			this.FA96icmtgP.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.FA96icmtgP.Name = "FA96icmtgP";
+			resources.ApplyResources(this.txtANSIFont, "FA96icmtgP");
+			this.txtANSIFont.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.txtANSIFont.Name = "FA96icmtgP";
 			// TextChanged fires on every keystroke and on programmatic assignment of Text.
-			this.FA96icmtgP.TextChanged += new System.EventHandler(this.p8ISjQEnRf);
+			this.txtANSIFont.TextChanged += new System.EventHandler(this.txtANSIFont_TextChanged);
 			// 
 			// ow26OWcVYA
 			// 
-			resources.ApplyResources(this.ow26OWcVYA, "ow26OWcVYA");
-			this.ow26OWcVYA.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.ow26OWcVYA.Name = "ow26OWcVYA";
-			this.ow26OWcVYA.TextChanged += new System.EventHandler(this.h4YS6AVj0F);
+			resources.ApplyResources(this.txtAsianFont, "ow26OWcVYA");
+			this.txtAsianFont.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.txtAsianFont.Name = "ow26OWcVYA";
+			this.txtAsianFont.TextChanged += new System.EventHandler(this.lshFonts_SelectedIndexChanged);
 			// 
 			// Jlc6HaSCvd
 			// 
@@ -1221,26 +1221,26 @@ namespace Wizard2004
 			// 
 			// rdd6LeyFjr
 			// 
-			resources.ApplyResources(this.rdd6LeyFjr, "rdd6LeyFjr");
+			resources.ApplyResources(this.lstExistingFonts, "rdd6LeyFjr");
 			// The Window background color keeps this list looking editable, matching the other
 			// list.
-			this.rdd6LeyFjr.BackColor = System.Drawing.SystemColors.Window;
-			this.rdd6LeyFjr.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.rdd6LeyFjr.Name = "rdd6LeyFjr";
+			this.lstExistingFonts.BackColor = System.Drawing.SystemColors.Window;
+			this.lstExistingFonts.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.lstExistingFonts.Name = "rdd6LeyFjr";
 			// A sorted list box reorders items as they are added. Indices refer to sorted
 			// positions, not insertion order.
-			this.rdd6LeyFjr.Sorted = true;
-			this.rdd6LeyFjr.DoubleClick += new System.EventHandler(this.MBTSzDkduv);
+			this.lstExistingFonts.Sorted = true;
+			this.lstExistingFonts.DoubleClick += new System.EventHandler(this.ddlFonts_SelectedIndexChanged);
 			// 
 			// aSf6MtY6nV
 			// 
-			resources.ApplyResources(this.aSf6MtY6nV, "aSf6MtY6nV");
-			this.aSf6MtY6nV.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.aSf6MtY6nV.Name = "aSf6MtY6nV";
+			resources.ApplyResources(this.lstAsianFonts, "aSf6MtY6nV");
+			this.lstAsianFonts.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.lstAsianFonts.Name = "aSf6MtY6nV";
 			// Also sorted, so moving an item between the two lists keeps each in alphabetical
 			// order.
-			this.aSf6MtY6nV.Sorted = true;
-			this.aSf6MtY6nV.DoubleClick += new System.EventHandler(this.rkPSBGxBrw);
+			this.lstAsianFonts.Sorted = true;
+			this.lstAsianFonts.DoubleClick += new System.EventHandler(this.lshFontChoices_SelectedIndexChanged);
 			// 
 			// Etn6tPcO4H
 			// 
@@ -1249,10 +1249,10 @@ namespace Wizard2004
 			// 
 			// AKv6RcUFtp
 			// 
-			resources.ApplyResources(this.AKv6RcUFtp, "AKv6RcUFtp");
-			this.AKv6RcUFtp.BackColor = System.Drawing.SystemColors.Control;
-			this.AKv6RcUFtp.Controls.Add(this.yqx6xIh7a6);
-			this.AKv6RcUFtp.Name = "AKv6RcUFtp";
+			resources.ApplyResources(this.growthLinesTab, "AKv6RcUFtp");
+			this.growthLinesTab.BackColor = System.Drawing.SystemColors.Control;
+			this.growthLinesTab.Controls.Add(this.yqx6xIh7a6);
+			this.growthLinesTab.Name = "AKv6RcUFtp";
 			// 
 			// yqx6xIh7a6
 			// 
@@ -1260,7 +1260,7 @@ namespace Wizard2004
 			this.yqx6xIh7a6.Controls.Add(this.lU468uRZkA);
 			this.yqx6xIh7a6.Controls.Add(this.uc66PiUwSx);
 			this.yqx6xIh7a6.Controls.Add(this.Ler6TPEcSK);
-			this.yqx6xIh7a6.Controls.Add(this.H7i64j54iT);
+			this.yqx6xIh7a6.Controls.Add(this.lstGrowthLines);
 			this.yqx6xIh7a6.Controls.Add(this.HHW6dgDZuA);
 			this.yqx6xIh7a6.Controls.Add(this.iug6cqAEHd);
 			this.yqx6xIh7a6.Controls.Add(this.HcS6sG966U);
@@ -1273,41 +1273,41 @@ namespace Wizard2004
 			// 
 			resources.ApplyResources(this.lU468uRZkA, "lU468uRZkA");
 			this.lU468uRZkA.Name = "lU468uRZkA";
-			this.lU468uRZkA.Click += new System.EventHandler(this.i3ASRuYR4I);
+			this.lU468uRZkA.Click += new System.EventHandler(this.cmdClearBeta_Click);
 			// 
 			// uc66PiUwSx
 			// 
 			resources.ApplyResources(this.uc66PiUwSx, "uc66PiUwSx");
 			this.uc66PiUwSx.Name = "uc66PiUwSx";
-			this.uc66PiUwSx.Click += new System.EventHandler(this.hJnSIkl9j4);
+			this.uc66PiUwSx.Click += new System.EventHandler(this.cmdDelete_Click);
 			// 
 			// Ler6TPEcSK
 			// 
 			resources.ApplyResources(this.Ler6TPEcSK, "Ler6TPEcSK");
 			this.Ler6TPEcSK.Name = "Ler6TPEcSK";
-			this.Ler6TPEcSK.Click += new System.EventHandler(this.oZRSvYVqLx);
+			this.Ler6TPEcSK.Click += new System.EventHandler(this.cmdClear_Click);
 			// 
 			// H7i64j54iT
 			// 
-			resources.ApplyResources(this.H7i64j54iT, "H7i64j54iT");
-			this.H7i64j54iT.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			resources.ApplyResources(this.lstGrowthLines, "H7i64j54iT");
+			this.lstGrowthLines.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			// Four columns, indexed in the order added.
-			this.H7i64j54iT.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+			this.lstGrowthLines.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
 						this.oid6oK3OEP,
 						this.V2t656MO4F,
 						this.JgI6Wexufl,
 						this.P4X6bUyesl});
-			this.H7i64j54iT.FullRowSelect = true;
-			this.H7i64j54iT.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
-			this.H7i64j54iT.HideSelection = false;
-			this.H7i64j54iT.MultiSelect = false;
-			this.H7i64j54iT.Name = "H7i64j54iT";
-			this.H7i64j54iT.Scrollable = false;
-			this.H7i64j54iT.UseCompatibleStateImageBehavior = false;
-			this.H7i64j54iT.View = System.Windows.Forms.View.Details;
+			this.lstGrowthLines.FullRowSelect = true;
+			this.lstGrowthLines.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+			this.lstGrowthLines.HideSelection = false;
+			this.lstGrowthLines.MultiSelect = false;
+			this.lstGrowthLines.Name = "H7i64j54iT";
+			this.lstGrowthLines.Scrollable = false;
+			this.lstGrowthLines.UseCompatibleStateImageBehavior = false;
+			this.lstGrowthLines.View = System.Windows.Forms.View.Details;
 			// This list uses MouseDoubleClick, which carries the click position and button. The
 			// other lists use plain DoubleClick.
-			this.H7i64j54iT.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.f8VSmn4s10);
+			this.lstGrowthLines.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.MoveComparisonLine);
 			// 
 			// oid6oK3OEP
 			// 
@@ -1354,25 +1354,25 @@ namespace Wizard2004
 			// 
 			resources.ApplyResources(this.iug6cqAEHd, "iug6cqAEHd");
 			this.iug6cqAEHd.Name = "iug6cqAEHd";
-			this.iug6cqAEHd.Click += new System.EventHandler(this.WBMSeOhjv0);
+			this.iug6cqAEHd.Click += new System.EventHandler(this.cmdReset_Click);
 			// 
 			// HcS6sG966U
 			// 
 			resources.ApplyResources(this.HcS6sG966U, "HcS6sG966U");
 			this.HcS6sG966U.Name = "HcS6sG966U";
-			this.HcS6sG966U.Click += new System.EventHandler(this.DnOS2RM5vI);
+			this.HcS6sG966U.Click += new System.EventHandler(this.cmdModify_Click);
 			// 
 			// kbd6m7fvsZ
 			// 
 			resources.ApplyResources(this.kbd6m7fvsZ, "kbd6m7fvsZ");
 			this.kbd6m7fvsZ.Name = "kbd6m7fvsZ";
-			this.kbd6m7fvsZ.Click += new System.EventHandler(this.HYnSEufRpo);
+			this.kbd6m7fvsZ.Click += new System.EventHandler(this.cmdNew_Click);
 			// 
 			// lTw6y9Lkax
 			// 
-			resources.ApplyResources(this.lTw6y9Lkax, "lTw6y9Lkax");
-			this.lTw6y9Lkax.Controls.Add(this.XsX6kcbFXr);
-			this.lTw6y9Lkax.Name = "lTw6y9Lkax";
+			resources.ApplyResources(this.barComparisonTab, "lTw6y9Lkax");
+			this.barComparisonTab.Controls.Add(this.XsX6kcbFXr);
+			this.barComparisonTab.Name = "lTw6y9Lkax";
 			// 
 			// XsX6kcbFXr
 			// 
@@ -1393,19 +1393,19 @@ namespace Wizard2004
 			// 
 			resources.ApplyResources(this.DrP6QpKEv0, "DrP6QpKEv0");
 			this.DrP6QpKEv0.Name = "DrP6QpKEv0";
-			this.DrP6QpKEv0.Click += new System.EventHandler(this.n2NSPJejdQ);
+			this.DrP6QpKEv0.Click += new System.EventHandler(this.buttonComparisonRestoreAll_Click);
 			// 
 			// sPg6ZmGiCK
 			// 
 			resources.ApplyResources(this.sPg6ZmGiCK, "sPg6ZmGiCK");
 			this.sPg6ZmGiCK.Name = "sPg6ZmGiCK";
-			this.sPg6ZmGiCK.Click += new System.EventHandler(this.XH0SbynPvu);
+			this.sPg6ZmGiCK.Click += new System.EventHandler(this.Button_ComparisonDelete_Click);
 			// 
 			// uRg6gMFt7h
 			// 
 			resources.ApplyResources(this.uRg6gMFt7h, "uRg6gMFt7h");
 			this.uRg6gMFt7h.Name = "uRg6gMFt7h";
-			this.uRg6gMFt7h.Click += new System.EventHandler(this.lcDS8tQJ6R);
+			this.uRg6gMFt7h.Click += new System.EventHandler(this.Button_ComparisonBarDeleteAll_Click);
 			// 
 			// saY6NqWUKa
 			// 
@@ -1426,7 +1426,7 @@ namespace Wizard2004
 			this.saY6NqWUKa.UseCompatibleStateImageBehavior = false;
 			this.saY6NqWUKa.View = System.Windows.Forms.View.Details;
 			// A double-click runs the same kind of edit action as on the other list pages.
-			this.saY6NqWUKa.DoubleClick += new System.EventHandler(this.YI5STvMSo6);
+			this.saY6NqWUKa.DoubleClick += new System.EventHandler(this.listViewLines_DoubleClick);
 			// 
 			// e716YOvtW3
 			// 
@@ -1473,19 +1473,19 @@ namespace Wizard2004
 			// 
 			resources.ApplyResources(this.vD66BKCH5R, "vD66BKCH5R");
 			this.vD66BKCH5R.Name = "vD66BKCH5R";
-			this.vD66BKCH5R.Click += new System.EventHandler(this.q4WSWkgpbm);
+			this.vD66BKCH5R.Click += new System.EventHandler(this.ComparisonRestore_Click);
 			// 
 			// P5l6jUH91o
 			// 
 			resources.ApplyResources(this.P5l6jUH91o, "P5l6jUH91o");
 			this.P5l6jUH91o.Name = "P5l6jUH91o";
-			this.P5l6jUH91o.Click += new System.EventHandler(this.EupS5giCEw);
+			this.P5l6jUH91o.Click += new System.EventHandler(this.comparisonbutton_Click);
 			// 
 			// c1L6zxrNp5
 			// 
 			resources.ApplyResources(this.c1L6zxrNp5, "c1L6zxrNp5");
 			this.c1L6zxrNp5.Name = "c1L6zxrNp5";
-			this.c1L6zxrNp5.Click += new System.EventHandler(this.Na1SoXhRZ3);
+			this.c1L6zxrNp5.Click += new System.EventHandler(this.Button_ComparisonAdd_Click);
 			// 
 			// PvyrELDDBW
 			// 
@@ -1504,7 +1504,7 @@ namespace Wizard2004
 			this.p3YrvQ2JpO.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.p3YrvQ2JpO.Name = "p3YrvQ2JpO";
 			// The OK button's Click handler runs before the dialog closes.
-			this.p3YrvQ2JpO.Click += new System.EventHandler(this.FX7rA5XH4s);
+			this.p3YrvQ2JpO.Click += new System.EventHandler(this.plotOKBtn_Click);
 			// 
 			// FormatChartDlg
 			// 
@@ -1517,7 +1517,7 @@ namespace Wizard2004
 			// every page. Added before the tab control, they draw above it.
 			this.Controls.Add(this.PvyrELDDBW);
 			this.Controls.Add(this.p3YrvQ2JpO);
-			this.Controls.Add(this.q92rwkfcI0);
+			this.Controls.Add(this.tcMain);
 			// A fixed dialog border with no maximize, minimize or size grip keeps the resource
 			// layout at its designed size.
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -1529,11 +1529,11 @@ namespace Wizard2004
 			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
 			// The Load handler runs once, after all controls here exist and before the dialog
 			// first shows. It is the point where data can be pushed into the controls.
-			this.Load += new System.EventHandler(this.yZ2rVAOFiy);
+			this.Load += new System.EventHandler(this.FormatChartDlg_Load);
 			// HelpRequested is raised on F1 for the form and any control that doesn't handle it
 			// itself.
-			this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.zAvr0topke);
-			this.q92rwkfcI0.ResumeLayout(false);
+			this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.OnHelpRequested);
+			this.tcMain.ResumeLayout(false);
 			this.wA5rJ3WYAQ.ResumeLayout(false);
 			this.YE1XxLhDqp.ResumeLayout(false);
 			this.Y9brkF9eOR.ResumeLayout(false);
@@ -1543,17 +1543,17 @@ namespace Wizard2004
 			this.ntJrmnlwma.ResumeLayout(false);
 			this.ah0rxkB69t.ResumeLayout(false);
 			this.CU6rcuugXB.ResumeLayout(false);
-			this.ambXRjeVkh.ResumeLayout(false);
+			this.tabTimeScale.ResumeLayout(false);
 			this.YA8XjVM5mV.ResumeLayout(false);
 			// This group and the border-options page also get PerformLayout, so their auto-sized
 			// children are measured right away.
 			this.YA8XjVM5mV.PerformLayout();
 			this.Yx0XWvkQZb.ResumeLayout(false);
-			this.hS8XbZ8IG8.ResumeLayout(false);
+			this.pnlTimeScalePreview.ResumeLayout(false);
 			this.HbyXdvTa8P.ResumeLayout(false);
-			this.yc2XcIpEJy.ResumeLayout(false);
+			this.tabGridlines.ResumeLayout(false);
 			this.f11XsP7DsC.ResumeLayout(false);
-			this.wLdX8TgcmN.ResumeLayout(false);
+			this.pnlGridlinesPreview.ResumeLayout(false);
 			this.lJarfVLQrb.ResumeLayout(false);
 			this.a5tXthnjNf.ResumeLayout(false);
 			this.BDbX3p1C74.ResumeLayout(false);
@@ -1589,11 +1589,11 @@ namespace Wizard2004
 			this.BtC6hwkHkT.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.UYp6JAXNAn)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aBW6nmNpdW)).EndInit();
-			this.AKv6RcUFtp.ResumeLayout(false);
+			this.growthLinesTab.ResumeLayout(false);
 			this.yqx6xIh7a6.ResumeLayout(false);
 			this.HHW6dgDZuA.ResumeLayout(false);
 			this.TKh6lNjb2B.ResumeLayout(false);
-			this.lTw6y9Lkax.ResumeLayout(false);
+			this.barComparisonTab.ResumeLayout(false);
 			this.XsX6kcbFXr.ResumeLayout(false);
 			this.Ujb6Xj9l1S.ResumeLayout(false);
 			this.aGP66Omdsn.ResumeLayout(false);

@@ -12,11 +12,11 @@ namespace Wizard2004
 		private void InitGrowthShareTab()
 		{
 			// Charts without growth and share lines lose this tab completely and skip all setup.
-			IGrowthShare bar = siirRttYso as IGrowthShare;
+			IGrowthShare bar = m_chartPolicy as IGrowthShare;
 
 			if (bar == null)
 			{
-				q92rwkfcI0.TabPages.Remove(a5tXthnjNf);
+				tcMain.TabPages.Remove(a5tXthnjNf);
 				return;
 			}
 
@@ -32,16 +32,16 @@ namespace Wizard2004
 				// Maximum is set before Minimum. Setting a Minimum above the current Maximum would
 				// raise Maximum to match; this order lets the chart's axis range end up on the
 				// control.
-				dSDXET3Tye.Maximum = Convert.ToDecimal(((IXYChartPolicy) siirRttYso).XAxisMaxValue);
-				dSDXET3Tye.Minimum = Convert.ToDecimal(((IXYChartPolicy) siirRttYso).XAxisMinValue);
+				dSDXET3Tye.Maximum = Convert.ToDecimal(((IXYChartPolicy) m_chartPolicy).XAxisMaxValue);
+				dSDXET3Tye.Minimum = Convert.ToDecimal(((IXYChartPolicy) m_chartPolicy).XAxisMinValue);
 				dSDXET3Tye.Increment = 1.0M/10;
 
-				GDEX9U4pmV.Maximum = Convert.ToDecimal(((IXYChartPolicy)siirRttYso).YAxisMaxValue);
-			    GDEX9U4pmV.Minimum = Convert.ToDecimal(((IXYChartPolicy)siirRttYso).YAxisMinValue);
+				GDEX9U4pmV.Maximum = Convert.ToDecimal(((IXYChartPolicy)m_chartPolicy).YAxisMaxValue);
+			    GDEX9U4pmV.Minimum = Convert.ToDecimal(((IXYChartPolicy)m_chartPolicy).YAxisMinValue);
                 GDEX9U4pmV.Increment = 1.0M / 10;
 
-				Xu7XJtglmL.Maximum = Convert.ToDecimal(((IXYChartPolicy) siirRttYso).XAxisMaxValue);
-				Xu7XJtglmL.Minimum = Convert.ToDecimal(((IXYChartPolicy)siirRttYso).XAxisMinValue);
+				Xu7XJtglmL.Maximum = Convert.ToDecimal(((IXYChartPolicy) m_chartPolicy).XAxisMaxValue);
+				Xu7XJtglmL.Minimum = Convert.ToDecimal(((IXYChartPolicy)m_chartPolicy).XAxisMinValue);
                 // The competitive line steps by 0.05, finer than the 0.1 step of the share and
                 // growth lines, and it shares the X axis range with the share line.
                 Xu7XJtglmL.Increment = 5.0M/100;
@@ -51,21 +51,21 @@ namespace Wizard2004
 				// Outside that range the control keeps its clamped default, because assigning an
 				// out-of-range Value to a NumericUpDown throws.
 				double numShareValue = bar.ShareLineValue;
-				if (numShareValue <= ((IXYChartPolicy) siirRttYso).XAxisMaxValue &&
-					numShareValue >= ((IXYChartPolicy) siirRttYso).XAxisMinValue)
+				if (numShareValue <= ((IXYChartPolicy) m_chartPolicy).XAxisMaxValue &&
+					numShareValue >= ((IXYChartPolicy) m_chartPolicy).XAxisMinValue)
 				{
 					dSDXET3Tye.Value = Convert.ToDecimal(bar.ShareLineValue);
 				}
 				double grLineValue = bar.GrowthLineValue;
-				if (grLineValue <= ((IXYChartPolicy)siirRttYso).YAxisMaxValue &&
-					grLineValue >= ((IXYChartPolicy)siirRttYso).YAxisMinValue)
+				if (grLineValue <= ((IXYChartPolicy)m_chartPolicy).YAxisMaxValue &&
+					grLineValue >= ((IXYChartPolicy)m_chartPolicy).YAxisMinValue)
 				{
 					GDEX9U4pmV.Value = Convert.ToDecimal(bar.GrowthLineValue);
 				}
 
 				double CompValue = bar.CompetitiveLineValue;
-				if (CompValue <= ((IXYChartPolicy) siirRttYso).XAxisMaxValue &&
-					CompValue >= ((IXYChartPolicy) siirRttYso).XAxisMinValue)
+				if (CompValue <= ((IXYChartPolicy) m_chartPolicy).XAxisMaxValue &&
+					CompValue >= ((IXYChartPolicy) m_chartPolicy).XAxisMinValue)
 				{
 					Xu7XJtglmL.Value = Convert.ToDecimal(bar.CompetitiveLineValue);
 				}
@@ -84,7 +84,7 @@ namespace Wizard2004
 
 				// The preview is redrawn once here, after every control holds its value, and this
 				// also runs when setup fails.
-				r1W7NIyDuJ(im1XuJHLnE, qhlX1ITv0B, BSgXUbbGD4);
+				AddCorrelationCalibrationThumbnail(im1XuJHLnE, qhlX1ITv0B, BSgXUbbGD4);
 			}
 		}
 
@@ -92,21 +92,21 @@ namespace Wizard2004
 		{
 			// This guards against the handler firing with no chart, or with a chart that has no
 			// growth and share lines.
-			if (siirRttYso == null || !(siirRttYso is IGrowthShare))
+			if (m_chartPolicy == null || !(m_chartPolicy is IGrowthShare))
 			{
 				return;
 			}
-			((IGrowthShare) siirRttYso).ShareLineValue = Convert.ToDouble(dSDXET3Tye.Value);
+			((IGrowthShare) m_chartPolicy).ShareLineValue = Convert.ToDouble(dSDXET3Tye.Value);
 			
 			// The preview model is recalculated before the preview control is invalidated, so the
 			// repaint draws the new line position.
-			siirRttYso.RecalculatePreviewChart();
+			m_chartPolicy.RecalculatePreviewChart();
 		    qhlX1ITv0B.InvalidateChart();
 		}
 
 	    private void numGrowthLine_ValueChanged(object sender, EventArgs e)
 		{
-			IGrowthShare growthShareChart = siirRttYso as IGrowthShare;
+			IGrowthShare growthShareChart = m_chartPolicy as IGrowthShare;
 
 			if (growthShareChart == null)
 			{
@@ -115,25 +115,25 @@ namespace Wizard2004
 
 			growthShareChart.GrowthLineValue = Convert.ToDouble(GDEX9U4pmV.Value);
 
-			siirRttYso.RecalculatePreviewChart();
+			m_chartPolicy.RecalculatePreviewChart();
 			qhlX1ITv0B.InvalidateChart();
 		}
 
 	    private void numCompetitiveLine_ValueChanged(object sender, EventArgs e)
 		{
-			if (siirRttYso == null || !(siirRttYso is IGrowthShare))
+			if (m_chartPolicy == null || !(m_chartPolicy is IGrowthShare))
 			{
 				return;
 			}
-			((IGrowthShare) siirRttYso).CompetitiveLineValue = Convert.ToDouble(Xu7XJtglmL.Value);
+			((IGrowthShare) m_chartPolicy).CompetitiveLineValue = Convert.ToDouble(Xu7XJtglmL.Value);
 
-			siirRttYso.RecalculatePreviewChart();
+			m_chartPolicy.RecalculatePreviewChart();
 			qhlX1ITv0B.InvalidateChart();
 		}
 
 		private void RemoveFirstTab()
 		{
-			q92rwkfcI0.TabPages.Remove(Y7drdePwM4);
+			tcMain.TabPages.Remove(Y7drdePwM4);
         }
 
 		private void InitTotalsTab()
@@ -141,23 +141,23 @@ namespace Wizard2004
 		    // The tab is kept when the chart supports bar totals, a grand total, or both. The
 		    // matching Intitialize overload is picked by which interfaces are present, and the
 		    // both-case is tested first.
-		    if ( !(siirRttYso is IBarTotals ) && !(siirRttYso is IGrandTotal ))
+		    if ( !(m_chartPolicy is IBarTotals ) && !(m_chartPolicy is IGrandTotal ))
 			{
-				q92rwkfcI0.TabPages.Remove(lJarfVLQrb);
+				tcMain.TabPages.Remove(lJarfVLQrb);
 				return;
 			}
 
-			if ( siirRttYso is IBarTotals && (siirRttYso is IGrandTotal) )
+			if ( m_chartPolicy is IBarTotals && (m_chartPolicy is IGrandTotal) )
 			{
-				P32rQNX4AT.Intitialize((IBarTotals)siirRttYso,(IGrandTotal)siirRttYso, ref TNJrZwqGFx, ref e9M63beKmX);
+				vBarTotals.Intitialize((IBarTotals)m_chartPolicy,(IGrandTotal)m_chartPolicy, ref validator, ref formatHandler);
 			}
-			else if ( siirRttYso is IBarTotals )
+			else if ( m_chartPolicy is IBarTotals )
 			{
-				P32rQNX4AT.Intitialize((IBarTotals)siirRttYso, ref TNJrZwqGFx, ref e9M63beKmX);
+				vBarTotals.Intitialize((IBarTotals)m_chartPolicy, ref validator, ref formatHandler);
 			}
-			else if ( siirRttYso is IGrandTotal )
+			else if ( m_chartPolicy is IGrandTotal )
 			{
-				P32rQNX4AT.Intitialize((IGrandTotal)siirRttYso, ref TNJrZwqGFx, ref e9M63beKmX);
+				vBarTotals.Intitialize((IGrandTotal)m_chartPolicy, ref validator, ref formatHandler);
 			}
 		}
 
@@ -170,9 +170,9 @@ namespace Wizard2004
 		{
 			// The tab shows when either value axis is linear. Edit and restore stay disabled until
 			// the list has items.
-			if ( !(siirRttYso is ILinearYAxis || siirRttYso is ILinearY2Axis ))
+			if ( !(m_chartPolicy is ILinearYAxis || m_chartPolicy is ILinearY2Axis ))
 			{
-				q92rwkfcI0.TabPages.Remove(rmDr4JebVb);
+				tcMain.TabPages.Remove(rmDr4JebVb);
 				return;
 			}
 
@@ -188,15 +188,15 @@ namespace Wizard2004
 			try
 			{
 				AverageLine resultLine;
-				AverageLine tempLine = new AverageLine(siirRttYso, true);
-				if (siirRttYso is ILinearYAxis)
+				AverageLine tempLine = new AverageLine(m_chartPolicy, true);
+				if (m_chartPolicy is ILinearYAxis)
 				{
-					nYAxis = (LinearAxis)((ILinearYAxis)siirRttYso).YAxis;
+					nYAxis = (LinearAxis)((ILinearYAxis)m_chartPolicy).YAxis;
 				}
 
-				if (siirRttYso is ILinearY2Axis)
+				if (m_chartPolicy is ILinearY2Axis)
 				{
-					y2Axis = ((ILinearY2Axis) siirRttYso).Y2Axis;
+					y2Axis = ((ILinearY2Axis) m_chartPolicy).Y2Axis;
 				}
 
 				// Without a linear primary Y axis no line is added. A Y2-only chart can open this
@@ -209,14 +209,14 @@ namespace Wizard2004
 				// The default value comes from the chart's own calculation. If a calculated line
 				// already exists, or the chart cannot calculate one, the axis proposes the next
 				// average line value instead.
-				tempLine.Value = tempLine.GetCalculatedValue(siirRttYso);
+				tempLine.Value = tempLine.GetCalculatedValue(m_chartPolicy);
 
-				if (((IAverageLines)siirRttYso).ChartHasCalculatedLine(DimensionEnum.DIM_VALUEY) || !AverageLine.ChartSupportCalculation(siirRttYso))
+				if (((IAverageLines)m_chartPolicy).ChartHasCalculatedLine(DimensionEnum.DIM_VALUEY) || !AverageLine.ChartSupportCalculation(m_chartPolicy))
 				{
-					tempLine.UpdateLineValue(siirRttYso, nYAxis.CalculateNextAverageLineValue() );
+					tempLine.UpdateLineValue(m_chartPolicy, nYAxis.CalculateNextAverageLineValue() );
 				}
 
-				AverageLineDlg dlg = new AverageLineDlg(siirRttYso,nYAxis, y2Axis, tempLine, siirRttYso is ILinearY2Axis);
+				AverageLineDlg dlg = new AverageLineDlg(m_chartPolicy,nYAxis, y2Axis, tempLine, m_chartPolicy is ILinearY2Axis);
 				dlg.Colors = WizColor.WizardColors;
 
 				DialogResult result = dlg.ShowDialog(this);
@@ -232,21 +232,21 @@ namespace Wizard2004
 					// check which type we need to add a line in
 					if (resultLine.YAxis == DimensionEnum.DIM_VALUEY2)
 					{
-						if (siirRttYso is ILinearY2Axis)
+						if (m_chartPolicy is ILinearY2Axis)
 						{
-							((ILinearY2Axis)siirRttYso).Y2Axis.GetAverageLines().Add(resultLine);
+							((ILinearY2Axis)m_chartPolicy).Y2Axis.GetAverageLines().Add(resultLine);
 						}
 					}
 					else
 					{
-						((ILinearYAxis)siirRttYso).YAxis.GetAverageLines().Add(resultLine);
+						((ILinearYAxis)m_chartPolicy).YAxis.GetAverageLines().Add(resultLine);
 					}
 					RefreshAverageLinesList();
 				}
 			}
 			catch (Exception exc)
 			{
-				RuntimeUserMessage.DisplayUserMessage(this,RuntimeMessageType.ERROR, exc.Message);
+				RuntimeUserMessage.DisplayErrorMessage(this, exc.Message);
 			}
 		}
 
@@ -268,17 +268,17 @@ namespace Wizard2004
                 LinearAxis nYAxis = null;
                 LinearAxis y2Axis = null;
 
-                if (siirRttYso is ILinearYAxis)
+                if (m_chartPolicy is ILinearYAxis)
                 {
-                    nYAxis = ((ILinearYAxis)siirRttYso).YAxis;
+                    nYAxis = ((ILinearYAxis)m_chartPolicy).YAxis;
                 }
 
-                if (siirRttYso is ILinearY2Axis)
+                if (m_chartPolicy is ILinearY2Axis)
                 {
-                    y2Axis = ((ILinearY2Axis)siirRttYso).Y2Axis;
+                    y2Axis = ((ILinearY2Axis)m_chartPolicy).Y2Axis;
                 }
 
-                AverageLineDlg dlg = new AverageLineDlg(siirRttYso, nYAxis, y2Axis, averageLine, siirRttYso is ILinearY2Axis);
+                AverageLineDlg dlg = new AverageLineDlg(m_chartPolicy, nYAxis, y2Axis, averageLine, m_chartPolicy is ILinearY2Axis);
                 dlg.Colors = WizColor.WizardColors;
 
                 DialogResult result = dlg.ShowDialog(SessionUI.MainWindow);
@@ -302,19 +302,19 @@ namespace Wizard2004
                                 selectedLine.OldYAxis == DimensionEnum.DIM_VALUEY)
                             {
 
-                                ((ILinearYAxis) siirRttYso).YAxis.GetAverageLines().Remove(averageLine);
-                                ((ArrayList)((ILinearY2Axis)siirRttYso).Y2Axis.GetAverageLines()).Add(selectedLine);
+                                ((ILinearYAxis) m_chartPolicy).YAxis.GetAverageLines().Remove(averageLine);
+                                ((ArrayList)((ILinearY2Axis)m_chartPolicy).Y2Axis.GetAverageLines()).Add(selectedLine);
                             }
                             else
                             {
-                                ((ILinearY2Axis) siirRttYso).Y2Axis.GetAverageLines().Remove(averageLine);
-                                ((ILinearY2Axis) siirRttYso).Y2Axis.GetAverageLines().Add(selectedLine);
+                                ((ILinearY2Axis) m_chartPolicy).Y2Axis.GetAverageLines().Remove(averageLine);
+                                ((ILinearY2Axis) m_chartPolicy).Y2Axis.GetAverageLines().Add(selectedLine);
                             }
                         }
                         else
                         {
-                            ((ILinearY2Axis) siirRttYso).Y2Axis.GetAverageLines().Remove(averageLine);
-                            ((ILinearY2Axis) siirRttYso).Y2Axis.GetAverageLines().Add(selectedLine);
+                            ((ILinearY2Axis) m_chartPolicy).Y2Axis.GetAverageLines().Remove(averageLine);
+                            ((ILinearY2Axis) m_chartPolicy).Y2Axis.GetAverageLines().Add(selectedLine);
                         }
                     }
                     else
@@ -326,25 +326,25 @@ namespace Wizard2004
                                 selectedLine.OldYAxis == DimensionEnum.DIM_VALUEY2)
                             {
 
-                                ((ILinearY2Axis) siirRttYso).Y2Axis.GetAverageLines().Remove(averageLine);
-                                ((ArrayList)((ILinearYAxis)siirRttYso).YAxis.GetAverageLines()).Add(selectedLine);
+                                ((ILinearY2Axis) m_chartPolicy).Y2Axis.GetAverageLines().Remove(averageLine);
+                                ((ArrayList)((ILinearYAxis)m_chartPolicy).YAxis.GetAverageLines()).Add(selectedLine);
                             }
                             else
                             {
-                                ((ILinearYAxis) siirRttYso).YAxis.GetAverageLines().Remove(averageLine);
-                                ((ILinearYAxis) siirRttYso).YAxis.GetAverageLines().Add(selectedLine);
+                                ((ILinearYAxis) m_chartPolicy).YAxis.GetAverageLines().Remove(averageLine);
+                                ((ILinearYAxis) m_chartPolicy).YAxis.GetAverageLines().Add(selectedLine);
                             }
                         }
                         else
                         {
-                            ((ILinearYAxis) siirRttYso).YAxis.GetAverageLines().Remove(averageLine);
-                            ((ILinearYAxis) siirRttYso).YAxis.GetAverageLines().Add(selectedLine);
+                            ((ILinearYAxis) m_chartPolicy).YAxis.GetAverageLines().Remove(averageLine);
+                            ((ILinearYAxis) m_chartPolicy).YAxis.GetAverageLines().Add(selectedLine);
                         }
                     }
                 }
 
                 // The chart is recalculated even when the dialog is cancelled.
-                siirRttYso.RecalculateChart();
+                m_chartPolicy.RecalculateChart();
 
                 RefreshAverageLinesList();
 			}
@@ -375,7 +375,7 @@ namespace Wizard2004
 				// Restore acts on the line stored in the item's Tag, and the list is rebuilt
 				// afterwards to show the restored values.
 				AverageLine averageLine = (AverageLine)item.Tag;
-				averageLine.Restore(siirRttYso);
+				averageLine.Restore(m_chartPolicy);
 			    RefreshAverageLinesList();
             }
 		}
@@ -386,12 +386,12 @@ namespace Wizard2004
 			LinearAxis y2Axis = null;
 
 			// Y2 lines are restored only when the chart also has a linear Y axis.
-			if (siirRttYso is ILinearYAxis)
+			if (m_chartPolicy is ILinearYAxis)
 			{
-				nYAxis = ((ILinearYAxis)siirRttYso).YAxis;
-				if (siirRttYso is ILinearY2Axis)
+				nYAxis = ((ILinearYAxis)m_chartPolicy).YAxis;
+				if (m_chartPolicy is ILinearY2Axis)
 				{
-					y2Axis = ((ILinearY2Axis)siirRttYso).Y2Axis;
+					y2Axis = ((ILinearY2Axis)m_chartPolicy).Y2Axis;
                 }
 			}
 
@@ -402,7 +402,7 @@ namespace Wizard2004
 				{
 					foreach (AverageLine line in  nYAxis.GetAverageLines())
 					{
-						line.Restore(siirRttYso);
+						line.Restore(m_chartPolicy);
 					}
 				}
 
@@ -410,7 +410,7 @@ namespace Wizard2004
 				{
 					foreach (AverageLine line in  y2Axis.GetAverageLines())
 					{
-						line.Restore(siirRttYso);
+						line.Restore(m_chartPolicy);
 					}
 				}
 
@@ -441,14 +441,14 @@ namespace Wizard2004
                 // list.
                 if (averageLine.YAxis == DimensionEnum.DIM_VALUEY2)
 				{
-					if (siirRttYso is ILinearY2Axis)
+					if (m_chartPolicy is ILinearY2Axis)
                     {
-						((LinearAxis)((ILinearY2Axis)siirRttYso).Y2Axis).GetAverageLines().Remove(averageLine);
+						((LinearAxis)((ILinearY2Axis)m_chartPolicy).Y2Axis).GetAverageLines().Remove(averageLine);
 					}
 				}
 				else
 				{
-					((ILinearYAxis)siirRttYso).YAxis.GetAverageLines().Remove(averageLine);
+					((ILinearYAxis)m_chartPolicy).YAxis.GetAverageLines().Remove(averageLine);
 				}
 
 				RefreshAverageLinesList();
@@ -465,12 +465,12 @@ namespace Wizard2004
 
 				// As with Restore All, the Y2 list is cleared only when the chart also has a
 				// primary linear Y axis.
-				if (siirRttYso is ILinearYAxis)
+				if (m_chartPolicy is ILinearYAxis)
 				{
-					nYAxis = (LinearAxis)((ILinearYAxis)siirRttYso).YAxis;
-					if (siirRttYso is ILinearY2Axis)
+					nYAxis = (LinearAxis)((ILinearYAxis)m_chartPolicy).YAxis;
+					if (m_chartPolicy is ILinearY2Axis)
 					{
-						y2Axis = ((ILinearY2Axis)siirRttYso).Y2Axis;
+						y2Axis = ((ILinearY2Axis)m_chartPolicy).Y2Axis;
 					}
 				}
 
@@ -494,14 +494,14 @@ namespace Wizard2004
 			// then Y2 lines, so it always matches the chart's current lines.
 			JqZr8D7Wje.Items.Clear();
 
-			if (siirRttYso is ILinearYAxis)
+			if (m_chartPolicy is ILinearYAxis)
 			{
-				He3S9fYw9O(((ILinearYAxis)siirRttYso).YAxis.GetAverageLines());
+				ListComparisonLines(((ILinearYAxis)m_chartPolicy).YAxis.GetAverageLines());
 			}
 
-			if (siirRttYso is ILinearY2Axis)
+			if (m_chartPolicy is ILinearY2Axis)
 			{
-				He3S9fYw9O(((ILinearY2Axis)siirRttYso).Y2Axis.GetAverageLines());
+				ListComparisonLines(((ILinearY2Axis)m_chartPolicy).Y2Axis.GetAverageLines());
 			}
 
 			// Edit and restore are enabled only while at least one line is listed.

@@ -36,18 +36,18 @@ namespace Wizard2004
 			try
 			{
 				// Only for line charts
-				if( this.siirRttYso is IGrowthLines )
+				if( this.m_chartPolicy is IGrowthLines )
 				{
 					// The dialog is given the chart so the new line can be built against its bars.
 					// The OK result is what commits the insert.
-					GrowthLineDlg dlg = new GrowthLineDlg(this.siirRttYso);
+					GrowthLineDlg dlg = new GrowthLineDlg(this.m_chartPolicy);
 					dlg.Colors = WizColor.WizardColors;									
 
 					if( DialogResult.OK == dlg.ShowDialog(this) )
 					{
 						// Add growth line
-                        (this.siirRttYso as IGrowthLines).InsertGrowthLine(dlg.GrowthLine, true);
-						this.siirRttYso.RecalculatePreviewChart();
+                        (this.m_chartPolicy as IGrowthLines).InsertGrowthLine(dlg.GetSelectedLine(), true);
+						this.m_chartPolicy.RecalculatePreviewChart();
 
 						// Redisplay
                         this.pA06f4yM30.InvalidateChart();
@@ -68,9 +68,9 @@ namespace Wizard2004
             ListViewItem item = null;
             // Only the first selected item is used. With no selection the user is told to pick one
             // and nothing changes.
-            if (H7i64j54iT.SelectedItems.Count > 0)
+            if (lstGrowthLines.SelectedItems.Count > 0)
             {
-                item = H7i64j54iT.SelectedItems[0];
+                item = lstGrowthLines.SelectedItems[0];
             }
 
             if (item == null)
@@ -86,8 +86,8 @@ namespace Wizard2004
                 if (DialogResult.Yes == Response)
                 {
                     WizardGrowthLine gLine = (WizardGrowthLine)item.Tag;
-                    (this.siirRttYso as IGrowthLines).GrowthLines.Remove(gLine);
-                    this.siirRttYso.RecalculatePreviewChart();
+                    (this.m_chartPolicy as IGrowthLines).GrowthLines.Remove(gLine);
+                    this.m_chartPolicy.RecalculatePreviewChart();
 
                     //Redisplay
                     this.pA06f4yM30.InvalidateChart();
@@ -103,9 +103,9 @@ namespace Wizard2004
         {
             ListViewItem item = null;
             // initialize
-            if (H7i64j54iT.SelectedItems.Count > 0)
+            if (lstGrowthLines.SelectedItems.Count > 0)
             {
-                item = H7i64j54iT.SelectedItems[0];
+                item = lstGrowthLines.SelectedItems[0];
             }
 
             if (item == null)
@@ -116,20 +116,20 @@ namespace Wizard2004
 
             // SelectedGrowthLine is assigned before the null check below. If the chart does not
             // implement IGrowthLines, this assignment throws before the check is reached.
-            IGrowthLines growthLines = this.siirRttYso as IGrowthLines;
+            IGrowthLines growthLines = this.m_chartPolicy as IGrowthLines;
             growthLines.SelectedGrowthLine = (WizardGrowthLine)item.Tag;
 
             if (growthLines == null || growthLines.SelectedGrowthLine == null)
                 return;
 
             // Edit parameters for this growth line
-            GrowthLineDlg dlg = new GrowthLineDlg(this.siirRttYso, growthLines.SelectedGrowthLine);
+            GrowthLineDlg dlg = new GrowthLineDlg(this.m_chartPolicy, growthLines.SelectedGrowthLine);
             dlg.Colors = WizColor.WizardColors;
             DialogResult res = dlg.ShowDialog(SessionUI.MainWindow);
             if (DialogResult.OK != res)
                 return;
 
-            WizardGrowthLine growthLine = (WizardGrowthLine)dlg.GrowthLine;
+            WizardGrowthLine growthLine = (WizardGrowthLine)dlg.GetSelectedLine();
 
             // When the start or end boundaries changed, the existing lines are rearranged around
             // the selected one first. The edited line's moved midpoint is then reset and it is
@@ -150,9 +150,9 @@ namespace Wizard2004
 
             // The full chart is recalculated here as well as the preview. The other handlers
             // recalculate only the preview.
-            this.siirRttYso.RecalculateChart();
+            this.m_chartPolicy.RecalculateChart();
 
-            this.siirRttYso.RecalculatePreviewChart();
+            this.m_chartPolicy.RecalculatePreviewChart();
             this.pA06f4yM30.InvalidateChart();
 
             OnCheckAvailability();
@@ -163,8 +163,8 @@ namespace Wizard2004
         {
             if (DialogResult.Yes == RuntimeUserMessage.DisplayUserMessage(this, Resources.Are_you_sure_you_wish_to_delet0, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question))
             {
-                (this.siirRttYso as IGrowthLines).RemoveGrowthLines(true, false);
-                this.siirRttYso.RecalculatePreviewChart();
+                (this.m_chartPolicy as IGrowthLines).RemoveGrowthLines(true, false);
+                this.m_chartPolicy.RecalculatePreviewChart();
 
                 //Redisplay
                 this.pA06f4yM30.InvalidateChart();
@@ -175,9 +175,9 @@ namespace Wizard2004
         private void cmdReset_Click(object sender, EventArgs e)
         {
             ListViewItem item = null;
-            if (H7i64j54iT.SelectedItems.Count > 0)
+            if (lstGrowthLines.SelectedItems.Count > 0)
             {
-                item = H7i64j54iT.SelectedItems[0];
+                item = lstGrowthLines.SelectedItems[0];
             }
             if (item == null)
             {
@@ -187,10 +187,10 @@ namespace Wizard2004
 
             if (DialogResult.Yes == RuntimeUserMessage.DisplayUserMessage(this, Resources.Are_you_sure_you_wish_to_resto, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question))
             {
-                (this.siirRttYso as IGrowthLines).SelectedGrowthLine = (WizardGrowthLine)item.Tag;
-                (this.siirRttYso as IGrowthLines).RestoreGrowthLines(false);
-                (this.siirRttYso as IGrowthLines).SelectedGrowthLine = null;                
-                this.siirRttYso.RecalculatePreviewChart();
+                (this.m_chartPolicy as IGrowthLines).SelectedGrowthLine = (WizardGrowthLine)item.Tag;
+                (this.m_chartPolicy as IGrowthLines).RestoreGrowthLines(false);
+                (this.m_chartPolicy as IGrowthLines).SelectedGrowthLine = null;                
+                this.m_chartPolicy.RecalculatePreviewChart();
                 this.pA06f4yM30.InvalidateChart();
                 OnCheckAvailability();
             }
@@ -200,8 +200,8 @@ namespace Wizard2004
         {
             if (DialogResult.Yes == RuntimeUserMessage.DisplayUserMessage(this, Resources.Are_you_sure_you_wish_to_resto0, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question))
             {
-                (this.siirRttYso as IGrowthLines).RestoreGrowthLines(true);
-                this.siirRttYso.RecalculatePreviewChart();
+                (this.m_chartPolicy as IGrowthLines).RestoreGrowthLines(true);
+                this.m_chartPolicy.RecalculatePreviewChart();
                 this.pA06f4yM30.InvalidateChart();
                 OnCheckAvailability();
             }
@@ -209,12 +209,12 @@ namespace Wizard2004
 
         private void InitializeGrowthLinesPage()
         {
-            IGrowthLines growthLines = siirRttYso as IGrowthLines;
+            IGrowthLines growthLines = m_chartPolicy as IGrowthLines;
             if (growthLines == null)
             {
                 // Charts without growth line support lose this tab entirely instead of showing it
                 // disabled.
-                q92rwkfcI0.TabPages.Remove(AKv6RcUFtp);
+                tcMain.TabPages.Remove(growthLinesTab);
                 return;
             }
 
@@ -238,26 +238,26 @@ namespace Wizard2004
             // The list is rebuilt from scratch after every change, so each item's Tag always
             // points at the current growth line objects. Button states are derived from the
             // rebuilt count.
-            H7i64j54iT.Items.Clear();
+            lstGrowthLines.Items.Clear();
 
-            if (siirRttYso is IGrowthLines)
+            if (m_chartPolicy is IGrowthLines)
             {
-                ListGrowthLines((siirRttYso as IGrowthLines).GrowthLines);
+                ListGrowthLines((m_chartPolicy as IGrowthLines).GrowthLines);
             }
 
-            HcS6sG966U.Enabled = H7i64j54iT.Items.Count > 0;
-            iug6cqAEHd.Enabled = H7i64j54iT.Items.Count > 0;
-            lU468uRZkA.Enabled = H7i64j54iT.Items.Count > 0;
-            uc66PiUwSx.Enabled = H7i64j54iT.Items.Count > 0;
-            Ler6TPEcSK.Enabled = H7i64j54iT.Items.Count > 0;
+            HcS6sG966U.Enabled = lstGrowthLines.Items.Count > 0;
+            iug6cqAEHd.Enabled = lstGrowthLines.Items.Count > 0;
+            lU468uRZkA.Enabled = lstGrowthLines.Items.Count > 0;
+            uc66PiUwSx.Enabled = lstGrowthLines.Items.Count > 0;
+            Ler6TPEcSK.Enabled = lstGrowthLines.Items.Count > 0;
 
             bool bDisabledLineAvailable = false;
-            foreach (WizardGrowthLine gLine in ((IGrowthLines)siirRttYso).GrowthLines)
+            foreach (WizardGrowthLine gLine in ((IGrowthLines)m_chartPolicy).GrowthLines)
             {
                 // A line counts as restorable when either the line itself or its label is not in
                 // Normal status. The Reset All button (lU468uRZkA) is enabled only if at least one
                 // such line exists.
-                if (gLine.LineStatus != AdornmentLineStatus.Normal || gLine.Label.LabelStatus != LabelStatusEnum.Normal)
+                if (gLine.LineStatus != AdornmentLineStatus.Normal || gLine.Label.Status != LabelStatusEnum.Normal)
                 {
                     bDisabledLineAvailable = true;
                     break;
@@ -265,7 +265,7 @@ namespace Wizard2004
             }
             // This overrides the plain count-based enabling of lU468uRZkA a few lines above. It
             // must stay after the loop so the stricter rule wins.
-            lU468uRZkA.Enabled = H7i64j54iT.Items.Count > 0 && bDisabledLineAvailable;
+            lU468uRZkA.Enabled = lstGrowthLines.Items.Count > 0 && bDisabledLineAvailable;
         }
 
         private void ListGrowthLines(ArrayList lines)
@@ -278,14 +278,14 @@ namespace Wizard2004
             // For stacked bar types, a growth line's endpoints are segments. Each column shows the
             // bar name followed by the series name. Other types show the StartBar and EndBar
             // values directly.
-            if (siirRttYso.ChartType == ChartSubTypeEnum.StackedBar
-                || siirRttYso.ChartType == ChartSubTypeEnum.Stacked100Bar
-                || siirRttYso.ChartType == ChartSubTypeEnum.HorizontalStackedBar
-                || siirRttYso.ChartType == ChartSubTypeEnum.HorizontalStacked100Bar)
+            if (m_chartPolicy.ChartType == ChartSubTypeEnum.StackedBar
+                || m_chartPolicy.ChartType == ChartSubTypeEnum.Stacked100Bar
+                || m_chartPolicy.ChartType == ChartSubTypeEnum.HorizontalStackedBar
+                || m_chartPolicy.ChartType == ChartSubTypeEnum.HorizontalStacked100Bar)
             {
                 foreach (WizardGrowthLine growthLine in lines)
                 {
-                    item = H7i64j54iT.Items.Add((index++).ToString());
+                    item = lstGrowthLines.Items.Add((index++).ToString());
                     item.Tag = growthLine;
                     item.SubItems.Add(string.Concat(((Segment)growthLine.StartSegment).Bar.Name, "", ((Segment)growthLine.StartSegment).Series.Name));
                     item.SubItems.Add(string.Concat(((Segment)growthLine.EndSegment).Bar.Name, "", ((Segment)growthLine.EndSegment).Series.Name));
@@ -296,7 +296,7 @@ namespace Wizard2004
             {
                 foreach (WizardGrowthLine growthLine in lines)
                 {
-                    item = H7i64j54iT.Items.Add((index++).ToString());
+                    item = lstGrowthLines.Items.Add((index++).ToString());
                     item.Tag = growthLine;
                     item.SubItems.Add(growthLine.StartBar.ToString());
                     item.SubItems.Add(growthLine.EndBar.ToString());
@@ -333,25 +333,25 @@ namespace Wizard2004
             // Move chart to fill 
             chart.Dock = DockStyle.Fill;
 
-            chart.Chart = this.siirRttYso;
+            chart.Chart = this.m_chartPolicy;
             chart.BackColor = Session.Presentation.WizardBackgroundColor;
 
             chart.Thumbnail = true;
             // The chart object is flagged as in preview so the thumbnail control draws the preview
             // layout. RecalculatePreviewChart must run before the first paint.
-            this.siirRttYso.InPreview = true;
+            this.m_chartPolicy.InPreview = true;
 
             // Initialize to recalculate
-            this.siirRttYso.RecalculatePreviewChart();
+            this.m_chartPolicy.RecalculatePreviewChart();
             chart.Invalidate();
         }
 
         private void InitializeBarComparisonPage()
         {
-            IBarComparisonLines iBarComparisonLines = siirRttYso as IBarComparisonLines;
+            IBarComparisonLines iBarComparisonLines = m_chartPolicy as IBarComparisonLines;
             if (iBarComparisonLines == null)
             {
-                q92rwkfcI0.TabPages.Remove(lTw6y9Lkax);
+                tcMain.TabPages.Remove(barComparisonTab);
                 return;
             }
 

@@ -14,9 +14,9 @@ namespace Wizard2004
 		{
 			saY6NqWUKa.Items.Clear();
 
-			if (siirRttYso is IBarComparisonLines)
+			if (m_chartPolicy is IBarComparisonLines)
 			{
-				FillLinesList(((IBarComparisonLines)siirRttYso).BarComparisonLines);
+				FillLinesList(((IBarComparisonLines)m_chartPolicy).BarComparisonLines);
 			}
 
 			// The buttons that act on lines are enabled only while the list has at least one
@@ -31,7 +31,7 @@ namespace Wizard2004
 
 			// This loop casts to IBarComparisonLines without the type check done above, so it
 			// assumes the chart implements that interface.
-			foreach (WizardAdornmentLine line in ((IBarComparisonLines)siirRttYso).BarComparisonLines)
+			foreach (WizardAdornmentLine line in ((IBarComparisonLines)m_chartPolicy).BarComparisonLines)
 			{
 				if (line.LineStatus != AdornmentLineStatus.Automatic || line.Label.Status != LabelStatusEnum.lsAutomatic)
 				{
@@ -54,10 +54,10 @@ namespace Wizard2004
 			// Bar, Marimekko, line and curve charts show each end as "bar name - series name",
 			// taken from the segment. Other chart types show the StartBar and EndBar values. The
 			// first column is a 1-based running number.
-			if (((IFitTestParameters)siirRttYso).ChartType == ChartSubTypeEnum.csBarChart ||
-				((IFitTestParameters)siirRttYso).ChartType == ChartSubTypeEnum.csMarimekkoChart ||
-				((IFitTestParameters)siirRttYso).ChartType == ChartSubTypeEnum.csLineChart ||
-				((IFitTestParameters)siirRttYso).ChartType == ChartSubTypeEnum.csCurveChart)
+			if (((IFitTestParameters)m_chartPolicy).ChartType == ChartSubTypeEnum.csBarChart ||
+				((IFitTestParameters)m_chartPolicy).ChartType == ChartSubTypeEnum.csMarimekkoChart ||
+				((IFitTestParameters)m_chartPolicy).ChartType == ChartSubTypeEnum.csLineChart ||
+				((IFitTestParameters)m_chartPolicy).ChartType == ChartSubTypeEnum.csCurveChart)
 			{
 				foreach (BarComparisonLine line in lines)
 				{
@@ -88,19 +88,19 @@ namespace Wizard2004
 			// instead of escaping the click handler.
 			try
 			{
-				if (siirRttYso is IBarComparisonLines)
+				if (m_chartPolicy is IBarComparisonLines)
 				{
-					IBarComparisonLines policy = siirRttYso as IBarComparisonLines;
+					IBarComparisonLines policy = m_chartPolicy as IBarComparisonLines;
 
 					// The new line is added to the collection before the dialog opens, so it stays
 					// in the collection even if the dialog is cancelled.
-					policy.SelectedBarComparisonLine = new BarComparisonLine(siirRttYso);
+					policy.SelectedBarComparisonLine = new BarComparisonLine(m_chartPolicy);
 
 					if (policy.SelectedBarComparisonLine != null)
 					{
 						policy.BarComparisonLines.Add(policy.SelectedBarComparisonLine);
 
-						BarComparisonLineDlg dialog = new BarComparisonLineDlg(siirRttYso, (BarComparisonLine)policy.SelectedBarComparisonLine, Resources.Add);
+						BarComparisonLineDlg dialog = new BarComparisonLineDlg(m_chartPolicy, (BarComparisonLine)policy.SelectedBarComparisonLine, Resources.Add);
 						dialog.Colors = WizColor.WizardColors;
 
 						DialogResult result = dialog.ShowDialog(SessionUI.MainWindow);
@@ -130,7 +130,7 @@ namespace Wizard2004
 								policy.BarComparisonLines[policy.BarComparisonLines.IndexOf(policy.SelectedBarComparisonLine)] = newline;
 							}
 
-							siirRttYso.RecalculatePreviewChart();
+							m_chartPolicy.RecalculatePreviewChart();
 							EW96aktxOr.InvalidateChart();
 
 							UpdateComparisonControls();
@@ -160,11 +160,11 @@ namespace Wizard2004
 			if (DialogResult.Yes != RuntimeUserMessage.DisplayUserMessage(this, Resources.Are_you_sure_you_wish_to_delete, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
 				return;
 
-			((IBarComparisonLines)siirRttYso).SelectedBarComparisonLine = (BarComparisonLine)item.Tag;
-			((WizardAdornmentLine)((IBarComparisonLines)siirRttYso).SelectedBarComparisonLine).Selected = true;
+			((IBarComparisonLines)m_chartPolicy).SelectedBarComparisonLine = (BarComparisonLine)item.Tag;
+			((WizardAdornmentLine)((IBarComparisonLines)m_chartPolicy).SelectedBarComparisonLine).Selected = true;
 
-			((IBarComparisonLines)siirRttYso).RemoveBarComparisonLines(false, false);
-			siirRttYso.RecalculatePreviewChart();
+			((IBarComparisonLines)m_chartPolicy).RemoveBarComparisonLines(false, false);
+			m_chartPolicy.RecalculatePreviewChart();
 			EW96aktxOr.InvalidateChart();
 
 			UpdateComparisonControls();
@@ -183,7 +183,7 @@ namespace Wizard2004
 				return;
 			}
 
-			IBarComparisonLines policy = siirRttYso as IBarComparisonLines;
+			IBarComparisonLines policy = m_chartPolicy as IBarComparisonLines;
 
 			// The selection is set through policy before the null check below, so policy must be
 			// non-null when this line runs.
@@ -196,7 +196,7 @@ namespace Wizard2004
 			if (policy.SelectedBarComparisonLine == null)
 				return;
 
-			BarComparisonLineDlg dialog = new BarComparisonLineDlg(siirRttYso, policy.SelectedBarComparisonLine, Resources.Edit);
+			BarComparisonLineDlg dialog = new BarComparisonLineDlg(m_chartPolicy, policy.SelectedBarComparisonLine, Resources.Edit);
 			dialog.Colors = WizColor.WizardColors;
 
 			DialogResult result = dialog.ShowDialog(SessionUI.MainWindow);
@@ -222,9 +222,9 @@ namespace Wizard2004
 
 			// Edit recalculates the full chart before the preview. The add, delete and restore
 			// handlers recalculate only the preview.
-			siirRttYso.RecalculateChart();
+			m_chartPolicy.RecalculateChart();
 
-			siirRttYso.RecalculatePreviewChart();
+			m_chartPolicy.RecalculatePreviewChart();
 			EW96aktxOr.InvalidateChart();
 			UpdateComparisonControls();
 		}
@@ -234,9 +234,9 @@ namespace Wizard2004
 			if (DialogResult.Yes != RuntimeUserMessage.DisplayUserMessage(this, Resources.Are_you_sure_you_wish_to_delet0, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
 				return;
 
-			(siirRttYso as IBarComparisonLines).RemoveBarComparisonLines(true, false);
+			(m_chartPolicy as IBarComparisonLines).RemoveBarComparisonLines(true, false);
 
-			siirRttYso.RecalculatePreviewChart();
+			m_chartPolicy.RecalculatePreviewChart();
 			EW96aktxOr.InvalidateChart();
 			UpdateComparisonControls();
 		}
@@ -257,11 +257,11 @@ namespace Wizard2004
 			if (DialogResult.Yes != RuntimeUserMessage.DisplayUserMessage(this, Resources.Are_you_sure_you_wish_to_resto, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
 				return;
 
-			(siirRttYso as IBarComparisonLines).SelectedBarComparisonLine = (BarComparisonLine)item.Tag;
-			(siirRttYso as IBarComparisonLines).RestoreBarComparisonLines(false);
-			(siirRttYso as IBarComparisonLines).SelectedBarComparisonLine = null;
+			(m_chartPolicy as IBarComparisonLines).SelectedBarComparisonLine = (BarComparisonLine)item.Tag;
+			(m_chartPolicy as IBarComparisonLines).RestoreBarComparisonLines(false);
+			(m_chartPolicy as IBarComparisonLines).SelectedBarComparisonLine = null;
 
-			siirRttYso.RecalculatePreviewChart();
+			m_chartPolicy.RecalculatePreviewChart();
 			EW96aktxOr.InvalidateChart();
 
 			UpdateComparisonControls();
@@ -272,9 +272,9 @@ namespace Wizard2004
 			if (DialogResult.Yes != RuntimeUserMessage.DisplayUserMessage(this, Resources.Are_you_sure_you_wish_to_resto1, MessageBoxButtons.YesNo, MessageBoxIcon.Question))
 				return;
 
-			(siirRttYso as IBarComparisonLines).RestoreBarComparisonLines(true);
+			(m_chartPolicy as IBarComparisonLines).RestoreBarComparisonLines(true);
 
-			siirRttYso.RecalculatePreviewChart();
+			m_chartPolicy.RecalculatePreviewChart();
 			EW96aktxOr.InvalidateChart();
 			UpdateComparisonControls();
 		}
@@ -289,9 +289,9 @@ namespace Wizard2004
 
 		private void pieangleup_ValueChanged(object sender, System.EventArgs e)
 		{
-			((IPieChart)siirRttYso).StartAngle = Convert.ToSingle(F4JrgGAY1m.Value);
+			((IPieChart)m_chartPolicy).StartAngle = Convert.ToSingle(F4JrgGAY1m.Value);
 
-			siirRttYso.RecalculatePreviewChart();
+			m_chartPolicy.RecalculatePreviewChart();
 			jTJrsf9iY7.InvalidateChart();
 		}
 
@@ -309,9 +309,9 @@ namespace Wizard2004
 			this.nXJreUGGLc.CheckedChanged -= new System.EventHandler(this.StyleRadioButtonCheckedChanged);
 			this.sSYrIH90B9.CheckedChanged -= new System.EventHandler(this.StyleRadioButtonCheckedChanged);
 
-			HmPXZ0aETq.CheckedChanged -= new System.EventHandler(this.GHDrqYeJTc);
+			chkTransparent.CheckedChanged -= new System.EventHandler(this.chkTransparent_CheckedChanged);
 			// The transparency box is checked only when BackgroundTransparency is exactly 1.0.
-			HmPXZ0aETq.Checked = siirRttYso.BackgroundTransparency == 1.0;
+			chkTransparent.Checked = m_chartPolicy.BackgroundTransparency == 1.0;
 
 			Ccar2NXAFr.Checked = style.ChartStyle == FormatChartStyleEnum.ctdpStylePie;
 			nXJreUGGLc.Checked = style.ChartStyle == FormatChartStyleEnum.ctdpStyleBar;
@@ -321,12 +321,12 @@ namespace Wizard2004
 			this.nXJreUGGLc.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
 			this.sSYrIH90B9.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
 
-			HmPXZ0aETq.CheckedChanged += new System.EventHandler(this.GHDrqYeJTc);
+			chkTransparent.CheckedChanged += new System.EventHandler(this.chkTransparent_CheckedChanged);
 		}
 
 		private void StyleRadioButtonCheckedChanged(object sender, System.EventArgs e)
 		{
-			IChartStyle style = siirRttYso as IChartStyle;
+			IChartStyle style = m_chartPolicy as IChartStyle;
 
 			if(style == null)
 				return;
@@ -369,20 +369,20 @@ namespace Wizard2004
 
 		private void ReloadGanttValues()
 		{
-			IGanttChartPolicy policy = siirRttYso as IGanttChartPolicy;
+			IGanttChartPolicy policy = m_chartPolicy as IGanttChartPolicy;
 
 			// For charts that do not implement IGanttChartPolicy, the two timeline tabs are
 			// removed and none of the timeline values are loaded.
 			if(policy == null)
 			{
-				this.q92rwkfcI0.TabPages.Remove(ambXRjeVkh);
-				this.q92rwkfcI0.TabPages.Remove(yc2XcIpEJy);
+				this.tcMain.TabPages.Remove(tabTimeScale);
+				this.tcMain.TabPages.Remove(tabGridlines);
 				return;
 			}
 
-			eDDSgnB1Nb();
-			BysSQU3fKn();
-			mAJSZ6MSi1();
+			PopulateResourceAndDateLineOptions();
+			PopulateGridlinesAndHeaderOptions();
+			PopulateTimeScaleOptions();
 		}
 	}
 }

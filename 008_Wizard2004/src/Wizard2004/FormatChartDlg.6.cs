@@ -30,7 +30,7 @@ namespace Wizard2004
 			if ( chart != null )
 			{
 				this.resourceColumnsCtrl.Columns = chart.ShowResourceColumn;
-				if ( chart.ShowResourceColumn == ResourceColumnEnum.Auto )
+				if ( chart.ShowResourceColumn == ResourceColumnSelection.Auto )
 				{
 					// In Auto mode only the columns that actually hold resources are offered,
 					// checked for resource indices 0 and 1.
@@ -38,15 +38,15 @@ namespace Wizard2004
 				}
 
 				this.resourceColumnsCtrl.Visible = true;
-				this.resourceColumnsCtrl.OnSelectionChanged += new System.EventHandler( this.resourceColumnsCtrl_OnSelectionChanged );
+				this.resourceColumnsCtrl.OnSelectionChanged += new System.EventHandler( this.ganttShowResourceSummary_CheckedChanged );
 
 				// Assign the alignment of both resource columns.
 				this.resource1AlignmentCtrl.Alignment = chart.GetResourceAlignment( 0 );
 				this.resource2AlignmentCtrl.Alignment = chart.GetResourceAlignment( 1 );
 				this.resource1AlignmentCtrl.Visible = true;
 				this.resource2AlignmentCtrl.Visible = true;
-				this.resource1AlignmentCtrl.SelectionChanged += new System.EventHandler( this.resource1AlignmentCtrl_SelectionChanged );
-				this.resource2AlignmentCtrl.SelectionChanged += new System.EventHandler( this.resource2AlignmentCtrl_SelectionChanged );
+				this.resource1AlignmentCtrl.SelectionChanged += new System.EventHandler( this.ganttResourceAlignment1_CheckedChanged );
+				this.resource2AlignmentCtrl.SelectionChanged += new System.EventHandler( this.ganttResourceAlignment_CheckedChanged );
 			}
 
 			// The absolute date line is only shown for absolute date ranges.
@@ -68,7 +68,7 @@ namespace Wizard2004
 					this.absoluteDateLineCtrl.DateSelected = new DateTime( absolutePeriod.RangeStartDate );
 				}
 
-				this.absoluteDateLineCtrl.OnSelectionChanged += new System.EventHandler( this.absoluteDateLineCtrl_OnSelectionChanged );
+				this.absoluteDateLineCtrl.OnSelectionChanged += new System.EventHandler( this.ganttDateLineDate_ValueChanged );
 			}
 			else
 			{
@@ -98,7 +98,7 @@ namespace Wizard2004
 				this.relativeDateLineCtrl.DateSelected = relativePeriod.RangeStartDate;
 			}
 
-			this.relativeDateLineCtrl.OnSelectionChanged += new System.EventHandler( this.relativeDateLineCtrl_OnSelectionChanged );
+			this.relativeDateLineCtrl.OnSelectionChanged += new System.EventHandler( this.ganttDateLineRelDate_ValueChanged );
 		}
 		#endregion PopulateResourceAndDateLineOptions()
 		#endregion
@@ -117,11 +117,11 @@ namespace Wizard2004
 			if ( chart != null )
 			{
 				// Populate the gridline options
-				this.gridlinesCtrl.TaskDescriptionSelected = chart.DisplayTaskDescriptionDataAreaGridlines;
+				this.gridlinesCtrl.TaskDescriptionSelected = chart.DisplayTaskDataAreaGridlines;
 				this.gridlinesCtrl.ResourcesSelected = chart.DisplayResourceDataAreaGridlines;
-				this.gridlinesCtrl.HorizTimelineSelected = chart.DisplayHorizTimelineDataAreaGridlines;
-				this.gridlinesCtrl.VertTimelineSelected = chart.DisplayVertTimelineDataAreaGridlines;
-				this.gridlinesCtrl.SelectionChanged += new System.EventHandler( this.gridlinesCtrl_SelectionChanged );
+				this.gridlinesCtrl.HorizontalTimeLineSelected = chart.DisplayHorizTimelineDataAreaGridlines;
+				this.gridlinesCtrl.VerticalTimeLineSelected = chart.DisplayVertTimelineDataAreaGridlines;
+				this.gridlinesCtrl.SelectionChanged += new System.EventHandler( this.fullChartGridlines_CheckedChanged );
 
 				// Update headers control
 				this.wizHeadersCtrl.Populate( chart.Header );
@@ -133,7 +133,7 @@ namespace Wizard2004
 					wizHeadersCtrl.ShadingPeriod = chart.CustomShadingPeriod;
 				}
 
-				this.wizHeadersCtrl.OnSelectionChanged += new System.EventHandler( this.wizHeaderCtrl_OnSelectionChanged );
+				this.wizHeadersCtrl.OnSelectionChanged += new System.EventHandler( this.ganttShading_CheckedChanged );
 			}
 
 			this.ShowPreview( this.tabGridlines, this.gridlinesPreview, this.pnlGridlinesPreview );
@@ -173,7 +173,7 @@ namespace Wizard2004
 				absoluteRange.StartDate = new DateTime( absolutePeriod.RangeStartDate );
 				absoluteRange.EndDate = new DateTime( absolutePeriod.RangeEndDate );
 				absoluteRange.AutoRange = absolutePeriod.UseAutoDateRange;
-				absoluteRange.OnSelectionChanged += new System.EventHandler( this.absoluteRangeCtrl_OnSelectionChanged );
+				absoluteRange.OnSelectionChanged += new System.EventHandler( this.chkAutoDates_CheckedChanged );
 				this.pnlDateRange.Controls.Add( absoluteRange );
 			}
 
@@ -188,7 +188,7 @@ namespace Wizard2004
 				relativeRange.StartDate = relativePeriod.RangeStartDate;
 				relativeRange.EndDate = relativePeriod.RangeEndDate;
 				relativeRange.AutoRange = relativePeriod.UseAutoDateRange;
-				relativeRange.OnSelectionChanged += new System.EventHandler( this.relativeRangeCtrl_OnSelectionChanged );
+				relativeRange.OnSelectionChanged += new System.EventHandler( this.chkRelativeDates_CheckedChanged );
 				this.pnlDateRange.Controls.Add( relativeRange );
 			}
 
@@ -455,7 +455,7 @@ namespace Wizard2004
 			this.cbBackgroundOverride.Checked = false;
 		    
 			// Turn 'Highlight' to false.
-			this.SetHeaderPeriodHighlight( chart, null );
+			this.HighlightBackgroundColor( chart, null );
 
 			// Update the chart
 			this.timeScalePreview.InvalidateChart();
@@ -498,7 +498,7 @@ namespace Wizard2004
 
 			// Turn 'Highlight Header's Time Period' OFF.
 			this.cbBackgroundOverride.Checked = false;
-			this.SetHeaderPeriodHighlight( chart, null );
+			this.HighlightBackgroundColor( chart, null );
 
 			// Update the chart
 			this.timeScalePreview.InvalidateChart();

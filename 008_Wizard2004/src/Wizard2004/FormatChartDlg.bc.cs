@@ -12,7 +12,7 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 	#region Private Methods
 	private void InitializeGeneralPage()
 	{
-		IChartStyle chartStyle = siirRttYso as IChartStyle;
+		IChartStyle chartStyle = m_chartPolicy as IChartStyle;
 
 		if  (chartStyle != null)
 		{
@@ -25,7 +25,7 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 
 		// The frame group is hidden for Gantt and pie charts, but the XY check below runs last and
 		// shows it again for any XY chart.
-		if  (siirRttYso is IGanttChartPolicy) 
+		if  (m_chartPolicy is IGanttChartPolicy) 
 		{
 			YE1XxLhDqp.Visible = true;
 			// Moved into the top slot left by the hidden frame group.
@@ -37,10 +37,10 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 			YE1XxLhDqp.Visible = false;
 		}
 
-		if (siirRttYso is IPieChart)
+		if (m_chartPolicy is IPieChart)
 		{
 			Y9brkF9eOR.Visible = true;
-			F4JrgGAY1m.Value = System.Convert.ToDecimal(((IPieChart)siirRttYso).StartAngle);
+			F4JrgGAY1m.Value = System.Convert.ToDecimal(((IPieChart)m_chartPolicy).StartAngle);
 			QPuXI0R24P.Visible = false;
 		}
 		else
@@ -48,12 +48,12 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 			Y9brkF9eOR.Visible = false;
 		}
 		
-		if (siirRttYso is IXYChartPolicy)
+		if (m_chartPolicy is IXYChartPolicy)
 		{
 			QPuXI0R24P.Visible = true;
 			// Detached so that loading the stored frame setting does not trigger a recalculation.
 			OiXXvNp4r8.CheckedChanged -= new EventHandler(ViewChartFrame_CheckedChanged);
-			OiXXvNp4r8.Checked = ((IChartLayout)siirRttYso).ChartLayout.ViewChartFrame;
+			OiXXvNp4r8.Checked = ((IChartLayout)m_chartPolicy).ChartLayout.ViewChartFrame;
 			OiXXvNp4r8.CheckedChanged += new EventHandler(ViewChartFrame_CheckedChanged);
 		}
 		else
@@ -65,51 +65,51 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 		// afterwards rather than forced off.
 		bool warningSilentModeStored = RuntimeUserMessage.WarningSilentMode;
 		RuntimeUserMessage.WarningSilentMode = true;
-		InitializePreviewChart(CU6rcuugXB, jTJrsf9iY7, ah0rxkB69t);
+		AddCorrelationCalibrationThumbnail(CU6rcuugXB, jTJrsf9iY7, ah0rxkB69t);
 		RuntimeUserMessage.WarningSilentMode = warningSilentModeStored;
 	}
 		
 	private void ViewChartFrame_CheckedChanged(object b, System.EventArgs c)
 	{
-		((IChartLayout) siirRttYso).ChartLayout.ViewChartFrame  = OiXXvNp4r8.Checked;
-		siirRttYso.RecalculatePreviewChart();
+		((IChartLayout) m_chartPolicy).ChartLayout.ViewChartFrame  = OiXXvNp4r8.Checked;
+		m_chartPolicy.RecalculatePreviewChart();
 		jTJrsf9iY7.InvalidateChart();
 	}	
 	
 	private void InitializeRegressionPage()
 	{
-		IRegressionLines regressionLines = siirRttYso as IRegressionLines;
+		IRegressionLines regressionLines = m_chartPolicy as IRegressionLines;
 
 		// Pages that do not apply to this chart type are removed from the tab control instead of
 		// being disabled.
 		if (regressionLines == null)
 		{
-			q92rwkfcI0.TabPages.Remove(BUrrNuHNeI);
+			tcMain.TabPages.Remove(BUrrNuHNeI);
 			return;
 		}
 
 		// The two editor fields are passed by ref, so the format editor may replace them.
-		OrEXe4urIi.InitializeFormatEditor(regressionLines.RegressionNumberFormat, ref TNJrZwqGFx, ref e9M63beKmX, true);
+		numberFormatCtrl.InitializeFormatEditor(regressionLines.RegressionNumberFormat, ref validator, ref formatHandler, true);
 
 		tqZrr4PSlO.Checked = regressionLines.IncludeR2;
-		fWGXwH0IDu.Checked = regressionLines.IncludeObjectCount;
-		kr9rS4GE09.Checked = regressionLines.IncludeIntercept;
-		amKr7KJWTs.Checked = regressionLines.IncludeSlope;
+		chkIncludeObjectCount.Checked = regressionLines.IncludeObjectCount;
+		chkIncludeIntercept.Checked = regressionLines.IncludeIntercept;
+		chkIncludeSlope.Checked = regressionLines.IncludeSlope;
 	}
 
 	public void InitializeBorderPage()
 	{
-		if (siirRttYso.ChartBorder == null) 
+		if (m_chartPolicy.ChartBorder == null) 
 		{
-			q92rwkfcI0.TabPages.Remove(XiY6ElH849);
+			tcMain.TabPages.Remove(XiY6ElH849);
 			return;
 		}
 
-		InitializePreviewChart (emA6IoQvLu , i156vqrtle , tRu6ecbXkr);
+		AddCorrelationCalibrationThumbnail (emA6IoQvLu , i156vqrtle , tRu6ecbXkr);
 
 		Eu562i2Myq.PreviewBackcolor = WizColor.FieldBackgroundColor.Color;
-		Eu562i2Myq.InitializeBorderOptions(WizColor.WizardColors);
-		Eu562i2Myq.Border  = siirRttYso.ChartBorder;
+		Eu562i2Myq.Colors = WizColor.WizardColors;
+		Eu562i2Myq.Border  = m_chartPolicy.ChartBorder;
 		Eu562i2Myq.Enabled  = true;
 	}
 	
@@ -117,22 +117,22 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 	{
 		// A clone is stored so that later edits in the border editor do not change the chart's
 		// border until this handler runs again.
-		siirRttYso.ChartBorder = (WizBorder) Eu562i2Myq.Border.Clone();
-		siirRttYso.RecalculatePreviewChart();
+		m_chartPolicy.ChartBorder = (WizBorder) Eu562i2Myq.Border.Clone();
+		m_chartPolicy.RecalculatePreviewChart();
 		i156vqrtle.InvalidateChart();
 	}
 		
 	private void InitializeNormativeBandPage()
 	{
-		INormativeBand normativeBand  = siirRttYso as INormativeBand;
+		INormativeBand normativeBand  = m_chartPolicy as INormativeBand;
 
 		if (normativeBand == null) 
 		{
-			q92rwkfcI0.TabPages.Remove(q1SrXkX0aU);
+			tcMain.TabPages.Remove(q1SrXkX0aU);
 			return;
 		}
 
-		InitializePreviewChart (n13rBJyROJ , iEmrjJcBso  , t35rahPrky);
+		AddCorrelationCalibrationThumbnail (n13rBJyROJ , iEmrjJcBso  , t35rahPrky);
 		
 		// Width may go down to -0.5; every upper bound and the slope and intercept lower bounds
 		// use the largest decimal magnitude, so in practice only the width has a real limit.
@@ -158,7 +158,7 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 				
 	private void NormativeBandAutomatic_CheckedChanged(object b, System.EventArgs c)
 	{
-		INormativeBand nBand = siirRttYso as INormativeBand;
+		INormativeBand nBand = m_chartPolicy as INormativeBand;
 
 		if (nBand == null) 
 			return;
@@ -169,7 +169,7 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 		FFoXG1muey.Enabled = !nBand.NormativeBand.Automatic;
 		jU9XV36QRq.Enabled = !nBand.NormativeBand.Automatic;
 	
-		siirRttYso.RecalculatePreviewChart();
+		m_chartPolicy.RecalculatePreviewChart();
 		iEmrjJcBso.InvalidateChart();
 	
 		// In automatic mode the band computes its own parameters, so the spinners are refreshed
@@ -210,7 +210,7 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 
 	private void NormativeBandSlope_ValueChanged(object b, System.EventArgs c)
 	{
-		INormativeBand nBand = siirRttYso as INormativeBand;
+		INormativeBand nBand = m_chartPolicy as INormativeBand;
 
 		if (nBand == null) 
 			return;
@@ -218,13 +218,13 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 		double slope = System.Convert.ToDouble(FFoXG1muey.Value);
 		nBand.NormativeBand.Slope  = slope;
 	
-		siirRttYso.RecalculatePreviewChart();
+		m_chartPolicy.RecalculatePreviewChart();
 		iEmrjJcBso.InvalidateChart();
 	}
 
 	private void NormativeBandIntercept_ValueChanged(object b, System.EventArgs c)
 	{
-		INormativeBand nBand = siirRttYso as INormativeBand;
+		INormativeBand nBand = m_chartPolicy as INormativeBand;
 	
 		if (nBand == null) 
 			return;
@@ -233,13 +233,13 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 		
 		nBand.NormativeBand.Intercept  = intercept;
 		
-		siirRttYso.RecalculatePreviewChart();
+		m_chartPolicy.RecalculatePreviewChart();
 		iEmrjJcBso.InvalidateChart();
 	}
 
 	private void NormativeBandWidth_ValueChanged(object b, System.EventArgs c)
 	{
-		INormativeBand nBand = siirRttYso as INormativeBand;
+		INormativeBand nBand = m_chartPolicy as INormativeBand;
 	
 		if (nBand == null) 
 			return;
@@ -248,17 +248,17 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 	
 		nBand.NormativeBand.Width = width;
 		
-		siirRttYso.RecalculatePreviewChart();
+		m_chartPolicy.RecalculatePreviewChart();
 		iEmrjJcBso.InvalidateChart();
 	}
 
 	private void InitializeQuadrantLinesPage()
 	{
-		IQuadrantLines quadrantLines = siirRttYso as IQuadrantLines;
+		IQuadrantLines quadrantLines = m_chartPolicy as IQuadrantLines;
 
 		if (quadrantLines == null) 
 		{
-			q92rwkfcI0.TabPages.Remove(w6vXOY9jjc);
+			tcMain.TabPages.Remove(w6vXOY9jjc);
 			return;
 		}
 
@@ -266,11 +266,11 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 		// lines.
 		if (quadrantLines is IGrowthGrowth)
 		{
-			q92rwkfcI0.TabPages.Remove(w6vXOY9jjc);
+			tcMain.TabPages.Remove(w6vXOY9jjc);
 			return;
 		}
 
-		InitializePreviewChart (LWoXpHo1SW , SmwXLFvQXE  , xaaXHZ2WL4);
+		AddCorrelationCalibrationThumbnail (LWoXpHo1SW , SmwXLFvQXE  , xaaXHZ2WL4);
 
 		// Detached so that setting bounds and initial values below does not write into the
 		// quadrant lines; they are reattached in the finally block even if setup fails.
@@ -324,7 +324,7 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 			}	
 			catch (Exception ex) 
 			{
-				Logger.LogError (Name + StrLitM.Decoder.Get(386482), ex);
+				Logger.LogError (Name + StringTable.Decoder.Get(386482), ex);
 			}
 		}
 		finally
@@ -336,7 +336,7 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 
 	private void HorizontalLineVisible_CheckedChanged(object b, System.EventArgs c)
 	{
-		IQuadrantLines quadrantLines = siirRttYso as IQuadrantLines;
+		IQuadrantLines quadrantLines = m_chartPolicy as IQuadrantLines;
 
 		if (quadrantLines == null) 
 			return;
@@ -345,47 +345,47 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 		// model when the line was off and the spinner was centred.
 		quadrantLines.HorizontalLineValue  = System.Convert.ToDouble(LMCXkljHUZ.Value);
 		quadrantLines.HorizontalLineVisible = qBkXQfL0Am.Checked;
-		siirRttYso.RecalculatePreviewChart();
+		m_chartPolicy.RecalculatePreviewChart();
 
 		SmwXLFvQXE.InvalidateChart();
 	}
 	
 	private void VerticalLineVisible_CheckedChanged(object b, System.EventArgs c)
 	{
-		IQuadrantLines quadrantLines = siirRttYso as IQuadrantLines;
+		IQuadrantLines quadrantLines = m_chartPolicy as IQuadrantLines;
 	
 		if (quadrantLines == null) 
 			return;
 
 		quadrantLines.VerticalLineValue = System.Convert.ToDouble(dtlXTEWrvB.Value);
 		quadrantLines.VerticalLineVisible = gZ9XDYbJNX.Checked;
-		siirRttYso.RecalculatePreviewChart();
+		m_chartPolicy.RecalculatePreviewChart();
 
 		SmwXLFvQXE.InvalidateChart();
 	}
 	
 	private void HorizontalLineValue_ValueChanged(object b, System.EventArgs c)
 	{
-		IQuadrantLines quadrantLines = siirRttYso as IQuadrantLines;
+		IQuadrantLines quadrantLines = m_chartPolicy as IQuadrantLines;
 	
 		if (quadrantLines == null) 
 			return;
 	
 		quadrantLines.HorizontalLineValue = System.Convert.ToDouble(LMCXkljHUZ.Value);	
-		siirRttYso.RecalculatePreviewChart();	
+		m_chartPolicy.RecalculatePreviewChart();	
 
 		SmwXLFvQXE.InvalidateChart();
 	}
 
 	private void VerticalLineValue_ValueChanged(object b, System.EventArgs c)
 	{
-		IQuadrantLines quadrantLines = siirRttYso as IQuadrantLines;
+		IQuadrantLines quadrantLines = m_chartPolicy as IQuadrantLines;
 	
 		if (quadrantLines == null) 
 			return;
 	
 		quadrantLines.VerticalLineValue = System.Convert.ToDouble(dtlXTEWrvB.Value);
-		siirRttYso.RecalculatePreviewChart();	
+		m_chartPolicy.RecalculatePreviewChart();	
 
 		SmwXLFvQXE.InvalidateChart();
 	}

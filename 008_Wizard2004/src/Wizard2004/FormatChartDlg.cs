@@ -240,7 +240,7 @@ namespace Wizard2004
 			// This caption, and the page setup and help button captions below, are looked up by
 			// numeric id in the session resources. The rest use named keys. The result is cast to
 			// string, so the id must name a string resource.
-			groupBoxOrientation.Text	= (string)Wizard.RecourceManager.WizardSession.GetObject(225666);
+			groupBoxOrientation.Text	= StringTable.Get(225666);
 			dataTableLayoutGroup.Text	= WizardResourceManager.String( "FormatChart.DataTable.Layout.Groupbox" );
 			charsAreaLayoutGroup.Text	= WizardResourceManager.String( "FormatChart.ChartArea.Layout.Groupbox" );
 			plotAreaLayoutGroup.Text	= WizardResourceManager.String( "FormatChart.PlotArea.Layout.Groupbox" );
@@ -254,8 +254,8 @@ namespace Wizard2004
 			checkBoxLegendAutoScaleFont.Text 
 										= WizardResourceManager.String( "FormatChart.Legend.Show.Autoscale" );
 			labelLeftIndent.Text		= WizardResourceManager.String( "FormatChart.Legend.Show.BorderDistance" );
-			buttonPageSetup.Text		= (string)Wizard.RecourceManager.WizardSession.GetObject(225676);
-			buttonHelp.Text				= (string)Wizard.RecourceManager.WizardSession.GetObject(225396);
+			buttonPageSetup.Text		= StringTable.Get(225676);
+			buttonHelp.Text				= StringTable.Get(225396);
 		}
 		#endregion
 
@@ -296,7 +296,7 @@ namespace Wizard2004
 			// The panel takes the size computed for the chart within that area rather than the
 			// full area, so the preview keeps the chart's own shape instead of being stretched to
 			// the group.
-			Size sz			= Presentation.CalculateChartSize( new Size(gWidth,gHeight), Chart );
+			Size sz			= Presentation.CalculateChartSize( new Size(gWidth,gHeight), Chart.AspectRatio );
 			panel.Size		= sz;
 			// Centres the panel in the group on both axes, using integer division. A 300-wide
 			// group with a 250-wide panel gives Left = 25, and an odd leftover rounds down.

@@ -400,7 +400,7 @@ namespace Wizard2004
 
             if (ganttChart != null)
             {
-                ganttChart.DisplayTaskDataAreaGridlines = this.fullChartGridlines.Tasks;
+                ganttChart.DisplayTaskDataAreaGridlines = this.fullChartGridlines.TaskDescriptionSelected;
                 ganttChart.DisplayResourceDataAreaGridlines = this.fullChartGridlines.ResourcesSelected;
                 ganttChart.DisplayHorizTimelineDataAreaGridlines = this.fullChartGridlines.HorizontalTimeLineSelected;
                 ganttChart.DisplayVertTimelineDataAreaGridlines = this.fullChartGridlines.VerticalTimeLineSelected;

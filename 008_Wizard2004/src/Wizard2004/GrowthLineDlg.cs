@@ -42,17 +42,17 @@ namespace Wizard2004
         private GroupBox groupBox3;
         private ComboBox endBarComboBox;
         private ComboBox startBarComboBox;
-        private Label lblEndBar;
-        private Label lblStartBar;
+        private System.Windows.Forms.Label lblEndBar;
+        private System.Windows.Forms.Label lblStartBar;
         private GroupBox groupBox4;
         private NumericUpDown nudArrowSize;
-        private Label lblArrowSize;
+        private System.Windows.Forms.Label lblArrowSize;
         private LineStyleComboBox lineStyle;
         private NumericUpDown lineWeight;
-        private Label lblLineStyleArrow;
+        private System.Windows.Forms.Label lblLineStyleArrow;
         private ColorComboBox lineColor;
-        private Label label2;
-        private Label label3;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label3;
         private GroupBox groupBox5;
         private Panel panelPreview;
         private SortedList currencyList;
@@ -72,7 +72,7 @@ namespace Wizard2004
         private RadioButton rbtnValue;
         private RadioButton rbtnTitle;
         private TextBox txtTitle;
-        private Label lblTitle;
+        private System.Windows.Forms.Label lblTitle;
         /// <summary>
         /// When true, OK copies the chart policy's growth line number format instead of
         /// originalNumberFormat.
@@ -88,6 +88,45 @@ namespace Wizard2004
             {
                 lineColor.Colors = value;
             }
+        }
+
+        /// <summary>
+        /// Adds a new growth line to the chart.
+        /// </summary>
+        public GrowthLineDlg(IChartPolicy chart) : this(chart, new WizardGrowthLine(chart))
+        {
+        }
+
+        /// <summary>
+        /// Edits a copy of the line; GetSelectedLine returns the copy after OK.
+        /// </summary>
+        public GrowthLineDlg(IChartPolicy chart, WizardGrowthLine line)
+        {
+            InitializeComponent();
+            AdjustTranslations();
+            chartPolicy = chart;
+            LineParameter = (WizardGrowthLine)line.Clone();
+
+            loading = true;
+            ShowBarsOrSegments(((IBarChartPolicy)chart).BarsDisplayOrder);
+            startBar = startBarComboBox.SelectedItem;
+            endBar = endBarComboBox.SelectedItem;
+            lineColor.Colors = WizColor.WizardColors;
+            lineColor.SelectedColor = LineParameter.Color;
+            lineStyle.SetLineColor(LineParameter.Color.Color);
+            lineStyle.SelectedItem = LineParameter.LineDashStyle;
+            lineWeight.Value = LineStyle.GetWidthInPoints(LineParameter.LineWidth);
+            nudArrowSize.Value = (decimal)LineParameter.ArrowSize;
+            txtTitle.Text = LineParameter.Title;
+            rbtnBoth.Checked = LineParameter.TitleInLabelText && LineParameter.ValueInLabelText;
+            rbtnTitle.Checked = LineParameter.TitleInLabelText && !LineParameter.ValueInLabelText;
+            rbtnValue.Checked = !LineParameter.TitleInLabelText;
+            rbtnCAGR.Checked = LineParameter.showCAGR;
+            rbtnDifference.Checked = !LineParameter.showCAGR;
+            numberFormatFollowsDefaults = LineParameter.NumberFormatFollowsDefaults;
+            originalNumberFormat = (NumberFormat)(numberFormatFollowsDefaults || LineParameter.ValueNumberFormat == null ? ((IGrowthLines)chart).GrowthLinesFormatNumber : LineParameter.ValueNumberFormat).Clone();
+            wizardNumberFormat.InitializeFormatEditor(originalNumberFormat, ref unitList, ref currencyList, true);
+            loading = false;
         }
 
         #region Translation-Start

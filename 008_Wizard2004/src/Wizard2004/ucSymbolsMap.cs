@@ -21,7 +21,7 @@ namespace Wizard2004
 			grid.Dock = DockStyle.Fill;
 			foreach (char symbol in Symbols)
 			{
-				Label cell = new Label();
+				System.Windows.Forms.Label cell = new System.Windows.Forms.Label();
 				cell.Text = symbol.ToString();
 				cell.Size = new Size(24, 24);
 				cell.TextAlign = ContentAlignment.MiddleCenter;
@@ -34,7 +34,7 @@ namespace Wizard2004
 
 		private void cell_Click(object sender, EventArgs e)
 		{
-			SelectedSymbol = ((Label)sender).Text;
+			SelectedSymbol = ((System.Windows.Forms.Label)sender).Text;
 			if (SymbolSelected != null)
 				SymbolSelected(this, EventArgs.Empty);
 		}

@@ -104,8 +104,8 @@ namespace Wizard2004.Controls
 		private GroupBox groupBox1;
 		private DateTimePicker dEndPicker;
 		private DateTimePicker dStartPicker;
-		private Label label2;
-		private Label label1;
+		private System.Windows.Forms.Label label2;
+		private System.Windows.Forms.Label label1;
 		private CheckBox chkAutoRange;
 	}
 }

@@ -91,14 +91,14 @@ namespace Wizard2004.Controls
 		
 		ComboBox cmbOtherSeries;
 		Button buttonDeleteOtherSeries;
-		Label lblOtherSeries;
+		System.Windows.Forms.Label lblOtherSeries;
 		GroupBox groupBoxCommonValue;
 		ComboBox comboBoxBarOrCategory;
 		
-		Label labelShowValue;
+		System.Windows.Forms.Label labelShowValue;
 		TextBox textBoxShowValue;
 		Button buttonShowBars;
-		Label labelInstructions;
+		System.Windows.Forms.Label labelInstructions;
 
 		TreeView treeView;
 		
@@ -124,14 +124,14 @@ namespace Wizard2004.Controls
 			this.m_dlgChartPreview = new DialogChartPreview();
 			this.cmbOtherSeries = new ComboBox();
 			this.buttonDeleteOtherSeries = new Button();
-			this.lblOtherSeries = new Label();
+			this.lblOtherSeries = new System.Windows.Forms.Label();
 			this.groupBoxCommonValue = new GroupBox();
 			this.treeView = new TreeView();
 			this.comboBoxBarOrCategory = new ComboBox();
-			this.labelShowValue = new Label();
+			this.labelShowValue = new System.Windows.Forms.Label();
 			this.textBoxShowValue = new TextBox();
 			this.buttonShowBars = new Button();
-			this.labelInstructions = new Label();
+			this.labelInstructions = new System.Windows.Forms.Label();
 			this.showMoreCheckBox = new CheckBox();
 			this.groupBoxCommonValue.SuspendLayout();
 		    this.SuspendLayout();

@@ -773,14 +773,14 @@ namespace Wizard2004.WizardUITypes.TaskPane.Segment
 		private TableLayoutPanel tableLayoutPanel3;
 		private LineWidthEdit uxSeriesLineWidth;
 		private LineStyleComboBox uxSeriesLineStyle;
-		private Label labelWeight;
+		private System.Windows.Forms.Label labelWeight;
 		private DevExpress.XtraEditors.CheckEdit uxAutoSeriesLineStyle;
-		private Label labelStyle;
+		private System.Windows.Forms.Label labelStyle;
 		private TableLayoutPanel tableLayoutPanel4;
-		private Label label1;
+		private System.Windows.Forms.Label label1;
 		private DevExpress.XtraEditors.SpinEditEx uxSeriesMarkerSize;
 		private MarkerStyleComboBox uxSeriesMarkerStyle;
-		private Label label2;
+		private System.Windows.Forms.Label label2;
 		private DevExpress.XtraEditors.CheckEdit uxSeriesMarkerIsAuto;
 		private TableLayoutPanel tableLayoutPanel5;
 		private LabelControl labelColor;

@@ -1,0 +1,297 @@
+namespace Wizard2004
+{
+	using System;
+	using System.Windows.Forms;
+	using Wizard2004.Controls;
+
+	/// <summary>
+	/// The declarations of the dialog's controls and state. The other pieces name some of them
+	/// differently; those names are properties over the one field.
+	/// </summary>
+	public partial class FormatChartDlg : System.Windows.Forms.Form
+	{
+		/// <summary>
+		/// The chart the dialog formats.
+		/// </summary>
+		private IChartPolicy m_chartPolicy;
+		private IChartPolicy activeChart { get { return m_chartPolicy; } }
+		private IChartPolicy m_obj { get { return m_chartPolicy; } }
+
+		// Units and currencies of the number-format editors, shared so new ones are kept on OK.
+		private System.Collections.SortedList validator;
+		private System.Collections.SortedList formatHandler;
+
+		private string m_ANSIFontName;
+		private string m_AsianFontName;
+		private bool m_initializingFonts;
+		private bool m_ansiFontInstalled;
+		private bool m_asianFontInstalled;
+		private string defaultFontName { get { return m_ANSIFontName; } }
+		private string defaultAsianFontName { get { return m_AsianFontName; } }
+		private bool loadingFonts { get { return m_initializingFonts; } }
+
+		private System.Windows.Forms.TabControl tcMain;
+		private System.Windows.Forms.TabPage wA5rJ3WYAQ;
+		private DateLineAbsoluteCtrl absoluteDateLineCtrl;
+		private System.Windows.Forms.GroupBox YE1XxLhDqp;
+		private System.Windows.Forms.Label ebV6qrYOT8;
+		private System.Windows.Forms.Label tVP6VNMgvC;
+		private System.Windows.Forms.Label qmSXBV5PV7;
+		private AlignmentCtrl resource1AlignmentCtrl;
+		private AlignmentCtrl resource2AlignmentCtrl;
+		private ResourcesCtrl resourceColumnsCtrl;
+		private System.Windows.Forms.GroupBox Y9brkF9eOR;
+		private WizNumericUpDown F4JrgGAY1m;
+		private System.Windows.Forms.GroupBox ADXXgcN8nF;
+		private System.Windows.Forms.CheckBox chkTransparent;
+		private System.Windows.Forms.GroupBox QPuXI0R24P;
+		private System.Windows.Forms.CheckBox OiXXvNp4r8;
+		private System.Windows.Forms.GroupBox ntJrmnlwma;
+		private System.Windows.Forms.RadioButton Ccar2NXAFr;
+		private System.Windows.Forms.RadioButton nXJreUGGLc;
+		private System.Windows.Forms.RadioButton sSYrIH90B9;
+		private System.Windows.Forms.GroupBox ah0rxkB69t;
+		private System.Windows.Forms.Panel CU6rcuugXB;
+		private ChartControl jTJrsf9iY7;
+		private DateLineRelativeCtrl relativeDateLineCtrl;
+		private System.Windows.Forms.TabPage tabTimeScale;
+		private System.Windows.Forms.GroupBox YA8XjVM5mV;
+		private System.Windows.Forms.CheckBox chkHighLightPeriod;
+		private System.Windows.Forms.ComboBox cboLabelPosition;
+		private System.Windows.Forms.CheckBox chkShowLabels;
+		private System.Windows.Forms.GroupBox Yx0XWvkQZb;
+		private System.Windows.Forms.Panel pnlTimeScalePreview;
+		private ChartControl chartPreview;
+		private System.Windows.Forms.GroupBox HbyXdvTa8P;
+		private System.Windows.Forms.ComboBox ultraTimeformatLevel1Type;
+		private System.Windows.Forms.ComboBox ultraTimeformatLevel2Type;
+		private System.Windows.Forms.Label IOLXfZ6Pwr;
+		private System.Windows.Forms.Label hBkXlYmXsL;
+		private System.Windows.Forms.Panel pnlDateRange;
+		private System.Windows.Forms.TabPage tabGridlines;
+		private ShadingCtrl wizHeadersCtrl;
+		private GridLinesCtrl gridlinesCtrl;
+		private System.Windows.Forms.GroupBox f11XsP7DsC;
+		private System.Windows.Forms.Panel pnlGridlinesPreview;
+		private ChartControl gridlinesPreview;
+		private System.Windows.Forms.TabPage lJarfVLQrb;
+		private FormatTotalsCtrl vBarTotals;
+		private System.Windows.Forms.TabPage a5tXthnjNf;
+		private System.Windows.Forms.GroupBox BDbX3p1C74;
+		private System.Windows.Forms.Label PbhXCbLFGH;
+		private WizNumericUpDown Xu7XJtglmL;
+		private System.Windows.Forms.Label fTeXnP1ak2;
+		private WizNumericUpDown GDEX9U4pmV;
+		private System.Windows.Forms.Label WP4X0nesSh;
+		private WizNumericUpDown dSDXET3Tye;
+		private System.Windows.Forms.GroupBox BSgXUbbGD4;
+		private System.Windows.Forms.Panel im1XuJHLnE;
+		private ChartControl qhlX1ITv0B;
+		private System.Windows.Forms.TabPage Y7drdePwM4;
+		private FitTestCtrl oTDrlPwACC;
+		private System.Windows.Forms.TabPage w6vXOY9jjc;
+		private System.Windows.Forms.GroupBox LW8XPIo42E;
+		private WizNumericUpDown dtlXTEWrvB;
+		private System.Windows.Forms.Label P8YXKbe0X1;
+		private System.Windows.Forms.CheckBox gZ9XDYbJNX;
+		private System.Windows.Forms.GroupBox iAZXFZ77Zu;
+		private System.Windows.Forms.Label MjSXyKUFu3;
+		private WizNumericUpDown LMCXkljHUZ;
+		private System.Windows.Forms.CheckBox qBkXQfL0Am;
+		private System.Windows.Forms.GroupBox wSNXMclSRQ;
+		private System.Windows.Forms.GroupBox xaaXHZ2WL4;
+		private System.Windows.Forms.Panel LWoXpHo1SW;
+		private ChartControl SmwXLFvQXE;
+		private System.Windows.Forms.TabPage rmDr4JebVb;
+		private System.Windows.Forms.GroupBox irXro7aKdH;
+		private System.Windows.Forms.Button qyL6K1YvQ5;
+		private System.Windows.Forms.Button RxK6D82c96;
+		private System.Windows.Forms.Button IjX6F65YPF;
+		private System.Windows.Forms.ListView JqZr8D7Wje;
+		private System.Windows.Forms.ColumnHeader nbnrPXNSHS;
+		private System.Windows.Forms.ColumnHeader g0JrTUfbcL;
+		private System.Windows.Forms.ColumnHeader CdgrKQiQDw;
+		private System.Windows.Forms.ColumnHeader TWZrDnMnIA;
+		private System.Windows.Forms.ColumnHeader M6yrFawHTy;
+		private System.Windows.Forms.ColumnHeader kbCryX33Id;
+		private System.Windows.Forms.Button FWir58lIT5;
+		private System.Windows.Forms.Button Jx5rWrxfj3;
+		private System.Windows.Forms.Button g7PrbrcQiZ;
+		private System.Windows.Forms.TabPage q1SrXkX0aU;
+		private System.Windows.Forms.GroupBox t35rahPrky;
+		private System.Windows.Forms.Panel n13rBJyROJ;
+		private ChartControl iEmrjJcBso;
+		private System.Windows.Forms.GroupBox GOqr60Ovm5;
+		private System.Windows.Forms.Label wPYXiPHeGO;
+		private System.Windows.Forms.Label xV8Xhfc0bv;
+		private System.Windows.Forms.Label terXqmw0SJ;
+		private WizNumericUpDown jU9XV36QRq;
+		private WizNumericUpDown yp6XALNSU0;
+		private WizNumericUpDown FFoXG1muey;
+		private System.Windows.Forms.CheckBox dPsrzFoW3X;
+		private System.Windows.Forms.TabPage BUrrNuHNeI;
+		private System.Windows.Forms.GroupBox cJgX2jfQsG;
+		private NumberFormatEditor numberFormatCtrl;
+		private System.Windows.Forms.GroupBox EnPrYxsrw5;
+		private System.Windows.Forms.CheckBox chkIncludeObjectCount;
+		private System.Windows.Forms.CheckBox tqZrr4PSlO;
+		private System.Windows.Forms.CheckBox chkIncludeIntercept;
+		private System.Windows.Forms.CheckBox chkIncludeSlope;
+		private System.Windows.Forms.TabPage XiY6ElH849;
+		private System.Windows.Forms.GroupBox tRu6ecbXkr;
+		private System.Windows.Forms.Panel emA6IoQvLu;
+		private ChartControl i156vqrtle;
+		private BorderOptions Eu562i2Myq;
+		private System.Windows.Forms.TabPage BtC6hwkHkT;
+		private System.Windows.Forms.PictureBox UYp6JAXNAn;
+		private System.Windows.Forms.PictureBox aBW6nmNpdW;
+		private System.Windows.Forms.Label BJF6955ld1;
+		private System.Windows.Forms.Label do16Clhtit;
+		private System.Windows.Forms.TextBox txtANSIFont;
+		private System.Windows.Forms.TextBox txtAsianFont;
+		private System.Windows.Forms.Label Jlc6HaSCvd;
+		private System.Windows.Forms.Label hqu6phStyZ;
+		private System.Windows.Forms.ListBox lstExistingFonts;
+		private System.Windows.Forms.ListBox lstAsianFonts;
+		private System.Windows.Forms.Label Etn6tPcO4H;
+		private System.Windows.Forms.TabPage growthLinesTab;
+		private System.Windows.Forms.GroupBox yqx6xIh7a6;
+		private System.Windows.Forms.Button lU468uRZkA;
+		private System.Windows.Forms.Button uc66PiUwSx;
+		private System.Windows.Forms.Button Ler6TPEcSK;
+		private System.Windows.Forms.ListView lstGrowthLines;
+		private System.Windows.Forms.ColumnHeader oid6oK3OEP;
+		private System.Windows.Forms.ColumnHeader V2t656MO4F;
+		private System.Windows.Forms.ColumnHeader JgI6Wexufl;
+		private System.Windows.Forms.ColumnHeader P4X6bUyesl;
+		private System.Windows.Forms.GroupBox HHW6dgDZuA;
+		private System.Windows.Forms.Panel TKh6lNjb2B;
+		private ChartControl pA06f4yM30;
+		private System.Windows.Forms.Button iug6cqAEHd;
+		private System.Windows.Forms.Button HcS6sG966U;
+		private System.Windows.Forms.Button kbd6m7fvsZ;
+		private System.Windows.Forms.TabPage barComparisonTab;
+		private System.Windows.Forms.GroupBox XsX6kcbFXr;
+		private System.Windows.Forms.Button DrP6QpKEv0;
+		private System.Windows.Forms.Button sPg6ZmGiCK;
+		private System.Windows.Forms.Button uRg6gMFt7h;
+		private System.Windows.Forms.ListView saY6NqWUKa;
+		private System.Windows.Forms.ColumnHeader e716YOvtW3;
+		private System.Windows.Forms.ColumnHeader yZh672Q5K1;
+		private System.Windows.Forms.ColumnHeader cVm6SDcJx6;
+		private System.Windows.Forms.ColumnHeader z5Y6rEh6fJ;
+		private System.Windows.Forms.GroupBox Ujb6Xj9l1S;
+		private System.Windows.Forms.Panel aGP66Omdsn;
+		private ChartControl EW96aktxOr;
+		private System.Windows.Forms.Button vD66BKCH5R;
+		private System.Windows.Forms.Button P5l6jUH91o;
+		private System.Windows.Forms.Button c1L6zxrNp5;
+		private System.Windows.Forms.Button PvyrELDDBW;
+		private System.Windows.Forms.Button p3YrvQ2JpO;
+
+		private System.Windows.Forms.PictureBox pbFontNotInstalled;
+		private System.Windows.Forms.PictureBox pbRegularStyleWarning;
+		private System.Windows.Forms.Label lblFontNotInstalled;
+		private System.Windows.Forms.Label lblRegularStyleWarning;
+		private System.Windows.Forms.TextBox textBoxTest;
+		private System.Windows.Forms.Label lblFontTest;
+		private System.Windows.Forms.CheckBox chkIncludeEquation;
+		private System.Windows.Forms.TabPage axisTab;
+		private System.Windows.Forms.TabPage tabPlotBar;
+		private System.Windows.Forms.TabPage calcTab;
+		private System.Windows.Forms.TabPage ganttChartTab;
+		private System.Windows.Forms.TabPage ganttDateLinesTab;
+		private System.Windows.Forms.TabPage horizTimeLineTab;
+		private System.Windows.Forms.TabPage vertTimeLineTab;
+		private System.Windows.Forms.TabPage legendTab;
+
+		private System.Windows.Forms.TabControl ribbonTabControl { get { return tcMain; } }
+		private System.Windows.Forms.TabPage gridlinesTab { get { return tabGridlines; } }
+		private System.Windows.Forms.TabPage periodHeaderTab { get { return tabTimeScale; } }
+		private ChartControl timeScalePreview { get { return chartPreview; } }
+		private ChartControl PolChartDates { get { return chartPreview; } }
+		private ChartControl PolChartGridlines { get { return gridlinesPreview; } }
+		private ChartControl PolChart { get { return jTJrsf9iY7; } }
+		private System.Windows.Forms.ComboBox cbHeaderPeriod { get { return cboLabelPosition; } }
+		private System.Windows.Forms.CheckBox cbHeaderBackground { get { return chkShowLabels; } }
+		private System.Windows.Forms.CheckBox cbBackgroundOverride { get { return chkHighLightPeriod; } }
+		private GridLinesCtrl fullChartGridlines { get { return gridlinesCtrl; } }
+		private ShadingCtrl ganttShading { get { return wizHeadersCtrl; } }
+		private DateLineAbsoluteCtrl ganttDateLine { get { return absoluteDateLineCtrl; } }
+		private DateLineRelativeCtrl relativeDateLines { get { return relativeDateLineCtrl; } }
+		private ResourcesCtrl ganttShowResourceSummary { get { return resourceColumnsCtrl; } }
+		private AlignmentCtrl ganttPrimaryResourceLeftAlign { get { return resource1AlignmentCtrl; } }
+		private AlignmentCtrl ganttPrimaryResourceAlignment { get { return resource2AlignmentCtrl; } }
+		private System.Windows.Forms.ListBox lshFonts { get { return lstExistingFonts; } }
+		private System.Windows.Forms.ListBox lshFontChoices { get { return lstAsianFonts; } }
+		private System.Windows.Forms.TextBox textBoxFontName { get { return txtANSIFont; } }
+		private System.Windows.Forms.TextBox textBoxFontSearch { get { return txtAsianFont; } }
+
+		/// <summary>
+		/// Fills every page from the chart; pages that do not apply to it remove themselves.
+		/// </summary>
+		private void LoadChartSettings()
+		{
+			InitializeGeneralPage();
+			ReloadGanttValues();
+			InitTotalsTab();
+			InitGrowthShareTab();
+			InitializeQuadrantLinesPage();
+			InitAverageLinesTab();
+			RefreshAverageLinesList();
+			InitializeNormativeBandPage();
+			InitializeRegressionPage();
+			InitializeBorderPage();
+			InitializeFonts();
+		}
+
+		private void LoadGrowthLines()
+		{
+			InitializeGrowthLinesPage();
+			OnCheckAvailability();
+		}
+
+		private void LoadBarComparisonLines()
+		{
+			InitializeBarComparisonPage();
+			UpdateComparisonControls();
+		}
+
+		private void InitializeChartStylePage(IChartStyle chartStyle)
+		{
+			ntJrmnlwma.Visible = true;
+			ReloadStyleVariaton(chartStyle);
+		}
+
+		/// <summary>
+		/// Shows the chart as a thumbnail in the preview panel of a page still on the dialog.
+		/// </summary>
+		private void ShowPreview(TabPage page, ChartControl preview, Panel panel)
+		{
+			if (tcMain.TabPages.Contains(page) && panel.Parent is GroupBox)
+				AddCorrelationCalibrationThumbnail(panel, preview, (GroupBox)panel.Parent);
+		}
+
+		private static bool IsFontAvailable(string fontName)
+		{
+			return FontFamilySubstitution.IsFontFamilyInstalled(fontName);
+		}
+
+		/// <summary>
+		/// Shows or hides the chart's date line.
+		/// </summary>
+		private static void FormatLine(IGanttChartPolicy chart, bool dateLineSelected)
+		{
+			chart.DisplayTodayLine = dateLineSelected;
+		}
+
+		/// <summary>
+		/// Brings the header controls in line with the chart after its date range changed.
+		/// </summary>
+		private void LoadGanttVisibilityControls(IGanttChartPolicy chart, object unused)
+		{
+			if (chart != null)
+				wizHeadersCtrl.Populate(chart.Header);
+		}
+	}
+}
