@@ -382,7 +382,7 @@ namespace Wizard2004
         {
             get
             {
-                return KqGp7HGlkr;
+                return instance;
             }
         }
 
@@ -395,7 +395,7 @@ namespace Wizard2004
 
         static CP()
         {
-            KqGp7HGlkr = new CP();
+            instance = new CP();
         }
 
         /// <summary>

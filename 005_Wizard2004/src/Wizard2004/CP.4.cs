@@ -366,7 +366,7 @@ namespace Wizard2004
             {
                 MenuChangeChartStyle(FormatChartStyleEnum.MultiColor, true);
             }
-            GetToolbar().SetSubMenuImage("CsmMultiColor", 114);
+            Shell.Window.SetSubMenuImage("CsmMultiColor", 114);
             Session.ReloadDefaults(false);
 
             // A missing or empty theme path just skips the file load. The defaults from
@@ -391,7 +391,7 @@ namespace Wizard2004
                     Shell.Logger.LogInfo("Failed Loading Theme for Template", "Theme: " + Session.Presentation.Template + " not Loaded in CP");
                 }
             }
-            GetToolbar().SetToolChecked("DefaultTheme", true);
+            Shell.Window.SetToolChecked("DefaultTheme", true);
             (chartPolicy as ChartPolicy).ChartAppearance.ChartLines = Settings.Current.ChartAppearance.ChartLines.Clone();
             chartPolicy.UpdateCustomColors();
 

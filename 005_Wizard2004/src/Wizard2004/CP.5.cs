@@ -31,7 +31,7 @@ namespace Wizard2004
                     if (ChartPolicy.ChartStyle != FormatChartStyleEnum.MultiColor)
                     {
                         MenuChangeChartStyle(FormatChartStyleEnum.MultiColor, true);
-                        Shell.SharedShell.GetMainForm().SetSubMenuImage(Resources.Default_Palette, 114);
+                        Shell.Window.SetSubMenuImage(Resources.Default_Palette, 114);
                     }
                 }
                 else
@@ -42,7 +42,7 @@ namespace Wizard2004
                     {
                         MenuChangeChartStyle(FormatChartStyleEnum.MultiColor, true);
                     }
-                    Shell.SharedShell.GetMainForm().SetSubMenuImage(_shadeName, 114);
+                    Shell.Window.SetSubMenuImage(_shadeName, 114);
                     this.ChartPolicy.PaletteName = _shadeName;
                     string XMLPalettename = Settings.Current.InstallationPath + "\\Charts\\" + _shadeName + ".xml";
                     // The theme is looked up by file name among the visible theme files. The path
@@ -94,7 +94,7 @@ namespace Wizard2004
                 chartPolicy.RecalculateChart();
                 // Labels are refreshed after the chart is recalculated, so they see the new shade.
                 chartPolicy.LabelManager.RefreshLabelsForShade();
-                Shell.SharedShell.GetMainForm().CheckPaletteButtons();
+                Shell.Window.SetToolChecked(this.ChartPolicy.PaletteName, true);
             }
             else
             {
@@ -193,11 +193,11 @@ namespace Wizard2004
             // from the session preferences, not the chart's own palette name.
             if (this.ChartPolicy.ChartStyle == FormatChartStyleEnum.MultiColor)
             {
-                Shell.SharedShell.GetMainForm().SetToolChecked(Resources.Default_Palette, true);
-                Shell.SharedShell.GetMainForm().SetSubMenuImage(Session.Preferences.PaletteChangerSettings.PaletteName, 114);
+                Shell.Window.SetToolChecked(Resources.Default_Palette, true);
+                Shell.Window.SetSubMenuImage(Session.Preferences.PaletteChangerSettings.PaletteName, 114);
             }
 
-            this.ChartPolicy.ColoringMode = Engine.Lib.Settings.Current.ColoringMode;
+            this.ChartPolicy.ColoringMode = Settings.Current.ColoringMode;
             
             // A template theme is loaded only when the presentation has a template. A failed load
             // keeps the current colours and is just logged.
@@ -214,7 +214,7 @@ namespace Wizard2004
                 }
             }
             
-            ((ChartPolicy)chartPolicy).ChartAppearance.ChartLines = Engine.Lib.Settings.Current.ChartAppearance.ChartLines.Clone();
+            ((ChartPolicy)chartPolicy).ChartAppearance.ChartLines = Settings.Current.ChartAppearance.ChartLines.Clone();
             ((ChartPolicy)this.ChartPolicy).DefaultCharBorderColor = ((ChartPolicy)chartPolicy).GetDefaultChartBorderColor();
             ((ChartPolicy)chartPolicy).DefaultSegmentBorderColor = ((ChartPolicy)chartPolicy).GetDefaultBorderColor();
             // This assignment runs after the one above, so the value from UIUtilities is the one
@@ -242,15 +242,15 @@ namespace Wizard2004
             // Fonts go back to the output font from settings. Clearing the custom flags means
             // later default changes will apply to them again.
             chartPolicy.FontIsCustom = false;
-            chartPolicy.DefaultFontName = Engine.Lib.Settings.Current.OutputFontName;
+            chartPolicy.DefaultFontName = Settings.Current.OutputFontName;
             WizDrawingUtilities.SetCustomOutputFonts(chartPolicy.ChartLabels, chartPolicy.DefaultFontName, "");
 
             chartPolicy.AsianFontIsCustom = false;
-            chartPolicy.DefaultAsianFontName = Engine.Lib.Settings.Current.FarEastOutputFontName;
+            chartPolicy.DefaultAsianFontName = Settings.Current.FarEastOutputFontName;
             chartPolicy.LabelManager.SetDefaultAsianFontFamily(chartPolicy.DefaultAsianFontName);
 
-            chartPolicy.EnableAsianFont = Engine.Lib.Settings.Current.FarEastFontDefined;
-            chartPolicy.RotateAndFlipAsianCharacters = Engine.Lib.Settings.Current.RotateAndFlipEnabled;
+            chartPolicy.EnableAsianFont = Settings.Current.FarEastFontDefined;
+            chartPolicy.RotateAndFlipAsianCharacters = Settings.Current.RotateAndFlipEnabled;
 
             if (chartPolicy is ILegend)
             {
@@ -268,14 +268,14 @@ namespace Wizard2004
 
             if (!labelsMoved)
             {
-                chartPolicy.VerticalAxisTitleOrientation = Engine.Lib.Settings.Current.VerticalAxisTitleOrientation;
+                chartPolicy.VerticalAxisTitleOrientation = Settings.Current.VerticalAxisTitleOrientation;
             }
             else
             {
-                chartPolicy.SetVerticalAxisTitleOrientation(Engine.Lib.Settings.Current.VerticalAxisTitleOrientation);
+                chartPolicy.SetVerticalAxisTitleOrientation(Settings.Current.VerticalAxisTitleOrientation);
             }
 
-            chartPolicy.FormatOuterTicLabelsOnly = Engine.Lib.Settings.Current.FeaturesList.FormatOuterTicLabelsOnly;
+            chartPolicy.FormatOuterTicLabelsOnly = Settings.Current.FeaturesList.FormatOuterTicLabelsOnly;
 
             // Bar, bubble and scatter charts reset each line default in detail. Every other chart
             // type only resets the border and the axis defaults in the else branch.

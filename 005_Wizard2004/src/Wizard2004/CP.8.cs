@@ -362,17 +362,17 @@ namespace Wizard2004
 		public List<NForDTE> SelectedNumberFormats
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get { return WVUpy2Wafr; }
+			get { return _selectedNumberFormats; }
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			protected set { WVUpy2Wafr = value; }
+			protected set { _selectedNumberFormats = value; }
 		}
 
 		public NumberFormatMerged SelectedNumberFormatsMerged
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get { return Nt1pxi3LvZ; }
+			get { return selectedNumberFormatsMerged; }
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			protected set { Nt1pxi3LvZ = value; }
+			protected set { selectedNumberFormatsMerged = value; }
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

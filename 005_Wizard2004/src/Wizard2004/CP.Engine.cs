@@ -32,6 +32,16 @@ namespace Wizard2004
         private static readonly string MIXED = "MIXED";
 
         /// <summary>
+        /// The colour value that stands for "no colour" (the automatic one).
+        /// </summary>
+        private static readonly string DONT_USE = "DONT_USE";
+
+        /// <summary>
+        /// Name of the tool that puts the selected series on the second Y axis.
+        /// </summary>
+        private const string SERIES_ON_Y2 = "SERIES_ON_Y2";
+
+        /// <summary>
         /// The number format the growth-line popup menu edits (a copy of the selected line's).
         /// </summary>
         private NumberFormat growthLineNumberFormat;
@@ -101,6 +111,23 @@ namespace Wizard2004
             bool scatter = chartPolicy is ScatterChartPolicy;
             Shell.Window[MenuItemSwitch.RegressionShow.ToString()].Visible = scatter;
             Shell.Window[MenuItemSwitch.RegressionLabelShow.ToString()].Visible = scatter;
+        }
+
+        /// <summary>
+        /// Enables or disables the line-series style items (line style, marker style and size,
+        /// line and marker link); disabling also clears their values.
+        /// </summary>
+        public void EnableLineSeriesStyleMenuItems(bool enable)
+        {
+            Shell.Window[Constants_LineStyle].Enabled =
+            Shell.Window[Constants_MarkerStyle].Enabled =
+            Shell.Window[Constants_Marker_Size].Enabled =
+            Shell.Window[Constants_Line_Marker_Link].Enabled = enable;
+            if (enable)
+                return;
+            Shell.Window[Constants_LineStyle].Value = null;
+            Shell.Window[Constants_MarkerStyle].Value = null;
+            Shell.Window[Constants_Marker_Size].Value = null;
         }
 
         /// <summary>

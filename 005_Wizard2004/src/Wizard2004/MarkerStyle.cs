@@ -59,6 +59,28 @@ namespace Wizard2004
 		public const float MarkerSizeIncrement = .1F;
 		public static string NoneMarker = "No marker";
 
+		public MarkerStyle()
+		{
+		}
+
+		/// <summary>
+		/// A marker of the type, named after it, at its standard size.
+		/// </summary>
+		public MarkerStyle(MarkerStyleEnum type)
+		{
+			name = type.ToString();
+			Type = type;
+		}
+
+		/// <summary>
+		/// A named marker at its place in the marker lists (no marker shape).
+		/// </summary>
+		public MarkerStyle(string name, int displayOrderUI)
+		{
+			this.name = name;
+			this.displayOrderUI = displayOrderUI;
+		}
+
         /// <summary>
         /// Draws this Marker at the given location size and color
         /// </summary>

@@ -1,0 +1,17 @@
+namespace Wizard2004
+{
+    public partial class PatternStyle
+    {
+        /// <summary>
+        /// A named pattern from its legacy pattern code (see SetBrushAndHatchStyle), whether it
+        /// fills the shape instead of the background, and its place in the pattern lists.
+        /// </summary>
+        public PatternStyle(string name, int patternGDI, bool isInverse, int displayOrderUI)
+        {
+            this.name = name;
+            SetBrushAndHatchStyle(patternGDI);
+            this.isInverse = isInverse;
+            this.displayOrderUI = displayOrderUI;
+        }
+    }
+}
