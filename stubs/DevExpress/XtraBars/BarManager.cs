@@ -167,6 +167,10 @@ namespace DevExpress.XtraBars
             Form owner = OwnerControl?.FindForm();
             if (owner == null || System.Windows.Forms.Form.ActiveForm != owner)
                 return false;
+            // Plain keys (Delete, Enter, Escape ...) stay with a text box being typed in.
+            Keys code = keyData & Keys.KeyCode;
+            if ((keyData & (Keys.Control | Keys.Alt)) == 0 && (code < Keys.F1 || code > Keys.F24) && FocusedControl(owner) is TextBoxBase)
+                return false;
             foreach (BarItem item in Items) {
                 BarShortcut s = item.ItemShortcut;
                 if (s != null && s.IsExist && s.SecondKey == Keys.None && s.Key == keyData && item.Enabled && item.IsShown) {
@@ -175,6 +179,14 @@ namespace DevExpress.XtraBars
                 }
             }
             return false;
+        }
+
+        static Control FocusedControl(ContainerControl container)
+        {
+            Control c = container.ActiveControl;
+            while (c is ContainerControl inner && inner.ActiveControl != null)
+                c = inner.ActiveControl;
+            return c;
         }
 
         sealed class ShortcutFilter : IMessageFilter

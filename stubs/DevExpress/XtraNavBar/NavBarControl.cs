@@ -61,7 +61,7 @@ namespace DevExpress.XtraNavBar
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            if (!laying) {
+            if (!laying && Groups != null) {
                 laying = true;
                 try {
                     LayoutGroups();

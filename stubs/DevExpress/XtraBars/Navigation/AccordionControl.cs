@@ -16,8 +16,8 @@ namespace DevExpress.XtraBars.Navigation
 
         public AccordionControl()
         {
-            AutoScroll = true;
             Elements = new AccordionControlElementCollection(PerformLayout);
+            AutoScroll = true;
             Appearance.AccordionControl.Changed += (s, e) => {
                 if (Appearance.AccordionControl.Options.UseBackColor)
                     BackColor = Appearance.AccordionControl.BackColor;
@@ -39,7 +39,7 @@ namespace DevExpress.XtraBars.Navigation
         /// <summary>Stacks the visible headers and the content of expanded elements from the top.</summary>
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            if (!laying) {
+            if (!laying && Elements != null) {
                 laying = true;
                 try {
                     int y = AutoScrollPosition.Y;
