@@ -131,12 +131,18 @@ namespace DevExpress.XtraEditors
             RefreshDisplay();
         }
 
+        /// <summary>Takes the colours and font of Properties.Appearance (the ReadOnly or Disabled appearance's colours where they apply).</summary>
         internal virtual void ApplyAppearance()
         {
             AppearanceObject a = Properties.Appearance;
-            if (a.Options.UseBackColor && !a.BackColor.IsEmpty)
+            AppearanceObject state = !Enabled ? Properties.AppearanceDisabled : Properties.ReadOnly ? Properties.AppearanceReadOnly : a;
+            if (state.Options.UseBackColor && !state.BackColor.IsEmpty)
+                BackColor = state.BackColor;
+            else if (a.Options.UseBackColor && !a.BackColor.IsEmpty)
                 BackColor = a.BackColor;
-            if (a.Options.UseForeColor && !a.ForeColor.IsEmpty)
+            if (state.Options.UseForeColor && !state.ForeColor.IsEmpty)
+                ForeColor = state.ForeColor;
+            else if (a.Options.UseForeColor && !a.ForeColor.IsEmpty)
                 ForeColor = a.ForeColor;
             if (a.HasFont)
                 Font = a.Font;
@@ -208,6 +214,8 @@ namespace DevExpress.XtraEditors
         protected override void OnEnabledChanged(EventArgs e)
         {
             base.OnEnabledChanged(e);
+            if (Properties.AppearanceDisabled.Options.UseBackColor || Properties.AppearanceDisabled.Options.UseForeColor)
+                ApplyAppearance();
             Invalidate();
         }
 

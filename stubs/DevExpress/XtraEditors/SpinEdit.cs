@@ -28,7 +28,7 @@ namespace DevExpress.XtraEditors
         internal override object ConvertEditValue(object value)
         {
             if (value == null || value is DBNull || (value is string && ((string)value).Trim().Length == 0))
-                return null;
+                return Properties.AllowNullInput == DevExpress.Utils.DefaultBoolean.False && EditValue != null ? EditValue : null;
             decimal d;
             if (value is string) {
                 if (!decimal.TryParse((string)value, NumberStyles.Number, CultureInfo.CurrentCulture, out d))

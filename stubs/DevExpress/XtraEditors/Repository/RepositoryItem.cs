@@ -18,6 +18,8 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItem()
         {
             Appearance.Changed += (s, e) => OnPropertiesChanged();
+            AppearanceDisabled.Changed += (s, e) => OnPropertiesChanged();
+            AppearanceReadOnly.Changed += (s, e) => OnPropertiesChanged();
         }
 
         /// <summary>Raised when a setting the editors show has changed (after EndInit/EndUpdate when inside them).</summary>
