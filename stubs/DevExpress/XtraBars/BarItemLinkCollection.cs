@@ -33,6 +33,9 @@ namespace DevExpress.XtraBars
 
         public BarItemLink Add(BarItem item, bool beginGroup, string keyTip, string dropDownKeyTip, bool visible)
         {
+            // An item shown through a manager's bar or menu belongs to that manager (radio groups, shortcuts, clicks).
+            if (item.Manager == null)
+                Manager?.Items.Add(item);
             BarItemLink link = item.CreateLink(this);
             link.KeyTip = keyTip;
             links.Add(link);
