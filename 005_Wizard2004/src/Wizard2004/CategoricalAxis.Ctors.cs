@@ -1,0 +1,30 @@
+namespace Wizard2004
+{
+    public partial class CategoricalAxis
+    {
+        public CategoricalAxis()
+        {
+        }
+
+        /// <summary>
+        /// A visible category axis of the dimension, with or without tick marks, its categories in
+        /// reversed order or not.
+        /// </summary>
+        public CategoricalAxis(DimensionEnum dimension, bool allowShowTickMarks, bool isReversed)
+        {
+            this.dimension = dimension;
+            this.allowShowTickMarks = allowShowTickMarks;
+            this._isReversed = isReversed;
+            this.type = AxisType.XAxis;
+            this.visible = true;
+        }
+
+        /// <summary>
+        /// A copy of the axis (its settings, sharing its parts).
+        /// </summary>
+        public CategoricalAxis(CategoricalAxis axis)
+        {
+            LinearAxis.CopyFields(this, axis);
+        }
+    }
+}

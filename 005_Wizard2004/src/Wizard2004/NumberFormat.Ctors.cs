@@ -1,0 +1,51 @@
+namespace Wizard2004
+{
+    public partial class NumberFormat
+    {
+        public NumberFormat()
+        {
+        }
+
+        /// <summary>
+        /// A number format that shows values as percentages, or as plain numbers.
+        /// </summary>
+        public NumberFormat(bool showAsPercentage)
+        {
+            this.showAsPercentage = showAsPercentage;
+        }
+
+        public partial class Unit
+        {
+            public Unit()
+            {
+            }
+
+            /// <summary>
+            /// A unit text with the spaces put before and after it.
+            /// </summary>
+            public Unit(int spacesBefore, int spacesAfter, string text)
+            {
+                this.spacesBefore = spacesBefore;
+                this.spacesAfter = spacesAfter;
+                this.text = text;
+            }
+        }
+
+        public partial class Currency
+        {
+            public Currency()
+            {
+            }
+
+            /// <summary>
+            /// A currency symbol written before (or after) the number, with spaces between.
+            /// </summary>
+            public Currency(bool isBeforeNumber, int spaces, string text)
+            {
+                this.isBeforeNumber = isBeforeNumber;
+                this.spaces = spaces;
+                this.text = text;
+            }
+        }
+    }
+}
