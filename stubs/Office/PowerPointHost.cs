@@ -431,6 +431,7 @@ namespace OfficeStandIn.PowerPoint {
             if (Width < 0) Width = 100 * NumColumns; if (Height < 0) Height = 30 * NumRows;
             PptShape s = AddNamed(MsoShapeType.msoTable, MsoAutoShapeType.msoShapeMixed, Left, Top, Width, Height);
             s.table = new PptTable(s, NumRows, NumColumns);
+            s.fill.visible = MsoTriState.msoFalse; s.line.visible = MsoTriState.msoFalse;
             return s;
         }
         public FreeformBuilder BuildFreeform(MsoEditingType EditingType, float X1, float Y1) { return new PptFreeformBuilder(this, X1, Y1); }
@@ -560,7 +561,8 @@ namespace OfficeStandIn.PowerPoint {
         public PptTable TableModel { get { return table; } }
         public string PlainText { get { return frame == null ? "" : frame.text.ToString(); } }
 
-        public object Parent { get { return owner.owner; } }
+        /// <summary>The slide (or master) the shape is on, also for a member of a group.</summary>
+        public object Parent { get { return owner.owner is PptShape ? (object)owner.Slide ?? ((PptShape)owner.owner).Parent : owner.owner; } }
         public string Name { get { return name; } set { name = value; Revision.Touch(); } }
         public int Id { get { return id; } }
         public MsoShapeType Type { get { return type; } }
@@ -694,7 +696,7 @@ namespace OfficeStandIn.PowerPoint {
             if (table != null) c.table = table.CloneFor(c);
             if (children != null) {
                 c.children = new PptShapes(app, c);
-                foreach (PptShape ch in children.items) c.children.items.Add(ch.CloneInto(c.children));
+                foreach (PptShape ch in children.items) ch.CloneInto(c.children);
             }
             target.items.Add(c);
             Revision.Touch();
