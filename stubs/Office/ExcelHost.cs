@@ -904,7 +904,8 @@ namespace OfficeStandIn.Excel {
             object target = OfficeColor.IsGiven(RefersTo) ? RefersTo : RefersToLocal;
             IName existing = All.FirstOrDefault(x => string.Equals(x.NameName, n, StringComparison.OrdinalIgnoreCase));
             IName name = existing ?? book.wb.CreateName();
-            if (existing == null) name.NameName = n;
+            if (existing == null)
+                try { name.NameName = n; } catch (ArgumentException e) { book.wb.RemoveName(name); throw new COMException("The syntax of this name isn't correct. " + e.Message); }
             var result = new XlName(book, name);
             result.RefersTo = target;
             if (OfficeColor.IsGiven(Visible)) result.Visible = Convert.ToBoolean(Visible);
