@@ -330,7 +330,7 @@ namespace Wizard2004
 			// This is the counterpart of InitializeStaticUI and InitializeUI. Handlers must be
 			// removed from the static Session and ColorOptions events, or this form would stay
 			// reachable and keep reacting after it closes.
-			this.ToolBarManager.PrepareContextMenu = null;
+			ToolBarManager.PrepareContextMenu = null;
 			Session.UndoStackChanged -= Session_UndoStackChanged;
 			Session.UndoRedoChanged -= Session_UndoRedoChanged;
 			ColorOptions.CustomColorsChanged -= baseForm.ColorOptions_CustomColorsChanged;
@@ -344,9 +344,9 @@ namespace Wizard2004
 		private void InitializeStaticUI()
 		{
 			LabelManager.InitializeLabelManagerUI(null);
-			this.ToolBarManager.ItemClickedHandler = new ItemClickEventHandler(this.ItemClick);
-			this.ToolBarManager.PrepareContextMenu = new EventHandler<ToolBarManager.PrepareContextMenuEventArgs>(baseForm.WizardToolBarManager_OnPrepareContextMenu);
-			this.ToolBarManager.PopupMenus = new PopupMenu[] {
+			ToolBarManager.ItemClickedHandler = new ItemClickEventHandler(this.ItemClick);
+			ToolBarManager.PrepareContextMenu = new EventHandler<ToolBarManager.PrepareContextMenuEventArgs>(baseForm.WizardToolBarManager_OnPrepareContextMenu);
+			ToolBarManager.PopupMenus = new PopupMenu[] {
 				pMenuLabelManager,
 				pMenuSpreadsheetFunction,
 				pMenuAxis,

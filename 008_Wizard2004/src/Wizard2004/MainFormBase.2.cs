@@ -167,7 +167,7 @@ namespace Wizard2004
 
     internal void EnableDebugMenu()
     {
-      this.ToolBarManager.SetToolVisibleEnable("mnu_Debug", SessionUI.ConversionValidationEnabled(), true);
+      ToolBarManager.SetToolVisibleEnable("mnu_Debug", SessionUI.ConversionValidationEnabled(), true);
     }
 
     private void UpdateSpreadsheetFunction(string buttonKey)

@@ -308,7 +308,7 @@ namespace Wizard2004
                         TickMark tick = label.Parent as TickMark;
                         // Tick labels have no axis parent, so the axis is looked up through the
                         // tick's axis type.
-                        Axis axis = this.CP.Controller.GetAxis(tick.AxisType);
+                        Axis axis = CP.Controller.GetAxis(tick.AxisType);
                         SetAxisMenuItems(axis);
                         axis.Selected = true;
                     }
@@ -321,9 +321,9 @@ namespace Wizard2004
                             {
                                 this.ChartPolicy.SelectedSegments.Clear();
                                 this.ChartPolicy.SelectedSegments.Add(label.Parent as BarSegment);
-                                this.CP.Controller.SetSelectedSegmentsMenu();
-                                this.CP.Controller.SetSelectedSeriesMenu();
-                                this.CP.Controller.SetSelectedBarsMenu();
+                                CP.Controller.SetSelectedSegmentsMenu();
+                                CP.Controller.SetSelectedSeriesMenu();
+                                CP.Controller.SetSelectedBarsMenu();
                                 this.SetPreviousBarsList();
                                 groupStyle = true;
                                 singleStyle = true;
@@ -339,7 +339,7 @@ namespace Wizard2004
                             {
                                 this.ChartPolicy.SelectedSegments.Clear();
                                 this.ChartPolicy.SelectedSegments.Add(label.Parent as PieSeries);
-                                this.CP.Controller.SetSelectedSeriesMenu();
+                                CP.Controller.SetSelectedSeriesMenu();
                                 groupStyle = false;
                                 singleStyle = true;
                                 this.SetLabelMenu(new DevExpress.XtraBars.BarItem[] { menuShowLabelsBars, menuShowSegmentText });
@@ -358,7 +358,7 @@ namespace Wizard2004
                             {
                                 this.ChartPolicy.SelectedSegments.Clear();
                                 this.ChartPolicy.SelectedSegments.Add(label.Parent as AreaSeries);
-                                this.CP.Controller.SetSelectedSeriesMenu();
+                                CP.Controller.SetSelectedSeriesMenu();
                                 groupStyle = false;
                                 singleStyle = true;
                                 this.SetLabelMenu(new DevExpress.XtraBars.BarItem[] { menuFormatSeries, menuShowLabelsBars, menuShowSegmentText, menuShowSeriesAs });
@@ -370,19 +370,19 @@ namespace Wizard2004
                             {
                                 this.ChartPolicy.SelectedSegments.Clear();
                                 this.ChartPolicy.SelectedSegments.Add(label.Parent as BubbleSeries);
-                                this.CP.Controller.SetSelectedSeriesMenu();
+                                CP.Controller.SetSelectedSeriesMenu();
                                 // Assumes the chart is a BubbleChartPolicy whenever a bubble
                                 // series label is clicked; otherwise this throws
                                 // NullReferenceException.
                                 if ((this.ChartPolicy as BubbleChartPolicy).UseDataSets)
                                 {
-                                    this.CP.Controller.SetSelectedSegmentsMenu();
-                                    this.CP.Controller.EnableGroupStyle(true);
+                                    CP.Controller.SetSelectedSegmentsMenu();
+                                    CP.Controller.EnableGroupStyle(true);
                                     groupStyle = true;
                                 }
                                 else
                                 {
-                                    this.CP.Controller.EnableGroupStyle(false);
+                                    CP.Controller.EnableGroupStyle(false);
                                     groupStyle = false;
                                 }
                                 singleStyle = true;
@@ -419,19 +419,19 @@ namespace Wizard2004
                     }
                     else if (label.LabelType == LabelTypeEnum.DataTable)
                     {
-                        this.CP.Controller.SetDataTableSeriesVisibility();
+                        CP.Controller.SetDataTableSeriesVisibility();
                         this.SetLabelMenu(new DevExpress.XtraBars.BarItem[] { menuShowSeriesAs });
                     }
                     else if (label.LabelType == LabelTypeEnum.DataTableHeader)
                     {
                         if (this.chartPolicy is IDataTable && this.chartPolicy.ChartOrientation == ChartOrientation.Horizontal)
                         {
-                            this.CP.Controller.SetDataTableSeriesVisibility();
+                            CP.Controller.SetDataTableSeriesVisibility();
                             this.SetLabelMenu(new DevExpress.XtraBars.BarItem[] { menuShowSeriesAs });
                         }
                         else
                         {
-                            this.CP.Controller.SetDataPointBarVisibility();
+                            CP.Controller.SetDataPointBarVisibility();
                             this.SetLabelMenu(new DevExpress.XtraBars.BarItem[] { menuShowBarAs });
                         }
                     }
@@ -460,8 +460,8 @@ namespace Wizard2004
                     menuShowSeriesAs, menuAverageLineInsert, menuAxisBreakInsert, menuFormatStyle});
                     groupStyle = true;
                     singleStyle = true;
-                    this.CP.Controller.SetSelectedSeriesMenu();
-                    this.CP.Controller.SetSelectedBarMenu();
+                    CP.Controller.SetSelectedSeriesMenu();
+                    CP.Controller.SetSelectedBarMenu();
                     this.SetPreviousBarsList();
                 }
                 else if (menuSource is PieSeries)
@@ -484,12 +484,12 @@ namespace Wizard2004
                     replaceLabel = true;
                     if ((this.ChartPolicy as BubbleChartPolicy).UseDataSets)
                     {
-                        this.CP.Controller.EnableGroupStyle(true);
+                        CP.Controller.EnableGroupStyle(true);
                         groupStyle = true;
                     }
                     else
                     {
-                        this.CP.Controller.EnableGroupStyle(false);
+                        CP.Controller.EnableGroupStyle(false);
                         groupStyle = false;
                     }
                     this.SetLabelMenu(new DevExpress.XtraBars.BarItem[] { menuBubbleOrder, menuFormatSeries, menuFormatStyle });
@@ -511,7 +511,7 @@ namespace Wizard2004
                     // it is shown, Show when it is hidden.
                     this.menuToggleRefBubbleLabel.Caption = String.Format(Resources._0_Reference_Bubble_Label, (this.chartPolicy as BubbleChartPolicy).ReferenceBubbleLabel.Visible ? Resources.Hide : Resources.Show);
                     Session.RaiseLabelSelectionChanged(this.chartPolicy);
-                    this.CP.Controller.SetSelectedReferenceBubbleMenuItems();
+                    CP.Controller.SetSelectedReferenceBubbleMenuItems();
                 }
                 else if (menuSource is WizardAdornmentLine)
                 {
@@ -546,12 +546,12 @@ namespace Wizard2004
                 }
                 // Each label tool's enabled state also decides whether it is visible, so disabled
                 // label tools drop out of the menu.
-                bool labelOrSegmentSelected = (this.ToolBarManager.GetTool("menuShowLabel").Enabled);
-                this.ToolBarManager.SetToolVisibleEnable("menuShowLabel", labelOrSegmentSelected, labelOrSegmentSelected);
-                labelOrSegmentSelected = (this.ToolBarManager.GetTool("menuHideLabel").Enabled);
-                this.ToolBarManager.SetToolVisibleEnable("menuHideLabel", labelOrSegmentSelected, labelOrSegmentSelected);
-                labelOrSegmentSelected = (this.ToolBarManager.GetTool("menuObjectHideLabel").Enabled);
-                this.ToolBarManager.SetToolVisibleEnable("menuObjectHideLabel", labelOrSegmentSelected, labelOrSegmentSelected);
+                bool labelOrSegmentSelected = (ToolBarManager.GetTool("menuShowLabel").Enabled);
+                ToolBarManager.SetToolVisibleEnable("menuShowLabel", labelOrSegmentSelected, labelOrSegmentSelected);
+                labelOrSegmentSelected = (ToolBarManager.GetTool("menuHideLabel").Enabled);
+                ToolBarManager.SetToolVisibleEnable("menuHideLabel", labelOrSegmentSelected, labelOrSegmentSelected);
+                labelOrSegmentSelected = (ToolBarManager.GetTool("menuObjectHideLabel").Enabled);
+                ToolBarManager.SetToolVisibleEnable("menuObjectHideLabel", labelOrSegmentSelected, labelOrSegmentSelected);
             }
         }
 
@@ -577,7 +577,7 @@ namespace Wizard2004
         public void EditValueChanged(object sender, System.EventArgs e)
         {
             // The bar item's name doubles as the controller command name.
-            this.CP.Controller.Execute((sender as DevExpress.XtraBars.BarItem).Name, null);
+            CP.Controller.Execute((sender as DevExpress.XtraBars.BarItem).Name, null);
         }
 
         public void cmbFontName_EditValueChanged(object sender, System.EventArgs e)
@@ -645,7 +645,7 @@ namespace Wizard2004
 
             // The command is routed by spinActivator's name, so it goes to whichever bar item last
             // raised ShowingEditor, not necessarily the one that owns this editor.
-            this.CP.Controller.Execute(spinActivator.Name, (float)(decimal)item.EditValue);
+            CP.Controller.Execute(spinActivator.Name, (float)(decimal)item.EditValue);
         }
 
         public void WidthSize_ShowingEditor(object sender, DevExpress.XtraBars.ItemCancelEventArgs e)
@@ -737,27 +737,27 @@ namespace Wizard2004
         public void rteGrowthLineTitle_EditValueChanging(object sender, System.EventArgs e)
         {
             // Runs on every keystroke, so the controller gets each partial title as it is typed.
-            this.CP.Controller.Execute("menuGrowhtLineTitle", ((DevExpress.XtraEditors.TextEdit)sender).Text);
+            CP.Controller.Execute("menuGrowhtLineTitle", ((DevExpress.XtraEditors.TextEdit)sender).Text);
         }
 
         public void rteLineTitle_EditValueChanging(object sender, System.EventArgs e)
         {
-            this.CP.Controller.Execute("menuAvrgLineTitle", ((DevExpress.XtraEditors.TextEdit)sender).Text);
+            CP.Controller.Execute("menuAvrgLineTitle", ((DevExpress.XtraEditors.TextEdit)sender).Text);
         }
 
         public void rteBCLineTitle_EditValueChanging(object sender, System.EventArgs e)
         {
-            this.CP.Controller.Execute("menuBCLineTitle", ((DevExpress.XtraEditors.TextEdit)sender).Text);
+            CP.Controller.Execute("menuBCLineTitle", ((DevExpress.XtraEditors.TextEdit)sender).Text);
         }
 
         public void rteSgmtLineTitle_EditValueChanging(object sender, System.EventArgs e)
         {
-            this.CP.Controller.Execute("menuSgmtLineTitle", ((DevExpress.XtraEditors.TextEdit)sender).Text);
+            CP.Controller.Execute("menuSgmtLineTitle", ((DevExpress.XtraEditors.TextEdit)sender).Text);
         }
 
         public void rteVerticalLineTitle_EditValueChanging(object sender, System.EventArgs e)
         {
-            this.CP.Controller.Execute("menuVerticalLineTitle", ((DevExpress.XtraEditors.TextEdit)sender).Text);
+            CP.Controller.Execute("menuVerticalLineTitle", ((DevExpress.XtraEditors.TextEdit)sender).Text);
         }
     }
 }
