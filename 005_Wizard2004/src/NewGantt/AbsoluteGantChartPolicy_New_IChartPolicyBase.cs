@@ -230,7 +230,7 @@ namespace NewGantt
             }
             catch (Exception ex)
             {
-                Shell.Logger.LogError(ex);
+                Shell.Logger.LogError("Invalidate", ex);
             }
         }
 

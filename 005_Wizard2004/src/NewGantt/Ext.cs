@@ -14,6 +14,14 @@ namespace NewGantt
     public static class Ext
     {
         /// <summary>
+        /// The name of a theme is its file name without the extension.
+        /// </summary>
+        public static string GetThemeName(this System.IO.FileInfo file)
+        {
+            return System.IO.Path.GetFileNameWithoutExtension(file.Name);
+        }
+
+        /// <summary>
         /// True when pt is on the draggable's body or on one of the edges it can be resized by.
         /// </summary>
         public static bool MouseOver(this IDraggable draggable, PointF pt)

@@ -19,12 +19,12 @@ namespace NewGantt
 
         private EngineToolbarManager Window
         {
-            get { return Shell.Window; }
+            get { return Shell.Window as EngineToolbarManager; }
         }
 
         private EngineToolbarManager Toolbars
         {
-            get { return Shell.Window; }
+            get { return Shell.Window as EngineToolbarManager; }
         }
         
 

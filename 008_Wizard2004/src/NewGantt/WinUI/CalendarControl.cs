@@ -58,10 +58,10 @@ namespace NewGantt.WinUI
 
 		public System.Globalization.CalendarWeekRule WeekNumberRule
 		{
-			get {return uxStartDate.Properties.WeekNumberRule;}
+			get {return (System.Globalization.CalendarWeekRule)uxStartDate.Properties.WeekNumberRule;}
 			set 
 			{
-				WeekNumberRule weekNumberRule = value;
+				WeekNumberRule weekNumberRule = (WeekNumberRule)value;
 				
 				uxDateRange.WeekNumberRule = weekNumberRule;
 				uxStartDate.Properties.WeekNumberRule = weekNumberRule;

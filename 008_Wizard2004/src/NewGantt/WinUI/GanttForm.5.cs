@@ -157,7 +157,7 @@ namespace NewGantt.WinUI
             // The date editors use the header's first weekday and week-numbering rule, so the week
             // numbers they show match the chart.
             rStartDate.FirstDayOfWeek = rEndDate.FirstDayOfWeek = chartPolicy.TimelinesHeader.FirstDayOfTheWeek;
-            rStartDate.WeekNumberRule = rEndDate.WeekNumberRule = chartPolicy.TimelinesHeader.WeekNumberRule;
+            rStartDate.WeekNumberRule = rEndDate.WeekNumberRule = (DevExpress.XtraEditors.Controls.WeekNumberRule)chartPolicy.TimelinesHeader.WeekNumberRule;
 
             cmdDelete.Enabled = true;
 
