@@ -249,6 +249,6 @@ namespace Wizard2004
 			}
 		}
 
-		private static string NameRequired = Miscellaneous.Resources.Enter_a_name_for_the_new_serie;
+		private static string NameRequired = Wizard2004.Properties.Resources.Enter_a_name_for_the_new_serie;
 	}
 }

@@ -33,6 +33,22 @@ namespace Wizard2004
             InitializeComponent();
 		}
 
+		/// <summary>
+		/// Raised after the user changed the axis.
+		/// </summary>
+		public event EventHandler<EventArgs> ValueChanged;
+
+		private void OnValueChanged()
+		{
+			if (ValueChanged != null)
+				ValueChanged(this, EventArgs.Empty);
+		}
+
+		public void InitializeCategoricalAxis(CategoricalAxis axis, IChartPolicy chartPolicy)
+		{
+			InitializeCategoricalAxis(axis);
+		}
+
 		public void InitializeCategoricalAxis(CategoricalAxis axis)
 		{			
 			LocalizeControls();
@@ -228,6 +244,7 @@ namespace Wizard2004
             // An empty title hides the axis label, but typing text does not uncheck it: the box is
             // cleared only here, so a label stays hidden until the user unchecks it.
             checkBox1.Checked = axisName.Text.Length <= 0;
+			OnValueChanged();
 		}
 
 		private void HideAxis_CheckedChanged(object sender, System.EventArgs e)
@@ -250,6 +267,7 @@ namespace Wizard2004
 					radioButton3.Checked = true;
 				}
 			}
+			OnValueChanged();
 		}
 		
 		private void radioButton_CheckedChanged(object sender, System.EventArgs e)
@@ -275,6 +293,7 @@ namespace Wizard2004
 					m_axis.AreTickMarksHidden = false;
 				}
 			}
+			OnValueChanged();
 		}
 
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
@@ -282,6 +301,8 @@ namespace Wizard2004
             // Runs without the Suppress check, so setting the box during InitializeCategoricalAxis
             // writes the same value back to the axis.
             Axis.IsAxisLabelHidden = checkBox1.Checked;
+            if (!Suppress)
+                OnValueChanged();
         }
 
 	}

@@ -615,6 +615,21 @@ namespace Wizard2004
             this.chartDisplay.TextSelectAll();
         }
 
+        /// <summary>
+        /// Pastes the chosen symbol into the label text being edited; the clipboard is given back
+        /// its contents afterwards.
+        /// </summary>
+        private void uxSymbols_SymbolSelected(object sender, EventArgs e)
+        {
+            if (string.IsNullOrEmpty(uxSymbols.SelectedSymbol))
+                return;
+            IDataObject clipboard = Clipboard.GetDataObject();
+            Clipboard.SetText(uxSymbols.SelectedSymbol);
+            this.chartDisplay.TextPaste();
+            if (clipboard != null)
+                Clipboard.SetDataObject(clipboard, true);
+        }
+
         #endregion Text context menu methods
 
         private void menuShowBarAs_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

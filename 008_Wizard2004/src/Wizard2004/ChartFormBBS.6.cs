@@ -629,7 +629,7 @@ namespace Wizard2004
             this.menuFormatSeriesShowAsLine,
             this.menuRegister,
             this.menuAbout,
-            this.menuMekkoGraphicsHelp,
+            this.menuPriravioGraphicsHelp,
             this.mnuAvgLines,
             this.menuUseBackground,
             this.subMenuChartStyleMultiColor,

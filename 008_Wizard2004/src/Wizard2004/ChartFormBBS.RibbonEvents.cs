@@ -61,7 +61,7 @@ namespace Wizard2004
 			// The editor is closed before the shape is deleted, cut or copied. The same order is
 			// used in CutChartForm and CopyChartForm.
 			CloseEditor();
-			DeleteMekkoShape();
+			DeletePriravioShape();
 		}
 		//*************************************************************************
 		//*  Command Name:  CutChartForm()
@@ -74,7 +74,7 @@ namespace Wizard2004
 		private void CutChartForm()
         {
 			CloseEditor();
-			CutMekkoShape();
+			CutPriravioShape();
         }
 		//*************************************************************************
 		//*  Command Name:  CopyChartForm()
@@ -87,7 +87,7 @@ namespace Wizard2004
 		private void CopyChartForm()
         {
 			CloseEditor();
-			CopyMekkoShape();
+			CopyPriravioShape();
         }
 		//*************************************************************************
 		//*  GetZoomPercentage
@@ -119,7 +119,7 @@ namespace Wizard2004
 		//*            - Command  == A command string, command passed on to menu code
 		//*  Return Value:  void
 		//*************************************************************************
-		public void MekkoChartRibbonCommands(string Command, bool doNotAcivateChartWindow = false)
+		public void PriravioChartRibbonCommands(string Command, bool doNotAcivateChartWindow = false)
 		{
 			// A command arrives as "Name" or "Name%Argument". parms[0] selects the case below and
 			// parms[1] carries the argument. Cases that read parms[1] assume the argument is
@@ -145,23 +145,23 @@ namespace Wizard2004
 				#region Home Menu
                 case "AxesLayoutToggle":
 		            CP.Controller.Execute("menuChartAxesOrientationToggle");
-                    RefreshMekkoRibbon();
+                    RefreshPriravioRibbon();
                     break;
                 case "AxesLayoutVertical":
 					CP.Controller.Execute("menuChartAxesOrientationVertical");
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 				case "AxesLayoutHorizontal":
 					CP.Controller.Execute("menuChartAxesOrientationHorizontal");
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 				case "AxesLayoutSwapYAxis":
 					CP.Controller.Execute("menuYAxisSideSwap");
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 				case "AxesLayoutReverseXAxis":
 					CP.Controller.Execute("menuReverseXAxis");
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 				// These toggles change the chart, recalculate it, record an undo entry and refresh
 				// the ribbon, in that order. Their undo operations are among those that refresh
@@ -170,19 +170,19 @@ namespace Wizard2004
 					CP.Controller.MenuApplyCellColorsFromSpreadsheet();
 					chartPolicy.RecalculateChart();
                     Session.AddToUndoStack(this, chartPolicy, UndoOperationEnum.ColorFromSpreadSheet);
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 				case "UseLineStyles":
 					CP.Controller.MenuUseLineStylesChecked();
 					chartPolicy.RecalculateChart();
                     Session.AddToUndoStack(this, chartPolicy, UndoOperationEnum.UseLineStyles);
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 			    case "UseChartBackground":
 					CP.Controller.MenuUseChartBackground();
 					chartPolicy.RecalculateChart();
                     Session.AddToUndoStack(this, chartPolicy, UndoOperationEnum.UseChartBackground);
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 				// Each label case accepts two command names, an older short one and a
 				// "Labels"-prefixed or "Lines"-prefixed one. Both names lead to the same action.
@@ -209,49 +209,49 @@ namespace Wizard2004
 				case "ShowLinesSeriesText":
 				case "ShowSeriesText":
 					CP.Controller.MenuSegmentValueChanged(true, "menuShowSeriesText");
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 				case "ShowLinesValueAndText":
 				case "ShowValueAndText":
 					CP.Controller.MenuSegmentValueChanged(true, "menuShowValueAndText");
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 				case "ShowLinesValues":
 				case "ShowValues":
 					CP.Controller.MenuSegmentValueChanged(true, "menuShowValues");
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 				case "ShowValueOnly":
 					CP.Controller.MenuSegmentValueChanged(true, "menuShowValueOnly");
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 				case "ShowPercentOnly":
 					CP.Controller.MenuSegmentValueChanged(true, "menuShowPercentOnly");
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 				case "ShowValueAndPercent":
 					CP.Controller.MenuSegmentValueChanged(true, "menuShowValueAndPercent");
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 				case "NumberOnly":
 					CP.Controller.MenuSegmentValueChanged(true, "menuNumberOnly");
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 				case "PercentOnly":
 					CP.Controller.MenuSegmentValueChanged(true, "menuPercentOnly");
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 				case "NumberAndPercent":
 					CP.Controller.MenuSegmentValueChanged(true, "menuNumberAndPercent");
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 				case "ShowLineSegmentValues":
 					CP.Controller.MenuSegmentValueChanged(true, "menuShowLineSegmentValues");
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 				case "ShowNetLineSegmentValues":
 					CP.Controller.Execute("menuIncludeNetLineValues");
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
                 case "ShowMSCustomLabel":
                     baseForm.ChangeLabelDisplay("menuShowMSCustomLabel");
@@ -368,13 +368,13 @@ namespace Wizard2004
 				#region Design Menu
 				case "ApplyTheme":
 					baseForm.menuApplyTheme_ItemClick(null, null);
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 				// Convert does the same as ApplyTheme and then reruns the best-fit font pass on
 				// the themed chart.
 				case "Convert":
 					baseForm.menuApplyTheme_ItemClick(null, null);
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					CP.Controller.RunBestFitFont();
 					break;
 				case "ResetCustomColors":
@@ -557,12 +557,12 @@ namespace Wizard2004
                 // marks match the new ChartStyle. ShadesPalettes does not rebuild the gallery.
                 case "ColorStyle":
 					CP.Controller.ChangeChartStyle(parms[1]);
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					InitColorStyleGallery();
 					break;
 				case "ShadesPalettes":
 					CP.Controller.SetTheme(parms[1]);
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 				#endregion Design/Colors
                 #region Legend
@@ -586,7 +586,7 @@ namespace Wizard2004
 				// member breaks this round trip.
 				case "ChartType":
 					ChangeChartType((GeneralizedType)Enum.Parse(typeof(GeneralizedType), parms[1]));
-					RefreshMekkoRibbon();
+					RefreshPriravioRibbon();
 					break;
 				case "Marimekko":
 					ChangeChartType(GeneralizedType.Marimekko);
@@ -653,7 +653,7 @@ namespace Wizard2004
                 // Toggling the connector mode refreshes the ribbon and closes any open task pane.
                 case "HideShowManualLinksConnector":
                     CP.Controller.MenuToggleSegmentLineMode();
-                    RefreshMekkoRibbon();
+                    RefreshPriravioRibbon();
                     OnShowTaskPane(TaskPaneEnum.None);
                     break;
                 case "RestoreAllSegmentLinks":
@@ -1065,7 +1065,7 @@ namespace Wizard2004
 				case UndoOperationEnum.AutoRecalcFit:
 				case UndoOperationEnum.TransposeChart:
                 case UndoOperationEnum.ShowHideMargins:
-                    RefreshMekkoRibbon();
+                    RefreshPriravioRibbon();
 					break;
 			}
 		}
@@ -1074,11 +1074,11 @@ namespace Wizard2004
 		/// Refreshes the mekko ribbon in response to a change in the chart, for example selecting the chart,
 		/// an undo, redo, etc.
 		/// </summary>
-		public void RefreshMekkoAddInRibbon()
+		public void RefreshPriravioAddInRibbon()
 		{
 			// This is a public entry point for callers outside the form. It has the same effect as
 			// RefreshMekkoRibbon.
-			RefreshMekkoRibbon();
+			RefreshPriravioRibbon();
 		}
 
 	}

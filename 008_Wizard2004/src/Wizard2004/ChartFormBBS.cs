@@ -232,7 +232,7 @@ namespace Wizard2004
             // Register for popup events
             popNumberFormat.Popup += popNumberFormat_Popup;
             popAxisNumberFormat.Popup += popAxisNumberFormat_Popup;
-            uxSymbols.SymbolSelected += ((obj, args) => dl(obj, args));
+            uxSymbols.SymbolSelected += ((obj, args) => uxSymbols_SymbolSelected(obj, args));
             
             foreach (BarItem key in this.ribbon.Items)
             {
@@ -282,7 +282,7 @@ namespace Wizard2004
 
             // The padding on every side equals the grip image width, leaving room for the coloured
             // border drawn around the chart.
-            this.Padding = new Padding(IMGResources.GripV.Width);
+            this.Padding = new System.Windows.Forms.Padding(IMGResources.GripV.Width);
 
             this.OpenDataEditor = OpenDataEditor;
 

@@ -126,6 +126,32 @@ namespace Wizard2004
 			this.ColorChanged?.Invoke(sender, new ColorChangedEventArgs(isCustom, color));
 		}
 
+		BarButtonItem barItem;
+		DevExpress.XtraBars.Docking.DockManager dockManager;
+		PopupMenu popupMenu;
+
+		/// <summary>
+		/// The bar item whose drop-down this popup is; ColorChanged names it as sender.
+		/// </summary>
+		public void SetBarItem(BarButtonItem item)
+		{
+			this.barItem = item;
+		}
+
+		private BarButtonItem GetPopupSender()
+		{
+			return this.barItem;
+		}
+
+		/// <summary>
+		/// The docking host of the form and the menu the popup belongs to.
+		/// </summary>
+		public void SetDocMgr(DevExpress.XtraBars.Docking.DockManager dockManager, PopupMenu menu, object owner)
+		{
+			this.dockManager = dockManager;
+			this.popupMenu = menu;
+		}
+
 		public event ColorChangedEventHandler ColorChanged;
 		public delegate void ColorChangedEventHandler(BarButtonItem sender, ColorChangedEventArgs e);
 

@@ -258,6 +258,14 @@ namespace Wizard2004
             this.OnColorChanged(!this.uxAuto.Checked, null, !this.uxTransparent.Checked);
         }
 
+        /// <summary>
+        /// A transparent fill is reported as no color.
+        /// </summary>
+        private void OnColorChanged(bool isCustom, WizColor color, bool transparent)
+        {
+            ColorChanged?.Invoke(null, new ColorChangedEventArgs(isCustom, transparent ? null : color));
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)

@@ -245,7 +245,7 @@ namespace Wizard2004
                 // is below 16. Running this twice is harmless because upper-casing is idempotent.
                 if (SkinIsOffice13 && officeVersion < 16)
                     page.Text = page.Text.ToUpper();
-                page.Padding = new Padding(0);
+                page.Padding = new System.Windows.Forms.Padding(0);
             }
         }
 
@@ -356,11 +356,11 @@ namespace Wizard2004
                     foreach (Control c in p.Controls)
                         ApplyStyle(c);
             }
-            else if (ctl is Label)
+            else if (ctl is System.Windows.Forms.Label)
             {
                 if (SkinIsOffice13)
                     if (!ctl.ForeColor.Equals(Color.White))
-                        (ctl as Label).ForeColor = ControlForegroudColor;
+                        (ctl as System.Windows.Forms.Label).ForeColor = ControlForegroudColor;
             }
             else if (ctl is LabelControl)
                 ApplyStyle(ctl as LabelControl);

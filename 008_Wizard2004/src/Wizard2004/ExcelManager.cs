@@ -1237,6 +1237,18 @@ namespace Wizard2004 {
             Wb.Saved=true;
         }
 
+        /// <summary>
+        /// Follows the user's edits in Excel: sheet changes, selection, recalculation, and other
+        /// workbooks opened into this Excel.
+        /// </summary>
+        private void InitializeEventHandlers() {
+            excelApp.SheetChange += Excel_OnSheetChange;
+            excelApp.SheetSelectionChange += Excel_OnSheetSelectionChange;
+            excelApp.SheetCalculate += Excel_OnSheetCalculate;
+            excelApp.WorkbookOpen += excelApp_WorkbookOpen;
+            excelApp.WorkbookBeforeClose += excelApp_WorkbookBeforeClose;
+        }
+
         #endregion
 
         // over time I added a few of these public accessors to help with the new ChartUserControl
@@ -2326,6 +2338,42 @@ namespace Wizard2004 {
         public void CloseExcel() {
             AppClosing=true;
             CloseApp();
+        }
+
+        /// <summary>
+        /// Closes our workbook without saving, gives Excel back the window placement it had before
+        /// we opened it, quits it and removes the temporary file. Runs once.
+        /// </summary>
+        private void CloseApp() {
+            if (AppClosed)
+                return;
+            AppClosed = true;
+            updating = true;
+            try {
+                if (excelApp != null) {
+                    excelApp.SheetChange -= Excel_OnSheetChange;
+                    excelApp.SheetSelectionChange -= Excel_OnSheetSelectionChange;
+                    excelApp.SheetCalculate -= Excel_OnSheetCalculate;
+                    excelApp.WorkbookOpen -= excelApp_WorkbookOpen;
+                    excelApp.WorkbookBeforeClose -= excelApp_WorkbookBeforeClose;
+                    if (wizardWorkbook != null)
+                        wizardWorkbook.Close(false);
+                    excelApp.WindowState = XlWindowState.xlNormal;
+                    excelApp.Top = appTop;
+                    excelApp.Left = appLeft;
+                    excelApp.Height = appHeight;
+                    excelApp.Width = appWidth;
+                    excelApp.WindowState = appWindowState;
+                    excelApp.Quit();
+                }
+            } catch (Exception e) {
+                Logger.LogError("Closing Excel", e);
+            } finally {
+                ReleaseAll();
+                DeleteTempExcelFile();
+                if (ExcelClosed != null)
+                    ExcelClosed(this, EventArgs.Empty);
+            }
         }
 
         /// <summary>

@@ -58,6 +58,15 @@ namespace Wizard2004
 
 		#region ml_uic_resource_methods
 
+		/// <summary>
+		/// The designer part left after the controls moved to InitializeResources: the container
+		/// of the form's components.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+		}
+
 		private void InitializeResources()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormatTimeLineStyleDlg));

@@ -42,6 +42,17 @@ namespace Wizard2004 {
         }
 
         /// <summary>
+        /// The Windows combo box settings the older dialogs set: a drop-down list takes no typed
+        /// text; the rows are drawn by DrawItem whatever DrawMode says.
+        /// </summary>
+        public DrawMode DrawMode { get; set; }
+
+        public ComboBoxStyle DropDownStyle {
+            get { return this.Properties.TextEditStyle == DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
+            set { this.Properties.TextEditStyle = value == ComboBoxStyle.DropDownList ? DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor : DevExpress.XtraEditors.Controls.TextEditStyles.Standard; }
+        }
+
+        /// <summary>
         /// Clean up any resources being used.
         /// </summary>
         protected override void Dispose(bool disposing) {

@@ -366,7 +366,7 @@ namespace Wizard2004
 		{
 			if (textBoxPath.Text.Length  == 0)
 			{
-				RuntimeUserMessage.DisplayInformationMessage(this,Priravio.Properties.Resources.Please_specify_the_path_of_the);
+				RuntimeUserMessage.DisplayInformationMessage(this,Wizard2004.Properties.Resources.Please_specify_the_path_of_the);
 				return;
 			}
 			// Named-range mode needs only a selection, while new-range mode is validated and then
@@ -375,7 +375,7 @@ namespace Wizard2004
 			{
 				if (comboBoxNamedRanges.SelectedIndex == -1)
 				{
-					RuntimeUserMessage.DisplayInformationMessage(this,Priravio.Properties.Resources.Please_select_a_Named_Range);
+					RuntimeUserMessage.DisplayInformationMessage(this,Wizard2004.Properties.Resources.Please_select_a_Named_Range);
 					return;
 				}
 			}
@@ -383,19 +383,19 @@ namespace Wizard2004
 			{
 				if (textBoxNewName.Text.Length  == 0)
 				{
-					RuntimeUserMessage.DisplayInformationMessage(this,Priravio.Properties.Resources.Please_specify_a_new_name_for_);
+					RuntimeUserMessage.DisplayInformationMessage(this,Wizard2004.Properties.Resources.Please_specify_a_new_name_for_);
 					return;
 				}
 				if (textBoxNewNameAddress.Text.Length  == 0)
 				{
-					RuntimeUserMessage.DisplayInformationMessage(this,Priravio.Properties.Resources.Please_specify_the_address_of_);
+					RuntimeUserMessage.DisplayInformationMessage(this,Wizard2004.Properties.Resources.Please_specify_the_address_of_);
 					return;
 				}
 				// Only names in the loaded list are checked here; updateNameRanges checks the
 				// workbook again before adding.
 				if (this.namedRangesAddress.Contains(textBoxNewName.Text))
 				{
-					RuntimeUserMessage.DisplayInformationMessage(this,Priravio.Properties.Resources.The_name_you_selected_is_alrea);
+					RuntimeUserMessage.DisplayInformationMessage(this,Wizard2004.Properties.Resources.The_name_you_selected_is_alrea);
 					return;
 				}
 				else
@@ -411,7 +411,7 @@ namespace Wizard2004
 					{
 						// A failure keeps the dialog open so the user can correct the name or the
 						// address.
-						RuntimeUserMessage.DisplayInformationMessage(this,Priravio.Properties.Resources.Error_creating_named_range);
+						RuntimeUserMessage.DisplayInformationMessage(this,Wizard2004.Properties.Resources.Error_creating_named_range);
 						Logger.LogError("CreateNewNamedRange", ex);
 						return;
 					}

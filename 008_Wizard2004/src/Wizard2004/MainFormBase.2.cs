@@ -629,7 +629,7 @@ namespace Wizard2004
         cmbLanguage.BeginUpdate();
         rcmbLanguage.BeginUpdate();
         rcmbLanguage.Items.Clear();
-        string currentLanguage = SpellCheckLanguage.GetLanguageName();
+        string currentLanguage = SpellChecker.GetLanguageName();
         string pptLanguage = "";
         if (SpellCheckLanguage.GetLanguage(Convert.ToInt32(Session.Presentation.PPLangID) )!=null)
             pptLanguage = SpellCheckLanguage.GetLanguage(Convert.ToInt32(Session.Presentation.PPLangID)).NameLocal;
@@ -772,7 +772,7 @@ namespace Wizard2004
 
     #endregion
 
-    public void ChangeLabelDisplay(string menuItemConst, bool isFromAddInRibbon)
+    public void ChangeLabelDisplay(string menuItemConst, bool isFromAddInRibbon = true)
     {
       switch (menuItemConst)
       {

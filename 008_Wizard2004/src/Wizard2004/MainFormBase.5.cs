@@ -286,14 +286,14 @@ namespace Wizard2004
             if (this.ChartPolicy == null)
                 return;
             if (this.ChartPolicy.ChartStyle != FormatChartStyleEnum.MultiColor)
-                MenuChangeChartStyle(FormatChartStyleEnum.MultiColor);
+                MenuChangeChartStyle(FormatChartStyleEnum.MultiColor, true);
             ToolBarManager.SetSubMenuImage("subMenuChartStyleMultiColor", 114);
             // Reset stream
             Session.ReloadDefaults(false);
             
             //refresh theme
             if (!string.IsNullOrEmpty(Settings.Current.DefaultThemeFilePath))
-                ChartFactory.ChartXmlConverter.LoadTheme(Settings.Current.DefaultThemeFilePath);
+                ChartFactory.ChartXmlConverter.LoadTheme(Settings.Current.DefaultThemeFilePath, null);
             this.ChartPolicy.PaletteName = "Default";
             //Refresh settings if topic/palette no longer defines color scheme.
             this.ucColor.SetReloadColorsFlag();

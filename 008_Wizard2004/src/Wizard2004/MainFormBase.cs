@@ -646,7 +646,7 @@ namespace Wizard2004
                 ShowFormatChartDlg(formatChartTab);
         }
 
-        public void ShowFormatChartDlg(FormatChartTabs defaultTab)
+        public void ShowFormatChartDlg(FormatChartTabs defaultTab = FormatChartTabs.Default)
         {
             try
             {

@@ -165,7 +165,7 @@ namespace Wizard2004
 			get { return totalHeight; }
 		}
 
-		public void InitThePalette(WizardPatterns patternPalette, PatternStyle defaultSelection)
+		public void InitThePalette(WizardPatterns patternPalette, PatternStyle defaultSelection = null)
 		{
 			// Only the sorted list is kept, and swatch order follows it.
 			this.patternPalette = patternPalette.SortedItemList;

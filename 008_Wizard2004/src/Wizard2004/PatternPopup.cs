@@ -66,5 +66,35 @@ namespace Wizard2004
 		{
 			this.OnPatternChanged(this.checkBoxAuto.Checked, this.pattern);
 		}
+
+		/// <summary>
+		/// The popup container that shows this picker.
+		/// </summary>
+		public PopupControlContainer popupContainer;
+		BarButtonItem barItem;
+		DevExpress.XtraBars.Docking.DockManager dockManager;
+		PopupMenu popupMenu;
+
+		/// <summary>
+		/// The bar item whose drop-down this popup is; PatternChanged names it as sender.
+		/// </summary>
+		public void SetBarItem(BarButtonItem item)
+		{
+			this.barItem = item;
+		}
+
+		/// <summary>
+		/// The docking host of the form and the menu the popup belongs to.
+		/// </summary>
+		public void SetDocMgr(DevExpress.XtraBars.Docking.DockManager dockManager, PopupMenu menu, object owner)
+		{
+			this.dockManager = dockManager;
+			this.popupMenu = menu;
+		}
+
+		private void OnPatternChanged(bool isCustom, PatternStyle pattern)
+		{
+			this.PatternChanged?.Invoke(this.barItem, new PatternChangedEventArgs(isCustom, pattern));
+		}
 	}
 }

@@ -381,7 +381,7 @@ namespace Wizard2004
         {
             if (HelpFile != "")
             {
-                Help.ShowHelp(pt, HelpFile, HelpNavigator.TopicId, topicID);
+                System.Windows.Forms.Help.ShowHelp(pt, HelpFile, HelpNavigator.TopicId, topicID);
             }
         }
 
@@ -405,7 +405,7 @@ namespace Wizard2004
             if (selector.ShowDialog() != DialogResult.OK)
                 return null;
 
-            GeneralizedType newSubType = selector.SelectedChartSubType;
+            GeneralizedType newSubType = (GeneralizedType)Enum.Parse(typeof(GeneralizedType), selector.SelectedChartSubType.ToString());
             Dictionary<string, object> additionalImportInfo = new Dictionary<string, object>();
 
             // Gantt chart - prompt to select a start date.

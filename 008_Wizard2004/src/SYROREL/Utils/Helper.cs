@@ -13,14 +13,14 @@ using Microsoft.Win32;
 
 namespace SYROREL.Utils
 {
-    public class Helper
+    public static class Helper
     {
      /// <summary>
      /// Shows the dialog modally and shows it again while it closes with Retry, at most five extra
      /// times (six showings in all), logging each re-show. The last result is returned, so callers
      /// can still receive Retry.
      /// </summary>
-     public static DialogResult SecurityShowForm(Form f)
+     public static DialogResult SecurityShowForm(this Form f)
      {
       DialogResult retval = f.ShowDialog();
       for (int i = 0; retval == DialogResult.Retry && i < 5; ++i, retval = f.ShowDialog())

@@ -326,6 +326,10 @@ namespace Wizard2004.Controls
 		{ 
 			private readonly bool itemChecked;
 			public bool ItemChecked { get { return itemChecked; }}
+			public ItemCheckEventArgs(int index, string itemKey, bool itemChecked) : base(index, itemKey)
+			{
+				this.itemChecked = itemChecked;
+			}
 		}
 		public partial class DrawPreviewEventArgs : StyleEventArgs
 		{
@@ -333,6 +337,11 @@ namespace Wizard2004.Controls
 			private readonly Graphics graphics;
 			public Rectangle DrawingRect { get {return drawingRect;}}
 			public Graphics Graphics { get {return graphics;}}
+			public DrawPreviewEventArgs(int index, string itemKey, Rectangle drawingRect, Graphics graphics) : base(index, itemKey)
+			{
+				this.drawingRect = drawingRect;
+				this.graphics = graphics;
+			}
 		}
 
 		protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e)

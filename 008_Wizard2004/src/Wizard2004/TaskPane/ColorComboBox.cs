@@ -8,6 +8,7 @@ namespace Wizard2004.TaskPane
     using System.Windows.Forms;
     using Wizard2004;
     using Wizard2004.TaskPane.Axes;
+    using ColorPopup = Wizard2004.TaskPane.Axes.ColorPopup;
     using WizardUITypes.TaskPane;
 
     public class ColorComboBox : UserControl

@@ -24,7 +24,7 @@ namespace Wizard2004.TaskPane
         private System.ComponentModel.IContainer components;
         private PopupContainerControl popPattern;
         private PopupContainerEditEx uxPattern;
-        private PatternPopup patternPopup;
+        private Wizard2004.TaskPane.Axes.PatternPopup patternPopup;
 
 
         public PatternComboBox()
@@ -83,7 +83,7 @@ namespace Wizard2004.TaskPane
         /// The popup is closed before the new pattern is applied. Assigning through Pattern keeps
         /// the popup and the edit in step before the host is notified.
         /// </summary>
-        private void patternPopup_PatternChanged(DevExpress.XtraBars.BarButtonItem sender, PatternPopup.PatternChangedEventArgs e)
+        private void patternPopup_PatternChanged(DevExpress.XtraBars.BarButtonItem sender, Wizard2004.TaskPane.Axes.PatternPopup.PatternChangedEventArgs e)
         {
             uxPattern.ClosePopup();
             this.Pattern = e.Style;

@@ -30,7 +30,7 @@ namespace Wizard2004.TaskPane.AdornmentLines
             this.panelScroll = new DevExpress.XtraEditors.PanelControlEx();
             this.panel1 = new DevExpress.XtraEditors.PanelControlEx();
             this.SetGraphicsDrawer = new DevExpress.XtraEditors.SimpleButton();
-            this.numberFormatEditor1 = new Wizard2004.NumberFormatEditor();
+            this.numberFormatEditor1 = new Wizard2004.TaskPane.NumberFormatEditor();
             this.grpSelYAxis = new DevExpress.XtraEditors.GroupControl();
             this.rgSelYAxis = new DevExpress.XtraEditors.RadioGroup();
             this.grpLineValue = new DevExpress.XtraEditors.GroupControl();
@@ -179,7 +179,7 @@ namespace Wizard2004.TaskPane.AdornmentLines
         #endregion
 
         private GroupControl grpLineValue;
-        private NumberFormatEditor numberFormatEditor1;
+        private Wizard2004.TaskPane.NumberFormatEditor numberFormatEditor1;
         private RadioGroup rgLineValue;
         private TextEdit txbLineValue;
         private LineLabelDisplay ctlLineLabelDisplay;

@@ -131,6 +131,11 @@ namespace Wizard2004.TaskPane.Axes
             OnColorChanged(checkBoxAutoColor.Checked, this.color);
         }
 
+        private void OnColorChanged(bool isCustom, WizColor color)
+        {
+            ColorChanged?.Invoke(null, new ColorChangedEventArgs(isCustom, color));
+        }
+
         /// <summary>
         /// The arguments for a color changed event
         /// </summary>

@@ -97,6 +97,11 @@ namespace Wizard2004.TaskPane.Axes
             OnPatternChanged(checkBoxAutoStyle.Checked, pattern);
         }
 
+        private void OnPatternChanged(bool isCustom, PatternStyle pattern)
+        {
+            PatternChanged?.Invoke(null, new PatternChangedEventArgs(isCustom, pattern));
+        }
+
         /// <summary>
         /// The arguments for a pattern changed event
         /// </summary>

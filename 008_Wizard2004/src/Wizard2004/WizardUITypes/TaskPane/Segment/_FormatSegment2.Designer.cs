@@ -57,7 +57,7 @@ namespace Wizard2004.WizardUITypes.TaskPane.Segment
 			this.labelAsian = new LabelControl();
 			uxAutoSeriesFontLatin = new DevExpress.XtraEditors.CheckEdit();
 			uxAutoSeriesFontAsian = new DevExpress.XtraEditors.CheckEdit();
-			uxSeriesFontColor = new ColorComboBox();
+			uxSeriesFontColor = new Wizard2004.TaskPane.ColorComboBox();
 			uxSeriesFontBold = new DevExpress.XtraEditors.CheckButton();
 			uxSeriesFontItalic = new DevExpress.XtraEditors.CheckButton();
 			uxSeriesFontUnderline = new DevExpress.XtraEditors.CheckButton();
@@ -83,7 +83,7 @@ namespace Wizard2004.WizardUITypes.TaskPane.Segment
 			this.labelSeriesBorder = new LabelControl();
 			uxAutoSeriesPattern = new DevExpress.XtraEditors.CheckEdit();
 			uxAutoSeriesColor = new DevExpress.XtraEditors.CheckEdit();
-			uxSeriesColor = new ColorComboBox();
+			uxSeriesColor = new Wizard2004.TaskPane.ColorComboBox();
 			this.labelPattern = new LabelControl();
 			this.labelControl2 = new LabelControl();
 			uxSeriesPattern = new PatternComboBox();
@@ -94,7 +94,7 @@ namespace Wizard2004.WizardUITypes.TaskPane.Segment
 			uxAutoPatternSegment = new DevExpress.XtraEditors.CheckEdit();
 			uxSegmentBorder = new BorderComboBox();
 			this.labelSegmentBorder = new LabelControl();
-			uxSegmentColor = new ColorComboBox();
+			uxSegmentColor = new Wizard2004.TaskPane.ColorComboBox();
 			this.labelBorderPattern = new LabelControl();
 			this.labelSegmentColor = new LabelControl();
 			uxSegmentPattern = new PatternComboBox();
@@ -748,7 +748,7 @@ namespace Wizard2004.WizardUITypes.TaskPane.Segment
 		private BorderComboBox uxSegmentBorder;
 		private DevExpress.XtraEditors.CheckEdit uxAutoSegmentColor;
 		private LabelControl labelSegmentBorder;
-		private ColorComboBox uxSegmentColor;
+		private Wizard2004.TaskPane.ColorComboBox uxSegmentColor;
 		private LabelControl labelBorderPattern;
 		private LabelControl labelSegmentColor;
 		private PatternComboBox uxSegmentPattern;
@@ -762,7 +762,7 @@ namespace Wizard2004.WizardUITypes.TaskPane.Segment
 		private LabelControl labelSeriesBorder;
 		private DevExpress.XtraEditors.CheckEdit uxAutoSeriesPattern;
 		private DevExpress.XtraEditors.CheckEdit uxAutoSeriesColor;
-		private ColorComboBox uxSeriesColor;
+		private Wizard2004.TaskPane.ColorComboBox uxSeriesColor;
 		private LabelControl labelPattern;
 		private LabelControl labelControl2;
 		private PatternComboBox uxSeriesPattern;
@@ -790,7 +790,7 @@ namespace Wizard2004.WizardUITypes.TaskPane.Segment
 		private LabelControl labelAsian;
 		private DevExpress.XtraEditors.CheckEdit uxAutoSeriesFontLatin;
 		private DevExpress.XtraEditors.CheckEdit uxAutoSeriesFontAsian;
-		private ColorComboBox uxSeriesFontColor;
+		private Wizard2004.TaskPane.ColorComboBox uxSeriesFontColor;
 		private DevExpress.XtraEditors.CheckButton uxSeriesFontBold;
 		private DevExpress.XtraEditors.CheckButton uxSeriesFontItalic;
 		private DevExpress.XtraEditors.CheckButton uxSeriesFontUnderline;
@@ -799,7 +799,7 @@ namespace Wizard2004.WizardUITypes.TaskPane.Segment
 		private TableLayoutPanel tableLayoutPanel6;
 		private DevExpress.XtraEditors.CheckEdit uxAutoBarPattern;
 		private DevExpress.XtraEditors.CheckEdit uxAutoBarColor;
-		private ColorComboBox uxBarColor;
+		private Wizard2004.TaskPane.ColorComboBox uxBarColor;
 		private LabelControl labelControl4;
 		private LabelControl labelBarColor;
 		private PatternComboBox uxBarPattern;
