@@ -303,7 +303,7 @@ namespace Wizard2004
 
                 if (cp is IPieChart)
                 {
-                    ((IPieChart)cp).StartAngle = aChart.StartAngle;
+                    ((IPieChart)cp).StartAngle = (float)aChart.StartAngle;
                 }
 
                 // The layout fractions are passed as stored, even when IsLayoutUserSpec is false.

@@ -95,6 +95,21 @@ namespace Wizard2004
 		{
 			InitializeComponent();
 		}
+
+		/// <summary>
+		/// Edits numberFormat; with isCustom false the dialog starts on "use default", which shows
+		/// defaultNumberFormat. Units and currencies the user adds go into the two lists.
+		/// </summary>
+		public NumberFormatEditorDlg(NumberFormat numberFormat, bool isCustom, NumberFormat defaultNumberFormat, SortedList units, SortedList currencies, bool showClosingDelimiter)
+			: this()
+		{
+			_numberFormat = defaultNumberFormat;
+			_toBaseCache = units;
+			_toJavaCache = currencies;
+			_showClosingDelimiter = showClosingDelimiter;
+			_useDefault.Checked = !isCustom;
+			_numberFormatEditor.InitializeFormatEditor(isCustom && numberFormat != null ? numberFormat : defaultNumberFormat, ref _toBaseCache, ref _toJavaCache, _showClosingDelimiter);
+		}
 		#endregion
 
 		#region public properties

@@ -13,6 +13,10 @@ namespace Wizard2004
 		IChartPolicy cp;  //Caller must provide existing ChartPolicy
 		LabelFontDialog dialog;  //Retain for communication between calls
 		bool didColorChange;
+		public SetFontManager(IChartPolicy cp)
+		{
+			this.cp = cp;
+		}
 		public static void SetLegendFont(IChartPolicy cp)
 		{
 			SetFontManager sfm = new SetFontManager(cp);

@@ -118,7 +118,7 @@ namespace Wizard2004
             {
                 // The command usually looks like "\"C:\\path\\browser.exe\" -arg"; Substring keeps
                 // the text between the first pair of quotes, e.g. C:\path\browser.exe.
-                object result = Registry.ClassesRoot.OpenSubKey(RG_USER_DEFAULT_BROWSER, false).GetValue("");
+                object result = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(RG_USER_DEFAULT_BROWSER, false).GetValue("");
                 if ((string)result != string.Empty)
                 {
                     return ((string)result).Substring(1, ((string)result).IndexOf('"', 1) - 1);
@@ -145,7 +145,7 @@ namespace Wizard2004
         
         public override double GetDefaultExcelVersion()
         {
-            using (RegistryKey rgKey = Registry.ClassesRoot.OpenSubKey("Excel.Application\\CurVer", false))
+            using (Microsoft.Win32.RegistryKey rgKey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("Excel.Application\\CurVer", false))
             {
                 // CurVer holds a ProgID such as "Excel.Application.16"; the third dot-separated
                 // part gives 16. A missing key or short value throws to the caller.

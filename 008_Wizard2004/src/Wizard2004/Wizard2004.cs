@@ -13,6 +13,13 @@ namespace Wizard2004
         private readonly DataTableFormatEnum newDataTableFormat;
         private readonly NumberFormat newNumberFormat;
         private readonly string totalText;
+        public ItemChangedEventArgs(object item, bool newVisibility, DataTableFormatEnum newDataTableFormat, NumberFormat newNumberFormat, string totalText) {
+            this.item = item;
+            this.newVisibility = newVisibility;
+            this.newDataTableFormat = newDataTableFormat;
+            this.newNumberFormat = newNumberFormat;
+            this.totalText = totalText;
+        }
         public bool NewVisibility {
             get { return this.newVisibility; }
         }
@@ -37,6 +44,10 @@ namespace Wizard2004
     {
         private readonly object item;
         private readonly string newTotalText;
+        public TotalTextChangedEventArgs(object item, string newTotalText) {
+            this.item = item;
+            this.newTotalText = newTotalText;
+        }
         public object Item {
             get { return this.item; }
         }
@@ -54,6 +65,11 @@ namespace Wizard2004
         private readonly object item;
         private readonly NumberFormat newNumberFormat;
         private bool isCustom;
+        public NumberFormatChangedEventArgs(object item, NumberFormat newNumberFormat, bool isCustom) {
+            this.item = item;
+            this.newNumberFormat = newNumberFormat;
+            this.isCustom = isCustom;
+        }
         public object Item {
             get { return this.item; }
         }

@@ -7,6 +7,7 @@ namespace Wizard2004.TaskPane
     {
         protected bool initializing;
         protected IChartPolicy fb;
+        protected IChartPolicy chartPolicy { get { return fb; } }
         protected bool savingData;
         protected bool isDonotRiseValueChanged;
 

@@ -19,6 +19,11 @@ namespace Wizard2004.TaskPane.Chart
         /// </summary>
         bool doInitColorStyle;
         string paletteForDisplay;
+        /// <summary>
+        /// The chart the pane edits.
+        /// </summary>
+        private IChartPolicy ChartPolicyForEdit { get { return fb; } }
+
         private System.Collections.Generic.List<System.Collections.Generic.SortedList<string, Bitmap>> chartColorStyles;
 
         public delegate void ExecteCommandDelegate(object command);

@@ -157,7 +157,7 @@ namespace Wizard2004.TaskPane.Chart
 			this.uxNumberFormatSettings.DecimalSeparator = "";
 			this.uxNumberFormatSettings.IsCustom = true;
 			this.uxNumberFormatSettings.Name = "uxNumberFormatSettings";
-			this.uxNumberFormatSettings.NegativeNumberFormat = FormattedNumerics.NegativeNumberFormatStyleEnum.NegativeSign;
+			this.uxNumberFormatSettings.NegativeNumberFormat = NegativeNumberFormatStyleEnum.NegativeSign;
 			this.uxNumberFormatSettings.ShowAuto = true;
 			this.uxNumberFormatSettings.ShowUseSystemSettings = false;
 			this.uxNumberFormatSettings.ThousandsSeparator = "";

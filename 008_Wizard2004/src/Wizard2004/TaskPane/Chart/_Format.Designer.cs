@@ -178,7 +178,7 @@ namespace Wizard2004.TaskPane.Chart
         static private _FormatChart chart;
         static private _FormatGanttChart ganttChart;
         static private _FormatAxes axes;
-        private FormatLegend legend;
+        private Wizard2004.TaskPane.Legend.FormatLegend legend;
         private _FormatAdornmentLinesContainer adornmentLinesContainer;
         static private TaskPaneContainer segment;
         private FormatBarsSeries barsAndSeries;
@@ -278,7 +278,7 @@ namespace Wizard2004.TaskPane.Chart
                     AddToList(axes, Resources.Axes, taskPane);
                     break;
                 case TaskPaneEnum.FORMAT_LEGEND:
-                    legend = new FormatLegend();
+                    legend = new Wizard2004.TaskPane.Legend.FormatLegend();
                     AddToList(legend, Resources.Legend, taskPane);
                     break;
                 case TaskPaneEnum.FORMAT_AVERAGE_LINE:
