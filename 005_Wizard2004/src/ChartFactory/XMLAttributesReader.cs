@@ -13,6 +13,11 @@ namespace ChartFactory
     {
         private XPathNavigator navigator;
 
+        public XMLAttributesReader(XPathNavigator navigator)
+        {
+            this.navigator = navigator;
+        }
+
         /// <summary>
         /// Gets the attribute if it exists
         /// </summary>

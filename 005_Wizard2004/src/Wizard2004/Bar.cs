@@ -17,6 +17,10 @@ namespace Wizard2004
 	[Serializable]
 	public class Bar : ICloneable, ISerializable, IBar, INamedRange, ICellData, IComparable
 	{
+		public Bar()
+		{
+		}
+
         #region Member Variables
         protected string name;
         protected int columnIndex;

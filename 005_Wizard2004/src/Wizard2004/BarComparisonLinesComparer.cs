@@ -6,6 +6,14 @@ namespace Wizard2004
 {
 	public class BarComparisonLinesComparer : IComparer
     {
+		/// <summary>
+		/// A copy of the given one (its fields, sharing their values).
+		/// </summary>
+		public BarComparisonLinesComparer(BarComparisonLinesComparer other)
+		{
+		    FieldCopy.CopyAll(this, other, typeof(BarComparisonLinesComparer));
+		}
+
         private int referenceDisplayOrder;
 		private int referenceSegmentIndex;
         private bool ignoreSegmentOrder;

@@ -8,6 +8,10 @@ namespace Wizard2004
 	[Serializable]
 	public class BorderLine : ISerializable
 	{
+		public BorderLine()
+		{
+		}
+
 		private PointF start;
 		private PointF end;
         private WizColor color;

@@ -11,6 +11,18 @@ namespace Wizard2004
     [Serializable()]
     public abstract class BubbleChartPolicy : XYChartPolicy, IHideShowSeries, Wizard2004.ICustomSeriesColor, Wizard2004.ISeriesChart, Wizard2004.IBubbleChart, Wizard2004.IXYChartPolicy, Wizard2004.ISegmentValues, Wizard2004.ISeriesSorting, Wizard2004.ICustomSeriesBorder, Wizard2004.ICustomSeriesStyle, Wizard2004.ICustomSeriesPattern
     {
+        public BubbleChartPolicy()
+        {
+        }
+
+        /// <summary>
+        /// Restores the fields this class declares from the serialized values.
+        /// </summary>
+        protected BubbleChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            FieldCopy.Restore(this, typeof(BubbleChartPolicy), info);
+        }
+
         protected ReferenceBubble referenceBubble;
         protected SortTypeEnum seriesSortOrder;
         private bool positiveNumbersReversedOrder;

@@ -24,7 +24,7 @@ namespace Wizard2004
         /// </summary>
         public CategoricalAxis(CategoricalAxis axis)
         {
-            LinearAxis.CopyFields(this, axis);
+            FieldCopy.CopyAll(this, axis, typeof(CategoricalAxis));
         }
     }
 }

@@ -12,6 +12,14 @@ namespace Wizard2004
 
     public class LabelManagerCtrlItem
     {
+        public LabelManagerCtrlItem(string text, double width, ColumnDataType columnDataType, LabelViewColumnType columnType)
+        {
+            Text = text;
+            Width = width;
+            ColumnDataType = columnDataType;
+            ColumnType = columnType;
+        }
+
         public string Text { get; }
         public double Width { get; }
 
@@ -24,6 +32,12 @@ namespace Wizard2004
 
     public class LabelManagerCtrlListViewDetails
     {
+        public LabelManagerCtrlListViewDetails(object popupMenu, System.Collections.ArrayList ctrlItems)
+        {
+            PopupMenu = popupMenu;
+            CtrlItems = ctrlItems;
+        }
+
         /// <summary>
         /// An untyped ArrayList, so each item comes back as object and needs a cast.
         /// </summary>

@@ -29,6 +29,17 @@ namespace Wizard2004
         /// </summary>
         private Wizard2004.ChartSubTypeEnum subType;
 
+        public ChartSubType(ChartClass chartClass, ChartType chartType, Wizard2004.ChartSubTypeEnum subType, string name, string description, int displayIndex, int imageIndex)
+        {
+            this.chartClass = chartClass;
+            this.chartType = chartType;
+            this.subType = subType;
+            this.name = name;
+            this.description = description;
+            this.displayIndex = displayIndex;
+            this.imageIndex = imageIndex;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool AlwaysTrue()
         {

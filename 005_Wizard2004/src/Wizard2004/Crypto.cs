@@ -32,12 +32,12 @@ namespace Wizard2004
         /// <param name="FileName">File name to load from, can be ""</param>
         /// <param name="text">Text as base 64</param>
         /// <returns></returns>
-        private static string dcrpt(ref string iv, String text, String passphrase, String FileName)
+        internal static string dcrpt(ref string iv, String text, String passphrase, String FileName)
         {
             String novya = text;
             String passwordNormal = passphrase;
             String salt = SALT_VALUE;
-            String passwordHide = "S@t Val";
+            String passwordHide = "SHA1";
             Int32 iterations = 0x02;
             String initVector = INIT_VECTOR;
             Int32 keySize = 0x80;
@@ -124,10 +124,10 @@ namespace Wizard2004
         /// <param name="passphrase">Password</param>
         /// <param name="FileName">File name to save to, can be ""</param>
         /// <returns>Encrypted text in base 64</returns>
-        private static String encrypt(String text, String salt, String passphrase, String FileName)
+        internal static String encrypt(String text, String salt, String passphrase, String FileName)
         {
             String passwordNormal = passphrase;
-            String passwordHide = "S@t Val";
+            String passwordHide = "SHA1";
             Int32 iterations = 0x02;
             String initVector = INIT_VECTOR;
             Int32 keySize = 0x80;

@@ -13,6 +13,18 @@ namespace Wizard2004 {
 [Serializable]
 public abstract class DataTableEntry : ICloneable, ISerializable, ILabelParent, ICellData 
     {
+    public DataTableEntry()
+    {
+    }
+
+    /// <summary>
+    /// Restores the fields this class declares from the serialized values.
+    /// </summary>
+    protected DataTableEntry(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+    {
+        FieldCopy.Restore(this, typeof(DataTableEntry), info);
+    }
+
         // ==================================================================
         //                            HELPER CLASS
         // ==================================================================

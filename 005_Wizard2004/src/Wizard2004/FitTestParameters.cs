@@ -8,6 +8,10 @@ namespace Wizard2004
     [Serializable]
     public class FitTestParameters
     {
+        public FitTestParameters()
+        {
+        }
+
         private int pointSizeBegin = 18;
         private int pointSizeEnd = 8;
         private int pointSizeIncrement = 1;

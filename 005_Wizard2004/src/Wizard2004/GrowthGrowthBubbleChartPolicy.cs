@@ -12,6 +12,10 @@ namespace Wizard2004
     //       in columns BC: growth differential log(A/B) relationship
     public class GrowthGrowthBubbleChartPolicy : XYLinearBubbleChartPolicy, IGrowthGrowth
     {
+        public GrowthGrowthBubbleChartPolicy()
+        {
+        }
+
         #region constructors
 
         public override GeneralizedType GeneralizedType

@@ -12,6 +12,10 @@ namespace Wizard2004
     //       in columns B_Cvs A_C: pure share effect  
     public class GrowthShareBubbleChartPolicy : XLogBubbleChartPolicy, IGrowthShare
     {
+        public GrowthShareBubbleChartPolicy()
+        {
+        }
+
         #region constructors
         public override GeneralizedType GeneralizedType
         {

@@ -9,6 +9,33 @@ namespace Wizard2004
     public class HoverResult : EventArgs
     {
 
+        public HoverResult()
+        {
+        }
+
+        /// <summary>
+        /// A result whose tooltip text is the given text (none for null).
+        /// </summary>
+        public HoverResult(object toolTipText)
+        {
+            _ToolTipText = toolTipText as string;
+        }
+
+        public HoverResult(MGCursor cursor, string toolTipText)
+        {
+            _cursor = cursor;
+            _ToolTipText = toolTipText;
+        }
+
+        /// <summary>
+        /// The tooltip text.
+        /// </summary>
+        public string Text
+        {
+            get { return _ToolTipText; }
+            set { _ToolTipText = value; }
+        }
+
         MGCursor _cursor;
         public MGCursor Cursor
         {

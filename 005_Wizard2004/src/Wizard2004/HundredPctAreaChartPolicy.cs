@@ -11,6 +11,10 @@ namespace Wizard2004
 	[Serializable]
 	public class HundredPctAreaChartPolicy : AreaChartPolicy, ISupportAutomaticAnnotation
 	{
+		public HundredPctAreaChartPolicy()
+		{
+		}
+
 		/// <summary>
 		/// Generalized Type
 		/// </summary>

@@ -12,6 +12,10 @@ namespace Wizard2004
 	[Serializable]
 	public class HundredPctStackedBarChartPolicy : StackedBarChartPolicy, ISupportAutomaticAnnotation, ISegmentComparisonLines, IChartAxesLayout, IHideShowBars, IOtherSeries, IBarSorting
 	{
+		public HundredPctStackedBarChartPolicy()
+		{
+		}
+
 		/// <summary>
 		/// Top-N bar sort oder
 		/// </summary>

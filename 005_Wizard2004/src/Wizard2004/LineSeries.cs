@@ -13,6 +13,19 @@ namespace Wizard2004 {
 	[Serializable]
 	public class LineSeries : Series, IStyle, ISeriesLineStyle,
 		ISeriesAxis, ISelectable, ILegendItemStyle, ILabelParent, ISeriesLabel {
+		public LineSeries()
+		{
+		}
+
+		/// <summary>
+		/// A copy of the given one (its fields, sharing their values).
+		/// </summary>
+		public LineSeries(LineSeries other)
+		    : base(other)
+		{
+		    FieldCopy.Copy(this, other, typeof(LineSeries));
+		}
+
 
 		protected SeriesLineStyle seriesStyle;
 		protected LinearAxis axis;             //the axis object for calculating values to pixels

@@ -80,6 +80,10 @@ namespace Wizard2004
     /// </summary>
     public class LineStyleMultiselect : IMultiselectableStyle 
     {
+        public LineStyleMultiselect()
+        {
+        }
+
         /// <summary>
         /// A null field means the selected styles disagree on that attribute. Once a field is null,
         /// no later merge sets it again.

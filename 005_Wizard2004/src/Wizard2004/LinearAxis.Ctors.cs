@@ -1,6 +1,3 @@
-using System;
-using System.Reflection;
-
 namespace Wizard2004
 {
     public partial class LinearAxis
@@ -27,7 +24,7 @@ namespace Wizard2004
         /// </summary>
         public LinearAxis(LinearAxis axis)
         {
-            CopyFields(this, axis);
+            FieldCopy.CopyAll(this, axis, typeof(LinearAxis));
         }
 
         /// <summary>
@@ -37,17 +34,6 @@ namespace Wizard2004
             : this(axis)
         {
             this.numberFormat = numberFormat;
-        }
-
-        internal static void CopyFields(object target, object source)
-        {
-            for (Type t = source.GetType(); t != null && t != typeof(object); t = t.BaseType)
-            {
-                if (!t.IsInstanceOfType(target))
-                    continue;
-                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    f.SetValue(target, f.GetValue(source));
-            }
         }
     }
 }

@@ -11,6 +11,14 @@ namespace Wizard2004
         {
         }
 
+        /// <summary>
+        /// A log axis with the settings of the given axis and the number format.
+        /// </summary>
+        public LogAxis(LinearAxis axis, NumberFormat numberFormat)
+            : base(axis, numberFormat)
+        {
+        }
+
         public LogAxis(LogAxis axis)
             : base(axis)
         {

@@ -11,6 +11,10 @@ namespace Wizard2004
     [Serializable]
     public class MarimekkoChartPolicy : BarMekkoChartPolicy, ISupportAutomaticAnnotation
     {
+        public MarimekkoChartPolicy()
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static LinearAxis DefaultYAxis()
         {

@@ -13,6 +13,10 @@ namespace Wizard2004
     //       in columns: "B-A, C-A" Normalized over ratios# 
     public class ROSROAvsRMSBubbleChartPolicy : XLogBubbleChartPolicy, INormativeBand
     {
+        public ROSROAvsRMSBubbleChartPolicy()
+        {
+        }
+
         #region constructors
         public override GeneralizedType GeneralizedType
         {

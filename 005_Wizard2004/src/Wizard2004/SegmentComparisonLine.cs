@@ -13,6 +13,14 @@ namespace Wizard2004
     /// </summary>
     public class SegmentComparisonLine : BarComparisonLine
     {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public SegmentComparisonLine(SegmentComparisonLine other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(SegmentComparisonLine));
+        }
+
         private float rightBorderForProjectingAndLabel;
 
         private WizLineStyle projectingLineStyle;

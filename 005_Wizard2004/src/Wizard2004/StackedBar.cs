@@ -8,6 +8,18 @@ namespace Wizard2004
 	[Serializable]
     public class StackedBar : ClusterBar, IStackedBar
 	{
+        public StackedBar()
+        {
+        }
+
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public StackedBar(StackedBar other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(StackedBar));
+        }
+
 		#region Private class data
 		
 		// True to show segment total, sum overrides negative segment labels

@@ -9,6 +9,14 @@ namespace Wizard2004
 	[Serializable]
 	public class StackedBarLineChartPolicy : StackedBarChartPolicy, IHideShowBars, ILineChart, ISegmentValues, IOtherSeries, IBarSorting, IBarChartPolicy, IStackedBars, IGrowthLines, IBarComparisonLines, ISegmentComparisonLines, ISeriesAsNetLine, ISeriesDisplay, ISupportAutomaticAnnotation
 	{
+		/// <summary>
+		/// A copy of the given one (its fields, sharing their values).
+		/// </summary>
+		public StackedBarLineChartPolicy(StackedBarLineChartPolicy other)
+		{
+		    FieldCopy.CopyAll(this, other, typeof(StackedBarLineChartPolicy));
+		}
+
 		protected bool useLineStyles = false;
 		protected ArrayList lineSeriesForDisplay;
 		public new const SortTypeEnum DefaultBarSortOrder = SortTypeEnum.NoSort;

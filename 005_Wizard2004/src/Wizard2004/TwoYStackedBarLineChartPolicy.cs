@@ -15,6 +15,18 @@ namespace Wizard2004
 		IBarSorting, ISupportAutomaticAnnotation, IFormatAxes, ILineChart, 
 		ISegmentValues, ILinearY2Axis, IOtherSeries, IGrowthLines, IFitTestParameters
 	{
+		public TwoYStackedBarLineChartPolicy()
+		{
+		}
+
+		/// <summary>
+		/// A copy of the given one (its fields, sharing their values).
+		/// </summary>
+		public TwoYStackedBarLineChartPolicy(TwoYStackedBarLineChartPolicy other)
+		{
+		    FieldCopy.CopyAll(this, other, typeof(TwoYStackedBarLineChartPolicy));
+		}
+
 		private bool useLineStyles;
         private LinearAxis y2Axis;
         private ArrayList lineSeriesForDisplay;            // line series for display, no other series

@@ -5,6 +5,18 @@ namespace Wizard2004
 	[Serializable]	
 	public class VerticalClusterBarChartPolicy : ClusterBarChartPolicy, IBarChartPolicy, IBarSorting, IHideShowBars, ISupportAutomaticAnnotation, IOtherSeries
 	{
+		public VerticalClusterBarChartPolicy()
+		{
+		}
+
+		/// <summary>
+		/// Restores the fields this class declares from the serialized values.
+		/// </summary>
+		protected VerticalClusterBarChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+		{
+		    FieldCopy.Restore(this, typeof(VerticalClusterBarChartPolicy), info);
+		}
+
         public const SortTypeEnum DefaultBarSortOrder = SortTypeEnum.NoSort;
 
 		#region properties - inherited

@@ -8,6 +8,18 @@ namespace Wizard2004
 	[Serializable]	
 	public class VerticalStackedBarChartPolicy : HundredPctStackedBarChartPolicy, IHideShowBars, IBarChartPolicy, ISeriesAsNetLine, IBarComparisonLines, IGrowthLines, ISupportAutomaticAnnotation
 	{
+		public VerticalStackedBarChartPolicy()
+		{
+		}
+
+		/// <summary>
+		/// Restores the fields this class declares from the serialized values.
+		/// </summary>
+		protected VerticalStackedBarChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+		{
+		    FieldCopy.Restore(this, typeof(VerticalStackedBarChartPolicy), info);
+		}
+
 		#region ctor
         public static LinearAxis DefaultYAxis()
         {

@@ -6,6 +6,14 @@ namespace Wizard2004
 	[Serializable]
 	public class WizRelativeHeader : WizHeader
 	{
+		/// <summary>
+		/// A copy of the given one (its fields, sharing their values).
+		/// </summary>
+		public WizRelativeHeader(WizRelativeHeader other)
+		{
+		    FieldCopy.CopyAll(this, other, typeof(WizRelativeHeader));
+		}
+
 		public override long RangeStartDate
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]

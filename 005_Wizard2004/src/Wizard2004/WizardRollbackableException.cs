@@ -19,6 +19,10 @@ namespace Wizard2004
 	[Serializable]
 	public class WizardRollbackableException : ApplicationException
 	{
+		public WizardRollbackableException()
+		{
+		}
+
 		#region Public Methods
 
 		/// <summary>

@@ -16,6 +16,10 @@ namespace Wizard2004
 	[Serializable]
 	public class WizardUnrecoverableException : ApplicationException
 	{
+		public WizardUnrecoverableException()
+		{
+		}
+
 		#region Public Methods
 
 		/// <summary>

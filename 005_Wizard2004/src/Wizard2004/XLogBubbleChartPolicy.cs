@@ -11,6 +11,10 @@ namespace Wizard2004
 	[Serializable]
 	public class XLogBubbleChartPolicy : BubbleChartPolicy
 	{
+		public XLogBubbleChartPolicy()
+		{
+		}
+
 
 		/// <summary>
 		/// Identify the charttype that this chartpolicy represents.

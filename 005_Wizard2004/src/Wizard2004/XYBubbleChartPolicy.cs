@@ -11,6 +11,10 @@ namespace Wizard2004
     //       with 2 qudrant lines
     public class XYBubbleChartPolicy : BubbleChartPolicy, IQuadrantLines
     {
+        public XYBubbleChartPolicy()
+        {
+        }
+
         #region constructors
         public override GeneralizedType GeneralizedType
         {

@@ -9,6 +9,10 @@ namespace SYROREL.Charts.Gantt
     [Serializable()]
     public class AbsoluteGanttChart : GanttChartPolicy, IAbsoluteDates, IGanttChartPolicy
     {
+        public AbsoluteGanttChart()
+        {
+        }
+
         public override GeneralizedType GeneralizedType { get { return GeneralizedType.GanttAbsolute; } }
         public override ChartSubTypeEnum ChartType {get{ return ChartSubTypeEnum.AbsoluteGanttChart;} }
 

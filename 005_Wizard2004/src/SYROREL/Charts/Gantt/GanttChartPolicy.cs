@@ -12,6 +12,18 @@ namespace SYROREL.Charts.Gantt
 	[Serializable]
 	public abstract class GanttChartPolicy : ChartPolicy, ISerializable, IGanttChartPolicy
 	{
+		public GanttChartPolicy()
+		{
+		}
+
+		/// <summary>
+		/// Restores the fields this class declares from the serialized values.
+		/// </summary>
+		protected GanttChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+		{
+		    FieldCopy.Restore(this, typeof(GanttChartPolicy), info);
+		}
+
 		public const int MAX_RESOURCE_COLUMNS = 2;
 		public const int TASKS_LEVELS = 4;
 		public const int OCCURRENCES_START_COL = 6;

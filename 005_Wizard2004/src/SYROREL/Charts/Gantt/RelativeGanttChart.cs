@@ -12,6 +12,10 @@ namespace SYROREL.Charts.Gantt
 	[Serializable]
 	public class RelativeGanttChart : GanttChartPolicy, IRelativeDates, IGanttChartPolicy
 	{
+		public RelativeGanttChart()
+		{
+		}
+
 		public override GeneralizedType GeneralizedType
 		{
 			[MethodImplAttribute(MethodImplOptions.NoInlining)] get

@@ -1,0 +1,25 @@
+namespace Wizard2004
+{
+    public partial class AreaChartPolicy
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public AreaChartPolicy(AreaChartPolicy other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(AreaChartPolicy));
+        }
+
+        /// <summary>
+        /// Restores the fields this class declares from the serialized values.
+        /// </summary>
+        protected AreaChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            FieldCopy.Restore(this, typeof(AreaChartPolicy), info);
+        }
+
+        public AreaChartPolicy()
+        {
+        }
+    }
+}

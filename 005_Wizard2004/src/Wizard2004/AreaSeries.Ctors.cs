@@ -1,0 +1,13 @@
+namespace Wizard2004
+{
+    public partial class AreaSeries
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public AreaSeries(AreaSeries other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(AreaSeries));
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Wizard2004
+{
+    public partial class AreaStyle
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public AreaStyle(AreaStyle other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(AreaStyle));
+        }
+
+        public AreaStyle()
+        {
+        }
+    }
+}

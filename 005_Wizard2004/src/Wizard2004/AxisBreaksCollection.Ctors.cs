@@ -1,0 +1,13 @@
+namespace Wizard2004
+{
+    public partial class AxisBreaksCollection
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public AxisBreaksCollection(AxisBreaksCollection other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(AxisBreaksCollection));
+        }
+    }
+}

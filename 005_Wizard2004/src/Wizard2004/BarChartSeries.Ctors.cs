@@ -1,0 +1,18 @@
+namespace Wizard2004
+{
+    public partial class BarChartSeries
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public BarChartSeries(BarChartSeries other)
+            : base(other)
+        {
+            FieldCopy.Copy(this, other, typeof(BarChartSeries));
+        }
+
+        public BarChartSeries()
+        {
+        }
+    }
+}

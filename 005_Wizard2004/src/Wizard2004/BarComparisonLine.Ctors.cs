@@ -1,0 +1,17 @@
+namespace Wizard2004
+{
+    public partial class BarComparisonLine
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public BarComparisonLine(BarComparisonLine other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(BarComparisonLine));
+        }
+
+        public BarComparisonLine()
+        {
+        }
+    }
+}

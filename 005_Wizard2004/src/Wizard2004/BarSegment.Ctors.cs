@@ -1,0 +1,17 @@
+namespace Wizard2004
+{
+    public partial class BarSegment
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public BarSegment(BarSegment other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(BarSegment));
+        }
+
+        public BarSegment()
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Wizard2004
+{
+    public partial class Bubble
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public Bubble(Bubble other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(Bubble));
+        }
+    }
+}

@@ -1,0 +1,21 @@
+namespace Wizard2004
+{
+    public partial class CascadeBarChartPolicy
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public CascadeBarChartPolicy(CascadeBarChartPolicy other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(CascadeBarChartPolicy));
+        }
+
+        /// <summary>
+        /// Restores the fields this class declares from the serialized values.
+        /// </summary>
+        protected CascadeBarChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            FieldCopy.Restore(this, typeof(CascadeBarChartPolicy), info);
+        }
+    }
+}

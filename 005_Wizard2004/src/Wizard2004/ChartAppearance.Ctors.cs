@@ -1,0 +1,17 @@
+namespace Wizard2004
+{
+    public partial class ChartAppearance
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public ChartAppearance(ChartAppearance other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(ChartAppearance));
+        }
+
+        public ChartAppearance()
+        {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Wizard2004
+{
+    public partial class ClusterBar
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public ClusterBar(ClusterBar other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(ClusterBar));
+        }
+
+        public ClusterBar()
+        {
+        }
+    }
+}

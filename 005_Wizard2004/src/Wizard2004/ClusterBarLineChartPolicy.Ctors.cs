@@ -1,0 +1,13 @@
+namespace Wizard2004
+{
+    public partial class ClusterBarLineChartPolicy
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public ClusterBarLineChartPolicy(ClusterBarLineChartPolicy other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(ClusterBarLineChartPolicy));
+        }
+    }
+}

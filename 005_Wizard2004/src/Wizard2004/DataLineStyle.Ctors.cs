@@ -1,0 +1,13 @@
+namespace Wizard2004
+{
+    public partial class DataLineStyle
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public DataLineStyle(DataLineStyle other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(DataLineStyle));
+        }
+    }
+}

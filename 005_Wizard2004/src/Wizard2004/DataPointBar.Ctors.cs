@@ -1,0 +1,17 @@
+namespace Wizard2004
+{
+    public partial class DataPointBar
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public DataPointBar(DataPointBar other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(DataPointBar));
+        }
+
+        public DataPointBar()
+        {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Wizard2004
+{
+    public partial class DataPointSegment
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public DataPointSegment(DataPointSegment other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(DataPointSegment));
+        }
+
+        public DataPointSegment()
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Wizard2004
+{
+    public partial class DataTableBar
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public DataTableBar(DataTableBar other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(DataTableBar));
+        }
+    }
+}

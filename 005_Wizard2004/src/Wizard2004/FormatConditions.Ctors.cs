@@ -1,0 +1,13 @@
+namespace Wizard2004
+{
+    public partial class FormatConditions
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public FormatConditions(FormatConditions other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(FormatConditions));
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Wizard2004
+{
+    public partial class LineSegment
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public LineSegment(LineSegment other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(LineSegment));
+        }
+    }
+}

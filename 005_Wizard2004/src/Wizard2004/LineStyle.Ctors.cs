@@ -1,0 +1,9 @@
+namespace Wizard2004
+{
+    public partial class LineStyle
+    {
+        public LineStyle()
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Wizard2004
+{
+    public partial class PieSeries
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public PieSeries(PieSeries other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(PieSeries));
+        }
+    }
+}

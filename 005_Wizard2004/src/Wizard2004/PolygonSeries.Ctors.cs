@@ -1,0 +1,13 @@
+namespace Wizard2004
+{
+    public partial class PolygonSeries
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public PolygonSeries(PolygonSeries other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(PolygonSeries));
+        }
+    }
+}

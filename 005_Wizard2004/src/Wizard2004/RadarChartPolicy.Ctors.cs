@@ -1,0 +1,17 @@
+namespace Wizard2004
+{
+    public partial class RadarChartPolicy
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public RadarChartPolicy(RadarChartPolicy other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(RadarChartPolicy));
+        }
+
+        public RadarChartPolicy()
+        {
+        }
+    }
+}

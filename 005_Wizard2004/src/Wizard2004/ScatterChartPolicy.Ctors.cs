@@ -1,0 +1,25 @@
+namespace Wizard2004
+{
+    public partial class ScatterChartPolicy
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public ScatterChartPolicy(ScatterChartPolicy other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(ScatterChartPolicy));
+        }
+
+        /// <summary>
+        /// Restores the fields this class declares from the serialized values.
+        /// </summary>
+        protected ScatterChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            FieldCopy.Restore(this, typeof(ScatterChartPolicy), info);
+        }
+
+        public ScatterChartPolicy()
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Wizard2004
+{
+    public partial class ScatterSeries
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public ScatterSeries(ScatterSeries other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(ScatterSeries));
+        }
+    }
+}

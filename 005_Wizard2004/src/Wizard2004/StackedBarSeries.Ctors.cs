@@ -1,0 +1,17 @@
+namespace Wizard2004
+{
+    public partial class StackedBarSeries
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public StackedBarSeries(StackedBarSeries other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(StackedBarSeries));
+        }
+
+        public StackedBarSeries()
+        {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Wizard2004
+{
+    public partial class TwoYClusterBarLineChartPolicy
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public TwoYClusterBarLineChartPolicy(TwoYClusterBarLineChartPolicy other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(TwoYClusterBarLineChartPolicy));
+        }
+
+        public TwoYClusterBarLineChartPolicy()
+        {
+        }
+    }
+}

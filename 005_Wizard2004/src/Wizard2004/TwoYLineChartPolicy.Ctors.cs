@@ -1,0 +1,17 @@
+namespace Wizard2004
+{
+    public partial class TwoYLineChartPolicy
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public TwoYLineChartPolicy(TwoYLineChartPolicy other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(TwoYLineChartPolicy));
+        }
+
+        public TwoYLineChartPolicy()
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Wizard2004
+{
+    public partial class VerticalLine
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public VerticalLine(VerticalLine other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(VerticalLine));
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Wizard2004
+{
+    public partial class WizAbsoluteHeader
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public WizAbsoluteHeader(WizAbsoluteHeader other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(WizAbsoluteHeader));
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Wizard2004
+{
+    public partial class WizMilestone
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public WizMilestone(WizMilestone other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(WizMilestone));
+        }
+
+        public WizMilestone()
+        {
+        }
+    }
+}

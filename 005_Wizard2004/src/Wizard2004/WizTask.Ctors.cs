@@ -1,0 +1,13 @@
+namespace Wizard2004
+{
+    public partial class WizTask
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public WizTask(WizTask other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(WizTask));
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Wizard2004
+{
+    public partial class WizTimePeriod
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public WizTimePeriod(WizTimePeriod other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(WizTimePeriod));
+        }
+
+        public WizTimePeriod()
+        {
+        }
+    }
+}

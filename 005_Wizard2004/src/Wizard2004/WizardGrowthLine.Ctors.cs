@@ -1,0 +1,17 @@
+namespace Wizard2004
+{
+    public partial class WizardGrowthLine
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public WizardGrowthLine(WizardGrowthLine other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(WizardGrowthLine));
+        }
+
+        public WizardGrowthLine()
+        {
+        }
+    }
+}

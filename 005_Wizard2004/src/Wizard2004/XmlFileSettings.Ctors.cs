@@ -1,0 +1,13 @@
+namespace Wizard2004
+{
+    public partial class XmlFileSettings
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public XmlFileSettings(XmlFileSettings other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(XmlFileSettings));
+        }
+    }
+}
