@@ -1,3 +1,7 @@
+using System;
+using System.Collections;
+using System.Drawing;
+
 namespace Wizard2004
 {
     public partial class CenteredAnchoredWizLabel
@@ -8,6 +12,22 @@ namespace Wizard2004
         public CenteredAnchoredWizLabel(CenteredAnchoredWizLabel other)
         {
             FieldCopy.CopyAll(this, other, typeof(CenteredAnchoredWizLabel));
+        }
+
+        /// <summary>
+        /// A label of the type for the parent with the text, colour and alignment, rotated about the
+        /// point at the placed alignment, made by the label factory with the type's defaults.
+        /// </summary>
+        public CenteredAnchoredWizLabel(LabelTypeEnum labelType, object parent, string text, WizColor color, ContentAlignment labelAlignment,
+            PlacedLabelAlignment rotationAlignment, PointF rotationPoint)
+        {
+            this.labelType = labelType;
+            this.parent = parent;
+            this.color = color;
+            this.labelAlignment = labelAlignment;
+            this.rotationAlignment = rotationAlignment;
+            this.rotationPoint = rotationPoint;
+            CreateNewCenteredAnchoredWizLabelFromFactory(text, true);
         }
     }
 }

@@ -1,3 +1,7 @@
+using System;
+using System.Collections;
+using System.Drawing;
+
 namespace Wizard2004
 {
     public partial class CenteredWizLabel
@@ -8,6 +12,19 @@ namespace Wizard2004
         public CenteredWizLabel(CenteredWizLabel other)
         {
             FieldCopy.CopyAll(this, other, typeof(CenteredWizLabel));
+        }
+
+        /// <summary>
+        /// A label of the type for the parent (axis, line, series ...) with the text, colour and
+        /// alignment, made by the label factory with the type's defaults.
+        /// </summary>
+        public CenteredWizLabel(LabelTypeEnum labelType, object parent, string text, WizColor color, ContentAlignment labelAlignment)
+        {
+            this.labelType = labelType;
+            this.parent = parent;
+            this.color = color;
+            this.labelAlignment = labelAlignment;
+            CreateNewCenteredWizLabelFromFactory(text, true);
         }
     }
 }

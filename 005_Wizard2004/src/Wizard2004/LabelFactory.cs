@@ -372,11 +372,12 @@ namespace Wizard2004
 
     public class LabelPositionComparer : IComparer
 	{
-		/// <summary>
-		/// Never assigned in the shown code, so it keeps the enum's default value and the switch
-		/// picks whatever case that matches.
-		/// </summary>
 		CompareTypeEnum	compareType;
+
+		public LabelPositionComparer(CompareTypeEnum compareType)
+		{
+			this.compareType = compareType;
+		}
 
 		public int Compare(Object obj1, Object obj2)
 		{

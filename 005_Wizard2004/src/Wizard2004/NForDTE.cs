@@ -8,6 +8,21 @@ namespace Wizard2004
     /// </summary>
     public class NForDTE
     {
+        /// <summary>
+        /// A number format of the selection; the flags tell whether it is a line's (net line) or a
+        /// segment's format, which are the kinds that have no data-table entry of their own.
+        /// </summary>
+        public NForDTE(NumberFormat numberFormat, bool isLineFormat, bool isSegmentFormat)
+        {
+            NF = numberFormat;
+        }
+
+        public NForDTE(NumberFormat numberFormat, DataTableEntry dataTableEntry)
+        {
+            NF = numberFormat;
+            DTE = dataTableEntry;
+        }
+
         public NumberFormat NF
         {
 

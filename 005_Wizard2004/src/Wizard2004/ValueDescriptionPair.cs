@@ -5,6 +5,12 @@ namespace Wizard2004
     /// </summary>
     public class ValueDescriptionPair
     {
+        public ValueDescriptionPair(object value, string description)
+        {
+            this.value = value;
+            this.description = description;
+        }
+
         #region Fields
 
         private object value;

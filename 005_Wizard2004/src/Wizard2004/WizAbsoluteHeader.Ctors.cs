@@ -1,3 +1,7 @@
+using System;
+using System.Collections;
+using System.Drawing;
+
 namespace Wizard2004
 {
     public partial class WizAbsoluteHeader

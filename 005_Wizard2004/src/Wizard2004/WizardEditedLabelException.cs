@@ -8,6 +8,13 @@ namespace Wizard2004
 	[Serializable]
 	public class WizardEditedLabelException : WizardUnrecoverableException
 	{
+		public WizardEditedLabelException(Label label, string operation)
+			: base(operation, null)
+		{
+			this.label = label;
+			this.operation = operation;
+		}
+
 		private Label label;
 
 		private string operation;
