@@ -11,8 +11,8 @@ namespace DevExpress.Data
             ControllerRow = controllerRow;
         }
 
-        public CollectionChangeAction Action { get; }
+        internal CollectionChangeAction Action { get; }
 
-        public int ControllerRow { get; }
+        internal int ControllerRow { get; }
     }
 }

@@ -56,7 +56,7 @@ namespace DevExpress.Utils
 
         public Color GetBackColor() { return backColor.IsEmpty ? SystemColors.Window : backColor; }
 
-        public Color GetForeColor() { return foreColor.IsEmpty ? SystemColors.ControlText : foreColor; }
+        internal Color GetForeColor() { return foreColor.IsEmpty ? SystemColors.ControlText : foreColor; }
 
         public Brush GetForeBrush(GraphicsCache cache) { return cache.GetSolidBrush(GetForeColor()); }
 

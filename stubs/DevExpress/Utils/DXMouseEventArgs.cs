@@ -5,7 +5,7 @@ namespace DevExpress.Utils
 {
     public class DXMouseEventArgs : MouseEventArgs
     {
-        public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta)
+        internal DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta)
             : base(buttons, clicks, x, y, delta) { }
 
         public bool Handled { get; set; }

@@ -14,7 +14,7 @@ namespace DevExpress.Utils
         public FormatType FormatType { get { return formatType; } set { formatType = value; Changed?.Invoke(this, EventArgs.Empty); } }
 
         /// <summary>The value as text: FormatString is used as a composite format ("{0:..}") or as a plain format pattern.</summary>
-        public string GetDisplayText(object value)
+        internal string GetDisplayText(object value)
         {
             if (value == null)
                 return string.Empty;

@@ -1,11 +1,10 @@
 // Stand-in for DevExpress.Utils.Images: the image list inside an ImageCollection, with a key name per image.
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 
 namespace DevExpress.Utils
 {
-    public class Images : IEnumerable
+    public class Images
     {
         readonly List<Image> images = new List<Image>();
         readonly List<string> keys = new List<string>();
@@ -40,7 +39,5 @@ namespace DevExpress.Utils
         }
 
         internal void Clear() { images.Clear(); keys.Clear(); }
-
-        public IEnumerator GetEnumerator() { return images.GetEnumerator(); }
     }
 }

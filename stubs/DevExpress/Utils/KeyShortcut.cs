@@ -7,6 +7,6 @@ namespace DevExpress.Utils
     {
         public KeyShortcut(Keys key) { Key = key; }
 
-        public Keys Key { get; }
+        internal Keys Key { get; }
     }
 }

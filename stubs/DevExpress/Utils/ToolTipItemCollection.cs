@@ -15,7 +15,7 @@ namespace DevExpress.Utils
 
         public BaseToolTipItem this[int index] { get { return items[index]; } }
 
-        public int Count { get { return items.Count; } }
+        internal int Count { get { return items.Count; } }
 
         internal void Clear() { items.Clear(); }
 

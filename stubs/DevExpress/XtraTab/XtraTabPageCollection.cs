@@ -50,7 +50,7 @@ namespace DevExpress.XtraTab
 
         public bool Contains(XtraTabPage page) { return pages.Contains(page); }
 
-        public int IndexOf(XtraTabPage page) { return pages.IndexOf(page); }
+        internal int IndexOf(XtraTabPage page) { return pages.IndexOf(page); }
 
         void Attach(XtraTabPage page)
         {

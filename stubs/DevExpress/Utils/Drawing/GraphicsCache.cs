@@ -9,7 +9,7 @@ namespace DevExpress.Utils.Drawing
     {
         readonly Dictionary<Color, SolidBrush> brushes = new Dictionary<Color, SolidBrush>();
 
-        public GraphicsCache(Graphics graphics) { Graphics = graphics; }
+        internal GraphicsCache(Graphics graphics) { Graphics = graphics; }
 
         public Graphics Graphics { get; }
 

@@ -11,7 +11,7 @@ namespace DevExpress.XtraEditors.Controls
 
         internal event EventHandler Changed;
 
-        public int Count { get { return ranges.Count; } }
+        internal int Count { get { return ranges.Count; } }
 
         public void Add(DateRange range) { ranges.Add(range); Changed?.Invoke(this, EventArgs.Empty); }
 

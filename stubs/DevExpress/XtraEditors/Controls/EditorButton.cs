@@ -34,7 +34,7 @@ namespace DevExpress.XtraEditors.Controls
 
         internal event EventHandler Changed;
 
-        public ButtonPredefines Kind { get; }
+        internal ButtonPredefines Kind { get; }
         internal string Caption { get; } = string.Empty;
         internal int Width { get; } = -1;
         internal ImageLocation ImageLocation { get; }

@@ -13,7 +13,7 @@ namespace DevExpress.XtraEditors.Controls
 
         public EditorButton this[int index] { get { return buttons[index]; } }
 
-        public int Count { get { return buttons.Count; } }
+        internal int Count { get { return buttons.Count; } }
 
         public void AddRange(EditorButton[] items)
         {

@@ -7,8 +7,8 @@ namespace DevExpress.XtraEditors.Controls
     {
         public SpinEventArgs(bool isSpinUp) { IsSpinUp = isSpinUp; }
 
-        public bool IsSpinUp { get; }
+        internal bool IsSpinUp { get; }
 
-        public bool Handled { get; set; }
+        internal bool Handled { get; set; }
     }
 }

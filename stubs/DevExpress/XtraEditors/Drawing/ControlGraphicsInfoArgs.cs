@@ -7,7 +7,7 @@ namespace DevExpress.XtraEditors.Drawing
 {
     public class ControlGraphicsInfoArgs
     {
-        public ControlGraphicsInfoArgs(BaseEditViewInfo viewInfo, GraphicsCache cache, Rectangle bounds)
+        internal ControlGraphicsInfoArgs(BaseEditViewInfo viewInfo, GraphicsCache cache, Rectangle bounds)
         {
             ViewInfo = viewInfo;
             Cache = cache;

@@ -5,7 +5,7 @@ namespace DevExpress.XtraEditors.Drawing
 {
     public class EditorButtonObjectInfoArgs
     {
-        public EditorButtonObjectInfoArgs(EditorButton button) { Button = button; }
+        internal EditorButtonObjectInfoArgs(EditorButton button) { Button = button; }
 
         public EditorButton Button { get; }
     }

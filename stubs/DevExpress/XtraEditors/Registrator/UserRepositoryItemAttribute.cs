@@ -8,6 +8,6 @@ namespace DevExpress.XtraEditors.Registrator
     {
         public UserRepositoryItemAttribute(string registerMethodName) { RegisterMethodName = registerMethodName; }
 
-        public string RegisterMethodName { get; }
+        internal string RegisterMethodName { get; }
     }
 }

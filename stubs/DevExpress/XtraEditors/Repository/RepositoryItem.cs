@@ -59,7 +59,7 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseClick(object sender, EventArgs e) { Click?.Invoke(sender, e); }
 
         /// <summary>A new editor of this item's kind, working on this item.</summary>
-        public BaseEdit CreateEditor() { return EditorRegistrationInfo.Default.CreateEditor(this); }
+        internal BaseEdit CreateEditor() { return EditorRegistrationInfo.Default.CreateEditor(this); }
 
         public virtual void BeginInit() { lockUpdate++; }
 

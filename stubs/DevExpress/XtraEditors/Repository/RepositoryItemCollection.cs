@@ -10,9 +10,9 @@ namespace DevExpress.XtraEditors.Repository
 
         public void AddRange(RepositoryItem[] repositoryItems) { items.AddRange(repositoryItems); }
 
-        public int Count { get { return items.Count; } }
+        internal int Count { get { return items.Count; } }
 
-        public RepositoryItem this[int index] { get { return items[index]; } }
+        internal RepositoryItem this[int index] { get { return items[index]; } }
 
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }

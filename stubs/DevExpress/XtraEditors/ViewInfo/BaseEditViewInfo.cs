@@ -9,7 +9,7 @@ namespace DevExpress.XtraEditors.ViewInfo
 
         internal RepositoryItem Item { get; }
 
-        public string DisplayText { get; set; } = string.Empty;
+        public string DisplayText { get; internal set; } = string.Empty;
 
         public EditHitInfo HotInfo { get; } = new EditHitInfo();
     }

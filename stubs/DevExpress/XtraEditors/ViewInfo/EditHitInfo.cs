@@ -4,6 +4,6 @@ namespace DevExpress.XtraEditors.ViewInfo
     public class EditHitInfo
     {
         /// <summary>The object under the mouse, e.g. an EditorButtonObjectInfoArgs for a button; null for none.</summary>
-        public object HitObject { get; set; }
+        public object HitObject { get; internal set; }
     }
 }
