@@ -390,7 +390,7 @@ namespace Wizard2004
             }
 
             this.ribbon.Manager.QueryShowPopupMenu += new QueryShowPopupMenuEventHandler(this.mainFormBase.Manager_QueryShowPopupMenu);
-            this.ribbon.Manager.HighlightedLinkChanged += new HighlightedLinkChangedEventHandler(this.mainFormBase.Manager_HighlightedLinkChanged);
+            this.ribbon.Manager.HighlightedLinkChanged += new HighlightedLinkChangedEventHandler(this.mainFormBase.barManager_HighlightedLinkChanged);
 
             // Selection events are hooked only when a chart policy came with the thread result.
             if (thrd.chartPolicy != null)
@@ -536,7 +536,7 @@ namespace Wizard2004
         #region IPriravio Implementation
         public void Shutdown()
         {
-            this.mainFormBase.ShutdownWizard();
+            this.mainFormBase.Shutdown();
         }
 
         public void Destroy()
@@ -569,7 +569,7 @@ namespace Wizard2004
                                   IChartPolicy chartPolicy,
                                   long outputDataLength, byte[] outputData,
                                   long metafileBufferLength, byte[] metafileBuffer ) {
-            bool retVal = this.mainFormBase.Init( formWindowState, chartPolicy,
+            bool retVal = this.mainFormBase.ShowMainForm( formWindowState, chartPolicy,
                 outputDataLength, outputData,
                 metafileBufferLength, metafileBuffer );
             
@@ -580,7 +580,7 @@ namespace Wizard2004
 
         public void EndSession(bool corrupt)
         {
-            this.mainFormBase.DoEndSession(corrupt);
+            this.mainFormBase.EndSession(corrupt);
         }
 
     }

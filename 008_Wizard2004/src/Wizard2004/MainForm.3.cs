@@ -14,7 +14,7 @@ namespace Wizard2004
     {
       ((BarItem) this.statusBarFunctionPanel).Width = 150;
       this.statusBarStatusPanel.Width = 250;
-      this.nYVtcjGXKy.InitializeView();
+      this.mainFormBase.InitializeView();
       ((Control) this.panelFormatView).Visible = true;
       ToolBarManager.SetImageColor((BarItem) this.menuSegmentColor, ToolBarManager.GetMRUColorFor(((BarItem) this.menuSegmentColor).Name));
       ToolBarManager.SetImagePattern((BarItem) this.menuSegmentPattern, ToolBarManager.GetMRUPatternFor(((BarItem) this.menuSegmentPattern).Name));
@@ -30,7 +30,7 @@ namespace Wizard2004
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void HandleMenuCommand(object sender, EventArgs e) => this.nYVtcjGXKy.ExecuteCommand();
+    private void HandleMenuCommand(object sender, EventArgs e) => this.mainFormBase.ExecuteCommand();
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void FormatPanelResize()
@@ -61,14 +61,14 @@ namespace Wizard2004
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void PreviousClick(object sender, EventArgs e) => this.nYVtcjGXKy.Terminate(WizardResultEnum.Previous);
+    private void PreviousClick(object sender, EventArgs e) => this.mainFormBase.Terminate(WizardResultEnum.Previous);
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void UpdateRibbonPages()
     {
       this.rpageDataSet.Visible = this.GetChartPolicy() is IScatterChart;
       this.rpageGantt.Visible = this.GetChartPolicy() is IGanttChartPolicy;
-      ((BarItem) this.mnuFormatChartHeaders).Visibility = ((BarItem) this.mnuFormatChartGridLines).Visibility = this.ToVisibility((object) (this.GetChartPolicy() is IGanttChartPolicy));
+      ((BarItem) this.mnuFormatChartHeaders).Visibility = ((BarItem) this.mnuFormatChartGridLines).Visibility = this.BoolToItemVisibility((object) (this.GetChartPolicy() is IGanttChartPolicy));
       // Segments is the fallback page, shown only when neither the scatter nor the Gantt page is
       // visible, so it must be set after those two.
       this.rpageSegments.Visible = !this.rpageDataSet.Visible && !this.rpageGantt.Visible;
@@ -77,7 +77,7 @@ namespace Wizard2004
       this.rpageSegments.Text = Wizard2004.Properties.Resources.Format_Segments;
       if (this.GetChartPolicy() is IBubbleChart)
         this.rpageSegments.Text = Wizard2004.Properties.Resources.Format_Bubbles;
-      ((BarItem) this.menuFormatSeriesNetLine).Visibility = this.ToVisibility((object) (this.GetChartPolicy() is ISeriesAsNetLine));
+      ((BarItem) this.menuFormatSeriesNetLine).Visibility = this.BoolToItemVisibility((object) (this.GetChartPolicy() is ISeriesAsNetLine));
       // A net-line chart that is not also a series display gets the fixed net-line caption, and
       // every other chart uses LineSeriesCaption.
       this.pgrLineSeries.Text = this.GetChartPolicy() is ISeriesAsNetLine && !(this.GetChartPolicy() is ISeriesDisplay) ? Wizard2004.Properties.Resources.Net_Line_Series : this.LineSeriesCaption();
@@ -86,8 +86,8 @@ namespace Wizard2004
       // series. The two super tips follow the same choice.
       bool showBars = this.GetChartPolicy() is IClusterBars || this.GetChartPolicy() is IStackedBars;
       ToolBarManager.SetToolCaption(this.menuShowLabelsBars.Name, showBars ? Wizard2004.Properties.Resources.Bars1 : Wizard2004.Properties.Resources.Series);
-      this.menuShowLabelsBars.SuperTip = showBars ? this.NFetmbm5Zb : this.iYltlmBRVb;
-      this.menuSeriesFormatRows.SuperTip = showBars ? this.AjQt4dw7IR : this.hrUt5y7mvP;
+      this.menuShowLabelsBars.SuperTip = showBars ? this.NFetmbm5Zb : this.superToolTip11;
+      this.menuSeriesFormatRows.SuperTip = showBars ? this.AjQt4dw7IR : this.superToolTip1;
     }
   }
 }

@@ -20,7 +20,7 @@ namespace Wizard2004
 		/// </summary>
 		private void SetUpRibbonToolbar()
 		{
-			nYVtcjGXKy.InitializeRibbon();
+			mainFormBase.InitializeRibbon();
 			try
 			{
 				// A missing or unreadable layout file is ignored, so the ribbon keeps the layout
@@ -48,7 +48,7 @@ namespace Wizard2004
 			Session.SegmentSelectionChanged -= Controller.SetSelectedNonLabelItemMenus;
 			Session.NoChartObjectsSelected -= Session_NoChartObjectsSelected;
 			Session.ColorPaletteChanged -= Session_ColorPaletteChanged;
-			nYVtcjGXKy.CleanupStatic();
+			mainFormBase.CleanupStatic();
 		}
 
 		/// <summary>
@@ -124,7 +124,7 @@ namespace Wizard2004
 		/// </summary>
 		public void EnableDisableUndoOptions()
 		{
-			nYVtcjGXKy.EnableDisableUndoRedoRibbonMenuItems();
+			mainFormBase.EnableDisableUndoRedoRibbonMenuItems();
 		}
 
 		/// <summary>
@@ -132,7 +132,7 @@ namespace Wizard2004
 		/// </summary>
 		public void ConfigureChartMenu()
 		{
-			nYVtcjGXKy.ConfigureChartMenu();
+			mainFormBase.ConfigureChartMenu();
 		}
 
 
@@ -149,7 +149,7 @@ namespace Wizard2004
 				cmbZoomFactor.Tag = "forMainFormSetup";
 			}
 
-			nYVtcjGXKy.ConfigureMainMenu();
+			mainFormBase.ConfigureMainMenu();
 
 			if (cmbZoomFactor != null)
 			{
@@ -162,7 +162,7 @@ namespace Wizard2004
 		/// </summary>
 		public void UpdateZoomPercentCombo(double zoom)
 		{
-			nYVtcjGXKy.UpdateZoomPercentCombo(zoom);
+			mainFormBase.UpdateZoomPercentCombo(zoom);
 		}
 
 		/// <summary>
@@ -173,8 +173,8 @@ namespace Wizard2004
 		 public void UpdateMenus()
 		{
 			// The delegate may be null, so it is checked before it is called.
-			if(nYVtcjGXKy.updateMenusInvoke != null)
-				nYVtcjGXKy.updateMenusInvoke();
+			if(mainFormBase.updateMenusInvoke != null)
+				mainFormBase.updateMenusInvoke();
 		}
 
 		/// <summary>

@@ -16,7 +16,7 @@ namespace Wizard2004
         private void BarButtonItem_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Menus are refreshed only when the shared handler reports that it handled the click.
-            if (nYVtcjGXKy.ItemClick(sender, e))
+            if (mainFormBase.ItemClick(sender, e))
             {
                 CP.Controller.SetSelectedNonLabelItemMenus();
             }
@@ -117,15 +117,15 @@ namespace Wizard2004
         {
             if (Controller.selectedTimelinesStyle != null)
             {
-                nYVtcjGXKy.TimelinesSegment();
+                mainFormBase.TimelinesSegment();
             }
             else if (Controller.selectedMilestonesStyle != null)
             {
-                nYVtcjGXKy.MilestonesSegment();
+                mainFormBase.MilestonesSegment();
             }
             else if (Controller.selectedDateLineStyle != null)
             {
-                nYVtcjGXKy.DateLinesSegment();
+                mainFormBase.DateLinesSegment();
             }
         }
 
@@ -183,12 +183,12 @@ namespace Wizard2004
 
         private void barButtonItem10_ItemClick(object sender, ItemClickEventArgs e)
         {
-            nYVtcjGXKy.ShowFormatChartDlg(FormatChartTabs.MajorGridlineXAxis);
+            mainFormBase.ShowFormatChartDlg(FormatChartTabs.MajorGridlineXAxis);
         }
 
         private void iMajorGridlineY1Axis_ItemClick(object sender, ItemClickEventArgs e)
         {
-            nYVtcjGXKy.ShowFormatChartDlg(FormatChartTabs.MajorGridlineYAxis);
+            mainFormBase.ShowFormatChartDlg(FormatChartTabs.MajorGridlineYAxis);
         }
 
         private void InitPaintStyleManu()
@@ -266,17 +266,17 @@ namespace Wizard2004
 
         private void RibbonPageGroupShowCaptionButtonClick(object sender, RibbonPageGroupEventArgs e)
         {
-            nYVtcjGXKy.ShowFormatRibbonPageGroup();
+            mainFormBase.ShowFormatRibbonPageGroup();
         }
 
         private void FormatChartRibbonPageGroupShowCaptionButtonClick(object sender, RibbonPageGroupEventArgs e)
         {
-            nYVtcjGXKy.ShowFormatChartDlg();
+            mainFormBase.ShowFormatChartDlg();
         }
 
         private void FormatRibbonPageShowCaptionButtonClick(object sender, RibbonPageGroupEventArgs e)
         {
-            nYVtcjGXKy.ShowFormatRibbonLabel();
+            mainFormBase.ShowFormatRibbonLabel();
         }
 
         public void InitFormatSeriesMenus()
@@ -289,12 +289,12 @@ namespace Wizard2004
 
         private void ShowFormatSeries(FormatSeriesTabs tab)
         {
-            nYVtcjGXKy.ShowFormatSeries(tab);
+            mainFormBase.ShowFormatSeries(tab);
         }
 
         private void rgSeriesFormat_ShowCaptionButtonClick(object sender, RibbonPageGroupEventArgs e)
         {
-            nYVtcjGXKy.ShowFormatSeries(FormatSeriesTabs.GeneralSeries);
+            mainFormBase.ShowFormatSeries(FormatSeriesTabs.GeneralSeries);
         }
 
         private void XFontSeriesMenu_ItemClick(object sender, ItemClickEventArgs e)

@@ -12,15 +12,15 @@ namespace Wizard2004
 	{
       public void InitFormatBarsMenus()
       {
-         pgroupFormatBars.Visible = Ee3tClJqYs() is IFormatBars;
-         TEXMYWSKxf(pgroupFormatBars);
+         pgroupFormatBars.Visible = GetChartPolicy() is IFormatBars;
+         SetGroupItemsVisibility(pgroupFormatBars);
          // Sub-menu visibility is only refreshed while the group is shown.
          if (!pgroupFormatBars.Visible)
             return;
 
-         menuBarFormatTotals.Visibility = QGAMeDDawo(Ee3tClJqYs() is IBarTotals);
-         menuBarFormatCascadeTotals.Visibility = QGAMeDDawo(Ee3tClJqYs() is ICascadeBars);
-         menuBarFormatGaps.Visibility = QGAMeDDawo(Ee3tClJqYs() is IBarGaps);
+         menuBarFormatTotals.Visibility = BoolToItemVisibility(GetChartPolicy() is IBarTotals);
+         menuBarFormatCascadeTotals.Visibility = BoolToItemVisibility(GetChartPolicy() is ICascadeBars);
+         menuBarFormatGaps.Visibility = BoolToItemVisibility(GetChartPolicy() is IBarGaps);
       }
 
 
@@ -30,7 +30,7 @@ namespace Wizard2004
 		}
 		internal void ShowFormatBarsForm(FormatBarTabs nTab)
 		{
-			nYVtcjGXKy.ShowFormatBars(nTab);
+			mainFormBase.ShowFormatBars(nTab);
 		}
 		private void BarButtonItemFormGaps(object sender, ItemClickEventArgs e)
 		{
@@ -61,22 +61,22 @@ namespace Wizard2004
    {
       // Area series hide the group even when they implement IFormatBars. Line and pie charts are
       // hidden as well.
-      pgroupSelectedBar.Visible = Ee3tClJqYs() is IFormatBars &&
-         !(Ee3tClJqYs() is IAreaSeries);
+      pgroupSelectedBar.Visible = GetChartPolicy() is IFormatBars &&
+         !(GetChartPolicy() is IAreaSeries);
 
-      if (Ee3tClJqYs() is LineChartPolicy)
+      if (GetChartPolicy() is LineChartPolicy)
       {
          pgroupSelectedBar.Visible = false;
          return;
       }
 
-      if (Ee3tClJqYs() is IPieChart)
+      if (GetChartPolicy() is IPieChart)
       {
          pgroupSelectedBar.Visible = false;
          return;
       }
 
-      if (Ee3tClJqYs() is IAreaSeries)
+      if (GetChartPolicy() is IAreaSeries)
          pgroupSelectedBar.Visible = false;
    }
 
@@ -113,7 +113,7 @@ namespace Wizard2004
 
       private void ChangeBarLabelVisbility()
       {
-         ArrayList selectedItems = Ee3tClJqYs().SelectedBars;
+         ArrayList selectedItems = GetChartPolicy().SelectedBars;
          foreach (IBar bar in selectedItems)
          {
             IDataPointBar dataItem = bar as IDataPointBar;
@@ -145,7 +145,7 @@ namespace Wizard2004
          // Segment selection is cleared whenever values are not shown on the chart, even if they
          // still appear in the data table or as growth rates.
          if (!menuBarShowOnChart.Checked)
-            Ee3tClJqYs().ClearAllSelectedSegments();
+            GetChartPolicy().ClearAllSelectedSegments();
 
          // Each change is recalculated and recorded as one Formatting undo step.
          CP.Controller.RecalculateAndPushIntoUndoStack(UndoOperationEnum.Formatting);

@@ -18,8 +18,8 @@ namespace Wizard2004
         /// </summary>
         const string sLayout = @"\QAlayout.wiz";
         /// <summary>
-        /// This field is never set in the constructor, so it stays null until something else
-        /// assigns it.
+        /// The helper that holds the chart and runs the commands (the other pieces call it
+        /// mainFormBase). The parameterless constructor does not set it; the other one does.
         /// </summary>
         private MainFormBase mbase;
         /// <summary>

@@ -125,7 +125,7 @@ namespace Wizard2004
         //this menu is not related with the old main menu so it is not necessary
         //to wrap it with ToolbarSuppressEvents()/ToolbarResumeEvents and call
         //chartPolicy.UpdateMenus() to update the ribbon control.
-        private void InitRibbonMenues()
+        internal void InitRibbonMenues()
         {
             // Subscribers run before any ribbon visibility is set here, so values they set on the
             // same items may be overwritten below.
