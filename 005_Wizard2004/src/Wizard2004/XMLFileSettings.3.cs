@@ -24,38 +24,38 @@ namespace Wizard2004
 		/// </summary>
 		private void ReadPageLayoutSettings()
 		{
-			string layoutKey = string.Concat(KG7tOQ38i4, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180638));
+			string layoutKey = string.Concat(settingsKeyPath, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180638));
 
-			LetterFullPageTop = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180664)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180690), 110.5f);
+			LetterFullPageTop = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180664)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180690), 110.5f);
 			// Top and left are the same for full and half page, so both layouts share an origin
 			// and differ only in width.
-			LetterFullPageLeft = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180700)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180726), 29.625f);
-			LetterFullPageWidth = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180738)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180764), 707f);
-			LetterFullPageHeight = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180778)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180804), 435.5f);
-			LetterHalfPageTop = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180820)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180846), 110.5f);
-			LetterHalfPageLeft = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180856)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180882), 29.625f);
-			LetterHalfPageWidth = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180894)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180920), 335.5f);
-			LetterHalfPageHeight = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180934)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180960), 435.5f);
+			LetterFullPageLeft = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180700)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180726), 29.625f);
+			LetterFullPageWidth = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180738)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180764), 707f);
+			LetterFullPageHeight = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180778)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180804), 435.5f);
+			LetterHalfPageTop = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180820)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180846), 110.5f);
+			LetterHalfPageLeft = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180856)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180882), 29.625f);
+			LetterHalfPageWidth = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180894)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180920), 335.5f);
+			LetterHalfPageHeight = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180934)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180960), 435.5f);
 
-			A4FullPageTop = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180976)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180994), 107.375f);
-			A4FullPageLeft = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181004)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181022), 31.5f);
-			A4FullPageWidth = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181034)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181052), 753.25f);
-			A4FullPageHeight = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181066)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181084), 422.85f);
-			A4HalfPageTop = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181100)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181118), 107.375f);
-			A4HalfPageLeft = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181128)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181146), 31.5f);
-			A4HalfPageWidth = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181158)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181176), 358.625f);
-			A4HalfPageHeight = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181190)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181208), 422.85f);
+			A4FullPageTop = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180976)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(180994), 107.375f);
+			A4FullPageLeft = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181004)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181022), 31.5f);
+			A4FullPageWidth = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181034)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181052), 753.25f);
+			A4FullPageHeight = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181066)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181084), 422.85f);
+			A4HalfPageTop = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181100)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181118), 107.375f);
+			A4HalfPageLeft = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181128)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181146), 31.5f);
+			A4HalfPageWidth = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181158)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181176), 358.625f);
+			A4HalfPageHeight = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181190)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181208), 422.85f);
 
 			// The widescreen height is shorter than Letter and A4 while its width is larger,
 			// matching the wider page.
-			WidescreenFullPageTop = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181224)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181258), 143.65f);
-			WidescreenFullPageLeft = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181268)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181302), 65.9f);
-			WidescreenFullPageWidth = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181314)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181348), 828.2f);
-			WidescreenFullPageHeight = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181362)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181396), 342.82504f);
-			WidescreenHalfPageTop = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181412)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181446), 143.65f);
-			WidescreenHalfPageLeft = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181456)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181490), 65.9f);
-			WidescreenHalfPageWidth = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181502)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181536), 404.2f);
-			WidescreenHalfPageHeight = this.IxIaQt5COp<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181550)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181584), 342.82504f);
+			WidescreenFullPageTop = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181224)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181258), 143.65f);
+			WidescreenFullPageLeft = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181268)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181302), 65.9f);
+			WidescreenFullPageWidth = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181314)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181348), 828.2f);
+			WidescreenFullPageHeight = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181362)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181396), 342.82504f);
+			WidescreenHalfPageTop = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181412)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181446), 143.65f);
+			WidescreenHalfPageLeft = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181456)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181490), 65.9f);
+			WidescreenHalfPageWidth = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181502)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181536), 404.2f);
+			WidescreenHalfPageHeight = this.GetSetting<float>(string.Concat(layoutKey, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181550)), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181584), 342.82504f);
 		}
 
 		public override string GetDocsPath()
@@ -78,7 +78,7 @@ namespace Wizard2004
 
 		private bool ReadBooleanOption1()
 		{
-			return tUdaedgV9n(KG7tOQ38i4, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181666), false);
+			return GetIsTrue(settingsKeyPath, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181666), false);
 		}
 
 		/// <summary>
@@ -93,7 +93,7 @@ namespace Wizard2004
 			try
 			{
 				// Reads from the same key as the boolean options, opened with both flags false.
-				RegistryKey key = Settings.WizardPath.WizardOpenSubKey(KG7tOQ38i4, false, false);
+				RegistryKey key = Settings.WizardPath.WizardOpenSubKey(settingsKeyPath, false, false);
 				string value = ((string)Settings.WizardPath.aKeyGetValue(key, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181684), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181714))).Trim().ToLower();
 				try
 				{
@@ -111,18 +111,18 @@ namespace Wizard2004
 			}
 			catch (UnauthorizedAccessException ex)
 			{
-				G336VWvvd0(ex.Message);
+				LogSettingsError(ex.Message);
 			}
 			catch (Exception ex)
 			{
-				G336VWvvd0(ex.Message);
+				LogSettingsError(ex.Message);
 			}
 			return mode;
 		}
 
 		private bool ReadBooleanOption2()
 		{
-			return tUdaedgV9n(KG7tOQ38i4, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181730), false);
+			return GetIsTrue(settingsKeyPath, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(181730), false);
 		}
 
 		private FormatChartStyleEnum ReadFormatChartStyle()
@@ -182,7 +182,7 @@ namespace Wizard2004
 			string value = T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182170);
 			try
 			{
-				value = this.IxIaQt5COp<string>(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182186), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182310), value);
+				value = this.GetSetting<string>(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182186), T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182310), value);
 				layout = (MarginsLayoutEnum)Enum.Parse(typeof(MarginsLayoutEnum), value);
 			}
 			catch
@@ -200,7 +200,7 @@ namespace Wizard2004
 			// an empty path rather than a null one.
 			try
 			{
-				return Path.Combine(this.InstallationPath, nZ5aEYx6UE());
+				return Path.Combine(this.InstallationPath, InstalledFileName());
 			}
 			catch
 			{
@@ -213,7 +213,7 @@ namespace Wizard2004
 			TraceLevel level = TraceLevel.Warning;
 			try
 			{
-				// This key is REGISTRY_PATH plus a suffix, not KG7tOQ38i4, so the trace level is
+				// This key is REGISTRY_PATH plus a suffix, not settingsKeyPath, so the trace level is
 				// stored apart from the other options.
 				RegistryKey key = Settings.WizardPath.WizardOpenSubKey(Settings.WizardPath.REGISTRY_PATH + T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182340), false, false);
 				string value = (string)Settings.WizardPath.aKeyGetValue(key, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182370), level.ToString());
@@ -250,9 +250,9 @@ namespace Wizard2004
 			}
 			catch (UnauthorizedAccessException ex)
 			{
-				// The message format takes two arguments: qdTa61dVrG and the exception text. The
+				// The message format takes two arguments: messagePrefix and the exception text. The
 				// caller still gets the default Warning level.
-				string message = string.Format(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182390), qdTa61dVrG, ex.Message);
+				string message = string.Format(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182390), messagePrefix, ex.Message);
 				Shell.SysMessage.DisplayUserMessage(message, Resources.Error_Accessing_Registry);
 				return level;
 			}
@@ -268,7 +268,7 @@ namespace Wizard2004
 			EmfType emfType = EmfType.EmfOnly;
 			try
 			{
-				RegistryKey key = Settings.WizardPath.WizardOpenSubKey(KG7tOQ38i4, false, false);
+				RegistryKey key = Settings.WizardPath.WizardOpenSubKey(settingsKeyPath, false, false);
 				string value = (string)Settings.WizardPath.aKeyGetValue(key, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182408), emfType.ToString());
 				// Order matters: a value that contains both substrings becomes EmfPlusDual,
 				// because the first test wins. A value that matches neither keeps EmfOnly.
@@ -285,7 +285,7 @@ namespace Wizard2004
 			catch (UnauthorizedAccessException ex)
 			{
 				// On a denied read the default EmfOnly is returned after the user is told.
-				string message = string.Format(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182462), qdTa61dVrG, ex.Message);
+				string message = string.Format(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182462), messagePrefix, ex.Message);
 				Shell.SysMessage.DisplayUserMessage(message, Resources.Error_Accessing_Registry);
 				return emfType;
 			}
@@ -301,7 +301,7 @@ namespace Wizard2004
 			string value = T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182480);
 			try
 			{
-				RegistryKey key = Settings.WizardPath.WizardOpenSubKey(KG7tOQ38i4, false, false);
+				RegistryKey key = Settings.WizardPath.WizardOpenSubKey(settingsKeyPath, false, false);
 				value = (string)Settings.WizardPath.aKeyGetValue(key, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182490), value);
 				return value;
 			}
@@ -309,7 +309,7 @@ namespace Wizard2004
 			{
 				// On failure the caller gets whatever value held when the exception was thrown:
 				// the initial default if the read never finished.
-				string message = string.Format(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182520), qdTa61dVrG, ex.Message);
+				string message = string.Format(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182520), messagePrefix, ex.Message);
 				Shell.SysMessage.DisplayUserMessage(message, Resources.Error_Accessing_Registry);
 				return value;
 			}
@@ -324,13 +324,13 @@ namespace Wizard2004
 		{
 			try
 			{
-				return tUdaedgV9n(KG7tOQ38i4, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182538), false);
+				return GetIsTrue(settingsKeyPath, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182538), false);
 			}
 			catch (UnauthorizedAccessException ex)
 			{
 				// A denied registry read is only logged for this option. Other failures are shown
 				// to the user. Both return false.
-				Shell.Logger.LogError(qdTa61dVrG, ex.Message);
+				Shell.Logger.LogError(messagePrefix, ex.Message);
 				return false;
 			}
 			catch (Exception ex)
@@ -344,14 +344,14 @@ namespace Wizard2004
 		{
 			try
 			{
-				RegistryKey key = Settings.WizardPath.WizardOpenSubKey(KG7tOQ38i4, false, false);
+				RegistryKey key = Settings.WizardPath.WizardOpenSubKey(settingsKeyPath, false, false);
 				// Matches the value by substring after lowercasing, not by equality. Any failure
 				// gives false.
 				return ((string)Settings.WizardPath.aKeyGetValue(key, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182568), "")).ToLower().IndexOf(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182598)) >= 0;
 			}
 			catch (UnauthorizedAccessException ex)
 			{
-				string message = string.Format(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182616), qdTa61dVrG, ex.Message);
+				string message = string.Format(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182616), messagePrefix, ex.Message);
 				Shell.SysMessage.DisplayUserMessage(message, Resources.Error_Accessing_Registry);
 				return false;
 			}
@@ -409,7 +409,7 @@ namespace Wizard2004
 
 		private bool ReadBooleanOption3()
 		{
-			return tUdaedgV9n(KG7tOQ38i4, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182700), false);
+			return GetIsTrue(settingsKeyPath, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182700), false);
 		}
 
 		private string ReadLocalizedOption()
@@ -420,7 +420,7 @@ namespace Wizard2004
 			string defaultValue = WizardResourceManager.String(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182730));
 			try
 			{
-				RegistryKey key = Settings.WizardPath.WizardOpenSubKey(KG7tOQ38i4, false, false);
+				RegistryKey key = Settings.WizardPath.WizardOpenSubKey(settingsKeyPath, false, false);
 				value = (string)Settings.WizardPath.aKeyGetValue(key, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(182766), defaultValue);
 			}
 			catch

@@ -24,13 +24,13 @@ namespace Wizard2004
 		{
 			// Each flag defaults to false when its registry value is missing, so interop behaviour
 			// stays enabled unless explicitly disabled.
-			DisableSlideSelection = GetBooleanValue(KG7tOQ38i4, ClassResources.DisableSlideSelection, false);
+			DisableSlideSelection = GetIsTrue(settingsKeyPath, ClassResources.DisableSlideSelection, false);
 			
-			DisableWindowsActivate = GetBooleanValue(KG7tOQ38i4, ClassResources.DisableWindowsActivate, false);
-			DisableWindowsSelection = GetBooleanValue(KG7tOQ38i4, ClassResources.DisableWindowsSelection, false);
-            DisableRefreshAfterWindowsSelection = GetBooleanValue(KG7tOQ38i4, ClassResources.DisableRefreshAfterWindowsSelection, false);
-            DisableRefreshAfterWindowsActivate = GetBooleanValue(KG7tOQ38i4, ClassResources.DisableRefreshAfterWindowsActivate, false);
-            DisableShapesOnSlideSelection = GetBooleanValue(KG7tOQ38i4, ClassResources.DisableShapesOnSlideSelection, false);
+			DisableWindowsActivate = GetIsTrue(settingsKeyPath, ClassResources.DisableWindowsActivate, false);
+			DisableWindowsSelection = GetIsTrue(settingsKeyPath, ClassResources.DisableWindowsSelection, false);
+            DisableRefreshAfterWindowsSelection = GetIsTrue(settingsKeyPath, ClassResources.DisableRefreshAfterWindowsSelection, false);
+            DisableRefreshAfterWindowsActivate = GetIsTrue(settingsKeyPath, ClassResources.DisableRefreshAfterWindowsActivate, false);
+            DisableShapesOnSlideSelection = GetIsTrue(settingsKeyPath, ClassResources.DisableShapesOnSlideSelection, false);
 		}
 	
 		/// <summary>
@@ -41,7 +41,7 @@ namespace Wizard2004
 		{
 			// The prefix string is added before the message text; the second value is passed on as
 			// the title.
-			Shell.SysMessage.DisplayUserMessage(qdTa61dVrG + messageString, DA5aaQh1hx);
+			Shell.SysMessage.DisplayUserMessage(messagePrefix + messageString, messageCaption);
 		}
 
 
@@ -147,8 +147,8 @@ namespace Wizard2004
 
         private string[] ExportSettingsName(string path)
 		{
-			string exportName = WizardPath.REGISTRY_PATH + BRANCH_EXPORTS + FOLDER_RESOURCES + path + FOLDER_NAME;
-			RegistryKey resourcesKey = WizardPath.WizardOpenSubKey( exportName,false,false);
+			string exportName = Settings.WizardPath.REGISTRY_PATH + BRANCH_EXPORTS + FOLDER_RESOURCES + path + FOLDER_NAME;
+			RegistryKey resourcesKey = Settings.WizardPath.WizardOpenSubKey( exportName,false,false);
 			ArrayList proNames = new ArrayList();
 
 			if (resourcesKey != null)
@@ -158,7 +158,7 @@ namespace Wizard2004
 				{
 					string name = proList[count];
 					string fullname = exportName + "\\" + name + "\\";
-					RegistryKey proNameKey = WizardPath.WizardOpenSubKey(fullname,false,false);
+					RegistryKey proNameKey = Settings.WizardPath.WizardOpenSubKey(fullname,false,false);
 					// Collects the names two levels below the resources key, e.g. two child keys
 					// with three and two subkeys give five names. Duplicates are kept.
 					proNames.AddRange(proNameKey.GetSubKeyNames());
@@ -187,8 +187,8 @@ namespace Wizard2004
 			// Leading backslashes are dropped so that "\Node" compares equal to the registry
 			// subkey name "Node".
 			path = path.TrimStart('\\');
-			string REGISTRY_EXPORT = WizardPath.REGISTRY_PATH + BRANCH_EXPORTS + SUBPATH_XML + name + NAME_REGISTRY;
-			TransportDataTable = WizardPath.WizardOpenSubKey(REGISTRY_EXPORT,false,false);
+			string REGISTRY_EXPORT = Settings.WizardPath.REGISTRY_PATH + BRANCH_EXPORTS + SUBPATH_XML + name + NAME_REGISTRY;
+			TransportDataTable = Settings.WizardPath.WizardOpenSubKey(REGISTRY_EXPORT,false,false);
 			if ((TransportDataTable == null) || (TransportDataTable.GetSubKeyNames() == null))
 			{
 				if (TransportDataTable != null)
@@ -202,7 +202,7 @@ namespace Wizard2004
 			{
 				StringBuilder exportPath = new StringBuilder(REGISTRY_EXPORT);
 				exportPath.Append("\\").Append(exportNames[count]).Append("\\");
-				TransportDataTable = WizardPath.WizardOpenSubKey(exportPath.ToString(),false,false);
+				TransportDataTable = Settings.WizardPath.WizardOpenSubKey(exportPath.ToString(),false,false);
 				if (TransportDataTable == null)
 				{
 					// An export subkey that cannot be opened ends the search early, keeping any
@@ -249,8 +249,8 @@ namespace Wizard2004
 		{
 			string sDefaultOfficExchange = "";
 
-			string location = String.Concat(WizardPath.REGISTRY_PATH, BRANCH_EXPORTS, PATH_BUILD);
-			RegistryKey oe = WizardPath.WizardOpenSubKey(location,false,false);
+			string location = String.Concat(Settings.WizardPath.REGISTRY_PATH, BRANCH_EXPORTS, PATH_BUILD);
+			RegistryKey oe = Settings.WizardPath.WizardOpenSubKey(location,false,false);
 			if ( oe == null || oe.GetSubKeyNames() == null)
 			{
 				if ( oe != null)
@@ -267,7 +267,7 @@ namespace Wizard2004
 			{
 				StringBuilder subKeyPath = new StringBuilder(location);
 				subKeyPath.Append("\\").Append(theSubKeys[i]).Append("\\");
-				oe = WizardPath.WizardOpenSubKey(subKeyPath.ToString(), false, false);
+				oe = Settings.WizardPath.WizardOpenSubKey(subKeyPath.ToString(), false, false);
 				if (oe == null)
 				{
 					return sDefaultOfficExchange;
@@ -282,16 +282,16 @@ namespace Wizard2004
 				{
 					if (officeKeys[j].ToUpper() == officeName.ToUpper())
 					{
-						oe = WizardPath.WizardOpenSubKey(String.Concat(subKeyPath.ToString(), "\\", officeKeys[j], "\\"), false, false);
+						oe = Settings.WizardPath.WizardOpenSubKey(String.Concat(subKeyPath.ToString(), "\\", officeKeys[j], "\\"), false, false);
 						if (oe == null)
 						{
-							oe = WizardPath.WizardOpenSubKey(String.Concat(location, "\\", theSubKeys[i], "\\"), false, false);
+							oe = Settings.WizardPath.WizardOpenSubKey(String.Concat(location, "\\", theSubKeys[i], "\\"), false, false);
 						}
 						if (oe != null)
 						{
 							// Returns on the first office match across all export subkeys, so a
 							// later export subkey holding the same office is never read.
-							sDefaultOfficExchange = WizardPath.aKeyGetValue(oe, valueName, null).ToString();
+							sDefaultOfficExchange = Settings.WizardPath.aKeyGetValue(oe, valueName, null).ToString();
 							oe.Close();
 						}
 						return sDefaultOfficExchange;
@@ -314,8 +314,8 @@ namespace Wizard2004
 		{
 			sourcePath = "";
 			targetPath = "";
-			string location = String.Concat(WizardPath.REGISTRY_PATH, BRANCH_OFFICES);
-			RegistryKey officeKey = WizardPath.WizardOpenSubKey(location, false, false);
+			string location = String.Concat(Settings.WizardPath.REGISTRY_PATH, BRANCH_OFFICES);
+			RegistryKey officeKey = Settings.WizardPath.WizardOpenSubKey(location, false, false);
 			if (officeKey == null || officeKey.GetSubKeyNames() == null)
 			{
 				if (officeKey != null)
@@ -329,7 +329,7 @@ namespace Wizard2004
 			{
 				StringBuilder groupPath = new StringBuilder(location);
 				groupPath.Append("\\").Append(groupNames[i]).Append("\\");
-				officeKey = WizardPath.WizardOpenSubKey(groupPath.ToString(), false, false);
+				officeKey = Settings.WizardPath.WizardOpenSubKey(groupPath.ToString(), false, false);
 				if (officeKey == null || officeKey.GetSubKeyNames() == null)
 				{
 					if (officeKey != null)
@@ -348,17 +348,17 @@ namespace Wizard2004
 						// The office name is appended as found in the registry, not as passed in,
 						// so the path keeps the registry's own casing.
 						groupPath.Append("\\").Append(officeNames[j]).Append("\\");
-						officeKey = WizardPath.WizardOpenSubKey(String.Concat(groupPath.ToString(), SUBKEY_SOURCE), false, false);
+						officeKey = Settings.WizardPath.WizardOpenSubKey(String.Concat(groupPath.ToString(), SUBKEY_SOURCE), false, false);
 						if (officeKey != null)
 						{
 							// Reads the default (unnamed) value of the source subkey. The target
 							// subkey is opened next even if the source one was missing.
-							sourcePath = WizardPath.aKeyGetValue(officeKey, "", null).ToString();
+							sourcePath = Settings.WizardPath.aKeyGetValue(officeKey, "", null).ToString();
 						}
-						officeKey = WizardPath.WizardOpenSubKey(String.Concat(groupPath.ToString(), SUBKEY_TARGET), false, false);
+						officeKey = Settings.WizardPath.WizardOpenSubKey(String.Concat(groupPath.ToString(), SUBKEY_TARGET), false, false);
 						if (officeKey != null)
 						{
-							targetPath = WizardPath.aKeyGetValue(officeKey, "", null).ToString();
+							targetPath = Settings.WizardPath.aKeyGetValue(officeKey, "", null).ToString();
 							officeKey.Close();
 						}
 						// Only the first group holding the office is used; later groups are not
@@ -385,8 +385,8 @@ namespace Wizard2004
 		{
 			StringBuilder basePath = new StringBuilder();
 			string translatedPath = "";
-			basePath.Append(WizardPath.REGISTRY_PATH).Append(BRANCH_TRANSLATIONS).Append("\\").Append(origPath).Append(FOLDER_TRANSLATIONS).Append(FOLDER_OFFICES);
-			RegistryKey translationsKey = WizardPath.WizardOpenSubKey(basePath.ToString(), false, false);
+			basePath.Append(Settings.WizardPath.REGISTRY_PATH).Append(BRANCH_TRANSLATIONS).Append("\\").Append(origPath).Append(FOLDER_TRANSLATIONS).Append(FOLDER_OFFICES);
+			RegistryKey translationsKey = Settings.WizardPath.WizardOpenSubKey(basePath.ToString(), false, false);
 			if (translationsKey != null && translationsKey.GetSubKeyNames() != null)
 			{
 				string[] translationNames = translationsKey.GetSubKeyNames();
@@ -394,7 +394,7 @@ namespace Wizard2004
 				{
 					StringBuilder translationPath = new StringBuilder(basePath.ToString());
 					translationPath.Append("\\").Append(translationNames[i]).Append("\\");
-					RegistryKey officesKey = WizardPath.WizardOpenSubKey(translationPath.ToString(), false, false);
+					RegistryKey officesKey = Settings.WizardPath.WizardOpenSubKey(translationPath.ToString(), false, false);
 					if (officesKey != null && officesKey.GetSubKeyNames() != null)
 					{
 						string[] officeNames = officesKey.GetSubKeyNames();
@@ -446,8 +446,8 @@ namespace Wizard2004
 			}
 			// Checks only the most specific section/subsection path, unlike FindRegistryPath,
 			// which also tries the broader levels.
-			string fullPath = WizardPath.REGISTRY_PATH + branchPath + FOLDER_SECTION + section + FOLDER_SUBSECTION + subSection + FOLDER_KEY + keyName;
-			RegistryKey testKey = WizardPath.WizardOpenSubKey(fullPath, false, false);
+			string fullPath = Settings.WizardPath.REGISTRY_PATH + branchPath + FOLDER_SECTION + section + FOLDER_SUBSECTION + subSection + FOLDER_KEY + keyName;
+			RegistryKey testKey = Settings.WizardPath.WizardOpenSubKey(fullPath, false, false);
 			if (testKey == null)
 			{
 				return false;
@@ -470,7 +470,7 @@ namespace Wizard2004
 			if (string.IsNullOrEmpty(section) && string.IsNullOrEmpty(subSection))
 			{
 				string defaultPath = String.Concat(DEFAULT_KEY_PATH, keyName);
-				testKey = WizardPath.WizardOpenSubKey(defaultPath, false, false);
+				testKey = Settings.WizardPath.WizardOpenSubKey(defaultPath, false, false);
 				if (testKey == null)
 				{
 					return "";
@@ -495,16 +495,16 @@ namespace Wizard2004
 				switch (level)
 				{
 					case 1:
-						fullPath = String.Concat(new string[] { WizardPath.REGISTRY_PATH, branchPath, FOLDER_SECTION, section, FOLDER_SUBSECTION, subSection, FOLDER_KEY, keyName });
+						fullPath = String.Concat(new string[] { Settings.WizardPath.REGISTRY_PATH, branchPath, FOLDER_SECTION, section, FOLDER_SUBSECTION, subSection, FOLDER_KEY, keyName });
 						break;
 					case 2:
-						fullPath = String.Concat(new string[] { WizardPath.REGISTRY_PATH, branchPath, FOLDER_SECTION, section, FOLDER_KEY, keyName });
+						fullPath = String.Concat(new string[] { Settings.WizardPath.REGISTRY_PATH, branchPath, FOLDER_SECTION, section, FOLDER_KEY, keyName });
 						break;
 					case 3:
-						fullPath = String.Concat(WizardPath.REGISTRY_PATH, branchPath, FOLDER_KEY, keyName);
+						fullPath = String.Concat(Settings.WizardPath.REGISTRY_PATH, branchPath, FOLDER_KEY, keyName);
 						break;
 				}
-				testKey = WizardPath.WizardOpenSubKey(fullPath, false, false);
+				testKey = Settings.WizardPath.WizardOpenSubKey(fullPath, false, false);
 				if (testKey != null)
 				{
 					testKey.Close();

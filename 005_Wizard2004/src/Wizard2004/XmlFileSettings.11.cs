@@ -27,7 +27,7 @@ namespace Wizard2004
                 // An empty result means no number-format key matches this presentation type,
                 // region and office. In that case nothing is read, nothing is logged here, and the
                 // caller's values are kept.
-                string subkey = FindItemInCollection(presentationType, chartRegion, office, InterfaceStatics.NUMBER_FORMATS_VALUE_NAME, theType);
+                string subkey = FindRegistryPath(presentationType, chartRegion, office, InterfaceStatics.NUMBER_FORMATS_VALUE_NAME, theType);
 
                 if (subkey != "")
                 {
@@ -118,7 +118,7 @@ namespace Wizard2004
         {
             // This wraps the collection search only to log a missing entry. The empty string still
             // goes back to the caller, who must check for it.
-            string searchKey = FindItemInCollection(presentationType, chartRegion, chartOffice, itemToFind, type);
+            string searchKey = FindRegistryPath(presentationType, chartRegion, chartOffice, itemToFind, type);
 
             if (searchKey == "")
             {
@@ -550,7 +550,7 @@ namespace Wizard2004
 
             try
             {
-                key = Settings.WizardPath.WizardOpenSubKey(KG7tOQ38i4, false, false);
+                key = Settings.WizardPath.WizardOpenSubKey(settingsKeyPath, false, false);
 
                 // A stored value of 0 sets the border style to -1. When the value is absent, the
                 // dash style itself is compared with 0.

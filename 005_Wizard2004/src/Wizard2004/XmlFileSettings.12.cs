@@ -40,7 +40,7 @@ namespace Wizard2004
 
 					// Reloaded after the write so the getter reflects what is now stored in the
 					// registry.
-					AxisTitlePreferences = GetAxisTitlePreferences();
+					AxisTitlePreferences = GetAxisTitleSettings();
 				}
 			}
 		}
@@ -100,7 +100,7 @@ namespace Wizard2004
 
 			try
 			{
-				workingregistrysubkey = WizardPath.WizardOpenSubKey(KG7tOQ38i4, false, false);
+				workingregistrysubkey = Settings.WizardPath.WizardOpenSubKey(settingsKeyPath, false, false);
 
 				// Default mixed language column alignment is 0
 				AreaStyle.AllLabelsTransparent = 0;
@@ -115,7 +115,7 @@ namespace Wizard2004
 				// A negative stored value is rejected; the property keeps the default 0 set above
 				// because the exception leaves before the assignment.
 				if (returnrow < 0)
-					throw new Exception("registry key " + KG7tOQ38i4);
+					throw new Exception("registry key " + settingsKeyPath);
 
 				AreaStyle.AllLabelsTransparent = returnrow;
 			}
@@ -134,7 +134,7 @@ namespace Wizard2004
 
 			try
 			{
-				workingregistrysubkey = WizardPath.WizardOpenSubKey(KG7tOQ38i4, false, false);
+				workingregistrysubkey = Settings.WizardPath.WizardOpenSubKey(settingsKeyPath, false, false);
 				if (workingregistrysubkey != null)
 					returnvalue = workingregistrysubkey.GetValue("Graphics Source", null);
 			}
@@ -156,21 +156,21 @@ namespace Wizard2004
 
 		protected override int GetMixedLanguageTextAlignment()
 		{
-			return GetRegistryValue(KG7tOQ38i4, "Transparent All Labels", 0);
+			return GetSetting(settingsKeyPath, "Transparent All Labels", 0);
 		}
 
 		private void GetChartOptions()
 		{
 			try
 			{
-				if (xGtac6eER6 != null)
+				if (SettingsXDocumentRoot != null)
 				{
 					// When registry settings are in use, the XML chart options are ignored
 					// entirely.
 					if (UseRegistrySettings())
 						return;
 
-					var Options = (from el in xGtac6eER6.Descendants("ChartOptions")
+					var Options = (from el in SettingsXDocumentRoot.Descendants("ChartOptions")
 								   select new
 								   {
 									   DecimalSeparator = el.Attribute("DecimalSeparator"),

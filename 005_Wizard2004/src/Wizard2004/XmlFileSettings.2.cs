@@ -26,7 +26,7 @@ namespace Wizard2004
             RegistryKey registryKey = Registry.LocalMachine[EncryptedStrings.Get(175620)] as RegistryKey;
             if (registryKey != null)
             {
-                XElement xElement = xGtac6eER6.Root.Element(EncryptedStrings.Get(175730));
+                XElement xElement = SettingsXDocumentRoot.Root.Element(EncryptedStrings.Get(175730));
                 if (xElement != null)
                 {
                     XAttribute xAttribute2 = xElement.Attribute(EncryptedStrings.Get(175760));
@@ -51,7 +51,7 @@ namespace Wizard2004
                     // the property keeps its earlier value.
                     ForceNumberFormat = true;
                 }
-                XElement xElement2 = xGtac6eER6.Root.Element(EncryptedStrings.Get(176162));
+                XElement xElement2 = SettingsXDocumentRoot.Root.Element(EncryptedStrings.Get(176162));
                 if (xElement2 != null)
                 {
                     XElement xElement6 = xElement2.Element(EncryptedStrings.Get(176174));
@@ -109,7 +109,7 @@ namespace Wizard2004
                         registryKey[EncryptedStrings.Get(177316)] = true.ToString();
                     }
                 }
-                XElement xElement4 = xGtac6eER6.Root.Element(EncryptedStrings.Get(177418));
+                XElement xElement4 = SettingsXDocumentRoot.Root.Element(EncryptedStrings.Get(177418));
                 if (xElement4 != null)
                 {
                     // Only an existing subkey is loaded from the element. When the subkey is
@@ -120,7 +120,7 @@ namespace Wizard2004
                         registryKey2.Load(xElement4, false);
                     }
                 }
-                XElement xElement5 = xGtac6eER6.Root.Element(EncryptedStrings.Get(177446));
+                XElement xElement5 = SettingsXDocumentRoot.Root.Element(EncryptedStrings.Get(177446));
                 if (xElement5 != null)
                 {
                     XAttribute xAttribute4 = xElement5.Attribute(EncryptedStrings.Get(177470));
@@ -196,7 +196,7 @@ namespace Wizard2004
             // earlier values.
             if (chartOffice != "")
             {
-                FarEastFontDefined = IsFarEastFontGroupDefined(presentationType, chartRegion, chartOffice, EncryptedStrings.Get(178930), RegistryBranchEnum.Template);
+                FarEastFontDefined = RegistryPathExists(presentationType, chartRegion, chartOffice, EncryptedStrings.Get(178930), RegistryBranchEnum.Template);
                 if (FarEastFontDefined)
                 {
                     farEastOutputFontName = GetFontName(presentationType, chartRegion, chartOffice, EncryptedStrings.Get(178994), EncryptedStrings.Get(179058));
@@ -208,17 +208,17 @@ namespace Wizard2004
                 return;
             }
             farEastOutputFontName = GetFontName(presentationType, chartRegion, chartOffice, EncryptedStrings.Get(177862), EncryptedStrings.Get(177926));
-            FarEastFontDefined = this.ReadSetting<bool>(EncryptedStrings.Get(177948), EncryptedStrings.Get(178118), false);
-            rotateAndFlipEnabled = this.ReadSetting<bool>(EncryptedStrings.Get(178144), EncryptedStrings.Get(178314), false);
+            FarEastFontDefined = this.GetSetting<bool>(EncryptedStrings.Get(177948), EncryptedStrings.Get(178118), false);
+            rotateAndFlipEnabled = this.GetSetting<bool>(EncryptedStrings.Get(178144), EncryptedStrings.Get(178314), false);
             RotateCharacters = GetFontFlag(presentationType, chartRegion, chartOffice, EncryptedStrings.Get(178358), EncryptedStrings.Get(178422));
             FlipCharacters = GetFontFlag(presentationType, chartRegion, chartOffice, EncryptedStrings.Get(178460), EncryptedStrings.Get(178524));
             // The output font is replaced by SystemLatinFont only when the setting is on and the
             // system font is not empty.
-            if (this.ReadSetting<bool>(EncryptedStrings.Get(178558), EncryptedStrings.Get(178710), false) && !string.IsNullOrEmpty(SystemLatinFont))
+            if (this.GetSetting<bool>(EncryptedStrings.Get(178558), EncryptedStrings.Get(178710), false) && !string.IsNullOrEmpty(SystemLatinFont))
             {
                 outputFontName = SystemLatinFont;
             }
-            if (this.ReadSetting<bool>(EncryptedStrings.Get(178736), EncryptedStrings.Get(178904), false) && !string.IsNullOrEmpty(SystemAsianFont))
+            if (this.GetSetting<bool>(EncryptedStrings.Get(178736), EncryptedStrings.Get(178904), false) && !string.IsNullOrEmpty(SystemAsianFont))
             {
                 farEastOutputFontName = SystemAsianFont;
             }
@@ -351,7 +351,7 @@ namespace Wizard2004
         public SizeF GetDataEditorSize()
         {
             // The stored value is expected as "width;height", as percentages of a whole.
-            string[] array = this.ReadSetting<string>(KG7tOQ38i4, EncryptedStrings.Get(180268), EncryptedStrings.Get(180300)).Split(';');
+            string[] array = this.GetSetting<string>(settingsKeyPath, EncryptedStrings.Get(180268), EncryptedStrings.Get(180300)).Split(';');
             float result = 50f;
             if (array.Length != 0)
             {
@@ -380,7 +380,7 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool GetUseColorFromSpreadsheet()
         {
-            return ReadBool(KG7tOQ38i4, EncryptedStrings.Get(180314), false);
+            return GetIsTrue(settingsKeyPath, EncryptedStrings.Get(180314), false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -389,9 +389,9 @@ namespace Wizard2004
             // The data source must be reloaded first, since GetFonts and the print area steps
             // below depend on chartOffice and chartRegion set here.
             ReloadDataSource(office);
-            defaultChartStyle = getMachineDefaultChartStyle();
-            patternAlgorithm = imageSetupInstance();
-            this.ColoringMode = this.ReadSetting<ColoringMode>(EncryptedStrings.Get(180366), EncryptedStrings.Get(180476), Wizard2004.ColoringMode.BeforeSort);
+            defaultChartStyle = ReadFormatChartStyle();
+            patternAlgorithm = ReadPatternAlgorithm();
+            this.ColoringMode = this.GetSetting<ColoringMode>(EncryptedStrings.Get(180366), EncryptedStrings.Get(180476), Wizard2004.ColoringMode.BeforeSort);
             GetFonts();
             RegistryKey registryKey = Registry.LocalMachine[EncryptedStrings.Get(180504)] as RegistryKey;
             ChartLinesController.Load(this.ChartAppearance.ChartLines, registryKey[EncryptedStrings.Get(180614)] as RegistryKey);
@@ -403,11 +403,11 @@ namespace Wizard2004
             {
                 ResetLocalMachinePrintAreas();
             }
-            AxisTitlePreferences = GetAxisTitlePreferences();
+            AxisTitlePreferences = GetAxisTitleSettings();
             ReloadFontSizes();
             ReloadGridlines();
             ReloadAxisLabels();
-            marginsLayout = getPrintAreaMarginLayout();
+            marginsLayout = ReadMarginsLayout();
             ReloadDateAndTime();
             ReloadLayoutDefaults();
             ReadWindowSize();

@@ -61,50 +61,50 @@ namespace Wizard2004
             // Every colour read passes the current colour as the fallback. A missing registry
             // entry therefore keeps whatever was set before, and repeated loads do not reset
             // colours.
-            WizColor.NoShadingColor = this.GetPresentationChartsColor("NoShadingColor", WizColor.NoShadingColor);
-            WizColor.BubblesNoShadingColor = this.GetPresentationChartsColor("BubblesNoShadingColor", WizColor.BubblesNoShadingColor);
+            WizColor.NoShadingColor = this.WizardRegistryColor("NoShadingColor", WizColor.NoShadingColor);
+            WizColor.BubblesNoShadingColor = this.WizardRegistryColor("BubblesNoShadingColor", WizColor.BubblesNoShadingColor);
             // chartAppearance is used only as a shorthand, and the lines below assign through it
             // to this.ChartAppearance.Gantt. Nothing is written back at the end, so this depends
             // on Gantt handing back a shared object that these assignments reach.
             NewGantt.ChartAppearances chartAppearance = this.ChartAppearance.Gantt;
-            WizColor.GanttBorderAndLinesColor = this.GetWizardRegColor("DarkChartsGantt", "BorderColor", WizColor.GanttBorderAndLinesColor);
-            chartAppearance.Header.BackColor = this.GetWizardRegColor("DarkChartsHeader", "BackgroundColor", chartAppearance.Header.BackColor);
-            chartAppearance.TaskZebra.BackColor = this.GetWizardRegColor("DarkChartsTaskZebra", "BackgroundColor", chartAppearance.TaskZebra.BackColor);
-            chartAppearance.TaskZebra.BorderColor = this.GetWizardRegColor("DarkChartsTaskZebra", "BorderColor", chartAppearance.TaskZebra.BorderColor);
-            chartAppearance.Task.BackColor = this.GetWizardRegColor("DarkChartsTasks", "BackgroundColor", chartAppearance.Task.BackColor);
-            chartAppearance.Task.BorderColor = this.GetWizardRegColor("DarkChartsTasks", "BorderColor", chartAppearance.Task.BorderColor);
-            chartAppearance.PeriodZebra.BackColor = this.GetWizardRegColor("DarkChartsPeriodZebra", "BackgroundColor", chartAppearance.PeriodZebra.BackColor);
-            chartAppearance.PeriodZebra.BorderColor = this.GetWizardRegColor("DarkChartsPeriodZebra", "BorderColor", chartAppearance.PeriodZebra.BorderColor);
-            chartAppearance.Line.BackColor = this.GetWizardRegColor("DarkChartsLines", "BackgroundColor", chartAppearance.Line.BackColor);
-            chartAppearance.LineAlt.BackColor = this.GetWizardRegColor("DarkChartsLinesAlt", "BackgroundColor", chartAppearance.LineAlt.BackColor);
+            WizColor.GanttBorderAndLinesColor = this.WizardRegistryColor("DarkChartsGantt", "BorderColor", WizColor.GanttBorderAndLinesColor);
+            chartAppearance.Header.BackColor = this.WizardRegistryColor("DarkChartsHeader", "BackgroundColor", chartAppearance.Header.BackColor);
+            chartAppearance.TaskZebra.BackColor = this.WizardRegistryColor("DarkChartsTaskZebra", "BackgroundColor", chartAppearance.TaskZebra.BackColor);
+            chartAppearance.TaskZebra.BorderColor = this.WizardRegistryColor("DarkChartsTaskZebra", "BorderColor", chartAppearance.TaskZebra.BorderColor);
+            chartAppearance.Task.BackColor = this.WizardRegistryColor("DarkChartsTasks", "BackgroundColor", chartAppearance.Task.BackColor);
+            chartAppearance.Task.BorderColor = this.WizardRegistryColor("DarkChartsTasks", "BorderColor", chartAppearance.Task.BorderColor);
+            chartAppearance.PeriodZebra.BackColor = this.WizardRegistryColor("DarkChartsPeriodZebra", "BackgroundColor", chartAppearance.PeriodZebra.BackColor);
+            chartAppearance.PeriodZebra.BorderColor = this.WizardRegistryColor("DarkChartsPeriodZebra", "BorderColor", chartAppearance.PeriodZebra.BorderColor);
+            chartAppearance.Line.BackColor = this.WizardRegistryColor("DarkChartsLines", "BackgroundColor", chartAppearance.Line.BackColor);
+            chartAppearance.LineAlt.BackColor = this.WizardRegistryColor("DarkChartsLinesAlt", "BackgroundColor", chartAppearance.LineAlt.BackColor);
             // Brackets fall back to the line colours, not to their own current colours. With no
             // bracket value in the registry, Bracket follows Line and BracketAlt follows LineAlt.
             // This relies on lines 70 and 71 running first.
-            chartAppearance.Bracket.BackColor = this.GetWizardRegColor("DarkChartsBrackets", "BackgroundColor", chartAppearance.Line.BackColor);
-            chartAppearance.BracketAlt.BackColor = this.GetWizardRegColor("DarkChartsBracketsAlt", "BackgroundColor", chartAppearance.LineAlt.BackColor);
-            chartAppearance.DateLine.BackColor = this.GetWizardRegColor("DarkChartsDateLines", "BackgroundColor", chartAppearance.DateLine.BackColor);
-            chartAppearance.DateLineAlt.BackColor = this.GetWizardRegColor("DarkChartsDateLinesAlt", "BackgroundColor", chartAppearance.DateLineAlt.BackColor);
-            chartAppearance.Milestone.BackColor = this.GetWizardRegColor("DarkChartsMilestones", "BackgroundColor", chartAppearance.Milestone.BackColor);
-            chartAppearance.MilestoneAlt.BackColor = this.GetWizardRegColor("DarkChartsMilestonesAlt", "BackgroundColor", chartAppearance.MilestoneAlt.BackColor);
-            chartAppearance.Process.BackColor = this.GetWizardRegColor("DarkChartsProcesses", "BackgroundColor", chartAppearance.Process.BackColor);
-            chartAppearance.Process.BorderColor = this.GetWizardRegColor("DarkChartsProcesses", "BorderColor", chartAppearance.Process.BorderColor);
-            chartAppearance.ProcessAlt.BackColor = this.GetWizardRegColor("DarkChartsProcessesAlt", "BackgroundColor", chartAppearance.ProcessAlt.BackColor);
-            chartAppearance.ProcessAlt.BorderColor = this.GetWizardRegColor("DarkChartsProcessesAlt", "BorderColor", chartAppearance.ProcessAlt.BorderColor);
-            chartAppearance.Bar.BackColor = this.GetWizardRegColor("DarkChartsBars", "BackgroundColor", chartAppearance.Bar.BackColor);
-            chartAppearance.Bar.BorderColor = this.GetWizardRegColor("DarkChartsBars", "BorderColor", chartAppearance.Bar.BorderColor);
-            chartAppearance.BarAlt.BackColor = this.GetWizardRegColor("DarkChartsBarsAlt", "BackgroundColor", chartAppearance.BarAlt.BackColor);
-            chartAppearance.BarAlt.BorderColor = this.GetWizardRegColor("DarkChartsBarsAlt", "BorderColor", chartAppearance.BarAlt.BorderColor);
-            chartAppearance.DateShading.BackColor = this.GetWizardRegColor("DarkChartsDateShading", "BackgroundColor", chartAppearance.DateShading.BackColor);
-            chartAppearance.DateShadingAlt.BackColor = this.GetWizardRegColor("DarkChartsDateShadingAlt", "BackgroundColor", chartAppearance.DateShadingAlt.BackColor);
-            chartAppearance.DateShading.BorderColor = this.GetWizardRegColor("DarkChartsDateShading", "BorderColor", chartAppearance.DateShading.BorderColor);
-            chartAppearance.DateShadingAlt.BorderColor = this.GetWizardRegColor("DarkChartsDateShadingAlt", "BorderColor", chartAppearance.DateShadingAlt.BorderColor);
-            WizColor.DataSetsNoShadingColor = this.GetPresentationChartsColor("DataSetsNoShadingColor", WizColor.DataSetsNoShadingColor);
-            string firstInheritedBranch = this.GetFirstInheritedBranch(this.presentationType, this.chartRegion, this.chartOffice, "DarkCharts", WizardRegConstants.RegistryBranchEnum.Presentation);
+            chartAppearance.Bracket.BackColor = this.WizardRegistryColor("DarkChartsBrackets", "BackgroundColor", chartAppearance.Line.BackColor);
+            chartAppearance.BracketAlt.BackColor = this.WizardRegistryColor("DarkChartsBracketsAlt", "BackgroundColor", chartAppearance.LineAlt.BackColor);
+            chartAppearance.DateLine.BackColor = this.WizardRegistryColor("DarkChartsDateLines", "BackgroundColor", chartAppearance.DateLine.BackColor);
+            chartAppearance.DateLineAlt.BackColor = this.WizardRegistryColor("DarkChartsDateLinesAlt", "BackgroundColor", chartAppearance.DateLineAlt.BackColor);
+            chartAppearance.Milestone.BackColor = this.WizardRegistryColor("DarkChartsMilestones", "BackgroundColor", chartAppearance.Milestone.BackColor);
+            chartAppearance.MilestoneAlt.BackColor = this.WizardRegistryColor("DarkChartsMilestonesAlt", "BackgroundColor", chartAppearance.MilestoneAlt.BackColor);
+            chartAppearance.Process.BackColor = this.WizardRegistryColor("DarkChartsProcesses", "BackgroundColor", chartAppearance.Process.BackColor);
+            chartAppearance.Process.BorderColor = this.WizardRegistryColor("DarkChartsProcesses", "BorderColor", chartAppearance.Process.BorderColor);
+            chartAppearance.ProcessAlt.BackColor = this.WizardRegistryColor("DarkChartsProcessesAlt", "BackgroundColor", chartAppearance.ProcessAlt.BackColor);
+            chartAppearance.ProcessAlt.BorderColor = this.WizardRegistryColor("DarkChartsProcessesAlt", "BorderColor", chartAppearance.ProcessAlt.BorderColor);
+            chartAppearance.Bar.BackColor = this.WizardRegistryColor("DarkChartsBars", "BackgroundColor", chartAppearance.Bar.BackColor);
+            chartAppearance.Bar.BorderColor = this.WizardRegistryColor("DarkChartsBars", "BorderColor", chartAppearance.Bar.BorderColor);
+            chartAppearance.BarAlt.BackColor = this.WizardRegistryColor("DarkChartsBarsAlt", "BackgroundColor", chartAppearance.BarAlt.BackColor);
+            chartAppearance.BarAlt.BorderColor = this.WizardRegistryColor("DarkChartsBarsAlt", "BorderColor", chartAppearance.BarAlt.BorderColor);
+            chartAppearance.DateShading.BackColor = this.WizardRegistryColor("DarkChartsDateShading", "BackgroundColor", chartAppearance.DateShading.BackColor);
+            chartAppearance.DateShadingAlt.BackColor = this.WizardRegistryColor("DarkChartsDateShadingAlt", "BackgroundColor", chartAppearance.DateShadingAlt.BackColor);
+            chartAppearance.DateShading.BorderColor = this.WizardRegistryColor("DarkChartsDateShading", "BorderColor", chartAppearance.DateShading.BorderColor);
+            chartAppearance.DateShadingAlt.BorderColor = this.WizardRegistryColor("DarkChartsDateShadingAlt", "BorderColor", chartAppearance.DateShadingAlt.BorderColor);
+            WizColor.DataSetsNoShadingColor = this.WizardRegistryColor("DataSetsNoShadingColor", WizColor.DataSetsNoShadingColor);
+            string firstInheritedBranch = this.FindRegistryPath(this.presentationType, this.chartRegion, this.chartOffice, "DarkCharts", RegistryBranchEnum.Presentation);
             // Chart line colours come from the first inherited DarkCharts branch under
             // LocalMachine. The branch lookup follows presentation type, region and office, in
             // that order of arguments.
             ChartLinesController.LoadColors(this.ChartAppearance.ChartLines, Registry.LocalMachine[firstInheritedBranch] as RegistryKey);
-            WizColor.BubblesScattersChartBackgroundColor = this.GetWizardRegColor("DarkPresentationChartsColors", "BubblesScattersChartBackgroundColor", WizColor.BubblesScattersChartBackgroundColor);
+            WizColor.BubblesScattersChartBackgroundColor = this.WizardRegistryColor("DarkPresentationChartsColors", "BubblesScattersChartBackgroundColor", WizColor.BubblesScattersChartBackgroundColor);
         }
         private void LoadAppearance(bool loadFonts = true)
         {
@@ -115,7 +115,7 @@ namespace Wizard2004
             }
             // The colour scheme is loaded before the chart colours. Several chart fallbacks may
             // come from WizColor values set here.
-            WizColor.WizardColors = this.GetCurrentColors();
+            WizColor.WizardColors = this.LoadColors();
             this.LoadChartColors();
             this.LoadChartSettings();
         }
@@ -138,8 +138,8 @@ namespace Wizard2004
             result.Add(DimensionEnum.X, value3);
             // The side title margins are shown only for vertical Y and Y2 titles. These reads must
             // come after LoadAxisTitleSetting has filled in both structs.
-            this.showLeftTitleMargin = (value.Orientation == WizardRegConstants.OrientationEnum.Vertical);
-            this.showRightTitleMargin = (value2.Orientation == WizardRegConstants.OrientationEnum.Vertical);
+            this.showLeftTitleMargin = (value.Orientation == OrientationEnum.Vertical);
+            this.showRightTitleMargin = (value2.Orientation == OrientationEnum.Vertical);
             return result;
         }
         private void LoadAxisTitleSetting(string regPath, ref AxisTitleSetting axis)
@@ -154,7 +154,7 @@ namespace Wizard2004
             {
                 // An empty branch means no inherited location holds this axis title. The defaults
                 // set by the caller are then kept untouched.
-                string location = this.GetFirstInheritedBranch(this.presentationType, this.chartRegion, this.chartOffice, regPath, WizardRegConstants.RegistryBranchEnum.Presentation);
+                string location = this.FindRegistryPath(this.presentationType, this.chartRegion, this.chartOffice, regPath, RegistryBranchEnum.Presentation);
                 if (location != "")
                 {
                     RegistryKey registryKey = Settings.WizardPath.WizardOpenSubKey(location, false, false);
@@ -227,17 +227,17 @@ namespace Wizard2004
                                 hasOrientation = true;
                                 if (value == "Horizontal")
                                 {
-                                    axis.Orientation = WizardRegConstants.OrientationEnum.Horizontal;
+                                    axis.Orientation = OrientationEnum.Horizontal;
                                 }
                                 else if (value == "Vertical")
                                 {
-                                    axis.Orientation = WizardRegConstants.OrientationEnum.Vertical;
+                                    axis.Orientation = OrientationEnum.Vertical;
                                 }
                                 else if (value == "Top Tick Label")
                                 {
                                     // The stored text is "Top Tick Label" with spaces. It must
                                     // match exactly to select TopTickLabel.
-                                    axis.Orientation = WizardRegConstants.OrientationEnum.TopTickLabel;
+                                    axis.Orientation = OrientationEnum.TopTickLabel;
                                 }
                                 else
                                 {

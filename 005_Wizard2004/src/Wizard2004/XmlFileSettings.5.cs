@@ -21,10 +21,10 @@ namespace Wizard2004
 				string path;
 				object value;
 				bool compatibleOffice2003NumberFormat = false;
-				path = M6taSLwNq5(presentationType, chartRegion, chartOffice, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(186850), RegistryBranchEnum.Presentation);
+				path = GetItemFromCollection(presentationType, chartRegion, chartOffice, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(186850), RegistryBranchEnum.Presentation);
 				// Returns without touching NumberFormat when the presentation path does not hold
 				// the expected entry, leaving earlier settings in place.
-				if (!vPiUtG822rpNMemABAw(path, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(186864)))
+				if (!RegistryValueExists(path, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(186864)))
 				{
 					return;
 				}
@@ -33,7 +33,7 @@ namespace Wizard2004
 				{
 					// The compatibility flag is only read when no office is selected; with an
 					// office set it stays false and the custom separators below are always loaded.
-					compatibleOffice2003NumberFormat = this.IxIaQt5COp<bool>(path, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(186882), false);
+					compatibleOffice2003NumberFormat = this.GetSetting<bool>(path, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(186882), false);
 				}
 				// When the compatibility flag is set, system number settings are used and the
 				// registry separators are not read at all.
@@ -53,7 +53,7 @@ namespace Wizard2004
 				{
 					value = Settings.WizardPath.aKeyGetValue(oKey, subKeyNames[i], null);
 					string valueName = subKeyNames[i];
-					if (spNi8h8aQY7g2mXtGq9(valueName, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(186920)))
+					if (NamesMatch(valueName, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(186920)))
 					{
 						// Values are upper-cased before use, so registry entries are matched
 						// case-insensitively against the expected tokens.
@@ -85,7 +85,7 @@ namespace Wizard2004
 							NumberFormat.NegativeNumberFormat = NegativeNumberFormatStyleEnum.DashBefore;
 						}
 						else if (startCharacter == T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(187114)
-							|| spNi8h8aQY7g2mXtGq9(startCharacter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(187120)))
+							|| NamesMatch(startCharacter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(187120)))
 						{
 							NumberFormat.NegativeNumberFormat = NegativeNumberFormatStyleEnum.DashAfter;
 						}
@@ -94,7 +94,7 @@ namespace Wizard2004
 						{
 							NumberFormat.NegativeNumberFormat = NegativeNumberFormatStyleEnum.DashBeforeWithSpace;
 						}
-						else if (spNi8h8aQY7g2mXtGq9(startCharacter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(187190))
+						else if (NamesMatch(startCharacter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(187190))
 							|| startCharacter == T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(187196))
 						{
 							NumberFormat.NegativeNumberFormat = NegativeNumberFormatStyleEnum.DashAfterWithSpace;
@@ -126,7 +126,7 @@ namespace Wizard2004
 			RegistryKey colorsKey, color;
 			int red;
 			colors = new System.Collections.SortedList();
-			string path = M6taSLwNq5(presType, chartRegion, chartOffice, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(187368), RegistryBranchEnum.Presentation);
+			string path = GetItemFromCollection(presType, chartRegion, chartOffice, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(187368), RegistryBranchEnum.Presentation);
 			colorsKey = Settings.WizardPath.WizardOpenSubKey(path, false, false);
 			color = null;
 			try
@@ -183,7 +183,7 @@ namespace Wizard2004
 			RegistryKey fmtsKey, fmt;
 			NumberFormat.Unit bwFormat;
 			bwFormats = new System.Collections.SortedList();
-			path = M6taSLwNq5(presType, chartRegion, chartOffice, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(187544), RegistryBranchEnum.Presentation);
+			path = GetItemFromCollection(presType, chartRegion, chartOffice, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(187544), RegistryBranchEnum.Presentation);
 			fmtsKey = Settings.WizardPath.WizardOpenSubKey(path, false, false);
 			fmt = null;
 			try
@@ -197,7 +197,7 @@ namespace Wizard2004
 						// Missing factor and precision default to 0 rather than rejecting the
 						// unit.
 						int factor = System.Convert.ToInt32(fmt.GetValue(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(187574), (object) 0));
-						int precision = CMlyOm88RZIS6LgwohZ(fmt.GetValue(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(187624), (object) 0));
+						int precision = ToInt(fmt.GetValue(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(187624), (object) 0));
 						bwFormat = new NumberFormat.Unit(factor, precision, name);
 						bwFormats.Add(unitKeyName, bwFormat);
 					}
@@ -237,7 +237,7 @@ namespace Wizard2004
 
 			try
 			{
-				sColorsRegPath = M6taSLwNq5(
+				sColorsRegPath = GetItemFromCollection(
 					presentationType,
 					chartRegion,
 					chartOffice,
@@ -266,14 +266,14 @@ namespace Wizard2004
 					// Invalid display orders are reported but the palette is still returned.
 					if (colors.ValidDisplayOrders() == false)
 					{
-						nNP6wNIIwN(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(187788), sColorsRegPath);
+						LogRegistryWarning(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(187788), sColorsRegPath);
 					}
 					retColors = colors;
 				}
 			}
 			catch (System.Exception ex)
 			{
-				Fm96qDCSPj(ex, sColorsRegPath);
+				LogRegistryException(ex, sColorsRegPath);
 				retColors = null;
 			}
 
@@ -300,13 +300,13 @@ namespace Wizard2004
 				sBWLineColorNm = (string) key.GetValue(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188144), "");
 				sBWLineStyleNm = (string) key.GetValue(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188180), "");
 				sBWLineWidthNm = (string) key.GetValue(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188216), "");
-				bool completeCandidate = tUdaedgV9n(sColorRegPath, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188254), false);
+				bool completeCandidate = GetIsTrue(sColorRegPath, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188254), false);
 
 				// The highlight flag and black-and-white substitutes are optional; only these four
 				// values are required.
 				if (wcName == "" || sIntensity == "" || sRgb == "" || sDispOrder == "")
 				{
-					nNP6wNIIwN(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188280), sColorRegPath);
+					LogRegistryWarning(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188280), sColorRegPath);
 					return null;
 				}
 
@@ -314,14 +314,14 @@ namespace Wizard2004
 
 				wzrdColor.Name = wcName;
 				int red, green, blue;
-				red = ngiahnU88k(sRgb, 1);
-				green = ngiahnU88k(sRgb, 2);
-				blue = ngiahnU88k(sRgb, 3);
+				red = ColorComponent(sRgb, 1);
+				green = ColorComponent(sRgb, 2);
+				blue = ColorComponent(sRgb, 3);
 				// Each component comes from a separate call with index 1, 2 or 3; -1 from any of
 				// them rejects the colour.
 				if (red == -1 || green == -1 || blue == -1)
 				{
-					nNP6wNIIwN(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188318), sColorRegPath);
+					LogRegistryWarning(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188318), sColorRegPath);
 					return null;
 				}
 				wzrdColor.Color = System.Drawing.Color.FromArgb(red, green, blue);
@@ -348,13 +348,13 @@ namespace Wizard2004
 					// a non-numeric string through the catch.
 					if (wzrdColor.DisplayOrderUI <= 0)
 					{
-						nNP6wNIIwN(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188386), sColorRegPath);
+						LogRegistryWarning(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188386), sColorRegPath);
 						return null;
 					}
 				}
 				catch (System.Exception)
 				{
-					nNP6wNIIwN(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188470), sColorRegPath);
+					LogRegistryWarning(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188470), sColorRegPath);
 					return null;
 				}
 				// The black-and-white substitutes are stored by name only and may be empty strings
@@ -377,7 +377,7 @@ namespace Wizard2004
 					{
 						// The width is a scale factor multiplied by a class constant and truncated
 						// to int; for example a scale of 1.5 with a constant of 20 gives 30.
-						wzrdColor.SubLineWidthBW = (int) (nLineWScale*nmTalvxEaw);
+						wzrdColor.SubLineWidthBW = (int) (nLineWScale*lineWidthUnit);
 					}
 					else
 					{
@@ -394,7 +394,7 @@ namespace Wizard2004
 			}
 			catch (System.Exception ex)
 			{
-				Fm96qDCSPj(ex, sColorRegPath);
+				LogRegistryException(ex, sColorRegPath);
 				wzrdColor = null;
 			}
 			return wzrdColor;
@@ -414,13 +414,13 @@ namespace Wizard2004
 
 				if (patternName == "" || sColorIndex == "" || sDispOrder == "")
 				{
-					nNP6wNIIwN(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188658), sPattern);
+					LogRegistryWarning(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188658), sPattern);
 					return null;
 				}
 
 				PatternStyle ptrn = new PatternStyle(patternName);
 				// The inverse flag defaults to false when absent.
-				ptrn.IsInverse = tUdaedgV9n(sPattern, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188700), false);
+				ptrn.IsInverse = GetIsTrue(sPattern, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188700), false);
 
 				try
 				{
@@ -429,13 +429,13 @@ namespace Wizard2004
 					// non-numeric index.
 					if (ptrn.SetBrushAndHatchStyle(colorIndex) == false)
 					{
-						nNP6wNIIwN(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188722), sPattern);
+						LogRegistryWarning(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188722), sPattern);
 						return null;
 					}
 				}
 				catch (System.Exception)
 				{
-					nNP6wNIIwN(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188770), sPattern);
+					LogRegistryWarning(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188770), sPattern);
 					return null;
 				}
 
@@ -444,13 +444,13 @@ namespace Wizard2004
 					ptrn.DisplayOrderUI = System.Convert.ToInt32(sDispOrder);
 					if (ptrn.DisplayOrderUI <= 0)
 					{
-						nNP6wNIIwN(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188824), sPattern);
+						LogRegistryWarning(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188824), sPattern);
 						return null;
 					}
 				}
 				catch (System.Exception)
 				{
-					nNP6wNIIwN(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188908), sPattern);
+					LogRegistryWarning(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188908), sPattern);
 					return null;
 				}
 
@@ -458,7 +458,7 @@ namespace Wizard2004
 			}
 			catch (System.Exception ex)
 			{
-				Fm96qDCSPj(ex, sPattern);
+				LogRegistryException(ex, sPattern);
 				pattern = null;
 			}
 			return pattern;
@@ -473,7 +473,7 @@ namespace Wizard2004
 			string sPtrnRegPath = "";
 			try
 			{
-				sPtrnRegPath = M6taSLwNq5(
+				sPtrnRegPath = GetItemFromCollection(
 					presentationType, 
 					chartRegion, 
 					chartOffice, 
@@ -498,15 +498,15 @@ namespace Wizard2004
 
 				// Trimming happens before validation so the check sees only the loaded patterns.
 				patterns.TrimToSize();
-				if (Ch3mar8hBfoUYN3H3bK(patterns) == false)
+				if (HasPatterns(patterns) == false)
 				{
-					nNP6wNIIwN(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188986), sPtrnRegPath);
+					LogRegistryWarning(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(188986), sPtrnRegPath);
 				}
 				retPatterns = patterns;
 			}
 			catch (System.Exception ex)
 			{
-				Fm96qDCSPj(ex, sPtrnRegPath);
+				LogRegistryException(ex, sPtrnRegPath);
 				retPatterns = null;
 			}
 			return retPatterns;

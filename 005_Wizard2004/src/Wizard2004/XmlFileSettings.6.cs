@@ -19,14 +19,14 @@ namespace Wizard2004
       try
       {
         WizardLines lines1;
-        string linesKeyName = RegistryKeyName(presentationType, chartRegion, chartOffice, EncryptedStrings.Get(189074), RegistryBranchEnum.Presentation);
+        string linesKeyName = GetItemFromCollection(presentationType, chartRegion, chartOffice, EncryptedStrings.Get(189074), RegistryBranchEnum.Presentation);
         string[] lineNames;
         if (linesKeyName== "")
         {
           return lines;
         }
 
-        RegistryKey regKeyLines = WizardPath.WizardOpenSubKey(linesKeyName, false, false);
+        RegistryKey regKeyLines = Settings.WizardPath.WizardOpenSubKey(linesKeyName, false, false);
         if (regKeyLines != null && regKeyLines.SubKeyCount > 0)
         {
           lineNames = regKeyLines.GetSubKeyNames();
@@ -235,14 +235,14 @@ namespace Wizard2004
       string markersKeyName = "";
       try
       {
-        markersKeyName = RegistryKeyName(presentationType, chartRegion, chartOffice, EncryptedStrings.Get(190332), RegistryBranchEnum.Presentation);
+        markersKeyName = GetItemFromCollection(presentationType, chartRegion, chartOffice, EncryptedStrings.Get(190332), RegistryBranchEnum.Presentation);
 
         if (markersKeyName == "")
         {
           return markers;
         }
 
-        RegistryKey regKeyMarkers = WizardPath.WizardOpenSubKey(markersKeyName, false, false);
+        RegistryKey regKeyMarkers = Settings.WizardPath.WizardOpenSubKey(markersKeyName, false, false);
         if (regKeyMarkers != null && regKeyMarkers.SubKeyCount > 0)
         {
           string[] markerNames = regKeyMarkers.GetSubKeyNames();
@@ -279,7 +279,7 @@ namespace Wizard2004
     /// </summary>
     WizColor WizardRegistryColor(string colorValueName)
     {
-      string colorKeyName = RegistryKeyName(presentationType, chartRegion, chartOffice, colorValueName, RegistryBranchEnum.Presentation);
+      string colorKeyName = GetItemFromCollection(presentationType, chartRegion, chartOffice, colorValueName, RegistryBranchEnum.Presentation);
 
       if (colorKeyName != "")
       {
@@ -287,7 +287,7 @@ namespace Wizard2004
 
         try
         {
-          object regObj = WizardPath.aKeyGetValue(regKey, "", null);
+          object regObj = Settings.WizardPath.aKeyGetValue(regKey, "", null);
           return WizColor.WizardColors.GetByName((string)regObj);
         }
         finally
@@ -327,13 +327,13 @@ namespace Wizard2004
     /// </summary>
     WizColor WizardRegistryColor(string keyName, string valueName)
     {
-      string colorKeyName = RegistryKeyName(presentationType, chartRegion, chartOffice, valueName, RegistryBranchEnum.Presentation);
+      string colorKeyName = GetItemFromCollection(presentationType, chartRegion, chartOffice, valueName, RegistryBranchEnum.Presentation);
       if (colorKeyName != "")
       {
         RegistryKey regKey = Settings.WizardPath.WizardOpenSubKey(colorKeyName, false, false);
         try
         {
-          string ob = (string)WizardPath.aKeyGetValue(regKey, keyName, null);
+          string ob = (string)Settings.WizardPath.aKeyGetValue(regKey, keyName, null);
           return WizColor.WizardColors.GetByName(ob);
         }
         finally
@@ -355,7 +355,7 @@ namespace Wizard2004
 
       try
       {
-        string linesKeyName = RegistryKeyName(presentationType, chartRegion, chartOffice, EncryptedStrings.Get(190490), RegistryBranchEnum.Presentation);
+        string linesKeyName = GetItemFromCollection(presentationType, chartRegion, chartOffice, EncryptedStrings.Get(190490), RegistryBranchEnum.Presentation);
 
         if (linesKeyName == "")
         {

@@ -93,14 +93,14 @@ namespace Wizard2004
             }
 
             // Ranges are checked only here, after every required value is known to be present.
-            // Both point sizes must lie in 1..JQdCoD2gsZ with min <= max, and horzTicIgnore may
+            // Both point sizes must lie in 1..maxFitTestPointSize with min <= max, and horzTicIgnore may
             // not exceed the number of sizes in that range. Example: max 12, min 8 gives 5 sizes,
             // so horzTicIgnore may be 1 to 5. vertTicIgnore, rankMinimum and preferenceMinimum get
             // no range check.
-            if (maxPointSize < 1 || maxPointSize > JQdCoD2gsZ ||
-                minPointSize < 1 || minPointSize > JQdCoD2gsZ ||
+            if (maxPointSize < 1 || maxPointSize > maxFitTestPointSize ||
+                minPointSize < 1 || minPointSize > maxFitTestPointSize ||
                 minPointSize > maxPointSize ||
-                horzTicIgnore < 1 || horzTicIgnore > JQdCoD2gsZ ||
+                horzTicIgnore < 1 || horzTicIgnore > maxFitTestPointSize ||
                 horzTicIgnore > maxPointSize - minPointSize + 1)
             {
                 Shell.Logger.LogError("File fitTestParameters.cs - Invalid Registry Values for " + path);
@@ -235,7 +235,7 @@ namespace Wizard2004
 
             try
             {
-                String path = getRegistryFeaturePath(presentationType, chartRegion, chartOffice, "\\generalchart", RegistryBranchEnum.Presentation);
+                String path = GetItemFromCollection(presentationType, chartRegion, chartOffice, "\\generalchart", RegistryBranchEnum.Presentation);
                 if (path != "")
                 {
                     RegistryKey key = Settings.WizardPath.WizardOpenSubKey(path, false, false);
@@ -296,7 +296,7 @@ namespace Wizard2004
         private float GetMaxChartImageDimension()
         {
             float result;
-            String path = KG7tOQ38i4;
+            String path = settingsKeyPath;
             try
             {
                 RegistryKey key = Settings.WizardPath.WizardOpenSubKey(path, false, false);
@@ -325,7 +325,7 @@ namespace Wizard2004
                 // The field is reset on every call, so a value from an earlier read never
                 // survives. An empty registry string also keeps the default.
                 saveChartMethod = "RTFVERSION";
-                String path = KG7tOQ38i4;
+                String path = settingsKeyPath;
                 RegistryKey key = Settings.WizardPath.WizardOpenSubKey(path, false, false);
                 Object value;
                 if (key != null)
@@ -349,11 +349,11 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         Boolean GetCleanupPassBeforeSmart()
         {
-            String path = KG7tOQ38i4;
+            String path = settingsKeyPath;
             try
             {
                 // The flag defaults to true when it is absent, but an exception returns false.
-                return ReadRegistryFlag(path, "FTI_CleanupPassBeforeSmart", true);
+                return GetIsTrue(path, "FTI_CleanupPassBeforeSmart", true);
             }
             catch (Exception ex)
             {
@@ -366,7 +366,7 @@ namespace Wizard2004
         String GetSmartPlacePreference()
         {
             String result;
-            String path = KG7tOQ38i4;
+            String path = settingsKeyPath;
 
             try
             {
@@ -387,10 +387,10 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         Boolean GetAllowPlacementIconMove()
         {
-            String path = KG7tOQ38i4;
+            String path = settingsKeyPath;
             try
             {
-                return ReadRegistryFlag(path, "FTI_SPPAllowPlacementIconMov", false);
+                return GetIsTrue(path, "FTI_SPPAllowPlacementIconMov", false);
             }
             catch (Exception ex)
             {
@@ -402,7 +402,7 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         bool GetUsePK10ODBC()
         {
-            string path = KG7tOQ38i4;
+            string path = settingsKeyPath;
             bool defaultValue = true;
             try
             {
@@ -425,7 +425,7 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         bool GetMicrosoft3DEffectsDisabled()
         {
-            String path = KG7tOQ38i4;
+            String path = settingsKeyPath;
             bool disabled;
 
             try
@@ -448,13 +448,13 @@ namespace Wizard2004
         {
             // The path and the value-name casing differ from GetAllowPlacementIconMove, and there
             // is no catch here.
-            return this.ReadRegistryFlag(Settings.WizardPath.REGISTRY_PATH + "\\feature", "FTI_SPPAllowPlacementIconmov", false);
+            return this.GetIsTrue(Settings.WizardPath.REGISTRY_PATH + "\\feature", "FTI_SPPAllowPlacementIconmov", false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         bool GetAdvancedSmartPlace()
         {
-            return this.ReadRegistryFlag(KG7tOQ38i4, "FTI_AdvancedSPP", false);
+            return this.GetIsTrue(settingsKeyPath, "FTI_AdvancedSPP", false);
         }
 
     } // end XMLFileSettings class

@@ -19,7 +19,7 @@ namespace Wizard2004
         private bool ProtectObjectModel()
         {
             // Object model protection is off unless the store says otherwise.
-            return this.Bool(KG7tOQ38i4, @"Protect Object Model", false);
+            return this.GetIsTrue(settingsKeyPath, @"Protect Object Model", false);
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool PromptForOMUpdates()
         {
-            return Bool(KG7tOQ38i4, @"Prompt for OM Updates", false);
+            return GetIsTrue(settingsKeyPath, @"Prompt for OM Updates", false);
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace Wizard2004
         private bool WhenToCheckSwitches()
         {
             // Switch checks and Wizard update checks default to on, the other checks to off.
-            return Bool(KG7tOQ38i4, @"When To Check Switches", true);
+            return GetIsTrue(settingsKeyPath, @"When To Check Switches", true);
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool WhenToCheckGraphics()
         {
-            return Bool(KG7tOQ38i4, @"When To Check Graphics", false);
+            return GetIsTrue(settingsKeyPath, @"When To Check Graphics", false);
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool WhenToCheckForNewConfigurations()
         {
-            return Bool(KG7tOQ38i4, @"When To Check for New Configurations", false);
+            return GetIsTrue(settingsKeyPath, @"When To Check for New Configurations", false);
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool WhenToCheckForWizardUpdates()
         {
-            return Bool(KG7tOQ38i4, @"When To Check For Wizard Updates", true);
+            return GetIsTrue(settingsKeyPath, @"When To Check For Wizard Updates", true);
         }
 
         /// <summary>
@@ -78,8 +78,8 @@ namespace Wizard2004
 
             try
             {
-                RegistryKey regKeyF = WizardPath.WizardOpenSubKey(KG7tOQ38i4, false, false);
-                fLevel = (string)WizardPath.aKeyGetValue(regKeyF, @"Checking Frequency", @"WEEKLY");
+                RegistryKey regKeyF = Settings.WizardPath.WizardOpenSubKey(settingsKeyPath, false, false);
+                fLevel = (string)Settings.WizardPath.aKeyGetValue(regKeyF, @"Checking Frequency", @"WEEKLY");
                 // The name must match a CheckingFrequency member exactly, since Parse is
                 // case-sensitive here; the default "WEEKLY" only parses if such a member exists,
                 // otherwise the catch returns Weekly.
@@ -99,7 +99,7 @@ namespace Wizard2004
         private bool FinalTabs()
         {
             // Final tabs are shown unless the setting turns them off.
-            return Bool(KG7tOQ38i4, @"TabsFinal", true);
+            return GetIsTrue(settingsKeyPath, @"TabsFinal", true);
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace Wizard2004
         {
             string key;
             int tAction = 0;
-            key = KG7tOQ38i4;
+            key = settingsKeyPath;
 
             try
             {
@@ -121,7 +121,7 @@ namespace Wizard2004
                 {
                     // An absent value reaches Convert as null, which yields zero; a non-numeric
                     // string throws and is caught below.
-                    tAction = Convert.ToInt32(WizardPath.aKeyGetValue(regKeySetting, @"TabAction", null));
+                    tAction = Convert.ToInt32(Settings.WizardPath.aKeyGetValue(regKeySetting, @"TabAction", null));
                 }
             }
             catch
@@ -145,8 +145,8 @@ namespace Wizard2004
 
             try
             {
-                RegistryKey regKeySetting = WizardPath.WizardOpenSubKey(KG7tOQ38i4, false, false);
-                tabColorValue = (string)WizardPath.aKeyGetValue(regKeySetting, @"TabColor", @"000000");
+                RegistryKey regKeySetting = Settings.WizardPath.WizardOpenSubKey(settingsKeyPath, false, false);
+                tabColorValue = (string)Settings.WizardPath.aKeyGetValue(regKeySetting, @"TabColor", @"000000");
             }
             catch
             {
@@ -184,12 +184,12 @@ namespace Wizard2004
             try
             {
                 // A null key from WizardOpenSubKey raises here and is caught, so a missing key and
-                // an unreadable value both return nmTalvxEaw.
-                return Convert.ToInt32(WizardPath.WizardOpenSubKey(KG7tOQ38i4, false, false).GetValue(@"TabWidth", nmTalvxEaw));
+                // an unreadable value both return lineWidthUnit.
+                return Convert.ToInt32(Settings.WizardPath.WizardOpenSubKey(settingsKeyPath, false, false).GetValue(@"TabWidth", lineWidthUnit));
             }
             catch
             {
-                return nmTalvxEaw;
+                return lineWidthUnit;
             }
         }
 
@@ -199,7 +199,7 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool ShowRecentProcesses()
         {
-            return Bool(KG7tOQ38i4, @"ShowRecentProcesses", false);
+            return GetIsTrue(settingsKeyPath, @"ShowRecentProcesses", false);
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace Wizard2004
         private bool CheckQuery()
         {
             // The query check runs by default.
-            return Bool(KG7tOQ38i4, @"CheckQuery", true);
+            return GetIsTrue(settingsKeyPath, @"CheckQuery", true);
         }
     }
 }

@@ -469,8 +469,8 @@ namespace Wizard2004
 
 				standardColors = GetStandardColors();
 
-				Wizard2004.WizColor.WizardColors = GetWizardColors();
-				Wizard2004.PatternStyle.WizardPatterns = GetWizardPatterns();
+				Wizard2004.WizColor.WizardColors = LoadColors();
+				Wizard2004.PatternStyle.WizardPatterns = LoadPatterns();
 
 				ReloadMachineDefaults(office);
 
@@ -482,13 +482,13 @@ namespace Wizard2004
 				this.docsPath = this.GetDocsPath();
 				this.thisIsStaging = this.GetIsStaging();
 				this.staginURL = this.GetStagingUrl();
-				this.clientRelease = this.GetClientRelease();
+				this.clientRelease = this.ReadClientRelease();
 				this.performanceMonitorMode = this.GetPerformanceMonitorMode();
 				this.editInExcelEnabled = this.GetEditInExcelEnabled();
 				this.useAbsoluteValuesForTotal = this.GetUseAbsoluteValuesForTotal();
 				this.checkForUpdates = this.GetCheckForUpdates();
 				this.enablePreferenceManager = this.GetEnablePreferenceManager();
-				this.EnableUpdateBordersAllCharts = this.GetRegistryValue<bool>(settingsKeyPath, "EnableUpdateBordersAllCharts", false);
+				this.EnableUpdateBordersAllCharts = this.GetSetting<bool>(settingsKeyPath, "EnableUpdateBordersAllCharts", false);
 				
 				this.enableImportFromMSGraph = this.GetEnableImportFromMSGraph();
 
@@ -496,14 +496,14 @@ namespace Wizard2004
 				EnableLegacyEditor = this.GetEnableLegacyEditor();
 				EnableApplyPMandRunFitTest = this.GetEnableApplyPMandRunFitTest();
 
-				this.LeftInnerMarginAutoAdjust = this.GetRegistryValue<bool>(settingsKeyPath, @"LeftInnerMarginAutoAdjust", false);
+				this.LeftInnerMarginAutoAdjust = this.GetSetting<bool>(settingsKeyPath, @"LeftInnerMarginAutoAdjust", false);
 				this.LegacyEditorWarningFrequency = this.GetLegacyEditorWarningFrequency();
 
-				this.serializationMode = this.GetSerializationMode();
+				this.serializationMode = this.ReadSerializationMode();
 
 				this.chartImageFileName = this.GetChartImageFileName();
 
-				this.logLevel = this.GetLogLevel();
+				this.logLevel = this.ReadTraceLevel();
 				defaultOutputFormat = this.GetDefaultOutputFormat();
 				useOldFitTestRules = this.GetUseOldFitTestRules();
 				unGroupImage = this.GetUnGroupImage();
@@ -542,7 +542,7 @@ namespace Wizard2004
 				maxChartSize = this.GetMaxChartSize();
 
 				forcedUILanguage = this.GetForcedUILanguage();
-				DataEditorType = this.GetRegistryValue<string>(settingsKeyPath, "DataEditorType", "");
+				DataEditorType = this.GetSetting<string>(settingsKeyPath, "DataEditorType", "");
 				
 				showOutlierCoordinates = this.GetShowOutlierCoordinates();
 
@@ -551,9 +551,9 @@ namespace Wizard2004
 				#region Load Wizard's Lines
 				// The border line list below is built from WizardLines, so the lines must be
 				// loaded before it is filled.
-				LineStyle.WizardLines = GetWizardLines();
+				LineStyle.WizardLines = LinesRegKeys();
 
-				legendDefaults = GetLegendDefaults();
+				legendDefaults = LegendDefaultsRegKeys();
 
 				// set up border lines
 
@@ -579,7 +579,7 @@ namespace Wizard2004
 
 				#region Load Wizard's Markers
 
-				MarkerStyle.WizardMarkers = GetWizardMarkers();
+				MarkerStyle.WizardMarkers = MarkersRegKeys();
 
 				#endregion
 
@@ -595,7 +595,7 @@ namespace Wizard2004
 				// adjusted above. chartOffice is only cleared at the end of this method, so these
 				// lookups use the value it held on entry, or the one set just above when both
 				// arguments were null.
-				SortedList children = GetUnit(this.presentationType, chartOffice);
+				SortedList children = LoadUnits(this.presentationType, chartOffice);
 				// A new collection replaces the previous defaults, so units from an earlier load
 				// are not carried over. The order follows the SortedList keys.
 				NumberFormat.DefaultUnits = new NumberFormat.WizardUnits();
@@ -610,7 +610,7 @@ namespace Wizard2004
 				#endregion
 
 				// The same applies to currencies: they are rebuilt from scratch in key order.
-				children = GetCurrency(this.presentationType, chartOffice);
+				children = LoadCurrencies(this.presentationType, chartOffice);
 				NumberFormat.DefaultCurrencies = new NumberFormat.WizardCurrencies();
 
 				#region Currencies
@@ -636,7 +636,7 @@ namespace Wizard2004
 
 				#region Initialize other OLE and Fitting parameters
 
-				metafileType = GetMetafileType();
+				metafileType = ReadEmfType();
 				CalcHorzScalingToResize();
 				SetUpDefaultEstimatedLabelSizesToVertDepth();
 
@@ -654,15 +654,15 @@ namespace Wizard2004
 				#endregion
 				#region Set resize options & Maximum limits
 				
-				UseGarbageCollector = this.GetRegistryValue<bool>(settingsKeyPath, "UseGarbageCollector", false);
-				ResizeLineWidth = this.GetRegistryBool(settingsKeyPath, @"ResizeLineWidth", false);
+				UseGarbageCollector = this.GetSetting<bool>(settingsKeyPath, "UseGarbageCollector", false);
+				ResizeLineWidth = this.GetIsTrue(settingsKeyPath, @"ResizeLineWidth", false);
 
-				ResizeFontSize = this.GetRegistryBool(settingsKeyPath, @"ResizeFontSize", false);
+				ResizeFontSize = this.GetIsTrue(settingsKeyPath, @"ResizeFontSize", false);
 
 				// Default is 256, can be overridden in the registry
-				MaxExcelShapesPerWorkSheet = this.GetRegistryValue<int>(settingsKeyPath, @"MaxExcelShapesPerWorkSheet", 256);
+				MaxExcelShapesPerWorkSheet = this.GetSetting<int>(settingsKeyPath, @"MaxExcelShapesPerWorkSheet", 256);
 				// Default is 5000, can be overridden in the registry
-				MaxExcelNames = this.GetRegistryValue<int>(settingsKeyPath, "MaxExcelNames", 5000);
+				MaxExcelNames = this.GetSetting<int>(settingsKeyPath, "MaxExcelNames", 5000);
 
 				#endregion
 
