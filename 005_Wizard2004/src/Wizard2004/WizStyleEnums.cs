@@ -117,7 +117,9 @@ namespace Wizard2004
 	public enum ColorIntensityEnum
 	{
 		Light = 1,
-		Dark = 3
+		Medium = 2,
+		Dark = 3,
+		Pale = 4
 	}
 
 	public enum CompareTypeEnum

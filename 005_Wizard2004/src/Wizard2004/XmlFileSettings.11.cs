@@ -101,7 +101,7 @@ namespace Wizard2004
             catch (Exception ex)
             {
                 Shell.Logger.LogError("Unable to load presentation number format.", ex);
-                Shell.Logger.LogTrace("Loading default values : ", "Defaults loaded");
+                Shell.Logger.LogVerbose("Loading default values : ", "Defaults loaded");
             }
         }
 

@@ -37,7 +37,7 @@ namespace Wizard2004
                     xAttribute2 = xElement.Attribute(EncryptedStrings.Get(175864));
                     if (xAttribute2 != null)
                     {
-                        registryKey.SetAny(EncryptedStrings.Get(175904), (string)xAttribute2);
+                        registryKey.SetValue(EncryptedStrings.Get(175904), (string)xAttribute2);
                     }
                     xAttribute2 = xElement.Attribute(EncryptedStrings.Get(175972));
                     if (xAttribute2 != null)
@@ -104,7 +104,7 @@ namespace Wizard2004
                         // When the child element is missing, these values are still written, with
                         // fixed results, instead of being left unchanged.
                         registryKey[EncryptedStrings.Get(177042)] = false.ToString();
-                        registryKey.SetAny(EncryptedStrings.Get(177128), false.ToString());
+                        registryKey.SetValue(EncryptedStrings.Get(177128), false.ToString());
                         registryKey[EncryptedStrings.Get(177232)] = false.ToString();
                         registryKey[EncryptedStrings.Get(177316)] = true.ToString();
                     }
@@ -157,7 +157,7 @@ namespace Wizard2004
         public override void ReloadColorsAndFonts(bool reloadFont = true)
         {
             ReloadDataSource();
-            ReloadColors(reloadFont);
+            LoadAppearance(reloadFont);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -166,7 +166,7 @@ namespace Wizard2004
             ReloadDataSource();
             // Print areas are reloaded after the data source. Without machine-wide defaults, the
             // machine-wide print areas are then reset.
-            ReloadDataSourceForCurrentPrintAreas();
+            LoadNumberFormatSettings();
             if (!UseRegistryLocalMachine())
             {
                 ResetLocalMachinePrintAreas();
@@ -398,7 +398,7 @@ namespace Wizard2004
             // The print areas are reloaded after SetRegistries, and are reset when machine-wide
             // defaults are off, in the same order as ReloadNumberFormats.
             SetRegistries();
-            ReloadDataSourceForCurrentPrintAreas();
+            LoadNumberFormatSettings();
             if (!UseRegistryLocalMachine())
             {
                 ResetLocalMachinePrintAreas();
@@ -409,7 +409,7 @@ namespace Wizard2004
             ReloadAxisLabels();
             marginsLayout = ReadMarginsLayout();
             ReloadDateAndTime();
-            ReloadLayoutDefaults();
+            ReadPageLayoutSettings();
             ReadWindowSize();
             ReadWindowMode();
         }

@@ -117,7 +117,7 @@ namespace Wizard2004
             // come from WizColor values set here.
             WizColor.WizardColors = this.LoadColors();
             this.LoadChartColors();
-            this.LoadChartSettings();
+            this.GetChartOptions();
         }
         private Dictionary<DimensionEnum, AxisTitleSetting> GetAxisTitleSettings()
         {

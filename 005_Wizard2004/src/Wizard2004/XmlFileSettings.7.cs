@@ -340,7 +340,7 @@ namespace Wizard2004
             }
             catch (Exception ex)
             {
-                ((ILogger)ShellService.GetLoggerInstance()).LogInfo("SaveChartMethodDefault", ex.ToString());
+                Shell.Logger.LogInfo("SaveChartMethodDefault", ex.ToString());
                 saveChartMethod = "RTFVERSION";
                 return saveChartMethod;
             }

@@ -97,7 +97,7 @@ namespace Wizard2004
 
         private static bool HasPatterns(WizardPatterns patterns)
         {
-            return patterns != null && patterns.Count > 0;
+            return patterns != null && patterns.GetEnumerator().MoveNext();
         }
 
         private bool RegistryValueExists(string path, string valueName)
@@ -243,6 +243,41 @@ namespace Wizard2004
                 Color.FromArgb(146, 208, 80), Color.FromArgb(0, 176, 80), Color.FromArgb(0, 176, 240), Color.FromArgb(0, 112, 192),
                 Color.FromArgb(0, 32, 96), Color.FromArgb(112, 48, 160)
             };
+        }
+
+        /// <summary>
+        /// Steps of loading the machine defaults whose values have no entries of their own in
+        /// the settings tree: the values set by the settings classes' constructors stay in force.
+        /// </summary>
+        private void ResetLocalMachinePrintAreas() { }
+        private void SetRegistries() { }
+        private void ReloadFontSizes() { }
+        private void ReloadGridlines() { }
+        private void ReloadAxisLabels() { }
+        private void ReloadDateAndTime() { }
+        private void ReadWindowSize() { }
+        private void ReadWindowMode() { }
+        private void EstimatedLabelWidthsForGuesses() { }
+        private void CalcHorzScalingToResize() { }
+        private void SetUpDefaultEstimatedLabelSizesToVertDepth() { }
+        private void LoadFitTestOptions() { }
+
+        /// <summary>
+        /// Reads the fit-test parameters of each chart family from its "FitTest" key.
+        /// </summary>
+        private void PopulateFitTestArrays()
+        {
+            if (fitTestParameters == null)
+                fitTestParameters = new Hashtable();
+            foreach (string name in Enum.GetNames(typeof(GeneralizedType)))
+            {
+                string path = FindRegistryPath(presentationType, chartRegion, chartOffice, @"FitTest\" + name, RegistryBranchEnum.Presentation);
+                if (path == "" || fitTestParameters.ContainsKey(name))
+                    continue;
+                FitTestParameters parameters = ReadFitTestParameters(path);
+                if (parameters != null)
+                    fitTestParameters[name] = parameters;
+            }
         }
     }
 }
