@@ -83,7 +83,7 @@ namespace Wizard2004
         {
             lock (Session.LockObj)
             {
-                DebugControl.performanceMonitor.StartWatch(SYROREL.Common.Constants.PerformanceSR_WIZARD_INIT_CHART);
+                DebugControl.performanceMonitor.StartWatch(Constants.PerformanceSR_WIZARD_INIT_CHART);
 
                 // Worker threads start with the default UI culture; restoring the caller's culture
                 // keeps resource strings and formatting consistent with the UI.
@@ -111,7 +111,7 @@ namespace Wizard2004
                     // linking and recalculation but still reports completion and sets the event.
                     if (!IsUserCancelled)
                     {
-                        ReportStage(SYROREL.Common.Constants.WIZARD_STAGE_PREPARE_AND_LINK2_DATA);
+                        ReportStage(Constants.WIZARD_STAGE_PREPARE_AND_LINK2_DATA);
                         IChartPolicy cp = result.Chart as IChartPolicy;
                         if (cp != null)
                         {
@@ -120,7 +120,7 @@ namespace Wizard2004
 
                         if (!IsUserCancelled)
                         {
-                            ReportStage(SYROREL.Common.Constants.WIZARD_STAGE_RECALCULATE); //fid of the text in the bottom of Wizard while Recalculation
+                            ReportStage(Constants.WIZARD_STAGE_RECALCULATE); //fid of the text in the bottom of Wizard while Recalculation
                             result.Chart.RecalculateChart();
                         }
 
@@ -135,8 +135,8 @@ namespace Wizard2004
 
                 // This stage is reported on every path, success or not, so the wizard can leave
                 // its progress view.
-                ReportStage(SYROREL.Common.Constants.WIZARD_STAGE_STOP_EVENT_COMPLETE);
-                DebugControl.performanceMonitor.StopWatchAndLog(SYROREL.Common.Constants.PerformanceSR_WIZARD_INIT_CHART);
+                ReportStage(Constants.WIZARD_STAGE_STOP_EVENT_COMPLETE);
+                DebugControl.performanceMonitor.StopWatchAndLog(Constants.PerformanceSR_WIZARD_INIT_CHART);
                 result.evt.Set();
             }//lock (Session.LockObj)
         }
@@ -242,10 +242,10 @@ namespace Wizard2004
                                 // Only the chart type is read here, to choose between the Gantt
                                 // loader and the normal loader; the full load reads the stream
                                 // again.
-                                XPathNodeIterator ni = nav.Select(SYROREL.Common.Constants.XPATH_LM_CHART);
+                                XPathNodeIterator ni = nav.Select(Constants.XPATH_LM_CHART);
                                 ni.MoveNext();
 
-                                string chartTypeStr = ni.Current.GetAttribute(SYROREL.Common.Constants.TAG_CHARTTYPE, string.Empty);
+                                string chartTypeStr = ni.Current.GetAttribute(Constants.TAG_CHARTTYPE, string.Empty);
                                 isGanttChart = ((ChartSubTypeEnum)Enum.Parse(typeof(ChartSubTypeEnum), chartTypeStr)) == ChartSubTypeEnum.Gantt;
                             }
                             finally
@@ -324,11 +324,11 @@ namespace Wizard2004
                             {
                                 result.chartPolicy.Size = Session.Presentation.CalculateChartSize(WidthForHeight, MAX_LABEL_WD);
 
-                                DebugControl.performanceMonitor.StartWatch(SYROREL.Common.Constants.PerformanceSR_WIZARD_INIT_CHART_DATA);
+                                DebugControl.performanceMonitor.StartWatch(Constants.PerformanceSR_WIZARD_INIT_CHART_DATA);
                                 result.chartPolicy.ChartStyle = Session.Presentation.GetChartStyle(result.chartPolicy.ChartStyle);
                                 result.chartPolicy.InitializeChartData();
                                 result.chartPolicy.UpdateChartObjectsFromSpreadSheet();
-                                DebugControl.performanceMonitor.StopWatchAndLog(SYROREL.Common.Constants.PerformanceSR_WIZARD_INIT_CHART_DATA);
+                                DebugControl.performanceMonitor.StopWatchAndLog(Constants.PerformanceSR_WIZARD_INIT_CHART_DATA);
                             }
                         
                         }//End Else isGanttChart
@@ -372,13 +372,13 @@ namespace Wizard2004
                 Logger.LogError("Exception while running the ChartWizard.", he);
                 // A message naming the runtime is treated as a missing runtime. The user is
                 // offered the bundled installer from the installation folder.
-                if (he.Message.Contains(SYROREL.Common.Constants.SIGN_DOT_NET_FRAMEWORK))
+                if (he.Message.Contains(Constants.SIGN_DOT_NET_FRAMEWORK))
                 {
-                    if (RuntimeUserMessage.DisplayUserMessage(BaseResourceStrings.GetString(SYROREL.Common.Constants.NET_FRAMEWORK_4_5), MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
+                    if (RuntimeUserMessage.DisplayUserMessage(BaseResourceStrings.GetString(Constants.NET_FRAMEWORK_4_5), MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)
                     {
                         try
                         {
-                            string localInstallationPath = Settings.Current.InstallationPath + SYROREL.Common.Constants.DOT_NET_FRAMEWORK_INSTALLER_PATH;
+                            string localInstallationPath = Settings.Current.InstallationPath + Constants.DOT_NET_FRAMEWORK_INSTALLER_PATH;
                             Logger.LogInfo("Opening .Net-Framework Installer: {0}", localInstallationPath);
                             Process.Start(localInstallationPath);
                         }

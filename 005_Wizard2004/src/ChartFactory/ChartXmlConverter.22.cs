@@ -5,6 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Xml;
 using System.Xml.XPath;
 using Wizard2004;
+using static Wizard2004.DataSets;
 
 namespace ChartFactory
 {

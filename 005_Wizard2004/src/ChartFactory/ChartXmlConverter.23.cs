@@ -7,6 +7,7 @@ using System.Drawing;
 using Wizard2004;
 using SYROREL.Charts.Gantt;
 using static T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i;
+using static Wizard2004.DataSets;
 
 namespace ChartFactory
 {

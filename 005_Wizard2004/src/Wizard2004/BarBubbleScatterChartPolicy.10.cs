@@ -18,6 +18,7 @@ using IOLAPKPI = Wizard2004.DataSets.IOLAPKPI;
 using ISegment = Wizard2004.DataSets.ISegment;
 using UndoOperationEnum = Wizard2004.DataSets.UndoOperationEnum;
 using ObservableObject = Wizard2004.DataSets.ObservableObject;
+using static Wizard2004.DataSets;
 
 namespace Wizard2004 {
 	public abstract partial class BarBubbleScatterChartPolicy: ChartPolicy, ICustomSeriesColor, ICustomSeriesStyle, ILegend, IHideShowSeries, IAxesStyle, IAxesProperties, ISeriesChart, IChartStyle {

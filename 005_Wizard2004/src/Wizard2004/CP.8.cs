@@ -6,6 +6,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 using System.Windows;
+using static Wizard2004.NumberFormat;
 
 namespace Wizard2004
 {

@@ -6,6 +6,7 @@ using System.Xml.Serialization;
 
 using System.Runtime.CompilerServices;
 using System.Linq;
+using static Wizard2004.Legend;
 
 namespace Wizard2004{
 	public abstract partial class ChartPolicy {

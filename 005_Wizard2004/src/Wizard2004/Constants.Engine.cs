@@ -118,6 +118,16 @@ namespace Wizard2004
         public const string sMkXmlNodeLegendTextColor = "LegendTextColor";
         public const string sPointSeparator = ",";
 
+        // Stages the chart start reports, performance-monitor watches, and the chart XML's chart
+        // element and sub-type attribute (as ChartXmlConverter writes them).
+        public const string WIZARD_STAGE_PREPARE_AND_LINK2_DATA = "Preparing and linking the data";
+        public const string WIZARD_STAGE_RECALCULATE = "Recalculating";
+        public const string WIZARD_STAGE_STOP_EVENT_COMPLETE = "Complete";
+        public const string PerformanceSR_WIZARD_INIT_CHART = "InitChart";
+        public const string PerformanceSR_WIZARD_INIT_CHART_DATA = "InitChartData";
+        public const string XPATH_LM_CHART = "/chart";
+        public const string TAG_CHARTTYPE = "chartsubtype";
+
         /// <summary>
         /// Names of the context menus of the chart's elements.
         /// </summary>

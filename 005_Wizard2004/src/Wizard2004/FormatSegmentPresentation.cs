@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
+using static Wizard2004.DataSets;
 
 namespace Wizard2004
 {

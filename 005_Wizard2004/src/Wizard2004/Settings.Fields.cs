@@ -1,3 +1,5 @@
+using System.Drawing.Drawing2D;
+using NewGantt;
 using System;
 using System.Collections;
 using System.Collections.Generic;

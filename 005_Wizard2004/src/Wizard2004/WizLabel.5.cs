@@ -7,6 +7,7 @@ using System.Runtime.Serialization;
 using System.ComponentModel;
 using System.Collections;
 using System.Collections.Generic;
+using static Wizard2004.Legend;
 
 namespace Wizard2004
 {
