@@ -209,8 +209,8 @@ namespace Wizard2004
             // stays reachable for as long as the event source lives.
             ColorOptions.CustomColorsChanged += new EventHandler( this.mainFormBase.ColorOptions_CustomColorsChanged );
 
-            base.FormClosing += new FormClosingEventHandler(PriravioForm_OnClosing);
-            base.FormClosed += new FormClosedEventHandler( PriravioForm_FormOnClosed );
+            base.FormClosing += new FormClosingEventHandler(MainForm_FormClosing);
+            base.FormClosed += new FormClosedEventHandler( MainForm_FormClosed );
 
             this.ribbon.ApplicationIcon = WizardResourceManager.AppIcon;
             base.Icon = WizardResourceManager.AppIcon;
@@ -326,7 +326,7 @@ namespace Wizard2004
             // These delegates are assigned, not added, so each assignment replaces any earlier
             // handler.
             CP.Controller.OnSetSelectedGanttMenu = new CP.VoidDelegate( InitFormatSeriesMenus );
-            CP.Controller.OnInitSelectedSeriesMenu = new CP.VoidDelegate( InitSelectedSeriesMenu );
+            CP.Controller.OnInitSelectedSeriesMenu = new CP.VoidDelegate( InitSeriesGroupMenus );
             CP.Controller.OnInitFormatBarsMenu = new CP.VoidDelegate( InitFormatBarsMenus );
             CP.Controller.OnInitSelectedBarsMenu = new CP.VoidDelegate( InitSelectedBarsMenu );
             // OnSetSelectedGanttMenu was already assigned above; this later assignment replaces
@@ -375,7 +375,7 @@ namespace Wizard2004
 
             // The theme is applied while layout is still suspended, and the post-theme step runs
             // before layout resumes.
-            ThemeManager.ApplyTheme(this);
+            DevExExtender.ApplyStyle(this);
             this.AfterApplyTheme();
             base.ResumeLayout();
 

@@ -14,7 +14,7 @@ namespace Wizard2004
     {
       ((BarItem) this.statusBarFunctionPanel).Width = 150;
       this.statusBarStatusPanel.Width = 250;
-      this.mainFormBase.InitializeView();
+      this.mainFormBase.InitViewMenuItems();
       ((Control) this.panelFormatView).Visible = true;
       ToolBarManager.SetImageColor((BarItem) this.menuSegmentColor, ToolBarManager.GetMRUColorFor(((BarItem) this.menuSegmentColor).Name));
       ToolBarManager.SetImagePattern((BarItem) this.menuSegmentPattern, ToolBarManager.GetMRUPatternFor(((BarItem) this.menuSegmentPattern).Name));
@@ -30,7 +30,7 @@ namespace Wizard2004
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void HandleMenuCommand(object sender, EventArgs e) => this.mainFormBase.ExecuteCommand();
+    private void HandleMenuCommand(object sender, EventArgs e) => this.mainFormBase.ItemClick(sender, (ItemClickEventArgs) e);
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void FormatPanelResize()
@@ -61,7 +61,7 @@ namespace Wizard2004
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void PreviousClick(object sender, EventArgs e) => this.mainFormBase.Terminate(WizardResultEnum.Previous);
+    private void PreviousClick(object sender, EventArgs e) => this.mainFormBase.Cancel(WizardResultEnum.Previous);
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void UpdateRibbonPages()

@@ -20,7 +20,7 @@ namespace Wizard2004
 		/// </summary>
 		private void SetUpRibbonToolbar()
 		{
-			mainFormBase.InitializeRibbon();
+			mainFormBase.InitRibbonMenues();
 			try
 			{
 				// A missing or unreadable layout file is ignored, so the ribbon keeps the layout
@@ -124,7 +124,7 @@ namespace Wizard2004
 		/// </summary>
 		public void EnableDisableUndoOptions()
 		{
-			mainFormBase.EnableDisableUndoRedoRibbonMenuItems();
+			mainFormBase.EnableDisableUndoOptions();
 		}
 
 		/// <summary>
@@ -149,7 +149,7 @@ namespace Wizard2004
 				cmbZoomFactor.Tag = "forMainFormSetup";
 			}
 
-			mainFormBase.ConfigureMainMenu();
+			mainFormBase.SetUpMainMenu();
 
 			if (cmbZoomFactor != null)
 			{

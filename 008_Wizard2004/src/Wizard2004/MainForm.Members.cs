@@ -67,5 +67,55 @@ namespace Wizard2004
 				mini.Hide();
 			}
 		}
+
+		private void PriravioForm_OnProcessExit(object sender, EventArgs e)
+		{
+			this.mainFormBase.Process_Exit();
+		}
+
+		/// <summary>
+		/// The wizard is terminating when it closes without saving.
+		/// </summary>
+		private bool IsTerminating()
+		{
+			return this.mainFormBase.ShutDownNoSave;
+		}
+
+		private void RefreshForm(object sender, EventArgs e)
+		{
+			this.Refresh();
+		}
+
+		/// <summary>
+		/// The ribbon's item clicks go to the helper's command handler.
+		/// </summary>
+		private void WireUpEventHandlers()
+		{
+			ToolBarManager.ItemClickedHandler = new ItemClickEventHandler((sender, e) => this.mainFormBase.ItemClick(sender, e));
+		}
+
+		/// <summary>
+		/// After the theme, the chart area takes the wizard's background colour again.
+		/// </summary>
+		private void AfterApplyTheme()
+		{
+			if (this.chartDisplay != null)
+				this.chartDisplay.BackColor = Session.Presentation.WizardBackgroundColor.Color;
+		}
+
+		/// <summary>
+		/// The colour and pattern pickers go into their popup containers.
+		/// </summary>
+		private void InitializePopups()
+		{
+			this.popColor.Controls.Add(this.ucColor);
+			this.popPattern.Controls.Add(this.ucPattern);
+		}
+
+		private void ShowFormatGanttDlg(IChartPolicy chartPolicy)
+		{
+			if (chartPolicy != null)
+				this.mainFormBase.ShowFormatChartDlg();
+		}
 	}
 }
