@@ -107,7 +107,7 @@ public partial class ChartXmlConverter {
     /// <summary>
     /// The flag changeTableFormat is passed through unchanged to the policy's SetUserBarWidthRow.
     /// </summary>
-    internal static void SetUserBarWidthRow(object a, int rowIndex, bool changeTableFormat) { ((BarPriravioChartPolicy)a).SetUserBarWidthRow(rowIndex, changeTableFormat); }
+    internal static void SetUserBarWidthRow(object a, int rowIndex, bool changeTableFormat) { ((BarMekkoChartPolicy)a).SetUserBarWidthRow(rowIndex, changeTableFormat); }
     internal static void SetSegmentBorderColor(object a, object b) { ((ChartPolicy)a).SegmentBorderColor = (WizColor)b; }
     /// <summary>
     /// The object passed as c must be an object array or null, because the cast to object[] throws

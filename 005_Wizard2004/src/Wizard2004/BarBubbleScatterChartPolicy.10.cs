@@ -109,10 +109,10 @@ namespace Wizard2004 {
 
 			// Bar charts using a linear X axis have no categorical vertical lines, so nothing is
 			// cleared or copied in either direction.
-			if (this is BarPriravioChartPolicy && (this as BarPriravioChartPolicy).UseLinearXAxix) {
+			if (this is BarMekkoChartPolicy && (this as BarMekkoChartPolicy).UseLinearXAxix) {
 				return;
 			}
-			if (originalChart is BarPriravioChartPolicy && (originalChart as BarPriravioChartPolicy).UseLinearXAxix) {
+			if (originalChart is BarMekkoChartPolicy && (originalChart as BarMekkoChartPolicy).UseLinearXAxix) {
 				return;
 			}
 			if (this is ICategoricalXAxis) {

@@ -656,9 +656,9 @@ namespace Wizard2004
                 {
                     yAxisSpacing = ((ClusterBarChartPolicy)this.chart).YAxis.TickMarkSpace;
                 }
-                else if (this.chart is BarPriravioChartPolicy)
+                else if (this.chart is BarMekkoChartPolicy)
                 {
-                    yAxisSpacing = ((BarPriravioChartPolicy)this.chart).YAxis.TickMarkSpace;
+                    yAxisSpacing = ((BarMekkoChartPolicy)this.chart).YAxis.TickMarkSpace;
                 }
                 else if (this.chart is AreaChartPolicy)
                 {
@@ -1397,9 +1397,9 @@ namespace Wizard2004
                                 }
 
                                 RectangleF spaceRect = freeSpace.Rect;
-                                if (this.chart is BarPriravioChartPolicy)
+                                if (this.chart is BarMekkoChartPolicy)
                                 {
-                                    IWizLabel grandTotalLabel = ((BarPriravioChartPolicy)this.chart).LabelGrandTotal;
+                                    IWizLabel grandTotalLabel = ((BarMekkoChartPolicy)this.chart).LabelGrandTotal;
                                     if (grandTotalLabel.Visible)
                                     {
                                         float spaceBottom = spaceRect.Location.Y + spaceRect.Size.Height;

@@ -412,7 +412,7 @@ namespace Wizard2004
         public bool SortByAbsValueAvailable
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return this is BarPriravioChartPolicy ? true : false; }
+            get { return this is BarMekkoChartPolicy ? true : false; }
         }  
 
         public virtual bool SortByAbsValue
@@ -432,7 +432,7 @@ namespace Wizard2004
             [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             {
-                return this is BarPriravioChartPolicy ? true : false;
+                return this is BarMekkoChartPolicy ? true : false;
             }
         }
 

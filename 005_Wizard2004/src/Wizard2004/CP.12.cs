@@ -154,7 +154,7 @@ namespace Wizard2004
                 // selections leave it unchecked.
                 item.Checked = (flag2.Equals(flag) && flag != null);
             }
-            if (this.chartPolicy is BarPriravioChartPolicy)
+            if (this.chartPolicy is BarMekkoChartPolicy)
             {
                 bool flag8 = true;
                 // Reads the non-public SeriesCollection property through reflection, so this

@@ -248,7 +248,7 @@ namespace Wizard2004
                 OnInitFormatBarsMenu();
 
             // The manage-codes item needs the policy to be both types at once.
-            Shell.Window[IDs.BAR_MANAGE_CODES].Visible = chartPolicy is IPlaceHolderBars && chartPolicy is BarPriravioChartPolicy;
+            Shell.Window[IDs.BAR_MANAGE_CODES].Visible = chartPolicy is IPlaceHolderBars && chartPolicy is BarMekkoChartPolicy;
             Shell.Window[IDs.BAR_SORT].Visible = chartPolicy is IBarSorting;
             Shell.Window[IDs.BAR_USER_WIDTHS].Visible = chartPolicy is IBarUserWidths;
 

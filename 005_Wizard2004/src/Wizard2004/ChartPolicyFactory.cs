@@ -402,7 +402,7 @@ namespace Wizard2004
 		    switch (type)
 			{
 				case GeneralizedType.BarPriravio:
-					return new BarPriravioChartPolicy();
+					return new BarMekkoChartPolicy();
                 case GeneralizedType.Marimekko:
                     return new MarimekkoChartPolicy();
                 case GeneralizedType.Area:
@@ -448,7 +448,7 @@ namespace Wizard2004
 		    switch (type)
 			{
 				case ChartSubTypeEnum.BarPriravio:
-					return new BarPriravioChartPolicy();
+					return new BarMekkoChartPolicy();
 				case ChartSubTypeEnum.Marimekko:
 					return new MarimekkoChartPolicy();
 				case ChartSubTypeEnum.Area:
@@ -555,7 +555,7 @@ namespace Wizard2004
 				case GeneralizedType.Pie:
 					return typeof(PieChartPolicy);
 				case GeneralizedType.BarPriravio:
-					return typeof(BarPriravioChartPolicy);
+					return typeof(BarMekkoChartPolicy);
 				case GeneralizedType.Marimekko:
 					return typeof(MarimekkoChartPolicy);
 				case GeneralizedType.ClusterBar:

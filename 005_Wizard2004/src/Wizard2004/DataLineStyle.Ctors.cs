@@ -13,5 +13,9 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(DataLineStyle));
         }
+
+        public DataLineStyle()
+        {
+        }
     }
 }
