@@ -12,6 +12,41 @@ namespace Wizard2004
   public class WizBulletLabel : WizLabel, IHSelectable, IWizLabel, ISelectable, ICloneable, ISerializable
   {
       /// <summary>
+      /// A bulleted label of the type for the parent with the text, colour and alignment; the text
+      /// label comes from the label factory with the type's defaults.
+      /// </summary>
+      public WizBulletLabel(float indentation, Bullet bullet, LabelTypeEnum labelType, object parent, string text, WizColor color, ContentAlignment labelAlignment)
+      {
+          this.labelType = labelType;
+          this.parent = parent;
+          this.color = color;
+          this.labelAlignment = labelAlignment;
+          this._text = text;
+          this.indentation = indentation;
+          label = CreateNewLabelFromFactory(text, true);
+          Bullet = bullet;
+      }
+
+      /// <summary>
+      /// The label src (text, colour, placement ...) with a bullet and the given indentations.
+      /// </summary>
+      public WizBulletLabel(float indentation, float textIndentation, Bullet bullet, WizLabel src)
+      {
+          FieldCopy.CopyAll(this, src, typeof(WizLabel));
+          this.indentation = indentation;
+          this.textIndentation = textIndentation;
+          Bullet = bullet;
+      }
+
+      /// <summary>
+      /// A copy of the given one (its fields, sharing their values).
+      /// </summary>
+      public WizBulletLabel(WizBulletLabel other)
+      {
+          FieldCopy.CopyAll(this, other, typeof(WizBulletLabel));
+      }
+
+      /// <summary>
       /// A copy of the given one (its fields, sharing their values).
       /// </summary>
       public WizBulletLabel(WizBulletLabel other)

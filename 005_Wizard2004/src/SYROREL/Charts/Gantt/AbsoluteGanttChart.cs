@@ -161,7 +161,7 @@ namespace SYROREL.Charts.Gantt
                 // with the tasks.
                 DateTime newDate = RelAbsConverter.ConvertRelativeToAbsolute(todayDefault, originalGanttChart.DateLine.Date.Value);
 
-                dateLine.Date = new WizDateAbsolute1(newDate.Ticks,nameof(WizDateAbsolute1));
+                dateLine.Date = new WizDateAbsolute(newDate.Ticks,nameof(WizDateAbsolute));
 
             }
             // update sheet

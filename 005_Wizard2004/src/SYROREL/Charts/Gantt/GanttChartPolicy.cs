@@ -560,14 +560,14 @@ namespace SYROREL.Charts.Gantt
 									// Absolute charts keep the cell text alongside the numeric
 									// date. Relative charts keep only the number.
 									if (this is IAbsoluteDates)
-										occurrence.StartDate = new WizDateAbsolute1(startColumnValue, cellStart.Text);
+										occurrence.StartDate = new WizDateAbsolute(startColumnValue, cellStart.Text);
 									else
 										occurrence.StartDate = new WizDateRelative(startColumnValue);
 								}
 								if (cellEnd != null)
 								{
 									if (this is IAbsoluteDates)
-										occurrence.EndDate = new WizDateAbsolute1(endColumnValue, cellEnd.Text);
+										occurrence.EndDate = new WizDateAbsolute(endColumnValue, cellEnd.Text);
 									else
 										occurrence.EndDate = new WizDateRelative(endColumnValue);
 								}
