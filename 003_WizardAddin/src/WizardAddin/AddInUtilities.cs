@@ -225,7 +225,7 @@ namespace WizardAddin
             {
                 return;
             }
-            main.ShowTaskPane(TaskPaneEnum.LabelManager, vertical: false);
+            main.ShowTaskPane(TaskPaneEnum.LabelManager, onlyIfVisible: false);
         }
 
         public void CloseTaskPanes()

@@ -18,6 +18,10 @@ using System.Threading;
 using SecurityLibrary;
 using System.Reflection;
 using Microsoft.Win32;
+using Registry = Microsoft.Win32.Registry;
+using RegistryKey = Microsoft.Win32.RegistryKey;
+using DebugControl = SYROREL.Utils.Debugging.DebugControl;
+using PriravioChart = Wizard2004.MekkoChart;
 using ChartFactory ;
 using NewGantt ;
 
@@ -1564,7 +1568,7 @@ namespace WizardAddin
                         float HWidth = Conv.ToHiMetrics((float)Math.Round(ParentShape.Width, 4));
 
                         GetPPTFonts(ChartShape);
-                        if (mc.StartPriravio(PriravioForm, inputData, HHeight,
+                        if (mc.StartMekko(PriravioForm, inputData, HHeight,
                                             HWidth, Session.Presentation.Office,
                                             string.Empty, GetPresentationBackgroundColor(),
                                             GetPresentationBackgroundIntensity(), PRES_PAPERSIZE_LETTER,
@@ -2508,6 +2512,11 @@ namespace WizardAddin
                         return System.IO.Path.Combine(tempPath, "newPriravioChart.emf");
 
 
+            }
+
+            public static class OLEConvertResult
+            {
+                  public const OLEConversionEnum CanBeConverted = OLEConversionEnum.SUCCESS;
             }
 
             public static OLEConversionEnum OLEDataCanBeConverted(Microsoft.Office.Interop.PowerPoint.Shape shape)

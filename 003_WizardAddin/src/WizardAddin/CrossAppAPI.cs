@@ -1,7 +1,5 @@
 using Microsoft.Office.Interop.PowerPoint;
 using System.Windows.Forms;
-using ChartWizard;
-using ChartWizard.Utils;
 using MSPowerPoint = Microsoft.Office.Interop.PowerPoint;
 using Microsoft.Office.Core;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.Data.Helpers;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

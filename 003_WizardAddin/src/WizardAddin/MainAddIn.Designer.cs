@@ -34,11 +34,11 @@ namespace WizardAddin
         private string SubClassedWindowClassName = "PANECLASSDC";
         public bool flgClosePrs = true;
         public bool loadDrawingTools = true;
-        string excelRangeName = "";
+        internal string excelRangeName = "";
         string excelChartType = "";
 		// We use a SortedDictionary rather than a Dictionary so the order of items is always the same
 		public SortedDictionary<string, ExcelData> LinkedRanges = new SortedDictionary<string, ExcelData>();
-        string excelChartFileData = "";
+        internal string excelChartFileData = "";
         DefaultLookAndFeel defaultLookAndFeel = new DefaultLookAndFeel();
         bool SkinVersionTrialButtonWasShown;
 

@@ -25,6 +25,8 @@ using Shape = Microsoft.Office.Interop.PowerPoint.Shape;
 using Excel = Microsoft.Office.Interop.Excel;
 using Win32 = Wizard2004.Win32;
 using Bitmap = System.Drawing.Bitmap;
+using Presentation = Microsoft.Office.Interop.PowerPoint.Presentation;
+using NumberFormatInfo = System.Globalization.NumberFormatInfo;
 using Microsoft.Office.Tools;
 using SecurityLibrary;
 

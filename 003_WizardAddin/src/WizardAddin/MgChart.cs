@@ -1,6 +1,4 @@
 using System;
-using PriravioUiTools;
-using PriravioAddInDevUtils;
 using Microsoft.Office.Interop.PowerPoint;
 
 namespace WizardAddin

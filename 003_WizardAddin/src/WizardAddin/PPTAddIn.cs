@@ -8,8 +8,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Xml;
-using ChartWizard.Utils;
-using ChartWizard;
 using RenreTra;
 
 
@@ -194,6 +192,9 @@ namespace WizardAddin
         SUCCESS = 0,
         NET4_NOT_INSTALLED = 1,
         CORRUPTED_OLE_SERVER = 2,
-        BINARY_DESERIALIZATION_ERROR = 3
+        BINARY_DESERIALIZATION_ERROR = 3,
+        OLE_CHART_DATA = 4,
+        VALID_PRIRAVIO_DATA = 5,
+        ced_NoErrors = SUCCESS
     }
 }

@@ -8,6 +8,7 @@ using System.Xml.Serialization;
 using Microsoft.Office.Interop.PowerPoint;
 
 using System.Collections.Generic;
+using Font = System.Drawing.Font;
 
 namespace WizardAddin
 {

@@ -2,7 +2,6 @@
 
 using SYROREL.Utils.Debugging;
 using Microsoft.Office.Core;
-using MySetting = WizardAddin.Properties.Settings;
 
 #endregion
 

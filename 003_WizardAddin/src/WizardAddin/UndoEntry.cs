@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Reflection;
 using SYROREL.Utils.Debugging;
 using Microsoft.Office.Core;
-using MySetting = WizardAddin.Properties.Settings;
 using System.Windows.Forms;
 
 #endregion

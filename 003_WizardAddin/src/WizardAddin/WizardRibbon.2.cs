@@ -30,7 +30,7 @@ namespace WizardAddin
             double dblValue;
             if (double.TryParse(value.ToString(), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out dblValue))
             {
-                dblValue = Conv.Round(dblValue, 6);
+                dblValue = Wizard2004.Conv.Round(dblValue, 6);
                 return dblValue;
             }
             return value.ToString();

@@ -12,8 +12,8 @@ using TextRange = Microsoft.Office.Interop.PowerPoint.TextRange;
 using TextFrame = Microsoft.Office.Interop.PowerPoint.TextFrame;
 using View = Microsoft.Office.Interop.PowerPoint.View;
 using MsoTriState = Microsoft.Office.Core.MsoTriState;
+using Presentation = Microsoft.Office.Interop.PowerPoint.Presentation;
 using System.Collections.Generic;
-using Wizard2004.Util;
 
 namespace WizardAddin
 {

@@ -1,6 +1,7 @@
 namespace WizardAddin
 {
     using SYROREL.Utils;
+    using Debugging = SYROREL.Utils.Debugging;
     using Microsoft.Office.Core;
     using Microsoft.Office.Interop.PowerPoint;
     using System;
@@ -426,7 +427,7 @@ namespace WizardAddin
                 this.MainAddIn.selectionchanging = false;
                 this.MainAddIn.slidechanging = false;
                 // Labels the undo entry for this operation.
-                global::Wizard2004.UndoEntry.SetUndoString(global::Wizard2004.Resources.label_emf_excelRefresh);
+                UndoEntry.SetUndoString(global::Wizard2004.Resources.label_emf_excelRefresh);
                 Globals.MainAddIn.CloseSessionWithExcel(ExcelCreated);
             }
         }
@@ -811,7 +812,7 @@ namespace WizardAddin
                 bRunAlready = false;
                 this.MainAddIn.selectionchanging = false;
                 this.MainAddIn.slidechanging = false;
-                global::Wizard2004.UndoEntry.SetUndoString(global::Wizard2004.Resources.Refresh_Charts);
+                UndoEntry.SetUndoString(global::Wizard2004.Resources.Refresh_Charts);
             }
         }
     }

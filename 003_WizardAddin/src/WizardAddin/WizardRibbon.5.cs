@@ -10,7 +10,6 @@ using Outlook = Microsoft.Office.Interop.Outlook;
 
 using SYROREL.Utils.Debugging;
 using SYROREL.Utils;
-using SYROREL.Wrapper;
 
 using Microsoft.Office.Core;
 
@@ -469,7 +468,7 @@ namespace WizardAddin
                 string imageName;
                 float ShapeLeft, ShapeTop, ShapeWidth, ShapeHeight;
 
-                PPT.Shapes priravioShapes;
+                PPT.Shape priravioShapes;
                 PPT.Shape bkgShape;
                 PPT.Shape priravioChartShape = null;
 
@@ -561,13 +560,13 @@ namespace WizardAddin
 
                 // CreateChart returns the shape to use from here on, and that return value
                 // replaces priravioShapes.
-                priravioShapes = MainAddIn.chartEditor.CreateChart(priravioShapes);
+                priravioShapes = MainAddIn.chartEditor.CreateChart(priravioShapes, false);
                 priravioShapes.Select(MsoTriState.msoTrue);
 
                 bool showPiePriravio;
                 if (Wizard2004.Settings.Current.OpenFormatChartForNewChart)
                 {
-                    MainAddIn.chartEditor.OpenChart(priravioShapes, false, Wizard2004.Settings.Current.OpenFormatChartForNewChart);
+                    MainAddIn.chartEditor.OpenChart(priravioShapes, ShapeSlide, false, Wizard2004.Settings.Current.OpenFormatChartForNewChart, true);
                 }
                 else
                 {
@@ -581,7 +580,7 @@ namespace WizardAddin
                     {
                         showPiePriravio = false;
                     }
-                    MainAddIn.chartEditor.OpenChart(priravioShapes, false, false, showPiePriravio);
+                    MainAddIn.chartEditor.OpenChart(priravioShapes, ShapeSlide, false, false, showPiePriravio);
                 }
             }
             catch (Exception ex)

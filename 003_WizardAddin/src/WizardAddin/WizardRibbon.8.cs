@@ -4,15 +4,11 @@ using System.Windows.Forms;
 
 using System.Runtime.InteropServices;
 
-using MHTML;
 using System.Drawing;
 
 using DevExpress.XtraBars;
 
-using PriravioUI;
 using Wizard2004;
-using WizardAddin.Events;
-using WizControls.Controls;
 using SYROREL.Utils.Debugging;
 using NewGantt;
 
@@ -24,15 +20,12 @@ using DevExpress.XtraEditors;
 
 using Microsoft.Office.Core;
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;
+using SupportedOrientation = Wizard2004.ChartOrientation;
 
 
 using Microsoft.Win32;
 
-using DevExpress.XtraBars.Commands;
 
-using XLNative;
-using ChartWizard;
-using WizEngine; 
 
 
 

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.IO;
 using System.Xml;
 
-using ChartWizard;
 using Microsoft.Office.Core;
 using Office = Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
@@ -14,7 +13,6 @@ using WizardAddin.Properties;
 using System.ComponentModel.Design;
 using System.Xml.XPath;
 using Wizard2004;
-using PriravioUI;
 
 namespace WizardAddin
 {
@@ -32,6 +30,8 @@ namespace WizardAddin
         private string selectedZoom = "100%";
 
         public bool passSecurityCheck = true;
+
+        public MainAddIn MainAddIn;
 
         private List<string> fontSizes = new List<string>();
 
@@ -85,7 +85,7 @@ namespace WizardAddin
             return b;
         }
 
-        private static string GetResourceText(string resourceName)
+        private string GetResourceText(string resourceName)
         {
             Assembly asm = Assembly.GetExecutingAssembly();
             string[] resourceNames = asm.GetManifestResourceNames();

@@ -12,7 +12,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Linq.Expressions;
-using stdole;
 using DevExpress.XtraEditors;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
