@@ -15,6 +15,15 @@ namespace Wizard2004
         }
 
         /// <summary>
+        /// A centred label with the fields of another kind of label (a bullet label's text,
+        /// colour, placement ...).
+        /// </summary>
+        public CenteredWizLabel(WizLabel other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(WizLabel));
+        }
+
+        /// <summary>
         /// A label of the type for the parent (axis, line, series ...) with the text, colour and
         /// alignment, made by the label factory with the type's defaults.
         /// </summary>

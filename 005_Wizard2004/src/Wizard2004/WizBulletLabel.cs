@@ -46,14 +46,6 @@ namespace Wizard2004
           FieldCopy.CopyAll(this, other, typeof(WizBulletLabel));
       }
 
-      /// <summary>
-      /// A copy of the given one (its fields, sharing their values).
-      /// </summary>
-      public WizBulletLabel(WizBulletLabel other)
-      {
-          FieldCopy.CopyAll(this, other, typeof(WizBulletLabel));
-      }
-
     private const int SPACE = 50;
 
     private float textIndentation;	//indentation for lines other than the 1st line 
