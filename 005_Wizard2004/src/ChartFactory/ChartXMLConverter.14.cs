@@ -88,7 +88,7 @@ namespace ChartFactory
                 this.xmlWriter.WriteAttributeString("ValueFollowsDefaults", XmlConvert.ToString(b.NumberFormatFollowsDefaults));
                 // ValueFollowsDefaults is written only when it is false. The reader treats a
                 // missing attribute as true and then takes the policy default format.
-                WriteFormatNumber(b.ValueNumberFormat, ((IBarComparisonLines)this.chart).BarComparisonLinesFormatNumber, "ValueNumberFormat");
+                WriteNumberFormat(b.ValueNumberFormat, ((IBarComparisonLines)this.chart).BarComparisonLinesFormatNumber, "ValueNumberFormat");
             }
             if (!b.PercentNumberFormatFollowsDefaults)
             {
@@ -97,12 +97,12 @@ namespace ChartFactory
                 // in these same places.
                 this.xmlWriter.WriteStartElement("PercentNumberFormatting");
                 this.xmlWriter.WriteAttributeString("PercentNumberFormatFollowsDefaults", XmlConvert.ToString(b.PercentNumberFormatFollowsDefaults));
-                WriteFormatNumber(b.PercentNumberFormat, ((IBarComparisonLines)this.chart).BarComparisonLinesPercentNumberFormat, "PercentNumberFormat");
+                WriteNumberFormat(b.PercentNumberFormat, ((IBarComparisonLines)this.chart).BarComparisonLinesPercentNumberFormat, "PercentNumberFormat");
                 this.xmlWriter.WriteEndElement();
             }
             // The label is written under its type name. The reader selects it again with a
             // Label[@Type] match on Bar_Comparison_Line_Label.
-            this.WriteLabel(b.Label.LabelType.ToString(), b.Label);
+            this.ExportLabel(b.Label.LabelType.ToString(), b.Label);
             this.xmlWriter.WriteEndElement();
         }
 
@@ -308,7 +308,7 @@ namespace ChartFactory
                         XPathNodeIterator iterator = iteratorPercentNumberFormatting.Current.Select("PercentNumberFormat");
                         if (iterator.MoveNext() && iterator.Current != null)
                         {
-                            ReadNumberFormat(barComparisonLine.PercentNumberFormat, iterator.Current);
+                            ReadFormatProperties(barComparisonLine.PercentNumberFormat, iterator.Current);
                         }
                     }
                 }
@@ -326,7 +326,7 @@ namespace ChartFactory
                     XPathNodeIterator iterator2 = writer.Select("ValueNumberFormat");
                     if (iterator2.MoveNext() && iterator2.Current != null)
                     {
-                        ReadNumberFormat(barComparisonLine.ValueNumberFormat, iterator2.Current);
+                        ReadFormatProperties(barComparisonLine.ValueNumberFormat, iterator2.Current);
                     }
                     // With no ShowPercentCalculation attribute, a custom value format set to show
                     // as percentage is read as a percent calculation. That format moves into
@@ -395,7 +395,7 @@ namespace ChartFactory
             XPathNodeIterator labelNodeIterator = writer.Select(string.Format("Label[@Type='{0}']", LabelTypeEnum.Bar_Comparison_Line_Label.ToString()));
             if (labelNodeIterator.MoveNext() && labelNodeIterator.Current != null)
             {
-                ReadLabel(barComparisonLine.Label, labelNodeIterator.Current);
+                InitializeGenericLabelFromXPath(barComparisonLine.Label, labelNodeIterator.Current);
             }
         }
 
@@ -411,13 +411,13 @@ namespace ChartFactory
             if (b.BarComparisonLinesFormatNumber != null)
             {
                 this.xmlWriter.WriteStartElement("ValueNumberFormatting");
-                WriteFormatNumber(b.BarComparisonLinesFormatNumber, ChartComponentFactory.BarComparisonLinesValuesNumberFormat, "NumberFormat");
+                WriteNumberFormat(b.BarComparisonLinesFormatNumber, ChartComponentFactory.BarComparisonLinesValuesNumberFormat, "NumberFormat");
                 this.xmlWriter.WriteEndElement();
             }
             if (b.BarComparisonLinesPercentNumberFormat != null)
             {
                 this.xmlWriter.WriteStartElement("PercentNumberFormatting");
-                WriteFormatNumber(b.BarComparisonLinesPercentNumberFormat, ChartComponentFactory.BarComparisonLinesPercentValuesNumberFormat, "NumberFormat");
+                WriteNumberFormat(b.BarComparisonLinesPercentNumberFormat, ChartComponentFactory.BarComparisonLinesPercentValuesNumberFormat, "NumberFormat");
                 this.xmlWriter.WriteEndElement();
             }
         }

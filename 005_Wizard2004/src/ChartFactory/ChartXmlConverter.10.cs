@@ -68,7 +68,7 @@ namespace ChartFactory
 			{
 				if (o.Style.IsColorCustom)
 				{
-					SaveColor(((AreaStyle) o.Style).Color, "Col");
+					WriteColor(((AreaStyle) o.Style).Color, "Col");
 				}
 				if (o.Style.IsPatternCustom)
 				{
@@ -146,7 +146,7 @@ namespace ChartFactory
 								break;
 							case 2: s = "DataTable_CagrLabel"; break;
 						}
-						SaveLabel(s, label);
+						ExportLabel(s, label);
 					}
 			
 					// Each value entry is stored under its key's text, so the entries can be
@@ -154,12 +154,12 @@ namespace ChartFactory
 					foreach( DataTableEntry.DataTableValueEntry entry in dPoint.DataTableEntry.GetAllValueEntries() )
 					{
 						IWizLabel label = entry.Label;
-						SaveLabel(entry.Key.ToString(), label);
+						ExportLabel(entry.Key.ToString(), label);
 					}
 				}
 				
 				labelType = dPoint.Label.LabelType;
-				SaveLabel(labelType.ToString(), dPoint.Label);
+				ExportLabel(labelType.ToString(), dPoint.Label);
 			}
 
 
@@ -175,14 +175,14 @@ namespace ChartFactory
 				{
 					labelType = LabelTypeEnum.Bar_Total_Label;
 					label = String.Format( formatString, "PosLabelTotal", labelType.ToString() );
-					SaveLabel( label, sBar.LabelTotal );
+					ExportLabel( label, sBar.LabelTotal );
 				}
 
 				if( sBar.IncludeNegativeTotalLabel )
 				{ 
 					labelType = LabelTypeEnum.Bar_Total_Label;
 					label = String.Format( formatString, "NegLabelTotal", labelType.ToString() );
-					SaveLabel( label, sBar.LabelNegativeTotal );
+					ExportLabel( label, sBar.LabelNegativeTotal );
 				}
 			}
 
@@ -304,7 +304,7 @@ namespace ChartFactory
 					barSegment.IsInOther = XmlConvert.ToBoolean(attribute);
 
 				// Color
-				WizColor barColor = LoadColor(nav, "Col");
+				WizColor barColor = ReadColor(nav, "Col");
 				if( barColor != null )
 				{
 					// The style is cloned and then reassigned, not changed in place, so the
@@ -347,7 +347,7 @@ namespace ChartFactory
 			{
 				XPathNodeIterator iterTotalLabel = nav.Select(String.Format("//Label[@Type='{0}']", LabelTypeEnum.Bar_Total_Label.ToString()));
 				if( iterTotalLabel.MoveNext() )
-					this.LoadLabel(clusterSeg.TotalLabel, iterTotalLabel.Current);
+					this.InitializeGenericLabelFromXPath(clusterSeg.TotalLabel, iterTotalLabel.Current);
 			}
 
 			#endregion Cluster Bar Segment
@@ -390,7 +390,7 @@ namespace ChartFactory
 						}
 					}
 					
-					this.LoadLabel(dataPointSeg.Label, iterLabelSegment.Current);
+					this.InitializeGenericLabelFromXPath(dataPointSeg.Label, iterLabelSegment.Current);
 				}
 			}
 			#endregion Data Point Segment
@@ -425,7 +425,7 @@ namespace ChartFactory
 				if(barSegment.IsInOther) 
 					this.xmlWriter.WriteAttributeString("In_Others", XmlConvert.ToString(barSegment.IsInOther));
 				if(barSegment.Style.IsColorCustom)
-					SaveColor(barSegment.Style.Color, "Col");
+					WriteColor(barSegment.Style.Color, "Col");
 				if(barSegment.Style.IsPatternCustom)
 					this.xmlWriter.WriteAttributeString("Pat", barSegment.Style.Pattern.DisplayOrderUI.ToString());
 
@@ -435,13 +435,13 @@ namespace ChartFactory
 
 			ClusterBarSegment clusterSeg = s as ClusterBarSegment;
 			if (clusterSeg != null)
-				this.SaveLabel(clusterSeg.TotalLabel.LabelType.ToString(), clusterSeg.TotalLabel);
+				this.ExportLabel(clusterSeg.TotalLabel.LabelType.ToString(), clusterSeg.TotalLabel);
 
 			DataPointSegment dpSeg = s as DataPointSegment;
 			if( dpSeg != null)
 			{
 				LabelTypeEnum labelType = LabelTypeEnum.Segment_Label;
-				this.SaveLabel(labelType.ToString(), dpSeg.Label);
+				this.ExportLabel(labelType.ToString(), dpSeg.Label);
 			}
 			
 			this.xmlWriter.WriteEndElement();

@@ -48,7 +48,7 @@ namespace ChartFactory
 					SaveConnectionPoint(link.SourcePoint);
 					SaveConnectionPoint(link.DestinationPoint);
 
-					SaveShapeProperties(link.SegmentLinkStyle, xmlWriter, "SegmentLinkStyle");
+					ApplyStreamPropToLine(link.SegmentLinkStyle, xmlWriter, "SegmentLinkStyle");
 
 					xmlWriter.WriteEndElement();
 				}
@@ -122,7 +122,7 @@ namespace ChartFactory
 				if (val != String.Empty)
 					sl.Visible = XmlConvert.ToBoolean(val);
 
-				LoadShapeProperties(sl.SegmentLinkStyle, ni.Current, "SegmentLinkStyle");
+				SetLineInfoFromXML(sl.SegmentLinkStyle, ni.Current, "SegmentLinkStyle");
 
 				// source point
 				XPathNodeIterator et = ni.Current.SelectChildren(ChartElementsString.Get(ChartElement.ConnectionPointElement), String.Empty);
@@ -283,11 +283,11 @@ namespace ChartFactory
 			{
 				// Number formats are written as child elements only when they differ from the
 				// shared default; Y2 is compared against the same default as the primary format.
-				SaveStringFormat(barchart.BarTotalsNumberFormat, ChartComponentFactory.BarTotalsNumberFormat, "BarTotalsNumberFormat");
+				WriteNumberFormat(barchart.BarTotalsNumberFormat, ChartComponentFactory.BarTotalsNumberFormat, "BarTotalsNumberFormat");
 			}
 			if (!barchart.BarTotalsY2NumberFormat.Equals(ChartComponentFactory.BarTotalsNumberFormat))
 			{
-				SaveStringFormat(barchart.BarTotalsY2NumberFormat, ChartComponentFactory.BarTotalsNumberFormat, "BarTotalsY2NumberFormat");
+				WriteNumberFormat(barchart.BarTotalsY2NumberFormat, ChartComponentFactory.BarTotalsNumberFormat, "BarTotalsY2NumberFormat");
 			}
 			xmlWriter.WriteEndElement();
 		}
@@ -335,13 +335,13 @@ namespace ChartFactory
 
 			if (ni.MoveNext() && ni.Current != null)
 			{
-				LoadStringFormat(barchart.BarTotalsNumberFormat, ni.Current);
+				ReadFormatProperties(barchart.BarTotalsNumberFormat, ni.Current);
 			}
 			
 			ni = rdr.Select("BarTotalsY2NumberFormat");
 			if (ni.MoveNext() && ni.Current != null)
 			{
-				LoadStringFormat(barchart.BarTotalsY2NumberFormat, ni.Current);
+				ReadFormatProperties(barchart.BarTotalsY2NumberFormat, ni.Current);
 			}
 		}
 		#endregion
@@ -367,7 +367,7 @@ namespace ChartFactory
 				barchart.IncludeGrandTotal = XmlConvert.ToBoolean(val);
 			XPathNodeIterator ni = rdr.Select("GrandTotalNumberFormat");
 			if (ni.MoveNext() && ni.Current != null)
-				LoadStringFormat(barchart.GrandTotalNumberFormat, ni.Current);
+				ReadFormatProperties(barchart.GrandTotalNumberFormat, ni.Current);
 		}
 		#endregion
 
@@ -392,7 +392,7 @@ namespace ChartFactory
 			// others are ignored, and if none matches the label keeps its settings.
 			XPathNodeIterator ni = p_Reader.Select(string.Format("ViewGrandTotalLabelProperty[@Type = '{0}']", barchart.LabelGrandTotal.LabelType.ToString()));
 			if (ni.MoveNext())
-				LoadLabelProperties(barchart.LabelGrandTotal, ni.Current);
+				InitializeGenericLabelFromXPath(barchart.LabelGrandTotal, ni.Current);
 			
 		}
 		#endregion

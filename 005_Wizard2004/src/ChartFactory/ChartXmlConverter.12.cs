@@ -31,11 +31,11 @@ namespace ChartFactory {
       if (!lines.IncludeGrandTotal) {
         this.xmlWriter.WriteAttributeString("IncludeGrandTotal", false.ToString());
       }
-      this.ToXmlLabel(((IWizLabel)lines.LabelGrandTotal).LabelType.ToString(), (IWizLabel)lines.LabelGrandTotal);
+      this.ExportLabel(((IWizLabel)lines.LabelGrandTotal).LabelType.ToString(), (IWizLabel)lines.LabelGrandTotal);
       // The factory default format is never written, so an unchanged format adds nothing to the
       // output.
       if (!lines.GrandTotalNumberFormat.Equals(ChartComponentFactory.GrandTotalNumberFormat)) {
-        this.ToXmlNumberFormat(lines.GrandTotalNumberFormat, ChartComponentFactory.GrandTotalNumberFormat, "GrandTotalNumberFormat");
+        this.WriteNumberFormat(lines.GrandTotalNumberFormat, ChartComponentFactory.GrandTotalNumberFormat, "GrandTotalNumberFormat");
       }
       this.xmlWriter.WriteEndElement();
     }
@@ -48,7 +48,7 @@ namespace ChartFactory {
       this.xmlWriter.WriteAttributeString("IsCustom", XmlConvert.ToString(border.IsCustom));
       this.xmlWriter.WriteAttributeString("BorderType", XmlConvert.ToString((int)border.BorderType));
       this.xmlWriter.WriteAttributeString("AllowPartialBorder", border.AllowPartialBorder.ToString());
-      this.ToXmlColor(border.Color, "Color");
+      this.WriteColor(border.Color, "Color");
       this.xmlWriter.WriteAttributeString("DashStyle", XmlConvert.ToString((int)border.Style));
       this.xmlWriter.WriteAttributeString("Width", XmlConvert.ToString((float)border.Width));
       // Both the pixel width and its HiMetric form are written, so a reader can fall back to
@@ -81,7 +81,7 @@ namespace ChartFactory {
       this.xmlWriter.WriteStartElement(name);
       this.xmlWriter.WriteAttributeString("BorderType", ((int)line.BorderType).ToString());
       if (line.ShouldSerializeColor(name)) {
-        this.ToXmlColor(line.Color, "Color");
+        this.WriteColor(line.Color, "Color");
       }
       if (line.ShouldSerializeStyle(name)) {
         this.xmlWriter.WriteAttributeString("DashStyle", XmlConvert.ToString((int)line.Style));
@@ -108,7 +108,7 @@ namespace ChartFactory {
       if (!xPathNodeIterator.MoveNext()) {
         return false;
       }
-      WizColor wizColor = this.FromXmlColor(xPathNodeIterator.Current, "Color");
+      WizColor wizColor = this.ReadColor(xPathNodeIterator.Current, "Color");
       if (wizColor != null) {
         line.Color = wizColor;
       }
@@ -161,7 +161,7 @@ namespace ChartFactory {
       if (@string != string.Empty) {
         border.AllowPartialBorder = XmlConvert.ToBoolean(@string);
       }
-      WizColor wizColor = this.FromXmlColor(parent, "Color");
+      WizColor wizColor = this.ReadColor(parent, "Color");
       if (wizColor != null) {
         border.Color = wizColor;
       }
@@ -255,17 +255,17 @@ namespace ChartFactory {
       // against the growth-line default held on P8ZSAiOhUd.
       if (!lines.NumberFormatFollowsDefaults) {
         this.xmlWriter.WriteAttributeString("NumberFormatFollowsDefaults", XmlConvert.ToString(lines.NumberFormatFollowsDefaults));
-        this.ToXmlNumberFormat(lines.ValueNumberFormat, ((IGrowthLines)this.chart).GrowthLinesFormatNumber, "GrowthLineValueFormat");
+        this.WriteNumberFormat(lines.ValueNumberFormat, ((IGrowthLines)this.chart).GrowthLinesFormatNumber, "GrowthLineValueFormat");
       }
       // The percent format sits in its own child element, unlike the value format, which is
       // written straight into GrowthLine. Readers must look for it there.
       if (!lines.PercentNumberFormatFollowsDefaults) {
         this.xmlWriter.WriteStartElement("PercentNumberFormat");
         this.xmlWriter.WriteAttributeString("PercentNumberFormatFollowsDefaults", XmlConvert.ToString(lines.PercentNumberFormatFollowsDefaults));
-        this.ToXmlNumberFormat((NumberFormat)lines.PercentNumberFormat, ((IGrowthLines)this.chart).GrowthLinesPercentNumberFormat, "GrowthLinePercentFormat");
+        this.WriteNumberFormat((NumberFormat)lines.PercentNumberFormat, ((IGrowthLines)this.chart).GrowthLinesPercentNumberFormat, "GrowthLinePercentFormat");
         this.xmlWriter.WriteEndElement();
       }
-      this.ToXmlLabel(lines.Label.LabelType.ToString(), lines.Label);
+      this.ExportLabel(lines.Label.LabelType.ToString(), lines.Label);
       this.xmlWriter.WriteEndElement();
     }
   }

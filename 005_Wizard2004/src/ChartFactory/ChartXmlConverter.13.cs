@@ -65,7 +65,7 @@ namespace ChartFactory
 		{
 			string value = string.Empty;
 
-			WizColor colorTemp = GetWizColor(node, XmlTag.COLOR);
+			WizColor colorTemp = ReadColor(node, XmlTag.COLOR);
 			if (colorTemp != null)
 			{
 				line.Style.Color.Value = colorTemp;
@@ -209,7 +209,7 @@ namespace ChartFactory
 				{
 					// Load the Number Format
 
-					NumberFormatLoad(gfn, it.Current);
+					ReadFormatProperties(gfn, it.Current);
 				}
 			}
 
@@ -234,7 +234,7 @@ namespace ChartFactory
 
 					if (it.Current != null)
 					{
-						NumberFormatLoad(gpfn, it.Current);
+						ReadFormatProperties(gpfn, it.Current);
 					}
 				}
 			}
@@ -523,7 +523,7 @@ namespace ChartFactory
 						XPathNodeIterator percentFormat = percentNode.Current.Select(XmlTag.NUMBER_FORMAT_WORKSHEET);
 						if (percentFormat.MoveNext() && percentFormat.Current != null)
 						{
-							NumberFormatLoad(gl.PercentNumberFormat, percentFormat.Current);
+							ReadFormatProperties(gl.PercentNumberFormat, percentFormat.Current);
 						}
 					}
 				}
@@ -544,7 +544,7 @@ namespace ChartFactory
 					XPathNodeIterator valueFormat = node.Select(XmlTag.NUMBER_FORMAT_WORKSHEET);
 					if (valueFormat.MoveNext() && valueFormat.Current != null)
 					{
-						NumberFormatLoad(gl.ValueNumberFormat, valueFormat.Current);
+						ReadFormatProperties(gl.ValueNumberFormat, valueFormat.Current);
 					}
 
 					// For an older line with its own value format, a percentage-style format
@@ -596,7 +596,7 @@ namespace ChartFactory
 
 			if (xpni.MoveNext() && xpni.Current != null)
 			{
-				LoadLabelAttribute(gl.Label, (XPathNavigator)xpni.Current);
+				InitializeGenericLabelFromXPath(gl.Label, (XPathNavigator)xpni.Current);
 			}
 		}
 

@@ -40,7 +40,7 @@ namespace ChartFactory
 
                 if (iterator.Current != null)
                 {
-                    NkwSYwu8k4(valueFormat, iterator.Current);
+                    ReadFormatProperties(valueFormat, iterator.Current);
                 }
             }
 
@@ -60,7 +60,7 @@ namespace ChartFactory
 
                     if (iterator.Current != null)
                     {
-                        NkwSYwu8k4(percentFormat, iterator.Current);
+                        ReadFormatProperties(percentFormat, iterator.Current);
                     }
                 }
             }
@@ -198,7 +198,7 @@ namespace ChartFactory
             if (!line.NumberFormatFollowsDefaults)
             {
                 xmlWriter.WriteAttributeString(@"numberFormatFollowsDefaults", XmlConvert.ToString(line.NumberFormatFollowsDefaults));
-                hoMSXQRv0b(line.ValueNumberFormat, (chart as ISegmentComparisonLines).SegmentComparisonLinesFormatNumber, @"valueNumberFormat");
+                WriteNumberFormat(line.ValueNumberFormat, (chart as ISegmentComparisonLines).SegmentComparisonLinesFormatNumber, @"valueNumberFormat");
             }
 
             // The percent settings go into their own child element, while the value settings are
@@ -208,11 +208,11 @@ namespace ChartFactory
             {
                 xmlWriter.WriteStartElement(@"percentNumberFormatSettings");
                 xmlWriter.WriteAttributeString(@"percentNumberFormatFollowsDefaults", XmlConvert.ToString(line.PercentNumberFormatFollowsDefaults));
-                hoMSXQRv0b(line.PercentNumberFormat, (chart as ISegmentComparisonLines).SegmentComparisonLinesPercentNumberFormat, @"percentNumberFormat");
+                WriteNumberFormat(line.PercentNumberFormat, (chart as ISegmentComparisonLines).SegmentComparisonLinesPercentNumberFormat, @"percentNumberFormat");
                 xmlWriter.WriteEndElement();
             }
 
-            kY2Saw2g9Z(line.Label.LabelType.ToString(), line.Label);
+            ExportLabel(line.Label.LabelType.ToString(), line.Label);
 
             xmlWriter.WriteEndElement();
         }
@@ -468,7 +468,7 @@ namespace ChartFactory
                         XPathNodeIterator iter = iterator.Current.Select(@"percentNumberFormat");
                         if (iter.MoveNext() && iter.Current != null)
                         {
-                            NkwSYwu8k4(comparisonLine.PercentNumberFormat, iter.Current);
+                            ReadFormatProperties(comparisonLine.PercentNumberFormat, iter.Current);
                         }
                     }
                 }
@@ -489,7 +489,7 @@ namespace ChartFactory
 
                     if (iter.MoveNext() && iter.Current != null)
                     {
-                        NkwSYwu8k4(comparisonLine.ValueNumberFormat, iter.Current);
+                        ReadFormatProperties(comparisonLine.ValueNumberFormat, iter.Current);
                     }
                 }
             }
@@ -504,7 +504,7 @@ namespace ChartFactory
 
             if (iterator.MoveNext() && iterator.Current != null)
             {
-                yXIS2ndDbD(comparisonLine.Label, iterator.Current);
+                InitializeGenericLabelFromXPath(comparisonLine.Label, iterator.Current);
             }
         }
         #endregion

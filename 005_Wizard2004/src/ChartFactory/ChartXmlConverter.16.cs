@@ -19,7 +19,7 @@ namespace ChartFactory {
             if (cscl.SegmentComparisonLinesFormatNumber != null)
             {
                 xmlWriter.WriteStartElement("SegmentColumnsDimension");
-                writeNumberFormat(cscl.SegmentComparisonLinesFormatNumber
+                WriteNumberFormat(cscl.SegmentComparisonLinesFormatNumber
                     , ChartComponentFactory.SegmentComparisonLinesValuesNumberFormat
                     , "SegmentColumnsValuesFormatNumber");
                 xmlWriter.WriteEndElement();
@@ -27,7 +27,7 @@ namespace ChartFactory {
             if (cscl.SegmentComparisonLinesPercentNumberFormat != null)
             {
                 xmlWriter.WriteStartElement("SegmentColumnsDimension");
-                writeNumberFormat(cscl.SegmentComparisonLinesPercentNumberFormat,
+                WriteNumberFormat(cscl.SegmentComparisonLinesPercentNumberFormat,
                     ChartComponentFactory.SegmentComparisonLinesPercentValuesNumberFormat 
                     , "SegmentColumnsPercentValuesFormatNumber");
                 xmlWriter.WriteEndElement();
@@ -60,7 +60,7 @@ namespace ChartFactory {
                 customDimForFormat.MoveNext();
                 if (customDimForFormat.Current != null) //its a custom number format
                 {
-                    readNumberFormat(nfVal, customDimForFormat.Current);
+                    ReadFormatProperties(nfVal, customDimForFormat.Current);
                 }
             }
             
@@ -74,7 +74,7 @@ namespace ChartFactory {
                 udc.MoveNext();
                 if (udc.Current != null)
                 {
-                    readNumberFormat(nfPct, udc.Current);
+                    ReadFormatProperties(nfPct, udc.Current);
                 }
             }
 

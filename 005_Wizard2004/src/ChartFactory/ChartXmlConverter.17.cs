@@ -33,17 +33,17 @@ namespace ChartFactory
             {
                 this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114310), XmlConvert.ToString(this.bb_scatChart.ShowSeriesTextLabels));
             }
-            this.iKQOS9Rrkp9bsAyHs77(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114354), XmlConvert.ToString(this.bb_scatChart.UseSeriesBarsWithEmptyNames));
-            this.iKQOS9Rrkp9bsAyHs77(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114412), XmlConvert.ToString(this.chart.AutoSmartPlaceAllUnplaced));
+            this.WriteAttributeEncodedString(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114354), XmlConvert.ToString(this.bb_scatChart.UseSeriesBarsWithEmptyNames));
+            this.WriteAttributeEncodedString(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114412), XmlConvert.ToString(this.chart.AutoSmartPlaceAllUnplaced));
 
             // P8ZSAiOhUd and AQnSq6ku03 are the same object here. The first is used for members
             // declared on the general policy type, the second for members of the cast type.
             this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114466), XmlConvert.ToString(this.chart.TransposeData));
-            this.iKQOS9Rrkp9bsAyHs77(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114496), XmlConvert.ToString(this.bb_scatChart.ChartAppearance.ChartLines.ValueAxes.Width));
-            this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114540), (string)this.E7jY9uRKc8P0nU48eD2(this.iYMZo9kWFBGWedKyqJo(this.bb_scatChart.ChartAppearance.ChartLines.ChartBorder)));
+            this.WriteAttributeEncodedString(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114496), XmlConvert.ToString(this.bb_scatChart.ChartAppearance.ChartLines.ValueAxes.Width));
+            this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114540), (string)this.FloatToXml(GetLineStyleWidth(this.bb_scatChart.ChartAppearance.ChartLines.ChartBorder)));
             this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114598), XmlConvert.ToString(this.bb_scatChart.ChartAppearance.ChartLines.SegmentBorder.Width));
-            this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114660), (string)this.E7jY9uRKc8P0nU48eD2(this.bb_scatChart.ChartAppearance.ChartLines.LineSeries.Width));
-            this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114708), XmlConvert.ToString(this.iYMZo9kWFBGWedKyqJo(this.bb_scatChart.ChartAppearance.ChartLines.GrowthLines)));
+            this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114660), (string)this.FloatToXml(this.bb_scatChart.ChartAppearance.ChartLines.LineSeries.Width));
+            this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114708), XmlConvert.ToString(GetLineStyleWidth(this.bb_scatChart.ChartAppearance.ChartLines.GrowthLines)));
 
             this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114762), XmlConvert.ToString(this.bb_scatChart.UseColorsFromSpreadsheet));
 
@@ -61,7 +61,7 @@ namespace ChartFactory
             IPieChart pieChart = this.chart as IPieChart;
             if ((pieChart != null) && (pieChart.GlobalDataScalePow != 0))
             {
-                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114854), (string)this.oCQCZIRnBTt2NWxXo4j(pieChart.GlobalDataScalePow));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114854), (string)this.IntToXml(pieChart.GlobalDataScalePow));
             }
 
             IOtherSeries otherSeries = this.bb_scatChart as IOtherSeries;
@@ -69,7 +69,7 @@ namespace ChartFactory
             // no attribute, rather than an empty or sentinel index.
             if ((otherSeries != null) && (otherSeries.Other != null))
             {
-                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114894), (string)this.oCQCZIRnBTt2NWxXo4j(otherSeries.Other.RowIndex));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114894), (string)this.IntToXml(otherSeries.Other.RowIndex));
             }
             ISeriesComparisonLines comparisonLines = this.bb_scatChart as ISeriesComparisonLines;
             if ((comparisonLines != null) && comparisonLines.ShowComparisonLines)
@@ -83,7 +83,7 @@ namespace ChartFactory
             // it out.
             if ((mekkoPolicy != null) && (mekkoPolicy.BarWidthType == BarWidthTypeEnum.UserSpecified))
             {
-                this.iKQOS9Rrkp9bsAyHs77(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114962), XmlConvert.ToString(mekkoPolicy.BarWidthRowIndex));
+                this.WriteAttributeEncodedString(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114962), XmlConvert.ToString(mekkoPolicy.BarWidthRowIndex));
             }
             BarChartPolicy barPolicy = this.bb_scatChart as BarChartPolicy;
             if (barPolicy != null)
@@ -93,13 +93,13 @@ namespace ChartFactory
                 // for those.
                 if (barPolicy.Serie100PercentType == Serie100PercentTypeEnum.UserSpecified)
                 {
-                    this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114998), (string)this.oCQCZIRnBTt2NWxXo4j(barPolicy.Serie100PercentRowIndex));
+                    this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114998), (string)this.IntToXml(barPolicy.Serie100PercentRowIndex));
                 }
                 else if (barPolicy.Serie100PercentType == Serie100PercentTypeEnum.GrandTotal)
                 {
                     // Stored by member name, not number. Renaming GrandTotal breaks reading of
                     // files already saved.
-                    this.iKQOS9Rrkp9bsAyHs77(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115048), barPolicy.Serie100PercentType.ToString());
+                    this.WriteAttributeEncodedString(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115048), barPolicy.Serie100PercentType.ToString());
                 }
             }
 
@@ -145,13 +145,13 @@ namespace ChartFactory
             // is saved.
             if ((clusterGaps != null) && (clusterGaps.ClusterByCount > 1))
             {
-                this.iKQOS9Rrkp9bsAyHs77(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115310), this.oCQCZIRnBTt2NWxXo4j(clusterGaps.ClusterByCount));
+                this.WriteAttributeEncodedString(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115310), this.IntToXml(clusterGaps.ClusterByCount));
             }
             IBarGaps barGaps = this.bb_scatChart as IBarGaps;
             // Computed gaps are derived at layout time, so only a non-computed gap value is saved.
             if ((barGaps != null) && (barGaps.BarGapType != BarWidthTypeEnum.Computed))
             {
-                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115342), (string)this.E7jY9uRKc8P0nU48eD2(barGaps.BarGapValue));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115342), (string)this.FloatToXml(barGaps.BarGapValue));
             }
             // This is the same object as barPolicy. The data table flags below are always written
             // for bar charts.
@@ -175,18 +175,18 @@ namespace ChartFactory
             if (scatterPolicy != null)
             {
                 this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115580), XmlConvert.ToString(scatterPolicy.IncludeIntercept));
-                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115616), (string)this.O0kBCQR6CrUrhZe2O5t(this.jDeUIHcKM6vu8fTAyD3(scatterPolicy)));
-                this.iKQOS9Rrkp9bsAyHs77(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115656), XmlConvert.ToString(scatterPolicy.IncludeR2));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115616), (string)this.SaveBoolAsString(this.jDeUIHcKM6vu8fTAyD3(scatterPolicy)));
+                this.WriteAttributeEncodedString(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115656), XmlConvert.ToString(scatterPolicy.IncludeR2));
                 this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115678), XmlConvert.ToString(scatterPolicy.IncludeSlope));
-                this.aVONqmNgAk(scatterPolicy);
-                this.gvhNVXjkX9(scatterPolicy);
+                this.SerializeRegressionPolicy(scatterPolicy);
+                this.SerializeLinePolicy(scatterPolicy);
             }
             if (this.bb_scatChart is BarMekkoChartPolicy)
             {
                 // The Mekko attributes are written only for BarMekkoChartPolicy, which also has
                 // its row-based bar width saved earlier.
-                this.iKQOS9Rrkp9bsAyHs77(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115706), this.O0kBCQR6CrUrhZe2O5t(((BarMekkoChartPolicy)this.bb_scatChart).UseLinearXAxix));
-                this.iKQOS9Rrkp9bsAyHs77(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115738), XmlConvert.ToString(((BarMekkoChartPolicy)this.bb_scatChart).SortByAbsValue));
+                this.WriteAttributeEncodedString(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115706), this.SaveBoolAsString(((BarMekkoChartPolicy)this.bb_scatChart).UseLinearXAxix));
+                this.WriteAttributeEncodedString(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115738), XmlConvert.ToString(((BarMekkoChartPolicy)this.bb_scatChart).SortByAbsValue));
                 this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115770), XmlConvert.ToString(this.BJ8kvicx1fiQyvn2rBu((BarMekkoChartPolicy)this.bb_scatChart)));
             }
             PieChartPolicy piePolicy = this.bb_scatChart as PieChartPolicy;
@@ -197,7 +197,7 @@ namespace ChartFactory
             // Every attribute of the outer element must already be written by this point.
             // XmlWriter throws InvalidOperationException if an attribute is written after child
             // content has started.
-            ChartLinesController.SaveToXml(((ChartAppearance)this.RG8sJPksiknQ4mkCq4L(this.bb_scatChart)).ChartLines, this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115820));
+            ChartLinesController.SaveToXml(this.bb_scatChart.ChartAppearance.ChartLines, this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115820));
 
             if (this.bb_scatChart != null)
             {
@@ -209,40 +209,40 @@ namespace ChartFactory
                 // The width is saved in HiMetric units, so a reader must convert back from
                 // HiMetrics before applying it.
                 this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115878), XmlConvert.ToString(Conv.ToHiMetrics(((IAxesStyle)this.bb_scatChart).DefaultAxisLineStyle.Width.Value)));
-                this.pGySpl3lts(((IAxesStyle)this.bb_scatChart).DefaultAxisLineStyle, this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115922));
+                this.ApplyStreamPropToLine(((IAxesStyle)this.bb_scatChart).DefaultAxisLineStyle, this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115922));
                 this.xmlWriter.WriteEndElement();
             }
 
             ILinearYAxis linearYAxis = this.bb_scatChart as ILinearYAxis;
             if (linearYAxis != null)
             {
-                this.x5ZSUR86lI(this.bb_scatChart.ChartType, linearYAxis.YAxis);
+                this.WriteAxisProperties(this.bb_scatChart.ChartType, linearYAxis.YAxis);
             }
             ILinearY2Axis linearY2Axis = this.bb_scatChart as ILinearY2Axis;
             // The secondary Y axis is saved only when at least one series is assigned to it. An
             // unused Y2 axis leaves no element.
             if ((linearY2Axis != null) && linearY2Axis.Y2Axis.HasSeriesAssigned)
             {
-                this.x5ZSUR86lI(this.bb_scatChart.ChartType, linearY2Axis.Y2Axis);
+                this.WriteAxisProperties(this.bb_scatChart.ChartType, linearY2Axis.Y2Axis);
             }
             ILinearXAxis linearXAxis = this.bb_scatChart as ILinearXAxis;
             // The linear and categorical X axes are each skipped when null, so a policy can save
             // neither, one or both.
             if ((linearXAxis != null) && (linearXAxis.XAxis != null))
             {
-                this.x5ZSUR86lI(this.bb_scatChart.ChartType, linearXAxis.XAxis);
+                this.WriteAxisProperties(this.bb_scatChart.ChartType, linearXAxis.XAxis);
             }
             ICategoricalXAxis categoricalXAxis = this.bb_scatChart as ICategoricalXAxis;
             if ((categoricalXAxis != null) && (categoricalXAxis.XAxis != null))
             {
-                this.x5ZSUR86lI(this.bb_scatChart.ChartType, categoricalXAxis.XAxis);
+                this.WriteAxisProperties(this.bb_scatChart.ChartType, categoricalXAxis.XAxis);
             }
 
             // This element is always written with both the current and the default segment border
             // colour. A reader can therefore tell a changed colour from the default.
             this.xmlWriter.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115944));
-            this.IcfJiRsVS4(this.bb_scatChart.SegmentBorderColor, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115986));
-            this.IcfJiRsVS4(this.bb_scatChart.DefaultSegmentBorderColor, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116026));
+            this.WriteColor(this.bb_scatChart.SegmentBorderColor, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115986));
+            this.WriteColor(this.bb_scatChart.DefaultSegmentBorderColor, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116026));
             this.xmlWriter.WriteEndElement();
 
             ISegmentValues values = this.bb_scatChart as ISegmentValues;
@@ -285,24 +285,24 @@ namespace ChartFactory
                     }
                     if (values.ShowLineSegmentValues)
                     {
-                        this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116228), (string)this.O0kBCQR6CrUrhZe2O5t(values.ShowLineSegmentValues));
+                        this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116228), (string)this.SaveBoolAsString(values.ShowLineSegmentValues));
                     }
-                    this.hoMSXQRv0b(values.SegmentNumberFormat, ChartComponentFactory.SegmentValuesNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116274));
-                    this.hoMSXQRv0b(values.SegmentY2NumberFormat, ChartComponentFactory.SegmentValuesNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116302));
-                    this.hoMSXQRv0b(values.SegmentPercentFormat, ChartComponentFactory.SegmentPercentNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116348));
-                    this.hoMSXQRv0b(values.SegmentY2PercentFormat, ChartComponentFactory.SegmentPercentNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116390));
+                    this.WriteNumberFormat(values.SegmentNumberFormat, ChartComponentFactory.SegmentValuesNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116274));
+                    this.WriteNumberFormat(values.SegmentY2NumberFormat, ChartComponentFactory.SegmentValuesNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116302));
+                    this.WriteNumberFormat(values.SegmentPercentFormat, ChartComponentFactory.SegmentPercentNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116348));
+                    this.WriteNumberFormat(values.SegmentY2PercentFormat, ChartComponentFactory.SegmentPercentNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116390));
                     // Net line formats exist only for ISeriesAsNetLine policies, and line series
                     // formats only for ILineChart policies. Either pair may be absent from the
                     // element.
                     if (x != null)
                     {
-                        this.hoMSXQRv0b(x.NetLineFormat, ChartComponentFactory.LinesValuesNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116436));
-                        this.hoMSXQRv0b(x.NetLineY2Format, ChartComponentFactory.LinesValuesNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116466));
+                        this.WriteNumberFormat(x.NetLineFormat, ChartComponentFactory.LinesValuesNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116436));
+                        this.WriteNumberFormat(x.NetLineY2Format, ChartComponentFactory.LinesValuesNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116466));
                     }
                     if (chart != null)
                     {
-                        this.hoMSXQRv0b(chart.LineSeriesNumberFormat, ChartComponentFactory.LinesValuesNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116500));
-                        this.hoMSXQRv0b(chart.LineSeriesY2NumberFormat, ChartComponentFactory.LinesValuesNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116536));
+                        this.WriteNumberFormat(chart.LineSeriesNumberFormat, ChartComponentFactory.LinesValuesNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116500));
+                        this.WriteNumberFormat(chart.LineSeriesY2NumberFormat, ChartComponentFactory.LinesValuesNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116536));
                     }
                     this.xmlWriter.WriteEndElement();
                 }
@@ -311,7 +311,7 @@ namespace ChartFactory
             INormativeBand nband = this.bb_scatChart as INormativeBand;
             if (nband != null)
             {
-                this.GCMNikJwFJ(nband);
+                this.WriteNormativeBandToFile(nband);
             }
 
             IDataTable table = this.bb_scatChart as IDataTable;
@@ -320,7 +320,7 @@ namespace ChartFactory
                 // For IDataTable policies this element is always opened, even if the format inside
                 // it equals the default.
                 this.xmlWriter.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116588));
-                this.hoMSXQRv0b(table.DataTableNumberFormat, ChartComponentFactory.DataTableNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116610));
+                this.WriteNumberFormat(table.DataTableNumberFormat, ChartComponentFactory.DataTableNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116610));
                 this.xmlWriter.WriteEndElement();
             }
             this.KTmJVyUigR(this.bb_scatChart);
@@ -331,22 +331,22 @@ namespace ChartFactory
             this.PwTNvYnbgY(this.bb_scatChart);
             if (this.bb_scatChart is BarChartPolicy)
             {
-                this.pGySpl3lts((this.bb_scatChart as BarChartPolicy).SegmentLinksLineStyle, this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116638));
+                this.ApplyStreamPropToLine((this.bb_scatChart as BarChartPolicy).SegmentLinksLineStyle, this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116638));
                 this.U4eNSlMvmC(this.bb_scatChart as BarChartPolicy);
             }
             if (this.bb_scatChart is IGrowthLines)
             {
-                this.Ur1NaXFAQF(this.bb_scatChart as IGrowthLines);
+                this.SaveGrowthLines(this.bb_scatChart as IGrowthLines);
                 this.QRoNWw30Ic(this.bb_scatChart as IGrowthLines);
             }
             if (this.bb_scatChart is IBarComparisonLines)
             {
-                this.qRQNMi94LD(this.bb_scatChart as IBarComparisonLines);
+                this.WriteBarComparisonLines(this.bb_scatChart as IBarComparisonLines);
                 this.VdwNC4nOoa(this.bb_scatChart as IBarComparisonLines);
             }
             if (this.bb_scatChart is ISegmentComparisonLines)
             {
-                this.uiLN1TxZOR(this.bb_scatChart as ISegmentComparisonLines);
+                this.WriteSegmentComparisonLines(this.bb_scatChart as ISegmentComparisonLines);
                 this.FIPNHsI0sR(this.bb_scatChart as ISegmentComparisonLines);
             }
 
@@ -354,17 +354,17 @@ namespace ChartFactory
             // nothing, so a reader must not expect its settings back.
             if ((this.O279qccwlxLKN3bvBk8(this.bb_scatChart) != null) && this.bb_scatChart.Legend.Visible)
             {
-                this.ynPSHkUIju(this.ipiJUTkX2lbDOsgNUAc(this.bb_scatChart), this.bb_scatChart.Legend);
+                this.Legend(this.bb_scatChart.ChartType, this.bb_scatChart.Legend);
             }
             BubbleChartPolicy bubblePolicy = this.bb_scatChart as BubbleChartPolicy;
             if (bubblePolicy != null)
             {
-                this.fj3N0LYfUQ(bubblePolicy.ReferenceBubble);
+                this.WriteAndSaveRefBubble(bubblePolicy.ReferenceBubble);
             }
             IQuadrantLines quadrantLines = this.bb_scatChart as IQuadrantLines;
             if (quadrantLines != null)
             {
-                this.S6TNxkRlK2(quadrantLines);
+                this.WriteQuadrantLinesToFile(quadrantLines);
             }
 
             // A null ChartBorder writes no border element at all.
@@ -375,7 +375,7 @@ namespace ChartFactory
                 // in the output, in that order.
                 if (!(this.bb_scatChart is XYChartPolicy) && this.bb_scatChart.ChartBorder.IsCustom)
                 {
-                    this.JcrNIx2Vh1(this.bb_scatChart.ChartBorder);
+                    this.SaveBorder(this.bb_scatChart.ChartBorder);
                 }
                 this.xmlWriter.WriteStartElement(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116684));
                 // The border width is stored in HiMetrics and the style as its enum integer, so
@@ -386,8 +386,8 @@ namespace ChartFactory
                 {
                     // Custom borders also save the default border colour, so the change can be
                     // compared against it when read back.
-                    this.IcfJiRsVS4(this.bb_scatChart.DefaultCharBorderColor, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116760));
-                    this.JcrNIx2Vh1((WizBorder)this.qYcg6pceV1m5XOD4yIp(this.bb_scatChart));
+                    this.WriteColor(this.bb_scatChart.DefaultCharBorderColor, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116760));
+                    this.SaveBorder(this.bb_scatChart.ChartBorder);
                 }
                 this.xmlWriter.WriteEndElement();
             }
@@ -395,11 +395,11 @@ namespace ChartFactory
             IGrowthShare growthShare = this.bb_scatChart as IGrowthShare;
             if (growthShare != null)
             {
-                this.UgpNADSMfu(growthShare);
+                this.SerializeAxis(growthShare);
             }
             if (this.bb_scatChart is INormativeBand)
             {
-                this.GCMNikJwFJ(this.bb_scatChart as INormativeBand);
+                this.WriteNormativeBandToFile(this.bb_scatChart as INormativeBand);
             }
             IGrandTotal grandTotal = this.bb_scatChart as IGrandTotal;
             if (grandTotal != null)
@@ -409,11 +409,11 @@ namespace ChartFactory
             IBarTotals barTotals = this.bb_scatChart as IBarTotals;
             if (barTotals != null)
             {
-                this.YCMNegh2Q9(barTotals);
+                this.SaveBarTotalsProperties(barTotals);
             }
             if (this.bb_scatChart is BubbleChartPolicy)
             {
-                this.EJLNzXm1Cs(this.bb_scatChart as BubbleChartPolicy);
+                this.WriteBubbleDataSets(this.bb_scatChart as BubbleChartPolicy);
             }
             // This closes the element opened at the start of the method. It relies on every nested
             // start above having been closed by its own end call.

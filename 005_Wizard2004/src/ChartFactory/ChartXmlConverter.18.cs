@@ -230,7 +230,7 @@ namespace ChartFactory
                     XPathNodeIterator seriesTextIter = chartAreasIter.Current.Select(EncodedStrings.Get(117940));
                     if (seriesTextIter.MoveNext() && seriesTextIter.Current != null)
                     {
-                        SetNumberFormatSettings(segmentValues.SegmentNumberFormat, seriesTextIter.Current);
+                        ReadFormatProperties(segmentValues.SegmentNumberFormat, seriesTextIter.Current);
                     }
 
                     seriesTextIter = chartAreasIter.Current.Select(EncodedStrings.Get(117974));
@@ -238,7 +238,7 @@ namespace ChartFactory
                     {
                         if (seriesTextIter.Current != null)
                         {
-                            SetNumberFormatSettings(segmentValues.SegmentY2NumberFormat, seriesTextIter.Current);
+                            ReadFormatProperties(segmentValues.SegmentY2NumberFormat, seriesTextIter.Current);
                         }
                     }
 
@@ -249,7 +249,7 @@ namespace ChartFactory
                         {
                             if (seriesTextIter.Current != null)
                             {
-                                SetNumberFormatSettings(seriesAsNetLine.NetLineFormat, seriesTextIter.Current);
+                                ReadFormatProperties(seriesAsNetLine.NetLineFormat, seriesTextIter.Current);
                             }
                             else
                             {
@@ -265,7 +265,7 @@ namespace ChartFactory
                         {
                             if (seriesTextIter.Current != null)
                             {
-                                SetNumberFormatSettings(seriesAsNetLine.NetLineY2Format, seriesTextIter.Current);
+                                ReadFormatProperties(seriesAsNetLine.NetLineY2Format, seriesTextIter.Current);
                             }
                             else
                             {
@@ -283,7 +283,7 @@ namespace ChartFactory
                         {
                             if (seriesTextIter.Current != null)
                             {
-                                SetNumberFormatSettings(lineChart.LineSeriesNumberFormat, seriesTextIter.Current);
+                                ReadFormatProperties(lineChart.LineSeriesNumberFormat, seriesTextIter.Current);
                             }
                             else
                             {
@@ -298,7 +298,7 @@ namespace ChartFactory
                         {
                             if (seriesTextIter.Current != null)
                             {
-                                SetNumberFormatSettings(lineChart.LineSeriesY2NumberFormat, seriesTextIter.Current);
+                                ReadFormatProperties(lineChart.LineSeriesY2NumberFormat, seriesTextIter.Current);
                             }
                             else
                             {
@@ -316,7 +316,7 @@ namespace ChartFactory
                     {
                         if (seriesTextIter.Current != null)
                         {
-                            SetNumberFormatSettings(segmentValues.SegmentPercentFormat, seriesTextIter.Current);
+                            ReadFormatProperties(segmentValues.SegmentPercentFormat, seriesTextIter.Current);
                         }
                     }
                     else if (segmentValues.SegmentNumberFormat.ShowAsPercentage && ModifiedBefore(9, 2))
@@ -347,7 +347,7 @@ namespace ChartFactory
                     {
                         if (seriesTextIter.Current != null)
                         {
-                            SetNumberFormatSettings(segmentValues.SegmentY2PercentFormat, seriesTextIter.Current);
+                            ReadFormatProperties(segmentValues.SegmentY2PercentFormat, seriesTextIter.Current);
                         }
                         else
                         {

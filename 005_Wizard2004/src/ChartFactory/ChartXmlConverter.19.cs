@@ -87,7 +87,7 @@ namespace ChartFactory
 				iter = v.Select( "SegmentBorderColor" ) ;
 				if ( iter.MoveNext() )
 				{
-					WizColor wizColor = AssignWizColorFromXml( iter.Current, "Color" ) ;
+					WizColor wizColor = ReadColor( iter.Current, "Color" ) ;
 					if ( wizColor != null )
 						bb_scatChart.SegmentBorderColor = (WizColor)wizColor.Clone() ;
 
@@ -95,7 +95,7 @@ namespace ChartFactory
 					// is stored.
 					bb_scatChart.DefaultSegmentBorderColor = (WizColor)bb_scatChart.SegmentBorderColor.Clone() ;
 
-					wizColor = AssignWizColorFromXml( iter.Current, "DefaultColor" ) ;
+					wizColor = ReadColor( iter.Current, "DefaultColor" ) ;
 					if ( wizColor != null )
 						bb_scatChart.DefaultSegmentBorderColor = (WizColor)wizColor.Clone() ;
 				}
@@ -419,7 +419,7 @@ namespace ChartFactory
 			if ( iter != null && iter.Count > 0 && iter.MoveNext() )
 			{
 				sChartBorderWidth = iter.Current.GetAttribute( "Width", string.Empty ) ;
-				WizColor borderColor = AssignWizColorFromXml( iter.Current, "Color" ) ;
+				WizColor borderColor = ReadColor( iter.Current, "Color" ) ;
 
 				// Without a stored colour, the default border colour falls back to the chart-lines
 				// border colour.
@@ -465,7 +465,7 @@ namespace ChartFactory
 			if ( this.IsLoadingCancelled() )
 				return ;
 
-			this.ReportLoadingStep( "Lines" ) ;
+			this.ReportProgress( "Lines" ) ;
 
 			iter = navigator.Select( "AttributesAttachedToLines/AssociatedLine" ) ;
 			bool updateChartObjects = false ;
@@ -486,7 +486,7 @@ namespace ChartFactory
 			if ( this.IsLoadingCancelled() )
 				return ;
 
-			this.ReportLoadingStep( "Bars" ) ;
+			this.ReportProgress( "Bars" ) ;
 
 			iter = navigator.Select( "AttributesAttachedToBars" ) ;
 			iter.MoveNext() ;
@@ -514,7 +514,7 @@ namespace ChartFactory
 			if ( this.IsLoadingCancelled() )
 				return ;
 
-			this.ReportLoadingStep( "Chart" ) ;
+			this.ReportProgress( "Chart" ) ;
 
 			// Recalculates before segment attributes are applied, since those look up the series
 			// and segments that the calculation produces.
@@ -525,7 +525,7 @@ namespace ChartFactory
 			iter = navigator.Select( "ChartPolicyCharacteristics/SegmentBaseColor" ) ;
 			if ( iter.MoveNext() )
 			{
-				WizColor wizColor = AssignWizColorFromXml( iter.Current, "Name" ) ;
+				WizColor wizColor = ReadColor( iter.Current, "Name" ) ;
 				if ( wizColor != null )
 				{
 					// New feature:  This will be the new chart-wide base color
@@ -557,7 +557,7 @@ namespace ChartFactory
 			if ( this.IsLoadingCancelled() )
 				return ;
 
-			this.ReportLoadingStep( "Segments" ) ;
+			this.ReportProgress( "Segments" ) ;
 
 			iter = navigator.Select( "AttributesAttachedToSegments/SeriesSortOrder" ) ;
 			iter.MoveNext() ;
@@ -700,7 +700,7 @@ namespace ChartFactory
 			if ( this.IsLoadingCancelled() )
 				return ;
 
-			this.ReportLoadingStep( "Options" ) ;
+			this.ReportProgress( "Options" ) ;
 
 			iter = navigator.Select( "ExternalAttributes/ChartProperties" ) ;
 			iter.MoveNext() ;
@@ -853,7 +853,7 @@ namespace ChartFactory
 			if ( this.IsLoadingCancelled() )
 				return ;
 
-			this.ReportLoadingStep( "Layout" ) ;
+			this.ReportProgress( "Layout" ) ;
 
 			// Runs last, so that the layout is applied after the legend and other elements have
 			// changed the chart's size.

@@ -310,7 +310,7 @@ namespace ChartFactory
                 averageLineElement.Select(string.Format(StringDecoder.Decode(124084), LabelTypeEnum.Average_Line_Label));
             if (labelTextIterator.MoveNext())
             {
-                LoadLabelText(averageLine.Label, labelTextIterator.Current);
+                InitializeGenericLabelFromXPath(averageLine.Label, labelTextIterator.Current);
             }
         }
 
@@ -350,11 +350,11 @@ namespace ChartFactory
                 // implements the matching axis interface.
                 if (averageLine.YAxis.IsX2orY2())
                 {
-                    WriteChildIfNotEquivalent(averageLine.ValueNumberFormat, (chart as ILinearY2Axis).Y2Axis.NumberFormat, StringDecoder.Decode(124384));
+                    WriteNumberFormat(averageLine.ValueNumberFormat, (chart as ILinearY2Axis).Y2Axis.NumberFormat, StringDecoder.Decode(124384));
                 }
                 else
                 {
-                    WriteChildIfNotEquivalent(averageLine.ValueNumberFormat,
+                    WriteNumberFormat(averageLine.ValueNumberFormat,
                         (chart as ILinearYAxis).YAxis.NumberFormat, StringDecoder.Decode(124412));
                 }
             }
@@ -509,7 +509,7 @@ namespace ChartFactory
                 verticalLineElement.Select(string.Format(StringDecoder.Decode(124962), LabelTypeEnum.Vertical_Line_Label));
             if (labelTextIterator.MoveNext())
             {
-                LoadLabelText(verticalLine.Label, labelTextIterator.Current);
+                InitializeGenericLabelFromXPath(verticalLine.Label, labelTextIterator.Current);
             }
         }
     }

@@ -32,7 +32,7 @@ namespace ChartFactory
             WriteVerticalLineStyle(constLine);
             // The label is tagged Vertical_Line_Label so it can be picked out among the labels on
             // load.
-            WriteLabel(LabelTypeEnum.Vertical_Line_Label.ToString(), constLine.Label);
+            ExportLabel(LabelTypeEnum.Vertical_Line_Label.ToString(), constLine.Label);
             xmlWriter.WriteEndElement();
         }
 
@@ -70,7 +70,7 @@ namespace ChartFactory
                 vertLine.Value = XmlConvert.ToDouble(attLabel);
             }
 
-            WizColor bubbleColor = GetWizColorFromXmlColor(node, Res.GetString(125422));
+            WizColor bubbleColor = ReadColor(node, Res.GetString(125422));
             // A colour found in the file is stored as custom. Otherwise the default colour is
             // applied and marked as not custom, so a later save leaves it out.
             if (bubbleColor != null)
@@ -94,7 +94,7 @@ namespace ChartFactory
             // to defaults. The border child is written only when the border is custom.
             if (iter.MoveNext())
             {
-                WizColor borderColor = GetWizColorFromXmlColor((XPathNavigator)iter.Current, Res.GetString(125470));
+                WizColor borderColor = ReadColor((XPathNavigator)iter.Current, Res.GetString(125470));
                 if (borderColor != null)
                     vertLine.SetBubbleBorderColor(borderColor, true);
                 else
@@ -161,7 +161,7 @@ namespace ChartFactory
                 // GetByDisplayOrderUI.
                 xmlWriter.WriteAttributeString(Res.GetString(126006), XmlConvert.ToString(bubble.GetBubblePattern().DisplayOrderUI));
             }
-            WriteLabel(LabelTypeEnum.Reference_Bubble_Label.ToString(), bubble.Label);
+            ExportLabel(LabelTypeEnum.Reference_Bubble_Label.ToString(), bubble.Label);
 
             // The border child element is emitted only for a custom border, so the loader's
             // defaults are used otherwise.

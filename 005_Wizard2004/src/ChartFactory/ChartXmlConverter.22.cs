@@ -89,7 +89,7 @@ namespace ChartFactory
 			NumberFormat numberFormat = ChartComponentFactory.RegressionLinesValuesNumberFormat;
 			if ( xPathNodeIterator.MoveNext() && xPathNodeIterator.Current != null )
 			{
-				DeserializeNumberFormat( numberFormat, xPathNodeIterator.Current );
+				ReadFormatProperties( numberFormat, xPathNodeIterator.Current );
 			}
 			// Assigned whether or not the element was found, which replaces any format the policy
 			// already held.
@@ -105,7 +105,7 @@ namespace ChartFactory
 			xmlWriter.WriteAttributeString( "showLabels", XmlConvert.ToString( line.ShowLabels ) );
 			if ( line.LineStyleInfo.IsColorCustom )
 			{
-				WriteColorToAttribute( line.LineStyleInfo.Color, "color" );
+				WriteColor( line.LineStyleInfo.Color, "color" );
 			}
 			if ( line.LineStyleInfo.IsCustom )
 			{
@@ -115,10 +115,10 @@ namespace ChartFactory
 				// width and falls back to widthInHiMetrics only when width is absent.
 				xmlWriter.WriteAttributeString( "widthInHiMetrics", XmlConvert.ToString( Conv.ToHiMetrics( line.LineStyleInfo.Width ) ) );
 			}
-			SerializeChartLabel( "labelIntercept", line.LabelIntercept );
-			SerializeChartLabel( "labelEquation", line.LabelEquation );
-			SerializeChartLabel( "labelR2", line.LabelR2 );
-			SerializeChartLabel( "labelSlope", line.LabelSlope );
+			ExportLabel( "labelIntercept", line.LabelIntercept );
+			ExportLabel( "labelEquation", line.LabelEquation );
+			ExportLabel( "labelR2", line.LabelR2 );
+			ExportLabel( "labelSlope", line.LabelSlope );
 			xmlWriter.WriteEndElement();
 		}
 
@@ -144,7 +144,7 @@ namespace ChartFactory
 			}
 			// A color attribute marks the color as custom, the same condition under which the
 			// writer emitted it.
-			WizColor wizColor = ReadColorFromAttributeValue( child, "color" );
+			WizColor wizColor = ReadColor( child, "color" );
 			if ( wizColor != null )
 			{
 				regressionLine.LineStyleInfo.IsColorCustom = true;
@@ -190,22 +190,22 @@ namespace ChartFactory
 			xPathNodeIterator = (XPathNodeIterator)child.Evaluate( "labelIntercept" );
 			if ( xPathNodeIterator.MoveNext() )
 			{
-				DeserializeChartLabel( regressionLine.LabelIntercept, xPathNodeIterator.Current );
+				InitializeGenericLabelFromXPath( regressionLine.LabelIntercept, xPathNodeIterator.Current );
 			}
 			xPathNodeIterator = child.Select( "labelEquation" );
 			if ( xPathNodeIterator.MoveNext() )
 			{
-				DeserializeChartLabel( regressionLine.LabelEquation, xPathNodeIterator.Current );
+				InitializeGenericLabelFromXPath( regressionLine.LabelEquation, xPathNodeIterator.Current );
 			}
 			xPathNodeIterator = child.Select( "labelR2" );
 			if ( xPathNodeIterator.MoveNext() )
 			{
-				DeserializeChartLabel( regressionLine.LabelR2, xPathNodeIterator.Current );
+				InitializeGenericLabelFromXPath( regressionLine.LabelR2, xPathNodeIterator.Current );
 			}
 			xPathNodeIterator = child.Select( "labelSlope" );
 			if ( xPathNodeIterator.MoveNext() )
 			{
-				DeserializeChartLabel( regressionLine.LabelSlope, xPathNodeIterator.Current );
+				InitializeGenericLabelFromXPath( regressionLine.LabelSlope, xPathNodeIterator.Current );
 			}
 		}
 
@@ -221,7 +221,7 @@ namespace ChartFactory
 			}
 			if ( line.SeriesStyle.IsColorCustom )
 			{
-				WriteColorToAttribute( line.SeriesStyle.Color, "color" );
+				WriteColor( line.SeriesStyle.Color, "color" );
 			}
 			// markerSize and markerType are written together; the reader marks the marker style
 			// custom if either is present.
@@ -259,7 +259,7 @@ namespace ChartFactory
 			{
 				line.ShowConnectionLine = XmlConvert.ToBoolean( attribute );
 			}
-			WizColor wizColor = ReadColorFromAttributeValue( node, "color" );
+			WizColor wizColor = ReadColor( node, "color" );
 			if ( wizColor != null )
 			{
 				line.SeriesStyle.IsColorCustom = true;

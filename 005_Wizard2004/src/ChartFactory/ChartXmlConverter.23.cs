@@ -74,7 +74,7 @@ namespace ChartFactory
             xmlWriter.WriteAttributeString(aKSnnkD6RI(129794), dataSet.Name);
             if (dataSet.AreaStyle.IsColorCustom)
             {
-                IcfJiRsVS4(dataSet.AreaStyle.Color, aKSnnkD6RI(129804));
+                WriteColor(dataSet.AreaStyle.Color, aKSnnkD6RI(129804));
             }
             if (dataSet.AreaStyle.IsPatternCustom)
             {
@@ -85,7 +85,7 @@ namespace ChartFactory
             }
             if (dataSet.AreaStyle.Border.IsCustom)
             {
-                JcrNIx2Vh1(dataSet.AreaStyle.Border);
+                SaveBorder(dataSet.AreaStyle.Border);
             }
             xmlWriter.WriteEndElement();
         }
@@ -152,7 +152,7 @@ namespace ChartFactory
             // ReadGanttChart reads the start and end dates only in that case.
             if (!gc.UseAutoDateRange)
             {
-                xmlWriter.WriteAttributeString(aKSnnkD6RI(130070), (string)O0kBCQR6CrUrhZe2O5t(gc.UseAutoDateRange));
+                xmlWriter.WriteAttributeString(aKSnnkD6RI(130070), (string)SaveBoolAsString(gc.UseAutoDateRange));
                 xmlWriter.WriteAttributeString(aKSnnkD6RI(130106), XmlConvert.ToString(gc.RangeStartDate));
                 xmlWriter.WriteAttributeString(aKSnnkD6RI(130138), XmlConvert.ToString(gc.RangeEndDate));
             }
@@ -161,11 +161,11 @@ namespace ChartFactory
             // or None, so omitting them round-trips.
             if (gc.DisplayTaskDataAreaGridlines)
             {
-                xmlWriter.WriteAttributeString(aKSnnkD6RI(130206), (string)O0kBCQR6CrUrhZe2O5t(gc.DisplayTaskDataAreaGridlines));
+                xmlWriter.WriteAttributeString(aKSnnkD6RI(130206), (string)SaveBoolAsString(gc.DisplayTaskDataAreaGridlines));
             }
             if (gc.DisplayResourceDataAreaGridlines)
             {
-                xmlWriter.WriteAttributeString(aKSnnkD6RI(130266), (string)O0kBCQR6CrUrhZe2O5t(gc.DisplayResourceDataAreaGridlines));
+                xmlWriter.WriteAttributeString(aKSnnkD6RI(130266), (string)SaveBoolAsString(gc.DisplayResourceDataAreaGridlines));
             }
             if (gc.DisplayHorizTimelineDataAreaGridlines)
             {
@@ -173,26 +173,26 @@ namespace ChartFactory
             }
             if ((int)uONUo5IKuHMSn2QCgsS(gc) != 0)
             {
-                iKQOS9Rrkp9bsAyHs77(xmlWriter, aKSnnkD6RI(130412), XmlConvert.ToString((int)gc.DisplayVertTimelineDataAreaGridlines));
+                WriteAttributeEncodedString(xmlWriter, aKSnnkD6RI(130412), XmlConvert.ToString((int)gc.DisplayVertTimelineDataAreaGridlines));
             }
-            xmlWriter.WriteAttributeString(aKSnnkD6RI(130488), (string)oCQCZIRnBTt2NWxXo4j((int)gc.ShadingType));
-            iKQOS9Rrkp9bsAyHs77(xmlWriter, aKSnnkD6RI(130514), XmlConvert.ToString((int)B8SLjeIxoFpmvhiRJYk(gc)));
+            xmlWriter.WriteAttributeString(aKSnnkD6RI(130488), (string)IntToXml((int)gc.ShadingType));
+            WriteAttributeEncodedString(xmlWriter, aKSnnkD6RI(130514), XmlConvert.ToString((int)B8SLjeIxoFpmvhiRJYk(gc)));
             if (Sd71DDIv0H501Htbduy(gc.FitTestTable))
             {
                 xmlWriter.WriteAttributeString(aKSnnkD6RI(130552), XmlConvert.ToString(gc.FitTestTable.Locked));
             }
             LabelTypeEnum labelType = gc.TaskTitleLabel.LabelType;
-            kY2Saw2g9Z(labelType.ToString(), gc.TaskTitleLabel);
+            ExportLabel(labelType.ToString(), gc.TaskTitleLabel);
             int resourceIndex = 0;
             // Exactly two resource columns, indexes 0 and 1, are always written, so
             // ResourcesAlignment and ResourceTitleLabels must hold at least two entries.
             while (resourceIndex < 2)
             {
                 xmlWriter.WriteStartElement(aKSnnkD6RI(130592));
-                iKQOS9Rrkp9bsAyHs77(xmlWriter, aKSnnkD6RI(130624), XmlConvert.ToString(resourceIndex));
+                WriteAttributeEncodedString(xmlWriter, aKSnnkD6RI(130624), XmlConvert.ToString(resourceIndex));
                 xmlWriter.WriteAttributeString(aKSnnkD6RI(130632), XmlConvert.ToString((int)gc.ResourcesAlignment[resourceIndex]));
                 labelType = gc.ResourceTitleLabels[resourceIndex].LabelType;
-                kY2Saw2g9Z(labelType.ToString(), gc.ResourceTitleLabels[resourceIndex]);
+                ExportLabel(labelType.ToString(), gc.ResourceTitleLabels[resourceIndex]);
                 xmlWriter.WriteEndElement();
                 resourceIndex++;
             }
@@ -281,7 +281,7 @@ namespace ChartFactory
             XPathNodeIterator taskTitleNodes = chartNodes.Current.Select(string.Format(aKSnnkD6RI(131824), Wizard2004.LabelTypeEnum.Tasks_Title_Label.ToString()));
             if (taskTitleNodes.MoveNext())
             {
-                yXIS2ndDbD(gc.TaskTitleLabel, (XPathNavigator)YP0r8uNINh70l1PItEd(taskTitleNodes));
+                InitializeGenericLabelFromXPath(gc.TaskTitleLabel, (XPathNavigator)YP0r8uNINh70l1PItEd(taskTitleNodes));
             }
             XPathNodeIterator resourceNodes = chartNodes.Current.Select(aKSnnkD6RI(131860));
             while (resourceNodes.MoveNext())
@@ -301,7 +301,7 @@ namespace ChartFactory
                     continue;
                 }
                 IWizLabel label = gc.ResourceTitleLabels[resourceIndex];
-                yXIS2ndDbD(label, (XPathNavigator)YP0r8uNINh70l1PItEd(labelNodes));
+                InitializeGenericLabelFromXPath(label, (XPathNavigator)YP0r8uNINh70l1PItEd(labelNodes));
             }
             XPathNodeIterator parameterNodes = chartNodes.Current.Select(aKSnnkD6RI(131936));
             // The lock state just read is saved, the table unlocked so parameter sets can be

@@ -29,13 +29,13 @@ namespace ChartFactory
 			}
 
 			LabelTypeEnum labelType = task.TaskLabel.LabelType;
-			this.LabelToXml(labelType.ToString(), task.TaskLabel);
+			this.ExportLabel(labelType.ToString(), task.TaskLabel);
 			for (int a = 0; a < task.Resources.Length; a ++)
 			{
 				Resource r = task.Resources[a];
 				// Resource labels are written as "Resource_Label0", "Resource_Label1" and so on,
 				// while TasksFromXml looks for "Prep_Label" and "Serv_Label".
-				LabelToXml("Resource_Label" + a.ToString(), r.Label);
+				ExportLabel("Resource_Label" + a.ToString(), r.Label);
 			}
 			for (int x = 0; x < task.Occurrences.Values.Count; ++x)
 			{
@@ -69,20 +69,20 @@ namespace ChartFactory
 
 			XPathNodeIterator labels = htPath.Select("label[@type='" + LabelTypeEnum.Task_Label + "']");
 			if (labels.MoveNext())
-				StandardFromXml(task.TaskLabel, labels.Current);
+				InitializeGenericLabelFromXPath(task.TaskLabel, labels.Current);
 
 			XPathNodeIterator labels1 = htPath.Select("label[@type='Prep_Label']");
 			if (labels1.MoveNext())
 			{
 				// Reading these labels assumes the task has at least one resource, and at least
 				// two for the "Serv_Label" below.
-				StandardFromXml(task.Resources[0].Label
+				InitializeGenericLabelFromXPath(task.Resources[0].Label
 					, labels1.Current);
 			}
 			XPathNodeIterator labels2 = htPath.Select("label[@type='Serv_Label']");
 
 			if (labels2.MoveNext())
-				StandardFromXml(task.Resources[1].Label, labels2.Current);
+				InitializeGenericLabelFromXPath(task.Resources[1].Label, labels2.Current);
 
 			XPathNodeIterator occurrences = htPath.Select("event");
 			while (occurrences.MoveNext())
@@ -109,7 +109,7 @@ namespace ChartFactory
 				this.xmlWriter.WriteAttributeString("index", index.ToString());
 				if (p.BackgroundColor != null)
 					this.ColorStylesToXml(p.BackgroundColor, "period_color");
-				this.LabelToXml(((IWizLabel)p.Label).LabelType.ToString(), p.Label);
+				this.ExportLabel(((IWizLabel)p.Label).LabelType.ToString(), p.Label);
 				this.xmlWriter.WriteEndElement();
 			}
 		}
@@ -130,7 +130,7 @@ namespace ChartFactory
 					gc.CustomShadingPeriod = occ;
 				XPathNodeIterator labels = htPath.Select( "label[@type='"+LabelTypeEnum.Time_Period_Label+"']");
 				if (labels.MoveNext())
-					StandardFromXml(occ.Label, labels.Current);
+					InitializeGenericLabelFromXPath(occ.Label, labels.Current);
 			}
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -220,9 +220,9 @@ namespace ChartFactory
 			// The date is written as its raw Value; when read back, it is rebuilt as an absolute
 			// or relative date depending on the chart type.
 			xmlWriter.WriteAttributeString("date", XmlConvert.ToString(d.Date.Value));
-			LineStylesToXml(d.TimeLineStyle);
-			MarkerStylesToXml(0, d.StartMarkerStyle);
-			MarkerStylesToXml(1, d.EndMarkerStyle);
+			ExportLineStyle(d.TimeLineStyle);
+			ExportMarkerStyle(0, d.StartMarkerStyle);
+			ExportMarkerStyle(1, d.EndMarkerStyle);
 			xmlWriter.WriteEndElement();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -239,9 +239,9 @@ namespace ChartFactory
 					line.Date = new WizDateAbsolute(num, null);
 				else
 					line.Date = new WizDateRelative(num);
-			MarkerStylesFromXml(htPath, 0, line.StartMarkerStyle);
-			MarkerStylesFromXml(htPath, 1, line.EndMarkerStyle);
-			LineStylesFromXml(line.TimeLineStyle, htPath);
+			ImportMarkerStyle(htPath, 0, line.StartMarkerStyle);
+			ImportMarkerStyle(htPath, 1, line.EndMarkerStyle);
+			ImportLineStyle(line.TimeLineStyle, htPath);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -253,7 +253,7 @@ namespace ChartFactory
 			// the task's occurrences.
 			xmlWriter.WriteAttributeString("data_label", dataLabel);
 
-			this.LineStylesToXml(t.TimeLineStyle);
+			this.ExportLineStyle(t.TimeLineStyle);
 
 			// Visibility flags are written only when true; the reader treats a missing flag as
 			// false.
@@ -265,13 +265,13 @@ namespace ChartFactory
 				xmlWriter.WriteAttributeString("duration", XmlConvert.ToString(true));
 			if (t.CustomLabel.Visible)
 				xmlWriter.WriteAttributeString("custom_label", (string)XmlConvert.ToString(true));
-			this.StringVisibleToXml(t.EndDateLabel.LabelType.ToString(), (IWizLabel)t.EndDateLabel);
-			this.StringVisibleToXml(t.DurationLabel.LabelType.ToString(), t.DurationLabel);
-			this.StringVisibleToXml(t.StartDateLabel.LabelType.ToString(), (IWizLabel)t.StartDateLabel);
+			this.ExportLabel(t.EndDateLabel.LabelType.ToString(), (IWizLabel)t.EndDateLabel);
+			this.ExportLabel(t.DurationLabel.LabelType.ToString(), t.DurationLabel);
+			this.ExportLabel(t.StartDateLabel.LabelType.ToString(), (IWizLabel)t.StartDateLabel);
 
-			StringVisibleToXml(((IWizLabel)t.CustomLabel).LabelType.ToString(), t.CustomLabel);
-			this.MarkerStylesToXml(0, t.StartMarkerStyle);
-			this.MarkerStylesToXml(1, t.EndMarkerStyle);
+			ExportLabel(((IWizLabel)t.CustomLabel).LabelType.ToString(), t.CustomLabel);
+			this.ExportMarkerStyle(0, t.StartMarkerStyle);
+			this.ExportMarkerStyle(1, t.EndMarkerStyle);
 			xmlWriter.WriteEndElement();
 		}
 
@@ -286,9 +286,9 @@ namespace ChartFactory
 			if (line == null)
 				return;
 
-			MarkerStylesFromXml(htPath, 0, line.StartMarkerStyle);
-			MarkerStylesFromXml(htPath, 1, line.EndMarkerStyle);
-			LineStylesFromXml(line.TimeLineStyle, htPath);
+			ImportMarkerStyle(htPath, 0, line.StartMarkerStyle);
+			ImportMarkerStyle(htPath, 1, line.EndMarkerStyle);
+			ImportLineStyle(line.TimeLineStyle, htPath);
 			// A custom line colour is copied onto both markers after the stored marker styles are
 			// read, so it overrides any marker colour read from the file.
 			if (line.TimeLineStyle.IsColorCustom)
@@ -300,10 +300,10 @@ namespace ChartFactory
 			line.DurationLabel.Visible = att.Get<bool>("duration", false);
 			line.StartDateLabel.Visible = att.Get<bool>("start_date", false);
 			line.CustomLabel.Visible = att.Get<bool>("custom_label", false);
-			LabelFromXml(htPath, line.StartDateLabel, LabelTypeEnum.Start_Date);
-			LabelFromXml(htPath, line.CustomLabel, LabelTypeEnum.TimeLine_Label);
-			LabelFromXml(htPath, line.EndDateLabel, LabelTypeEnum.End_Date);
-			LabelFromXml(htPath, line.DurationLabel, LabelTypeEnum.Duration_Label);
+			ImportLabel(htPath, line.StartDateLabel, LabelTypeEnum.Start_Date);
+			ImportLabel(htPath, line.CustomLabel, LabelTypeEnum.TimeLine_Label);
+			ImportLabel(htPath, line.EndDateLabel, LabelTypeEnum.End_Date);
+			ImportLabel(htPath, line.DurationLabel, LabelTypeEnum.Duration_Label);
 		}
 	}
 }

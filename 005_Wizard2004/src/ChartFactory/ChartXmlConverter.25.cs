@@ -74,7 +74,7 @@ namespace ChartFactory
                 xmlWriter.WriteAttributeString("Size", XmlConvert.ToString(settings.Size));
             }
             if (settings.IsColorCustom)
-                ExportColor(settings.Color, "Color");
+                WriteColor(settings.Color, "Color");
 
             xmlWriter.WriteEndElement();
         }
@@ -106,7 +106,7 @@ namespace ChartFactory
                 }
             }
             catch { }
-            WizColor nodeColor = ImportColor(markers.Current, "Color");
+            WizColor nodeColor = ReadColor(markers.Current, "Color");
             if (nodeColor != null)
                 setting.SetColor(nodeColor, true);
 
@@ -124,13 +124,13 @@ namespace ChartFactory
                     xmlWriter.WriteAttributeString("Weight", XmlConvert.ToString(ls.Width));
             }
             if (ls.IsColorCustom)
-                ExportColor(ls.Color, "Color");
+                WriteColor(ls.Color, "Color");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ImportLineStyle(DataLineStyle ls, XPathNavigator xml)
         {
-            WizColor color = ImportColor(xml, "Color");
+            WizColor color = ReadColor(xml, "Color");
 
             XMLAttributesReader nodeReader = new XMLAttributesReader(xml);
             {
@@ -228,14 +228,14 @@ namespace ChartFactory
             if (!label.ShouldSerialize())
                 return;
 
-            WriteLabel(xmlLabelType, label);
+            ExportLabel(xmlLabelType, label);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExportLabel(string xmlLabelType, IWizLabel label)
         {
             if (label.Visible && label.ShouldSerialize())
-                WriteLabel(xmlLabelType, label);
+                ExportLabel(xmlLabelType, label);
         }
     }
 }

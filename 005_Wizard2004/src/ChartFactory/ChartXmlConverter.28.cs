@@ -159,7 +159,7 @@ namespace ChartFactory
 			{
 				// The label text is set before the stored styling is applied to the label.
 				axis.SetLabelText();
-				this.ApplyStreamPropToLabel(axis.Label, xpathIterator_2.Current);
+				this.InitializeGenericLabelFromXPath(axis.Label, xpathIterator_2.Current);
 			}
 			// Tick labels are matched by position to elements named t0, t1, and so on. Ticks
 			// without a label are skipped, and so are ticks with no matching element.
@@ -172,7 +172,7 @@ namespace ChartFactory
 					System.Xml.XPath.XPathNodeIterator tickIterator = axisNavigator.Select(string.Format("{0}", tickName));
 					if (tickIterator.MoveNext())
 					{
-						this.ApplyStreamPropToLabel(tickLabel, tickIterator.Current);
+						this.InitializeGenericLabelFromXPath(tickLabel, tickIterator.Current);
 					}
 				}
 			}

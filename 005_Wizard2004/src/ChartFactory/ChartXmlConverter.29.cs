@@ -223,7 +223,7 @@ namespace ChartFactory
                 if (linearAxis.AreGridLinesAvailable())
                 {
                     xmlWriter.WriteAttributeString("AreGridLinesVisible", XmlConvert.ToString(linearAxis.IsGridLinesVisible));
-                    WriteLineStyle(linearAxis.GridLinesStyle, xmlWriter, "AxisGridlinesLineStyle");
+                    ApplyStreamPropToLine(linearAxis.GridLinesStyle, xmlWriter, "AxisGridlinesLineStyle");
                 }
 
                 // This writes nothing when the format equals the default axis format.
@@ -280,7 +280,7 @@ namespace ChartFactory
                 }
             }
 
-            WriteLineStyle(axis.AxisLineStyle, xmlWriter, "AxisLineStyle");
+            ApplyStreamPropToLine(axis.AxisLineStyle, xmlWriter, "AxisLineStyle");
 
             SaveNonVisualComponents("AxisLabel", axis.Label);
 
@@ -370,7 +370,7 @@ namespace ChartFactory
             attribute = node.GetAttribute("ThousandsSeparator", string.Empty);
             if (attribute != string.Empty)
             {
-                format.ShowThousandSeparator = StringToBool(attribute);
+                format.UseThousandSeparator = StringToBool(attribute);
             }
 
             attribute = node.GetAttribute("DecimalPlaces", string.Empty);

@@ -415,7 +415,7 @@ namespace ChartFactory
 			if (this.HandleConvertException())
 				return null;
 
-			this.SetExceptionIterator("Reading Labels");
+			this.SetLoadingStep("Reading Labels");
 			// Stored labels and the global appearance are read only when the theme is not being
 			// refreshed, or when only borders are updated.
 			if (!this.RefreshTheme || Session.UpdateOnlyBorders)
@@ -428,19 +428,19 @@ namespace ChartFactory
 			if (this.HandleConvertException())
 				return null;
 
-			this.SetExceptionIterator("Reading Zone Insets");
+			this.SetLoadingStep("Reading Zone Insets");
 			if (this.chart is BarBubbleScatterChartPolicy)
 				this.ReadZoneInsetSettings(chartIterator.Current);
 
 			if (this.HandleConvertException())
 				return null;
 
-			this.SetExceptionIterator("Reading Axis Info");
+			this.SetLoadingStep("Reading Axis Info");
 
 			if (this.HandleConvertException())
 				return null;
 
-			this.SetExceptionIterator("Load Y Axis");
+			this.SetLoadingStep("Load Y Axis");
 			if (this.chart is BarBubbleScatterChartPolicy)
 			{
 				ILinearYAxis linearY = this.chart as ILinearYAxis;
@@ -474,7 +474,7 @@ namespace ChartFactory
 				if (this.HandleConvertException())
 					return null;
 
-				this.SetExceptionIterator("Layout Chart");
+				this.SetLoadingStep("Layout Chart");
 				if (this.chart is BarBubbleScatterChartPolicy)
 					this.LayoutBarBubbleChart(iterator);
 				else if (this.chart is GanttChartPolicy)
@@ -509,11 +509,11 @@ namespace ChartFactory
 				if (this.HandleConvertException())
 					return null;
 
-				this.SetExceptionIterator("Apply Fonts");
+				this.SetLoadingStep("Apply Fonts");
 				if (this.HandleConvertException())
 					return null;
 
-				this.SetExceptionIterator("Default and Runtime labels");
+				this.SetLoadingStep("Default and Runtime labels");
 				this.chart.LabelManager.RefreshAllLabelsCollection();
 				value = !string.IsNullOrEmpty(this.chart.DefaultFontName) ? this.chart.DefaultFontName : Settings.Current.OutputFontName;
 				this.chart.LabelManager.SetDefaultFontFamily(value, value);
@@ -527,13 +527,13 @@ namespace ChartFactory
 				this.chart.SettingTemporarySize(true);
 			}
 
-			this.SetExceptionIterator("Recalc");
+			this.SetLoadingStep("Recalc");
 			this.chart.RecalculateChart();
 
 			if (this.HandleConvertException())
 				return null;
 
-			this.SetExceptionIterator("Read Chart Data");
+			this.SetLoadingStep("Read Chart Data");
 			// Bar data is loaded after the first recalculation and then needs a second one.
 			if (this.chart is BarChartPolicy)
 			{

@@ -62,7 +62,7 @@ namespace ChartFactory {
                     // The series counts as custom either when the reader reports a custom format
                     // or when the resulting format no longer equals the default. Without a Label
                     // element the flag is left unchanged.
-                    if (this.DeserializeNumberFormat(series.DataTableEntry.NumberFormat, iterator7.Current)) {
+                    if (this.ReadFormatProperties(series.DataTableEntry.NumberFormat, iterator7.Current)) {
                         series.DataTableEntry.IsCustomNumberFormat = true;
                     }
                     else if (!series.DataTableEntry.NumberFormat.Equals(defaultNumberFormat)) {
@@ -110,7 +110,7 @@ namespace ChartFactory {
             }
             ICustomStyle customStyle = series as ICustomStyle;
             if (customStyle != null) {
-                WizColor color = this.ColorFromAttribute(seriesNav, "SegmentColor");
+                WizColor color = this.ReadColor(seriesNav, "SegmentColor");
                 if (color != null) {
                     customStyle.SetColor(color, true);
                 }
@@ -128,7 +128,7 @@ namespace ChartFactory {
             }
             ISeriesLineStyle lineSeriesStyle = series as ISeriesLineStyle;
             if (lineSeriesStyle != null) {
-                WizColor color = this.ColorFromAttribute(seriesNav, "Color");
+                WizColor color = this.ReadColor(seriesNav, "Color");
                 if (color != null) {
                     lineSeriesStyle.SeriesStyle.SetColor(color, true);
                 }
@@ -268,14 +268,14 @@ namespace ChartFactory {
                     // The header label is styled only when the series has a data-table format
                     // other than None.
                     if (series.DataTableFormat != DataTableFormatEnum.None) {
-                        this.DeserializeLabel(series.DataTableEntry.HeaderLabel, iterator.Current);
+                        this.InitializeGenericLabelFromXPath(series.DataTableEntry.HeaderLabel, iterator.Current);
                     }
                 }
                 else if (str == "BarTotalsLabel") {
-                    this.DeserializeLabel(series.DataTableEntry.TotalLabel, iterator.Current);
+                    this.InitializeGenericLabelFromXPath(series.DataTableEntry.TotalLabel, iterator.Current);
                 }
                 else if (str == "SeriesLabel") {
-                    this.DeserializeLabel(series.DataTableEntry.AutoTotalLabel, iterator.Current);
+                    this.InitializeGenericLabelFromXPath(series.DataTableEntry.AutoTotalLabel, iterator.Current);
                 }
                 else if ((str != "HighLabel") && list.ContainsKey(str)) {
                     DataTableEntry.DataTableValueEntry dataTableValueEntry = (DataTableEntry.DataTableValueEntry)list[str];
@@ -288,7 +288,7 @@ namespace ChartFactory {
                         text = series.DataTableEntry.NumberFormat.FormattedString(dataTableValueEntry.Value, true);
                     }
                     CenteredWizLabel label = new CenteredWizLabel(series.DataTableEntry.DataTableLabelType, dataTableValueEntry, text, WizColor.FieldColor, ContentAlignment.MiddleLeft);
-                    this.DeserializeLabel(label, iterator.Current);
+                    this.InitializeGenericLabelFromXPath(label, iterator.Current);
                     dataTableValueEntry.Label = label;
                     // The entry is removed and re-added under the same key, which leaves the list
                     // with exactly one entry for that key.
@@ -356,7 +356,7 @@ namespace ChartFactory {
                     if (seriesLabel.Label.Text == "") {
                         seriesLabel.SetLabelText();
                     }
-                    this.DeserializeLabel(seriesLabel.Label, labelIterator.Current);
+                    this.InitializeGenericLabelFromXPath(seriesLabel.Label, labelIterator.Current);
                 }
             }
             // The method's result is whether any custom font attribute was applied.
@@ -377,7 +377,7 @@ namespace ChartFactory {
                     series.CustomFont.AsianFontName = attribute;
                     flag = true;
                 }
-                WizColor color = this.ColorFromAttribute(iterator.Current, "Color");
+                WizColor color = this.ReadColor(iterator.Current, "Color");
                 if (color != null) {
                     series.CustomFont.Color = color;
                     flag = true;

@@ -26,7 +26,7 @@ namespace ChartFactory
             if (series.CustomFont.AsianFontName != null)
                 xmlWriter.WriteAttributeString("font_cjk", series.CustomFont.AsianFontName);
             if (series.CustomFont.FontColor != null)
-                SetColorInfo(series.CustomFont.FontColor, "fore_color");
+                WriteColor(series.CustomFont.FontColor, "fore_color");
             // A FontStyle of 0 is treated as default and skipped; any other value is written as
             // its integer.
             if (series.CustomFont.FontStyle != 0)
@@ -74,7 +74,7 @@ namespace ChartFactory
             if (style != null)
             {
                 if (style.Style.IsColorCustom)
-                    SetColorInfo(((AreaStyle)style.Style).Color, "color");
+                    WriteColor(((AreaStyle)style.Style).Color, "color");
                 if (style.Style.IsPatternCustom)
                     xmlWriter.WriteAttributeString("fill", XmlConvert.ToString((Int32)style.Style.Pattern));
             }
@@ -83,7 +83,7 @@ namespace ChartFactory
             {
                 ISeriesLineStyle iseriesStyle = (ISeriesLineStyle)series;
                 if (iseriesStyle.SeriesStyle.IsColorCustom)
-                    SetColorInfo(iseriesStyle.SeriesStyle.Color, "line_color");
+                    WriteColor(iseriesStyle.SeriesStyle.Color, "line_color");
                 if (iseriesStyle.SeriesStyle.IsLineStyleCustom)
                 {
                     xmlWriter.WriteAttributeString("line_dashed", XmlConvert.ToString((Int32)iseriesStyle.SeriesStyle.LineDashStyle));
@@ -199,12 +199,12 @@ namespace ChartFactory
                         tagName = "entry_total_label";
                         break;
                 }
-                WriteLabelInfo(tagName, label);
+                ExportLabel(tagName, label);
             }
             foreach (Wizard2004.DataTableEntry.DataTableValueEntry entry in series.DataTableEntry.GetAllValueEntries())
             {
                 Wizard2004.IWizLabel label = entry.Label;
-                WriteLabelInfo(entry.Key.ToString(), label);
+                ExportLabel(entry.Key.ToString(), label);
             }
             if (series.DataTableFormat != DataTableFormatEnum.NoDataTable)
                 WriteDataTableNumberFormatWithAttr(series.DataTableEntry.NumberFormat,
@@ -237,7 +237,7 @@ namespace ChartFactory
             {
                 // The label element is named after its own LabelType.
                 Wizard2004.LabelTypeEnum labelType = ((Wizard2004.IWizLabel)labelE.Label).LabelType;
-                WriteLabelInfo(labelType.ToString(), ((Wizard2004.IWizLabel)labelE.Label));
+                ExportLabel(labelType.ToString(), ((Wizard2004.IWizLabel)labelE.Label));
             }
 
 

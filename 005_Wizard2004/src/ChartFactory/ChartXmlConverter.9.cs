@@ -144,15 +144,15 @@ namespace ChartFactory
                                 if (dataPointBar.DataTableEntry.HeaderLabel.Text == "")
                                     dataPointBar.DataTableEntry.HeaderLabel.Text = dataPointBar.GetDTHeaderText();
 
-                                PropertiesFormFromXML(dataPointBar.DataTableEntry.HeaderLabel, dataTableValues.Current);
+                                InitializeGenericLabelFromXPath(dataPointBar.DataTableEntry.HeaderLabel, dataTableValues.Current);
                                 break;
 
                             case "DataTableTotal":
-                                PropertiesFormFromXML(dataPointBar.DataTableEntry.TotalLabel, dataTableValues.Current);
+                                InitializeGenericLabelFromXPath(dataPointBar.DataTableEntry.TotalLabel, dataTableValues.Current);
                                 break;
 
                             case "DataTableAutoTotal":
-                                PropertiesFormFromXML(dataPointBar.DataTableEntry.AutoTotalLabel, dataTableValues.Current);
+                                InitializeGenericLabelFromXPath(dataPointBar.DataTableEntry.AutoTotalLabel, dataTableValues.Current);
                                 break;
 
                             case "CAGR":
@@ -161,7 +161,7 @@ namespace ChartFactory
                                 if (dataPointBar.DataTableBarEntry.CagrLabel.Text == "")
                                     dataPointBar.DataTableBarEntry.CagrLabel.Text = Wizard2004.DataTableBar.CAGR;
 
-                                PropertiesFormFromXML(dataPointBar.DataTableBarEntry.CagrLabel, dataTableValues.Current);
+                                InitializeGenericLabelFromXPath(dataPointBar.DataTableBarEntry.CagrLabel, dataTableValues.Current);
                                 break;
 
                             default:
@@ -182,7 +182,7 @@ namespace ChartFactory
                                     DataTableValueEntryString = dataPointBar.DataTableBarEntry.NumberFormat.FormattedString(dataTableValue.Value, true);
 
                                 CenteredWizLabel label = new CenteredWizLabel((dataPointBar.DataTableEntry), dataTableValue, DataTableValueEntryString, WizColor.FieldColor, ContentAlignment.MiddleLeft);
-                                PropertiesFormFromXML(label, dataTableValues.Current);
+                                InitializeGenericLabelFromXPath(label, dataTableValues.Current);
 
                                 dataTableValue.Label = label;
                                 
@@ -253,7 +253,7 @@ namespace ChartFactory
 
                 xpn = navigator.Select(string.Format("Label[@Type='{0}']", LabelTypeEnum.Bar_Label.ToString()));
                 if (xpn.MoveNext())
-                    PropertiesFormFromXML(dataPointBar.Label, xpn.Current);                
+                    InitializeGenericLabelFromXPath(dataPointBar.Label, xpn.Current);                
             }
 
             //------------------ Cluster Bar Specific  ---------
@@ -313,11 +313,11 @@ namespace ChartFactory
                 // Bar_Total_Label below is the negative total.
                 xpn = navigator.Select(string.Format("Label[@Type='{0}' and @Subtype='{1}']", LabelTypeEnum.Bar_Total_Label.ToString(), LabelTypeEnum.Bar_Label.ToString()));
                 if (xpn.MoveNext())
-                    PropertiesFormFromXML(sb.LabelTotal, xpn.Current);
+                    InitializeGenericLabelFromXPath(sb.LabelTotal, xpn.Current);
 
                 xpn = navigator.Select(string.Format("Label[@Type='{0}' and @Subtype='{1}']", LabelTypeEnum.Bar_Total_Label.ToString(), LabelTypeEnum.Bar_Total_Label.ToString()));
                 if (xpn.MoveNext())
-                    PropertiesFormFromXML(sb.LabelNegTotal, xpn.Current);
+                    InitializeGenericLabelFromXPath(sb.LabelNegTotal, xpn.Current);
             }
 
             //------------------ Cascade Bar Specific  ---------
