@@ -5,7 +5,6 @@ using System.Data;
 using System.Globalization;
 using Microsoft.Win32;
 using NewGantt;
-using RelationshipType = NewGantt.RelationshipType;
 using TasksAreaStyle = NewGantt.TasksAreaStyle;
 using TaskColumnHeaderStyle = NewGantt.TaskColumnHeaderStyle;
 
