@@ -92,7 +92,7 @@ namespace ChartFactory
                 {
                     // The axis read from XML replaces the policy's axis object, so any reference
                     // held to the old axis no longer sees later changes.
-                    iLinearYAxis.YAxis = (LinearAxis)GetAxis(iLinearYAxis.YAxis, axisIterator.Current);
+                    iLinearYAxis.YAxis = (LinearAxis)ApplyLegacyTemplateOnAxis(iLinearYAxis.YAxis, axisIterator.Current);
                     hasBreaks = hasBreaks
                                 || iLinearYAxis.YAxis.AxisBreaks.Count > 0;
                     hasScaling = hasScaling
@@ -106,7 +106,7 @@ namespace ChartFactory
                 XPathNodeIterator axisIterator = chart.Select(string.Format(StringDecoder.Decode(123324), iLinearY2Axis.Y2Axis.Type()));
                 if (axisIterator.MoveNext())
                 {
-                    iLinearY2Axis.Y2Axis = (LinearAxis)GetAxis(iLinearY2Axis.Y2Axis, axisIterator.Current);
+                    iLinearY2Axis.Y2Axis = (LinearAxis)ApplyLegacyTemplateOnAxis(iLinearY2Axis.Y2Axis, axisIterator.Current);
                     hasBreaks = hasBreaks
                                 || iLinearY2Axis.Y2Axis.AxisBreaks.Count > 0;
                     hasScaling = hasScaling
@@ -121,7 +121,7 @@ namespace ChartFactory
                 XPathNodeIterator axisIterator = chart.Select(string.Format(StringDecoder.Decode(123414), ((ILinearXAxis)bb_scatChart).XAxis.Type()));
                 if (axisIterator.MoveNext())
                 {
-                    ((ILinearXAxis)bb_scatChart).XAxis = (LinearAxis)GetAxis(((ILinearXAxis)bb_scatChart).XAxis, axisIterator.Current);
+                    ((ILinearXAxis)bb_scatChart).XAxis = (LinearAxis)ApplyLegacyTemplateOnAxis(((ILinearXAxis)bb_scatChart).XAxis, axisIterator.Current);
                     hasBreaks = hasBreaks
                                 || ((ILinearXAxis)bb_scatChart).XAxis.AxisBreaks.Count > 0;
                     hasScaling = hasScaling
@@ -137,7 +137,7 @@ namespace ChartFactory
                     XPathNodeIterator axisIterator = chart.Select(string.Format(StringDecoder.Decode(123504), categoricalXChartPolicy.XAxis.Type()));
                     if (axisIterator.MoveNext())
                     {
-                        categoricalXChartPolicy.XAxis = (CategoricalAxis)GetAxis(categoricalXChartPolicy.XAxis, axisIterator.Current);
+                        categoricalXChartPolicy.XAxis = (CategoricalAxis)ApplyLegacyTemplateOnAxis(categoricalXChartPolicy.XAxis, axisIterator.Current);
                     }
 
                     // Mekko bar charts are excluded from the axis gap placeholder update.

@@ -161,9 +161,9 @@ namespace ChartFactory
 			attribute = child.GetAttribute( "width", string.Empty );
 			if ( attribute != string.Empty )
 			{
-				// Convert.ToSingle parses with the current culture, while the writer used
+				// System.Convert.ToSingle parses with the current culture, while the writer used
 				// XmlConvert, so a comma-decimal culture may misread a fractional width.
-				regressionLine.LineStyleInfo.Width = Convert.ToSingle( attribute );
+				regressionLine.LineStyleInfo.Width = System.Convert.ToSingle( attribute );
 				regressionLine.LineStyleInfo.IsCustom = true;
 			}
 			else
@@ -287,7 +287,7 @@ namespace ChartFactory
 			if ( attribute != string.Empty )
 			{
 				line.SeriesStyle.IsLineStyleCustom = true;
-				( (SeriesLineStyle)line.SeriesStyle ).LineWidth = Convert.ToSingle( attribute );
+				( (SeriesLineStyle)line.SeriesStyle ).LineWidth = System.Convert.ToSingle( attribute );
 			}
 			else
 			{

@@ -43,17 +43,17 @@ namespace ChartFactory
                 writer.WriteAttributeString(name, value.ToString());
         }
 
-        private static object SaveBoolAsString(object value)
+        private object SaveBoolAsString(object value)
         {
             return XmlConvert.ToString(System.Convert.ToBoolean(value, CultureInfo.InvariantCulture));
         }
 
-        private static object IntToXml(int value)
+        private object IntToXml(int value)
         {
             return XmlConvert.ToString(value);
         }
 
-        private static object FloatToXml(float value)
+        private object FloatToXml(float value)
         {
             return XmlConvert.ToString(value);
         }

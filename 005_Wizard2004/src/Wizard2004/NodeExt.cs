@@ -9,6 +9,14 @@ namespace Wizard2004
     public static class NodeExt
     {
         /// <summary>
+        /// The value of the XPath expression at the node; defaultValue when it gives none.
+        /// </summary>
+        public static object Eval(this XPathNavigator node, string xpath, object defaultValue)
+        {
+            object value = node == null ? null : node.Evaluate(xpath);
+            return value ?? defaultValue;
+        }
+        /// <summary>
         /// Parse attribute from nav
         /// </summary>
         public static T Get<T>(this XPathNodeIterator nodes, string attributeName, T defaultValue)
