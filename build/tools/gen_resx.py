@@ -157,7 +157,8 @@ def hidden(n):
 
 PREFIXES = ('simpleButton', 'checkEdit', 'labelControl', 'groupControl', 'radioButton', 'checkBox', 'button', 'label',
             'groupBox', 'tabPage', 'xtraTabPage', 'btn', 'lbl', 'lc', 'chk', 'ce', 'cb', 'rb', 'gb', 'grp', 'gc', 'ux',
-            'uc', 'tab', 'tp', 'bbi', 'bci', 'bsi', 'bar', 'mnu', 'menu', 'tsmi', 'tsb', 'cmd', 'radio', 'check', 'group')
+            'uc', 'tab', 'tp', 'bbi', 'bci', 'bsi', 'bar', 'mnu', 'menu', 'tsmi', 'tsb', 'cmd', 'radio', 'check', 'group',
+            'chb', 'ckb', 'ch', 'rbtn', 'txt', 'cmb', 'rg', 'rcmb', 'ricmb', 'num', 'pnl', 'tb', 'textBox', 'comboBox')
 
 
 def words(name):
@@ -418,19 +419,31 @@ def designer_class(c, files, sizes):
     return ent, top
 
 
+LAYOUT = {'Location', 'Size', 'ClientSize', 'Dock', 'Anchor', 'AutoSize', 'Margin', 'Padding', 'MinimumSize',
+          'MaximumSize', 'Visible', 'Enabled', 'AutoScaleDimensions', 'TabIndex', 'ItemHeight', 'Width', 'Height',
+          'SplitterDistance', 'RowCount', 'ColumnCount', 'Multiline'}
+
+
 def typed_class(text, ent):
-    """Entries of a strongly-typed resource class: its properties' GetString/GetObject keys."""
+    """Entries of a strongly-typed resource class: its properties' GetString/GetObject keys. Keys of a form's
+    properties ("control.Property") get a text only for a readable control's Text/Caption, and no layout value."""
     for m in re.finditer(r'ResourceManager\.(GetString|GetObject|GetStream)' + KEYCALL, text):
         key = m.group(2) if m.group(2) is not None else m.group(4)
         if key is None:
             continue
-        prop = re.findall(r'\b(?:static\s+)?(?:global::)?([\w.]+)\s+(\w+)\s*\{', text[max(0, m.start() - 600):m.start()])
-        ptype = (prop[-1][0] if prop else '').split('.')[-1]
+        ctl, _, prop = key.rpartition('.') if '.' in key and m.group(2) is not None else ('', '', key)
+        prop_ = re.findall(r'\b(?:static\s+)?(?:global::)?([\w.]+)\s+(\w+)\s*\{', text[max(0, m.start() - 600):m.start()])
+        ptype = (prop_[-1][0] if prop_ else '').split('.')[-1]
         cast = (cast_before(text, m.start()) or '').split('.')[-1]
         after = re.search(r'return\s+\(\(?\s*(?:global::)?([\w.]+)\s*\)', text[m.end():m.end() + 200])
         kind = cast or (after.group(1).split('.')[-1] if after else '') or ptype
-        if m.group(1) == 'GetString':
-            w = None if m.group(2) is None or hidden(key) else key.replace('_', ' ').strip()
+        if m.group(1) == 'GetString' or kind in ('String', 'string'):
+            if m.group(2) is None or hidden(key):
+                continue
+            if ctl:
+                w = words(ctl.split('.')[0]) if prop in ('Text', 'Caption') else None
+            else:
+                w = key.replace('_', ' ').strip()
             if w:
                 ent.add(key, None, w)
         elif kind in ('Bitmap', 'Image'):
@@ -439,11 +452,8 @@ def typed_class(text, ent):
             ent.add(key, 'System.Drawing.Icon, System.Drawing', B64ICO, 'application/x-microsoft.net.object.bytearray.base64')
         elif kind == 'Font':
             ent.add(key, 'System.Drawing.Font, System.Drawing', 'Microsoft Sans Serif, 8.25pt')
-        elif kind == 'String' or kind == 'string':
-            if m.group(2) is not None and not hidden(key):
-                ent.add(key, None, key.replace('_', ' ').strip())
-        else:
-            v = value_entry(kind) if kind else None
+        elif kind and not (ctl and prop in LAYOUT):
+            v = value_entry(kind)
             if v:
                 ent.add(key, v[0], v[1])
 
@@ -463,6 +473,8 @@ HEAD = '''<?xml version="1.0" encoding="utf-8"?>
 
 
 def write_resx(path, ent):
+    if os.path.exists(path) and 'gen_resx.py' not in open(path).read(300):
+        return  # written by hand elsewhere: embedded as it is
     lines = [HEAD]
     for key, (typ, text, mime) in ent.d.items():
         attrs = ' name="%s"' % escape(key, {'"': '&quot;'})
