@@ -190,7 +190,7 @@ namespace Wizard2004
 			chartPolicy.RecalculateChart();
 			// The legend change is recorded under the legend font operation, and nothing is
 			// recalculated again after it is added to the undo stack.
-			Shell.Window.UndoStack.Add(chartPolicy, UndoOperationEnum.Legend_Font_Change, null);
+			Session.UndoStack.Add(chartPolicy, UndoOperationEnum.Legend_Font_Change, null);
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]

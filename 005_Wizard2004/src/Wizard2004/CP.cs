@@ -70,7 +70,7 @@ namespace Wizard2004
 				case EngineMenu.mig_ShowBothToolTips_UnFollowed:
 					// From the ribbon, only the clicked item's check state is flipped.
 					if (isFromAddInRibbon)
-						Shell.Window.SetToolChecked(menuItemConst, !Shell.Window.GetToolChecked(menuItemConst));
+						Shell.Window.SetToolChecked(menuItemConst, !Shell.Window.IsToolChecked(menuItemConst));
 					ChartPolicy.ChangeLabelDisplay(menuItemConst);
 					break;
 

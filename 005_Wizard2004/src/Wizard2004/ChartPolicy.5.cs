@@ -615,7 +615,7 @@ namespace Wizard2004{
 			}
 			catch (Exception e)
 			{
-				WizardResourceManager.Shell.Logger.LogError(Strings.GetResString("UnableToSerializeChartData"), e);
+				Shell.Logger.LogError(Strings.GetResString("UnableToSerializeChartData"), e);
 				return false;
 			}
 		}

@@ -177,7 +177,7 @@ namespace Wizard2004
                 if ((destLabel != null) && !multipleLabelsSelected)
                 {
                     // Update the status bar information
-                    Shell.Window.SetStatusBarInfo(destLabel);
+                    Shell.Window.ShowStatusBarInfo(destLabel);
                 }
             }
             else

@@ -27,31 +27,31 @@ namespace Wizard2004
         /// The tooltip words are looked up once, when the type is first used, so a change of UI
         /// language afterwards does not reach ToString.
         /// </summary>
-        private static string FONTIS = WizardResourceManager.WizardResourceManager.String("MS_FONT_IS");
+        private static string FONTIS = WizardResourceManager.String("MS_FONT_IS");
 
-        private static string POINTS = WizardResourceManager.WizardResourceManager.String("MS_POINTS");
+        private static string POINTS = WizardResourceManager.String("MS_POINTS");
 
-        private static string BOLD = WizardResourceManager.WizardResourceManager.String("MS_BOLD");
+        private static string BOLD = WizardResourceManager.String("MS_BOLD");
 
-        private static string ITALIC = WizardResourceManager.WizardResourceManager.String("MS_ITALIC");
+        private static string ITALIC = WizardResourceManager.String("MS_ITALIC");
 
-        private static string UNDERLINE = WizardResourceManager.WizardResourceManager.String("MS_UNDERLINE");
+        private static string UNDERLINE = WizardResourceManager.String("MS_UNDERLINE");
 
-        private static string STRIKEOUT = WizardResourceManager.WizardResourceManager.String("MS_STRIKEOUT");
+        private static string STRIKEOUT = WizardResourceManager.String("MS_STRIKEOUT");
 
-        private static string HORIZONTAL = WizardResourceManager.WizardResourceManager.String("MS_HORIZONTAL");
+        private static string HORIZONTAL = WizardResourceManager.String("MS_HORIZONTAL");
 
-        private static string VERTICAL = WizardResourceManager.WizardResourceManager.String("MS_VERTICAL");
+        private static string VERTICAL = WizardResourceManager.String("MS_VERTICAL");
 
-        private static string SLANTED = WizardResourceManager.WizardResourceManager.String("MS_SLANTED");
+        private static string SLANTED = WizardResourceManager.String("MS_SLANTED");
 
-        private static string ASIANVERTICAL = WizardResourceManager.WizardResourceManager.String("MS_ASIANVERTICAL");
+        private static string ASIANVERTICAL = WizardResourceManager.String("MS_ASIANVERTICAL");
 
-        private static string USERMODIFIED = WizardResourceManager.WizardResourceManager.String("MS_USERMODIFIED");
+        private static string USERMODIFIED = WizardResourceManager.String("MS_USERMODIFIED");
 
-        private static string TEXTCHANGED = WizardResourceManager.WizardResourceManager.String("MS_TEXTCHANGED");
+        private static string TEXTCHANGED = WizardResourceManager.String("MS_TEXTCHANGED");
 
-        private static string SEGMENTVALUEIS = WizardResourceManager.WizardResourceManager.String("WRD_SEGMENTVALUEIS");
+        private static string SEGMENTVALUEIS = WizardResourceManager.String("WRD_SEGMENTVALUEIS");
         #region Variables
         protected Label label;
         protected bool placed;
@@ -567,7 +567,7 @@ namespace Wizard2004
             {
                 // The label type name is used as the resource key, so renaming an enum member
                 // needs a matching resource string.
-                return WizardResourceManager.WizardResourceManager.String(this.labelType.ToString());
+                return WizardResourceManager.String(this.labelType.ToString());
             }
         }
 
