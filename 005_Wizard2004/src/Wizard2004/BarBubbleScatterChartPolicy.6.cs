@@ -263,7 +263,7 @@ namespace Wizard2004
             }
             catch (Exception e)
             {
-                Shell.Logger.LogMessage((string)"UpdateSeries", e.Message);
+                Shell.Logger.LogInfo((string)"UpdateSeries", e.Message);
 
             }
             finally

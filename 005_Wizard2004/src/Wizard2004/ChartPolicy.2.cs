@@ -188,7 +188,7 @@ namespace Wizard2004
 						// from the culture.
 						formatPattern=formatPattern.Replace("#OLD1#","#NEW1#");
 						formatPattern=formatPattern.Replace("#OLD2#","#NEW2#");
-						Shell.Logger.LogDebug("Dates", "Fix EA date "+formatStr+" to "+formatPattern+" gives "+((DateTime)o).ToString(formatPattern,culture));
+						Shell.Logger.LogVerbose("Dates", "Fix EA date "+formatStr+" to "+formatPattern+" gives "+((DateTime)o).ToString(formatPattern,culture));
 						result = ((DateTime)o).ToString( formatPattern, culture );
 					}
 				}

@@ -144,6 +144,11 @@ namespace Wizard2004
             SessionUI.ClearStatusBarInfo();
         }
 
+        public void Refresh()
+        {
+            SessionUI.InvalidateChart();
+        }
+
         public void SetToolEnabled(string toolName, bool enable)
         {
             ToolBarManager.SetToolEnabled(toolName, enable);

@@ -33,6 +33,10 @@ namespace Wizard2004
 		void ClearStatusBarInfo();
 		void SetMouseCursor(MGCursor cursor);
 		void ChangeSelection();		
+		/// <summary>
+		/// Redraws the chart window.
+		/// </summary>
+		void Refresh();
 
 		void SetToolEnabled(string toolName, bool enable);
 		void SetToolEnabled(string toolName, bool enable, string toolTip, string toolText);

@@ -53,7 +53,7 @@ namespace Wizard2004
 				return;
 			}
 
-			Shell.Window.UpdateToolbar();
+			Shell.Window.ChangeSelection();
 		}
 
 		#endregion

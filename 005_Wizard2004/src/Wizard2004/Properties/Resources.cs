@@ -108,6 +108,7 @@ namespace Wizard2004
         public static string Bar_as_CAGR_Column => S("Bar_as_CAGR_Column");
         public static string Bar_as_Data_Column => S("Bar_as_Data_Column");
         public static string Bars0 => S("Bars0");
+        public static string Bars1 => S("Bars1");
         public static string Bars_and_Series => S("Bars_and_Series");
         public static string Biggest_in_Back => S("Biggest_in_Back");
         public static string Biggest_on_Bottom1 => S("Biggest_on_Bottom1");
@@ -252,6 +253,7 @@ namespace Wizard2004
         public static string Download_Completed_Click_Insta => S("Download_Completed_Click_Insta");
         public static string Download_canceled_Click_Start_ => S("Download_canceled_Click_Start_");
         public static string Draw_order_cannot_be_empty => S("Draw_order_cannot_be_empty");
+        public static string Enter_a_name_for_the_new_serie => S("Enter_a_name_for_the_new_serie");
         public static string ERROR => S("ERROR");
         public static string ERROR_CREATING_LABELS => S("ERROR_CREATING_LABELS");
         public static string Edit => S("Edit");
@@ -321,11 +323,13 @@ namespace Wizard2004
         public static string Format_Bar_Labels => S("Format_Bar_Labels");
         public static string Format_Bar_Totals => S("Format_Bar_Totals");
         public static string Format_Bars_and_Series => S("Format_Bars_and_Series");
+        public static string Format_Bubbles => S("Format_Bubbles");
         public static string Format_Cells_Ctrl_1 => S("Format_Cells_Ctrl_1");
         public static string Format_Chart_Format_various_Ch => S("Format_Chart_Format_various_Ch");
         public static string Format_Legend_Formats_various_ => S("Format_Legend_Formats_various_");
         public static string Format_Legend_Key_Item => S("Format_Legend_Key_Item");
         public static string Format_Other_Series => S("Format_Other_Series");
+        public static string Format_Segments => S("Format_Segments");
         public static string Format_Series => S("Format_Series");
         public static string Format_Series_Labels => S("Format_Series_Labels");
         public static string Format_Series_Net_Lines => S("Format_Series_Net_Lines");
