@@ -31,13 +31,13 @@ namespace Wizard2004
 			{
 				// The one checkbox sets fixed width on horizontal tables and fixed height on any
 				// IDataTable; a chart that implements both gets both set.
-				horzDataTable.FixedWidthDataTable = ox0AGoOCeMm.Checked;
+				horzDataTable.FixedWidthDataTable = chkShowOtherSeries.Checked;
 			}
 
 			IDataTable dt = chartPolicy as IDataTable;
 			if (dt != null)
 			{
-				dt.FixedHeightDataTable = ox0AGoOCeMm.Checked;
+				dt.FixedHeightDataTable = chkShowOtherSeries.Checked;
 			}
 		}
 
@@ -47,7 +47,7 @@ namespace Wizard2004
 			IDataTable dt = chartPolicy as IDataTable;
 			if (dt != null)
 			{
-				dt.DataRowsOrderIsReverse = eFcAAd2CyFh.Checked;
+				dt.DataRowsOrderIsReverse = chkFieldMapping.Checked;
 			}
 		}
 
@@ -59,18 +59,18 @@ namespace Wizard2004
 			{
 				// Loading the saved value must not fire the handler, which would write the value
 				// straight back and redraw the net line labels.
-				sLEAGxUsv7T.CheckedChanged -= new System.EventHandler(this.netLineValCB_CheckedChanged);
-				sLEAGxUsv7T.Checked = isc.IncludeNetLineValues;
-				sLEAGxUsv7T.CheckedChanged += new System.EventHandler(this.netLineValCB_CheckedChanged);
+				chkDataTableAlso.CheckedChanged -= new System.EventHandler(this.netLineValCB_CheckedChanged);
+				chkDataTableAlso.Checked = isc.IncludeNetLineValues;
+				chkDataTableAlso.CheckedChanged += new System.EventHandler(this.netLineValCB_CheckedChanged);
 
 				initNetLineTypes();
 
-				E7kAGXJTTZs.InitChartPreview(chartPolicy);
+				dataTablePreview.InitChartPreview(chartPolicy);
 			}
 			else
 			{
 				// Charts that cannot show series as net lines lose this tab.
-				tabControl.TabPages.Remove(uIOAGv5Eopp);
+				tabControl.TabPages.Remove(tabPageDataTable);
 			}
 		}
 
@@ -83,19 +83,19 @@ namespace Wizard2004
 
 			// Filling the list sets check states, which would otherwise call
 			// ConvertToNetLineSeries or ConvertToStackedBarSeries for each series.
-			mOPAGcpF0gJ.ItemCheck -= new System.Windows.Forms.ItemCheckEventHandler(this.netLineTypeLB_ItemCheck);
-			mOPAGcpF0gJ.Items.Clear();
-			foreach (ISeries ser in (ArrayList)isc.GetSortedSeries())
+			dataTableCheckList.ItemCheck -= new System.Windows.Forms.ItemCheckEventHandler(this.netLineTypeLB_ItemCheck);
+			dataTableCheckList.Items.Clear();
+			foreach (ISeries ser in (ArrayList)isc.SeriesDisplayOrder)
 			{
 				// OtherSeries is never offered as a net line.
 				if (ser is OtherSeries)
 					continue;
 				// Each item starts checked when its series is already a NetLineSeries.
-				addNetLineWithStringItem(mOPAGcpF0gJ.Items, ser, ser is NetLineSeries);
+				addNetLineWithStringItem(dataTableCheckList.Items, ser, ser is NetLineSeries);
 			}
-			mOPAGcpF0gJ.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.netLineTypeLB_ItemCheck);
+			dataTableCheckList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.netLineTypeLB_ItemCheck);
 
-			E7kAGXJTTZs.RefreshChart();
+			dataTablePreview.RefreshChart();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -104,7 +104,7 @@ namespace Wizard2004
 			ISeriesAsNetLine isc = chartPolicy as ISeriesAsNetLine;
 			if (isc != null)
 			{
-				isc.IncludeNetLineValues = sLEAGxUsv7T.Checked;
+				isc.IncludeNetLineValues = chkDataTableAlso.Checked;
 				isc.HideShowNetLineLabels();
 			}
 		}
@@ -118,7 +118,7 @@ namespace Wizard2004
 
 			// The list index matches the series because initNetLineTypes fills the list in the
 			// same sorted order.
-			ISeries ser = (ISeries)mOPAGcpF0gJ.Items[e.Index];
+			ISeries ser = (ISeries)dataTableCheckList.Items[e.Index];
 			if (e.NewValue == System.Windows.Forms.CheckState.Checked)
 			{
 				// Series are converted by row index, not by list position.
@@ -131,7 +131,7 @@ namespace Wizard2004
 			// The preview chart is recalculated before the control redraws it, so it shows the
 			// converted series.
 			chartPolicy.RecalculatePreviewChart();
-			E7kAGXJTTZs.RefreshChart();
+			dataTablePreview.RefreshChart();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -154,18 +154,18 @@ namespace Wizard2004
 			else
 			{
 				// Charts without series lose the series tab.
-				tabControl.TabPages.Remove(af9AGn9wCj0);
+				tabControl.TabPages.Remove(tabPageAppearance);
 			}
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void initDlg (string header)
 		{
-			B6KAGEEGcyi.InitThePalette(WizColor.WizardColors, (WizColor)null);
-			zMnAGuutWcy.InitThePalette(PatternStyle.WizardPatterns, null);
-			G14AGIocVk1.Initialize(LineStyle.WizardLines);
-			hwJAGw5DFya.Initialize(MarkerStyle.WizardMarkers);
-			JKFAAtHXJsK.InitHeader(Resources.Auto, header, true);
+			markerColorButton.InitThePalette(WizColor.WizardColors, (WizColor)null);
+			patternButton.InitThePalette(PatternStyle.WizardPatterns, null);
+			lineButton.Initialize(LineStyle.WizardLines);
+			markerButton.Initialize(MarkerStyle.WizardMarkers);
+			styleGridCtrl.InitHeader(Resources.Auto, header, true);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -179,16 +179,16 @@ namespace Wizard2004
 			IDataSets idataSets = chartPolicy as IDataSets;
 			if (idataSets != null)
 			{
-				JKFAAtHXJsK.RefreshSeriesData(idataSets.DataSets);
-				DpKAGeNECiZ.Visible = true;
-				kkWAGCaJ3GC.Visible = false;
-				RatAG1TaL70.Visible = true;
+				styleGridCtrl.RefreshSeriesData(idataSets.DataSets);
+				groupBox2.Visible = true;
+				groupBox12.Visible = false;
+				groupMarker.Visible = true;
 				// With no data sets or series the whole format panel is disabled.
 				isEnable = (idataSets.DataSets.Count > 0);
 			}
 			else
 			{
-				JKFAAtHXJsK.RefreshSeriesData((System.Collections.ICollection)seriesChart.SeriesToDisplay);
+				styleGridCtrl.RefreshSeriesData((System.Collections.ICollection)seriesChart.SeriesToDisplay);
 				isEnable = (seriesChart.SeriesToDisplay.Count > 0);
 
 				// With an empty series list a line chart still shows the line and marker panels
@@ -198,24 +198,24 @@ namespace Wizard2004
 				{
 					if (seriesChart is ILineChart)
 					{
-						DpKAGeNECiZ.Visible = true;
-						kkWAGCaJ3GC.Visible = false;
-						RatAG1TaL70.Visible = true;
+						groupBox2.Visible = true;
+						groupBox12.Visible = false;
+						groupMarker.Visible = true;
 					}
 					else
 					{
-						DpKAGeNECiZ.Visible = false;
-						kkWAGCaJ3GC.Visible = true;
-						RatAG1TaL70.Visible = false;
+						groupBox2.Visible = false;
+						groupBox12.Visible = true;
+						groupMarker.Visible = false;
 					}
 				}
 			}
 
-			DpKAGeNECiZ.Enabled = isEnable;
-			kkWAGCaJ3GC.Enabled = isEnable;
-			RatAG1TaL70.Enabled = isEnable;
-			JKFAAtHXJsK.Enabled = isEnable;
-			WVEAGJfPFed.Enabled = isEnable;
+			groupBox2.Enabled = isEnable;
+			groupBox12.Enabled = isEnable;
+			groupMarker.Enabled = isEnable;
+			styleGridCtrl.Enabled = isEnable;
+			groupBox5.Enabled = isEnable;
 		}
 
 		// Initialize graph area when style is custom
@@ -224,49 +224,49 @@ namespace Wizard2004
 		{
 			// Setting the Auto boxes from the style must not fire their handlers, which would
 			// write the style back.
-			this.E3sAGUd54v5.CheckedChanged -= new System.EventHandler(this.autoCheck_CheckedChanged);
+			this.chkEffect3D.CheckedChanged -= new System.EventHandler(this.patternOptionsCtrl_PatternRefreshed);
 			// Auto is checked only when the pattern is not custom; the color box below uses the
 			// color flag in the same way.
-			this.E3sAGUd54v5.Checked = !(style.Style.IsPatternCustom);
-			this.E3sAGUd54v5.CheckedChanged += new System.EventHandler(this.autoCheck_CheckedChanged);
+			this.chkEffect3D.Checked = !(style.Style.IsPatternCustom);
+			this.chkEffect3D.CheckedChanged += new System.EventHandler(this.patternOptionsCtrl_PatternRefreshed);
 
-			this.HtEAG90iGE2.CheckedChanged -= new System.EventHandler(this.autoColorCheck_CheckedChanged);
-			this.HtEAG90iGE2.Checked = !style.Style.IsColorCustom;
-			this.HtEAG90iGE2.CheckedChanged += new System.EventHandler(this.autoColorCheck_CheckedChanged);
+			this.chkMarkerComb.CheckedChanged -= new System.EventHandler(this.colorOptionsCtrl_ColorRefreshed);
+			this.chkMarkerComb.Checked = !style.Style.IsColorCustom;
+			this.chkMarkerComb.CheckedChanged += new System.EventHandler(this.colorOptionsCtrl_ColorRefreshed);
 			//Initialize color
-			B6KAGEEGcyi.SetSelection((WizColor)style.Style.ColorType);	//ColorType defined by WizardStyle
+			markerColorButton.SetSelection((WizColor)style.Style.Color);
 
-			this.zMnAGuutWcy.PatternForeColor = style.Style.Color;
-			this.zMnAGuutWcy.SetSelection(style.Style.Pattern);
+			this.patternButton.PatternForeColor = style.Style.Color;
+			this.patternButton.SetSelection(style.Style.Pattern);
 
 			// Fill styles show only the color and pattern panel.
-			this.DpKAGeNECiZ.Visible = false;
-			this.kkWAGCaJ3GC.Visible = true;
-			this.RatAG1TaL70.Visible = false;
+			this.groupBox2.Visible = false;
+			this.groupBox12.Visible = true;
+			this.groupMarker.Visible = false;
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void initLineStyleOption (ISeriesLineStyle style)
 		{
-			this.HtEAG90iGE2.CheckedChanged -= new System.EventHandler(this.autoColorCheck_CheckedChanged);
-			this.HtEAG90iGE2.Checked = !style.SeriesStyle.IsColorCustom;
-			this.HtEAG90iGE2.CheckedChanged += new System.EventHandler(this.autoColorCheck_CheckedChanged);
+			this.chkMarkerComb.CheckedChanged -= new System.EventHandler(this.colorOptionsCtrl_ColorRefreshed);
+			this.chkMarkerComb.Checked = !style.SeriesStyle.IsColorCustom;
+			this.chkMarkerComb.CheckedChanged += new System.EventHandler(this.colorOptionsCtrl_ColorRefreshed);
 
-			B6KAGEEGcyi.SetSelection(style.SeriesStyle.Color);
+			markerColorButton.SetSelection(style.SeriesStyle.Color);
 
-			this.DpKAGeNECiZ.Visible = true;
-			this.kkWAGCaJ3GC.Visible = false;
+			this.groupBox2.Visible = true;
+			this.groupBox12.Visible = false;
 			// Net line series hide the marker panel.
-			this.RatAG1TaL70.Visible = !(style is NetLineSeries);
-			this.G14AGIocVk1.DisplayColor = style.SeriesStyle.Color;
+			this.groupMarker.Visible = !(style is NetLineSeries);
+			this.lineButton.DisplayColor = style.SeriesStyle.Color;
 
-			this.G14AGIocVk1.RefreshSettings(style.SeriesStyle.LineDashStyle,
+			this.lineButton.RefreshSettings(style.SeriesStyle.LineDashStyle,
 				style.SeriesStyle.LineWidth,
 				style.SeriesStyle.IsLineStyleCustom);
-			this.hwJAGw5DFya.DisplayColor = style.SeriesStyle.Color;
+			this.markerButton.DisplayColor = style.SeriesStyle.Color;
 			// This second assignment replaces the color set on the line above.
-			this.hwJAGw5DFya.DisplayColor = (Wizard2004.WizColor)style.SeriesStyle.ColorType;
-			this.hwJAGw5DFya.RefreshSettings(((SeriesLineStyle)style.SeriesStyle).MarkerType,
+			this.markerButton.DisplayColor = (Wizard2004.WizColor)style.SeriesStyle.Color;
+			this.markerButton.RefreshSettings(((SeriesLineStyle)style.SeriesStyle).MarkerType,
 				style.SeriesStyle.MarkerSize,
 				style.SeriesStyle.IsMarkerStyleCustom);
 		}
@@ -279,7 +279,7 @@ namespace Wizard2004
 			t = StyleFromControlItem(e.ItemKey);
 			// Checking Auto resets the series to automatic style, and clearing it makes the style
 			// custom.
-			if (e.Check)
+			if (e.ItemChecked)
 			{
 				t.SetToAutoStyle();
 			}
@@ -335,25 +335,25 @@ namespace Wizard2004
 		{
 			// SetCheck would otherwise raise ItemCheck and turn the series back to auto or custom
 			// style; the handler is detached for the update and reattached in finally.
-			JKFAAtHXJsK.ItemCheck -= new Wizard2004.Controls.StyleGridCtrl.ItemCheckHandler(this.seriesStyleGrid_ItemCheck);
+			styleGridCtrl.ItemCheck -= new Wizard2004.Controls.StyleGridCtrl.ItemCheckHandler(this.seriesStyleGrid_ItemCheck);
 			try
 			{
-				IStyle t = StyleFromControlItem(JKFAAtHXJsK.ItemKey(index));
+				IStyle t = StyleFromControlItem(styleGridCtrl.ItemKey(index));
 				if (t is ICustomStyle)
 				{
 					// A fill style counts as automatic only when neither its color nor its pattern
 					// is custom.
-					JKFAAtHXJsK.SetCheck(index, !((ICustomStyle)t).Style.IsColorCustom
+					styleGridCtrl.SetCheck(index, !((ICustomStyle)t).Style.IsColorCustom
 						&& !((ICustomStyle)t).Style.IsPatternCustom);
 				}
 				else if (t is ISeriesLineStyle)
 				{
-					JKFAAtHXJsK.SetCheck(index, !((ISeriesLineStyle)t).SeriesStyle.CustomSettings);
+					styleGridCtrl.SetCheck(index, !((ISeriesLineStyle)t).SeriesStyle.CustomSettings);
 				}
 			}
 			finally
 			{
-				JKFAAtHXJsK.ItemCheck += new Wizard2004.Controls.StyleGridCtrl.ItemCheckHandler(this.seriesStyleGrid_ItemCheck);
+				styleGridCtrl.ItemCheck += new Wizard2004.Controls.StyleGridCtrl.ItemCheckHandler(this.seriesStyleGrid_ItemCheck);
 			}
 		}
 
@@ -368,21 +368,21 @@ namespace Wizard2004
 			// While the loop runs the Auto color box is set to false for each selected item; its
 			// handler stays detached so that change is not applied to the rest of the grid, and
 			// the finally block reattaches it even if a color call throws.
-			this.HtEAG90iGE2.CheckedChanged -= new System.EventHandler(this.autoColorCheck_CheckedChanged);
+			this.chkMarkerComb.CheckedChanged -= new System.EventHandler(this.colorOptionsCtrl_ColorRefreshed);
 			try
 			{
-				int[] selIndices = JKFAAtHXJsK.SelectedItems();
+				int[] selIndices = styleGridCtrl.SelectedItems();
 				int i;
 				for (i = 0; i < (int)selIndices.Length; i++)
 				{
-					string sName = JKFAAtHXJsK.ItemKey(selIndices[i]);
+					string sName = styleGridCtrl.ItemKey(selIndices[i]);
 					IDataSets isDataSets = chartPolicy as IDataSets;
 					if (isDataSets != null)
 					{
 						// For data sets the key goes through as a string; in the branch below it
 						// is converted to a series number, so a key that is not numeric throws
 						// FormatException there.
-						isDataSets.SetCustomSeriesColor (sName, wizColor.DisplayOrderUI);		//Let IDataSets take care of who goes first
+						isDataSets.SetCustomColor (sName, wizColor.DisplayOrderUI);		//Let IDataSets take care of who goes first
 					}
 					else
 					{
@@ -400,17 +400,17 @@ namespace Wizard2004
 						}
 					}
 
-					this.HtEAG90iGE2.Checked = false;
+					this.chkMarkerComb.Checked = false;
 					UpdateItemCheck(selIndices[i]);
 				}
-				this.JKFAAtHXJsK.Refresh();
-				this.zMnAGuutWcy.PatternForeColor = wizColor;
-				this.G14AGIocVk1.DisplayColor = wizColor;
-				this.hwJAGw5DFya.DisplayColor = wizColor;
+				this.styleGridCtrl.Refresh();
+				this.patternButton.PatternForeColor = wizColor;
+				this.lineButton.DisplayColor = wizColor;
+				this.markerButton.DisplayColor = wizColor;
 			}
 			finally
 			{
-				this.HtEAG90iGE2.CheckedChanged += new System.EventHandler(this.autoColorCheck_CheckedChanged);
+				this.chkMarkerComb.CheckedChanged += new System.EventHandler(this.colorOptionsCtrl_ColorRefreshed);
 			}
 		}
 
@@ -424,10 +424,10 @@ namespace Wizard2004
 		[System.Runtime.CompilerServices.MethodImpl (System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void patternOption_OnPatternChanged (object sender, Wizard2004.PatternOptions.PatternEventArgs e)
 		{
-			int[] selIndices = JKFAAtHXJsK.SelectedItems();
+			int[] selIndices = styleGridCtrl.SelectedItems();
 			foreach (int i in selIndices)
 			{
-				string sName = JKFAAtHXJsK.ItemKey(i);
+				string sName = styleGridCtrl.ItemKey(i);
 
 				ICustomSeriesPattern t;
 				t = chartPolicy as ICustomSeriesPattern;
@@ -436,14 +436,14 @@ namespace Wizard2004
 
 				// Clearing the Auto pattern box must not fire its handler while the pattern is
 				// being applied to each selected series.
-				this.E3sAGUd54v5.CheckedChanged -= new System.EventHandler(this.autoCheck_CheckedChanged);
-				this.E3sAGUd54v5.Checked = false;
-				this.E3sAGUd54v5.CheckedChanged += new System.EventHandler(this.autoCheck_CheckedChanged);
+				this.chkEffect3D.CheckedChanged -= new System.EventHandler(this.patternOptionsCtrl_PatternRefreshed);
+				this.chkEffect3D.Checked = false;
+				this.chkEffect3D.CheckedChanged += new System.EventHandler(this.patternOptionsCtrl_PatternRefreshed);
 
 				UpdateItemCheck(i);
 			}
 
-			this.JKFAAtHXJsK.Refresh();
+			this.styleGridCtrl.Refresh();
 		}
 		#endregion
 	}

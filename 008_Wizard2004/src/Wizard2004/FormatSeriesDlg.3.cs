@@ -24,39 +24,39 @@ namespace Wizard2004
                 return;
             }
             yJeAG0j0kt2 = true;
-            int[] itemIndicesToSelect = JKFAAtHXJsK.SelectedItems();
+            int[] itemIndicesToSelect = styleGridCtrl.SelectedItems();
             for (int i = 0; i < itemIndicesToSelect.Length; i++)
             {
                 idx = itemIndicesToSelect[i];
 
-                string itemKey = JKFAAtHXJsK.ItemKey(idx);
-                IStyle style = GetStyle(itemKey);
+                string itemKey = styleGridCtrl.ItemKey(idx);
+                IStyle style = StyleFromControlItem(itemKey);
                 if (style is ISeriesLineStyle)
                 {
                     ISeriesLineStyle sls = (ISeriesLineStyle)style;
 
                     // In automatic mode the style picks its own marker and the editor is synced to
                     // show it; in custom mode the editor's type and size are written to the style.
-                    if (!hwJAGw5DFya.IsCustom)
+                    if (!markerButton.IsCustom)
                     {
                         sls.SeriesStyle.SetAutoMarker();
-                        hwJAGw5DFya.RefreshSettings(sls.SeriesStyle.MarkerType,
+                        markerButton.RefreshSettings(sls.SeriesStyle.MarkerType,
                             sls.SeriesStyle.MarkerSize, false);
                     }
                     else
                     {
-                        sls.SetMarker(hwJAGw5DFya.MarkerType,
-                            hwJAGw5DFya.MarkerSize, true);
+                        sls.SetMarker(markerButton.MarkerType,
+                            markerButton.MarkerSize, true);
                     }
                 }
 
-                UpdateStyles(idx);
+                UpdateItemCheck(idx);
             }
             // The guard is cleared before the grid refresh, so a later user edit is handled
             // normally. If a style call throws, the flag stays set and further marker events are
             // ignored.
             yJeAG0j0kt2 = false;
-            JKFAAtHXJsK.Refresh();
+            styleGridCtrl.Refresh();
         }
 
 
@@ -71,39 +71,39 @@ namespace Wizard2004
                 return;
             }
             yJeAG0j0kt2 = true;
-            int[] itemIndicesToSelect = JKFAAtHXJsK.SelectedItems();
+            int[] itemIndicesToSelect = styleGridCtrl.SelectedItems();
 
             for (int i = 0; i < itemIndicesToSelect.Length; i++)
             {
                 int indexToSelect = itemIndicesToSelect[i];
 
-                string itemKey = JKFAAtHXJsK.ItemKey(indexToSelect);
-                IStyle style = GetStyle(itemKey);
+                string itemKey = styleGridCtrl.ItemKey(indexToSelect);
+                IStyle style = StyleFromControlItem(itemKey);
                 // Non-line styles still get UpdateStyles so every selected grid row stays in step,
                 // even though no line settings apply.
                 if (!(style is ISeriesLineStyle))
                 {
-                    UpdateStyles(indexToSelect);
+                    UpdateItemCheck(indexToSelect);
                     continue;
                 }
 
                 ISeriesLineStyle sls = (ISeriesLineStyle)style;
-                if (!G14AGIocVk1.IsCustom)
+                if (!lineButton.IsCustom)
                 {
                     sls.SetAutoLine();
-                    G14AGIocVk1.RefreshSettings(sls.SeriesStyle.DashStyle,
+                    lineButton.RefreshSettings(sls.SeriesStyle.DashStyle,
                         sls.SeriesStyle.LineWidth, false);
                 }
                 else
                 {
-                    sls.SetLine(G14AGIocVk1.DashStyle,
-                        G14AGIocVk1.Weight, true);
+                    sls.SetLine(lineButton.DashStyle,
+                        lineButton.Weight, true);
                 }
 
-                UpdateStyles(indexToSelect);
+                UpdateItemCheck(indexToSelect);
             }
             yJeAG0j0kt2 = false;
-            JKFAAtHXJsK.Refresh();
+            styleGridCtrl.Refresh();
         }
 
 
@@ -114,7 +114,7 @@ namespace Wizard2004
         private void StyleGridCtrl_DrawPreview(object sender, Controls.StyleGridCtrl.DrawPreviewEventArgs e)
         {
             IStyle style;
-            style = GetStyle(e.ItemKey);
+            style = StyleFromControlItem(e.ItemKey);
 
             ISeriesLineStyle sls = style as ISeriesLineStyle;
             if (sls != null)
@@ -136,33 +136,33 @@ namespace Wizard2004
             int[] itemIndicesToSelect;
             int indexToSelect;
 
-            itemIndicesToSelect = JKFAAtHXJsK.SelectedItems();
+            itemIndicesToSelect = styleGridCtrl.SelectedItems();
 
             IStyle style;
             for (int i = 0; i < itemIndicesToSelect.Length; i++)
             {
                 indexToSelect = itemIndicesToSelect[i];
-                string itemKey = JKFAAtHXJsK.ItemKey(indexToSelect);
-                style = GetStyle(itemKey);
+                string itemKey = styleGridCtrl.ItemKey(indexToSelect);
+                style = StyleFromControlItem(itemKey);
                 if (style is ICustomStyle)
                 {
                     ICustomStyle ps = (ICustomStyle)style;
                     // The checkbox means automatic pattern: unchecked marks the pattern as custom,
                     // checked restores the automatic pattern and shows it in the pattern picker.
                     // No re-entrancy guard is used here.
-                    if (!E3sAGUd54v5.Checked)
+                    if (!chkEffect3D.Checked)
                     {
                         ps.Style.IsPatternCustom = true;
                     }
                     else
                     {
                         ps.Style.SetAutoPattern();
-                        zMnAGuutWcy.SetSelection(ps.Style.Pattern);
+                        patternButton.SetSelection(ps.Style.Pattern);
                     }
                 }
-                UpdateStyles(indexToSelect);
+                UpdateItemCheck(indexToSelect);
             }
-            JKFAAtHXJsK.Refresh();
+            styleGridCtrl.Refresh();
         }
 
 
@@ -175,19 +175,19 @@ namespace Wizard2004
             int[] itemIndicesToSelect;
             int indexToSelect;
 
-            itemIndicesToSelect = JKFAAtHXJsK.SelectedItems();
+            itemIndicesToSelect = styleGridCtrl.SelectedItems();
 
             foreach (int idx in itemIndicesToSelect)
             {
                 indexToSelect = idx;
-                string itemKey = JKFAAtHXJsK.ItemKey(indexToSelect);
-                IStyle style = GetStyle(itemKey);
+                string itemKey = styleGridCtrl.ItemKey(indexToSelect);
+                IStyle style = StyleFromControlItem(itemKey);
                 if (style is ICustomStyle)
                 {
-                    if (HtEAG90iGE2.Checked)
+                    if (chkMarkerComb.Checked)
                     {
                         ((ICustomStyle)style).Style.SetAutoColor();
-                        B6KAGEEGcyi.SetSelection(((ICustomStyle)style).Style.Color);
+                        markerColorButton.SetSelection(((ICustomStyle)style).Style.Color);
                     }
                     else
                     {
@@ -196,24 +196,24 @@ namespace Wizard2004
                 }
                 else if (style is ISeriesLineStyle)
                 {
-                    if (!HtEAG90iGE2.Checked)
+                    if (!chkMarkerComb.Checked)
                     {
                         ((ISeriesLineStyle)style).SeriesStyle.IsColorCustom = true;
                     }
                     else
                     {
                         ((SeriesLineStyle)((ISeriesLineStyle)style).SeriesStyle).SetAutoColor();
-                        B6KAGEEGcyi.SetSelection(((ISeriesLineStyle)style).SeriesStyle.Color);
+                        markerColorButton.SetSelection(((ISeriesLineStyle)style).SeriesStyle.Color);
                     }
                 }
-                UpdateStyles(indexToSelect);
+                UpdateItemCheck(indexToSelect);
             }
-            JKFAAtHXJsK.Refresh();
+            styleGridCtrl.Refresh();
             // The pattern, line and marker editors take their display color from the color picker.
             // After an automatic reset this is the color of the last selected style.
-            zMnAGuutWcy.PatternForeColor = B6KAGEEGcyi.Color;
-            G14AGIocVk1.DisplayColor = B6KAGEEGcyi.Color;
-            hwJAGw5DFya.DisplayColor = B6KAGEEGcyi.Color;
+            patternButton.PatternForeColor = markerColorButton.Color;
+            lineButton.DisplayColor = markerColorButton.Color;
+            markerButton.DisplayColor = markerColorButton.Color;
         }
 
         #endregion STYLES PAGE
@@ -238,51 +238,51 @@ namespace Wizard2004
 
             if (cp == null)
             {
-                this.tabControl.TabPages.Remove(this.U0YAGQaQYWf);
+                this.tabControl.TabPages.Remove(this.tabPageApply);
                 return;
             }
 
             // Handlers are detached while the stored order is loaded into the radio buttons, so
             // setting Checked does not write back to the policy or rebuild the preview.
-            nW9AGgb12gx.CheckedChanged -= new System.EventHandler(rbOrder_CheckedChanged);
-            H46AGYCraCa.CheckedChanged -= new System.EventHandler(rbOrder_CheckedChanged);
-            GglAGNuNa57.CheckedChanged -= new System.EventHandler(rbOrder_CheckedChanged);
+            radioAll.CheckedChanged -= new System.EventHandler(rbOrder_CheckedChanged);
+            radioPoints.CheckedChanged -= new System.EventHandler(rbOrder_CheckedChanged);
+            radioSeries.CheckedChanged -= new System.EventHandler(rbOrder_CheckedChanged);
 
             // Button captions depend on the axis along which values are sorted; the Tag values
             // stay fixed, so the handler reads the order from Tag, not from the caption.
             if (cp.Dimension == DimensionEnum.X)
             {
-                H46AGYCraCa.Text = Resources.Biggest_on_Right1;
-                GglAGNuNa57.Text = Resources.Biggest_on_Left1;
+                radioPoints.Text = Resources.Biggest_on_Right1;
+                radioSeries.Text = Resources.Biggest_on_Left1;
             }
             else
             {
-                H46AGYCraCa.Text = Resources.Biggest_on_Top1;
-                GglAGNuNa57.Text = Resources.Biggest_on_Bottom1;
+                radioPoints.Text = Resources.Biggest_on_Top1;
+                radioSeries.Text = Resources.Biggest_on_Bottom1;
             }
 
-            H46AGYCraCa.Tag = SortTypeEnum.Right;
-            GglAGNuNa57.Tag = SortTypeEnum.Left;
-            nW9AGgb12gx.Tag = SortTypeEnum.Top;
+            radioPoints.Tag = SortTypeEnum.Right;
+            radioSeries.Tag = SortTypeEnum.Left;
+            radioAll.Tag = SortTypeEnum.Top;
 
             // An order other than these three leaves no button checked.
             switch (cp.SeriesSortOrder)
             {
                 case SortTypeEnum.Right:
-                    H46AGYCraCa.Checked = true;
+                    radioPoints.Checked = true;
                     break;
                 case SortTypeEnum.Left:
-                    GglAGNuNa57.Checked = true;
+                    radioSeries.Checked = true;
                     break;
                 case SortTypeEnum.Top:
-                    nW9AGgb12gx.Checked = true;
+                    radioAll.Checked = true;
                     break;
             }
 
-            nW9AGgb12gx.CheckedChanged += new System.EventHandler(rbOrder_CheckedChanged);
-            H46AGYCraCa.CheckedChanged += new System.EventHandler(rbOrder_CheckedChanged);
-            GglAGNuNa57.CheckedChanged += new System.EventHandler(rbOrder_CheckedChanged);
-            R3hAGzogSB8.InitChartPreview(chartPolicy);
+            radioAll.CheckedChanged += new System.EventHandler(rbOrder_CheckedChanged);
+            radioPoints.CheckedChanged += new System.EventHandler(rbOrder_CheckedChanged);
+            radioSeries.CheckedChanged += new System.EventHandler(rbOrder_CheckedChanged);
+            applyPreview.InitChartPreview(chartPolicy);
         }
 
 
@@ -305,7 +305,7 @@ namespace Wizard2004
             {
                 cp.SeriesSortOrder = sortType;
                 chartPolicy.RecalculatePreviewChart();
-                R3hAGzogSB8.RefreshChart();
+                applyPreview.RefreshChart();
             }
         }
 
@@ -317,11 +317,11 @@ namespace Wizard2004
         {
             if (!(chartPolicy is IOtherSeries))
             {
-                this.tabControl.TabPages.Remove(this.cfHAGsE0cBD);
+                this.tabControl.TabPages.Remove(this.tabPageOtherSeries);
                 return;
             }
 
-            eCMAGmjawEQ.InitializeOtherSeriesControl((IOtherSeries)chartPolicy);
+            otherSeriesCtrl.InitializeOtherSeriesControl((IOtherSeries)chartPolicy);
         }
 
         #endregion OTHER SERIES PAGE
@@ -332,21 +332,21 @@ namespace Wizard2004
         {
             if (!(chartPolicy is ISeriesComparisonLines))
             {
-                this.tabControl.TabPages.Remove(this.dMuAGyJseoO);
+                this.tabControl.TabPages.Remove(this.tabPagePreview);
                 return;
             }
 
-            FnEAGkusJhs.Checked = ((ISeriesComparisonLines)chartPolicy).ShowComparisonLines;
+            chkNameAlternative.Checked = ((ISeriesComparisonLines)chartPolicy).ShowComparisonLines;
 
-            WcTAGjvICpO.InitChartPreview(chartPolicy);
+            formattingPreview.InitChartPreview(chartPolicy);
         }
 
 
         private void chkComparisonLines_CheckedChanged(object sender, System.EventArgs e)
         {
-            ((ISeriesComparisonLines)chartPolicy).ShowComparisonLines = FnEAGkusJhs.Checked;
+            ((ISeriesComparisonLines)chartPolicy).ShowComparisonLines = chkNameAlternative.Checked;
             chartPolicy.RecalculatePreviewChart();
-            WcTAGjvICpO.RefreshChart();
+            formattingPreview.RefreshChart();
         }
 
         #endregion COMPARISONS PAGE
@@ -362,11 +362,11 @@ namespace Wizard2004
 
             // The ItemCheck handler is detached while the list is filled, so the initial check
             // states set by Items.Add are not sent back to the policy as axis changes.
-            qT0AGFxvAkL.ItemCheck -= new ItemCheckEventHandler(clbSeriesMultiAxis_ItemCheck);
+            overlayCheckList.ItemCheck -= new ItemCheckEventHandler(clbSeriesMultiAxis_ItemCheck);
             try
             {
-                qT0AGFxvAkL.BeginUpdate();
-                qT0AGFxvAkL.Items.Clear();
+                overlayCheckList.BeginUpdate();
+                overlayCheckList.Items.Clear();
 
                 foreach (ISeriesAxis sd in mp.SeriesDisplayOrder)
                 {
@@ -374,13 +374,13 @@ namespace Wizard2004
                     // moved to the secondary axis.
                     if (!mp.RestrictY2AxisToLineSeries)
                     {
-                        qT0AGFxvAkL.Items.Add(sd, (IfIsMapSeriesItem_ThenIsSecondYAxisRegion(sd).Dimension == DimensionEnum.Y2));
+                        overlayCheckList.Items.Add(sd, (IfIsMapSeriesItem_ThenIsSecondYAxisRegion(sd).Dimension == DimensionEnum.Y2));
                     }
                     else
                     {
                         if (sd is LineSeries)
                         {
-                            qT0AGFxvAkL.Items.Add(sd, (IfIsMapSeriesItem_ThenIsSecondYAxisRegion(sd).Dimension == DimensionEnum.Y2));
+                            overlayCheckList.Items.Add(sd, (IfIsMapSeriesItem_ThenIsSecondYAxisRegion(sd).Dimension == DimensionEnum.Y2));
                         }
                     }
                 }
@@ -389,8 +389,8 @@ namespace Wizard2004
             {
                 // Runs even if loading throws, so the list always resumes painting and the handler
                 // is always reattached.
-                qT0AGFxvAkL.EndUpdate();
-                qT0AGFxvAkL.ItemCheck += new ItemCheckEventHandler(clbSeriesMultiAxis_ItemCheck);
+                overlayCheckList.EndUpdate();
+                overlayCheckList.ItemCheck += new ItemCheckEventHandler(clbSeriesMultiAxis_ItemCheck);
             }
         }
 
@@ -399,12 +399,12 @@ namespace Wizard2004
         {
             if (!(chartPolicy is ILinearY2Axis))
             {
-                tabControl.TabPages.Remove(X3aAGKwtKAm);
+                tabControl.TabPages.Remove(tabPageOverlay);
                 return;
             }
 
             mul_LoadSeries();
-            R4JAGBmjbUr.InitChartPreview(chartPolicy);
+            overlayPreview.InitChartPreview(chartPolicy);
         }
 
 
@@ -429,7 +429,7 @@ namespace Wizard2004
                 return;
             }
 
-            ISeriesAxis sd = (ISeriesAxis)qT0AGFxvAkL.Items[e.Index];
+            ISeriesAxis sd = (ISeriesAxis)overlayCheckList.Items[e.Index];
             if (sd == null)
             {
                 return;
@@ -447,7 +447,7 @@ namespace Wizard2004
             }
 
             chartPolicy.RecalculatePreviewChart();
-            R4JAGBmjbUr.RefreshChart();
+            overlayPreview.RefreshChart();
         }
 
         #endregion MULTIPLE AXES
@@ -459,12 +459,12 @@ namespace Wizard2004
 
             if (pie == null)
             {
-                tabControl.TabPages.Remove(a8hAGWw4RE2);
+                tabControl.TabPages.Remove(tabPageHighlight);
                 return;
             }
 
             pch_LoadSlices();
-            IIgAG6IcHKV.InitChartPreview(chartPolicy);
+            highlightPreview.InitChartPreview(chartPolicy);
         }
 
 
@@ -477,14 +477,14 @@ namespace Wizard2004
                 // Detached during loading so restoring IsHighlighted through Items.Add does not
                 // call HighlightSeries. This has no finally block, so an exception while loading
                 // leaves the handler off.
-                iC0AG8XLChL.ItemCheck -= new ItemCheckEventHandler(checkedListBoxPieSlices_ItemCheck);
-                iC0AG8XLChL.Items.Clear();
+                highlightCheckList.ItemCheck -= new ItemCheckEventHandler(checkedListBoxPieSlices_ItemCheck);
+                highlightCheckList.Items.Clear();
 
                 foreach (PieSeries ps in pie.SeriesToDisplay)
                 {
-                    iC0AG8XLChL.Items.Add(ps, ps.IsHighlighted);
+                    highlightCheckList.Items.Add(ps, ps.IsHighlighted);
                 }
-                iC0AG8XLChL.ItemCheck += new ItemCheckEventHandler(checkedListBoxPieSlices_ItemCheck);
+                highlightCheckList.ItemCheck += new ItemCheckEventHandler(checkedListBoxPieSlices_ItemCheck);
             }
         }
 
@@ -508,12 +508,12 @@ namespace Wizard2004
 
             // The item is assumed to implement ICellData, since its RowIndex identifies the slice
             // to highlight.
-            ISeries s = (ISeries)iC0AG8XLChL.Items[e.Index];
+            ISeries s = (ISeries)highlightCheckList.Items[e.Index];
 
             pie.HighlightSeries(((ICellData)s).RowIndex, (e.NewValue == CheckState.Checked));
 
             chartPolicy.RecalculatePreviewChart();
-            IIgAG6IcHKV.RefreshChart();
+            highlightPreview.RefreshChart();
         }
 
         #endregion MULTIPLE SERIES PIE PAGE
@@ -524,12 +524,12 @@ namespace Wizard2004
         {
             if (!(chartPolicy is ISeriesDisplay))
             {
-                this.tabControl.TabPages.Remove(this.tK3AGPDCt10);
+                this.tabControl.TabPages.Remove(this.tabPageSeriesLabels);
                 return;
             }
 
-            ProcessDataAreaStyles();
-            J8CAGa7k8fu.InitChartPreview(chartPolicy);
+            FillLineSeries();
+            seriesLabelsPreview.InitChartPreview(chartPolicy);
         }
 
         #endregion SERIES DISPLAY PAGE

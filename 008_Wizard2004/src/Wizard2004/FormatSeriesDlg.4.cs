@@ -17,7 +17,7 @@ namespace Wizard2004
 		#region Initialization
 		private void DataSetLineStyleChanged(object b, System.EventArgs c)
 		{
-			ISeriesLineStyle lineStyle = (ISeriesLineStyle)sA4AAOBWD5e.SelectedItem;
+			ISeriesLineStyle lineStyle = (ISeriesLineStyle)lineCheckList.SelectedItem;
 			if ((object)lineStyle == null)
 			{
 				return;
@@ -25,13 +25,13 @@ namespace Wizard2004
 			// A custom style copies the control's dash and weight onto the series; otherwise the
 			// series returns to its automatic line and the control is refreshed to show it with
 			// the custom flag cleared.
-			if (CgxAAUa21PV.IsCustom)
+			if (seriesLineButton.IsCustom)
 			{
-				O9xo1COh8D2pyOQ1oTR(lineStyle.SeriesStyle, CgxAAUa21PV.DashStyle, CgxAAUa21PV.Weight, true);
+				O9xo1COh8D2pyOQ1oTR(lineStyle.SeriesStyle, seriesLineButton.DashStyle, seriesLineButton.Weight, true);
 				return;
 			}
 			lineStyle.SetAutoLine();
-			CgxAAUa21PV.RefreshSettings(lineStyle.SeriesStyle.LineDashStyle, lineStyle.SeriesStyle.LineWidth, false);
+			seriesLineButton.RefreshSettings(lineStyle.SeriesStyle.LineDashStyle, lineStyle.SeriesStyle.LineWidth, false);
 		}
 		private void ConnectionTypeCheckedChanged(object b, System.EventArgs c)
 		{
@@ -41,7 +41,7 @@ namespace Wizard2004
 				return;
 			}
 			// Only two connection states are offered: every point connected or none.
-			if (Q1vAAnPXPXE.Checked)
+			if (rbShadowOn.Checked)
 			{
 				((IDataSets)scatterChart).DataSetConnectionType = DataSetLineEnum.Every;
 				return;
@@ -53,7 +53,7 @@ namespace Wizard2004
 			IScatterChart scatterChart = chartPolicy as IScatterChart;
 			if ((object)scatterChart == null)
 			{
-				tabControl.TabPages.Remove(EoyAAe6lvwB);
+				tabControl.TabPages.Remove(tabPageMarkers);
 			}
 		}
 		private void FillRegressionLabels()
@@ -63,58 +63,58 @@ namespace Wizard2004
 			{
 				return;
 			}
-			K2XAAv3m6XS.BeginUpdate();
-			K2XAAv3m6XS.Items.Clear();
+			markerCheckList.BeginUpdate();
+			markerCheckList.Items.Clear();
 			foreach (DataSets.DataSet dataSet in ((IDataSets)scatterChart).DataSets)
 			{
 				if (!dataSet.ShowRegressionLine)
 				{
 					continue;
 				}
-				K2XAAv3m6XS.Items.Add(dataSet, e0FhVuOe71gRjctmOdi(dataSet));
+				markerCheckList.Items.Add(dataSet, e0FhVuOe71gRjctmOdi(dataSet));
 			}
-			K2XAAv3m6XS.EndUpdate();
+			markerCheckList.EndUpdate();
 		}
 		private void InitializeDataSetLinesPage()
 		{
 			IScatterChart scatterChart = chartPolicy as IScatterChart;
 			if ((object)scatterChart == null)
 			{
-				tabControl.TabPages.Remove(l8kAAh9h3UX);
+				tabControl.TabPages.Remove(tabPageLines);
 				return;
 			}
-			CgxAAUa21PV.Initialize(LineStyle.WizardLines);
-			Q1vAAnPXPXE.Checked = ((IDataSets)scatterChart).DataSetConnectionType == DataSetLineEnum.Every;
-			AcPAA0cUude.Checked = ((IDataSets)scatterChart).DataSetConnectionType == DataSetLineEnum.None;
-			sA4AAOBWD5e.Items.Clear();
+			seriesLineButton.Initialize(LineStyle.WizardLines);
+			rbShadowOn.Checked = ((IDataSets)scatterChart).DataSetConnectionType == DataSetLineEnum.Every;
+			rbShadowOff.Checked = ((IDataSets)scatterChart).DataSetConnectionType == DataSetLineEnum.None;
+			lineCheckList.Items.Clear();
 			// Clear runs before BeginUpdate here, while the other fill methods clear inside the
 			// update block.
-			sA4AAOBWD5e.BeginUpdate();
+			lineCheckList.BeginUpdate();
 			foreach (DataSets.DataSet dataSet in ((IDataSets)scatterChart).DataSets)
 			{
-				sA4AAOBWD5e.Items.Add(dataSet, hSV4IJSgS4ccdcuVaw1(dataSet));
+				lineCheckList.Items.Add(dataSet, hSV4IJSgS4ccdcuVaw1(dataSet));
 			}
 			// Selecting the first item raises SelectedIndexChanged, which loads that data set's
 			// color and line settings into the style control; with no data sets the control keeps
 			// its defaults.
-			if (sA4AAOBWD5e.Items.Count > 0)
+			if (lineCheckList.Items.Count > 0)
 			{
-				sA4AAOBWD5e.SelectedIndex = 0;
+				lineCheckList.SelectedIndex = 0;
 			}
-			sA4AAOBWD5e.EndUpdate();
+			lineCheckList.EndUpdate();
 		}
 		private void DataSetLinesItemCheck(object b, ItemCheckEventArgs c)
 		{
-			DataSets.DataSet dataSet = (DataSets.DataSet)sA4AAOBWD5e.Items[c.Index];
+			DataSets.DataSet dataSet = (DataSets.DataSet)lineCheckList.Items[c.Index];
 			KstgmdSfqGHmUJxKtyT(dataSet, c.NewValue == CheckState.Checked);
 		}
 		private void DataSetLinesSelectedIndexChanged(object b, System.EventArgs c)
 		{
 			// There is no null check, so this handler expects a selected item; clearing the list
 			// can leave the selection empty.
-			ISeriesLineStyle lineStyle = (ISeriesLineStyle)sA4AAOBWD5e.SelectedItem;
-			KcUDnJSyt5Clt7JWigX(CgxAAUa21PV, lineStyle.SeriesStyle.Color);
-			CgxAAUa21PV.RefreshSettings(lineStyle.SeriesStyle.LineDashStyle, lineStyle.SeriesStyle.LineWidth, lineStyle.SeriesStyle.IsLineStyleCustom);
+			ISeriesLineStyle lineStyle = (ISeriesLineStyle)lineCheckList.SelectedItem;
+			KcUDnJSyt5Clt7JWigX(seriesLineButton, lineStyle.SeriesStyle.Color);
+			seriesLineButton.RefreshSettings(lineStyle.SeriesStyle.LineDashStyle, lineStyle.SeriesStyle.LineWidth, lineStyle.SeriesStyle.IsLineStyleCustom);
 		}
 		#endregion
 		#region Series
@@ -123,11 +123,11 @@ namespace Wizard2004
 			IScatterChart scatterChart = chartPolicy as IScatterChart;
 			if ((object)scatterChart == null)
 			{
-				tabControl.TabPages.Remove(X5UAG7acdKy);
+				tabControl.TabPages.Remove(tabPageFill);
 				return;
 			}
-			kfLAA13INP1.InitThePalette(WizColor.WizardColors, (WizColor)null);
-			UAgAAJhTJVl.Initialize(LineStyle.WizardLines);
+			fillColorButton.InitThePalette(WizColor.WizardColors, (WizColor)null);
+			borderLineButton.Initialize(LineStyle.WizardLines);
 		}
 		private void FillRegressionLines()
 		{
@@ -136,23 +136,23 @@ namespace Wizard2004
 			{
 				return;
 			}
-			rs8AA97G540.BeginUpdate();
-			rs8AA97G540.Items.Clear();
+			lvPoints.BeginUpdate();
+			lvPoints.Items.Clear();
 			foreach (DataSets.DataSet dataSet in ((IDataSets)scatterChart).DataSets)
 			{
-				rs8AA97G540.Items.Add(dataSet, dataSet.ShowRegressionLine);
+				lvPoints.Items.Add(dataSet, dataSet.ShowRegressionLine);
 			}
-			rs8AA97G540.EndUpdate();
+			lvPoints.EndUpdate();
 			// The first line is selected after EndUpdate so its style, color and auto color state
 			// appear in the controls.
-			if (rs8AA97G540.Items.Count > 0)
+			if (lvPoints.Items.Count > 0)
 			{
-				rs8AA97G540.SelectedIndex = 0;
+				lvPoints.SelectedIndex = 0;
 			}
 		}
 		private void RegressionLinesItemCheck(object b, ItemCheckEventArgs c)
 		{
-			DataSets.DataSet dataSet = (DataSets.DataSet)rs8AA97G540.Items[c.Index];
+			DataSets.DataSet dataSet = (DataSets.DataSet)lvPoints.Items[c.Index];
 			dataSet.ShowRegressionLine = c.NewValue == CheckState.Checked;
 		}
 		private void RegressionColorChanged(object b, ColorOptions.ColorEventArgs c)
@@ -163,16 +163,16 @@ namespace Wizard2004
 			{
 				return;
 			}
-			DataSets.DataSet dataSet = (DataSets.DataSet)rs8AA97G540.SelectedItem;
+			DataSets.DataSet dataSet = (DataSets.DataSet)lvPoints.SelectedItem;
 			dataSet.RegressionLine.LineStyleInfo.SetColor(c.NewColor, true);
-			UAgAAJhTJVl.DisplayColor = c.NewColor;
+			borderLineButton.DisplayColor = c.NewColor;
 			// Detach is attempted before attach, so the handler is not added twice on repeated
 			// calls; while attached, unchecking auto color marks the color as custom.
-			Mt9AAEDcodA.CheckedChanged += new System.EventHandler(RegressionAutoColorCheckedChanged);
-			Mt9AAEDcodA.Checked = false;
+			chkSeriesColor.CheckedChanged += new System.EventHandler(RegressionAutoColorCheckedChanged);
+			chkSeriesColor.Checked = false;
 			// The handler is detached again after the flag changes, so later user toggles of the
 			// auto color box go through whatever handlers are attached elsewhere.
-			Mt9AAEDcodA.CheckedChanged -= new System.EventHandler(RegressionAutoColorCheckedChanged);
+			chkSeriesColor.CheckedChanged -= new System.EventHandler(RegressionAutoColorCheckedChanged);
 		}
 		private void RegressionLineStyleChanged(object b, System.EventArgs c)
 		{
@@ -180,46 +180,46 @@ namespace Wizard2004
 			{
 				return;
 			}
-			DataSets.DataSet dataSet = (DataSets.DataSet)rs8AA97G540.SelectedItem;
-			if (UAgAAJhTJVl.IsCustom)
+			DataSets.DataSet dataSet = (DataSets.DataSet)lvPoints.SelectedItem;
+			if (borderLineButton.IsCustom)
 			{
 				dataSet.RegressionLine.LineStyleInfo.IsCustom = true;
-				dataSet.RegressionLine.LineStyleInfo.SetLine(UAgAAJhTJVl.DashStyle, UAgAAJhTJVl.Weight, true);
+				dataSet.RegressionLine.LineStyleInfo.SetLine(borderLineButton.DashStyle, borderLineButton.Weight, true);
 				return;
 			}
 			((RegressionLine)dataSet.RegressionLine).LineStyleInfo.SetAutoLine();
-			UAgAAJhTJVl.RefreshSettings(((RegressionLine)dataSet.RegressionLine).LineStyleInfo.DashStyle, dataSet.RegressionLine.LineStyleInfo.Weight, false);
+			borderLineButton.RefreshSettings(((RegressionLine)dataSet.RegressionLine).LineStyleInfo.DashStyle, dataSet.RegressionLine.LineStyleInfo.Width, false);
 		}
 		private void RegressionAutoColorCheckedChanged(object b, System.EventArgs c)
 		{
-			DataSets.DataSet dataSet = (DataSets.DataSet)rs8AA97G540.SelectedItem;
-			if (!Mt9AAEDcodA.Checked)
+			DataSets.DataSet dataSet = (DataSets.DataSet)lvPoints.SelectedItem;
+			if (!chkSeriesColor.Checked)
 			{
 				dataSet.RegressionLine.LineStyleInfo.IsColorCustom = true;
 				return;
 			}
 			dataSet.RegressionLine.LineStyleInfo.SetAutoColor();
-			UAgAAJhTJVl.DisplayColor = dataSet.RegressionLine.LineStyleInfo.Color;
-			kfLAA13INP1.SetSelection(((RegressionLine)dataSet.RegressionLine).LineStyleInfo.Color);
+			borderLineButton.DisplayColor = dataSet.RegressionLine.LineStyleInfo.Color;
+			fillColorButton.SetSelection(((RegressionLine)dataSet.RegressionLine).LineStyleInfo.Color);
 		}
 		private void RegressionLinesSelectedIndexChanged(object b, System.EventArgs c)
 		{
-			DataSets.DataSet dataSet = (DataSets.DataSet)rs8AA97G540.SelectedItem;
-			UAgAAJhTJVl.DisplayColor = dataSet.RegressionLine.LineStyleInfo.Color;
-			UAgAAJhTJVl.RefreshSettings(dataSet.RegressionLine.LineStyleInfo.DashStyle, dataSet.RegressionLine.LineStyleInfo.Weight, dataSet.RegressionLine.LineStyleInfo.IsCustom);
+			DataSets.DataSet dataSet = (DataSets.DataSet)lvPoints.SelectedItem;
+			borderLineButton.DisplayColor = dataSet.RegressionLine.LineStyleInfo.Color;
+			borderLineButton.RefreshSettings(dataSet.RegressionLine.LineStyleInfo.DashStyle, dataSet.RegressionLine.LineStyleInfo.Width, dataSet.RegressionLine.LineStyleInfo.IsCustom);
 			// The handler is detached while the checkbox is synced from the newly selected line,
 			// so reflecting stored state does not write IsColorCustom back onto the data set.
-			Mt9AAEDcodA.CheckedChanged -= new System.EventHandler(RegressionAutoColorCheckedChanged);
-			Mt9AAEDcodA.Checked = !dataSet.RegressionLine.LineStyleInfo.IsColorCustom;
-			Mt9AAEDcodA.CheckedChanged += new System.EventHandler(RegressionAutoColorCheckedChanged);
-			kfLAA13INP1.SetSelection(dataSet.RegressionLine.LineStyleInfo.Color);
+			chkSeriesColor.CheckedChanged -= new System.EventHandler(RegressionAutoColorCheckedChanged);
+			chkSeriesColor.Checked = !dataSet.RegressionLine.LineStyleInfo.IsColorCustom;
+			chkSeriesColor.CheckedChanged += new System.EventHandler(RegressionAutoColorCheckedChanged);
+			fillColorButton.SetSelection(dataSet.RegressionLine.LineStyleInfo.Color);
 		}
 		private void RegressionLabelsItemCheck(object b, ItemCheckEventArgs c)
 		{
 			// Casts with as and calls without a check, so this page relies on the chart policy
 			// implementing IRegressionLines.
 			IRegressionLines regressionLines = chartPolicy as IRegressionLines;
-			DataSets.DataSet dataSet = (DataSets.DataSet)K2XAAv3m6XS.Items[c.Index];
+			DataSets.DataSet dataSet = (DataSets.DataSet)markerCheckList.Items[c.Index];
 			regressionLines.ShowRegressionLineLabels(dataSet.Name, c.NewValue == CheckState.Checked);
 		}
 		#endregion
@@ -228,15 +228,15 @@ namespace Wizard2004
 		{
 			// ItemCheck is detached during the refill, because Add with a checked state raises
 			// ItemCheck, which would convert series and refresh the chart for every item.
-			KvgAGTCVAee.ItemCheck -= new ItemCheckEventHandler(LineSeriesItemCheck);
-			KvgAGTCVAee.BeginUpdate();
-			KvgAGTCVAee.Items.Clear();
+			seriesLabelsCheckList.ItemCheck -= new ItemCheckEventHandler(LineSeriesItemCheck);
+			seriesLabelsCheckList.BeginUpdate();
+			seriesLabelsCheckList.Items.Clear();
 			foreach (ISeries series in ((ISeriesDisplay)chartPolicy).SeriesDisplayOrder)
 			{
-				KvgAGTCVAee.Items.Add(series, series is LineSeries && !(series is NetLineSeries));
+				seriesLabelsCheckList.Items.Add(series, series is LineSeries && !(series is NetLineSeries));
 			}
-			KvgAGTCVAee.EndUpdate();
-			KvgAGTCVAee.ItemCheck += new ItemCheckEventHandler(LineSeriesItemCheck);
+			seriesLabelsCheckList.EndUpdate();
+			seriesLabelsCheckList.ItemCheck += new ItemCheckEventHandler(LineSeriesItemCheck);
 		}
 		private void LineSeriesItemCheck(object b, ItemCheckEventArgs c)
 		{
@@ -245,7 +245,7 @@ namespace Wizard2004
 			{
 				return;
 			}
-			ISeries series = (ISeries)KvgAGTCVAee.Items[c.Index];
+			ISeries series = (ISeries)seriesLabelsCheckList.Items[c.Index];
 			if (c.NewValue == CheckState.Checked)
 			{
 				bool useMarkersOnly = false;
@@ -262,7 +262,7 @@ namespace Wizard2004
 				seriesDisplay.ConvertToStackedBarSeries(AHb7r4O4UT5Ey9AjWOq(series));
 			}
 			c0SNhrOMUcTbQJpMpro(chartPolicy);
-			J8CAGa7k8fu.RefreshChart();
+			seriesLabelsPreview.RefreshChart();
 		}
 		private void FillCustomBorders()
 		{
@@ -271,8 +271,8 @@ namespace Wizard2004
 			{
 				return;
 			}
-			laDAGfc8bor.BeginUpdate();
-			laDAGfc8bor.Items.Clear();
+			shadowList.BeginUpdate();
+			shadowList.Items.Clear();
 			foreach (ISeries series in ((ISeriesChart)customBorder).SeriesToDisplay)
 			{
 				if (!(series is ICustomStyle))
@@ -281,18 +281,18 @@ namespace Wizard2004
 				}
 				// Inserting at index 0 lists the series in reverse display order, so the last
 				// series shown appears first.
-				laDAGfc8bor.Items.Insert(0, series);
+				shadowList.Items.Insert(0, series);
 			}
 			// With no series that take a custom style, the related controls are disabled and
 			// nothing is selected.
-			bool hasItems = laDAGfc8bor.Items.Count > 0;
+			bool hasItems = shadowList.Items.Count > 0;
 			if (hasItems)
 			{
-				laDAGfc8bor.SelectedIndex = 0;
+				shadowList.SelectedIndex = 0;
 			}
-			zFPAGlvupmp.Enabled = hasItems;
-			pZxAAs603XZ.Enabled = hasItems;
-			laDAGfc8bor.EndUpdate();
+			shadowButton.Enabled = hasItems;
+			groupBox6.Enabled = hasItems;
+			shadowList.EndUpdate();
 		}
 		#endregion
 	}

@@ -18,23 +18,23 @@ namespace Wizard2004
             ICustomSeriesBorder customSeriesBorder = chartPolicy as ICustomSeriesBorder;
             if (null == customSeriesBorder)
             {
-                tabControl.TabPages.Remove(kv5AGdFnOpy);
+                tabControl.TabPages.Remove(tabPageOptions);
                 return;
             }
 
-            InitializeCustomBorderList();
-            ICustomStyle selItem = this.laDAGfc8bor.SelectedItem as ICustomStyle;
+            FillCustomBorders();
+            ICustomStyle selItem = this.shadowList.SelectedItem as ICustomStyle;
             if (null != selItem)
             {
                 // The editor shows the first selected item's border; with no selection it is
                 // disabled so no edits can be applied.
-                zFPAGlvupmp.Border = ((AreaStyle)selItem.Style).Border;
-                zFPAGlvupmp.Enabled = true;
+                shadowButton.Border = ((AreaStyle)selItem.Style).Border;
+                shadowButton.Enabled = true;
                 return;
             }
             else
             {
-                zFPAGlvupmp.Enabled = false;
+                shadowButton.Enabled = false;
             }
         }
         #endregion
@@ -47,17 +47,17 @@ namespace Wizard2004
 
             // A direct cast, so a selected item that is not an ICustomStyle throws here instead of
             // being skipped.
-            ICustomStyle selItem = (ICustomStyle)this.laDAGfc8bor.SelectedItem;
+            ICustomStyle selItem = (ICustomStyle)this.shadowList.SelectedItem;
             if (null != selItem)
             {
-                zFPAGlvupmp.Border = ((AreaStyle)selItem.Style).Border;
+                shadowButton.Border = ((AreaStyle)selItem.Style).Border;
                 chartPolicy.RecalculatePreviewChart();
             }
         }
 
         private void UseBorderCheckedChange(object sender, System.EventArgs e)
         {
-            foreach (ICustomStyle selItem in laDAGfc8bor.SelectedItems)
+            foreach (ICustomStyle selItem in shadowList.SelectedItems)
             {
                 if (null == selItem)
                     continue;
@@ -66,7 +66,7 @@ namespace Wizard2004
                 // selected item never shares a style or border object with the editor or with
                 // another selected item.
                 AreaStyle style = (AreaStyle)((AreaStyle)selItem.Style).Clone();
-                style.Border = (WizBorder)zFPAGlvupmp.Border.Clone();
+                style.Border = (WizBorder)shadowButton.Border.Clone();
                 selItem.Style = (AreaStyle)style.Clone();
 
                 // The preview is recalculated once per selected item; with no selection nothing is
@@ -80,12 +80,12 @@ namespace Wizard2004
             IBubbleChart bubble = chartPolicy as IBubbleChart;
             if (null == bubble)
             {
-                tabControl.TabPages.Remove(TMqAAGCGsAf);
+                tabControl.TabPages.Remove(tabPagePointLabels);
                 return;
             }
             // The bubble page only refreshes its preview here; the outlier list is filled when the
             // tab is selected.
-            RuntimeUserMessage.RefreshPreview(QRWAAAVRyCp, chartPolicy);
+            RuntimeUserMessage.RefreshPreview(pointLabelsPreview, chartPolicy);
         }
 
         private void InitializeSizePercentageList()
@@ -93,16 +93,16 @@ namespace Wizard2004
             IBubbleChart bubble = chartPolicy as IBubbleChart;
             if (null == bubble)
                 return;
-            w5lAAqg8sJ7.BeginUpdate();
-            w5lAAqg8sJ7.Items.Clear();
+            pointLabelsCheckList.BeginUpdate();
+            pointLabelsCheckList.Items.Clear();
             // Each item is checked from the series' current Outlier flag, so reopening the tab
             // shows the model state.
             foreach (BubbleSeries series in bubble.SeriesToDisplay)
             {
                 bool b = series.Outlier;
-                w5lAAqg8sJ7.Items.Add(series, b);
+                pointLabelsCheckList.Items.Add(series, b);
             }
-            w5lAAqg8sJ7.EndUpdate();
+            pointLabelsCheckList.EndUpdate();
         }
 
         private void OnItemCheck(object sender, ItemCheckEventArgs e)
@@ -114,10 +114,10 @@ namespace Wizard2004
             if (null == bubble)
                 return;
 
-            BubbleSeries series = (BubbleSeries)this.w5lAAqg8sJ7.Items[e.Index];
+            BubbleSeries series = (BubbleSeries)this.pointLabelsCheckList.Items[e.Index];
             // A false result means the series cannot take this role; the check is reverted by
             // rewriting NewValue before the list commits it, so list and model stay in step.
-            if (!bubble.SetBoaderKey(series.ID, e.NewValue == CheckState.Checked))
+            if (!bubble.SetOutlierSeries(series.RowIndex, e.NewValue == CheckState.Checked))
             {
                 RuntimeUserMessage.DisplayWarningMessage(this, WizardResourceManager.String("BubbleBorderRoleWarning"));
                 // Assigning NewValue inside ItemCheck changes the state the list applies, so no
@@ -125,16 +125,16 @@ namespace Wizard2004
                 e.NewValue = CheckState.Unchecked;
             }
             chartPolicy.RecalculatePreviewChart();
-            QRWAAAVRyCp.RefreshChart();
+            pointLabelsPreview.RefreshChart();
         }
 
         private void InitializeNBandPage()
         {
             INormativeBand nband = chartPolicy as INormativeBand;
             if (null == nband)
-                tabControl.TabPages.Remove(fDtAAHit31C);
+                tabControl.TabPages.Remove(tabPageTotals);
             else
-                RuntimeUserMessage.RefreshPreview(WKDAApiyU2Z, chartPolicy);
+                RuntimeUserMessage.RefreshPreview(totalsPreview, chartPolicy);
         }
 
         private void InitializeNormativeBandList()
@@ -142,14 +142,14 @@ namespace Wizard2004
             INormativeBand nband = chartPolicy as INormativeBand;
             if (null == nband)
                 return;
-            aSjAAMuoTf2.BeginUpdate();
-            aSjAAMuoTf2.Items.Clear();
-            foreach (BubbleSeries series in nband.AllSeries)
+            totalsCheckList.BeginUpdate();
+            totalsCheckList.Items.Clear();
+            foreach (BubbleSeries series in nband.SeriesList)
             {
                 bool included = series.IncludeInNormativeBand;
-                aSjAAMuoTf2.Items.Add(series, included);
+                totalsCheckList.Items.Add(series, included);
             }
-            aSjAAMuoTf2.EndUpdate();
+            totalsCheckList.EndUpdate();
         }
 
         /// <summary>
@@ -162,12 +162,12 @@ namespace Wizard2004
             if (null == nband)
                 return;
 
-            BubbleSeries series = (BubbleSeries)this.aSjAAMuoTf2.Items[e.Index];
-            // The series is identified by RowIndex here, whereas the outlier handler uses ID.
+            BubbleSeries series = (BubbleSeries)this.totalsCheckList.Items[e.Index];
+            // The series is identified by RowIndex, as in the outlier handler.
             nband.SeriesIncludedInNormativeBand(series.RowIndex, e.NewValue == CheckState.Checked);
 
             chartPolicy.RecalculatePreviewChart();
-            WKDAApiyU2Z.RefreshChart();
+            totalsPreview.RefreshChart();
         }
 
         private void TabControlSelectedIndexChanged(object sender, System.EventArgs e)
@@ -181,60 +181,60 @@ namespace Wizard2004
             this.yJeAG0j0kt2 = true;
             chartPolicy.RecalculatePreviewChart();
 
-            if (tabControl.SelectedTab == X3aAGKwtKAm)
+            if (tabControl.SelectedTab == tabPageOverlay)
             {
                 if (chartPolicy is ILinearY2Axis)
-                    InitializeChart2DPage();
+                    mul_LoadSeries();
             }
-            else if (tabControl.SelectedTab == a8hAGWw4RE2)
+            else if (tabControl.SelectedTab == tabPageHighlight)
             {
                 if (chartPolicy is IPieChart)
-                    InitializePieCtrl();
+                    pch_LoadSlices();
             }
-            else if (tabControl.SelectedTab == tK3AGPDCt10)
+            else if (tabControl.SelectedTab == tabPageSeriesLabels)
             {
                 if (chartPolicy is ILineChart)
-                    InitializeLineCtrl();
+                    FillLineSeries();
             }
-            else if (tabControl.SelectedTab == cfHAGsE0cBD)
+            else if (tabControl.SelectedTab == tabPageOtherSeries)
             {
                 if (chartPolicy is IOtherSeries)
-                    this.eCMAGmjawEQ.InitializeOtherSeriesControl((IOtherSeries)chartPolicy);
+                    this.otherSeriesCtrl.InitializeOtherSeriesControl((IOtherSeries)chartPolicy);
             }
-            else if (tabControl.SelectedTab == af9AGn9wCj0)
+            else if (tabControl.SelectedTab == tabPageAppearance)
             {
-                InitializeAxisPage();
+                initSeriesFormat();
             }
-            else if (tabControl.SelectedTab == EoyAAe6lvwB)
-            {
-                if (this.chartPolicy is IRegressionLines)
-                    this.InitializeRegressionLine();
-            }
-            else if (tabControl.SelectedTab == X5UAG7acdKy)
+            else if (tabControl.SelectedTab == tabPageMarkers)
             {
                 if (this.chartPolicy is IRegressionLines)
-                    this.InitializeRegressionEquations();
+                    this.FillRegressionLines();
             }
-            else if (tabControl.SelectedTab == fDtAAHit31C)
+            else if (tabControl.SelectedTab == tabPageFill)
+            {
+                if (this.chartPolicy is IRegressionLines)
+                    this.FillRegressionLabels();
+            }
+            else if (tabControl.SelectedTab == tabPageTotals)
             {
                 InitializeNormativeBandList();
             }
-            else if (tabControl.SelectedTab == TMqAAGCGsAf)
+            else if (tabControl.SelectedTab == tabPagePointLabels)
             {
                 InitializeSizePercentageList();
             }
-            else if (tabControl.SelectedTab == kv5AGdFnOpy)
+            else if (tabControl.SelectedTab == tabPageOptions)
             {
-                InitializeCustomBorderList();
+                FillCustomBorders();
             }
-            else if (tabControl.SelectedTab == kqSAG4cZcIV)
+            else if (tabControl.SelectedTab == tabPageAdvanced)
             {
-                InitializeShowValuesInChart();
+                InitDataTablePage();
             }
-            else if (tabControl.SelectedTab == uIOAGv5Eopp)
+            else if (tabControl.SelectedTab == tabPageDataTable)
             {
                 if (this.chartPolicy is ISeriesAsNetLine)
-                    this.InitializeSeriesAsLineControl();
+                    this.initNetLineTypes();
             }
 
             this.yJeAG0j0kt2 = false;
@@ -274,10 +274,10 @@ namespace Wizard2004
         {
             if (disposing)
             {
-                // xOwAAcK9s1i is disposed only on explicit disposal, before the base dialog
+                // components is disposed only on explicit disposal, before the base dialog
                 // releases its controls.
-                if (xOwAAcK9s1i != null)
-                    xOwAAcK9s1i.Dispose();
+                if (components != null)
+                    components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -148,7 +148,7 @@ namespace Wizard2004
             this.tabControl.Controls.Add(this.tabPageHighlight);
             this.tabControl.Controls.Add(this.tabPageOverlay);
             resources.ApplyResources(this.tabControl, "tabControl");
-            this.tabControl.SelectedIndexChanged += new System.EventHandler(this.tabControl_SelectedIndexChanged);
+            this.tabControl.SelectedIndexChanged += new System.EventHandler(this.TabControlSelectedIndexChanged);
             // 
             // tabPageFill
             // 
@@ -170,7 +170,7 @@ namespace Wizard2004
             // 
             resources.ApplyResources(this.borderLineButton, "borderLineButton");
             this.borderLineButton.Name = "borderLineButton";
-            this.borderLineButton.LineChange += new LineStyleOptions.LineChanged(this.borderLineButton_LineChange);
+            this.borderLineButton.LineChange += new LineStyleOptions.LineChanged(this.RegressionLineStyleChanged);
             // 
             // groupSeriesColor
             // 
@@ -185,7 +185,7 @@ namespace Wizard2004
             // 
             resources.ApplyResources(this.chkSeriesColor, "chkSeriesColor");
             this.chkSeriesColor.Name = "chkSeriesColor";
-            this.chkSeriesColor.CheckedChanged += new System.EventHandler(this.chkSeriesColor_CheckedChanged);
+            this.chkSeriesColor.CheckedChanged += new System.EventHandler(this.RegressionAutoColorCheckedChanged);
             // 
             // fillColorButton
             // 
@@ -193,7 +193,7 @@ namespace Wizard2004
             this.fillColorButton.Color = null;
             resources.ApplyResources(this.fillColorButton, "fillColorButton");
             this.fillColorButton.Name = "fillColorButton";
-            this.fillColorButton.ColorClicked += new ColorOptions.ColorSingleClicked(this.fillColorButton_ColorClicked);
+            this.fillColorButton.ColorClicked += new ColorOptions.ColorSingleClicked(this.RegressionColorChanged);
             // 
             // groupPointsColor
             // 
@@ -207,8 +207,8 @@ namespace Wizard2004
             // 
             resources.ApplyResources(this.lvPoints, "lvPoints");
             this.lvPoints.Name = "lvPoints";
-            this.lvPoints.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.lvPoints_ItemCheck);
-            this.lvPoints.SelectedIndexChanged += new System.EventHandler(this.lvPoints_SelectedIndexChanged);
+            this.lvPoints.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.RegressionLinesItemCheck);
+            this.lvPoints.SelectedIndexChanged += new System.EventHandler(this.RegressionLinesSelectedIndexChanged);
             // 
             // tabPageAppearance
             // 
@@ -232,7 +232,7 @@ namespace Wizard2004
             // 
             resources.ApplyResources(this.markerButton, "markerButton");
             this.markerButton.Name = "markerButton";
-            this.markerButton.MarkerChange += new MarkerStyleOptions.MarkerChanged(this.markerButton_MarkerChange);
+            this.markerButton.MarkerChange += new MarkerStyleOptions.MarkerChanged(this.MarkerStyleOptionsRefreshed);
             // 
             // groupBox5
             // 
@@ -249,13 +249,13 @@ namespace Wizard2004
             this.markerColorButton.Color = null;
             resources.ApplyResources(this.markerColorButton, "markerColorButton");
             this.markerColorButton.Name = "markerColorButton";
-            this.markerColorButton.ColorClicked += new ColorOptions.ColorSingleClicked(this.markerColorButton_ColorClicked);
+            this.markerColorButton.ColorClicked += new ColorOptions.ColorSingleClicked(this.colorOption_OnColorChanged);
             // 
             // chkMarkerComb
             // 
             resources.ApplyResources(this.chkMarkerComb, "chkMarkerComb");
             this.chkMarkerComb.Name = "chkMarkerComb";
-            this.chkMarkerComb.CheckedChanged += new System.EventHandler(this.chkMarkerComb_CheckedChanged);
+            this.chkMarkerComb.CheckedChanged += new System.EventHandler(this.colorOptionsCtrl_ColorRefreshed);
             // 
             // groupBox2
             // 
@@ -269,7 +269,7 @@ namespace Wizard2004
             // 
             resources.ApplyResources(this.lineButton, "lineButton");
             this.lineButton.Name = "lineButton";
-            this.lineButton.LineChange += new LineStyleOptions.LineChanged(this.lineButton_LineChange);
+            this.lineButton.LineChange += new LineStyleOptions.LineChanged(this.LineStyleOptionsRefreshed);
             // 
             // groupStyle
             // 
@@ -284,9 +284,9 @@ namespace Wizard2004
             resources.ApplyResources(this.styleGridCtrl, "styleGridCtrl");
             this.styleGridCtrl.Name = "styleGridCtrl";
             this.styleGridCtrl.PreviewBackcolor = System.Drawing.Color.White;
-            this.styleGridCtrl.SelectedItemChanged += new Wizard2004.Controls.StyleGridCtrl.SelectedItemChangedHandler(this.styleGridCtrl_SelectedItemChanged);
-            this.styleGridCtrl.ItemCheck += new Wizard2004.Controls.StyleGridCtrl.ItemCheckHandler(this.styleGridCtrl_ItemCheck);
-            this.styleGridCtrl.DrawPreview += new Wizard2004.Controls.StyleGridCtrl.DrawPreviewHandler(this.styleGridCtrl_DrawPreview);
+            this.styleGridCtrl.SelectedItemChanged += new Wizard2004.Controls.StyleGridCtrl.SelectedItemChangedHandler(this.seriesStyleGrid_OnSelectStyle);
+            this.styleGridCtrl.ItemCheck += new Wizard2004.Controls.StyleGridCtrl.ItemCheckHandler(this.seriesStyleGrid_ItemCheck);
+            this.styleGridCtrl.DrawPreview += new Wizard2004.Controls.StyleGridCtrl.DrawPreviewHandler(this.StyleGridCtrl_DrawPreview);
             // 
             // groupBox12
             // 
@@ -301,14 +301,14 @@ namespace Wizard2004
             // 
             resources.ApplyResources(this.chkEffect3D, "chkEffect3D");
             this.chkEffect3D.Name = "chkEffect3D";
-            this.chkEffect3D.CheckedChanged += new System.EventHandler(this.chk3D_CheckedChanged);
+            this.chkEffect3D.CheckedChanged += new System.EventHandler(this.patternOptionsCtrl_PatternRefreshed);
             // 
             // patternButton
             // 
             resources.ApplyResources(this.patternButton, "patternButton");
             this.patternButton.Name = "patternButton";
             this.patternButton.Pattern = null;
-            this.patternButton.PatternClicked += new PatternOptions.PatternSingleClicked(this.patternButton_PatternClicked);
+            this.patternButton.PatternClicked += new PatternOptions.PatternSingleClicked(this.patternOption_OnPatternChanged);
             // 
             // tabPageDataTable
             // 
@@ -337,14 +337,14 @@ namespace Wizard2004
             // 
             resources.ApplyResources(this.chkDataTableAlso, "chkDataTableAlso");
             this.chkDataTableAlso.Name = "chkDataTableAlso";
-            this.chkDataTableAlso.CheckedChanged += new System.EventHandler(this.chkDataTableAlso_CheckedChanged);
+            this.chkDataTableAlso.CheckedChanged += new System.EventHandler(this.netLineValCB_CheckedChanged);
             // 
             // dataTableCheckList
             // 
             this.dataTableCheckList.CheckOnClick = true;
             resources.ApplyResources(this.dataTableCheckList, "dataTableCheckList");
             this.dataTableCheckList.Name = "dataTableCheckList";
-            this.dataTableCheckList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.dataTableCheckList_ItemCheck);
+            this.dataTableCheckList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.netLineTypeLB_ItemCheck);
             // 
             // tabPageOtherSeries
             // 
@@ -371,7 +371,7 @@ namespace Wizard2004
             resources.ApplyResources(this.shadowButton, "shadowButton");
             this.shadowButton.Name = "shadowButton";
             this.shadowButton.PreviewBackcolor = System.Drawing.SystemColors.Control;
-            this.shadowButton.BorderChange += new BorderOptions.BorderChanged(this.shadowButton_BorderChange);
+            this.shadowButton.BorderChange += new BorderOptions.BorderChanged(this.UseBorderCheckedChange);
             // 
             // groupBox6
             // 
@@ -386,7 +386,7 @@ namespace Wizard2004
             resources.ApplyResources(this.shadowList, "shadowList");
             this.shadowList.Name = "shadowList";
             this.shadowList.SelectionMode = System.Windows.Forms.SelectionMode.MultiExtended;
-            this.shadowList.SelectedIndexChanged += new System.EventHandler(this.shadowList_SelectedIndexChanged);
+            this.shadowList.SelectedIndexChanged += new System.EventHandler(this.OnCheckboxIndexChanged);
             // 
             // tabPageAdvanced
             // 
@@ -408,13 +408,13 @@ namespace Wizard2004
             // 
             resources.ApplyResources(this.chkShowOtherSeries, "chkShowOtherSeries");
             this.chkShowOtherSeries.Name = "chkShowOtherSeries";
-            this.chkShowOtherSeries.CheckedChanged += new System.EventHandler(this.chkShowOtherSeries_CheckedChanged);
+            this.chkShowOtherSeries.CheckedChanged += new System.EventHandler(this.FixedDataTable_OnOk);
             // 
             // chkFieldMapping
             // 
             resources.ApplyResources(this.chkFieldMapping, "chkFieldMapping");
             this.chkFieldMapping.Name = "chkFieldMapping";
-            this.chkFieldMapping.CheckedChanged += new System.EventHandler(this.chkFieldMapping_CheckedChanged);
+            this.chkFieldMapping.CheckedChanged += new System.EventHandler(this.ReverseData_OnOk);
             // 
             // groupBox2d
             // 
@@ -430,8 +430,8 @@ namespace Wizard2004
             resources.ApplyResources(this.overlapCtrl, "overlapCtrl");
             this.overlapCtrl.Name = "overlapCtrl";
             this.overlapCtrl.NameColumnCaption = "Series";
-            this.overlapCtrl.ItemChanged += new ItemChangedHandler(this.overlapCtrl_ItemChanged);
-            this.overlapCtrl.NumberFormatChanged += new NumberFormatChangedHandler(this.overlapCtrl_NumberFormatChanged);
+            this.overlapCtrl.ItemChanged += new ItemChangedHandler(this.visibilityCtrlGrid1_ItemChanged);
+            this.overlapCtrl.NumberFormatChanged += new NumberFormatChangedHandler(this.NumberFormatCb_OnNumberFormatChanged);
             // 
             // tabPagePointLabels
             // 
@@ -460,7 +460,7 @@ namespace Wizard2004
             this.pointLabelsCheckList.CheckOnClick = true;
             resources.ApplyResources(this.pointLabelsCheckList, "pointLabelsCheckList");
             this.pointLabelsCheckList.Name = "pointLabelsCheckList";
-            this.pointLabelsCheckList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.pointLabelsCheckList_ItemCheck);
+            this.pointLabelsCheckList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.OnItemCheck);
             // 
             // tabPageSeriesLabels
             // 
@@ -489,7 +489,7 @@ namespace Wizard2004
             this.seriesLabelsCheckList.CheckOnClick = true;
             resources.ApplyResources(this.seriesLabelsCheckList, "seriesLabelsCheckList");
             this.seriesLabelsCheckList.Name = "seriesLabelsCheckList";
-            this.seriesLabelsCheckList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.seriesLabelsCheckList_ItemCheck);
+            this.seriesLabelsCheckList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.LineSeriesItemCheck);
             // 
             // tabPageTotals
             // 
@@ -518,7 +518,7 @@ namespace Wizard2004
             this.totalsCheckList.CheckOnClick = true;
             resources.ApplyResources(this.totalsCheckList, "totalsCheckList");
             this.totalsCheckList.Name = "totalsCheckList";
-            this.totalsCheckList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.totalsCheckList_ItemCheck);
+            this.totalsCheckList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.OnNormativeBandItemCheck);
             // 
             // tabPagePreview
             // 
@@ -538,7 +538,7 @@ namespace Wizard2004
             // 
             resources.ApplyResources(this.chkNameAlternative, "chkNameAlternative");
             this.chkNameAlternative.Name = "chkNameAlternative";
-            this.chkNameAlternative.CheckedChanged += new System.EventHandler(this.chkNameAlternative_CheckedChanged);
+            this.chkNameAlternative.CheckedChanged += new System.EventHandler(this.chkComparisonLines_CheckedChanged);
             // 
             // tabPageApply
             // 
@@ -568,19 +568,19 @@ namespace Wizard2004
             // 
             resources.ApplyResources(this.radioAll, "radioAll");
             this.radioAll.Name = "radioAll";
-            this.radioAll.CheckedChanged += new System.EventHandler(this.radioApply_CheckedChanged);
+            this.radioAll.CheckedChanged += new System.EventHandler(this.rbOrder_CheckedChanged);
             // 
             // radioPoints
             // 
             resources.ApplyResources(this.radioPoints, "radioPoints");
             this.radioPoints.Name = "radioPoints";
-            this.radioPoints.CheckedChanged += new System.EventHandler(this.radioApply_CheckedChanged);
+            this.radioPoints.CheckedChanged += new System.EventHandler(this.rbOrder_CheckedChanged);
             // 
             // radioSeries
             // 
             resources.ApplyResources(this.radioSeries, "radioSeries");
             this.radioSeries.Name = "radioSeries";
-            this.radioSeries.CheckedChanged += new System.EventHandler(this.radioApply_CheckedChanged);
+            this.radioSeries.CheckedChanged += new System.EventHandler(this.rbOrder_CheckedChanged);
             // 
             // tabPageHighlight
             // 
@@ -609,8 +609,7 @@ namespace Wizard2004
             this.highlightCheckList.CheckOnClick = true;
             resources.ApplyResources(this.highlightCheckList, "highlightCheckList");
             this.highlightCheckList.Name = "highlightCheckList";
-            this.highlightCheckList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.highlightCheckList_ItemCheck);
-            this.highlightCheckList.SelectedIndexChanged += new System.EventHandler(this.highlightCheckList_SelectedIndexChanged);
+            this.highlightCheckList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.checkedListBoxPieSlices_ItemCheck);
             // 
             // tabPageLines
             // 
@@ -632,7 +631,7 @@ namespace Wizard2004
             // 
             resources.ApplyResources(this.seriesLineButton, "seriesLineButton");
             this.seriesLineButton.Name = "seriesLineButton";
-            this.seriesLineButton.LineChange += new LineStyleOptions.LineChanged(this.seriesLineButton_LineChange);
+            this.seriesLineButton.LineChange += new LineStyleOptions.LineChanged(this.DataSetLineStyleChanged);
             // 
             // groupFrame
             // 
@@ -647,13 +646,13 @@ namespace Wizard2004
             // 
             resources.ApplyResources(this.rbShadowOff, "rbShadowOff");
             this.rbShadowOff.Name = "rbShadowOff";
-            this.rbShadowOff.CheckedChanged += new System.EventHandler(this.rbShadow_CheckedChanged);
+            this.rbShadowOff.CheckedChanged += new System.EventHandler(this.ConnectionTypeCheckedChanged);
             // 
             // rbShadowOn
             // 
             resources.ApplyResources(this.rbShadowOn, "rbShadowOn");
             this.rbShadowOn.Name = "rbShadowOn";
-            this.rbShadowOn.CheckedChanged += new System.EventHandler(this.rbShadow_CheckedChanged);
+            this.rbShadowOn.CheckedChanged += new System.EventHandler(this.ConnectionTypeCheckedChanged);
             // 
             // groupLinePoints
             // 
@@ -668,8 +667,8 @@ namespace Wizard2004
             this.lineCheckList.CheckOnClick = true;
             resources.ApplyResources(this.lineCheckList, "lineCheckList");
             this.lineCheckList.Name = "lineCheckList";
-            this.lineCheckList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.lineCheckList_ItemCheck);
-            this.lineCheckList.SelectedIndexChanged += new System.EventHandler(this.lineCheckList_SelectedIndexChanged);
+            this.lineCheckList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.DataSetLinesItemCheck);
+            this.lineCheckList.SelectedIndexChanged += new System.EventHandler(this.DataSetLinesSelectedIndexChanged);
             // 
             // tabPageOverlay
             // 
@@ -712,7 +711,7 @@ namespace Wizard2004
             this.overlayCheckList.CheckOnClick = true;
             resources.ApplyResources(this.overlayCheckList, "overlayCheckList");
             this.overlayCheckList.Name = "overlayCheckList";
-            this.overlayCheckList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.overlayCheckList_ItemCheck);
+            this.overlayCheckList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.clbSeriesMultiAxis_ItemCheck);
             // 
             // tabPageMarkers
             // 
@@ -733,13 +732,13 @@ namespace Wizard2004
             this.markerCheckList.CheckOnClick = true;
             resources.ApplyResources(this.markerCheckList, "markerCheckList");
             this.markerCheckList.Name = "markerCheckList";
-            this.markerCheckList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.markerCheckList_ItemCheck);
+            this.markerCheckList.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.RegressionLabelsItemCheck);
             // 
             // FormatSeriesDlg
             // 
             resources.ApplyResources(this, "$this");
             this.Name = "FormatSeriesDlg";
-            this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.FormatSeriesDlg_HelpRequested);
+            this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.HelpReq);
             this.tabControl.ResumeLayout(false);
             this.tabPageFill.ResumeLayout(false);
             this.groupBorder.ResumeLayout(false);

@@ -184,7 +184,7 @@ namespace Wizard2004
 					tabControl.SelectedTab = this.TreeMapTab;
 					break;
 				case FormatSeriesTabs.DataTable:
-					InitDataTableTab();
+					InitDataTablePage();
 					tabControl.SelectedTab = this.tabDataTable;
 					break;
 				case FormatSeriesTabs.SubSubRows:
@@ -207,7 +207,7 @@ namespace Wizard2004
 				m_bProcessChangeEvents = false;
 				// Calls the selection handler directly, because setting SelectedTab to the tab
 				// that is already selected raises no change event.
-				tabControl_SelectedIndexChanged(this, new EventArgs());
+				TabControlSelectedIndexChanged(this, new EventArgs());
 			}
 			catch (Exception)
 			{
@@ -256,7 +256,7 @@ namespace Wizard2004
 				// In data-table mode each entry also carries its data-table format, number format
 				// and text. In plain visibility mode only the visible flag is edited.
 				if (m_visibilityType != VisibilityCtrlTypeEnum.Visibility)
-					visibilityCtrlGrid1.Add(series, series.ToString(), series.Visible, series.DataTableFormat, series.DataTableEntry.NumberFormat, series.DataTableEntry.Text);
+					visibilityCtrlGrid1.Add(series, series.ToString(), series.Visible, series.DataTableFormat, series.DataTableEntry.NumberFormat, ((DataTableEntry)series.DataTableEntry).IsCustomNumberFormat, series.DataTableEntry.Text);
 				else
 					visibilityCtrlGrid1.Add(series, series.ToString(), series.Visible);
 			}
@@ -278,14 +278,14 @@ namespace Wizard2004
 				cbReverseOrder.Visible = true;
 				// Detaches the handler while the checkbox is set from the policy, so loading the
 				// current value does not count as a user change. It is attached again below.
-				cbRoundAxis1Automatic.CheckedChanged -= new EventHandler(cbRoundAxis1Automatic_CheckedChanged);
+				cbRoundAxis1Automatic.CheckedChanged -= new EventHandler(FixedDataTable_OnOk);
 				// The checkbox means different things by orientation. With row orientation it
-				// mirrors AllDataRowsSelected. Otherwise it mirrors FixedWidthDataTable.
+				// mirrors FixedHeightDataTable. Otherwise it mirrors FixedWidthDataTable.
 				if (((IBarChartPolicy)iDataTable).ChartOrientation == ChartOrientation.Row)
 				{
 					SeriesLabelTab.Text = WizardResourceManager.String(WizardResourceGlobals.Data_Table_Data_Columns);
 					cbRoundAxis1Automatic.Text = Resources.Make_all_data_rows_the_same_he;
-					cbRoundAxis1Automatic.Checked = iDataTable.AllDataRowsSelected;
+					cbRoundAxis1Automatic.Checked = iDataTable.FixedHeightDataTable;
 				}
 				else
 				{
@@ -293,12 +293,12 @@ namespace Wizard2004
 					cbRoundAxis1Automatic.Text = Resources.Make_all_data_columns_the_same;
 					cbRoundAxis1Automatic.Checked = iDataTable.FixedWidthDataTable;
 				}
-				cbRoundAxis1Automatic.CheckedChanged += new EventHandler(cbRoundAxis1Automatic_CheckedChanged);
+				cbRoundAxis1Automatic.CheckedChanged += new EventHandler(FixedDataTable_OnOk);
 				// Same pattern as above: setting Checked from the policy must not fire the change
 				// handler.
-				this.cbReverseOrder.CheckedChanged -= new System.EventHandler(this.cbReverseOrder_CheckedChanged);
+				this.cbReverseOrder.CheckedChanged -= new System.EventHandler(this.ReverseData_OnOk);
 				this.cbReverseOrder.Checked = iDataTable.DataRowsOrderIsReverse;
-				this.cbReverseOrder.CheckedChanged += new System.EventHandler(this.cbReverseOrder_CheckedChanged);
+				this.cbReverseOrder.CheckedChanged += new System.EventHandler(this.ReverseData_OnOk);
 			}
 			else
 			{
@@ -319,7 +319,7 @@ namespace Wizard2004
 			// earlier contents.
 			ISeriesChart seriesChart = chartPolicy as ISeriesChart;
 			if (seriesChart != null)
-				GetIterator((System.Collections.ICollection)seriesChart.Pies);
+				GetIterator((System.Collections.ICollection)seriesChart.SeriesList);
 		}
 		#endregion
 
@@ -350,7 +350,7 @@ namespace Wizard2004
 			// Recalculates the preview chart before repainting it, so the preview shows the
 			// changed series.
 			chartPolicy.RecalculatePreviewChart();
-			previewTopPage.PaintPreviewChart();
+			previewTopPage.RefreshChart();
 		}
 	}
 }

@@ -342,5 +342,14 @@ namespace Wizard2004
             return false;
         }
 
+        /// <summary>
+        /// The preview shows the chart as it now is.
+        /// </summary>
+        public static void RefreshPreview(DialogChartPreview preview, IChartPolicy chartPolicy)
+        {
+            preview.InitChartPreview(chartPolicy);
+            preview.RefreshChart();
+        }
+
 	}
 }
