@@ -97,7 +97,7 @@ namespace ChartFactory
             }
             catch (Exception e)
             {
-                Logger.LogError("CalcFactory.ChartXmlConverter.WriteChart error ", e);
+                Shell.Logger.LogError("CalcFactory.ChartXmlConverter.WriteChart error ", e);
                 return false;
             }
             finally

@@ -382,7 +382,7 @@ public partial class DataAccess
 		}
 		catch (System.Exception ex)
 		{
-			Logger.LogError(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(80136), ex);
+			Shell.Logger.LogError(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(80136), ex);
 		}
 	}
  

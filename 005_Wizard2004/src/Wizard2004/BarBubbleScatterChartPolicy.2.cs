@@ -390,7 +390,7 @@ namespace Wizard2004
             {
                 // Failures are shown to the user, not rethrown, so callers never see an exception
                 // from a recalculation.
-                SysMessage.DisplayErrorMessage(ex, null);
+                Shell.SysMessage.DisplayErrorMessage(ex, null);
             }
             finally
             {

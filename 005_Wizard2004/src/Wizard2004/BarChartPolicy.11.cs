@@ -163,11 +163,11 @@ namespace Wizard2004
 
                 if (anyModified)
                 {
-                    (View.ActiveSession.ToolBarManager as EngineToolbarManager).SetToolEnabled(MenuIds.GrowthLine_RemoveAll, true);
+                    (Shell.Window as EngineToolbarManager).SetToolEnabled(MenuIds.GrowthLine_RemoveAll, true);
                 }
                 else
                 {
-                    (View.ActiveSession.ToolBarManager as EngineToolbarManager).SetToolEnabled(MenuIds.GrowthLine_RemoveAll, false);
+                    (Shell.Window as EngineToolbarManager).SetToolEnabled(MenuIds.GrowthLine_RemoveAll, false);
                 }
             }
             else
@@ -198,16 +198,16 @@ namespace Wizard2004
 
         private void SetShowTitleValueOptions(WizardAdornmentLine line)
         {
-            (View.ActiveSession.ToolBarManager as EngineToolbarManager)[MenuIds.GrowthLine_Show_Title_And_Value].Checked = (line.ValueInLabelText && line.TitleInLabelText);
+            (Shell.Window as EngineToolbarManager)[MenuIds.GrowthLine_Show_Title_And_Value].Checked = (line.ValueInLabelText && line.TitleInLabelText);
             Shell.Window[MenuIds.GrowthLine_Show_Only_Title].Checked = (!line.ValueInLabelText && line.TitleInLabelText);
             // Title only can be picked only when the line has a non-empty title.
             Shell.Window.SetToolEnabled(MenuIds.GrowthLine_Show_Only_Title, (line.Title != string.Empty));
             Shell.Window[MenuIds.GrowthLine_Show_Only_Value].Checked = (line.ValueInLabelText && !line.TitleInLabelText);
             Shell.Window[MenuIds.GrowthLine_Show_Number].Checked = (line.ShowNumberCalculation && !line.ShowPercentCalculation);
-            (View.ActiveSession.ToolBarManager as EngineToolbarManager)[MenuIds.GrowthLine_Show_Percentage].Checked = (line.ShowPercentCalculation && !line.ShowNumberCalculation);
+            (Shell.Window as EngineToolbarManager)[MenuIds.GrowthLine_Show_Percentage].Checked = (line.ShowPercentCalculation && !line.ShowNumberCalculation);
             (Shell.Window as MonitorShell).GrowthLines_ShowNumberValue.IsChecked = (line.ShowNumberCalculation && GetLineShowWithWizarCalc(line));
             Shell.Window[MenuIds.GrowthLine_Show_Number_And_Percent_Popup].Checked = (line.ShowNumberCalculation && !line.ShowPercentCalculation);
-            (View.ActiveSession.ToolBarManager as EngineToolbarManager)[MenuIds.GrowthLine_Show_Percent_Popup].Checked = (line.ShowPercentCalculation && !line.ShowNumberCalculation);
+            (Shell.Window as EngineToolbarManager)[MenuIds.GrowthLine_Show_Percent_Popup].Checked = (line.ShowPercentCalculation && !line.ShowNumberCalculation);
             Shell.Window[MenuIds.GrowthLine_Show_Number_And_Value_Popup].Checked = (line.ShowNumberCalculation && line.ShowPercentCalculation);
         }
 

@@ -101,7 +101,7 @@ namespace Wizard2004
             {
                 // Any failure is shown to the user and not rethrown, so the steps after the
                 // failing call are skipped for this pass.
-                SysMessage.DisplayErrorMessage(ex.Message);
+                Shell.SysMessage.DisplayErrorMessage(ex.Message);
             }
         }
         public override void RecalculateChart()
@@ -121,7 +121,7 @@ namespace Wizard2004
             }
             catch (Exception ex)
             {
-                SysMessage.DisplayErrorMessage(ex.Message);
+                Shell.SysMessage.DisplayErrorMessage(ex.Message);
             }
         }
 		override public void GetSeriesForDisplay()

@@ -409,37 +409,37 @@ namespace Wizard2004
 		{
 			// Values that match no case leave labelDisplayFormat unchanged, and the previous mode
 			// is converted again.
-			switch( (LabelDisplayEnum) converterDisplayConst )
+			switch( (LabelDisplayFormatEnum) converterDisplayConst )
 			{
-                case LabelDisplayEnum.ShowAll:
+                case LabelDisplayFormatEnum.ShowAll:
                     labelDisplayFormat = LabelDisplayFormatEnum.ShowAll;
 					break;
 
-                case LabelDisplayEnum.HideAll:
+                case LabelDisplayFormatEnum.HideAll:
                     labelDisplayFormat = LabelDisplayFormatEnum.HideAll;
 					break;
 
-                case LabelDisplayEnum.ShowFirstBarOnly:
+                case LabelDisplayFormatEnum.ShowFirstBarOnly:
                     labelDisplayFormat = LabelDisplayFormatEnum.ShowFirstBarOnly;
 					break;
 
-                case LabelDisplayEnum.ShowLastBarOnly:
+                case LabelDisplayFormatEnum.ShowLastBarOnly:
                     labelDisplayFormat = LabelDisplayFormatEnum.ShowLastBarOnly;
 					break;
 
-                case LabelDisplayEnum.ShowLabelsOutside:
+                case LabelDisplayFormatEnum.ShowLabelsOutside:
                     labelDisplayFormat = LabelDisplayFormatEnum.ShowLabelsOutside;
 					break;
 
-                case LabelDisplayEnum.ShowLabelsOutsideAndLegends:
+                case LabelDisplayFormatEnum.ShowLabelsOutsideAndLegends:
                     labelDisplayFormat = LabelDisplayFormatEnum.ShowLabelsOutsideAndLegends;
 					break;
 
-                case LabelDisplayEnum.ShowAsLegends:
+                case LabelDisplayFormatEnum.ShowAsLegends:
                     labelDisplayFormat = LabelDisplayFormatEnum.ShowAsLegends;
 					break;
 
-                case LabelDisplayEnum.ShowLabelsAndLegends:
+                case LabelDisplayFormatEnum.ShowLabelsAndLegends:
                     labelDisplayFormat = LabelDisplayFormatEnum.ShowLabelsAndLegends;
 					break;
 			}

@@ -649,7 +649,7 @@ namespace Wizard2004{
 			}
 			catch (Exception err)
 			{
-				Logger.LogError(Strings.GetResString("UnableToSerializeChartData"), err);
+				Shell.Logger.LogError(Strings.GetResString("UnableToSerializeChartData"), err);
 				// throw err resets the stack trace to this line; SaveChartData catches it, logs
 				// again and returns false.
 				throw err;

@@ -81,8 +81,8 @@ namespace Wizard2004
                     // from a Horizontal chart it holds the ILeftAxis result instead, so Gantt and
                     // Scale are hidden for ILeftAxis charts.
                     Shell.Window.SetToolVisibleEnable ( Constants.MNU_FORMAT_AXES_GANTT, !visible, !visible ) ;
-                    ( ( EngineToolbarManager ) ChartToolbar ).SetToolVisibleEnable ( Constants.MNU_FORMAT_AXES_SCALE, !visible, !visible ) ;
-                    ( ( EngineToolbarManager ) ChartToolbar ).SetToolVisibleEnable ( Constants.MNU_FORMAT_AXES_DIMENSIONS, IsExcelProcess, true ) ;
+                    ( ( EngineToolbarManager ) Shell.Window ).SetToolVisibleEnable ( Constants.MNU_FORMAT_AXES_SCALE, !visible, !visible ) ;
+                    ( ( EngineToolbarManager ) Shell.Window ).SetToolVisibleEnable ( Constants.MNU_FORMAT_AXES_DIMENSIONS, IsExcelProcess, true ) ;
                     break;
 
                 case ChartOrientation.Horizontal:
@@ -97,7 +97,7 @@ namespace Wizard2004
 					Shell.Window.SetToolVisibleEnable( Constants.MNU_FORMAT_AXES_VERT_AXIS, visible, visible );
 					Shell.Window.SetToolVisibleEnable( Constants.MNU_FORMAT_AXES_VERT_TICK_UNITS, visible, visible );
                     Shell.Window.SetToolVisibleEnable ( Constants.MNU_FORMAT_AXES_VERT_SCALE, visible, visible ) ;
-                    ( ( EngineToolbarManager ) ChartToolbar ).SetToolVisibleEnable ( Constants.MNU_FORMAT_AXES_DIMENSIONS, !visible, !visible ) ;
+                    ( ( EngineToolbarManager ) Shell.Window ).SetToolVisibleEnable ( Constants.MNU_FORMAT_AXES_DIMENSIONS, !visible, !visible ) ;
                     // A Horizontal chart falls through into the Vertical case, so it also gets
                     // every Vertical-case call, including the hide calls for the horizontal-axis
                     // items and showing Gantt and Scale. Because visible now holds "this is
@@ -153,7 +153,7 @@ namespace Wizard2004
 			Shell.Window.SetToolVisibleEnable(Constants.MENU_LABELS_SEGMENT_VALUE_LABELS, visible, visible);
 			Shell.Window.SetToolVisibleEnable(Constants.MENU_LABELS_SEGMENT_VALUE_AXIS, visible, visible );
 			Shell.Window.SetToolVisibleEnable(Constants.MENU_LABELS_SEGMENT_VALUE_LABEL_PATTERN, visible, visible);
-			((EngineToolbarManager)ChartToolbar).SetToolVisibleEnable(Constants.MENU_LABELS_SEGMENT_VALUES_PATTERNS, visible, visible);
+			((EngineToolbarManager)Shell.Window).SetToolVisibleEnable(Constants.MENU_LABELS_SEGMENT_VALUES_PATTERNS, visible, visible);
 
             //-- Set state for other policies ( exception list )
             visible = this is IPieChart || this is IAreaSeries ;
@@ -173,7 +173,7 @@ namespace Wizard2004
 					Shell.Window.SetToolVisibleEnable(Constants.MENU_LABELS_SERIES_VALUES_FIRST_UNIT, visible, visible);
 					Shell.Window.SetToolVisibleEnable(Constants.MENU_LABELS_SERIES_VALUES_MAJOR_UNIT, visible, visible);
 					Shell.Window.SetToolVisibleEnable(Constants.MENU_LABELS_SERIES_VALUE_PATTERN, visible, visible);
-					((EngineToolbarManager)ChartToolbar).SetToolVisibleEnable(Constants.MENU_LABELS_SERIES_VALUES_PATTERN, visible, visible);
+					((EngineToolbarManager)Shell.Window).SetToolVisibleEnable(Constants.MENU_LABELS_SERIES_VALUES_PATTERN, visible, visible);
 					
                     //-- Horz Solid Mode
 					Shell.Window.SetToolVisibleEnable( Constants.MENU_LABELS_SERIES_VALUES_SOLID, visible, visible );
@@ -202,14 +202,14 @@ namespace Wizard2004
                     Shell.Window.SetToolVisibleEnable( Constants.MENU_LABELS_HORZ_TICK_MARK_LABELS, !visible, !visible );
                     Shell.Window.SetToolVisibleEnable( Constants.MENU_LABELS_HORZ_TICK_MARK_LABEL_SEPCHAR, !visible, !visible );
                     Shell.Window.SetToolVisibleEnable( Constants.MENU_LABELS_HORZ_TICK_MARK_LABEL_LOCATION, !visible, !visible );
-                    ( ( EngineToolbarManager ) ChartToolbar ).SetToolVisibleEnable( Constants.MENU_LABELS_HORZ_TICK_MARK_LABEL_PATTERN, visible, visible );
+                    ( ( EngineToolbarManager ) Shell.Window ).SetToolVisibleEnable( Constants.MENU_LABELS_HORZ_TICK_MARK_LABEL_PATTERN, visible, visible );
 
                     //-- Gantt Items
                     Shell.Window.SetToolVisibleEnable( Constants.MENU_LABELS_GANTT_CATEGORY, visible, visible );
                     Shell.Window.SetToolVisibleEnable( Constants.MENU_LABELS_GANTT_USER_DATE, visible, visible );
                     Shell.Window.SetToolVisibleEnable( Constants.MENU_LABELS_GANTT_BAR_START, visible, visible );
                     Shell.Window.SetToolVisibleEnable( Constants.MENU_LABELS_GANTT_MILESTONES, visible, visible );
-                    ( ( EngineToolbarManager ) ChartToolbar ).SetToolVisibleEnable( Constants.MENU_LABELS_GANTT_USER_DATES_PATTERNS, visible, visible );
+                    ( ( EngineToolbarManager ) Shell.Window ).SetToolVisibleEnable( Constants.MENU_LABELS_GANTT_USER_DATES_PATTERNS, visible, visible );
                     Shell.Window.SetToolVisibleEnable( Constants.MENU_LABELS_GANTT_TODAY_DATE, visible, visible );
                     Shell.Window.SetToolVisibleEnable( Constants.MENU_LABELS_GANTT_SCALE_AXIS, visible, visible );
             
@@ -268,7 +268,7 @@ namespace Wizard2004
             }
             catch ( Exception ex )
             {
-                SysMessage.DisplayErrorMessage ( ex ) ;
+                Shell.SysMessage.DisplayErrorMessage ( ex ) ;
             }
         }
 
@@ -332,7 +332,7 @@ namespace Wizard2004
 			else
 				UpdateLinkExcelMenuItems ( ) ;
 
-			( ( EngineToolbarManager ) ChartToolbar ).SetToolChecked( Constants.MENU_LABELS_BAR_LOCK_LABEL_POSITIONS, !labelsLocked );
+			( ( EngineToolbarManager ) Shell.Window ).SetToolChecked( Constants.MENU_LABELS_BAR_LOCK_LABEL_POSITIONS, !labelsLocked );
 			// Toolbar events stay suppressed while the three overridable updaters set check
 			// states, so toggling a check does not raise its event. Resume must always follow, or
 			// the toolbar stays silent.
@@ -343,7 +343,7 @@ namespace Wizard2004
 			Shell.Window.ToolbarResumeEvents();
 
 			//-- Lock Labels
-			( ( EngineToolbarManager ) ChartToolbar ).SetToolEnabled( Constants.MENU_LABELS_BAR_LOCK_LABEL_POSITIONS, labelsLocked );
+			( ( EngineToolbarManager ) Shell.Window ).SetToolEnabled( Constants.MENU_LABELS_BAR_LOCK_LABEL_POSITIONS, labelsLocked );
 			// Clear Selection is enabled only while at least one segment is selected.
 			Shell.Window.SetToolEnabled( Constants.MENU_LABELS_BAR_CLEAR_SELECTION, (selectedSegments.Count>0) );
 		

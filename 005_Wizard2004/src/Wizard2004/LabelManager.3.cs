@@ -36,13 +36,13 @@ namespace Wizard2004
             Shell.Window.SetToolVisibleEnable("mnuLabelSheet_Align", true, true);
             Shell.Window.SetToolVisibleEnable("btnAlignRight", true, true);
             Shell.Window.SetToolEnabled("alignHorizontalMake40EqualGaps", doAlignmentHorz);
-            ((EngineToolbarManager)DocumentManager.ToolManager).SetToolEnabled("alignHorizontalMakeEqualGaps", doAlignmentHorz);
+            ((EngineToolbarManager)Shell.Window).SetToolEnabled("alignHorizontalMakeEqualGaps", doAlignmentHorz);
             Shell.Window.SetToolEnabled("mnuLabelSheet_AlignHorizontalMakeHorzAlignment", doAlignmentHorz);
             Shell.Window.SetToolEnabled("toolbar_align_to_vertical", doAlignmentHorz);
-            ((EngineToolbarManager)DocumentManager.ToolManager).SetToolEnabled("alignVerticalMake45EqualGaps", doAlignmentHorz);
+            ((EngineToolbarManager)Shell.Window).SetToolEnabled("alignVerticalMake45EqualGaps", doAlignmentHorz);
             Shell.Window.SetToolEnabled("alignVerticalMakeEqualGaps", doAlignmentHorz);
-            ((EngineToolbarManager)DocumentManager.ToolManager).SetToolEnabled("mnuLabelSheet_AlignVerticalMakeVertAlignment", doAlignmentHorz);
-            ((EngineToolbarManager)DocumentManager.ToolManager).SetToolEnabled("alignVerticalMake20EqualGaps", doAlignmentVert);
+            ((EngineToolbarManager)Shell.Window).SetToolEnabled("mnuLabelSheet_AlignVerticalMakeVertAlignment", doAlignmentHorz);
+            ((EngineToolbarManager)Shell.Window).SetToolEnabled("alignVerticalMake20EqualGaps", doAlignmentVert);
             // On the main form the justify tools stay visible even when disabled. Elsewhere they
             // are shown only while usable.
             Shell.Window.SetToolVisibleEnable("alignJustifyHorizontally", doAlignmentVert || Session.MainWindowIsMainForm, doAlignmentVert);
@@ -114,7 +114,7 @@ namespace Wizard2004
             // tools still stay off because of the hasLegendItems guard.
             multiSelection = selectableCount > 1 || legendSelectedCount > 1;
             tripleSelection = selectableCount > 2 || legendSelectedCount > 2;
-            ((EngineToolbarManager)DocumentManager.ToolManager).SetToolEnabled("btnFontStyle", hasSelection);
+            ((EngineToolbarManager)Shell.Window).SetToolEnabled("btnFontStyle", hasSelection);
             Shell.Window.SetToolEnabled("btnFontSize", hasSelection);
             Shell.Window.SetToolEnabled("btnFontColour", hasSelection);
             Shell.Window.SetToolEnabled("btnFontLogoColour", true);
@@ -134,7 +134,7 @@ namespace Wizard2004
             bool canBestFit = !hasLegendItems & hasSelection && onlyAnnotationLines | hasPieOrBubbleLines;
             Shell.Window.SetToolEnabled("menu_BestFit", canBestFit);
             Shell.Window.SetToolEnabled("actn_BestFit2", !hasLegendItems & hasSelection && onlyAnnotationLines | hasPieOrBubbleLines);
-            ((EngineToolbarManager)DocumentManager.ToolManager).SetToolEnabled("actn_BestFit1", !hasLegendItems & hasSelection & onlyAnnotationLines && !hasPieOrBubbleLines);
+            ((EngineToolbarManager)Shell.Window).SetToolEnabled("actn_BestFit1", !hasLegendItems & hasSelection & onlyAnnotationLines && !hasPieOrBubbleLines);
             Shell.Window.SetToolEnabled("actn_BestFit0", !hasLegendItems & hasSelection & onlyAnnotationLines && !hasPieOrBubbleLines);
             Shell.Window.SetToolEnabled("actn_BestFit", !hasLegendItems & hasSelection & onlyAnnotationLines && !hasPieOrBubbleLines);
             Shell.Window.SetToolVisibleEnable("actn_ParagraphAlignRight", !hasLegendItems & multiSelection, !hasLegendItems & multiSelection);
@@ -147,7 +147,7 @@ namespace Wizard2004
             Shell.Window.SetToolEnabled("actn_ParagraphDecreaseSpacing", !hasLegendItems & multiSelection);
             Shell.Window.SetToolEnabled("actn_ParagraphResetIndent", !hasLegendItems & multiSelection);
             Shell.Window.SetToolEnabled("toolbar_correctspacing", !hasLegendItems & tripleSelection);
-            ((EngineToolbarManager)DocumentManager.ToolManager).SetToolVisibleEnable("toolbar_parindent_firstline", !hasLegendItems & tripleSelection || Session.MainWindowIsMainForm, !hasLegendItems & tripleSelection);
+            ((EngineToolbarManager)Shell.Window).SetToolVisibleEnable("toolbar_parindent_firstline", !hasLegendItems & tripleSelection || Session.MainWindowIsMainForm, !hasLegendItems & tripleSelection);
             Shell.Window.SetToolVisibleEnable("toolbar_parindent_hanging", !hasLegendItems & tripleSelection || Session.MainWindowIsMainForm, !hasLegendItems & tripleSelection);
             Shell.Window.SetToolEnabled("menu_CreateUnplacedLabel", hasSelection);
             Shell.Window.SetToolEnabled("actn_InsertCaret", hasSelection && chart != null && chart.EnableAsianFont);
@@ -159,7 +159,7 @@ namespace Wizard2004
             Shell.Window.SetToolEnabled("mi_b", labels.Count > 0);
             Shell.Window.SetToolEnabled("actn_RemoveEllipsis", hasHiddenLabels);
             Shell.Window.SetToolEnabled("actn_ToggleMargins", hasPlacedLabels);
-            ((EngineToolbarManager)DocumentManager.ToolManager)["ita"].Enabled = hasPlacedLabels;
+            ((EngineToolbarManager)Shell.Window)["ita"].Enabled = hasPlacedLabels;
 
             Shell.Window.SetToolVisibleEnable("menu_ReformatCustomText", hasMovedLabels, hasMovedLabels);
             // Checked only when something is placed and no unlocked label is hidden. An empty list

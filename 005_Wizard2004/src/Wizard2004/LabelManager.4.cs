@@ -96,7 +96,7 @@ namespace Wizard2004
 			}
 			catch (Exception e)
 			{
-				SysMessage.DisplayErrorMessage(e.Message);
+				Shell.SysMessage.DisplayErrorMessage(e.Message);
 				// On failure the error is shown and an empty array is returned, so callers simply
 				// iterate over nothing.
 				t = new IWizLabel[0];
@@ -130,7 +130,7 @@ namespace Wizard2004
 		{
 			if (!(chart is IOtherSeries))
 			{
-				SysMessage.DisplayErrorMessage(Resources.This_chart_type_does_not_suppo, null);
+				Shell.SysMessage.DisplayErrorMessage(Resources.This_chart_type_does_not_suppo, null);
 				return;
 			}
 

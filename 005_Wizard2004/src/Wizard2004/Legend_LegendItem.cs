@@ -44,17 +44,17 @@ namespace Wizard2004
                 // The version is written before the fields. Keep it in step with any change to the
                 // set of fields saved below. Selection, text, style, parent, last location and
                 // mouse offset are not saved here.
-                info.AddValue(EngineResourceManager.GetString("Serialization_Version"), 4);
-                info.AddValue(EngineResourceManager.GetString("serialKey"), key);
+                info.AddValue(WizardResourceManager.String("Serialization_Version"), 4);
+                info.AddValue(WizardResourceManager.String("serialKey"), key);
 
 
-                info.AddValue(EngineResourceManager.GetString("serialLabel"), label);
-                info.AddValue(EngineResourceManager.GetString("serialDisplayIndex"), displayIndex);
-                info.AddValue(EngineResourceManager.GetString("serialVisible"), visible);
-                info.AddValue(EngineResourceManager.GetString("serialLocation"), location);
-                info.AddValue(EngineResourceManager.GetString("serialAutoFitTestHide"), autoFitTestHide);
-                info.AddValue(EngineResourceManager.GetString("serialMoved"), moved);
-                info.AddValue(EngineResourceManager.GetString("serialSize"), size);
+                info.AddValue(WizardResourceManager.String("serialLabel"), label);
+                info.AddValue(WizardResourceManager.String("serialDisplayIndex"), displayIndex);
+                info.AddValue(WizardResourceManager.String("serialVisible"), visible);
+                info.AddValue(WizardResourceManager.String("serialLocation"), location);
+                info.AddValue(WizardResourceManager.String("serialAutoFitTestHide"), autoFitTestHide);
+                info.AddValue(WizardResourceManager.String("serialMoved"), moved);
+                info.AddValue(WizardResourceManager.String("serialSize"), size);
             }
             #endregion
 
@@ -236,10 +236,10 @@ namespace Wizard2004
                     // Line feeds become the space resource and carriage returns the colon
                     // resource, so the description stays on one line in the properties list.
                     d.Append(text
-                        ).Append(EngineResourceManager.GetString("Field_Title_LabelFor")
-                        ).Append(label.Text).Append(EngineResourceManager.GetString("Field_Title_2Quotes")
-                        ).Replace(EngineResourceManager.GetString("Field_Title_LineFeed"), EngineResourceManager.GetString("spaceValue")
-                        ).Replace(EngineResourceManager.GetString("Field_Title_CarriageReturn"), EngineResourceManager.GetString("Field_Title_Colon"
+                        ).Append(WizardResourceManager.String("Field_Title_LabelFor")
+                        ).Append(label.Text).Append(WizardResourceManager.String("Field_Title_2Quotes")
+                        ).Replace(WizardResourceManager.String("Field_Title_LineFeed"), WizardResourceManager.String("spaceValue")
+                        ).Replace(WizardResourceManager.String("Field_Title_CarriageReturn"), WizardResourceManager.String("Field_Title_Colon"
                         ));
                     return d.ToString();
                 }
@@ -494,7 +494,7 @@ namespace Wizard2004
             {
                 // The context menu is registered under the legend title resource, so items share
                 // the legend's menu.
-                Shell.Window.SetContextMenuFor(this, EngineResourceManager.GetString("Title_Legend"));
+                Shell.Window.SetContextMenuFor(this, WizardResourceManager.String("Title_Legend"));
             }
             #region Documentation Tags
             /// <summary>Called when in-place edit of the legend item is finished.</summary>

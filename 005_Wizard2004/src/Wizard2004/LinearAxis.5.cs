@@ -98,7 +98,7 @@ namespace Wizard2004
 				ComputeScale(minValue,maxValue);
 			else
 				SetManualScale();
-			if(this.Dimension == WizEnums.DimensionEnum .X || this.Dimension == WizEnums.DimensionEnum .X2 )
+			if(this.Dimension == DimensionEnum .X || this.Dimension == DimensionEnum .X2 )
 				axisSize = this.endPoint.X-this.startPoint.X;
 			else
 				axisSize = this.endPoint.Y-this.startPoint.Y;
@@ -187,9 +187,9 @@ namespace Wizard2004
 				
 				tmpDim = this.dimension;
 
-				if(tmpDim == WizEnums.DimensionEnum .X)
+				if(tmpDim == DimensionEnum .X)
 					CreateGridLines(chartRect.Height);
-				else if(tmpDim == WizEnums.DimensionEnum .Y ||  tmpDim == WizEnums.DimensionEnum .Y2)
+				else if(tmpDim == DimensionEnum .Y ||  tmpDim == DimensionEnum .Y2)
 					CreateGridLines(chartRect.Width);
 			}
 			finally

@@ -299,7 +299,7 @@ namespace Wizard2004
             }
             catch (Exception ex)
             {
-                Logger.LogError("检索文件失败。", ex);
+                Shell.Logger.LogError("检索文件失败。", ex);
                 fullPath = null;
             }
 

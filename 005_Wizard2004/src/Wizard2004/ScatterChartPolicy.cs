@@ -1015,7 +1015,7 @@ namespace Wizard2004
             {
                 // On any error, such as a duplicate ObjectKey, the error is logged and an empty
                 // list is returned instead of the exception being thrown.
-                Logger.LogError("EEXX001:Error in ScatterChartPolicy -> GetOrderedItemList", e);
+                Shell.Logger.LogError("EEXX001:Error in ScatterChartPolicy -> GetOrderedItemList", e);
             }
             return new SortedList();
         }

@@ -1569,7 +1569,7 @@ namespace Wizard2004
                 sl.Selected = false;
             }
             // The remove-link tool is disabled since no link is selected afterwards.
-            Shell.Window.SetToolEnabled(WizardResource.RemoveSegmentLink, false);
+            Shell.Window.SetToolEnabled(MenuItems.SEGMENTLINKS_REMOVE, false);
         }
         #endregion
 
@@ -2029,9 +2029,9 @@ namespace Wizard2004
             // Connection points are recalculated after removal so they no longer show the removed
             // links.
             CalculateConnectionPoints();
-            ((EngineToolbarManager)Shell.Window).SetToolEnabled(WizardResource.RemoveSegmentLink, (SelectedSegmentLinksCount > 0));
+            ((EngineToolbarManager)Shell.Window).SetToolEnabled(MenuItems.SEGMENTLINKS_REMOVE, (SelectedSegmentLinksCount > 0));
 
-            Shell.Window.SetToolEnabled(WizardResource.RemoveAllSegmentLinks, (SegmentLinksCount > 0));
+            Shell.Window.SetToolEnabled(MenuItems.SEGMENTLINKS_REMOVEALL, (SegmentLinksCount > 0));
         }
 
         public bool RemoveSelectedSegmentLinks()
@@ -2072,8 +2072,8 @@ namespace Wizard2004
                 Session.UndoStack.Add(this, UndoOperationEnum.Remove_Segment_Link, null);
                 Invalidate();
 
-                Shell.Window.SetToolEnabled(WizardResource.RemoveSelectedSegmentLinks, (SelectedSegmentLinksCount > 0));
-                Shell.Window.SetToolEnabled(WizardResource.RemoveAllSegmentLinks, (SegmentLinksCount > 0));
+                Shell.Window.SetToolEnabled(MenuItems.SEGMENTLINKS_REMOVE, (SelectedSegmentLinksCount > 0));
+                Shell.Window.SetToolEnabled(MenuItems.SEGMENTLINKS_REMOVEALL, (SegmentLinksCount > 0));
             }
 
             return ret;
@@ -2123,7 +2123,7 @@ namespace Wizard2004
                     {
                         segLink.Selected = true;
                         segLink.SetContextMenu();
-                        Shell.Window.SetToolEnabled(WizardResource.RemoveSelectedSegmentLinks, true);
+                        Shell.Window.SetToolEnabled(MenuItems.SEGMENTLINKS_REMOVE, true);
                         return true;
                     }
                 }

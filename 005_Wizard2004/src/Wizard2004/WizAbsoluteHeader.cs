@@ -94,7 +94,7 @@ namespace Wizard2004
             }
             catch (Exception ex)
             {
-                SysMessage.DisplayErrorMessage(ex);
+                Shell.SysMessage.DisplayErrorMessage(ex);
             }
 
             return Period;

@@ -1,0 +1,18 @@
+namespace Wizard2004
+{
+	/// <summary>
+	/// Serialization names of the series classes, and the resource-text lookup.
+	/// </summary>
+	public static class Strings
+	{
+		public const string Version = "Version";
+		public const string Bubble = "Bubble";
+		public const string Outlier = "Outlier";
+		public const string IncludeInNormativeBand = "IncludeInNormativeBand";
+
+		public static string GetResString(string key)
+		{
+			return WizardResourceManager.String(key);
+		}
+	}
+}
