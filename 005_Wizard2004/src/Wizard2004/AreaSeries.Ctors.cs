@@ -13,5 +13,11 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(AreaSeries));
         }
+
+        public AreaSeries(string name, int rowIndex, LinearAxis axis)
+            : base(name, rowIndex)
+        {
+            this.axis = axis;
+        }
     }
 }

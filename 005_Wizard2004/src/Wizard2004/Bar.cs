@@ -17,6 +17,19 @@ namespace Wizard2004
 	[Serializable]
 	public class Bar : ICloneable, ISerializable, IBar, INamedRange, ICellData, IComparable
 	{
+		/// <summary>
+		/// A visible bar of the given column, with no segments yet.
+		/// </summary>
+		public Bar(string name, int columnIndex)
+			: this()
+		{
+			this.segmentList = new SortedList();
+			this.visibleSegments = new ArrayList();
+			this.name = name;
+			this.columnIndex = columnIndex;
+			this.visible = true;
+		}
+
 		public Bar()
 		{
 		}

@@ -18,5 +18,10 @@ namespace Wizard2004
         public BarChartSeries()
         {
         }
+
+        public BarChartSeries(string name, int rowIndex)
+            : base(name, rowIndex)
+        {
+        }
     }
 }

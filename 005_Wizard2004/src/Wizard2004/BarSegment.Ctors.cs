@@ -17,5 +17,11 @@ namespace Wizard2004
         public BarSegment()
         {
         }
+
+        public BarSegment(int rowIndex, int columnIndex, string text, double val)
+            : this()
+        {
+            InitCell(rowIndex, columnIndex, text, val);
+        }
     }
 }

@@ -13,5 +13,14 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(BubbleSeries));
         }
+
+        /// <summary>
+        /// A bubble series of the given row. The border width is applied by the chart policy once the
+        /// bubble exists (SetBorderWidth).
+        /// </summary>
+        public BubbleSeries(string name, int rowIndex, float borderWidth)
+            : base(name, rowIndex)
+        {
+        }
     }
 }

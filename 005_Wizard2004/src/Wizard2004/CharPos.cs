@@ -30,6 +30,16 @@ namespace Wizard2004
 		{
 
 		}
+		/// <summary>A character placed from start to end.</summary>
+		public CharPos(char ch, int index, float start, float end, bool isRTL, FontAttr fontAttr)
+		{
+			Char = ch;
+			Index = index;
+			Start = start;
+			End = end;
+			IsRTL = isRTL;
+			this.fontAttr = fontAttr;
+		}
 		/// <summary>ToString override.</summary>
 		public override string ToString()
 		{

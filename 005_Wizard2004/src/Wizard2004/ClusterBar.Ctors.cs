@@ -17,5 +17,10 @@ namespace Wizard2004
         public ClusterBar()
         {
         }
+
+        public ClusterBar(string name, int columnIndex, bool horizontal)
+            : base(name, columnIndex, horizontal)
+        {
+        }
     }
 }

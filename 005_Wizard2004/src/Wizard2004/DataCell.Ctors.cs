@@ -13,5 +13,16 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(DataCell));
         }
+
+        /// <summary>
+        /// A cell at the given place holding the formula text and the value.
+        /// </summary>
+        public DataCell(int rowIndex, int columnIndex, string formula, object value)
+        {
+            this.rowIndex = rowIndex;
+            this.columnIndex = columnIndex;
+            this.formula = formula;
+            this.val = value;
+        }
     }
 }

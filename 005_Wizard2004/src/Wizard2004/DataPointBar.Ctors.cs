@@ -17,5 +17,11 @@ namespace Wizard2004
         public DataPointBar()
         {
         }
+
+        public DataPointBar(string name, int columnIndex, bool horizontal)
+            : base(name, columnIndex)
+        {
+            this.horizontal = horizontal;
+        }
     }
 }

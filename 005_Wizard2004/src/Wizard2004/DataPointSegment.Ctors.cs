@@ -17,5 +17,11 @@ namespace Wizard2004
         public DataPointSegment()
         {
         }
+
+        public DataPointSegment(int rowIndex, int columnIndex, string text, double val)
+            : this()
+        {
+            InitCell(rowIndex, columnIndex, text, val);
+        }
     }
 }

@@ -61,6 +61,11 @@ namespace Wizard2004
 		{
 			private CompareTypeEnum _compareType;
 
+			public LegendItemPositionComparer(CompareTypeEnum compareType)
+			{
+				_compareType = compareType;
+			}
+
 			public int Compare(object obj1, object obj2)
 			{
 				// Non-legend objects compare as equal and keep no defined order.

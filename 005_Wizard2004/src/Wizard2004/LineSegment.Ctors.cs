@@ -13,5 +13,10 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(LineSegment));
         }
+
+        public LineSegment(int rowIndex, int columnIndex, string text, double val)
+            : base(rowIndex, columnIndex, text, val)
+        {
+        }
     }
 }

@@ -13,6 +13,16 @@ namespace Wizard2004 {
 	[Serializable]
 	public class LineSeries : Series, IStyle, ISeriesLineStyle,
 		ISeriesAxis, ISelectable, ILegendItemStyle, ILabelParent, ISeriesLabel {
+		/// <summary>
+		/// A series drawn against the given axis. The markers-only choice is the chart's, kept by the
+		/// chart policy.
+		/// </summary>
+		public LineSeries(string name, int rowIndex, LinearAxis axis, bool useMarkersOnly)
+			: base(name, rowIndex)
+		{
+			this.axis = axis;
+		}
+
 		public LineSeries()
 		{
 		}

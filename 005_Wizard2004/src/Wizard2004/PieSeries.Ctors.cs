@@ -13,5 +13,10 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(PieSeries));
         }
+
+        public PieSeries(string name, int rowIndex)
+            : base(name, rowIndex)
+        {
+        }
     }
 }

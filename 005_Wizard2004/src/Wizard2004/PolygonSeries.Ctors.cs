@@ -13,5 +13,10 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(PolygonSeries));
         }
+
+        public PolygonSeries(string name, int rowIndex)
+            : base(name, rowIndex)
+        {
+        }
     }
 }

@@ -13,5 +13,10 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(ScatterSeries));
         }
+
+        public ScatterSeries(string name, int rowIndex)
+            : base(name, rowIndex)
+        {
+        }
     }
 }

@@ -13,5 +13,22 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(Segment));
         }
+
+        /// <summary>
+        /// The segment of the given data cell: its text and value.
+        /// </summary>
+        public Segment(int rowIndex, int columnIndex, string text, double val)
+            : this()
+        {
+            InitCell(rowIndex, columnIndex, text, val);
+        }
+
+        protected void InitCell(int rowIndex, int columnIndex, string text, double val)
+        {
+            this.rowIndex = rowIndex;
+            this.columnIndex = columnIndex;
+            this.text = text;
+            this.numericalValue = val;
+        }
     }
 }

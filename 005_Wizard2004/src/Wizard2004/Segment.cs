@@ -424,6 +424,11 @@ namespace Wizard2004
       {
          private MGSortOrder sortOrder;
 
+         public ValueComparer(MGSortOrder sortOrder)
+         {
+            this.sortOrder = sortOrder;
+         }
+
          [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
          public int Compare(object obj1, object obj2)
          {

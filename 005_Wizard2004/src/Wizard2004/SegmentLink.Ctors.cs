@@ -13,5 +13,17 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(SegmentLink));
         }
+
+        /// <summary>
+        /// A visible link from the source point to the destination point drawn in (a copy of)
+        /// the given style.
+        /// </summary>
+        public SegmentLink(ConnectionPoint source, ConnectionPoint destination, WizLineStyle style)
+        {
+            sourcePoint = source;
+            destinationPoint = destination;
+            SegmentLinkStyle = style;
+            visible = true;
+        }
     }
 }

@@ -23,6 +23,16 @@ namespace Wizard2004
 	[Serializable]
 	public class Series : ICloneable, ISerializable, ISeries, INamedRange, IDataTableEntryParent, ICellData
 	{
+		/// <summary>
+		/// A visible series of the given row, included in totals.
+		/// </summary>
+		public Series(string name, int rowIndex)
+			: this()
+		{
+			this.name = name;
+			this.rowIndex = rowIndex;
+		}
+
 		#region Object information related members
 
 		/// <summary>

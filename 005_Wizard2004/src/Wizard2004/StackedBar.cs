@@ -8,6 +8,20 @@ namespace Wizard2004
 	[Serializable]
     public class StackedBar : ClusterBar, IStackedBar
 	{
+    	public StackedBar(string name, int columnIndex, bool horizontal)
+    		: base(name, columnIndex, horizontal)
+    	{
+    	}
+
+    	/// <summary>
+    	/// A bar that shows the given "other" series.
+    	/// </summary>
+    	public StackedBar(string name, int columnIndex, OtherSeries other, bool horizontal)
+    		: base(name, columnIndex, horizontal)
+    	{
+    		this.otherSeries = other;
+    	}
+
         public StackedBar()
         {
         }

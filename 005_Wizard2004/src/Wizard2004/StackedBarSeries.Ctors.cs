@@ -17,5 +17,11 @@ namespace Wizard2004
         public StackedBarSeries()
         {
         }
+
+        public StackedBarSeries(string name, int rowIndex, LinearAxis axis)
+            : base(name, rowIndex)
+        {
+            Axis = axis;
+        }
     }
 }
