@@ -172,7 +172,7 @@ def words(name):
             break
     n = n.strip('_')
     parts = [p for p in camel(n.replace('_', ' ')) if not p.isdigit()]
-    if not parts or (len(parts) == 1 and n.lower() in {p.lower() for p in PREFIXES} | {'box', 'edit', 'control', 'page'}):
+    if not parts or (len(parts) == 1 and parts[0].lower() in {p.lower() for p in PREFIXES} | {'box', 'edit', 'control', 'page'}):
         return None
     return ' '.join(p[:1].upper() + p[1:] for p in parts)
 
@@ -306,7 +306,7 @@ def scan_manager(text, var, ent, imagelists):
 
 def declared_types(text):
     types = {}
-    for m in re.finditer(r'this\.(\w+)\s*=\s*new\s+([\w.]+)\s*\(', text):
+    for m in re.finditer(r'(?<![\w.])(?:this\.)?(\w+)\s*=\s*new\s+([\w.]+)\s*\(', text):
         types.setdefault(m.group(1), m.group(2).split('.')[-1])
     for m in re.finditer(r'^\s*(?:private|protected|internal|public)\s+(?:readonly\s+)?([\w.]+)\s+(\w+)\s*;', text, re.M):
         types.setdefault(m.group(2), m.group(1).split('.')[-1])
@@ -328,23 +328,21 @@ def designer_class(c, files, sizes):
         for m in re.finditer(r'\b%s\.ApplyResources\s*\(\s*(this(?:\.\w+)*|\w+)\s*,\s*"([^"]*)"\s*\)' % re.escape(var), t):
             applied.setdefault(m.group(2), m.group(1))
     # explicit property sets in code win over resources
-    explicit = set(re.findall(r'this\.(\w+)\.(Location|Size|ClientSize|Dock|Text)\s*=', text))
+    explicit = set(re.findall(r'(?<![\w.])(?:this\.)?(\w+)\.(Location|Size|ClientSize|Dock|Text)\s*=', text))
     explicit |= {('$this', p) for p in re.findall(r'^\s*this\.(Location|Size|ClientSize|Text)\s*=', text, re.M)}
     # parent -> children in designer order
     children = collections.OrderedDict()
-    for m in re.finditer(r'(?:this\.)?([\w.]*?)\.?Controls\.(Add|AddRange)\s*\(([^;]*)\)\s*;', text):
-        parent = m.group(1) or '$this'
-        parent = re.sub(r'^this\.?', '', parent) or '$this'
-        parent = parent.split('.')[0] if parent != '$this' else parent
-        for ch in re.findall(r'this\.(\w+)', m.group(3)):
-            children.setdefault(parent, [])
-            if ch not in children[parent]:
-                children[parent].append(ch)
-    for m in re.finditer(r'this\.(\w+)\.TabPages\.(?:Add|AddRange)\s*\(([^;]*)\)\s*;', text):
-        for ch in re.findall(r'this\.(\w+)', m.group(2)):
-            children.setdefault(m.group(1), [])
-            if ch not in children[m.group(1)]:
-                children[m.group(1)].append(ch)
+    def args(s):
+        s = s[s.index('{') + 1:s.rindex('}')] if '{' in s and '}' in s else s
+        return [a.strip()[5:] if a.strip().startswith('this.') else a.strip() for a in s.split(',')]
+
+    for m in re.finditer(r'(?<![\w.])(?:(?:this\.)?(\w+)\.)?(Controls|TabPages)\.(?:Add|AddRange)\s*\(([^;]*)\)\s*;', text):
+        parent = m.group(1) if m.group(1) and m.group(1) != 'this' else '$this'
+        for ch in args(m.group(3)):
+            if re.fullmatch(r'\w+', ch):
+                children.setdefault(parent, [])
+                if ch not in children[parent]:
+                    children[parent].append(ch)
     is_form = bool(re.search(r'class\s+%s\s*:\s*[\w.]*(Form|XtraForm|RibbonForm|WizardFormatDialog)\b' % re.escape(c.name), text))
 
     def label(name):
