@@ -468,6 +468,11 @@ namespace Wizard2004
 		#region class BorderLineComparer
 		public class BorderLineComparer : IComparer
 		{
+			public BorderLineComparer(BorderLineCompareTypeEnum compareType)
+			{
+				this.compareType = compareType;
+			}
+
 			BorderLineCompareTypeEnum compareType = BorderLineCompareTypeEnum.Standard;
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

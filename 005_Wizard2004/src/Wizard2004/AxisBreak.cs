@@ -689,6 +689,13 @@ namespace Wizard2004
 
 		public partial class BreakInterval
 		{
+			public BreakInterval(float pos, float width, bool include)
+			{
+				Pos = pos;
+				Width = width;
+				Include = include;
+			}
+
 			public float Pos;
 			public float Width;
 			public bool Include;

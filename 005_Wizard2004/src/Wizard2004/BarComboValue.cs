@@ -5,6 +5,11 @@ namespace Wizard2004
     /// </summary>
     public class BarComboValue : IBarComboValues
     {
+        public BarComboValue(string barName)
+        {
+            BarName = barName;
+        }
+
         /// <summary>
         /// Gets or sets Index of the bar in the category of its parent series.
         /// </summary>

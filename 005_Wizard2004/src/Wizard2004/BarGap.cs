@@ -7,6 +7,12 @@ namespace Wizard2004
     /// </summary>
     public class BarGap
     {
+        public BarGap(float start, float end)
+        {
+            this.start = start;
+            this.end = end;
+        }
+
         /// <summary>
         /// Both positions default to 0, so a new gap has a length of 0.
         /// </summary>

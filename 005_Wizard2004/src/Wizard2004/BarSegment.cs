@@ -580,6 +580,14 @@ namespace Wizard2004
         #region Inner Classes
         public class StackedSegmentComparer : IComparer
         {
+            /// <summary>
+            /// Sorts the segments of the given bar in the bar's segment sort order.
+            /// </summary>
+            public StackedSegmentComparer(IStackedBar bar)
+            {
+                sortType = bar.SegmentSort;
+            }
+
             private SortTypeEnum sortType;
             private bool customExcludeForZeroOrNegative;
             private double thresholdForSort;

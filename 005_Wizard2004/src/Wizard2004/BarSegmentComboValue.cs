@@ -5,6 +5,12 @@ namespace Wizard2004
     /// </summary>
     public class BarSegmentComboValue : BarComboValue, IBarSegmentComboValues
     {
+        public BarSegmentComboValue(string barName, string seriesName)
+            : base(barName)
+        {
+            SeriesName = seriesName;
+        }
+
         /// <summary>
         /// Gets or sets Index of segment bar in the series.
         /// </summary>

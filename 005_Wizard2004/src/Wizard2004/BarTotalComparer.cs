@@ -5,6 +5,12 @@ namespace Wizard2004
 {
     public class BarTotalComparer : IComparer
     {
+        public BarTotalComparer(SortTypeEnum sortType, bool sortAbs)
+        {
+            myOperator = sortType;
+            this.sortAbs = sortAbs;
+        }
+
         private      SortTypeEnum myOperator;
         private      bool         sortAbs;
 

@@ -4,6 +4,11 @@ namespace Wizard2004
 {
     public class BarWidthComparer : IComparer
     {
+        public BarWidthComparer(SortTypeEnum sortType)
+        {
+            myOperator = sortType;
+        }
+
         private SortTypeEnum myOperator;
 
         public int Compare(object obj1, object obj2)

@@ -15,6 +15,11 @@ namespace Wizard2004
 
         public class BubbleComparer : IComparer
         {
+        	public BubbleComparer(SortTypeEnum sortType)
+        	{
+        		this.sortType = sortType;
+        	}
+
             // IComparer members
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

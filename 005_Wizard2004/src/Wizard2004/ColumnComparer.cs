@@ -7,6 +7,11 @@ namespace Wizard2004
     // custom comparer sorting by COLUMN
     public class ColumnComparer : IComparer
     {
+        public ColumnComparer(MGSortOrder sortOrder)
+        {
+            this.sortOrder = sortOrder;
+        }
+
 
         // record the sort direction
         private MGSortOrder sortOrder;

@@ -436,6 +436,11 @@ namespace Wizard2004
 	#region SegmentPositionComparer
 	public class SegmentPositionComparer : IComparer
 	{
+		public SegmentPositionComparer(CompareTypeEnum compareType)
+		{
+			this.compareType = compareType;
+		}
+
 		/// <summary>
 		/// Never assigned in the shown code, so the default enum value decides which edge is
 		/// compared.

@@ -7,6 +7,15 @@ namespace Wizard2004
 {
 	public class RectangleAnalizer
 	{
+		/// <summary>
+		/// Places rectangles inside the given device rectangle; none placed yet.
+		/// </summary>
+		public RectangleAnalizer(RectangleF deviceRect)
+		{
+			dDeviceRect = deviceRect;
+			rectangles = new SortedList();
+		}
+
 		RectangleF dDeviceRect;
 		// êâàäðàòû, ñ êîòîðûì íå äîëæíî ïåðåñåêàòüñÿ òî, ÷òî ìû õîòèì äîáàâèòü
 		SortedList rectangles;
