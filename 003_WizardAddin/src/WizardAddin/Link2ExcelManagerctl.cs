@@ -123,7 +123,7 @@ namespace WizardAddin
             {
                 // Runs even when reading the ranges throws, so the session is always closed before
                 // the slides are scanned.
-                SessionUI.Ext.ForceReleaseComObject(excelPriravioAddIn);
+                SessionUI.ForceReleaseComObject(excelPriravioAddIn);
                 Globals.MainAddIn.CloseSessionWithExcel(false);
             }
 
