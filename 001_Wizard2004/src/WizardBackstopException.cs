@@ -8,6 +8,15 @@ namespace Wizard2004
     [Serializable]
     class WizardBackstopException : ApplicationException
     {
+        /// <summary>
+        /// An exception with the given message; serializable tells whether the chart can still be saved.
+        /// </summary>
+        public WizardBackstopException(string message, bool serializable)
+            : base(message)
+        {
+            this.serializable = serializable;
+        }
+
         private bool serializable = true;
         public override string ToString()
         {

@@ -7,6 +7,27 @@ namespace Wizard2004
 	public class BarComparisonLinesComparer : IComparer
     {
 		/// <summary>
+		/// Orders the comparison lines of a bar by their distance from it.
+		/// </summary>
+		public BarComparisonLinesComparer(IBar referenceBar)
+		{
+			referenceDisplayOrder = referenceBar.DisplayOrder;
+			ignoreSegmentOrder = true;
+		}
+
+		/// <summary>
+		/// Orders the comparison lines of a segment by their distance from its bar, then from the
+		/// segment among the bar's visible segments.
+		/// </summary>
+		public BarComparisonLinesComparer(ISegment referenceSegment)
+		{
+			referenceDisplayOrder = referenceSegment.Bar.DisplayOrder;
+			ClusterBar bar = referenceSegment.Bar as ClusterBar;
+			referenceSegmentIndex = bar != null ? bar.VisibleBarSegments.IndexOf(referenceSegment) : 0;
+			ignoreSegmentOrder = false;
+		}
+
+		/// <summary>
 		/// A copy of the given one (its fields, sharing their values).
 		/// </summary>
 		public BarComparisonLinesComparer(BarComparisonLinesComparer other)

@@ -7,6 +7,17 @@ namespace Wizard2004
 	/// </summary>
 	public class ChartClass
 	{
+		/// <summary>
+		/// A chart class with no chart types yet.
+		/// </summary>
+		public ChartClass(ChartClassEnum classEnum, string name, int imageIndex)
+		{
+			m_ClassTypes = new SortedList();
+			m_ClassEnum = classEnum;
+			m_Name = name;
+			m_ImageIndex = imageIndex;
+		}
+
 		private SortedList m_ClassTypes;
 		private ChartClassEnum m_ClassEnum;
 		private string m_Name;

@@ -9,6 +9,13 @@ namespace Wizard2004
     /// </summary>
     public class ChartPolicyEventArgs : EventArgs
     {
+        public ChartPolicyEventArgs(IChartPolicy chartPolicy, UndoOperationEnum operation, bool refresh)
+        {
+            this.chartPolicy = chartPolicy;
+            this.operation = operation;
+            this.refresh = refresh;
+        }
+
         /// <summary>
         /// Only a getter is shown, so this stays at its default unless set inside the class.
         /// </summary>

@@ -8,6 +8,12 @@ namespace Wizard2004
 	/// </summary>
 	public class InvalidChartTypeException : Exception
 	{
+		public InvalidChartTypeException(ChartSubTypeEnum chartSubType)
+			: base(chartSubType.ToString())
+		{
+			chartSubTypeEnum = chartSubType;
+		}
+
 		private ChartSubTypeEnum chartSubTypeEnum;
 
 		/// <summary>

@@ -5,6 +5,15 @@ namespace Wizard2004
 {
     public class UndoStack : IUndoStack, IDisposable
     {
+        /// <summary>
+        /// An empty stack keeping at most the given number of entries.
+        /// </summary>
+        public UndoStack(int maxEntries)
+        {
+            this.maxEntries = maxEntries;
+            this.guid = Guid.NewGuid();
+        }
+
         private Guid guid;
 
         public Guid GUID
