@@ -13,5 +13,14 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(AverageLine));
         }
+
+        /// <summary>
+        /// An average line of the chart: calculate sets its style and value from the chart now;
+        /// otherwise it gets the default style and its settings are read in afterwards.
+        /// </summary>
+        public AverageLine(IChartPolicy chart, bool calculate)
+        {
+            Initialize(calculate ? chart : null);
+        }
     }
 }

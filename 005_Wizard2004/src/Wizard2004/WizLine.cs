@@ -11,6 +11,11 @@ namespace Wizard2004
     [Serializable]
     public class WizLine : ISerializable, ICloneable
     {
+        public WizLine(bool visible)
+        {
+            this.visible = visible;
+        }
+
         /// <summary>
         /// Copy constructor used by Clone. PointF is a struct, so the points are copied by value.
         /// </summary>

@@ -6,6 +6,10 @@ namespace Wizard2004
 {
     public partial class DataPointSeries
     {
+        protected DataPointSeries()
+        {
+        }
+
         protected DataPointSeries(string name, int rowIndex)
             : base(name, rowIndex)
         {

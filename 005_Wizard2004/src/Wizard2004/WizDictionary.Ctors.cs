@@ -1,0 +1,20 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Drawing;
+
+namespace Wizard2004
+{
+    public partial class WizDictionary
+    {
+        /// <summary>
+        /// The dictionary read from the given XML file; a missing file gives an empty one.
+        /// </summary>
+        public WizDictionary(string fileName)
+        {
+            file = new DataSet();
+            if (System.IO.File.Exists(fileName))
+                Open(fileName);
+        }
+    }
+}
