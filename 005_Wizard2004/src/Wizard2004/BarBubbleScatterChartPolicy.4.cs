@@ -431,7 +431,7 @@ namespace Wizard2004
             bool found = false;
 
             ClearAllSelectionTrackers();
-            LabelManager.ClearAllSelectedLabels();
+            Wizard2004.LabelManager.ClearAllSelectedLabels();
             ISelectable selectable = null;
 
             // Grid indices are 1-based relative to keys. Row 3, column 2 looks up segment (2, 1)
@@ -557,7 +557,7 @@ namespace Wizard2004
             {
                 // If the legend is visible and the mouse location is inside of it
                 // select the legend and mouse up if needed.  
-                if ((this.Legend.newLegend || ((ArrayList)LabelManager.SelectedManualLabels).Count == 0) && legend.Contains(pt))
+                if ((this.Legend.newLegend || ((ArrayList)Wizard2004.LabelManager.SelectedManualLabels).Count == 0) && legend.Contains(pt))
                 {
                     // Arms the move-count drag threshold used in ChartMouseMove.
                     mouseDown = true;
@@ -565,7 +565,7 @@ namespace Wizard2004
                     Legend.LegendItem legendItem = legend.MouseDown(pt, CtrlKey, ShiftKey);
                     if (legendItem != null && this.Legend.newLegend)
                     {
-                        LabelManager.SelectTextBlockInEditMode(legendItem.Block, true);
+                        Wizard2004.LabelManager.SelectTextBlockInEditMode(legendItem.Block, true);
                         Session.RaiseLabelSelectionChanged(this);
                     }
 

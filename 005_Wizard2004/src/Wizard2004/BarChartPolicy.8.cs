@@ -435,7 +435,7 @@ namespace Wizard2004
             this.InLinkSegmentMode = activate;
 
             ClearAllSelectedSegments();
-            LabelManager.ClearAllSelectedLabels();
+            Wizard2004.LabelManager.ClearAllSelectedLabels();
         }
 
         public bool InLinkSegmentMode
@@ -506,7 +506,7 @@ namespace Wizard2004
                     if (barLabel.IsSelectable)
                         barLabel.Selected = true;
                     else
-                        LabelManager.SelectLabel(barLabel, true);
+                        Wizard2004.LabelManager.SelectLabel(barLabel, true);
 
                     // Listeners are notified whether or not a label was selected. When nothing
                     // matched, the selected object is cleared as well.

@@ -1172,7 +1172,7 @@ namespace Wizard2004
                 return true;
 
             // When labels or segments are already selected, axes and breaks are not hit-tested.
-            if (LabelManager.SelectedLabels.Count > 0 || selectedSegments.Count > 0)
+            if (Wizard2004.LabelManager.SelectedLabels.Count > 0 || selectedSegments.Count > 0)
                 return false;
 
             if (yAxis.HitTestAverageLines(pt))

@@ -311,7 +311,7 @@ namespace Wizard2004
             }
             else
             {
-                foreach (IWizLabel current2 in LabelManager.SelectedLabels)
+                foreach (IWizLabel current2 in Wizard2004.LabelManager.SelectedLabels)
                 {
                     ISeries series = this.CheckSelectedLabelApplicationToSeries(current2);
                     if (series != null)
@@ -388,7 +388,7 @@ namespace Wizard2004
                         series.DataTableEntry.Reset();
                     }
                 }
-                foreach (IWizLabel current in LabelManager.SelectedLabels)
+                foreach (IWizLabel current in Wizard2004.LabelManager.SelectedLabels)
                 {
                     ISeries series = this.CheckSelectedLabelApplicationToSeries(current);
                     if (series != null)

@@ -43,7 +43,7 @@ public partial class CP
             }
             // Bars picked through their data-table labels are changed too, so selecting either the
             // bar or its label has the same effect.
-            foreach (IWizLabel selectedLabel in LabelManager.SelectedLabels)
+            foreach (IWizLabel selectedLabel in Wizard2004.LabelManager.SelectedLabels)
             {
                 IBar bar2 = GetBarFromSelectedLabel(selectedLabel);
                 if (bar2 != null)

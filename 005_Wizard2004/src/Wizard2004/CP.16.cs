@@ -178,7 +178,7 @@ namespace Wizard2004
 		{
 			WizColor color = ClearColor(styleProperty, value);
 			chartPolicy.LabelManager.SetFontColor(color);
-			LabelManager.SelectedLabelsColor = color;
+			Wizard2004.LabelManager.SelectedLabelsColor = color;
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]

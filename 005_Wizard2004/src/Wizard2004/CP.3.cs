@@ -264,9 +264,9 @@ namespace Wizard2004
 			// When no axis is selected but exactly one tick-mark label is, the menus reflect that
 			// label's axis. With zero or several labels, axis stays null and the menus are left
 			// untouched.
-			if (axis == null && LabelManager.SelectedLabels.Count == 1)
+			if (axis == null && Wizard2004.LabelManager.SelectedLabels.Count == 1)
 			{
-				WizLabel label = LabelManager.SelectedLabels[0] as WizLabel;
+				WizLabel label = Wizard2004.LabelManager.SelectedLabels[0] as WizLabel;
 				if (label.Parent is TickMark)
 				{
 					switch ((label.Parent as TickMark).AxisType)
@@ -407,9 +407,9 @@ namespace Wizard2004
 				}
 			}
 
-			if (LabelManager.SelectedLabels.Count > 0)
+			if (Wizard2004.LabelManager.SelectedLabels.Count > 0)
 			{
-				foreach (IWizLabel label in LabelManager.SelectedLabels)
+				foreach (IWizLabel label in Wizard2004.LabelManager.SelectedLabels)
 				{
 					label.Visible = false;
 				}

@@ -93,7 +93,7 @@ namespace Wizard2004
             }
             // Labels are checked last, so a selected label is restored only when no line, axis or
             // legend item is selected.
-            if (LabelManager.SelectedLabels.Count > 0)
+            if (Wizard2004.LabelManager.SelectedLabels.Count > 0)
             {
                 chartPolicy.RestoreSelectedLabels();
                 return;

@@ -93,7 +93,7 @@ namespace Wizard2004
                 // We need to refresh all labels that have custom color currently set to gray - since we changed the shade.
                 chartPolicy.RecalculateChart();
                 // Labels are refreshed after the chart is recalculated, so they see the new shade.
-                chartPolicy.LabelManager.RefreshLabelsForShade();
+                chartPolicy.LabelManager.UpdateLabelTextColor();
                 Shell.Window.SetToolChecked(this.ChartPolicy.PaletteName, true);
             }
             else

@@ -163,7 +163,7 @@ namespace Wizard2004
 		{
 			this.chartPolicy.RecalculateChart();
 			// Runs after the recalculation, because recalculating can leave some labels empty.
-			LabelManager.UnplaceEmpyLabels();
+			Wizard2004.LabelManager.UnplaceEmpyLabels();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -171,7 +171,7 @@ namespace Wizard2004
 		{
 			// True as soon as any selected type is one HideSimilarLabels can act on. An empty
 			// selection gives false.
-			foreach (var type in LabelManager.GetSelectedLabelTypes())
+			foreach (var type in Wizard2004.LabelManager.GetSelectedLabelTypes())
 			{
 				if (type.Equals(LabelTypeEnum.Bar_Total_Label.ToString()) ||
 				    type.Equals(LabelTypeEnum.Y_Axis_Tick_Mark_Label.ToString()) ||
@@ -197,7 +197,7 @@ namespace Wizard2004
 			// Stays true unless a segment label is selected, so most hides add an undo entry even
 			// when no flag was actually changed.
 			var addToUndoStack = true;
-			foreach (var type in LabelManager.GetSelectedLabelTypes())
+			foreach (var type in Wizard2004.LabelManager.GetSelectedLabelTypes())
 			{
 
 				if (type.Equals(LabelTypeEnum.Bar_Total_Label.ToString()))
@@ -318,7 +318,7 @@ namespace Wizard2004
 			// A second pass over the same selection: once a segment label is selected, segment
 			// display is toggled through ChangeLabelDisplay, and that path neither recalculates
 			// here nor records a Hide_Label undo entry.
-			foreach (var type in LabelManager.GetSelectedLabelTypes())
+			foreach (var type in Wizard2004.LabelManager.GetSelectedLabelTypes())
 			{
 				// For a TwoYLine chart, a segment or segment value label counts only when both
 				// series text and value labels are already off. A plain Segment_Label counts on
@@ -381,7 +381,7 @@ namespace Wizard2004
 		{
 			// True if any selected label shows a numeric value that can take a number format.
 			// Text-only labels are not counted, and an empty selection gives false.
-			foreach (IWizLabel label in LabelManager.SelectedLabels)
+			foreach (IWizLabel label in Wizard2004.LabelManager.SelectedLabels)
 			{
 				if (label.LabelType == LabelTypeEnum.Grand_Total_Label
 				    || label.LabelType == LabelTypeEnum.Reference_Bubble_Label

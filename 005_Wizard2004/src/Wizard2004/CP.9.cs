@@ -11,7 +11,7 @@ namespace Wizard2004
         public void LoadNumberFormatsForSelectedLabels()
         {
             Dictionary<string, NForDTE> dictionary = new Dictionary<string, NForDTE>();
-            foreach (IWizLabel current in LabelManager.SelectedLabels)
+            foreach (IWizLabel current in Wizard2004.LabelManager.SelectedLabels)
             {
                 if (current.LabelType == LabelTypeEnum.Segment_Label)
                 {

@@ -62,7 +62,7 @@ namespace Wizard2004
 
         public bool CancelMoveAction()
         {
-            IEnumerator enumerator = LabelManager.SelectedLabels.GetEnumerator();
+            IEnumerator enumerator = Wizard2004.LabelManager.SelectedLabels.GetEnumerator();
             try
             {
                 while (enumerator.MoveNext())
@@ -158,7 +158,7 @@ namespace Wizard2004
         protected void HandleLabelsMoved()
         {
             bool hasColorChanged = false;
-            IEnumerator enumerator = LabelManager.SelectedLabels.GetEnumerator();
+            IEnumerator enumerator = Wizard2004.LabelManager.SelectedLabels.GetEnumerator();
             try
             {
                 while (enumerator.MoveNext())
@@ -206,7 +206,7 @@ namespace Wizard2004
             if (!ShiftKey && !CtrlKey)
             {
                 // clear labels
-                LabelManager.ClearAllSelectedLabelsExceptLegends();
+                Wizard2004.LabelManager.ClearAllSelectedLabelsExceptLegends();
                 // raise event
                 Session.RaiseLabelSelectionChanged(this);
             }
@@ -229,7 +229,7 @@ namespace Wizard2004
             }
 
             // set the mouse offsets of the newly selected objects
-            foreach (IWizLabel label in LabelManager.SelectedLabels)
+            foreach (IWizLabel label in Wizard2004.LabelManager.SelectedLabels)
                 label.MouseOffset = new PointF(pt.X - label.Location.X, pt.Y - label.Location.Y);
 
             // raise event
@@ -295,7 +295,7 @@ namespace Wizard2004
             // hit test the label manager.
             IWizLabel labelHit = null;
             bool selected = labelManager.HitTestLabels(pt, out labelHit);
-            int selectedCount = LabelManager.SelectedLabels.Count;
+            int selectedCount = Wizard2004.LabelManager.SelectedLabels.Count;
             IAxisBreak iAxisBreak;
 
             if (ShiftKey || CtrlKey || (selectedCount > 1 && selected))
@@ -309,7 +309,7 @@ namespace Wizard2004
                 }
                 if (labelHit == null)
                 {
-                    if (selectedCount > 0 && (LabelManager.SelectedLabels[0] as WizLabel).LabelType == LabelTypeEnum.Legend_Item_Label)
+                    if (selectedCount > 0 && (Wizard2004.LabelManager.SelectedLabels[0] as WizLabel).LabelType == LabelTypeEnum.Legend_Item_Label)
                         HitTestChartObjects(pt);
                     handled = true;
                     return;
@@ -317,7 +317,7 @@ namespace Wizard2004
                 ILegend hitLegend = this as ILegend;
                 if (hitLegend != null && hitLegend.Legend.newLegend && labelHit.Parent is Legend.LegendItem)
                 {
-                    if (selectedCount > 0 && (LabelManager.SelectedLabels[0] as WizLabel).LabelType != LabelTypeEnum.Legend_Item_Label)
+                    if (selectedCount > 0 && (Wizard2004.LabelManager.SelectedLabels[0] as WizLabel).LabelType != LabelTypeEnum.Legend_Item_Label)
                     {
                         handled = true;
                         return;
@@ -331,7 +331,7 @@ namespace Wizard2004
                     if (NonLabelChartObjectsSelected == true)
                         DeselectAll();
                     SelectLabel(pt, labelHit);
-                    if (!ShiftKey && !CtrlKey && LabelManager.SelectedLabels.Count > selectedCount)
+                    if (!ShiftKey && !CtrlKey && Wizard2004.LabelManager.SelectedLabels.Count > selectedCount)
                     {
                         DeselectAll();
                         SelectLabel(pt, labelHit);

@@ -23,9 +23,9 @@ namespace Wizard2004{
 
 			if (capture && !mouseDown)
 			{
-				if (LabelManager.SelectedLabels.Count > 0)
+				if (Wizard2004.LabelManager.SelectedLabels.Count > 0)
 				{
-					foreach (IWizLabel label in LabelManager.SelectedLabels)
+					foreach (IWizLabel label in Wizard2004.LabelManager.SelectedLabels)
 					{
 						// MouseOffset is the grab point within the label, so the label keeps its
 						// place under the cursor; with pt (100, 50) and offset (10, 5) the label
@@ -496,7 +496,7 @@ namespace Wizard2004{
 
             // Labels are nudged only when no guide line, average line, vertical line or legend
             // handled the key; otherwise the same arrow press would move both.
-            if (!moved && LabelManager.SelectedLabels.Count > 0)
+            if (!moved && Wizard2004.LabelManager.SelectedLabels.Count > 0)
             {
                 UndoOperationEnum undo = UndoOperationEnum.NoOp;
                 switch (KeyCode)
@@ -515,13 +515,13 @@ namespace Wizard2004{
                         break;
                 }
 
-                foreach (IWizLabel label in LabelManager.SelectedLabels)
+                foreach (IWizLabel label in Wizard2004.LabelManager.SelectedLabels)
                 {
                     // item dragging is disabled for legend items.
 					if (label.Parent is LegendItem)
 						continue;
 					PointF adjLocation = WizDrawingUtilities.NudgeItem(KeyCode, label.Location, NudgeMultiplier);
-					LabelManager.MoveLabel(label, adjLocation, this, false);
+					Wizard2004.LabelManager.MoveLabel(label, adjLocation, this, false);
 					moved = true;
                 }
                 if (moved)
@@ -531,7 +531,7 @@ namespace Wizard2004{
 				// single undo step; keys other than the four arrows leave undo as NoOp and record
 				// nothing.
 				if (undo != UndoOperationEnum.NoOp)
-					Session.UndoStack.MergeOrAdd(this, undo, LabelManager.SelectedLabels.ToArray());
+					Session.UndoStack.MergeOrAdd(this, undo, Wizard2004.LabelManager.SelectedLabels.ToArray());
             }
 
             if (moved)

@@ -293,7 +293,7 @@ namespace Wizard2004
 			}
 			else
 			{
-				foreach (IWizLabel wizLabel in this.LabelManager.SelectedLabels)
+				foreach (IWizLabel wizLabel in Wizard2004.LabelManager.SelectedLabels)
 				{
 					IBar bar;
 					IDataPointBar dataPointBar;

@@ -190,7 +190,7 @@ namespace Wizard2004
 
             // Axes are not hit tested while labels or segments are selected. That keeps an
             // existing selection instead of moving it to an axis under the same point.
-            if (LabelManager.SelectedLabels.Count > 0)
+            if (Wizard2004.LabelManager.SelectedLabels.Count > 0)
                 return false;
 
             if (selectedSegments.Count != 0)

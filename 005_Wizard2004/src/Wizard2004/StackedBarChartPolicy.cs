@@ -377,7 +377,7 @@ namespace Wizard2004
             }
 
             // A selected label blocks selection of links, lines and axes with the same click.
-            if (LabelManager.SelectedLabels.Count > 0)
+            if (Wizard2004.LabelManager.SelectedLabels.Count > 0)
             {
                 return false;
             }
