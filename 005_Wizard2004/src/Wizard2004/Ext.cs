@@ -8,6 +8,14 @@ namespace Wizard2004
     public static class Ext
     {
         /// <summary>
+        /// Hidden-string helper: the code's hidden texts are not here; gives the number's text.
+        /// </summary>
+        public static string Start(int id)
+        {
+            return id.ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
         /// Joins each exception in the InnerException chain, outermost first, separated by "\n".
         /// </summary>
         public static string GenerateExceptionMessage(this Exception ex)

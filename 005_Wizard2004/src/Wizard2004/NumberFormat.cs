@@ -629,7 +629,7 @@ namespace Wizard2004
 			formatInfo.CurrencyDecimalDigits = formatInfo.NumberDecimalDigits;
 		}
 
-		private NumberFormatInfo formatInfo;
+		private System.Globalization.NumberFormatInfo formatInfo;
 
 		public void GetObjectData(SerializationInfo info, StreamingContext content)
 		{
@@ -826,7 +826,7 @@ namespace Wizard2004
 			/// The returned values are CurrencyPositivePattern codes: 0 is "$n", 1 is "n$", 2 is "$
 			/// n" and 3 is "n $".
 			/// </summary>
-			private static int GetPositiveNumberFormat(NumberFormatInfo info, bool symbolBefore, bool spaces)
+			private static int GetPositiveNumberFormat(System.Globalization.NumberFormatInfo info, bool symbolBefore, bool spaces)
 			{
 				if(symbolBefore)
 				{
@@ -848,7 +848,7 @@ namespace Wizard2004
 			/// Picks the CurrencyNegativePattern code that matches the number's negative style, the
 			/// symbol position and the spacing. Any other number pattern falls back to 1.
 			/// </summary>
-			private static int GetNegativeNumberFormat(NumberFormatInfo info, bool symbolBefore, bool spaces)
+			private static int GetNegativeNumberFormat(System.Globalization.NumberFormatInfo info, bool symbolBefore, bool spaces)
 			{
 				switch(info.NumberNegativePattern)
 				{
@@ -909,7 +909,7 @@ namespace Wizard2004
 				}
 			}
 
-			internal string FormatNumber(double val, NumberFormatInfo info)
+			internal string FormatNumber(double val, System.Globalization.NumberFormatInfo info)
 			{
 				// This writes to the shared info object, so the symbol and patterns stay set for
 				// later calls that use it.
@@ -919,7 +919,7 @@ namespace Wizard2004
 				return val.ToString("c",info);
 			}
 
-			internal string FormatNumber(double val, NumberFormatInfo info, Unit unit)
+			internal string FormatNumber(double val, System.Globalization.NumberFormatInfo info, Unit unit)
 			{
 				string formatted = "";
 				// With a unit, spacing only counts when the currency has spaces and the unit also
