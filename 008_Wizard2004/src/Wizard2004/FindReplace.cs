@@ -46,7 +46,7 @@ namespace Wizard2004
 		private RadioButton radioLookInValues;
 		private RadioButton radioByRows;
 		private RadioButton radioByColumns;
-		private Label labelReplace;
+		private System.Windows.Forms.Label labelReplace;
 		private CheckBox checkMatchCase;
 		private Panel panelOptions;
 		private Panel panelSearch;
@@ -56,7 +56,7 @@ namespace Wizard2004
 		private Panel panelReplaceWith;
 		private Panel panelFindWhat;
 		private MRUEdit mruFind;
-		private Label labelFind;
+		private System.Windows.Forms.Label labelFind;
 		private Button buttonClose;
 		private Button buttonFindNext;
 		private Button buttonReplaceAll;
@@ -93,6 +93,28 @@ namespace Wizard2004
 		}
 
 		#endregion // Public Events and Properties
+
+		public FindReplace(bool isReplace, SpreadsheetGear.Windows.Forms.WorkbookView workbookView)
+		{
+			this.workbookView = workbookView;
+			workbookView.RangeSelectionChanged += new SpreadsheetGear.Windows.Forms.RangeSelectionChangedEventHandler(RangeSelectionChangedHandler);
+			workbookView.RangeChanged += new SpreadsheetGear.Windows.Forms.RangeChangedEventHandler(RangeChangedEventHandler);
+			InitializeComponent();
+			dataTable = new DataTable();
+			dataTable.Columns.Add("Address");
+			dataTable.Columns.Add("Values");
+			dataTable.Columns.Add("Index");
+			gridResults.DataSource = dataTable;
+			radioLookInValues.Checked = lookInValues;
+			radioLookInFormulas.Checked = !lookInValues;
+			radioByColumns.Checked = searchByColumns;
+			radioByRows.Checked = !searchByColumns;
+			checkMatchCase.Checked = matchCase;
+			checkMatchEntireCell.Checked = matchEntireCell;
+			UpdateSelection();
+			if (isReplace)
+				tabControl.SelectedTab = tabReplace;
+		}
 
 		/// <summary>
 		/// Find Next is the accept button, so pressing it must not close the dialog.
@@ -622,7 +644,7 @@ namespace Wizard2004
 			this.radioLookInValues = new RadioButton();
 			this.radioByRows = new RadioButton();
 			this.radioByColumns = new RadioButton();
-			this.labelReplace = new Label();
+			this.labelReplace = new System.Windows.Forms.Label();
 			this.checkMatchCase = new CheckBox();
 			this.panelOptions = new Panel();
 			this.groupMatch = new GroupBox();
@@ -634,7 +656,7 @@ namespace Wizard2004
 			this.panelReplaceWith = new Panel();
 			this.panelFindWhat = new Panel();
 			this.mruFind = new MRUEdit();
-			this.labelFind = new Label();
+			this.labelFind = new System.Windows.Forms.Label();
 			this.tabControl = new TabControl();
 			this.tabFind = new TabPage();
 			this.tabReplace = new TabPage();

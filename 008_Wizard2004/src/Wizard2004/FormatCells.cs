@@ -7,17 +7,15 @@ using SpreadsheetGear.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Xml.Serialization;
-using OOS;
 using System.Resources;
 using System.Globalization;
-using WizardResourceManager;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
-using RenreTra;
 using Wizard2004.SheetControl_GearControl;
+using FormatSamples = GearSamples.GearSampleBuilder;
 
 namespace Wizard2004
 {
@@ -33,7 +31,7 @@ namespace Wizard2004
         private static SheetControl_GearControl.FormatInfo.CurrencyInfoDataTable currencyInfo;
         private static SheetControl_GearControl.FormatInfo.CurrencyInfoDataTable localeInfo;
         private static Dictionary<int, CultureInfo> culturesByLcid;
-        private FormatSamples samples;
+        private FormatSamples samples = new FormatSamples();
         private IRange activeCell;
         private int updateDepth;
         private List<int> listedNegativePatterns;
@@ -83,7 +81,7 @@ namespace Wizard2004
         private System.Windows.Forms.Panel topPanel;
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider errorProvider;
 
-        private FormatCells(WorkbookView b, int c, bool e)
+        internal FormatCells(WorkbookView b, int c, bool e)
         {
             InitializeComponent();
             this.workbookView = b;
@@ -151,7 +149,7 @@ namespace Wizard2004
             CultureInfo[] cultures = CultureInfo.GetCultures(CultureTypes.SpecificCultures);
             culturesByLcid = new Dictionary<int, CultureInfo>(cultures.Length);
 
-            NumberFormatInfo w = System.Globalization.CultureInfo.CurrentCulture.NumberFormat;
+            System.Globalization.NumberFormatInfo w = System.Globalization.CultureInfo.CurrentCulture.NumberFormat;
             // Row 0 has LCID -1 and an empty symbol. BuildCurrencySamples checks for -1 before
             // indexing culturesByLcid, because -1 is never a key there.
             currencyInfo.AddCurrencyInfoRow(

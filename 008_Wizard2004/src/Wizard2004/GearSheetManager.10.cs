@@ -29,23 +29,6 @@ namespace Wizard2004
         public delegate void SheetChangeEventHandler(bool calcIsMaual, SpreadsheetGear.Windows.Forms.RangeChangedEventArgs range);
         public delegate void SheetSelectionChangeEventHandler(object obj, SpreadsheetGear.Windows.Forms.RangeSelectionChangedEventArgs range);
 
-        /// <summary>
-        /// Every helper here takes object and casts to the expected type, so a wrong argument
-        /// throws InvalidCastException at the cast rather than failing to compile. NoInlining keeps
-        /// each one a separate call frame.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SheetControlEnableMiniToolbar(object control, bool enable)
-        {
-            ((SheetControl)control).EnableMiniToolbar(enable);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static DataTableFormatEnum GetParentDataTableFormat(object parent)
-        {
-            return ((IDataTableEntryParent)parent).DataTableFormat;
-        }
-
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetParentDataTableEntry(object parent)
         {
@@ -66,16 +49,6 @@ namespace Wizard2004
         internal static object GetEnumeratorCurrent(object enumerator)
         {
             return ((IEnumerator)enumerator).Current;
-        }
-
-        /// <summary>
-        /// Returns whatever DevExExtender.SetVisibility reports; visible is forwarded as an untyped
-        /// object.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool SetBarItemVisibility(object item, object visible)
-        {
-            return DevExExtender.SetVisibility((DevExpress.XtraBars.BarItem)item, visible);
         }
 
         /// <summary>
@@ -110,21 +83,9 @@ namespace Wizard2004
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static BarWidthTypeEnum GetUserBarWidthType(object widths)
-        {
-            return ((IBarUserWidths)widths).BarWidthType;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetUserBarWidthRowIndex(object widths)
         {
             return ((IBarUserWidths)widths).BarWidthRowIndex;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSerie100PercentRow(object serie, int row)
-        {
-            ((ISerie100Percent)serie).SetUserSerie100PercentRow(row);
         }
 
         /// <summary>

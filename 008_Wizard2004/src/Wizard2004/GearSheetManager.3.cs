@@ -503,46 +503,9 @@ namespace Wizard2004
 		}
 		#endregion
 
-		#region Cell Selection
-		public void SelectA1Cell()
-		{
-			// Updating is set while A1 is selected so the selection-change handler does not notify
-			// the chart or move focus.
-			Updating = true;
-			using (new SheetLock())
-			{
-				SpreadsheetGear.IRange Range = lZ5qaSRZbP.ActiveWorksheet.Cells[0, 0];
-				Range.Select();
-			}
-			Updating = false;
-		}
-		#endregion
-
-		#region Unused Methods
-        public void EndCellEdit()
-        {
-            //Do nothing
-        }
-		#endregion
 
 		#region SaveRegionEvents
-		void TurnOnlock()
-		{
-			// Set first so sheet events raised while the UI is disabled are ignored; TurnOffLock
-			// clears it last, after the UI is enabled again.
-			Updating = true;
-			SessionUI.SetMouseCursor(System.Windows.Forms.Cursors.WaitCursor);
-			SessionUI.ChartControlEnable(false);
-			ToolBarManager.SetToolbarsState(false);
-		}
 
-		void TurnOffLock()
-		{
-			SessionUI.ChartControlEnable(true);
-			SessionUI.SetMouseCursor(System.Windows.Forms.Cursors.Default);
-			ToolBarManager.SetToolbarsState(true);
-			Updating = false;
-		}
 		#endregion
 
 	}

@@ -17,160 +17,6 @@ namespace Wizard2004
     /// </summary>
     public partial class GearSheetManager : ISpreadSheet, IDisposable
     {
-        /// <summary>
-        /// if isTotal setting cascade for totalcascade bar else setting as normal cascade bar
-        /// </summary>
-        /// <param name="isTotal">
-        /// if isTotal setting cascade for totalcascade bar else setting as normal cascade bar</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetTotalCascadeBar(Boolean isTotal)
-        {
-            CascadeBar cascadeBar = null;
-            foreach (IBar bar in this.GAFhhCSlq5)
-            {
-                // Bars that are not CascadeBar are skipped unchanged. Types derived from
-                // CascadeBar also match this cast.
-                if ((cascadeBar = bar as CascadeBar) != null)
-                {
-                    cascadeBar.IsTotalCascadeBar = isTotal;
-                }
-            }
-            // Every bar is visited before this single call, so one undo entry covers the whole
-            // batch. With no cascade bars, the recalculation and the undo entry still happen.
-            this.RecalculateAndAddUndoStack(UndoOperationEnum.UpdateCascadeTotal);
-        }
-
-        /// <summary>
-        /// setting IncludeInSort for every stacked bar
-        /// </summary>
-        /// <param name="include">
-        /// value of IncludeInSort for every stacked bar</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetStackedBarsIncludeInSort(Boolean include)
-        {
-            IStackedBar stackedBar = null;
-            foreach (IBar bar in this.GAFhhCSlq5)
-            {
-                // Only bars that implement IStackedBar are touched; the others keep their
-                // IncludeInSort state.
-                if ((stackedBar = bar as IStackedBar) != null)
-                {
-                    stackedBar.IncludeInSort = include;
-                }
-            }
-            // One undo entry covers all stacked bars, and it is recorded even when no bar
-            // implements IStackedBar.
-            this.RecalculateAndAddUndoStack(UndoOperationEnum.CalculateTotalBarIncludInSort);
-        }
-
-        /// <summary>
-        /// setting visibility for barlabel
-        /// </summary>
-        /// <param name="visible">
-        /// visibility for barlabel</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SetBarLabelsVisible(Boolean visible)
-        {
-            IBarLabel barLabel = null;
-            foreach (IBar bar in this.GAFhhCSlq5)
-            {
-                if ((barLabel = bar as IBarLabel) != null)
-                {
-                    // Only the label's Visible flag changes. The label object itself is left in
-                    // place.
-                    barLabel.Label.Visible = visible;
-                }
-            }
-            // One ChangeShowLabel undo entry per call, the same operation the check edit handler
-            // records.
-            this.RecalculateAndAddUndoStack(UndoOperationEnum.ChangeShowLabel);
-        }
-
-        /// <summary>
-        /// setting visibility for barlabel to the opposite of the check edit state
-        /// </summary>
-        /// <param name="sender">
-        /// sender is the check edit</param>
-        /// <param name="e">
-        /// e is system eventargs</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void HideLabelsCheckEdit_CheckedChanged(Object sender, EventArgs e)
-        {
-            // This does the same work as SetBarLabelsVisible with the inverted Checked value. A
-            // change to one should be matched in the other.
-            IBarLabel barLabel = null;
-            foreach (IBar bar in this.GAFhhCSlq5)
-            {
-                if ((barLabel = bar as IBarLabel) != null)
-                {
-                    // The check edit reads as "hide", so the visibility is its Checked state
-                    // inverted. For example, Checked = true gives Visible = false. The sender must
-                    // be a CheckEdit or this cast throws InvalidCastException.
-                    barLabel.Label.Visible = !((DevExpress.XtraEditors.CheckEdit)sender).Checked;
-                }
-            }
-            // Each toggle of the check edit adds one undo entry, even when no bar carries a label.
-            this.RecalculateAndAddUndoStack(UndoOperationEnum.ChangeShowLabel);
-        }
-
-        /// <summary>
-        /// return true if every series is of the type seriesType
-        /// </summary>
-        /// <param name="seriesType">
-        /// seriesType is Type</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private Boolean AllSeriesOfType(System.Type seriesType)
-        {
-            // With no series this loop never runs, so the result is true.
-            foreach (ISeries series in this.t4mhqriGM2)
-            {
-                // IsAssignableFrom accepts subclasses and implementers of seriesType, so derived
-                // series types count as a match.
-                if (!seriesType.IsAssignableFrom(series.GetType()))
-                {
-                    return false;
-                }
-            }
-            return true;
-        }
-
-        /// <summary>
-        /// state stays true only while every value is true</summary>
-        /// <param name="state">
-        /// state is nullable bool</param>
-        /// <param name="value">
-        /// value is bool</param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void CombineState(ref System.Nullable<Boolean> state, Boolean value)
-        {
-            // null means no value has been combined yet. After the first value the state only
-            // moves from true to false and never goes back.
-            if (state.HasValue)
-            {
-                if (value)
-                {
-                    // A true value never lowers the state, so it is left as it is.
-                    return;
-                }
-                // One false value pins the state to false for every later call.
-                state = new System.Nullable<Boolean>(false);
-            }
-            else
-            {
-                // The first value seeds the state as is. For example, the sequence true, true,
-                // false gives null, true, true, false, and any later true keeps it false.
-                state = new System.Nullable<Boolean>(value);
-            }
-        }
-
-        /// <summary>
-        /// This returns the series' RowIndex, for use where a key selector is needed.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static int SeriesRowIndexSelector(ISeries series)
-        {
-            return series.RowIndex;
-        }
 
         /// <summary>
         /// Same result as SeriesRowIndexSelector.
@@ -228,12 +74,6 @@ namespace Wizard2004
         internal static void SetBarItemVisibility(Object item, DevExpress.XtraBars.BarItemVisibility visibility)
         {
             ((DevExpress.XtraBars.BarItem)(item)).Visibility = visibility;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Boolean IsPolicyTransposed(Object policy)
-        {
-            return ((IChartPolicy)(policy)).TransposeData;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -412,12 +252,6 @@ namespace Wizard2004
             return ((IWorksheet)(worksheet)).Cells;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Object GetRangeAddress(Object range)
-        {
-            return ((IRange)(range)).Address;
-        }
-
         /// <summary>
         /// Null arguments are concatenated as empty strings.
         /// </summary>
@@ -431,15 +265,6 @@ namespace Wizard2004
         internal static bool IsCultureNeutral(Object culture)
         {
             return ((CultureInfo)(culture)).IsNeutralCulture;
-        }
-
-        /// <summary>
-        /// Use the same watch name that was given to StartMonitorWatch.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void StopMonitorWatchAndLog(Object monitor, Object watchName)
-        {
-            ((PerformanceMonitor)(monitor)).StopWatchAndLog((System.String)(watchName));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -581,12 +406,6 @@ namespace Wizard2004
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Boolean IsValidatorOn(Object validator)
-        {
-            return ((SpreadSheetValidator)(validator)).ValidatorOn;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void BeginSheetUpdate(Object sheet)
         {
             ((SheetControl)(sheet)).BeginUpdate();
@@ -640,30 +459,6 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// The same rule as AddItemClickHandler: repeated calls stack up handlers.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddToolStripClickHandler(Object item, Object handler)
-        {
-            ((System.Windows.Forms.ToolStripItem)(item)).Click += (EventHandler)(handler);
-        }
-
-        /// <summary>
-        /// Setting Checked from code can raise the item's check-changed events.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetChecked(Object item, Boolean value)
-        {
-            ((DevExpress.XtraBars.BarCheckItem)(item)).Checked = value;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Boolean IsChecked(Object item)
-        {
-            return ((DevExpress.XtraBars.BarCheckItem)(item)).Checked;
-        }
-
-        /// <summary>
         /// The bars object must be a List&lt;IBar&gt;. Other collections fail the cast.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -693,25 +488,11 @@ namespace Wizard2004
             ((System.Collections.Generic.List<Int32>)(list)).Clear();
         }
 
-        /// <summary>
-        /// This returns the index at which the item was added to the collection.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Int32 AddToolTipItem(Object items, Object item)
-        {
-            return ((ToolTipItemCollection)(items)).Add((DevExpress.Utils.BaseToolTipItem)(item));
-        }
-
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetSuperTip(Object item, Object superTip)
         {
             ((DevExpress.XtraBars.BarItem)(item)).SuperTip = (DevExpress.Utils.SuperToolTip)(superTip);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Object GetToolTipText(Object item)
-        {
-            return ((ToolTipItem)(item)).Text;
-        }
     }
 }

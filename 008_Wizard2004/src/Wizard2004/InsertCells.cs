@@ -11,7 +11,7 @@ namespace Wizard2004
 
 		private Button okButton;
 
-		private Label promptLabel;
+		private System.Windows.Forms.Label promptLabel;
 
 		private RadioButton shiftCellsRightRadioButton;
 
@@ -22,6 +22,12 @@ namespace Wizard2004
 		private RadioButton entireColumnRadioButton;
 
 		private Panel separatorPanel;
+
+		public InsertCells(bool allowColumnOperations)
+		{
+			InitializeComponent();
+			this.shiftCellsRightRadioButton.Enabled = this.entireColumnRadioButton.Enabled = allowColumnOperations;
+		}
 
 		/// <summary>
 		/// Reads the radio buttons in fixed order, so the first checked one wins.
@@ -69,7 +75,7 @@ namespace Wizard2004
 			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(InsertCells));
 			this.cancelButton = new Button();
 			this.okButton = new Button();
-			this.promptLabel = new Label();
+			this.promptLabel = new System.Windows.Forms.Label();
 			this.shiftCellsRightRadioButton = new RadioButton();
 			this.shiftCellsDownRadioButton = new RadioButton();
 			this.entireRowRadioButton = new RadioButton();

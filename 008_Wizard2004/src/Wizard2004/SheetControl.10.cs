@@ -30,21 +30,6 @@ public partial class SheetControl : System.Windows.Forms.UserControl
 		PKGP3HQ8oIH76gfLvyu(wview);
 	}
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	static SheetControl()
-	{
-		// The limit is kept in two forms; this number is what selections are checked against.
-		CELL_LIMIT = 5000000;
-
-		// This text is written by hand, not formatted from the number above, so change both
-		// together when the limit changes.
-		CELL_LIMIT_TEXT = "5,000,000";
-
-		// This must run after the text is assigned. Static field initializers run before this
-		// constructor body, so an initializer reading the text would see null. String.Format also
-		// reads the message once here, so later changes to the text do not reach it.
-		CELL_LIMIT_MSG = string.Format(Resources.Number_of_cells_in_selection_e, CELL_LIMIT_TEXT);
-	}
-	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	internal static bool AlwaysTrue()
 	{
 		return true;

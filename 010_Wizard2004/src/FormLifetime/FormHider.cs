@@ -7,6 +7,11 @@ namespace FormLifetime
     {
         private Form f = null;
 
+        public FormHider(Form form)
+        {
+            f = form;
+        }
+
         #region IDisposable Members
 
         /// <summary>

@@ -4,6 +4,7 @@ using System.Data;
 using System.Globalization;
 using System.Text;
 using Wizard2004;
+using SheetControl_GearControl = Wizard2004.SheetControl_GearControl;
 
 namespace GearSamples
 {
@@ -21,16 +22,26 @@ namespace GearSamples
 
         public CultureInfo Culture;
 
-        public string NumberText, NumberLabel, DigitText;
-        public decimal ParsedValue;
+        public string NumberCode, DisplayNumber, AccountingCode;
+        public decimal SampleValue;
 
-        public SheetControl_GearControl.FormatInfo.SamplesDataTable SamplesTable => samples;
+        public SheetControl_GearControl.FormatInfo.SamplesDataTable GetSamplesTable() => samples;
 
         #endregion
 
         #region Functions
 
-        public void DeleteCategory(Category category)
+        public GearSampleBuilder()
+        {
+            Culture = CultureInfo.CurrentCulture;
+            samples = new SheetControl_GearControl.FormatInfo.SamplesDataTable();
+            sampleDate = new DateTime(2001, 3, 4, 9, 1, 2);
+            counters = new Dictionary<Category, int>();
+            foreach (Category c in Enum.GetValues(typeof(Category)))
+                counters.Add(c, 0);
+        }
+
+        public void ClearSamples(Category category)
         {
             var rows = samples.Select("Category = " + (int)category);
 
@@ -48,7 +59,7 @@ namespace GearSamples
             counters[category] = 0;
         }
 
-        public void FormatNumber(bool MoreOrLess, decimal DecimalPlaces)
+        public void SetNumberOptions(bool MoreOrLess, decimal DecimalPlaces)
         {
             this.GenerateDecimals(MoreOrLess,
                 DecimalPlaces,
@@ -56,7 +67,7 @@ namespace GearSamples
                 CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
         }
 
-        public void FormatCurrency(bool MoreOrLess, decimal DecimalPlaces)
+        public void SetCurrencyOptions(bool MoreOrLess, decimal DecimalPlaces)
         {
             this.GenerateDecimals(MoreOrLess,
                 DecimalPlaces,
@@ -65,14 +76,14 @@ namespace GearSamples
         }
 
         /// <summary>
-        /// Builds two patterns: NumberText, with no group separator (e.g. "0.000" for 2 places),
-        /// and NumberLabel, the readable form using the culture separators (e.g. "#,#.00" when
-        /// MoreOrLess is true). It also sets ParsedValue, the sample number those patterns are
+        /// Builds two patterns: NumberCode, with no group separator (e.g. "0.000" for 2 places),
+        /// and DisplayNumber, the readable form using the culture separators (e.g. "#,#.00" when
+        /// MoreOrLess is true). It also sets SampleValue, the sample number those patterns are
         /// shown with.
         /// </summary>
         private void GenerateDecimals(bool MoreOrLess, decimal DecimalPlaces, string comma, string dec)
         {
-            ParsedValue = 1234;
+            SampleValue = 1234;
 
             var sbdecimal = new StringBuilder();
             var sblevel = new StringBuilder();
@@ -92,14 +103,14 @@ namespace GearSamples
             }
 
             double num = 0;
-            DigitText = "";
+            AccountingCode = "";
 
             if (DecimalPlaces > 0)
             {
                 sblevel.Append(dec);
                 sbdecimal.Append("0");
 
-                // NumberText gets one more '0' than NumberLabel, because one '0' was already
+                // NumberCode gets one more '0' than DisplayNumber, because one '0' was already
                 // appended above the loop.
                 for (int i = 0; i < DecimalPlaces; i++)
                 {
@@ -107,21 +118,21 @@ namespace GearSamples
 
                     sblevel.Append("0");
 
-                    DigitText += "9";
+                    AccountingCode += "9";
                     // Adds i * 10^i for each place. With 2 places, num = 0 + 10 = 10, so
-                    // ParsedValue = 1234 + 10/100 = 1234.1. With 3 places, num = 210 and
-                    // ParsedValue = 1234.21.
+                    // SampleValue = 1234 + 10/100 = 1234.1. With 3 places, num = 210 and
+                    // SampleValue = 1234.21.
                     num += Math.Pow(10, i) * i;
                 }
 
-                ParsedValue += (decimal)(num / Math.Pow(10, (double)DecimalPlaces));
+                SampleValue += (decimal)(num / Math.Pow(10, (double)DecimalPlaces));
             }
 
-            NumberText = sbdecimal.ToString();
-            NumberLabel = sblevel.ToString();
+            NumberCode = sbdecimal.ToString();
+            DisplayNumber = sblevel.ToString();
         }
 
-        public void AddDatedSample(Category c, string message, string format)
+        public void AddDateSample(Category c, string message, string format)
         {
             // The format text becomes a composite format string with sampleDate as argument {0},
             // so any braces in it act as placeholders.
@@ -142,22 +153,22 @@ namespace GearSamples
                 format);
         }
 
-        public void AddTimeSample(Category c, string message)
+        public void AddCustomSample(Category c, string message)
         {
             samples.AddSamplesRow((int)c, counters[c]++, message, message, NormalizeTimeFormat(message));
         }
 
-        public void AddPlainSample(Category c, string message)
+        public void SetSample(Category c, string message)
         {
             samples.AddSamplesRow((int)c, counters[c]++, message, message, message);
         }
 
-        public void AddNamedSample(Category c, string value, string message)
+        public void AddFractionSample(Category c, string value, string message)
         {
             samples.AddSamplesRow((int)c, counters[c]++, value, message, value);
         }
 
-        public void AddFormattedValueSample(Category c, string label, string title, string format, decimal value)
+        public void AddCurrencySample(Category c, string label, string title, string format, decimal value)
         {
             string name = string.Format(label, title);
             // value is substituted into the caption through string.Format with Culture, so the
@@ -167,10 +178,10 @@ namespace GearSamples
             samples.AddSamplesRow((int)c, counters[c]++, name, RemoveTags(string.Format(Culture, format, value)), format);
         }
 
-        public void AddFormattedLabelSample(Category c, string label, string format, decimal value)
+        public void AddNumberSample(Category c, string label, string format, decimal value)
         {
-            string name = string.Format(label, NumberLabel);
-            string pattern = "<arg caption=\"" + string.Format(format, NumberText) + "\" />";
+            string name = string.Format(label, DisplayNumber);
+            string pattern = "<arg caption=\"" + string.Format(format, NumberCode) + "\" />";
 
             samples.AddSamplesRow((int)c, counters[c]++, name, RemoveTags(string.Format(Culture, pattern, value)), pattern);
         }
@@ -201,7 +212,7 @@ namespace GearSamples
         /// sides. Rows are read in DefaultView order, so its sort and filter decide which match
         /// comes first.
         /// </summary>
-        public SheetControl_GearControl.FormatInfo.SamplesRow FindSampleRow(string name)
+        public SheetControl_GearControl.FormatInfo.SamplesRow FindSample(string name)
         {
             string plain = name.Replace("\"", "");
 

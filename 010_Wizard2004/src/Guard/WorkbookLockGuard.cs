@@ -8,6 +8,11 @@ namespace Guard
     {
         internal static WorkbookView SharedWorkbookView;
 
+        public WorkbookLockGuard()
+        {
+            SharedWorkbookView.GetLock();
+        }
+
         /// <summary>
         /// Releases the lock only while the shared view is still undisposed.
         /// </summary>

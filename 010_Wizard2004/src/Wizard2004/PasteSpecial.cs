@@ -404,7 +404,7 @@ namespace Wizard2004
         private RadioButton RadioFormatAndValue;
         private Panel panel2;
         private RadioButton RadioColWidth;
-        private Label lblNothing;
+        private System.Windows.Forms.Label lblNothing;
         private RadioButton RadioValidataion;
         private RadioButton RadioComment;      
         private RadioButton RadioValue;
@@ -416,7 +416,7 @@ namespace Wizard2004
         private Panel panelOperation;
         private RadioButton RadioPasteOperationNothing;
         private Panel Divider2;
-        private Label lblOperation;
+        private System.Windows.Forms.Label lblOperation;
         private RadioButton RadioDivide;
         private RadioButton RadioMultipication;
         private RadioButton RadioAdd;

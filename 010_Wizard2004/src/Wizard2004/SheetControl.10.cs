@@ -10,8 +10,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using DevExpress.LookAndFeel;
 using SpreadsheetGear.Windows.Forms;
-using Wizard2004.General;
-using Wizard2004.Dialogs;
+using static Wizard2004.Dialogs;
 using Wizard2004.TaskPane;
 
 namespace Wizard2004
@@ -26,7 +25,7 @@ namespace Wizard2004
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(SheetControl));
             barManager = new BarManager();
-            cellEditBar = new Bar();
+            cellEditBar = new DevExpress.XtraBars.Bar();
             mnuUndo = new BarButtonItem();
             mnuRedo = new BarButtonItem();
             copyButton2 = new BarButtonItem();
@@ -250,7 +249,7 @@ namespace Wizard2004
             barManager.AllowMoveBarOnToolbar = false;
             barManager.AllowQuickCustomization = false;
             barManager.AllowShowToolbarsPopup = false;
-            barManager.Bars.AddRange(new Bar[] { cellEditBar });
+            barManager.Bars.AddRange(new DevExpress.XtraBars.Bar[] { cellEditBar });
             barManager.Categories.AddRange(new BarManagerCategory[] {
                 (BarManagerCategory)resources.GetObject(ResourceStrings.Strings.Get(24048)),
                 (BarManagerCategory)resources.GetObject(ResourceStrings.Strings.Get(24094)),
@@ -441,7 +440,7 @@ namespace Wizard2004
             pasteValuesButton.Id = 11;
             pasteValuesButton.ImageOptions.ImageIndex = 4;
             pasteValuesButton.Name = ResourceStrings.Strings.Get(26036);
-            pasteValuesButton.ItemClick += new ItemClickEventHandler(PasteValuesClick);
+            pasteValuesButton.ItemClick += new ItemClickEventHandler(PasteValueClick);
             // 
             // fillLeftButton
             // 
@@ -827,7 +826,7 @@ namespace Wizard2004
             workbookView.RangeChanged += new RangeChangedEventHandler(OnRangeChanged);
             workbookView.Enter += new EventHandler(EnableRangeItem);
             workbookView.KeyDown += new KeyEventHandler(HandleKeyDown);
-            workbookView.Leave += new EventHandler(OnWorkbookViewLeave);
+            workbookView.Leave += new EventHandler(DisableRangeItem);
             // 
             // popupMenu1
             // 
@@ -1775,7 +1774,7 @@ namespace Wizard2004
             // 
             barMenuItem.Name = ResourceStrings.Strings.Get(41900);
             resources.ApplyResources(barMenuItem, ResourceStrings.Strings.Get(41944));
-            barMenuItem.Click += new EventHandler(ShowBarContextMenu);
+            barMenuItem.Click += new EventHandler(ShowContextMenu);
             // 
             // areaMenuItem
             // 

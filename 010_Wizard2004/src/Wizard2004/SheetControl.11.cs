@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Data.SqlClient;
 using SpreadsheetGear;
-using PriravioUI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 

@@ -5,10 +5,8 @@ using System.Windows.Forms;
 
 using DevExpress.Utils;
 
-using WizardResourceManager;
 
 using RenreTra;
-using PriravioUI;
 
 #endregion Using Statements
 
@@ -137,7 +135,7 @@ namespace Wizard2004
 			// The title and the paste descriptions come from helper methods instead of a single
 			// resource. Their text is fixed when this method runs, so it does not refresh later
 			// unless the method is called again.
-			deleteCellsTitle.Text = GetDeleteCellsTitle();
+			deleteCellsTitle.Text = Resources.Delete_cells_Ctrl;
 			// LeftIndent 6 indents the description under its title. Every two-part tip here uses
 			// the same value, so the tooltips stay consistent.
 			deleteCellsDescription.LeftIndent = 6;
@@ -165,13 +163,13 @@ namespace Wizard2004
 			copyMenuButton.SuperTip = copyMenuTip;
 			filterTitle.Text = Resources.Paste_Ctrl_V;
 			filterDescription.LeftIndent = 6;
-			filterDescription.Text = GetPasteDescription();
+			filterDescription.Text = Resources.Paste_the_contents_of_the_Clip;
 			filterTip.Items.Add(filterTitle);
 			filterTip.Items.Add(filterDescription);
 			filterButton.SuperTip = filterTip;
 			chartTitle.Text = Resources.Paste_Special_Ctrl_Alt_V;
 			chartDescription.LeftIndent = 6;
-			chartDescription.Text = GetPasteSpecialDescription();
+			chartDescription.Text = Resources.Invoke_Paste_Special_dialog;
 			chartTip.Items.Add(chartTitle);
 			chartTip.Items.Add(chartDescription);
 			chartButton.SuperTip = chartTip;
@@ -248,7 +246,7 @@ namespace Wizard2004
 			decreaseDecimalTip.Items.Add(decreaseDecimalTitle);
 			decreaseDecimalTip.Items.Add(decreaseDecimalDescription);
 			decreaseDecimalButton.SuperTip = decreaseDecimalTip;
-			barWidthsItem.Text = GetBarWidthsTitle();
+			barWidthsItem.Text = Resources.Set_Bar_Widths;
 			barWidthsTip.Items.Add(barWidthsItem);
 			uxBarWidths.SuperTip = barWidthsTip;
 			plotOn2YAxisItem.Text = Resources.Plot_on_2Y_Axis;
@@ -308,7 +306,7 @@ namespace Wizard2004
 				{
 					continue;
 				}
-				(x as ToolStripMenuItem).Checked = GetMenuItemKey(x)
+				(x as ToolStripMenuItem).Checked = x.Name
 					.EndsWith(e);
 			}
 		}

@@ -3,7 +3,6 @@ namespace Wizard2004
     using DevExpress.XtraBars;
     using Guard;
     using RenreTra;
-    using RenreTra.CustomFunctions;
     using SpreadsheetGear;
     using SpreadsheetGear.Windows.Forms;
     using System;
@@ -79,7 +78,7 @@ namespace Wizard2004
             for (int num = 0; num < this.WorkbookView.ActiveWorkbook.Styles.Count; num++)
             {
                 bool flag = false;
-                IStyle style = this.WorkbookView.ActiveWorkbook.Styles[num];
+                SpreadsheetGear.IStyle style = this.WorkbookView.ActiveWorkbook.Styles[num];
                 FontFamily[] families = fonts.Families;
                 for (int index = 0; index < families.Length; index++)
                 {
@@ -94,7 +93,7 @@ namespace Wizard2004
                 }
                 if (!flag)
                 {
-                    this.xOjodsCiZc.Add(num);
+                    this.historyPointer.Add(num);
                 }
             }
         }
@@ -102,9 +101,9 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ApplyFallbackFont()
         {
-            foreach (int num in this.xOjodsCiZc)
+            foreach (int num in this.historyPointer)
             {
-                IStyle style = this.WorkbookView.ActiveWorkbook.Styles[num];
+                SpreadsheetGear.IStyle style = this.WorkbookView.ActiveWorkbook.Styles[num];
                 style.Font.Name = "Calibri";
                 style.Font.Size = 10.0;
             }
@@ -208,7 +207,7 @@ namespace Wizard2004
                     // only the styles recorded by FindMissingFontStyles are changed.
                     if (!string.IsNullOrEmpty(this.fontName))
                     {
-                        foreach (IStyle style in this.WorkbookView.ActiveWorkbook.Styles)
+                        foreach (SpreadsheetGear.IStyle style in this.WorkbookView.ActiveWorkbook.Styles)
                         {
                             style.Font.Name = this.fontName;
                             style.Font.Size = this.fontSize;

@@ -333,9 +333,7 @@ namespace Wizard2004 {
 
                 IRange usedLastRow = rngAllCells.Find("*", null, FindLookIn.Formulas, LookAt.Part, SearchOrder.ByRows, SearchDirection.Previous, false);
                 if (usedLastRow != null) {
-                    // The last row comes from RowIndexOfFormattedCell, not from the found cell's
-                    // Row.
-                    usedLastRowIndex = RowIndexOfFormattedCell(usedLastRow);
+                    usedLastRowIndex = usedLastRow.Row;
                 } else {
                     usedLastRowIndex = 0;
                 }
@@ -434,7 +432,7 @@ namespace Wizard2004 {
             CultureInfo prev = null;
             try {
                 // can't suspend layout if chart shape is selected
-                if (!SessionUI.InvokeRequired) {
+                if (!SessionUI.MainWindow.InvokeRequired) {
                     IsUpdating = true;
                 }
 
@@ -499,7 +497,7 @@ namespace Wizard2004 {
 
             CultureInfo origCulture = SessionUI.MakeThreadLocal();
 
-            float totalWidth = MainWindow.Instance.Width;
+            float totalWidth = SessionUI.MainWindow.Width;
             if (this.RestoreWidth.HasValue) {
                 totalWidth = this.RestoreWidth.Value;
             }
@@ -547,7 +545,7 @@ namespace Wizard2004 {
                     this.SetFreezePanes(4, 1);
                 }
             } catch (Exception e) {
-                SessionUI.MainWindowDelegate(delegate(MainWindow main) { MessageBox.Show(main, "An error occurred while trying to format the spreadsheet." + "\n\n" + "Error Details:" + e.ToString(), "Wizard 2004 - " + "Format Spreadsheet", MessageBoxButtons.OK, MessageBoxIcon.Error); });
+                SessionUI.MainWindow.Invoke((MethodInvoker)delegate { Form main = SessionUI.MainWindow; MessageBox.Show(main, "An error occurred while trying to format the spreadsheet." + "\n\n" + "Error Details:" + e.ToString(), "Wizard 2004 - " + "Format Spreadsheet", MessageBoxButtons.OK, MessageBoxIcon.Error); });
             } finally {
                 SessionUI.ResumeThreadLocal(origCulture);
 

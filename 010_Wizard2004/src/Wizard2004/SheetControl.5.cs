@@ -158,14 +158,14 @@ namespace Wizard2004
             {
                 // Lock-free subscribe: the loop retries the combine until no other thread has
                 // changed the handler list in between.
-                EventHandler initial = GRvonNUjTo;
+                EventHandler initial = editDefaultSettingsHandler;
                 EventHandler comparand;
 
                 do
                 {
                     comparand = initial;
                     EventHandler refvalue = (EventHandler)(System.Delegate.Combine(comparand, value));
-                    initial = System.Threading.Interlocked.CompareExchange(ref GRvonNUjTo, refvalue, comparand);
+                    initial = System.Threading.Interlocked.CompareExchange(ref editDefaultSettingsHandler, refvalue, comparand);
                 }
                 while (initial != comparand);
             }
@@ -174,14 +174,14 @@ namespace Wizard2004
             remove
             {
                 // Lock-free unsubscribe that works the same way as the add accessor.
-                EventHandler initial = GRvonNUjTo;
+                EventHandler initial = editDefaultSettingsHandler;
                 EventHandler comparand;
 
                 do
                 {
                     comparand = initial;
                     EventHandler @delegate = (EventHandler)(System.Delegate.Remove(comparand, value));
-                    initial = System.Threading.Interlocked.CompareExchange(ref GRvonNUjTo, @delegate, comparand);
+                    initial = System.Threading.Interlocked.CompareExchange(ref editDefaultSettingsHandler, @delegate, comparand);
                 }
                 while (initial != comparand);
             }
@@ -192,9 +192,9 @@ namespace Wizard2004
         {
             // The handler field is read twice, once for the check and once for the call, so a
             // concurrent removal between the two can leave it null.
-            if ((GRvonNUjTo!=null))
+            if ((editDefaultSettingsHandler!=null))
             {
-                GRvonNUjTo(this, new EventArgs());
+                editDefaultSettingsHandler(this, new EventArgs());
             }
         }
 
@@ -284,8 +284,8 @@ namespace Wizard2004
                         // The target block is sized from the Excel range's row and column counts
                         // and anchored at the top-left cell of the current selection.
                         SpreadsheetGear.IRange sheetRange = range2[0, 0, range.Rows.Count - 1, range.Columns.Count - 1];
-                        qn7j99HAlSHLbb2fHqU(sheetRange);
-                        eWlpvfHkYiJ7FJfmgEv(sheetRange, "");
+                        sheetRange.ClearFormats();
+                        sheetRange.Formula = "";
                         // The clipboard text is split into rows here and each row into cells
                         // further down. Every piece is written as a plain value, so formats and
                         // formulas from the source are not carried over.
@@ -306,7 +306,7 @@ namespace Wizard2004
                         // A failure while filling cells is reported here, but the method still
                         // returns false, so the caller's paste does not run over a half-filled
                         // block.
-                        G36V7eHByxVVav2b5L2(Shell.SysMessage, ex, null);
+                        Shell.SysMessage.DisplayErrorMessage(ex, null);
                     }
                 }
                 finally
@@ -424,7 +424,7 @@ namespace Wizard2004
             {
                 try
                 {
-                    FormatCells formatCells = new FormatCells(this.WorkbookView);
+                    FormatCells formatCells = new FormatCells(this.WorkbookView, 0, true);
                     formatCells.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
                     formatCells.ShowDialog();
 
@@ -513,19 +513,19 @@ namespace Wizard2004
 
                             if ((insertCells.ShowDialog() == System.Windows.Forms.DialogResult.OK))
                             {
-                                if ((insertCells.GetInsertOption() == InsertOption.EntireRow))
+                                if ((insertCells.SelectedOption == InsertOption.EntireRow))
                                 {
                                     this.WorkbookView.RangeSelection.EntireRow.Insert();
                                 }
-                                else if ((insertCells.GetInsertOption() == InsertOption.EntireColumn))
+                                else if ((insertCells.SelectedOption == InsertOption.EntireColumn))
                                 {
                                     this.WorkbookView.RangeSelection.EntireColumn.Insert();
                                 }
-                                else if ((insertCells.GetInsertOption() == InsertOption.ShiftCellsRight))
+                                else if ((insertCells.SelectedOption == InsertOption.ShiftCellsRight))
                                 {
                                     this.WorkbookView.RangeSelection.Insert(InsertShiftDirection.Right);
                                 }
-                                else if ((insertCells.GetInsertOption() == InsertOption.ShiftCellsDown))
+                                else if ((insertCells.SelectedOption == InsertOption.ShiftCellsDown))
                                 {
                                     this.WorkbookView.RangeSelection.Insert(InsertShiftDirection.Down);
                                 }

@@ -4,8 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using SpreadsheetGear;
 using SpreadsheetGear.Windows.Forms;
-using Wizard2004.Dialogs;
-using Wizard2004.Element;
+using static Wizard2004.Dialogs;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 using Guard;
@@ -153,7 +152,7 @@ namespace Wizard2004
             FormatChangeMode = true;
             try
             {
-                FormatCells.Format(WorkbookView, cat, decimals, useSep);
+                FormatCells.OpenWithCategory(WorkbookView, cat, decimals, useSep);
                 WorkbookView.Focus();
             }
             finally
@@ -249,7 +248,7 @@ namespace Wizard2004
                 // Category value 0 is changed only when the top-left cell of the selection holds a
                 // number.
                 if ((int)cat == 0 && WorkbookView.RangeSelection[0, 0].ValueType != SpreadsheetGear.ValueType.Number) return;
-                FormatCells.SetAcc(WorkbookView, c, false);
+                FormatCells.Open(WorkbookView, c, false);
             }
             FormatChangeMode = false;
             UpdateCategoryDisplay();
@@ -294,7 +293,7 @@ namespace Wizard2004
         {
             // This toolbar action checks for a value on the clipboard instead of for focus. The
             // menu version below checks focus.
-            if (clipboardHaveValue(WorkbookView)) PasteValue();
+            if (Clipboard.ContainsText()) PasteValue();
         }
 
         private void PasteSpecialClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -9,10 +9,7 @@ using System.Security.Cryptography;
 using System.Threading;
 using SpreadsheetGear;
 using Wizard2004;
-using Wizard.Controls;
 using DevExpress.XtraEditors;
-using PriravioUI.Core;
-using PriravioShared;
 using Guard;
 
 namespace Wizard2004
@@ -251,7 +248,7 @@ namespace Wizard2004
         }
 
         #region ShowHide
-        public ShowHideDelegate ShowHideMethod { get => this.KmMoim2A80; set => this.KmMoim2A80 = value; }
+        public ShowHideDelegate ShowHideMethod { get => this.showHideHandler; set => this.showHideHandler = value; }
 
         /// <summary>
         /// Does nothing when no delegate is assigned.

@@ -5,10 +5,6 @@ using System.Windows.Forms;
 using SpreadsheetGear;
 
 using DevExpress.XtraBars;
-using DalreTra.Library;
-using RenreTra.Utilities;
-using DalreTra.SpreadsheetGear;
-using DalreTra.PriravioUI.PowerPoint;
 using Guard;
 // Added to avoid ambiguous reference error between System.Windows.Forms.Application and Microsoft.Office.Interop.PowerPoint.Application
 using Application = System.Windows.Forms.Application;
@@ -29,7 +25,7 @@ namespace Wizard2004
 			// other workbook access interleaves with them.
 			using (new WorkbookLockGuard())
 			{
-				ActiveWorksheet.MakeReadonly(isReadonly);
+				ActiveWorksheet.ProtectContents = isReadonly;
 				// disable the menu items
 				foreach (BarItem mnuItem in barManager.Items)
 				{
@@ -41,7 +37,7 @@ namespace Wizard2004
 				// The lock reason comes from the workbook application's Tag; anything that is not
 				// a string is read as null and leaves the captions and this control's Tag
 				// unchanged.
-				String strLockReason = ActiveWorksheet.Application.Tag as String;
+				String strLockReason = this.Tag as String;
 				if (isReadonly && strLockReason != null)
 				{
 					// Only the prefix is compared, because the stored reason carries one leading

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using SpreadsheetGear;
-using WizardResourceManager;
 using System.Resources;
 
 using Wizard2004;

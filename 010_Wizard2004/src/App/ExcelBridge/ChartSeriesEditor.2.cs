@@ -6,6 +6,8 @@ using Guard;
 using SYROREL.Utils.Debugging;
 using SpreadsheetGear;
 using Wizard2004;
+using DebugControl = SYROREL.Utils.Debugging.DebugControl;
+using UpdateScopes = Guard;
 
 namespace App.ExcelBridge
 {
@@ -264,7 +266,7 @@ namespace App.ExcelBridge
 			BeginUpdate();
 			try
 			{
-				JustForTestingPurposes();
+				SessionUI.CountFunctionUsage();
 
 				IRange rSend = r["A1"];
 				// The end cell is offset (numRows-1, numCols-1) from A1. For example, 3 rows by 4

@@ -149,7 +149,7 @@ namespace App.ExcelBridge
             CalculateSpreadsheetFunction();
             SaveChartLayout();
 
-		    sheetControlToKMO(sheetControl);
+		    sheetControl.Focus();
 		}
         #region sheetControlToKMO
         /// <summary>
@@ -329,7 +329,7 @@ namespace App.ExcelBridge
             IRange selectedRange = e.RangeSelection;
 
 			if ( !Updating )
-				chartPolicy.SelectCellColumnRowStartingFromOne(selectedRange.Row + 1, selectedRange.Column + 1, selectedRange.Row + selectedRange.RowCount - 1, selectedRange.Column + selectedRange.ColumnCount - 1);
+				chartPolicy.DataSelectionChanged(selectedRange.Row + 1, selectedRange.Column + 1, selectedRange.Row + selectedRange.RowCount - 1, selectedRange.Column + selectedRange.ColumnCount - 1);
 		}
 		#endregion
 

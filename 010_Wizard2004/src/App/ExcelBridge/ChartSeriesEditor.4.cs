@@ -7,6 +7,7 @@ using DevExpress.XtraBars;
 using Wizard2004;
 using Guard;
 using SYROREL.Utils.Debugging;
+using DebugControl = SYROREL.Utils.Debugging.DebugControl;
 
 namespace App.ExcelBridge
 {
@@ -67,7 +68,7 @@ namespace App.ExcelBridge
 			// later selection changes can be compared against it.
 			lastAddress = sheetControl.WorkbookView.RangeSelection.Address ;
 			chartPolicy.GridLayout.SelectionAddress = sheetControl.WorkbookView.RangeSelection.Address ;
-			chartPolicy.GridLayout.OtherData = (ICloneable)GetLayout ( sheetControl ) ;
+			chartPolicy.GridLayout.OtherData = (ICloneable)sheetControl.Layout ;
 
 			if ( sheetChangedHandler != null )
 			{
@@ -278,22 +279,22 @@ namespace App.ExcelBridge
 				// Pending events are pumped so the close notification can be dispatched.
 				// OnExcelClosed uses Invoke onto the main window, which would deadlock if the UI
 				// thread blocked without pumping.
-				ProcessPendingEvents () ;
+				Application.DoEvents () ;
 				bool notClosed = true ;
 
 				// wait for excel to close properly
 				for ( int i = 0; i < 100; i++ )
 				{
-					if ( WaitForHandle ( ExcelClosedSignal, 200 ) )
+					if ( ExcelClosedSignal.WaitOne ( 200 ) )
 					{
 						notClosed = false ;
 						break ;
 					}
-					ProcessPendingEvents () ;
+					Application.DoEvents () ;
 				}
 
 				if ( notClosed )
-					MessageBox.Show ( (string)GetExcelNotClosedMessage () ) ;
+					MessageBox.Show ( (string)Resources.It_seems_Excel_was_not_closed_ ) ;
 			}
 
 			// The host is cleared here too, because the close signal may have timed out without
@@ -453,7 +454,7 @@ namespace App.ExcelBridge
 		private void OnShowBarLabelMenuClicked ( object sender, EventArgs e )
 		{
 			sheetControl.uxShowBarLabel.Checked = !sheetControl.uxShowBarLabel.Checked ;
-			ApplyShowBarLabel ( sheetControl.uxShowBarLabel.Checked ) ;
+			ApplyBarLabels ( sheetControl.uxShowBarLabel.Checked ) ;
 		}
 	}
 }

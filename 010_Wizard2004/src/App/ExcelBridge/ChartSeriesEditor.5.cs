@@ -108,18 +108,18 @@ namespace App.ExcelBridge
         private void TogglePlotOn2YAxis(object sender, EventArgs e)
         {
             sheetControl.uxPlotOn2YAxis.Checked = !sheetControl.uxPlotOn2YAxis.Checked;
-            ApplyPlotOn2YAxis(sheetControl.uxPlotOn2YAxis.Checked);
+            SetSecondYAxis(sheetControl.uxPlotOn2YAxis.Checked);
         }
 
         private void PlotOn2YAxisItemClicked(object sender, ItemClickEventArgs e)
         {
-            ApplyPlotOn2YAxis(sheetControl.uxPlotOn2YAxis.Checked);
+            SetSecondYAxis(sheetControl.uxPlotOn2YAxis.Checked);
         }
 
         private void ToggleShowAsLine(object sender, EventArgs e)
         {
             sheetControl.uxShowAsLine.Checked = !sheetControl.uxShowAsLine.Checked;
-            ApplyShowAsLine(sheetControl.uxShowAsLine.Checked);
+            SetSeriesAsLines(sheetControl.uxShowAsLine.Checked);
         }
 
         private void RefreshSpreadsheet(object sender, EventArgs e)
@@ -214,8 +214,8 @@ namespace App.ExcelBridge
         /// </summary>
         public void RecordUndo(UndoOperationEnum operation)
         {
-            InvokeRecalculateChart(chartPolicy);
-            AddUndoEntry(Session.UndoStack, chartPolicy, operation, null);
+            chartPolicy.RecalculateChart();
+            Session.UndoStack.Add(chartPolicy, operation, null);
         }
 
         private void OnRangeSelectionChanged2(object sender, RangeSelectionChangedEventArgs e)
@@ -304,7 +304,7 @@ namespace App.ExcelBridge
                 RefreshBarOptions();
                 if (bars.Count > 0)
                 {
-                    SetPopupMenuRibbonToolbar(sheetControl.popupMenu1, sheetControl.tbBars);
+                    sheetControl.popupMenu1.RibbonToolbar = sheetControl.tbBars;
                     ToolTipItem toolTipItem = new ToolTipItem();
                     SuperToolTip superToolTip = new SuperToolTip();
                     toolTipItem.Text = Resources.Bar_as_Data_Column;
@@ -361,7 +361,7 @@ namespace App.ExcelBridge
                     continue;
                 }
                 flag = true;
-                sheetControl.uxDataFormat.EditValue = FormatNumberString(entry.DataTableEntry.NumberFormat, 1234.1234, true);
+                sheetControl.uxDataFormat.EditValue = entry.DataTableEntry.NumberFormat.FormattedString(1234.1234, true);
                 sheetControl.ucDataFormat.InitializeEditor(entry.DataTableEntry.NumberFormat, numberFormat, entry.DataTableEntry.IsCustomNumberFormat, true);
             }
             sheetControl.uxShowOnChart.Checked = flag3.HasValue && flag3.Value;

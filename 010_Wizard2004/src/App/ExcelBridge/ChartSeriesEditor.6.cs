@@ -6,7 +6,7 @@ namespace App.ExcelBridge
     using System.Runtime.CompilerServices;
     using DevExpress.XtraBars;
     using Wizard2004;
-    using Wizard2004.DataSets;
+    using static Wizard2004.DataSets;
 
     internal partial class ChartSeriesEditor : ISpreadSheet, IDisposable
     {
@@ -198,7 +198,7 @@ namespace App.ExcelBridge
                 {
                     // The option is checked when the series stored at the user width row is the
                     // one selected.
-                    ISeries series2 = (ISeries) ((SortedList) this.GetBarUserWidthsSeries(widths))[widths.BarWidthRowIndex];
+                    ISeries series2 = (ISeries) ((SortedList) widths.Series)[widths.BarWidthRowIndex];
                     this.sheetControl.uxBarWidths.Checked = series2 == this.series[0];
                 }
                 else

@@ -4,7 +4,7 @@ using System;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Wizard2004;
-using Wizard2004.DataSets;
+using static Wizard2004.DataSets;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 
@@ -134,7 +134,7 @@ namespace App.ExcelBridge
 				}
 				else
 				{
-					InvokeSetSeriesAxis(iLinearY2Axis, item.RowIndex, DimensionEnum.YAxis);
+					iLinearY2Axis.SetSeriesAxis(item.RowIndex, DimensionEnum.YAxis);
 				}
 			}
 			// The undo operation names the axis being left, so undoing the change restores it.
@@ -275,7 +275,7 @@ namespace App.ExcelBridge
 			foreach (DataSet item in dataSets)
 			{
 				MergeCheckState(ref flag, item.ShowConnectionLine);
-				MergeCheckState(ref flag2, GetShowRegressionLine(item));
+				MergeCheckState(ref flag2, item.ShowRegressionLine);
 				// Label state is gathered only from data sets whose regression line is on, so
 				// labels on hidden lines do not affect the box.
 				if (item.ShowRegressionLine)
@@ -320,7 +320,7 @@ namespace App.ExcelBridge
 		{
 			foreach (DataSet item in dataSets)
 			{
-				SetShowConnectionLine(item, visible);
+				item.ShowConnectionLine = visible;
 			}
 			RefreshRegressionChecks();
 			RecordUndo(UndoOperationEnum.UndoSetDataSet);
