@@ -183,7 +183,7 @@ namespace NewGantt
 			}
 			else if (obj is IWizLabel)
 			{
-				hr.ToolTipText = Resources.GetString((obj as IWizLabel).LabelType.ToString());
+				hr.ToolTipText = Resources.ResourceManager.GetString((obj as IWizLabel).LabelType.ToString());
 			}
 			else
 			{
