@@ -23,5 +23,14 @@ namespace Wizard2004
         {
             InitCell(rowIndex, columnIndex, text, val);
         }
+
+        /// <summary>
+        /// A bar segment holding the data cell of another kind of segment.
+        /// </summary>
+        public BarSegment(ISegment other)
+            : this()
+        {
+            InitCell(other);
+        }
     }
 }

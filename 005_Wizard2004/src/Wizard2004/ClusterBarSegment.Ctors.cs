@@ -15,5 +15,18 @@ namespace Wizard2004
             this.horizontal = horizontal;
             labelTotal = DefaultTotalLabel();
         }
+
+        /// <summary>
+        /// A cluster bar segment holding the data cell of another kind of segment, laid out like it
+        /// when that one is a cluster bar segment too.
+        /// </summary>
+        public ClusterBarSegment(ISegment other)
+            : base(other)
+        {
+            ClusterBarSegment cbs = other as ClusterBarSegment;
+            if (cbs != null)
+                this.horizontal = cbs.horizontal;
+            labelTotal = DefaultTotalLabel();
+        }
     }
 }

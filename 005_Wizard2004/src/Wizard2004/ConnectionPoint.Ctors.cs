@@ -9,5 +9,13 @@ namespace Wizard2004
         public ConnectionPoint()
         {
         }
+
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public ConnectionPoint(ConnectionPoint other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(ConnectionPoint));
+        }
     }
 }

@@ -23,5 +23,14 @@ namespace Wizard2004
         {
             InitCell(rowIndex, columnIndex, text, val);
         }
+
+        /// <summary>
+        /// A data point segment holding the data cell of another kind of segment.
+        /// </summary>
+        public DataPointSegment(ISegment other)
+            : this()
+        {
+            InitCell(other);
+        }
     }
 }

@@ -14,6 +14,22 @@ namespace Wizard2004 {
 	public class LineSeries : Series, IStyle, ISeriesLineStyle,
 		ISeriesAxis, ISelectable, ILegendItemStyle, ILabelParent, ISeriesLabel {
 		/// <summary>
+		/// The line series that replaces another kind of series of the same row: name, row,
+		/// visibility and named range are kept; the segments are converted by the caller.
+		/// </summary>
+		public LineSeries(ISeries other, LinearAxis axis, bool useMarkersOnly)
+			: this(other.Name, other.RowIndex, axis, useMarkersOnly)
+		{
+			this.visible = other.Visible;
+			this.namedRange = other.NamedRange;
+		}
+
+		public LineSeries(StackedBarSeries other, bool useMarkersOnly)
+			: this(other, other.Axis, useMarkersOnly)
+		{
+		}
+
+		/// <summary>
 		/// A series drawn against the given axis. The markers-only choice is the chart's, kept by the
 		/// chart policy.
 		/// </summary>

@@ -9,6 +9,25 @@ namespace Wizard2004
 	[Serializable]
 	public class NetLineSeries : LineSeries, ISelectable
 	{
+		/// <summary>
+		/// The net line series that replaces another series of the same row, drawn in the given style.
+		/// </summary>
+		public NetLineSeries(ISeries other, LinearAxis axis, ChartLineStyle style)
+			: base(other, axis, false)
+		{
+			InitDefaultLineStyle(style);
+		}
+
+		public NetLineSeries(LineSeries other, ChartLineStyle style)
+			: this(other, other.Axis, style)
+		{
+		}
+
+		public NetLineSeries(StackedBarSeries other, ChartLineStyle style)
+			: this(other, other.Axis, style)
+		{
+		}
+
 		/// <summary>Create a new default LineSeries.</summary>
 		public NetLineSeries()
 			: base()

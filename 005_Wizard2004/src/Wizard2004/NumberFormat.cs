@@ -974,6 +974,11 @@ namespace Wizard2004
 		{
 			private SortedList unitList;
 
+			public WizardCurrencies()
+			{
+				unitList = new SortedList();
+			}
+
             public bool ContainsKey(string text)
 			{
 				return unitList.ContainsKey(text);
@@ -1059,6 +1064,11 @@ namespace Wizard2004
 		public partial class WizardUnits : ISerializable
 		{
 			private SortedList unitList;
+
+			public WizardUnits()
+			{
+				unitList = new SortedList();
+			}
 
             public bool ContainsKey(string text)
 			{

@@ -30,5 +30,17 @@ namespace Wizard2004
             this.text = text;
             this.numericalValue = val;
         }
+
+        /// <summary>
+        /// Takes the data cell of another kind of segment: place, text, value, series, bar and named
+        /// range; the look is this kind's default.
+        /// </summary>
+        protected void InitCell(ISegment other)
+        {
+            InitCell(other.RowIndex, other.ColumnIndex, other.Text, other.Value);
+            this.series = other.Series;
+            this.bar = other.Bar;
+            this.namedRange = other.NamedRange;
+        }
     }
 }

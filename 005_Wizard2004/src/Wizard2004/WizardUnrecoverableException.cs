@@ -16,6 +16,11 @@ namespace Wizard2004
 	[Serializable]
 	public class WizardUnrecoverableException : ApplicationException
 	{
+		public WizardUnrecoverableException(string message)
+			: base(message)
+		{
+		}
+
 		public WizardUnrecoverableException()
 		{
 		}

@@ -1,0 +1,13 @@
+namespace Wizard2004
+{
+    public partial class DataSets
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public DataSets(DataSets other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(DataSets));
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace Wizard2004
+{
+    public partial class TickMark
+    {
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public TickMark(TickMark other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(TickMark));
+        }
+
+        public TickMark(AxisType type)
+            : this(type, 0)
+        {
+        }
+    }
+}
