@@ -165,7 +165,7 @@ namespace Wizard2004
         /// </summary>
         static LabelManager()
         {
-            fCsBwsgsoq = null;
+            selectedLabelsColor = null;
             allLabels = new ArrayList();
             selectedLabels = new ArrayList();
             f0MBqJEZi0 = 0;

@@ -3,18 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using IDispatch = System.Object;
-using EnumApiType = WIDGUIDLib.Enums_ApiType;
-using EnumOrientation = WIDGUIDLib.Enums_LegendOrientation;
-using EnumLegReso = WIDGUIDLib.Enums_LegendResolution;
-using EnumLabelPosition = WIDGUIDLib.Enums_LabelPosition;
-using EnumValAxPos = WIDGUIDLib.Enums_AxisPosition;
-using EnumCatAxPos = WIDGUIDLib.Enums_CategoryAxisPosition;
-using EnumGraphAreaStyle = WIDGUIDLib.Enums_ApiPlotAreaStyle;
-using EnumGraphLayoutOptions = WIDGUIDLib.Enums_PieGraphLayoutOptions;
-using TypeAxisLabelSpacing = WIDGUIDLib.Enums_AxisLabelSpacing;
-using TypeAxisLabelRotationOption = WIDGUIDLib.Enums_AxisLabelRotationOption;
-using TypAxPosCateg = WIDGUIDLib.Enums_CategoryAxisPosition;
 
 
 namespace Wizard2004
@@ -42,7 +30,7 @@ namespace Wizard2004
 				label = tempLabel;
 				if (label is IWizBarLabel)
 				{
-					if (label.LabelType == EnumEngineLabelType.Data)
+					if (label.LabelType == LabelTypeEnum.Segment_Label)
 					{
 						continue;
 					}
@@ -108,7 +96,7 @@ namespace Wizard2004
 						// and is skipped.
 						IBarSegment s = (label as LegendLabel)?.GetLegendSwatch() as IBarSegment;
 						if (s != null &&
-							label.LabelType == EnumEngineLabelType.Data &&
+							label.LabelType == LabelTypeEnum.Segment_Label &&
 							s.SeriesIsTheOtherSeries == false)
 						{
 							resetPosition = true;
@@ -244,8 +232,8 @@ namespace Wizard2004
 		/// </summary>
 		public static WizColor SelectedLabelsColor
 		{
-			get { return fCsBwsgsoq; }
-			set { fCsBwsgsoq = value; }
+			get { return selectedLabelsColor; }
+			set { selectedLabelsColor = value; }
 		}
 
         /// <summary>
@@ -404,11 +392,11 @@ namespace Wizard2004
 
 				// The first visible label's colour seeds the field, and any later mismatch clears
 				// the single-colour flag.
-				if (fCsBwsgsoq == null)
+				if (selectedLabelsColor == null)
 				{
-					fCsBwsgsoq = (WizColor)label.Color;
+					selectedLabelsColor = (WizColor)label.Color;
 				}
-				else if (!fCsBwsgsoq.Equals(label.Color))
+				else if (!selectedLabelsColor.Equals(label.Color))
 				{
 					singleColorSet = false;
 				}
@@ -418,10 +406,10 @@ namespace Wizard2004
 			// single colour.
 			if (!singleColorSet)
 			{
-				fCsBwsgsoq = null;
+				selectedLabelsColor = null;
 			}
 
-			fCsBwsgsoq = SelectedLabelsColor;
+			selectedLabelsColor = SelectedLabelsColor;
 
 			Shell.Window.SetToolChecked("FormatFontBold", boldset ?? false);
 			Shell.Window.SetToolChecked("FormatFontItalic", italicset ?? false);

@@ -5,6 +5,11 @@ namespace Wizard2004
     public abstract partial class LabelManager
     {
         /// <summary>
+        /// The colour common to the selected labels; null when they differ.
+        /// </summary>
+        private static WizColor selectedLabelsColor;
+
+        /// <summary>
         /// The selected labels that the user placed by hand.
         /// </summary>
         public static ArrayList SelectedManualLabels
