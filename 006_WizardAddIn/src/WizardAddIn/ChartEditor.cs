@@ -18,7 +18,8 @@ using System.Globalization;
 using System.Threading;
 using System.Reflection;
 using SYROREL.Utils.Debugging;
-using WizardAddin.Wizard2004;
+using Wizard2004;
+using DebugControl = SYROREL.Utils.Debugging.DebugControl;
 namespace WizardAddin
 {
     [ComVisible(false)]
@@ -43,7 +44,7 @@ namespace WizardAddin
 
         static int CHUNK_SIZE = 1024 * 256;
 
-        WizardAddin.Wizard2004.IChartForm chartForm;
+        Wizard2004.IChartForm chartForm;
         private Microsoft.Office.Interop.Excel.Application ap;
         private ExcelWizardDrawing exDrawing;
         public Microsoft.Office.Interop.Excel.Shape ShapeSelected;
@@ -145,18 +146,18 @@ namespace WizardAddin
 
         public ChartEditor(Microsoft.Office.Interop.Excel.Application ap, System.Windows.Forms.Timer t, PriravioExcelRibbon wizRibbon)
         {
-            WizardAddin.Wizard2004.SessionUI.Initialize();
+            Wizard2004.SessionUI.Initialize();
             this.ap = ap;
             this.resizeTimer = t;
             this.wizRibbon = wizRibbon;
             resizeTimer.Tick += new EventHandler(this.resizeTimer_Tick);
         }
 
-        private WizardAddin.Wizard2004.Win32.DPI_AWARENESS_CONTEXT currentThreadDPIAwarenessContext = (WizardAddin.Wizard2004.Win32.DPI_AWARENESS_CONTEXT)DPI_AWARENESS_CONTEXT_UNSET;
+        private Wizard2004.Win32.DPI_AWARENESS_CONTEXT currentThreadDPIAwarenessContext = (Wizard2004.Win32.DPI_AWARENESS_CONTEXT)DPI_AWARENESS_CONTEXT_UNSET;
 
         public void MyUndoAdd()
         {
-            WizardAddin.Wizard2004.Session.UndoStack.Add(WizardAddin.Wizard2004.Session.ChartPolicy, WizardAddin.Wizard2004.UndoOperationEnum.ExcelPluginEvent, null);
+            Wizard2004.Session.UndoStack.Add(Wizard2004.Session.ChartPolicy, Wizard2004.UndoOperationEnum.ExcelPluginEvent, null);
         }
 
         public void StartResizeTimer()
@@ -273,9 +274,9 @@ namespace WizardAddin
 
               long ChartHeight = Conv.ToHiMetrics(ChartShape.Height);
               long ChartWidth = Conv.ToHiMetrics(ChartShape.Width);
-              WizardAddin.Wizard2004.Settings.Current.Themes.Load();
-              WizardAddin.Wizard2004.SessionUI.SetChartColorStyles(null, null);
-              WizardAddin.Wizard2004.DevExExtender.SetColorScheme("");
+              Wizard2004.Settings.Current.Themes.Load();
+              Wizard2004.SessionUI.SetChartColorStyles(null, null);
+              Wizard2004.DevExExtender.SetColorScheme("");
 
               GetExcelFonts(ChartShape);
 
@@ -302,7 +303,7 @@ namespace WizardAddin
               IChartPolicyBase initChartPolicyBase = initChart.result.Chart;
               if (ChartFactory.ChartXmlConverter.TemplateThemeIsLoaded || GanttChartXmlConverter.TemplateThemeIsLoaded)
               {
-                  initChartPolicyBase.PaletteName = WizardAddin.Wizard2004.Session.Presentation.Template; 
+                  initChartPolicyBase.PaletteName = Wizard2004.Session.Presentation.Template; 
               }
 
               initChartPolicyBase.BackgroundTransparency = 0;
@@ -367,7 +368,7 @@ namespace WizardAddin
           return retSh;
         }
 
-        public bool OpenChart(Microsoft.Office.Interop.Excel.Shape sh, Microsoft.Office.Interop.Excel.Workbook wb, Microsoft.Office.Interop.Excel.Worksheet sheet, Microsoft.Office.Interop.Excel.Range r, bool openChartDataEditor, bool removeTransparency, bool waitTillCompleted)
+        public bool OpenChart(Microsoft.Office.Interop.Excel.Shape sh, Microsoft.Office.Interop.Excel.Workbook wb, Microsoft.Office.Interop.Excel.Worksheet sheet, Microsoft.Office.Interop.Excel.Range r = null, bool openChartDataEditor = false, bool removeTransparency = false, bool waitTillCompleted = true)
         {
             try
             {
@@ -472,7 +473,7 @@ namespace WizardAddin
             if (string.IsNullOrEmpty(chartOffice))
             {
                 if (excelOffice == "")
-                    chartOffice = WizardAddin.Wizard2004.Settings.Current.DefaultOffice;
+                    chartOffice = Wizard2004.Settings.Current.DefaultOffice;
                 else
                     chartOffice = excelOffice;
             }
@@ -484,7 +485,7 @@ namespace WizardAddin
                 }
                 else
                 {
-                    string messsage = WizardAddin.Wizard2004.WizardResourceManager.String("RuntimeUserMessageUpdateOfficeType");
+                    string messsage = Wizard2004.WizardResourceManager.String("RuntimeUserMessageUpdateOfficeType");
                     messsage = messsage.Replace("%1", chartOffice);
                     messsage = messsage.Replace("%2", excelOffice);
                     if (DialogResult.Yes == MessageBox.Show(messsage, Wizard2004.WizardResourceManager.String("RuntimeUserMessageMessageBoxCaption"), MessageBoxButtons.YesNo, MessageBoxIcon.Question))
@@ -698,21 +699,21 @@ namespace WizardAddin
                         var subKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(key);
                         if (subKey != null && (int)subKey.GetValue("RenderForMonitorDpi", 1) > 0)
                         {
-                            currentThreadDPIAwarenessContext = WizardAddin.Wizard2004.Win32.GetThreadDpiAwarenessContext();
-                            WizardAddin.Wizard2004.Win32.DPI_AWARENESS_CONTEXT dpiAwarenessContext = WizardAddin.Wizard2004.Win32.GetWindowDpiAwarenessContext((System.IntPtr)ParentWindow.Hwnd);
+                            currentThreadDPIAwarenessContext = Wizard2004.Win32.GetThreadDpiAwarenessContext();
+                            Wizard2004.Win32.DPI_AWARENESS_CONTEXT dpiAwarenessContext = Wizard2004.Win32.GetWindowDpiAwarenessContext((System.IntPtr)ParentWindow.Hwnd);
                             if (currentThreadDPIAwarenessContext != dpiAwarenessContext)
                             {
-                                WizardAddin.Wizard2004.Win32.SetThreadDpiAwarenessContext(dpiAwarenessContext);
+                                Wizard2004.Win32.SetThreadDpiAwarenessContext(dpiAwarenessContext);
                             }
                         }
                     }
                     catch (Exception exp)
                     {
-                        WizardAddin.Wizard2004.Shell.Logger.LogError("Setting DPI Context awareness", exp);
+                        Wizard2004.Shell.Logger.LogError("Setting DPI Context awareness", exp);
                     }
                 }
 
-                WizardAddin.Wizard2004.DevExExtender.SetColorScheme("");
+                Wizard2004.DevExExtender.SetColorScheme("");
                 string office = GetChartOffice();
 
                 GetExcelFonts(ChartShape);
@@ -732,10 +733,10 @@ namespace WizardAddin
                   exData,
                   Thread.CurrentThread.CurrentUICulture,
                   PriravioFormatsTag);
-                WizardAddin.Wizard2004.Settings.Current.Themes.Load();
-                WizardAddin.Wizard2004.SessionUI.SetChartColorStyles(null, null);
+                Wizard2004.Settings.Current.Themes.Load();
+                Wizard2004.SessionUI.SetChartColorStyles(null, null);
 
-                WizardAddin.Wizard2004.SessionUI.MainWindow = null;
+                Wizard2004.SessionUI.MainWindow = null;
                 // Loading is synchronous when the caller asks to wait or there is no chart data to
                 // parse. Otherwise InitChart runs on a BackgroundWorker while the form is built,
                 // and whichever side finishes second calls CompleteChartLoading.
@@ -751,23 +752,23 @@ namespace WizardAddin
                     }
                     else
                     {
-                        this.chartForm = new WizardAddin.Wizard2004.ChartFormBBS(this.stringChartData == "");
+                        this.chartForm = new Wizard2004.ChartFormBBS(this.stringChartData == "");
                     }
-                    WizardAddin.Wizard2004.SessionUI.MainWindow = PriravioForm;
-                    WizardAddin.Wizard2004.SessionUI.ChartView.ResizeMode = WizardAddin.Wizard2004.SessionUI.ResizeMode;
-                    WizardAddin.Wizard2004.SessionUI.ChartView.ShowManualLinkConnectors = WizardAddin.Wizard2004.SessionUI.ShowManualLinkConnectors;
+                    Wizard2004.SessionUI.MainWindow = PriravioForm;
+                    Wizard2004.SessionUI.ChartView.ResizeMode = Wizard2004.SessionUI.ResizeMode;
+                    Wizard2004.SessionUI.ChartView.ShowManualLinkConnectors = Wizard2004.SessionUI.ShowManualLinkConnectors;
                     if (initChart.result.ganttChartPolicy != null)
                     {
-                        WizardAddin.Wizard2004.Session.GanttChartPolicy = initChart.result.ganttChartPolicy;
+                        Wizard2004.Session.GanttChartPolicy = initChart.result.ganttChartPolicy;
                     }
                     else
                     {
-                        WizardAddin.Wizard2004.Session.ChartPolicy = initChart.result.chartPolicy;
+                        Wizard2004.Session.ChartPolicy = initChart.result.chartPolicy;
                     }
                 }
                 else
                 {
-                    WizardAddin.Wizard2004.SessionUI.MainWindow = null;
+                    Wizard2004.SessionUI.MainWindow = null;
                     bwrk = new BackgroundWorker();
                     bwrk.WorkerSupportsCancellation = true;
                     bwrk.DoWork += new DoWorkEventHandler(bwrk_DoWork);
@@ -779,35 +780,35 @@ namespace WizardAddin
                     }
                     else
                     {
-                        this.chartForm = new WizardAddin.Wizard2004.ChartFormBBS(this.stringChartData == "");
+                        this.chartForm = new Wizard2004.ChartFormBBS(this.stringChartData == "");
                     }
                 }
                 try
                 {
                     this.bNotUnklick = true;
-                    this.chartForm.LoadLayoutM6 += new WizardAddin.Wizard2004.LoadLayoutM6Method(this.LoadLayoutM6);
-                    this.chartForm.SaveLayoutM6 += new WizardAddin.Wizard2004.SaveMenuLayoutMethod(this.SaveLayoutM6);
+                    this.chartForm.LoadLayoutM6 += new Wizard2004.LoadLayoutM6Method(this.LoadLayoutM6);
+                    this.chartForm.SaveLayoutM6 += new Wizard2004.SaveMenuLayoutMethod(this.SaveLayoutM6);
                     this.chartForm.MoveToTaskPaneRequest += new EventHandler<Wizard2004.MoveToTaskPaneRequestEventArgs>(chartForm_MoveToTaskPaneRequest);
                     this.chartForm.ThemeApplied += new EventHandler<Wizard2004.ThemeAppliedEventArgs>(chartForm_ThemeApplied);
                     this.chartForm.ShowTaskPane += new EventHandler<Wizard2004.ShowTaskPaneEventArgs>(chartForm_ShowTaskPane);
                     this.chartForm.ResizeBegin += chartForm_ResizeBegin;
                     this.chartForm.ResizeEnd += chartForm_ResizeEnd;
-                    this.chartForm.SavePriravioChart += new WizardAddin.Wizard2004.SavePriravioChartMethod(this.SavePriravioChart);
-                    this.chartForm.BeforeSavePriravioChart += new WizardAddin.Wizard2004.BeforeSavePriravioChartMethod(this.beforeSavePriravioChart);
-                    this.chartForm.StartfullWizard += new WizardAddin.Wizard2004.StartfullWizardMethod(this.StartFullWizard);
-                    this.chartForm.SelectPriravioShape += new WizardAddin.Wizard2004.SelectPriravioShapeMethod(this.CleanEditorAndSelectShape);
-                    this.chartForm.RefreshPriravioRibbon += new WizardAddin.Wizard2004.RefreshPriravioRibbonMethod(this.RefreshPriravioRibbon);
-                    this.chartForm.DeletePriravioShape += new WizardAddin.Wizard2004.DeletePriravioShapeMethod(this.DeletePriravioChart);
-                    this.chartForm.CutPriravioShape += new WizardAddin.Wizard2004.SelectPriravioShapeMethod(this.CutPriravioChart);
-                    this.chartForm.CopyPriravioShape += new WizardAddin.Wizard2004.SelectPriravioShapeMethod(this.CopyPriravioChart);
-                    this.chartForm.UngroupPriravioShape += new WizardAddin.Wizard2004.SelectPriravioShapeMethod(this.UngroupPriravioChart);
+                    this.chartForm.SavePriravioChart += new Wizard2004.SavePriravioChartMethod(this.SavePriravioChart);
+                    this.chartForm.BeforeSavePriravioChart += new Wizard2004.BeforeSavePriravioChartMethod(this.beforeSavePriravioChart);
+                    this.chartForm.StartfullWizard += new Wizard2004.StartfullWizardMethod(this.StartFullWizard);
+                    this.chartForm.SelectPriravioShape += new Wizard2004.SelectPriravioShapeMethod(this.CleanEditorAndSelectShape);
+                    this.chartForm.RefreshPriravioRibbon += new Wizard2004.RefreshPriravioRibbonMethod(this.RefreshPriravioRibbon);
+                    this.chartForm.DeletePriravioShape += new Wizard2004.DeletePriravioShapeMethod(this.DeletePriravioChart);
+                    this.chartForm.CutPriravioShape += new Wizard2004.SelectPriravioShapeMethod(this.CutPriravioChart);
+                    this.chartForm.CopyPriravioShape += new Wizard2004.SelectPriravioShapeMethod(this.CopyPriravioChart);
+                    this.chartForm.UngroupPriravioShape += new Wizard2004.SelectPriravioShapeMethod(this.UngroupPriravioChart);
 
-                    this.chartForm.UpdatePriravioColors += new WizardAddin.Wizard2004.UpdatePriravioColorsMethod(this.UpdatePriravioColors);
-                    this.chartForm.CloseTaskPanes += new WizardAddin.Wizard2004.CloseAllTaskPanes(this.CloseAllTaskPanes);
+                    this.chartForm.UpdatePriravioColors += new Wizard2004.UpdatePriravioColorsMethod(this.UpdatePriravioColors);
+                    this.chartForm.CloseTaskPanes += new Wizard2004.CloseAllTaskPanes(this.CloseAllTaskPanes);
                     // Looks for an EXCEL7 child window that overlaps the chart and uses it as the
                     // form's parent. If none matches, the Excel main window is used.
-                    WizardAddin.Wizard2004.Win32.WindowEnumDelegate wed = new WizardAddin.Wizard2004.Win32.WindowEnumDelegate(this.WindowEnumProc);
-                    WizardAddin.Wizard2004.Win32.EnumChildWindows((System.IntPtr)ap.Hwnd, wed, 0);
+                    Wizard2004.Win32.WindowEnumDelegate wed = new Wizard2004.Win32.WindowEnumDelegate(this.WindowEnumProc);
+                    Wizard2004.Win32.EnumChildWindows((System.IntPtr)ap.Hwnd, wed, 0);
                     if (chartForm.ParentHWND == IntPtr.Zero)
                     {
                         chartForm.ParentHWND = (System.IntPtr)ap.Hwnd;
@@ -818,7 +819,7 @@ namespace WizardAddin
                     // The form is re-parented before its position is computed, because the screen
                     // rectangle from getChartFormSize is converted to the parent's client
                     // coordinates below.
-                    WizardAddin.Wizard2004.Win32.SetParent(chartForm.Handle, parentHwnd);
+                    Wizard2004.Win32.SetParent(chartForm.Handle, parentHwnd);
                     chartForm.PPTHWND = (System.IntPtr)ap.Hwnd;
                     int Top = 0;
                     int Left = 0;
@@ -830,10 +831,10 @@ namespace WizardAddin
                     int controlHeight = 0;
                     getChartFormSize(ref Top, ref Left, ref Width, ref Height, ref controlTop, ref controlLeft, ref controlWidth, ref controlHeight);
 
-                    WizardAddin.Wizard2004.Win32.POINT pt;
+                    Wizard2004.Win32.POINT pt;
                     pt.x = Left;
                     pt.y = Top;
-                    WizardAddin.Wizard2004.Win32.ScreenToClient(parentHwnd, ref pt);
+                    Wizard2004.Win32.ScreenToClient(parentHwnd, ref pt);
                     chartForm.Location = new System.Drawing.Point(pt.x, pt.y);
                     chartForm.Width = Width;
                     chartForm.Height = Height;
@@ -904,8 +905,8 @@ namespace WizardAddin
 
         protected void CompleteChartLoading(InitChart initChart)
         {
-            WizardAddin.Wizard2004.SessionUI.MainWindow = PriravioForm;
-            WizardAddin.Wizard2004.SessionUI.ChartView.ResizeMode = WizardAddin.Wizard2004.SessionUI.ResizeMode;
+            Wizard2004.SessionUI.MainWindow = PriravioForm;
+            Wizard2004.SessionUI.ChartView.ResizeMode = Wizard2004.SessionUI.ResizeMode;
 
             if (_removeTransparency)
                 initChart.result.Chart.BackgroundTransparency = 0;
@@ -932,9 +933,9 @@ namespace WizardAddin
             }
             else
             {
-                WizardAddin.Wizard2004.Session.ChartPolicy = initChart.result.chartPolicy;
+                Wizard2004.Session.ChartPolicy = initChart.result.chartPolicy;
             }
-            WizardAddin.Wizard2004.SessionUI.ChartView.ShowManualLinkConnectors = WizardAddin.Wizard2004.SessionUI.ShowManualLinkConnectors;
+            Wizard2004.SessionUI.ChartView.ShowManualLinkConnectors = Wizard2004.SessionUI.ShowManualLinkConnectors;
 
             PriravioForm.Invalidate();
             PriravioForm.Show();
@@ -1042,16 +1043,16 @@ namespace WizardAddin
         {
             try
             {
-                string color = WizardAddin.Wizard2004.WizColor.NoShadingColor.Name;
-                if (Wizard2004.Session.ChartPolicy is WizardAddin.Wizard2004.LineChartPolicy)
+                string color = Wizard2004.WizColor.NoShadingColor.Name;
+                if (Wizard2004.Session.ChartPolicy is Wizard2004.LineChartPolicy)
                 {
-                    foreach (WizardAddin.Wizard2004.WizColor WColor in (((Wizard2004.LinesRegistryDrawOrder)(WizardAddin.Wizard2004.Settings.Current.LinesRegistryDrawOrders[(Wizard2004.Session.ChartPolicy as WizardAddin.Wizard2004.ILineChart).UseLineStyles ? WizardAddin.Wizard2004.RegistryDrawOrderEnum.LineEnhLineDrawOrder : WizardAddin.Wizard2004.RegistryDrawOrderEnum.LineDrawOrder])).Colors.Values))
+                    foreach (Wizard2004.WizColor WColor in (((Wizard2004.LinesRegistryDrawOrder)(Wizard2004.Settings.Current.LinesRegistryDrawOrders[(Wizard2004.Session.ChartPolicy as Wizard2004.ILineChart).UseLineStyles ? Wizard2004.RegistryDrawOrderEnum.LineEnhLineDrawOrder : Wizard2004.RegistryDrawOrderEnum.LineDrawOrder])).Colors.Values))
                     {
                         color = WColor.Name;
                         break;
                     }
                 }
-                WizardAddin.Wizard2004.SessionUI.SetChartColorStyles(themeFileName, color);
+                Wizard2004.SessionUI.SetChartColorStyles(themeFileName, color);
                 UpdateGanttColorStyles();
                 ChartForm.InitColorStyleGallery();
                 var chartPolicy = Wizard2004.Session.ChartPolicy as Wizard2004.ChartPolicy;
@@ -1059,25 +1060,25 @@ namespace WizardAddin
             }
             catch (Exception ex)
             {
-                WizardAddin.Wizard2004.Shell.Logger.LogError("UpdatePriravioColors", ex);
+                Wizard2004.Shell.Logger.LogError("UpdatePriravioColors", ex);
             }
         }
         void UpdateGanttColorStyles()
         {
-            if (PriravioForm != null && WizardAddin.Wizard2004.Session.ChartPolicy != null && WizardAddin.Wizard2004.Session.ChartPolicy is WizardAddin.Wizard2004.IGanttChartPolicy)
+            if (PriravioForm != null && Wizard2004.Session.ChartPolicy != null && Wizard2004.Session.ChartPolicy is Wizard2004.IGanttChartPolicy)
             {
                 ArrayList al = new ArrayList();
-                for (int i = 0; i < WizardAddin.Wizard2004.SessionUI.chartColorStyles.Count; i++)
+                for (int i = 0; i < Wizard2004.SessionUI.chartColorStyles.Count; i++)
                 {
-                    string[] aa = WizardAddin.Wizard2004.SessionUI.chartColorStyles[i].Keys[0].Split('%');
+                    string[] aa = Wizard2004.SessionUI.chartColorStyles[i].Keys[0].Split('%');
                     if (aa[1] == Wizard2004.Resources.Black_and_White || aa[1] == Wizard2004.Resources.No_Shading)
                     {
-                        al.Add(WizardAddin.Wizard2004.SessionUI.chartColorStyles[i]);
+                        al.Add(Wizard2004.SessionUI.chartColorStyles[i]);
                     }
                 }
                 foreach (SortedList<string, Bitmap> sl in al)
                 {
-                    WizardAddin.Wizard2004.SessionUI.chartColorStyles.Remove(sl);
+                    Wizard2004.SessionUI.chartColorStyles.Remove(sl);
                 }                
                 al.Clear();
             }
@@ -1102,10 +1103,10 @@ namespace WizardAddin
             // pixels per inch.
             int LOGPIXELSX = 88;
             int LOGPIXELSY = 90;
-            System.IntPtr hdc = WizardAddin.Wizard2004.Win32.GetDC((IntPtr)0);
-            long horzDPI = WizardAddin.Wizard2004.Win32.GetDeviceCaps(hdc, LOGPIXELSX);
-            long vertDPI = WizardAddin.Wizard2004.Win32.GetDeviceCaps(hdc, LOGPIXELSY);
-            WizardAddin.Wizard2004.Win32.ReleaseDC((IntPtr)0, hdc);
+            System.IntPtr hdc = Wizard2004.Win32.GetDC((IntPtr)0);
+            long horzDPI = Wizard2004.Win32.GetDeviceCaps(hdc, LOGPIXELSX);
+            long vertDPI = Wizard2004.Win32.GetDeviceCaps(hdc, LOGPIXELSY);
+            Wizard2004.Win32.ReleaseDC((IntPtr)0, hdc);
             double scale = ParentWindow.Zoom;
             double PointsOnInch = 72.0;
             try
@@ -1179,7 +1180,7 @@ namespace WizardAddin
             {
                 // The policy must support ICloneable; otherwise the cast gives null, Clone throws,
                 // and the snapshot is silently skipped.
-                Globals.MainExcelAddIn.undoChartPolicy = (WizardAddin.Wizard2004.IChartPolicyBase)(cp as System.ICloneable).Clone();
+                Globals.MainExcelAddIn.undoChartPolicy = (Wizard2004.IChartPolicyBase)(cp as System.ICloneable).Clone();
                 Globals.MainExcelAddIn.undoPrevShapeAltText = shape.AlternativeText;
                 Globals.MainExcelAddIn.undoShapeRect = new System.Drawing.RectangleF(shape.Left, shape.Top, shape.Width, shape.Height);
                 Globals.MainExcelAddIn.undoNewShape = shape;
@@ -1195,7 +1196,7 @@ namespace WizardAddin
         private System.Windows.Forms.Timer resizeTimer;
         private bool saveDataOnly = false;
         private PriravioExcelRibbon wizRibbon;
-        private WizardAddin.Wizard2004.Win32.POINT chartFormPosition;
+        private Wizard2004.Win32.POINT chartFormPosition;
         private SizeF chartFormSize;
 
         public bool UpdateChart(Microsoft.Office.Interop.Excel.Shape oldShape, ref Microsoft.Office.Interop.Excel.Shape newShape, bool UpdateExcelLinks, bool removeTransparency = false)
@@ -1318,7 +1319,7 @@ namespace WizardAddin
             }
             catch (Exception exp)
             {
-                WizardAddin.Wizard2004.Shell.Logger.LogError("Update Chart", exp);
+                Wizard2004.Shell.Logger.LogError("Update Chart", exp);
                 newShape = null;
                 return false;
             }
@@ -1415,7 +1416,7 @@ namespace WizardAddin
             }
             catch (Exception exp)
             {
-                WizardAddin.Wizard2004.Shell.Logger.LogError("Update Chart", exp);
+                Wizard2004.Shell.Logger.LogError("Update Chart", exp);
                 return false;
             }
             finally
@@ -1429,7 +1430,7 @@ namespace WizardAddin
             try
             {
                 stringChartData = getChartDataFromShape(chartShape);
-                WizardAddin.Wizard2004.ExcelData excelData = getExcelDataFromShape(chartShape);
+                Wizard2004.ExcelData excelData = getExcelDataFromShape(chartShape);
                 byteChartData = System.Text.Encoding.UTF8.GetBytes(stringChartData);
 
                 ChartShape = GetChartShape(chartShape);
@@ -1461,7 +1462,7 @@ namespace WizardAddin
 
                 if (ChartFactory.ChartXmlConverter.TemplateThemeIsLoaded)
                 {
-                    initChart.result.chartPolicy.PaletteName = WizardAddin.Wizard2004.Session.Presentation.Template;
+                    initChart.result.chartPolicy.PaletteName = Wizard2004.Session.Presentation.Template;
                 }
 
                 long outputDataLength = 0;
@@ -1495,7 +1496,7 @@ namespace WizardAddin
             }
             catch (Exception exp)
             {
-                WizardAddin.Wizard2004.Shell.Logger.LogError("Update Chart", exp);
+                Wizard2004.Shell.Logger.LogError("Update Chart", exp);
                 return null;
             }
             finally
@@ -1513,7 +1514,7 @@ namespace WizardAddin
 
                 long ChartHeight = Conv.ToHiMetrics(ChartShape.Height);
                 long ChartWidth = Conv.ToHiMetrics(ChartShape.Width);
-                WizardAddin.Wizard2004.Session.InitNewChartInfoFromPPT(GetPresentationOffice(),
+                Wizard2004.Session.InitNewChartInfoFromPPT(GetPresentationOffice(),
                     "",
                   PRES_PAPERSIZE_LETTER,
                   GetPresentationBackgroundColor(),
@@ -1522,13 +1523,13 @@ namespace WizardAddin
                   0,
                   ap.ActiveWorkbook.FullName + "*", 
                   PriravioFormatsTag);
-                WizardAddin.Wizard2004.Session.ReloadDefaults(true);
-                if (!string.IsNullOrEmpty(WizardAddin.Wizard2004.Settings.Current.DefaultThemeFilePath))
+                Wizard2004.Session.ReloadDefaults(true);
+                if (!string.IsNullOrEmpty(Wizard2004.Settings.Current.DefaultThemeFilePath))
                 {
-                    ChartFactory.ChartXmlConverter.LoadTheme(WizardAddin.Wizard2004.Settings.Current.DefaultThemeFilePath, null, true);
+                    ChartFactory.ChartXmlConverter.LoadTheme(Wizard2004.Settings.Current.DefaultThemeFilePath, null, true);
                 }
 
-                WizardAddin.Wizard2004.ChartPolicy chartPolicy = ((WizardAddin.Wizard2004.ChartPolicy)(object)WizardAddin.Wizard2004.ChartPolicyFactory.CreateNewChart(chartInfo.ChartType));
+                Wizard2004.ChartPolicy chartPolicy = ((Wizard2004.ChartPolicy)(object)Wizard2004.ChartPolicyFactory.CreateNewChart(chartInfo.ChartType));
                 // The size here is in HiMetric units, matching the values passed to InitChart
                 // elsewhere.
                 chartPolicy.Size = new System.Drawing.SizeF(ChartWidth, ChartHeight);
@@ -1548,91 +1549,91 @@ namespace WizardAddin
                     IAxesProperties ia = chartPolicy as IAxesProperties;
                     if (chartInfo.XAxis != null)
                     {
-                        if (chartPolicy is WizardAddin.Wizard2004.IScatterChart || chartPolicy is WizardAddin.Wizard2004.IBubbleChart)
+                        if (chartPolicy is Wizard2004.IScatterChart || chartPolicy is Wizard2004.IBubbleChart)
                         {
                             ia.SetAxisScaleLinearLog(chartInfo.XAxis.ScaleIsLogarithmic);
-                            ia.SetAxisMaxValue(WizardAddin.Wizard2004.AxisType.XBottom, chartInfo.XAxis.MaxScale);
-                            ia.SetAxisMinValue(WizardAddin.Wizard2004.AxisType.XBottom, chartInfo.XAxis.MinScale);
-                            ia.SetAxisMajorScaleInterval(WizardAddin.Wizard2004.AxisType.XBottom, chartInfo.XAxis.MajorScaleInterval);
+                            ia.SetAxisMaxValue(Wizard2004.AxisType.XBottom, chartInfo.XAxis.MaxScale);
+                            ia.SetAxisMinValue(Wizard2004.AxisType.XBottom, chartInfo.XAxis.MinScale);
+                            ia.SetAxisMajorScaleInterval(Wizard2004.AxisType.XBottom, chartInfo.XAxis.MajorScaleInterval);
                         }
-                        ia.SetAxisVisible(WizardAddin.Wizard2004.AxisType.XBottom, chartInfo.XAxis.Visible);
-                        ia.SetAxisTickMarksVisible(WizardAddin.Wizard2004.AxisType.XBottom, chartInfo.XAxis.ShowTickMarks);
-                        ia.SetAxisTitleVisible(WizardAddin.Wizard2004.AxisType.XBottom, chartInfo.XAxis.IsTitleVisible);
-                        ia.SetAxisTitle(WizardAddin.Wizard2004.AxisType.XBottom, chartInfo.XAxis.Title);
+                        ia.SetAxisVisible(Wizard2004.AxisType.XBottom, chartInfo.XAxis.Visible);
+                        ia.SetAxisTickMarksVisible(Wizard2004.AxisType.XBottom, chartInfo.XAxis.ShowTickMarks);
+                        ia.SetAxisTitleVisible(Wizard2004.AxisType.XBottom, chartInfo.XAxis.IsTitleVisible);
+                        ia.SetAxisTitle(Wizard2004.AxisType.XBottom, chartInfo.XAxis.Title);
                     }
                     if (chartInfo.YAxis != null)
                     {
-                        ia.SetAxisVisible(WizardAddin.Wizard2004.AxisType.YLeft, chartInfo.YAxis.Visible);
-                        ia.SetAxisTickMarksVisible(WizardAddin.Wizard2004.AxisType.YLeft, chartInfo.YAxis.ShowTickMarks);
-                        ia.SetAxisLabelsVisible(WizardAddin.Wizard2004.AxisType.YLeft, chartInfo.YAxis.ShowTickMarksLabels);
-                        ia.SetAxisTitleVisible(WizardAddin.Wizard2004.AxisType.YLeft, chartInfo.YAxis.IsTitleVisible);
-                        ia.SetAxisTitle(WizardAddin.Wizard2004.AxisType.YLeft, chartInfo.YAxis.Title);
+                        ia.SetAxisVisible(Wizard2004.AxisType.YLeft, chartInfo.YAxis.Visible);
+                        ia.SetAxisTickMarksVisible(Wizard2004.AxisType.YLeft, chartInfo.YAxis.ShowTickMarks);
+                        ia.SetAxisLabelsVisible(Wizard2004.AxisType.YLeft, chartInfo.YAxis.ShowTickMarksLabels);
+                        ia.SetAxisTitleVisible(Wizard2004.AxisType.YLeft, chartInfo.YAxis.IsTitleVisible);
+                        ia.SetAxisTitle(Wizard2004.AxisType.YLeft, chartInfo.YAxis.Title);
                         // Fixed axis bounds from the source chart are not copied to chart types
                         // whose name contains HundredPercent.
                         if (!chartPolicy.ChartType.ToString().Contains("HundredPercent") && !chartInfo.YAxis.ScaleIsAuto)
                         {
-                            ia.SetAxisMaxValue(WizardAddin.Wizard2004.AxisType.YLeft, chartInfo.YAxis.MaxScale);
-                            ia.SetAxisMinValue(WizardAddin.Wizard2004.AxisType.YLeft, chartInfo.YAxis.MinScale);
-                            ia.SetAxisMajorScaleInterval(WizardAddin.Wizard2004.AxisType.YLeft, chartInfo.YAxis.MajorScaleInterval);
+                            ia.SetAxisMaxValue(Wizard2004.AxisType.YLeft, chartInfo.YAxis.MaxScale);
+                            ia.SetAxisMinValue(Wizard2004.AxisType.YLeft, chartInfo.YAxis.MinScale);
+                            ia.SetAxisMajorScaleInterval(Wizard2004.AxisType.YLeft, chartInfo.YAxis.MajorScaleInterval);
                         }
                     }
                     if (chartInfo.Y2Axis != null)
                     {
-                        ia.SetAxisVisible(WizardAddin.Wizard2004.AxisType.YRight, chartInfo.Y2Axis.Visible);
-                        ia.SetAxisTickMarksVisible(WizardAddin.Wizard2004.AxisType.YRight, chartInfo.Y2Axis.ShowTickMarks);
-                        ia.SetAxisLabelsVisible(WizardAddin.Wizard2004.AxisType.YRight, chartInfo.Y2Axis.ShowTickMarksLabels);
-                        ia.SetAxisTitleVisible(WizardAddin.Wizard2004.AxisType.YRight, chartInfo.Y2Axis.IsTitleVisible);
-                        ia.SetAxisTitle(WizardAddin.Wizard2004.AxisType.YRight, chartInfo.Y2Axis.Title);
+                        ia.SetAxisVisible(Wizard2004.AxisType.YRight, chartInfo.Y2Axis.Visible);
+                        ia.SetAxisTickMarksVisible(Wizard2004.AxisType.YRight, chartInfo.Y2Axis.ShowTickMarks);
+                        ia.SetAxisLabelsVisible(Wizard2004.AxisType.YRight, chartInfo.Y2Axis.ShowTickMarksLabels);
+                        ia.SetAxisTitleVisible(Wizard2004.AxisType.YRight, chartInfo.Y2Axis.IsTitleVisible);
+                        ia.SetAxisTitle(Wizard2004.AxisType.YRight, chartInfo.Y2Axis.Title);
                         if (!chartPolicy.ChartType.ToString().Contains("HundredPercent") && !chartInfo.Y2Axis.ScaleIsAuto)
                         {
-                            ia.SetAxisMaxValue(WizardAddin.Wizard2004.AxisType.YRight, chartInfo.Y2Axis.MaxScale);
-                            ia.SetAxisMinValue(WizardAddin.Wizard2004.AxisType.YRight, chartInfo.Y2Axis.MinScale);
-                            ia.SetAxisMajorScaleInterval(WizardAddin.Wizard2004.AxisType.YRight, chartInfo.Y2Axis.MajorScaleInterval);
+                            ia.SetAxisMaxValue(Wizard2004.AxisType.YRight, chartInfo.Y2Axis.MaxScale);
+                            ia.SetAxisMinValue(Wizard2004.AxisType.YRight, chartInfo.Y2Axis.MinScale);
+                            ia.SetAxisMajorScaleInterval(Wizard2004.AxisType.YRight, chartInfo.Y2Axis.MajorScaleInterval);
                         }
                     }
                 }
                 if (chartInfo.seriesInfo != null)
                 {
                     bool useMarkersOnly = false;
-                    if (chartPolicy is WizardAddin.Wizard2004.ILineChart)
+                    if (chartPolicy is Wizard2004.ILineChart)
                     {
-                        useMarkersOnly = (chartPolicy as WizardAddin.Wizard2004.ILineChart).UseMarkersOnly;
+                        useMarkersOnly = (chartPolicy as Wizard2004.ILineChart).UseMarkersOnly;
                     }
                     foreach (SeriesInfo seriesInfo in chartInfo.seriesInfo)
                     {
-                        if (seriesInfo.PlottedAsLine && chartPolicy is WizardAddin.Wizard2004.ISeriesDisplay)
+                        if (seriesInfo.PlottedAsLine && chartPolicy is Wizard2004.ISeriesDisplay)
                         {
-                            (chartPolicy as WizardAddin.Wizard2004.ISeriesDisplay).ConvertToLineSeries(seriesInfo.Index, useMarkersOnly);
+                            (chartPolicy as Wizard2004.ISeriesDisplay).ConvertToLineSeries(seriesInfo.Index, useMarkersOnly);
                         }
-                        if (seriesInfo.PlottedInAxis == WizardAddin.Wizard2004.AxisType.YRight && chartPolicy is WizardAddin.Wizard2004.ILinearY2Axis)
+                        if (seriesInfo.PlottedInAxis == Wizard2004.AxisType.YRight && chartPolicy is Wizard2004.ILinearY2Axis)
                         {
-                            (chartPolicy as WizardAddin.Wizard2004.ILinearY2Axis).SetSeriesAxis(seriesInfo.Index, WizardAddin.Wizard2004.DimensionEnum.Axis2);
+                            (chartPolicy as Wizard2004.ILinearY2Axis).SetSeriesAxis(seriesInfo.Index, Wizard2004.DimensionEnum.Axis2);
                         }
                     }
                 }
-                if (chartPolicy is WizardAddin.Wizard2004.ICascadeBars)
+                if (chartPolicy is Wizard2004.ICascadeBars)
                 {
-                    (chartPolicy as WizardAddin.Wizard2004.BarBubbleScatterChartPolicy).ChangeLabelDisplay("HideAll");
+                    (chartPolicy as Wizard2004.BarBubbleScatterChartPolicy).ChangeLabelDisplay("HideAll");
                     // Starts at 1, so the first element of CascadeTotalBars is never used. Index i
                     // is passed to SetIsTotalBar as i + 1.
                     for (int i = 1; i < chartInfo.CascadeTotalBars.Length; i++)
                     {
                         if (chartInfo.CascadeTotalBars[i])
                         {
-                            (chartPolicy as WizardAddin.Wizard2004.ICascadeBars).SetIsTotalBar(i + 1, true);
+                            (chartPolicy as Wizard2004.ICascadeBars).SetIsTotalBar(i + 1, true);
                         }
                     }
                 }
 
                 // The undo-in-progress flag is raised around smart placement, presumably so it
                 // records no undo entry, then restored to its previous value rather than cleared.
-                bool aa = WizardAddin.Wizard2004.Session.IsUndoOperationInProgress;
-                WizardAddin.Wizard2004.Session.IsUndoOperationInProgress = true;
+                bool aa = Wizard2004.Session.IsUndoOperationInProgress;
+                Wizard2004.Session.IsUndoOperationInProgress = true;
                 chartPolicy.SmartPlaceAllUnplacedLabels();
-                WizardAddin.Wizard2004.Session.IsUndoOperationInProgress = aa;
+                Wizard2004.Session.IsUndoOperationInProgress = aa;
                 if (ChartFactory.ChartXmlConverter.TemplateThemeIsLoaded)
                 {
-                    chartPolicy.PaletteName = WizardAddin.Wizard2004.Session.Presentation.Template;
+                    chartPolicy.PaletteName = Wizard2004.Session.Presentation.Template;
                 }
 
                 long outputDataLength = 0;
@@ -1643,10 +1644,10 @@ namespace WizardAddin
                 using (MemoryStream ms1 = new MemoryStream())
                 {
                     beforeSavePriravioChart(chartPolicy);
-                    WizardAddin.Wizard2004.SaveUpdate.UpdateChart(chartPolicy, out outputDataLength, out outputData, out metafileLength, out metafilebytes, new WizardAddin.Wizard2004.SaveChartAsXMLDelegate(ChartFactory.ChartXmlConverter.WriteChart), true);
+                    Wizard2004.SaveUpdate.UpdateChart(chartPolicy, out outputDataLength, out outputData, out metafileLength, out metafilebytes, new Wizard2004.SaveChartAsXMLDelegate(ChartFactory.ChartXmlConverter.WriteChart), true);
                     Microsoft.Office.Interop.Excel.Shape retSh = null;
 
-                    WizardAddin.Wizard2004.ExcelData excelData = new WizardAddin.Wizard2004.ExcelData(chartPolicy.ExcelDataSourceName,
+                    Wizard2004.ExcelData excelData = new Wizard2004.ExcelData(chartPolicy.ExcelDataSourceName,
                                                           chartPolicy.ExcelDataSourceRange,
                                                           chartPolicy.ExcelDataSourceRangeGUID,
                                                           chartPolicy.ExcelDataSourceRangeTime,
@@ -1661,7 +1662,7 @@ namespace WizardAddin
             }
             catch (Exception exp)
             {
-                WizardAddin.Wizard2004.Shell.Logger.LogError("Importing Chart from MSGraph", exp);
+                Wizard2004.Shell.Logger.LogError("Importing Chart from MSGraph", exp);
                 return null;
             }
             finally
@@ -1704,8 +1705,8 @@ namespace WizardAddin
 
         private void CloseExcel()
         {
-            if (WizardAddin.Wizard2004.Session.SpreadSheet != null)
-                WizardAddin.Wizard2004.Session.SpreadSheet.CloseExternalExcel(true);
+            if (Wizard2004.Session.SpreadSheet != null)
+                Wizard2004.Session.SpreadSheet.CloseExternalExcel(true);
         }
 
         public void SaveAndClose(bool reactivateSlide, bool doNotCloseTaskPane = false)
@@ -1727,7 +1728,7 @@ namespace WizardAddin
                 if (IsChartOpening() && bwrk != null)
                 {
                     bwrk.CancelAsync();
-                    WizardAddin.Wizard2004.Session.UndoProhibited = true;
+                    Wizard2004.Session.UndoProhibited = true;
                 }
 
                 CloseExcel();
@@ -1767,7 +1768,7 @@ namespace WizardAddin
             }
             finally
             {
-                WizardAddin.Wizard2004.Session.UndoProhibited = false;
+                Wizard2004.Session.UndoProhibited = false;
             }
         }
 
@@ -1953,7 +1954,7 @@ namespace WizardAddin
             byteChartData = Encoding.UTF8.GetBytes(chartinfo);
             return chartinfo;
         }
-        void beforeSavePriravioChart(WizardAddin.Wizard2004.IChartPolicyBase cp)
+        void beforeSavePriravioChart(Wizard2004.IChartPolicyBase cp)
         {
             SYROREL.Utils.Debugging.DebugControl.performanceMonitor.StartWatch("Saving Chart");
             SYROREL.Utils.Debugging.DebugControl.performanceMonitor.StartWatch("Drawing Chart");
@@ -1964,7 +1965,7 @@ namespace WizardAddin
                 chartFormSize = new SizeF(
                      (float)chartForm.Width,
                      (float)chartForm.Height);
-                WizardAddin.Wizard2004.Win32.ClientToScreen((System.IntPtr)ap.Hwnd, ref chartFormPosition);
+                Wizard2004.Win32.ClientToScreen((System.IntPtr)ap.Hwnd, ref chartFormPosition);
                 Globals.MainExcelAddIn.flgClosePrs = false;
                 Cursor.Current = Cursors.WaitCursor;
             }
@@ -1988,7 +1989,7 @@ namespace WizardAddin
             p = new ProgressSave();
             if (hwnd != null)
             {
-                WizardAddin.Wizard2004.Win32.SetParent(p.Handle, (IntPtr)(int)hwnd);
+                Wizard2004.Win32.SetParent(p.Handle, (IntPtr)(int)hwnd);
                 // Centres the progress window over the form's last recorded screen rectangle
                 // captured in beforeSavePriravioChart.
                 p.Location = new System.Drawing.Point((int)(chartFormPosition.x + chartFormSize.Width / 2f - p.Width / 2f), (int)(chartFormPosition.y + chartFormSize.Height / 2f - p.Height / 2f));
@@ -2022,16 +2023,16 @@ namespace WizardAddin
                         return false;
                     }
                 }
-                string OutputFormat = WizardAddin.Wizard2004.Settings.Current.DefaultOutputFormat;
-                if (WizardAddin.Wizard2004.Session.ChartPolicy != null)
+                string OutputFormat = Wizard2004.Settings.Current.DefaultOutputFormat;
+                if (Wizard2004.Session.ChartPolicy != null)
                 {
-                    if (WizardAddin.Wizard2004.Session.ChartPolicy.OutputFormat != string.Empty)
-                        OutputFormat = WizardAddin.Wizard2004.Session.ChartPolicy.OutputFormat;
+                    if (Wizard2004.Session.ChartPolicy.OutputFormat != string.Empty)
+                        OutputFormat = Wizard2004.Session.ChartPolicy.OutputFormat;
                 }
-                else if (WizardAddin.Wizard2004.Session.GanttChartPolicy is NewGantt.AbsoluteGantChartPolicy_New
-                    && (WizardAddin.Wizard2004.Session.GanttChartPolicy as NewGantt.AbsoluteGantChartPolicy_New).OutputFormat != string.Empty)
+                else if (Wizard2004.Session.GanttChartPolicy is NewGantt.AbsoluteGantChartPolicy_New
+                    && (Wizard2004.Session.GanttChartPolicy as NewGantt.AbsoluteGantChartPolicy_New).OutputFormat != string.Empty)
                 {
-                    OutputFormat = (WizardAddin.Wizard2004.Session.GanttChartPolicy as NewGantt.AbsoluteGantChartPolicy_New).OutputFormat;
+                    OutputFormat = (Wizard2004.Session.GanttChartPolicy as NewGantt.AbsoluteGantChartPolicy_New).OutputFormat;
 
                 }
     
@@ -2066,7 +2067,7 @@ namespace WizardAddin
                 }
                 if ((int)currentThreadDPIAwarenessContext != DPI_AWARENESS_CONTEXT_UNSET)
                 {
-                    WizardAddin.Wizard2004.Win32.SetThreadDpiAwarenessContext(currentThreadDPIAwarenessContext);
+                    Wizard2004.Win32.SetThreadDpiAwarenessContext(currentThreadDPIAwarenessContext);
                 }
                 SYROREL.Utils.Debugging.DebugControl.performanceMonitor.StopWatchAndLog("Saving Chart");
                 return true;
@@ -2080,7 +2081,7 @@ namespace WizardAddin
             }
         }
 
-        private WizardAddin.Wizard2004.IChartPolicy StartFullWizard(byte[] inputData, Wizard2004.ExcelData excelData)
+        private Wizard2004.IChartPolicy StartFullWizard(byte[] inputData, Wizard2004.ExcelData excelData)
         {
             try
             {
@@ -2096,13 +2097,13 @@ namespace WizardAddin
                 long metafileLength = 0;
                 byte[] outputData = new byte[1];
                 byte[] metafilebytes = new byte[1];
-                WizardAddin.Wizard2004.PriravioChart mc = new WizardAddin.Wizard2004.PriravioChart();
+                Wizard2004.MekkoChart mc = new Wizard2004.MekkoChart();
                 long ChartHeight = Conv.ToHiMetrics(ChartShape.Height);
                 long ChartWidth = Conv.ToHiMetrics(ChartShape.Width);
 
-                if (mc.StartPriravio(PriravioForm, inputData, (float)ChartHeight,
+                if (mc.StartMekko(PriravioForm, inputData, (float)ChartHeight,
                                                         (float)ChartWidth,
-                                                        WizardAddin.Wizard2004.Session.Presentation.Office,
+                                                        Wizard2004.Session.Presentation.Office,
                                                        ""
                                                         , GetPresentationBackgroundColor(),
                                                         GetPresentationBackgroundIntensity(),
@@ -2122,7 +2123,7 @@ namespace WizardAddin
                     outputData.CopyTo(byteChartData, 0);
                     InitChart initChart = new InitChart(byteChartData, (float)ChartHeight,
                                                             (float)ChartWidth,
-                                                            WizardAddin.Wizard2004.Session.Presentation.Office,
+                                                            Wizard2004.Session.Presentation.Office,
                                                            ""
                                                             , GetPresentationBackgroundColor(),
                                                             GetPresentationBackgroundIntensity(),
@@ -2160,13 +2161,13 @@ namespace WizardAddin
             }
             finally
             {
-                WizardAddin.Wizard2004.Session.SpreadSheet = null;
+                Wizard2004.Session.SpreadSheet = null;
                 ParentWindow.Activate();
                 resizeTimer.Start();
             }
         }
 
-        static string[,] DataToString(WizardAddin.Wizard2004.DataCell[,] dc)
+        static string[,] DataToString(Wizard2004.DataCell[,] dc)
         {
             // Null cells become empty strings, so the result always has the same dimensions as the
             // chart data.
@@ -2190,7 +2191,7 @@ namespace WizardAddin
 
         public string[,] getChartData()
         {
-            return DataToString(WizardAddin.Wizard2004.Session.ChartPolicy.ChartDataArray.Data);
+            return DataToString(Wizard2004.Session.ChartPolicy.ChartDataArray.Data);
         }
 
         public string[,] getChartData(Microsoft.Office.Interop.Excel.Shape shape)
@@ -2198,7 +2199,7 @@ namespace WizardAddin
             try
             {
                 stringChartData = getChartDataFromShape(shape);
-                WizardAddin.Wizard2004.ExcelData excelData = getExcelDataFromShape(shape);
+                Wizard2004.ExcelData excelData = getExcelDataFromShape(shape);
                 if (stringChartData == string.Empty)
                 {
                     return null;
@@ -2239,36 +2240,36 @@ namespace WizardAddin
                 CleanChartEditor();
             }
         }
-        public void setChartData(WizardAddin.Wizard2004.ChartData newData, WizardAddin.Wizard2004.ExcelData excelData)
+        public void setChartData(Wizard2004.ChartData newData, Wizard2004.ExcelData excelData)
         {
             // Charts with predefined header rows keep their current header rows.
-            if (WizardAddin.Wizard2004.Session.ChartPolicy.PredefinedHeaderRows == 0)
-                WizardAddin.Wizard2004.Session.ChartPolicy.ChartDataArray = newData;
+            if (Wizard2004.Session.ChartPolicy.PredefinedHeaderRows == 0)
+                Wizard2004.Session.ChartPolicy.ChartDataArray = newData;
             else
             {
-                if (WizardAddin.Wizard2004.Session.ChartPolicy.ChartDataArray.ColumnCount == 0 && WizardAddin.Wizard2004.Session.SpreadSheet != null)
+                if (Wizard2004.Session.ChartPolicy.ChartDataArray.ColumnCount == 0 && Wizard2004.Session.SpreadSheet != null)
                 {
-                    WizardAddin.Wizard2004.ChartData chartdata = WizardAddin.Wizard2004.Session.ChartPolicy.ChartDataArray;
-                    WizardAddin.Wizard2004.Session.SpreadSheet.UpdateArrayFromSpreadsheet(ref chartdata);
-                    WizardAddin.Wizard2004.Session.ChartPolicy.ChartDataArray = chartdata;
+                    Wizard2004.ChartData chartdata = Wizard2004.Session.ChartPolicy.ChartDataArray;
+                    Wizard2004.Session.SpreadSheet.UpdateArrayFromSpreadsheet(ref chartdata);
+                    Wizard2004.Session.ChartPolicy.ChartDataArray = chartdata;
                 }
-                WizardAddin.Wizard2004.ChartData newArray = new WizardAddin.Wizard2004.ChartData();
+                Wizard2004.ChartData newArray = new Wizard2004.ChartData();
                 // The new array has newData.RowCount + 1 rows, and new data starts at row 1. This
                 // lines up with the headers only when PredefinedHeaderRows is 1. Columns beyond
                 // the current column count are dropped.
-                newArray.Data = new WizardAddin.Wizard2004.DataCell[newData.RowCount + 1, WizardAddin.Wizard2004.Session.ChartPolicy.ChartDataArray.ColumnCount];
-                for (int i = 0; i < WizardAddin.Wizard2004.Session.ChartPolicy.PredefinedHeaderRows; i++)
-                    for (int j = 0; j < WizardAddin.Wizard2004.Session.ChartPolicy.ChartDataArray.ColumnCount; j++)
+                newArray.Data = new Wizard2004.DataCell[newData.RowCount + 1, Wizard2004.Session.ChartPolicy.ChartDataArray.ColumnCount];
+                for (int i = 0; i < Wizard2004.Session.ChartPolicy.PredefinedHeaderRows; i++)
+                    for (int j = 0; j < Wizard2004.Session.ChartPolicy.ChartDataArray.ColumnCount; j++)
                     {
-                        newArray[i, j] = WizardAddin.Wizard2004.Session.ChartPolicy.ChartDataArray[i, j];
+                        newArray[i, j] = Wizard2004.Session.ChartPolicy.ChartDataArray[i, j];
                     }
-                int ncols = (newData.ColumnCount < WizardAddin.Wizard2004.Session.ChartPolicy.ChartDataArray.ColumnCount ? newData.ColumnCount : WizardAddin.Wizard2004.Session.ChartPolicy.ChartDataArray.ColumnCount);
+                int ncols = (newData.ColumnCount < Wizard2004.Session.ChartPolicy.ChartDataArray.ColumnCount ? newData.ColumnCount : Wizard2004.Session.ChartPolicy.ChartDataArray.ColumnCount);
                 for (int i = 0; i < newData.RowCount; i++)
                     for (int j = 0; j < ncols; j++)
                     {
                         newArray[i + 1, j] = newData[i, j];
                     }
-                WizardAddin.Wizard2004.Session.ChartPolicy.ChartDataArray = newArray;
+                Wizard2004.Session.ChartPolicy.ChartDataArray = newArray;
             }
             // Empty strings in excelData leave the existing link fields as they are. AutoUpdate is
             // copied only when a range time is given.
@@ -2306,7 +2307,7 @@ namespace WizardAddin
 
         public void setChartData(string[,] newdata)
         {
-            WizardAddin.Wizard2004.DataCell[,] dc = WizardAddin.Wizard2004.Session.ChartPolicy.ChartDataArray.Data;
+            Wizard2004.DataCell[,] dc = Wizard2004.Session.ChartPolicy.ChartDataArray.Data;
             for (int i = 0; i < dc.GetLength(0) && i < newdata.GetLength(0); i++)
                 for (int j = 0; j < dc.GetLength(1) && j < newdata.GetLength(1); j++)
                 {
@@ -2379,7 +2380,7 @@ namespace WizardAddin
                     outputData = ms1.ToArray();
                     outputDataLength = ms1.Length;
                     Microsoft.Office.Interop.Excel.Shape retSh = null;
-                    WizardAddin.Wizard2004.ExcelData excelData = new WizardAddin.Wizard2004.ExcelData(((IChartPolicyBase)initChart.result.chartPolicy).ExcelDataSourceName,
+                    Wizard2004.ExcelData excelData = new Wizard2004.ExcelData(((IChartPolicyBase)initChart.result.chartPolicy).ExcelDataSourceName,
                                                           ((IChartPolicyBase)initChart.result.chartPolicy).ExcelDataSourceRange,
                                                           ((IChartPolicyBase)initChart.result.chartPolicy).ExcelDataSourceRangeGUID,
                                                           ((IChartPolicyBase)initChart.result.chartPolicy).ExcelDataSourceRangeTime,
@@ -2425,18 +2426,18 @@ namespace WizardAddin
             ChartShape = null;
             ParentWindow = null;
             chartForm = null;
-            WizardAddin.Wizard2004.Session.GanttChartPolicy = null;
-            WizardAddin.Wizard2004.Session.ChartPolicy = null;
+            Wizard2004.Session.GanttChartPolicy = null;
+            Wizard2004.Session.ChartPolicy = null;
         }
 
         public void GetChartLocationOnScreeen(ref int Top, ref int Left, ref int Width, ref int Height)
         {
             int LOGPIXELSX = 88;
             int LOGPIXELSY = 90;
-            System.IntPtr tempDC = WizardAddin.Wizard2004.Win32.GetDC((IntPtr)0);
-            long xInchScreen = WizardAddin.Wizard2004.Win32.GetDeviceCaps(tempDC, LOGPIXELSX);
-            long yInchScreen = WizardAddin.Wizard2004.Win32.GetDeviceCaps(tempDC, LOGPIXELSY);
-            WizardAddin.Wizard2004.Win32.ReleaseDC((IntPtr)0, tempDC);
+            System.IntPtr tempDC = Wizard2004.Win32.GetDC((IntPtr)0);
+            long xInchScreen = Wizard2004.Win32.GetDeviceCaps(tempDC, LOGPIXELSX);
+            long yInchScreen = Wizard2004.Win32.GetDeviceCaps(tempDC, LOGPIXELSY);
+            Wizard2004.Win32.ReleaseDC((IntPtr)0, tempDC);
             double scale = ParentWindow.Zoom;
             double PointsOnInch = 72;
             try
@@ -2459,14 +2460,14 @@ namespace WizardAddin
         private void getChartFormSize(ref int Top, ref int Left, ref int Width, ref int Height,
                                       ref int controlTop, ref int controlLeft, ref int controlWidth, ref int controlHeight)
         {
-            WizardAddin.Wizard2004.Win32.RECT rct;
+            Wizard2004.Win32.RECT rct;
             int scaleFactor = chartForm.Padding.All;
             int x = 0;
             int y = 0;
             int winH = 0;
             int winW = 0;
             GetChartLocationOnScreeen(ref y, ref x, ref winW, ref winH);
-            WizardAddin.Wizard2004.Win32.GetWindowRect(chartForm.ParentHWND, out rct);
+            Wizard2004.Win32.GetWindowRect(chartForm.ParentHWND, out rct);
             controlWidth = winW;
             controlHeight = winH;
             // When the padded form would stick out past the parent window, it is clamped to the
@@ -2516,14 +2517,14 @@ namespace WizardAddin
 
         public bool WindowEnumProc(IntPtr hwnd, int lParam)
         {
-            WizardAddin.Wizard2004.Win32.RECT rct;
+            Wizard2004.Win32.RECT rct;
             StringBuilder subClassName = new StringBuilder(256);
-            WizardAddin.Wizard2004.Win32.GetClassName(hwnd, subClassName, 256);
+            Wizard2004.Win32.GetClassName(hwnd, subClassName, 256);
             if (subClassName.ToString().ToUpper() != this.SubClassedWindowClassName)
             {
                 return true;
             }
-            WizardAddin.Wizard2004.Win32.GetWindowRect(hwnd, out rct);
+            Wizard2004.Win32.GetWindowRect(hwnd, out rct);
 
             int chartLeft = ParentWindow.PointsToScreenPixelsX((int)ParentShape.Left);
             int chartRight = ParentWindow.PointsToScreenPixelsX((int)(ParentShape.Left + ParentShape.Width));
@@ -2589,10 +2590,10 @@ namespace WizardAddin
                     {
                         return true;
                     }
-                    WizardAddin.Wizard2004.Win32.POINT pt;
+                    Wizard2004.Win32.POINT pt;
                     pt.x = Left;
                     pt.y = Top;
-                    WizardAddin.Wizard2004.Win32.ScreenToClient(chartForm.ParentHWND, ref pt);
+                    Wizard2004.Win32.ScreenToClient(chartForm.ParentHWND, ref pt);
                     chartForm.Location = new System.Drawing.Point(pt.x, pt.y);
                     chartForm.Width = Width;
                     chartForm.Height = Height;
@@ -2940,7 +2941,7 @@ namespace WizardAddin
             {
                 try
                 {
-                    string instFile = WizardAddin.Wizard2004.Settings.Current.InstallationPath + "dotNetFx40_Full_setup.exe";
+                    string instFile = Wizard2004.Settings.Current.InstallationPath + "dotNetFx40_Full_setup.exe";
                     SYROREL.Utils.Debugging.Logger.LogInfo("Net4install", instFile);
                     System.Diagnostics.Process.Start(instFile);
                 }
@@ -3113,7 +3114,7 @@ namespace WizardAddin
                     {
                         // InputBox type 8 asks for a cell reference and returns a Range;
                         // cancelling gives a non-Range value, which leaves r null.
-                        selRange = ((_Application)Globals.MainExcelAddIn.apEx).InputBox(WizardAddin.Wizard2004.Resources.Select_Range, WizardAddin.Wizard2004.Resources.Chart_Data, mr.Rng.get_AddressLocal(System.Type.Missing, System.Type.Missing, XlReferenceStyle.xlA1, System.Type.Missing, System.Type.Missing), System.Type.Missing, System.Type.Missing, System.Type.Missing, System.Type.Missing, 8);
+                        selRange = ((_Application)Globals.MainExcelAddIn.apEx).InputBox(Wizard2004.Resources.Select_Range, Wizard2004.Resources.Chart_Data, mr.Rng.get_AddressLocal(System.Type.Missing, System.Type.Missing, XlReferenceStyle.xlA1, System.Type.Missing, System.Type.Missing), System.Type.Missing, System.Type.Missing, System.Type.Missing, System.Type.Missing, 8);
                     }
                     catch
                     {
@@ -3134,7 +3135,7 @@ namespace WizardAddin
                     object oRange = null;
                     try
                     {
-                        oRange = ((_Application)Globals.MainExcelAddIn.apEx).InputBox(WizardAddin.Wizard2004.Resources.Select_Up_Left_Cell, WizardAddin.Wizard2004.Resources.Chart_Data, "A1", System.Type.Missing, System.Type.Missing, System.Type.Missing, System.Type.Missing, 8);
+                        oRange = ((_Application)Globals.MainExcelAddIn.apEx).InputBox(Wizard2004.Resources.Select_Up_Left_Cell, Wizard2004.Resources.Chart_Data, "A1", System.Type.Missing, System.Type.Missing, System.Type.Missing, System.Type.Missing, 8);
                     }
                     catch
                     {
@@ -3146,10 +3147,10 @@ namespace WizardAddin
                             Microsoft.Office.Interop.Excel.Range r1 = (Microsoft.Office.Interop.Excel.Range)oRange;
                             if (r1.Cells.Count < 1)
                             {
-                                MessageBox.Show(WizardAddin.Wizard2004.Resources.Please_select_a_valid_range, WizardAddin.Wizard2004.Resources.Priravio_Graphics);
+                                MessageBox.Show(Wizard2004.Resources.Please_select_a_valid_range, Wizard2004.Resources.Priravio_Graphics);
                                 return false;
                             }
-                            WizardAddin.Wizard2004.DataCell[,] arr = WizardAddin.Wizard2004.Session.ChartPolicy.ChartDataArray.Data;
+                            Wizard2004.DataCell[,] arr = Wizard2004.Session.ChartPolicy.ChartDataArray.Data;
                             // rows is the last row index, not the count, so the bottom row of
                             // chart data is not written to the sheet. cols is the full column
                             // count.
@@ -3163,7 +3164,7 @@ namespace WizardAddin
                             {
                                 for (int j = 0; j < cols; j++)
                                 {
-                                    WizardAddin.Wizard2004.DataCell celldata = arr[i, j];
+                                    Wizard2004.DataCell celldata = arr[i, j];
                                     if (celldata == null)
                                     {
                                         continue;
@@ -3201,7 +3202,7 @@ namespace WizardAddin
                                             {
                                                 formulasMessageShown = true;
                                                 System.Windows.Forms.MessageBox.Show(
-                                                    WizardAddin.Wizard2004.Resources.Starting_cell_is_not_A1, WizardAddin.Wizard2004.Resources.Insert_Priravio_Graphics_formulas, MessageBoxButtons.OK);
+                                                    Wizard2004.Resources.Starting_cell_is_not_A1, Wizard2004.Resources.Insert_Priravio_Graphics_formulas, MessageBoxButtons.OK);
                                             }
                                             if (celldata.Value != null && celldata.Value.ToString().Length > 0)
                                             {
@@ -3255,18 +3256,18 @@ namespace WizardAddin
 
                     WB = GetWorkbookOnName(OriginalBook);
                     SlideWB = GetWorkbookOnName(PresentationWB);
-                    ((IChartPolicyBase)WizardAddin.Wizard2004.Session.ChartPolicy).ExcelDataSourceName = OriginalBook;
-                    ((IChartPolicyBase)WizardAddin.Wizard2004.Session.ChartPolicy).ExcelDataSourceRange = mr.RangeName;
-                    ((IChartPolicyBase)WizardAddin.Wizard2004.Session.ChartPolicy).ExcelDataSourceRangeGUID = mr.RangeGuid;
-                    ((IChartPolicyBase)WizardAddin.Wizard2004.Session.ChartPolicy).ExcelDataSourceRangeTime = mr.UpdatedTime.ToString();
-                    ((IChartPolicyBase)WizardAddin.Wizard2004.Session.ChartPolicy).ExcelDataSourceRangeAddress = mr.Rng.get_Address(Missing.Value, Missing.Value, XlReferenceStyle.xlA1, Missing.Value, Missing.Value);
+                    ((IChartPolicyBase)Wizard2004.Session.ChartPolicy).ExcelDataSourceName = OriginalBook;
+                    ((IChartPolicyBase)Wizard2004.Session.ChartPolicy).ExcelDataSourceRange = mr.RangeName;
+                    ((IChartPolicyBase)Wizard2004.Session.ChartPolicy).ExcelDataSourceRangeGUID = mr.RangeGuid;
+                    ((IChartPolicyBase)Wizard2004.Session.ChartPolicy).ExcelDataSourceRangeTime = mr.UpdatedTime.ToString();
+                    ((IChartPolicyBase)Wizard2004.Session.ChartPolicy).ExcelDataSourceRangeAddress = mr.Rng.get_Address(Missing.Value, Missing.Value, XlReferenceStyle.xlA1, Missing.Value, Missing.Value);
 
-                    WizardAddin.Wizard2004.Session.ChartPolicy.ChartDataArray = LinkToExcel.MergeAreasIntoArray(r, WB, WizardAddin.Wizard2004.Session.ChartPolicy.TransposeData, false);
-                    WizardAddin.Wizard2004.Session.ChartPolicy.ExcelMultiAreaRange = r.Areas.Count > 1;
-                    WizardAddin.Wizard2004.Session.ChartPolicy.UpdateSpreadSheet();
-                    WizardAddin.Wizard2004.Session.ChartPolicy.UpdateChartObjectsFromSpreadSheet();
-                    WizardAddin.Wizard2004.Session.ChartPolicy.UpdateChartObjects();
-                    ((IChartPolicyBase)WizardAddin.Wizard2004.Session.ChartPolicy).RecalculateChart();
+                    Wizard2004.Session.ChartPolicy.ChartDataArray = LinkToExcel.MergeAreasIntoArray(r, WB, Wizard2004.Session.ChartPolicy.TransposeData, false);
+                    Wizard2004.Session.ChartPolicy.ExcelMultiAreaRange = r.Areas.Count > 1;
+                    Wizard2004.Session.ChartPolicy.UpdateSpreadSheet();
+                    Wizard2004.Session.ChartPolicy.UpdateChartObjectsFromSpreadSheet();
+                    Wizard2004.Session.ChartPolicy.UpdateChartObjects();
+                    ((IChartPolicyBase)Wizard2004.Session.ChartPolicy).RecalculateChart();
                     // The editor is closed and reopened against the new range so the shape, alt
                     // text and range border all reflect the new link.
                     chartForm.SaveAndClose();
@@ -3316,7 +3317,7 @@ namespace WizardAddin
             }
         }
 
-        public static WizardAddin.Wizard2004.ExcelData getExcelDataFromShape(Microsoft.Office.Interop.Excel.Shape sh)
+        public static Wizard2004.ExcelData getExcelDataFromShape(Microsoft.Office.Interop.Excel.Shape sh)
         {
             StringBuilder altTextSB = new StringBuilder();
             StringBuilder tagsSB = new StringBuilder();
@@ -3641,9 +3642,9 @@ namespace WizardAddin
                 byte[] metafilebytes = new byte[1];
                 copyChartProperties(src, chart);
 
-                bool retval = WizardAddin.Wizard2004.SaveUpdate.UpdateChart(chart, out outputDataLength, out outputData, out metafileLength, out metafilebytes, new WizardAddin.Wizard2004.SaveChartAsXMLDelegate(ChartFactory.ChartXmlConverter.WriteChart), false);
+                bool retval = Wizard2004.SaveUpdate.UpdateChart(chart, out outputDataLength, out outputData, out metafileLength, out metafilebytes, new Wizard2004.SaveChartAsXMLDelegate(ChartFactory.ChartXmlConverter.WriteChart), false);
 
-                excelData = new WizardAddin.Wizard2004.ExcelData(((IChartPolicyBase)chart).ExcelDataSourceName,
+                excelData = new Wizard2004.ExcelData(((IChartPolicyBase)chart).ExcelDataSourceName,
                                                           ((IChartPolicyBase)chart).ExcelDataSourceRange,
                                                           ((IChartPolicyBase)chart).ExcelDataSourceRangeGUID,
                                                           ((IChartPolicyBase)chart).ExcelDataSourceRangeTime,
@@ -3657,7 +3658,7 @@ namespace WizardAddin
             }
             catch (Exception exp)
             {
-                WizardAddin.Wizard2004.Shell.Logger.LogError("Update Chart", exp);
+                Wizard2004.Shell.Logger.LogError("Update Chart", exp);
                 return false;
             }
         }

@@ -9,6 +9,8 @@ using Microsoft.Office.Interop.Excel;
 
 using Wizard2004;
 using SYROREL.Utils.Debugging;
+using DebugControl = SYROREL.Utils.Debugging.DebugControl;
+using Font = System.Drawing.Font;
 
 namespace WizardAddin
 {
@@ -406,7 +408,7 @@ namespace WizardAddin
 
 			// Pen widths come in the chart's units and are converted before they become the Office
 			// line weight.
-			sh.Line.Weight = Conv.HiMetricsToPixel(p.Width);
+			sh.Line.Weight = Wizard2004.Conv.HiMetricsToPixel(p.Width);
 			sh.Line.ForeColor.RGB = Color.FromArgb(0, p.Color.B, p.Color.G, p.Color.R).ToArgb();
 
 			DashStyle ds = p.DashStyle;

@@ -6,16 +6,12 @@ using Microsoft.Office.Interop.Excel;
 using System.Reflection;
 using System.Threading;
 using System.Runtime.InteropServices;
-using Wizard2004.Data;
 using Wizard2004;
-using ChartCtrl;
 using System.Drawing;
 using Microsoft.Win32;
 using DevExpress.Utils;
-using Wizard2004.Navigation;
 using SYROREL.Utils.Debugging;
 using SYROREL.Utils;
-using SYROREL.Utils.Win32;
 using System.Globalization;
 using SecurityLibrary;
 using Excel = Microsoft.Office.Interop.Excel;
@@ -146,7 +142,7 @@ namespace WizardAddin
             return false; // found what we want, no need to carry on searching
         }
 
-        public void TrySubclassSheetWindow(Range sht)
+        public void TrySubclassSheetWindow(Range sht = null)
         {
             var selectedWs = (Worksheet)apEx.ActiveSheet;
             if (selectedWs == null) { return; }

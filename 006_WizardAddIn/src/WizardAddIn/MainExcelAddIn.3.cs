@@ -9,7 +9,6 @@ using System.Security.Permissions;
 using System.Threading;
 using Wizard2004;
 using WizardAddin;
-using WizardAddin.OfficeTools;
 using DevExpress.XtraBars;
 using System.Windows.Forms;
 using Microsoft.VisualStudio.Tools.Applications.Runtime;

@@ -9,13 +9,11 @@ using Microsoft.Office.Core;
 using System.IO;
 using SYROREL.Utils;
 using Wizard2004;
-using WizardAddin.Environment;
-using SYROREL.Utils.Debugging.PerformanceMonitor;
 using Wizard2004.TaskPane.BarsSeries;
-using Wizard2004.Deck;
 using System.Drawing;
 using Wizard2004.TaskPane.Chart;
 using System.Reflection;
+using DebugControl = SYROREL.Utils.Debugging.DebugControl;
 
 namespace WizardAddin
 {
@@ -344,7 +342,7 @@ namespace WizardAddin
             catch { }
         }
 
-        public void CloseAllTaskPanes(Excel.Window chartEditorWindow, bool onStart = false)
+        public void CloseAllTaskPanes(Excel.Window chartEditorWindow = null, bool onStart = false)
         {
             List<string> toRemove = new List<string>();
 

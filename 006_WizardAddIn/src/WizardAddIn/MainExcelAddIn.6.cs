@@ -16,20 +16,16 @@ using Microsoft.Office.Tools;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using Excel = Microsoft.Office.Interop.Excel;
-using Msxml2;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 
 using Wizard2004;
-using Wizard2004.IPC;
-using SYROREL.Utils.ExceptionUtils;
 using SYROREL.Utils.Debugging;
 
-using KSA.Apps;
-using FormatInterface.Base;
 using System.Management;
 using System.Runtime.Versioning;
+using DebugControl = Wizard2004.DebugControl;
 
 namespace WizardAddin
 {

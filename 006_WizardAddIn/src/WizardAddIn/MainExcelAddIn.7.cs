@@ -21,7 +21,6 @@ using SYROREL.Utils;
 using SYROREL.Utils.Debugging;
 using RenreTra;
 using Wizard2004;
-using SYROREL.Utils.Compatibility;
 
 namespace WizardAddin
 {   
@@ -55,33 +54,33 @@ namespace WizardAddin
                         // An ungrouped chart also carries the "mkkoexcel" marker, so this narrower
                         // check must come inside the outer one; the two flags are always set to
                         // opposite values here.
-                        if (shape.AlternativeText.Contains("UngroupedMekkoChart"))
+                        if (shape.AlternativeText.Contains("UngroupedPriravioChart"))
                         {
-                            MekkoChartSelected = Office.MsoTriState.msoFalse;
-                            UngroupedMekkoChartSelected = Office.MsoTriState.msoTrue;
+                            PriravioChartSelected = Office.MsoTriState.msoFalse;
+                            UngroupedPriravioChartSelected = Office.MsoTriState.msoTrue;
                         }
                         else
                         {
-                            MekkoChartSelected = Office.MsoTriState.msoTrue;
-                            UngroupedMekkoChartSelected = Office.MsoTriState.msoFalse;
+                            PriravioChartSelected = Office.MsoTriState.msoTrue;
+                            UngroupedPriravioChartSelected = Office.MsoTriState.msoFalse;
                         }
                     }
                     else
                     {
-                        MekkoChartSelected = Office.MsoTriState.msoFalse;
-                        UngroupedMekkoChartSelected = Office.MsoTriState.msoFalse;
+                        PriravioChartSelected = Office.MsoTriState.msoFalse;
+                        UngroupedPriravioChartSelected = Office.MsoTriState.msoFalse;
                     }
                 }
                 else
                 {
-                    MekkoChartSelected = Office.MsoTriState.msoFalse;
-                    UngroupedMekkoChartSelected = Office.MsoTriState.msoFalse;
+                    PriravioChartSelected = Office.MsoTriState.msoFalse;
+                    UngroupedPriravioChartSelected = Office.MsoTriState.msoFalse;
                 }
             }
             else
             {
-                MekkoChartSelected = Office.MsoTriState.msoFalse;
-                UngroupedMekkoChartSelected = Office.MsoTriState.msoFalse;
+                PriravioChartSelected = Office.MsoTriState.msoFalse;
+                UngroupedPriravioChartSelected = Office.MsoTriState.msoFalse;
             }
         }
 
@@ -131,7 +130,7 @@ namespace WizardAddin
                 // The destination is stored as the word "PowerPoint" or "Excel", which
                 // LoadLayoutExcelAddIn compares without regard to case.
                 writer.WriteAttributeString("ChartDestination", Globals.MainExcelAddIn.PlaceChartInPP ? "PowerPoint" : "Excel");
-                writer.WriteAttributeString("AddInEnabled", MekkoOn.ToString());
+                writer.WriteAttributeString("AddInEnabled", PriravioOn.ToString());
                 writer.WriteEndElement();
 
                 // Finally write the root end element.
@@ -189,7 +188,7 @@ namespace WizardAddin
                     string pptDestination = it.Current.Get("ChartDestination", "POWERPOINT").ToUpper();
                     Globals.MainExcelAddIn.PlaceChartInPP = (pptDestination == "POWERPOINT");
                     // A missing AddInEnabled attribute leaves the add-in switched on.
-                    MekkoOn = it.Current.Get<bool>("AddInEnabled",true);
+                    PriravioOn = it.Current.Get<bool>("AddInEnabled",true);
                 }
             }
 
@@ -205,7 +204,7 @@ namespace WizardAddin
         /// <returns>Returns 0 on success, 1 if range is not a valid Mekko range, 2 if the PowerPoint add-in is not available.</returns>
         public int CreateChartInPowerPoint(string chartType, MSExcel.Range range)
         {
-            MekkoRange mekkoRange = MekkoRange.CreateMekkoRange(range);
+            PriravioRange mekkoRange = PriravioRange.CreatePriravioRange(range);
             if (mekkoRange == null)
             {
                 return 1;
@@ -216,7 +215,7 @@ namespace WizardAddin
             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
             bool ignored = false;
-            dynamic PPMekkoAddIn = PowerPointConnector.getPPMekkoAddIn(true, out ignored);
+            dynamic PPMekkoAddIn = PowerPointConnector.getPPPriravioAddIn(true, out ignored);
 
             bool isPPWellInstalled = false;
             // Return code 2 covers both a missing PowerPoint add-in and one the connector reports
@@ -290,7 +289,7 @@ namespace WizardAddin
             this.flgClosePrs = true;
             // This caps how many ranges are tracked.
             this.MAX_NUMBER_OF_RANGES = 5000;
-            this.MekkoOn = true;
+            this.PriravioOn = true;
             this.LinkedRanges = new System.Collections.Generic.SortedDictionary<string, Wizard2004.ExcelData>();
             this.pointsPerInch = 72.0;
             this.CommunicationObject = new WizardAddin.ExcelAddInUtilities();

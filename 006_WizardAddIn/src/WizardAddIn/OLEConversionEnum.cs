@@ -1,11 +1,9 @@
 using System.Windows.Forms;
-using C = ChartWizard;
 using AIU = WizardAddin;
 using VSTO2010 = Microsoft.Office.Interop.Excel;
 using O = Microsoft.Office.Interop.Outlook;
 
 using Wizard2004;
-using PriravioUI;
 using RenreTra;
 using System.Runtime.InteropServices;
 

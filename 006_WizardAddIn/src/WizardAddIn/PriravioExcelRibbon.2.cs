@@ -7,14 +7,10 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using System.IO;
 using SYROREL.Utils.Debugging;
-using static WizardAddIn.DirtyRangesCalculation;
-using WpfAppDocking;
 using SYROREL.Utils;
-using ChartWizardColor;
 using System.Reflection;
 using Wizard2004.Properties;
 using WizardAddIn.Properties;
-using WizardAddIn.ModelObjects;
 
 namespace WizardAddin
 {

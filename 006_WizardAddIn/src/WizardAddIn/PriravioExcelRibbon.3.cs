@@ -15,6 +15,7 @@ using Microsoft.VisualBasic;
 using SYROREL.Utils;
 using Microsoft.Office.Core;
 using System.Xml;
+using Debugging = SYROREL.Utils.Debugging;
 
 namespace WizardAddin
 {

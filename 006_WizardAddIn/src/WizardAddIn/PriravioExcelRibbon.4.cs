@@ -6,12 +6,10 @@ namespace WizardAddin
     using System.Windows.Forms;
     using Excel = Microsoft.Office.Interop.Excel;
     using SYROREL.Utils.Debugging;
-    using SYROREL.Utils.Application;
     using Microsoft.Office.Core;
     using Office = Microsoft.Office.Core;
     using Microsoft.VisualBasic;
     using Wizard2004;
-    using WizardAddin.Resources;
     using System.Windows;
     using System.Linq;
 

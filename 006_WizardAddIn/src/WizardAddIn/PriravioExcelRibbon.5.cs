@@ -1,7 +1,6 @@
 using Microsoft.Office.Core;
 using Wizard2004;
 using System.Drawing;
-using PriravioUI;
 using WizardAddin;
 using System.Linq;
 using System.Xml.Linq;

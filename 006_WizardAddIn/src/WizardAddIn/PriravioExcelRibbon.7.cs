@@ -5,13 +5,10 @@ using System.Linq;
 using Wizard2004;
 
 using Microsoft.Office.Core;
-using FentaRo;
 using System.Resources;
-using SYROREL.Utils.Security;
 using SYROREL.Utils.Debugging;
 using System.Windows.Forms;
 
-using Wizard2004.Interfaces;
 using Microsoft.Office.Tools;
 using System.Runtime.CompilerServices;
 using Microsoft.Office.Tools.Ribbon;

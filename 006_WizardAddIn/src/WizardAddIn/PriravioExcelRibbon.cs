@@ -13,13 +13,10 @@ using System.Xml;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using SYROREL.Utils.Debugging;
-using WizardAddIn.Gartelin.PPConnector;
 
 using Wizard2004;
-using PriravioUI;
 using Microsoft.Win32;
 using System.Globalization;
-using WizardAddin.Utils.Common;
 
 using Office = Microsoft.Office.Core;
 using Excel = Microsoft.Office.Interop.Excel;

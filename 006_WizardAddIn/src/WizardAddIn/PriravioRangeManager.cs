@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using SYROREL.Utils.Debugging;
 using Wizard2004;
+using DebugControl = SYROREL.Utils.Debugging.DebugControl;
 
 namespace WizardAddin
 {

@@ -8,6 +8,8 @@ namespace WizardAddin
     /// </summary>
     public class ThreadEntry
     {
+        public delegate void ExecuteMethodDelegate(InvokeCommandDelegateParams method, IRibbonControl control, params object[] prms);
+
         public static void ExecuteMethod(InvokeCommandDelegate method, IRibbonControl control)
         {
             // Needs txtCtl to have a window handle, or BeginInvoke throws.
