@@ -747,7 +747,7 @@ namespace Wizard2004
                         if (chartPolicy != null)
                         {
                             // Get the version
-                            Assembly assembly = Assembly.GetAssembly(typeof(AboutMekkoDialog));
+                            Assembly assembly = Assembly.GetAssembly(typeof(AboutPriravioDialog));
                             System.Version productVersion = assembly.GetName().Version;
 
                             System.Version productUsedAtChartCreation = null;
@@ -1531,7 +1531,7 @@ namespace Wizard2004
             Logger.LogInfo("lLanguageId", lLanguageId.ToString());
             Logger.LogInfo("FullName", FullName);
             StringBuilder strVersion = new StringBuilder();
-            strVersion.Append(Assembly.GetAssembly(typeof(AboutMekkoDialog)).GetName().Version.ToString());
+            strVersion.Append(Assembly.GetAssembly(typeof(AboutPriravioDialog)).GetName().Version.ToString());
             Logger.LogInfo("DLL Version", strVersion.ToString());
         }
 

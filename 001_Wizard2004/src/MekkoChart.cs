@@ -253,7 +253,7 @@ namespace Wizard2004
 			Logger.LogInfo("ChartPolicyFactory, _gVerPPT", powerpointVersion);
 			Logger.LogInfo("ChartPolicyFactory + _gLang", lLanguageID.ToString());
 			Logger.LogInfo("ChartPolicyFactory, _gsUser, _gsDomain", fullName);
-			Logger.LogInfo("WizardVersion", new StringBuilder(Assembly.GetAssembly(typeof(AboutMekkoDialog)).GetName().Version.ToString()).ToString());
+			Logger.LogInfo("WizardVersion", new StringBuilder(Assembly.GetAssembly(typeof(AboutPriravioDialog)).GetName().Version.ToString()).ToString());
 		}
 
 		/// <summary>

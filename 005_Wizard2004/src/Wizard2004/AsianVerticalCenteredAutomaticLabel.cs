@@ -76,7 +76,7 @@ namespace Wizard2004
             acl.stringAlignment = this.stringAlignment;
             // The fitter is built around the new label, so it works on the clone and not the
             // source.
-            acl.labelFitter = new Wizard2008.FittingCenteredAutomaticLabel(acl);
+            acl.labelFitter = new HorizLeftVertCenter(acl);
             acl.isMovable = this.isMovable;
             return acl;
         }

@@ -64,7 +64,7 @@ namespace Wizard2004
             avml.cjkvFamily = this.cjkvFamily;
             // The fitter is assigned to this label, not to avml, so the returned clone keeps
             // whatever fitter its constructor gives it.
-            this.labelFitter = new Wizard2008.FittingManualLabel(this);
+            this.labelFitter = new ManualHorizLeftVertCenter(this);
 
             return avml;
         }

@@ -77,7 +77,7 @@ namespace Wizard2004
             apl.stringAlignment = this.stringAlignment;
             // The fitter is bound to the new label; it uses the centered fitter type even though
             // this is a placed label.
-            apl.labelFitter = new Wizard2008.FittingCenteredAutomaticLabel(apl);
+            apl.labelFitter = new HorizLeftVertCenter(apl);
             apl.isMovable = this.isMovable;
             return apl;
         }

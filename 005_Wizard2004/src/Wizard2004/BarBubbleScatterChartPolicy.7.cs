@@ -6,9 +6,6 @@ using Wizard2004;
 
 namespace Wizard2004
 {
-    using Session = WizCore.Engine.WizCore.Session;
-    using Settings = WizCore.Engine.WizCore.Settings;
-    using Shell = WizShell.Implementation.WizShell.Shell;
 
     public abstract partial class BarBubbleScatterChartPolicy
          : ChartPolicy,

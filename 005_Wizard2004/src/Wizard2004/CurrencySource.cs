@@ -1,3 +1,4 @@
+using static Wizard2004.NumberFormat;
 namespace Wizard2004
 {
 
@@ -6,6 +7,14 @@ namespace Wizard2004
     /// </summary>
     public class CurrencySource : Source<Currency>
     {
+        /// <summary>
+        /// The currencies the program knows (NumberFormat.DefaultCurrencies).
+        /// </summary>
+        public CurrencySource()
+            : base(System.Linq.Enumerable.Cast<Currency>(DefaultCurrencies.GetCurrencies()))
+        {
+        }
+
         /// <summary>
         /// Creates a new item with the input name.
         /// </summary>

@@ -8,6 +8,11 @@ namespace Wizard2004
     {
         ManualLabel label;
 
+        internal ManualHorizLeftVertCenter(ManualLabel l)
+        {
+            label = l;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool DoFit(Graphics g, float extent)
         {

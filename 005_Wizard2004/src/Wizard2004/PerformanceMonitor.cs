@@ -271,6 +271,13 @@ namespace Wizard2004
 
         private partial class TimedWatch
         {
+        	public TimedWatch(string key, string description, Watch watch)
+        	{
+        		Key = key;
+        		Description = description;
+        		Watch1 = watch;
+        	}
+
             public string Key;
             public string Description;
             public Watch Watch1;

@@ -1,3 +1,4 @@
+using static Wizard2004.NumberFormat;
 namespace Wizard2004
 {
     using System.Collections;

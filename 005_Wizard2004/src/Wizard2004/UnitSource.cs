@@ -1,3 +1,4 @@
+using static Wizard2004.NumberFormat;
 namespace Wizard2004
 {
 
@@ -6,6 +7,14 @@ namespace Wizard2004
     /// </summary>
     public class UnitSource : Source<Unit>
     {
+        /// <summary>
+        /// The units the program knows (NumberFormat.DefaultUnits).
+        /// </summary>
+        public UnitSource()
+            : base(System.Linq.Enumerable.Cast<Unit>(DefaultUnits.GetUnits()))
+        {
+        }
+
         /// <summary>
         /// Creates a new item with the input name.
         /// </summary>

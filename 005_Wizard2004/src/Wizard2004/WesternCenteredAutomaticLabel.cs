@@ -85,7 +85,7 @@ namespace Wizard2004
             aux.Selected = this.selected;
             aux.stringAlignment = this.stringAlignment;
             // The fitter is built for the clone itself and is not copied from the source label.
-            aux.labelFitter = new AutomaticLabelFitter(aux);
+            aux.labelFitter = new HorizLeftVertCenter(aux);
             aux.isMovable = this.isMovable;
             return aux;
         }

@@ -72,7 +72,7 @@ namespace Wizard2004
             aux.nonCJKVFamily = this.nonCJKVFamily;
             aux.cjkvFamily = this.cjkvFamily;
             // This assigns a new ManualLabelFitter to this label, not to the clone.
-            this.labelFitter = new ManualLabelFitter(this);
+            this.labelFitter = new ManualHorizLeftVertCenter(this);
             return aux;
         }
     }

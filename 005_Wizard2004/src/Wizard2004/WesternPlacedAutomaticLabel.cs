@@ -98,7 +98,7 @@ namespace Wizard2004
             aux.stringAlignment = this.stringAlignment;
             // A new fitter is bound to the clone, so fitting the clone never uses the source's
             // fitter.
-            aux.labelFitter = new AutomaticLabelFitter(aux);
+            aux.labelFitter = new HorizLeftVertCenter(aux);
             aux.isMovable = this.isMovable;
             return aux;
 
