@@ -403,7 +403,7 @@ namespace Wizard2004 {
 				// The loop runs on after a null axis without resetting the break, so a hit on an
 				// earlier axis is kept; hitAxis is the last non-null axis visited, which is the
 				// axis that owns the break when the loop exits on a hit.
-				foreach (var axis in HTPRs6HHps) {
+				foreach (var axis in linearAxesList) {
 					if (axis != null) {
 						hitAxis = axis;
 						aBreak = axis.AxisBreaks.GetBreakByHitPoint(pt);

@@ -206,8 +206,8 @@ namespace Wizard2004
         protected void RefreshAxesList()
         {
             // Clearing both lists forces the next LinearAxes access to rebuild them.
-            HMuRhnHx7v = null;
-            HTPRs6HHps = null;
+            axesList = null;
+            linearAxesList = null;
         }
 
         protected List<LinearAxis> LinearAxes
@@ -215,9 +215,9 @@ namespace Wizard2004
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                if (HTPRs6HHps == null)
+                if (linearAxesList == null)
                     BuildAxesLists();
-                return HTPRs6HHps;
+                return linearAxesList;
             }
         }
 
@@ -229,33 +229,33 @@ namespace Wizard2004
                 // Always rebuilds, unlike LinearAxes, so the result reflects the current axes on
                 // every access.
                 BuildAxesLists();
-                return HMuRhnHx7v;
+                return axesList;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void BuildAxesLists()
         {
-            HMuRhnHx7v = new List<Axis>();
-            HTPRs6HHps = new List<LinearAxis>();
+            axesList = new List<Axis>();
+            linearAxesList = new List<LinearAxis>();
             if (this is ILinearYAxis)
             {
                 // Y axis is added unconditionally here and may be null; callers iterating these
                 // lists skip null entries.
-                HMuRhnHx7v.Add((this as ILinearYAxis).YAxis);
-                HTPRs6HHps.Add((this as ILinearYAxis).YAxis);
+                axesList.Add((this as ILinearYAxis).YAxis);
+                linearAxesList.Add((this as ILinearYAxis).YAxis);
             }
             if (this is ILinearXAxis && (this as ILinearXAxis).XAxis != null)
             {
-                HMuRhnHx7v.Add((this as ILinearXAxis).XAxis);
-                HTPRs6HHps.Add((this as ILinearXAxis).XAxis);
+                axesList.Add((this as ILinearXAxis).XAxis);
+                linearAxesList.Add((this as ILinearXAxis).XAxis);
             }
             if (this is ICategoricalXAxis && (this as ICategoricalXAxis).XAxis != null)
-                HMuRhnHx7v.Add((this as ICategoricalXAxis).XAxis);
+                axesList.Add((this as ICategoricalXAxis).XAxis);
             if (this is ILinearY2Axis)
             {
-                HMuRhnHx7v.Add((this as ILinearY2Axis).Y2Axis);
-                HTPRs6HHps.Add((this as ILinearY2Axis).Y2Axis);
+                axesList.Add((this as ILinearY2Axis).Y2Axis);
+                linearAxesList.Add((this as ILinearY2Axis).Y2Axis);
             }
         }
 
