@@ -119,7 +119,10 @@ namespace Wizard2004
 		Light = 1,
 		Medium = 2,
 		Dark = 3,
-		Pale = 4
+		Pale = 4,
+		// Kinds of a palette colour read from the settings: a grey, or a colour.
+		GREY = 5,
+		COLOR = 6
 	}
 
 	public enum CompareTypeEnum
