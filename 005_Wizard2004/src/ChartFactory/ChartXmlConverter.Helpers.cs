@@ -199,5 +199,40 @@ namespace ChartFactory
         {
             ExportLabel(name, label);
         }
+
+        /// <summary>
+        /// A draw order's colours as the theme keeps them: order key to colour name.
+        /// </summary>
+        private static System.Collections.Generic.Dictionary<string, string> InitToString(System.Collections.SortedList colors)
+        {
+            var result = new System.Collections.Generic.Dictionary<string, string>();
+            if (colors == null)
+                return result;
+            foreach (System.Collections.DictionaryEntry e in colors)
+            {
+                WizColor color = e.Value as WizColor;
+                result[e.Key.ToString()] = color != null ? color.Name : System.Convert.ToString(e.Value, CultureInfo.InvariantCulture);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Writes a Gantt element's colour as its "..._color" child.
+        /// </summary>
+        private void ColorStylesToXml(WizColor color, string name)
+        {
+            WriteColor(color, name);
+        }
+
+        /// <summary>
+        /// The colour of the node's "..._color" child (as ColorStylesToXml writes it); the given
+        /// colour when there is none.
+        /// </summary>
+        private WizColor ColorStylesFromXml(XPathNavigator node, WizColor defaultColor)
+        {
+            XPathNavigator child = node == null ? null : node.SelectSingleNode("*[substring(local-name(), string-length(local-name()) - 5) = '_color']");
+            WizColor color = child == null ? null : WizColor.CreateFromXML(child);
+            return color ?? defaultColor;
+        }
     }
 }
