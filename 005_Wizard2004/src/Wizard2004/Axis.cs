@@ -9,6 +9,15 @@ namespace Wizard2004 {
     /// </summary>
     [Serializable()]
     public abstract class Axis : ISerializable, ICloneable, ISelectable {
+        /// <summary>
+        /// Where the axis crosses the other one: its start point; a linear axis gives the point of
+        /// value zero.
+        /// </summary>
+        public virtual PointF ZeroPosition
+        {
+            get { return StartPoint; }
+        }
+
         private bool swapSide = false;
         public bool SwapSide {
             get { return swapSide; }

@@ -10,6 +10,12 @@ namespace Wizard2004
     [Serializable()]   
     public abstract class Label : ICloneable 
     {
+        public IDisplayString CurrentDisplayString
+        {
+            get { return currentDisplayString; }
+            set { currentDisplayString = value; }
+        }
+
         // Class to hold label positions.  The derived class will
         // calculate positions.  stringAlignment gives format for drawing string.
         private WizLabel parent;

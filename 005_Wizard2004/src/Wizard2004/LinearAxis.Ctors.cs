@@ -39,5 +39,10 @@ namespace Wizard2004
         {
             this.numberFormat = numberFormat;
         }
+
+        public override PointF ZeroPosition
+        {
+            get { return ZeroZeroPoint; }
+        }
     }
 }
