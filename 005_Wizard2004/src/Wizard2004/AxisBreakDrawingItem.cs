@@ -12,14 +12,14 @@ namespace Wizard2004
         List<PointF> pts_clone;
         float interSlantAxisMarkSlope = (float)0;
         /// <summary>
-        /// All sizes below are divided by AxisBreak.M06MNA0Hdi(), so they scale together; a zero
+        /// All sizes below are divided by AxisBreak.HeightScale, so they scale together; a zero
         /// result there would make every size infinite.
         /// </summary>
-        private static float WaveStep() { return 300f / AxisBreak.M06MNA0Hdi(); }
-        private static float LineOverhang() { return 150f / AxisBreak.M06MNA0Hdi(); }
-        private static float SlantMargin() { return 100f / AxisBreak.M06MNA0Hdi(); }
-        public static float LINE_DISTANCE { get { return 150f / AxisBreak.M06MNA0Hdi();} }
-        public static float WAVE_HEIGHT { get { return 100f / AxisBreak.M06MNA0Hdi();} }
+        private static float WaveStep() { return 300f / AxisBreak.HeightScale; }
+        private static float LineOverhang() { return 150f / AxisBreak.HeightScale; }
+        private static float SlantMargin() { return 100f / AxisBreak.HeightScale; }
+        public static float LINE_DISTANCE { get { return 150f / AxisBreak.HeightScale;} }
+        public static float WAVE_HEIGHT { get { return 100f / AxisBreak.HeightScale;} }
    
 
         public AxisBreakDrawingItem Clone()

@@ -348,12 +348,12 @@ namespace Wizard2004
 
                 if (ffstr == null && label.CurrentDisplayString.IsAllSameAsianFontFamily != null)
 	            {
-					ffstr = (string)label.ff;
+					ffstr = (string)label.CJKVFontFamily;
 	            }
                 // A differing font family only blanks the combo for a placed, non-hidden label
                 // with a non-empty family, so unplaced or hidden labels never clear the shared
                 // font name.
-                if (ffstr != (string)label.ff || label.CurrentDisplayString.IsAllSameAsianFontFamily == null)
+                if (ffstr != (string)label.CJKVFontFamily || label.CurrentDisplayString.IsAllSameAsianFontFamily == null)
 				{
 					if (label.Status != LabelStatusEnum.Unplaced && label.Status != LabelStatusEnum.Hidden &&
 						(string)(label.ff) != string.Empty)

@@ -369,11 +369,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return this.me;
+				return this.useDates;
 			}
 			set
 			{
-				this.me = value;
+				this.useDates = value;
 			}
 		}		
 
@@ -381,11 +381,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return this.mf;
+				return this.dateFormat;
 			}
 			set
 			{
-				this.mf = value;
+				this.dateFormat = value;
 			}
 		}
 		#endregion

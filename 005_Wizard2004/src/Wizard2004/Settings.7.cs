@@ -451,11 +451,11 @@ namespace Wizard2004
 			{
 				// The value is computed once on first read and cached in a nullable field; derived
 				// classes change it by overriding GetMixedLanguageTextAlignment, not this getter.
-				if (this.apeGMDCxds == null)
+				if (this.mixedLanguageTextAlignment == null)
 				{
-					this.apeGMDCxds = GetMixedLanguageTextAlignment();
+					this.mixedLanguageTextAlignment = GetMixedLanguageTextAlignment();
 				}
-				return this.apeGMDCxds.Value;
+				return this.mixedLanguageTextAlignment.Value;
 			}
 		}
 

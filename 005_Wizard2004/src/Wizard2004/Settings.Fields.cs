@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Drawing.Drawing2D;
 using NewGantt;
 using System;
@@ -9,6 +10,11 @@ namespace Wizard2004
 {
     public partial class Settings
     {
+        /// <summary>
+        /// MixedLanguageTextAlignment, computed on first read.
+        /// </summary>
+        private int? mixedLanguageTextAlignment;
+
         /// <summary>
         /// The settings in force, made by InitializeUsing.
         /// </summary>

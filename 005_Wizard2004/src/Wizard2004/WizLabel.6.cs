@@ -166,9 +166,9 @@ namespace Wizard2004
         public bool DoNotDrawTextChangedMarks
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            get { return this.mv; }
+            get { return this.doNotDrawTextChangedMarks; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            set { this.mv = value; }
+            set { this.doNotDrawTextChangedMarks = value; }
         }
         
         #endregion EDIT
