@@ -16,8 +16,8 @@ namespace Wizard2004
 		private GroupBox gbType;
 		private GroupBox gbDateUnit;
 		private CheckBox chbTrend;
-		private Label label1;
-		private Label label2;
+		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.RadioButton rbColumns;
 		private System.Windows.Forms.RadioButton rbRows;
 		private System.Windows.Forms.RadioButton rbAutoFill;

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using DeleteOption2 = Wizard2004.DeleteOption;
 namespace Wizard2004
 {
 	public class DeleteCells2 : Form

@@ -9,10 +9,7 @@ using System.Reflection;
 
 using SYROREL.Charts;
 using SYROREL.Charts.Gantt;
-using SYROREL.Charts.RadarSpider;
-using SYROREL.Data;
-using SYROREL.Data.Labels;
-using SYROREL.DataSets;
+using static Wizard2004.DataSets;
 using SYROREL.Utils.Debugging;
 
 using DevExpress.XtraBars;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Spreadsheet;
 using SYROREL.Utils.Debugging;
-using Priravio.Utils;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.Spreadsheet.Functions;
 using DevExpress.XtraBars;

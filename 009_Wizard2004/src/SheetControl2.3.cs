@@ -4,24 +4,15 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using MG.Report;
 using SYROREL.Utils.Debugging;
 
-using Wizard.Core;
-using PreferenceSet = SYROREL.Utils.Collections.PreferenceSet;
-using StringUtilities = SYROREL.Utils.Text.StringUtilities;
 
 
 using DevExpress.XtraSpreadsheet;
-using MG.UI;
-using Wizard.Core.Sessions;
 using DevExpress.Spreadsheet;
-using Wizard.Core.Derived;
-using Wizard.Core.Derived.GanttChart;
-using Wizard.Core.Derived.SpiderChart;
-using Wizard.Core.Derived.BarChart;
-using Wizard.Core.Derived.Browsers;
 using System.Collections;
+using DeleteOption2 = Wizard2004.DeleteOption;
+using InsertOption2 = Wizard2004.InsertOption;
 
 namespace Wizard2004
 {

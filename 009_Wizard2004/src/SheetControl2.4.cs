@@ -14,7 +14,8 @@ namespace Wizard2004 {
 	using DevExpress.XtraEditors.Repository;
 	using System.Globalization;
 
-	using ActuarialConsole;
+	using Category2 = Wizard2004.Category;
+	using InsertDate2 = Wizard2004.InsertDate;
 
 	public partial class SheetControl2 : UserControl, ISheetControl {
 

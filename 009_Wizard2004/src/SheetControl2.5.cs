@@ -1,20 +1,15 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DevExpress.Data.Filtering;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using DevExpress.XtraSpreadsheet.Model;
 using DevExpress.XtraSpreadsheet.Commands;
 using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraSpreadsheet;
-using DevExpress.XtraSpreadsheet.Layout;
-using DevExpress.XtraSpreadsheet.Menu;
 using DevExpress.XtraBars;
 
 namespace Wizard2004

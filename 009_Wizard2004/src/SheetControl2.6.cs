@@ -1,13 +1,10 @@
 using System;
 using System.Windows.Forms;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet;
 using DevExpress.XtraEditors;
-using DevExpress.Office.Model;
 using DevExpress.LookAndFeel;
-using WizardResourceManager;
  
 
 namespace Wizard2004

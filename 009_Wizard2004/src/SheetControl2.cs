@@ -15,17 +15,8 @@ using System.Globalization;
 using System.Threading;
 using System.Windows;
 using System.Windows.Forms;
-using Wizard2004.Data;
-using Wizard2004.Graph.Shapes;
-using Wizard2004.Priravio;
 using Wizard2004.Properties;
 using Wizard2004.TaskPane;
-using Formulas = Wizard2004.Data.Formulas;
-using FormulaType = Wizard2004.FormulaType;
-using FunctionHelper = Wizard2004.Data.FunctionHelper;
-using StagedConvertor = Wizard2004.StagedConvertor;
-using IExpression = Wizard2004.IExpression;
-using Settings = Wizard2004.Setting.Settings;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 
@@ -118,7 +109,7 @@ namespace Wizard2004
             // The Edit in Excel item is enabled and shown only when the setting is on. Its click
             // handler is attached either way, so the item stays inert unless it is made available
             // elsewhere.
-            if (Setting.Settings.Current.EditInExcelEnabled)
+            if (Settings.Current.EditInExcelEnabled)
             {
                 mnuEditInExcel.Enabled = true;
                 mnuEditInExcel.Visibility = BarItemVisibility.Always;
@@ -130,7 +121,7 @@ namespace Wizard2004
             // control is created, so the menu agrees with the saved option from the start.
             SetFunctionMenu(SystemOptions.FunctionType.ToString());
 
-            DevExtender.DevExExtender.ApplyStyle(this.barAndDockingController1);
+            DevExExtender.ApplyStyle(this.barAndDockingController1);
 
             // The command factory is wrapped rather than replaced outright: the custom factory is
             // handed the control's existing service so it can fall back to it. The order matters,

@@ -317,7 +317,7 @@ namespace Wizard2004
                         buffer.Append(rows[0]["Name"].ToString());
                     }
                 }
-                DevExpress.XtraSpreadsheet.RuntimeUserMessage.DisplayErrorMessage(PriravioUI.SessionUI.MainWindow
+                RuntimeUserMessage.DisplayErrorMessage(SessionUI.MainWindow
                     , string.Format(Resources._0_1_been_selected_more_than_o, 
                                     buffer.ToString(), 
                                     (dups.Count > 1 ? "have" : "has"), 

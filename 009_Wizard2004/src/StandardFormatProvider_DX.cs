@@ -5,14 +5,10 @@ using System.Text;
 using System.Linq;
 using DevExpress.Spreadsheet;
 using System.Globalization;
-using PriravioData;
 using System.Data;
-using Wiz2004;
-using Wizard20042007;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
-using WizardResourceManager;
-using PriravioConfiguration;
+using Category2 = Wizard2004.Category;
 
 namespace Wizard2004
 {
@@ -389,7 +385,7 @@ namespace Wizard2004
                 case Category2.Percentage: return Resources.Percentage;
                 case Category2.Scientific: return Resources.Scientific;
                 case Category2.Fraction: return Resources.Fraction;
-                case Category2.Text: return Resources.Text;
+                case Category2.Text: return Resources.ResourceManager.GetString("Text", Resources.Culture);
                 case Category2.Custom: return Resources.Custom1;
                 // Any category not listed falls back to the General caption.
                 default: return Resources.General;

@@ -1,6 +1,5 @@
 using System;
 using DevExpress.XtraSpreadsheet;
-using WizardResourceManager;
 
 namespace Wizard2004
 {

@@ -1,0 +1,7 @@
+namespace Wizard2004 {
+	public partial class InsertDate {
+		public InsertDate() {
+			InitializeComponent();
+		}
+	}
+}
