@@ -38,6 +38,9 @@ namespace DevExpress.XtraBars
         public BarItemImageOptions ImageOptions { get; }
         public BarItemAppearances ItemAppearance { get; } = new BarItemAppearances();
 
+        /// <summary>The links showing this item (in the order they were made).</summary>
+        internal List<BarItemLink> Links { get; } = new List<BarItemLink>();
+
         /// <summary>The manager whose Items hold this item (a ribbon's manager for ribbon items).</summary>
         public BarManager Manager { get; internal set; }
 

@@ -37,6 +37,7 @@ namespace DevExpress.XtraBars
             if (item.Manager == null)
                 Manager?.Items.Add(item);
             BarItemLink link = item.CreateLink(this);
+            item.Links.Add(link);
             link.KeyTip = keyTip;
             links.Add(link);
             // Set after adding so the owner sees one change.
@@ -48,12 +49,16 @@ namespace DevExpress.XtraBars
 
         public void Remove(BarItemLink link)
         {
-            if (links.Remove(link))
+            if (links.Remove(link)) {
+                link.Item.Links.Remove(link);
                 OnChanged();
+            }
         }
 
         public void Clear()
         {
+            foreach (BarItemLink link in links)
+                link.Item.Links.Remove(link);
             links.Clear();
             OnChanged();
         }

@@ -174,7 +174,8 @@ namespace DevExpress.XtraBars
             foreach (BarItem item in Items) {
                 BarShortcut s = item.ItemShortcut;
                 if (s != null && s.IsExist && s.SecondKey == Keys.None && s.Key == keyData && item.Enabled && item.IsShown) {
-                    item.OnClick(null);
+                    // A shortcut clicks the item through its first link, as the menus would.
+                    item.OnClick(item.Links.Count > 0 ? item.Links[0] : null);
                     return true;
                 }
             }
