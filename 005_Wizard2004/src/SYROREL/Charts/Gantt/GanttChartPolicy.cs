@@ -12,6 +12,30 @@ namespace SYROREL.Charts.Gantt
 	[Serializable]
 	public abstract class GanttChartPolicy : ChartPolicy, ISerializable, IGanttChartPolicy
 	{
+		// The label display menu items of a Gantt chart (ChangeLabelDisplay, UpdateLabelMenu).
+		public const string MAIN_MENU_DISPLAY_ALL = "menuGanttLabelsDisplayAll";
+		public const string MENU_ITEM_HIDE_ALL = "menuGanttLabelsHideAll";
+		public const string MENU_ITEM_DATE = "menuGanttLabelsDate";
+		public const string MENU_ITEM_START_DATE = "menuGanttLabelsStartDate";
+		public const string MENU_ITEM_END_DATE = "menuGanttLabelsEndDate";
+		public const string MENU_ITEM_DURATION = "menuGanttLabelsDuration";
+		public const string MENU_ITEM_MILESTONE_DATE = "menuGanttLabelsMilestoneDate";
+		public const string MENU_ITEM_MILESTONE_LABEL = "menuGanttLabelsMilestoneLabel";
+		public const string MENU_ITEM_TIMELINE_LABEL = "menuGanttLabelsTimeLineLabel";
+
+		/// <summary>
+		/// The same label menu items under the names the context menu code uses.
+		/// </summary>
+		private static class Resource
+		{
+			public const string MENU_LABELS_START_DATE = MENU_ITEM_START_DATE;
+			public const string MENU_LABELS_END_DATE = MENU_ITEM_END_DATE;
+			public const string MENU_LABELS_DUARATION = MENU_ITEM_DURATION;
+			public const string MENU_LABELS_MILESTONE_DATE = MENU_ITEM_MILESTONE_DATE;
+			public const string MENU_LABELS_MILESTONE_LABEL = MENU_ITEM_MILESTONE_LABEL;
+			public const string MENU_LABELS_TIMELINE_LABEL = MENU_ITEM_TIMELINE_LABEL;
+		}
+
 		public GanttChartPolicy()
 		{
 		}
