@@ -26,7 +26,7 @@ namespace ChartFactory
                 {
                     // Only data sets whose ShouldSerialize returns true are collected, so defaults
                     // are never written and read back as custom values.
-                    DataSet dataSet = (DataSet)KlpngsRzE4bS4ZBupIE(enumerator);
+                    DataSet dataSet = (DataSet)enumerator.Current;
                     if (dataSet.ShouldSerialize())
                     {
                         dataSetsToWrite.Add(dataSet);
@@ -37,7 +37,7 @@ namespace ChartFactory
             {
                 IDisposable disposable = enumerator as IDisposable;
                 if (disposable != null)
-                    zlZctfcOEsMhJTM6gPS(disposable);
+                    disposable.Dispose();
             }
             // The wrapper element is written only when at least one data set qualifies; with none,
             // no empty element appears in the output.
@@ -105,14 +105,14 @@ namespace ChartFactory
             {
                 throw new ArgumentNullException(aKSnnkD6RI(129912), aKSnnkD6RI(129934));
             }
-            WizColor color = QWWJA8qRbN(navigator, aKSnnkD6RI(129986));
+            WizColor color = ImportWizColorDef(navigator, aKSnnkD6RI(129986));
             if (color != null)
             {
                 // The style is cloned and changed, then assigned back, rather than edited in
                 // place, so the data set sees a new AreaStyle instance.
                 AreaStyle coloredStyle = (AreaStyle)dataSet.AreaStyle.Clone();
                 coloredStyle.SetColor(color, true);
-                AfsKq7IB0sTUcsxAFb4(dataSet, coloredStyle);
+                dataSet.AreaStyle = coloredStyle;
             }
             string patternOrder = navigator.GetAttribute(aKSnnkD6RI(130000), string.Empty);
             // An empty string means the attribute is missing; XmlConvert.ToInt32 throws on
@@ -122,7 +122,7 @@ namespace ChartFactory
                 // Cloned after the color step, so the patterned style carries any color applied
                 // just above.
                 AreaStyle patternedStyle = (AreaStyle)dataSet.AreaStyle.Clone();
-                K5wspuIbsQ8XXVTbSfk(patternedStyle, WizardPatterns.GetByDisplayOrderUI(XmlConvert.ToInt32(patternOrder)), true);
+                patternedStyle.SetPattern(PatternStyle.WizardPatterns.GetByDisplayOrderUI(XmlConvert.ToInt32(patternOrder)), true);
                 dataSet.AreaStyle = patternedStyle;
             }
             XPathNodeIterator borderNodes = navigator.SelectChildren(aKSnnkD6RI(130018), string.Empty);
@@ -130,7 +130,7 @@ namespace ChartFactory
             // any field they share.
             while (borderNodes.MoveNext())
             {
-                psxNLlHg9R(dataSet.AreaStyle.Border, borderNodes.Current, bb_scatChart.ChartAppearance.ChartLines.SegmentBorder.Width);
+                ReadXmlBorder(dataSet.AreaStyle.Border, borderNodes.Current, bb_scatChart.ChartAppearance.ChartLines.SegmentBorder.Width);
             }
         }
 
@@ -171,13 +171,13 @@ namespace ChartFactory
             {
                 xmlWriter.WriteAttributeString(aKSnnkD6RI(130334), XmlConvert.ToString(gc.DisplayHorizTimelineDataAreaGridlines));
             }
-            if ((int)uONUo5IKuHMSn2QCgsS(gc) != 0)
+            if ((int)gc.DisplayVertTimelineDataAreaGridlines != 0)
             {
                 WriteAttributeEncodedString(xmlWriter, aKSnnkD6RI(130412), XmlConvert.ToString((int)gc.DisplayVertTimelineDataAreaGridlines));
             }
             xmlWriter.WriteAttributeString(aKSnnkD6RI(130488), (string)IntToXml((int)gc.ShadingType));
-            WriteAttributeEncodedString(xmlWriter, aKSnnkD6RI(130514), XmlConvert.ToString((int)B8SLjeIxoFpmvhiRJYk(gc)));
-            if (Sd71DDIv0H501Htbduy(gc.FitTestTable))
+            WriteAttributeEncodedString(xmlWriter, aKSnnkD6RI(130514), XmlConvert.ToString((int)gc.LabelsDisplayMask));
+            if (gc.FitTestTable != null)
             {
                 xmlWriter.WriteAttributeString(aKSnnkD6RI(130552), XmlConvert.ToString(gc.FitTestTable.Locked));
             }
@@ -199,25 +199,25 @@ namespace ChartFactory
             // The defaults for this chart type are passed with each stored parameter set,
             // presumably so each can be compared against them when written.
             FitTestParameters defaultParameters = Wizard2004.Settings.Current.GetFitTestParameters(gc.GeneralizedType);
-            kDdJOOHut1(defaultParameters, (FitTestParameters)OdYpl8Imkkk4fLLUZmP(gc.FitTestTable, aKSnnkD6RI(130654)), aKSnnkD6RI(130704));
-            kDdJOOHut1(defaultParameters, (FitTestParameters)OdYpl8Imkkk4fLLUZmP(gc.FitTestTable, aKSnnkD6RI(130754)), aKSnnkD6RI(130812));
-            kDdJOOHut1(defaultParameters, gc.FitTestTable.GetParameters(aKSnnkD6RI(130870)), aKSnnkD6RI(130904));
-            kDdJOOHut1(defaultParameters, gc.FitTestTable.GetParameters(aKSnnkD6RI(130938)), aKSnnkD6RI(130992));
-            kDdJOOHut1(defaultParameters, (FitTestParameters)OdYpl8Imkkk4fLLUZmP(V7ojYVIwmpoLpC2Scvr(gc), aKSnnkD6RI(131046)), aKSnnkD6RI(131100));
+            WriteFitTestParameters(defaultParameters, gc.FitTestTable.GetParameters(aKSnnkD6RI(130654)), aKSnnkD6RI(130704));
+            WriteFitTestParameters(defaultParameters, gc.FitTestTable.GetParameters(aKSnnkD6RI(130754)), aKSnnkD6RI(130812));
+            WriteFitTestParameters(defaultParameters, gc.FitTestTable.GetParameters(aKSnnkD6RI(130870)), aKSnnkD6RI(130904));
+            WriteFitTestParameters(defaultParameters, gc.FitTestTable.GetParameters(aKSnnkD6RI(130938)), aKSnnkD6RI(130992));
+            WriteFitTestParameters(defaultParameters, gc.FitTestTable.GetParameters(aKSnnkD6RI(131046)), aKSnnkD6RI(131100));
             // The custom shading period is written only for manual shading, matching the reader,
             // which looks for it only in that case.
             if (gc.ShadingType == ShadingTypeEnum.Manual)
             {
                 xmlWriter.WriteStartElement(aKSnnkD6RI(131154));
                 xmlWriter.WriteAttributeString(aKSnnkD6RI(131184), XmlConvert.ToString(gc.CustomShadingPeriod.Level));
-                xmlWriter.WriteAttributeString(aKSnnkD6RI(131198), XmlConvert.ToString(((WizTimePeriod)EvwUTnIeTbLlm1X6vmR(gc)).StartPeriodDate));
+                xmlWriter.WriteAttributeString(aKSnnkD6RI(131198), XmlConvert.ToString(gc.CustomShadingPeriod.StartPeriodDate));
                 xmlWriter.WriteAttributeString(aKSnnkD6RI(131212), XmlConvert.ToString(gc.CustomShadingPeriod.EndPeriodDate));
                 xmlWriter.WriteEndElement();
             }
-            GIZSPmS92s((WizHeader)ote43lI19nAf7fPPkH4(gc));
+            HeaderToXml(gc.Header);
             if (gc.DateLine != null)
             {
-                mFFSeYho97(gc.DateLine);
+                DateLineToXml(gc.DateLine);
             }
             IEnumerator taskEnumerator = gc.Tasks.Values.GetEnumerator();
             try
@@ -225,7 +225,7 @@ namespace ChartFactory
                 while (taskEnumerator.MoveNext())
                 {
                     WizTask task = (WizTask)taskEnumerator.Current;
-                    waeSNA1xr0(task);
+                    TasksToXml(task);
                 }
             }
             finally
@@ -256,16 +256,16 @@ namespace ChartFactory
             XMLAttributesReader attributes = new XMLAttributesReader(chartNodes.Current);
             // The auto date range defaults to true, and the explicit dates are read only after it
             // is set, because they depend on it.
-            mh0U1lIzO5cVbroSORb(gc, attributes.Get<bool>(aKSnnkD6RI(131280), true));
+            gc.UseAutoDateRange = attributes.Get<bool>(aKSnnkD6RI(131280), true);
             if (!gc.UseAutoDateRange)
             {
                 gc.RangeStartDate = attributes.Get<long>(aKSnnkD6RI(131316), gc.RangeStartDate);
-                gc.RangeEndDate = attributes.Get<long>(aKSnnkD6RI(131348), iyHENY9a3um28Z1VFr1(gc));
+                gc.RangeEndDate = attributes.Get<long>(aKSnnkD6RI(131348), gc.RangeEndDate);
             }
             gc.ShowResourceColumn = attributes.Get<ResourceColumnSelection>(aKSnnkD6RI(131376), gc.ShowResourceColumn);
-            PKXJmvHiIa(chart.ChartLayout, navigator);
+            ReadChartLayout(chart.ChartLayout, navigator);
             gc.DisplayTaskDataAreaGridlines = attributes.Get<bool>(aKSnnkD6RI(131416), false);
-            VwX7Mu95VIDTTeb98pj(gc, attributes.Get<bool>(aKSnnkD6RI(131476), false));
+            gc.DisplayResourceDataAreaGridlines = attributes.Get<bool>(aKSnnkD6RI(131476), false);
             gc.DisplayHorizTimelineDataAreaGridlines = attributes.Get<bool>(aKSnnkD6RI(131544), false);
             gc.DisplayVertTimelineDataAreaGridlines = attributes.Get<HeaderTypeEnum>(aKSnnkD6RI(131622), HeaderTypeEnum.None);
             gc.ShadingType = attributes.Get<ShadingTypeEnum>(aKSnnkD6RI(131698), gc.ShadingType);
@@ -273,15 +273,15 @@ namespace ChartFactory
             // A missing lock attribute yields a locked table, matching the writer, which omits the
             // attribute in some cases.
             gc.FitTestTable.Locked = attributes.Get<bool>(aKSnnkD6RI(131762), true);
-            XPathNodeIterator headerNodes = (XPathNodeIterator)aIZEvUNEOcqj0YdrpWW(chartNodes.Current, aKSnnkD6RI(131802));
+            XPathNodeIterator headerNodes = chartNodes.Current.Select(aKSnnkD6RI(131802));
             if (headerNodes.MoveNext())
             {
-                kTDSQUEjmB(headerNodes.Current);
+                TimePeriodsFromXml(headerNodes.Current);
             }
             XPathNodeIterator taskTitleNodes = chartNodes.Current.Select(string.Format(aKSnnkD6RI(131824), Wizard2004.LabelTypeEnum.Tasks_Title_Label.ToString()));
             if (taskTitleNodes.MoveNext())
             {
-                InitializeGenericLabelFromXPath(gc.TaskTitleLabel, (XPathNavigator)YP0r8uNINh70l1PItEd(taskTitleNodes));
+                InitializeGenericLabelFromXPath(gc.TaskTitleLabel, taskTitleNodes.Current);
             }
             XPathNodeIterator resourceNodes = chartNodes.Current.Select(aKSnnkD6RI(131860));
             while (resourceNodes.MoveNext())
@@ -301,21 +301,21 @@ namespace ChartFactory
                     continue;
                 }
                 IWizLabel label = gc.ResourceTitleLabels[resourceIndex];
-                InitializeGenericLabelFromXPath(label, (XPathNavigator)YP0r8uNINh70l1PItEd(labelNodes));
+                InitializeGenericLabelFromXPath(label, labelNodes.Current);
             }
             XPathNodeIterator parameterNodes = chartNodes.Current.Select(aKSnnkD6RI(131936));
             // The lock state just read is saved, the table unlocked so parameter sets can be
             // added, and the saved state restored afterwards.
             bool wasLocked = gc.FitTestTable.Locked;
-            ERB51L9pR3K4rioefUB(gc.FitTestTable, false);
+            gc.FitTestTable.Locked = false;
             while (parameterNodes.MoveNext())
             {
                 FitTestParameters parameters = new FitTestParameters();
                 string parametersName = "";
-                pnMJkv6Rot(parameters, out parametersName, parameterNodes.Current);
+                ReadFitTestParameters(parameters, out parametersName, parameterNodes.Current);
                 gc.FitTestTable.AddParamters(parametersName, parameters);
             }
-            ERB51L9pR3K4rioefUB(V7ojYVIwmpoLpC2Scvr(gc), wasLocked);
+            gc.FitTestTable.Locked = wasLocked;
             // The chart is recalculated after the date range and fit-test parameters are in place
             // and before the shading period, date line and tasks are applied.
             gc.RecalculateChart();
@@ -328,12 +328,12 @@ namespace ChartFactory
                     gc.CustomShadingPeriod = new WizTimePeriod();
                 }
                 XPathNodeIterator periodNodes = chartNodes.Current.Select(aKSnnkD6RI(131974));
-                if (cFFjoLNTG04VnSUrY5L(periodNodes))
+                if (periodNodes.MoveNext())
                 {
                     XMLAttributesReader periodAttributes = new XMLAttributesReader(periodNodes.Current);
-                    NNRrR79Rt4OVUfFVeCV(gc.CustomShadingPeriod, periodAttributes.Get<int>(aKSnnkD6RI(132004), wrATM49VtTH63daoW4m(gc.CustomShadingPeriod)));
+                    gc.CustomShadingPeriod.Level = periodAttributes.Get<int>(aKSnnkD6RI(132004), gc.CustomShadingPeriod.Level);
                     gc.CustomShadingPeriod.StartPeriodDate = periodAttributes.Get<long>(aKSnnkD6RI(132018), gc.CustomShadingPeriod.StartPeriodDate);
-                    ((WizTimePeriod)EvwUTnIeTbLlm1X6vmR(gc)).EndPeriodDate = periodAttributes.Get<long>(aKSnnkD6RI(132032), gc.CustomShadingPeriod.EndPeriodDate);
+                    gc.CustomShadingPeriod.EndPeriodDate = periodAttributes.Get<long>(aKSnnkD6RI(132032), gc.CustomShadingPeriod.EndPeriodDate);
                 }
             }
             XPathNodeIterator dateLineNodes = chartNodes.Current.Select(aKSnnkD6RI(132042));
@@ -345,12 +345,12 @@ namespace ChartFactory
                 {
                     gc.DateLine = new WizDateLine();
                 }
-                Rp3SEn6IGQ(gc.DateLine, dateLineNodes.Current);
+                DateLineFromXml(gc.DateLine, dateLineNodes.Current);
             }
             XPathNodeIterator taskNodes = chartNodes.Current.Select(aKSnnkD6RI(132068));
             while (taskNodes.MoveNext())
             {
-                X8uSSxe2TH(taskNodes.Current);
+                TasksFromXml(taskNodes.Current);
             }
             // Border colors are refreshed last, after all tasks have been read.
             gc.UpdateBorderColors();
