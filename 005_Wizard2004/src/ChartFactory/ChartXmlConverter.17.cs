@@ -7,7 +7,7 @@ namespace ChartFactory
     public partial class ChartXmlConverter
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BvONUb8IVD()
+        private void WriteBarBubbleScatterChartPolicy()
         {
             // For any policy that is not a BarBubbleScatterChartPolicy, the method writes nothing.
             // It returns before opening an element, so no end element is needed on this path.

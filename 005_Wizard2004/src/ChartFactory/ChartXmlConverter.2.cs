@@ -218,7 +218,7 @@ namespace ChartFactory
             }
             else if (chart is SYROREL.Charts.Gantt.GanttChartPolicy)
             {
-                WriteGantChartPolicy();
+                WriteGanttChart();
             }
 
             // Closes the "chart" element. Every child writer above must close its own elements, or
