@@ -300,5 +300,12 @@ namespace Wizard2004
         /// Update the chart layout according to the layout in the spreadsheet
         /// </summary>
         void AdjustChartLayoutToLegend();
+
+        WizColor DefaultSegmentBorderColor { get; set; }
+
+        /// <summary>
+        /// Whether the colour of the given label may be changed.
+        /// </summary>
+        bool IsColorChangeEnable(IWizLabel label);
     }
 }
