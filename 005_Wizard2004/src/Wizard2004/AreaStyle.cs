@@ -284,9 +284,9 @@ namespace Wizard2004
 			if (AreaStyle.IsLabelTransparent)
 				return false;
 			if (WizDrawingUtilities.UseBWSubstitution)
-				return (this.color.SubPatternBW.BrushType != PatternStyle.PatternBrushTypeEnum.None);
+				return (this.color.SubPatternBW.BrushType != BrushClass.None);
 			else
-				return (this.pattern.BrushType != PatternStyle.PatternBrushTypeEnum.None);
+				return (this.pattern.BrushType != BrushClass.None);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -296,12 +296,12 @@ namespace Wizard2004
 			// Picks the colour that dominates the fill: the plain colour when there is no pattern,
 			// or the pattern background when one is used. Text then takes the opposite intensity.
 			if (WizDrawingUtilities.UseBWSubstitution)
-				if (color.SubPatternBW.BrushType == PatternStyle.PatternBrushTypeEnum.None)
+				if (color.SubPatternBW.BrushType == BrushClass.None)
 					backgroundColor = color.SubForegroundColorBW;
 				else
 					backgroundColor = color.SubBackgroundColorBW;
 			else
-				if (pattern.BrushType == PatternStyle.PatternBrushTypeEnum.None)
+				if (pattern.BrushType == BrushClass.None)
 					backgroundColor = color;
 				else
 					backgroundColor = PatternStyle.PatternBackgroundColor;

@@ -12,6 +12,21 @@ namespace Wizard2004
 	public static class Conv
 	{
 		/// <summary>
+		/// A boolean as the chart XML writes it ("true"/"false").
+		/// </summary>
+		public static string B2S(bool value) { return value ? "true" : "false"; }
+
+		/// <summary>
+		/// A boolean read from the chart XML: "true", "1" or "yes" (any case) mean true.
+		/// </summary>
+		public static bool GetBoolean(string value)
+		{
+			if (value == null) return false;
+			value = value.Trim();
+			return value == "1" || string.Equals(value, "true", StringComparison.OrdinalIgnoreCase) || string.Equals(value, "yes", StringComparison.OrdinalIgnoreCase);
+		}
+
+		/// <summary>
 		/// Shared by every conversion. Until SetDPI runs, pixels equal points, so 2540 units give
 		/// 72 pixels.
 		/// </summary>

@@ -8,6 +8,23 @@ namespace Wizard2004
     public static class Ext
     {
         /// <summary>
+        /// Writes the attribute only when it has a value.
+        /// </summary>
+        public static void WriteNonNullAttrStr(this System.Xml.XmlWriter writer, string name, string value)
+        {
+            if (value != null)
+                writer.WriteAttributeString(name, value);
+        }
+
+        /// <summary>
+        /// The dimension's name as shown in descriptions (X, Y, X2, Y2 ...).
+        /// </summary>
+        public static string GetDescriptionString(this DimensionEnum dimension)
+        {
+            return dimension.ToString();
+        }
+
+        /// <summary>
         /// Hidden-string helper: the code's hidden texts are not here; gives the number's text.
         /// </summary>
         public static string Start(int id)

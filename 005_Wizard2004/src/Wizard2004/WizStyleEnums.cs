@@ -71,7 +71,9 @@ namespace Wizard2004
 	public enum BrushClass
 	{
 		Solid = 0,
-		Hatch
+		Hatch,
+		// No brush: the style has no pattern of its own.
+		None
 	}
 
 	/// <summary>
