@@ -107,7 +107,7 @@ namespace Wizard2004
         internal static Category2 GetCategory(Range range)
         {
             string code = range[0, 0].NumberFormat ?? "";
-            StringBuilder sb = new StringBuilder();
+            StringBuilder sb = new StringBuilder(), quoted = new StringBuilder();
             bool currency = false, fill = false;
             for (int i = 0; i < code.Length && code[i] != ';'; i++)
             {
@@ -117,7 +117,7 @@ namespace Wizard2004
                     int end = code.IndexOf('"', i + 1);
                     if (end < 0)
                         break;
-                    currency |= code.Substring(i + 1, end - i - 1).Contains(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol);
+                    quoted.Append(code, i + 1, end - i - 1);
                     i = end;
                 }
                 else if (ch == '[')
@@ -136,8 +136,8 @@ namespace Wizard2004
                 else
                     sb.Append(ch);
             }
-            string s = sb.ToString().ToLowerInvariant();
-            currency |= s.Contains("$") || s.Contains(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol.ToLowerInvariant());
+            string s = sb.ToString().ToLowerInvariant(), symbols = s + quoted.ToString().ToLowerInvariant();
+            currency |= symbols.Contains("$") || symbols.Contains(CultureInfo.CurrentCulture.NumberFormat.CurrencySymbol.ToLowerInvariant());
             if (s.Trim().Length == 0 || s == "general")
                 return Category2.General;
             if (s.Contains("@"))
