@@ -29,7 +29,7 @@ namespace Wizard2004
         /// </summary>
         public bool invalidated;
 
-        public event EventHandler SelectionChanged;
+        public event EventHandler<SelectionChangedEventArgs> SelectionChanged;
         public event EventHandler ParentDoubleClickEventHandler;
 
         public ChartControl()
@@ -41,14 +41,29 @@ namespace Wizard2004
         /// <summary>
         /// The chart shown; null shows nothing.
         /// </summary>
-        public object ChartPolicy
+        public IChartPolicy ChartPolicy
         {
             get { return chartPolicy; }
             set
             {
-                chartPolicy = value as IChartPolicy;
+                chartPolicy = value;
                 InvalidateChart();
             }
+        }
+
+        /// <summary>
+        /// The chart shown (ChartPolicy).
+        /// </summary>
+        public IChartPolicy Chart
+        {
+            get { return ChartPolicy; }
+            set { ChartPolicy = value; }
+        }
+
+        object IChartView.ChartPolicy
+        {
+            get { return ChartPolicy; }
+            set { ChartPolicy = value as IChartPolicy; }
         }
 
         /// <summary>
@@ -295,7 +310,7 @@ namespace Wizard2004
 
         public void OnSelectedObjectChanged(object obj)
         {
-            SelectionChanged?.Invoke(this, EventArgs.Empty);
+            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs { SelectedObject = obj });
         }
 
         public Key GetModifierKeys()
