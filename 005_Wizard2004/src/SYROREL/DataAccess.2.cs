@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Xml.XPath;
 using System.Runtime.CompilerServices;
 using Wizard2004;
-using WizardPath = Wizard2004.Settings.WizardPath;
 using RegistryValueKind = Microsoft.Win32.RegistryValueKind;
 
 namespace SYROREL
@@ -281,7 +280,7 @@ namespace SYROREL
 
 					for (int i = 0 ; i <= values.GetUpperBound(0) ; i ++)
 					{
-						colorName = ((Wizard2004.WizardPath)WizardPath.Instance).aKeyGetValue(rkMain, values[i], null).ToString();
+						colorName = Settings.WizardPath.aKeyGetValue(rkMain, values[i], null).ToString();
 						WizColor wc = wcs.GetByName(colorName);
 						// The value name minus its fixed prefix must be an integer; a non-numeric
 						// name, or two names giving the same place, throws and the whole method

@@ -59,7 +59,6 @@ namespace Wizard2004
 		/// <summary>
 		/// Initializes a new instance of the Bar class from another bar.
 		/// </summary>
-		[Obfuscation(Exclude=true, ApplyToMembers=false)]
 		public Bar(IBar b)
 		{
             // The empty list is replaced two lines later, so the copy shares the source bar's

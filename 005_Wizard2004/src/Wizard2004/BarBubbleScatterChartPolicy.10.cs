@@ -6,18 +6,7 @@ using System.Data;
 using System.Linq;
 using System.Drawing;
 using Wizard2004.Properties;
-using IAssociatedKPI = Wizard2004.DataSets.IAssociatedKPI;
-using IAssociation = Wizard2004.DataSets.IAssociation;
-using IFilteredDataSet = Wizard2004.DataSets.IFilteredDataSet;
-using DataMember = Wizard2004.DataSets.DataMember;
 using DataSet = Wizard2004.DataSets.DataSet;
-using Dimensions = Wizard2004.DataSets.Dimensions;
-using IDimension = Wizard2004.DataSets.IDimension;
-using DataType = Wizard2004.DataSets.DataType;
-using IOLAPKPI = Wizard2004.DataSets.IOLAPKPI;
-using ISegment = Wizard2004.DataSets.ISegment;
-using UndoOperationEnum = Wizard2004.DataSets.UndoOperationEnum;
-using ObservableObject = Wizard2004.DataSets.ObservableObject;
 using static Wizard2004.DataSets;
 
 namespace Wizard2004 {

@@ -7,9 +7,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 using Wizard2004.Properties;
-using Dock = ChartApplication.Enums.Dock;
-using XmlHelper = Wizard2004.XmlControl.XmlHelper;
-using Application = ChartApplication.Enums.Application;
 using System.Security.Cryptography.X509Certificates;
 using Color = System.Drawing.Color;
 using Font = System.Drawing.Font;
@@ -302,12 +299,12 @@ namespace Wizard2004
         {
             // The session flag is captured before anything runs so the finally block can put it
             // back, whether the recalculation completes or throws.
-            bool ignoreOnLabelsChanged = Application.Session.IgnoreOnLabelsChanged;
+            bool ignoreOnLabelsChanged = Session.IgnoreOnLabelsChanged;
             try
             {
                 this.analyzed = true;
 
-                Application.Session.CountFunctionUsage();
+                Session.CountFunctionUsage();
                 DebugControl.performanceMonitor.StartWatch("Setting up display series...");
                 GetSeriesForDisplay();
 
@@ -373,10 +370,10 @@ namespace Wizard2004
                         // previous value is restored afterwards. If SmartPlaceAllUnplacedLabels
                         // throws, that restore is skipped, because it is not inside the finally
                         // block.
-                        bool isUndoOperationInProgress = Application.Session.IsUndoOperationInProgress;
-                        Application.Session.IsUndoOperationInProgress = true;
+                        bool isUndoOperationInProgress = Session.IsUndoOperationInProgress;
+                        Session.IsUndoOperationInProgress = true;
                         this.SmartPlaceAllUnplacedLabels();
-                        Application.Session.IsUndoOperationInProgress = isUndoOperationInProgress;
+                        Session.IsUndoOperationInProgress = isUndoOperationInProgress;
                     }
 
                     DebugControl.performanceMonitor.StopWatchAndLog("Label Manager Fit Test labels...");
@@ -397,7 +394,7 @@ namespace Wizard2004
                 // The chart is always invalidated, even after an error, so the display never keeps
                 // a stale picture.
                 Invalidate();
-                Application.Session.IgnoreOnLabelsChanged = ignoreOnLabelsChanged;
+                Session.IgnoreOnLabelsChanged = ignoreOnLabelsChanged;
             }
         }
 

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Text;
-using wingdi = WingDi;
-using setting = Settings;
 using System.Runtime.CompilerServices;
 
 

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Drawing.Drawing2D;
 using System.Runtime;
 
-using ResourceId = WizResources.ResourceId;
 
 namespace Wizard2004
 {
@@ -600,7 +599,7 @@ namespace Wizard2004
         /// </summary>
         public override void SetContextMenu()
         {
-            Shell.Window.SetContextMenuFor(this, WizResources.GetResourceManager().GetString(ResourceId.ContextMenu_ID_BarCompLineContextMenu_Name));
+            Shell.Window.SetContextMenuFor(this, "BarCompLineContextMenu");
         }
 
         #endregion

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using MS = Microsoft.Office.Core;
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Win32;
-using TaylorRuleType = Wizard2004.ModelAnalysis.RegressionAndModelAnalysis.TaylorRuleType;
 
 namespace Wizard2004
 {

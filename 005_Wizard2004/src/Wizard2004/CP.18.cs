@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.IO;
 using Wizard2004;
 using System.Runtime.CompilerServices;
-using fl = Wizard2004.LocalFuncs;
 
 
 namespace Wizard2004

@@ -1,7 +1,6 @@
 using ChartFactory;
 
 
-using Colors = Wizard2004.Components.Charting.Presentation.Colors;
 
 namespace Wizard2004
 {
@@ -377,7 +376,7 @@ namespace Wizard2004
             }
             // The Freshness palette is set first as a fallback. It is replaced by the template
             // name only when a template theme loads successfully.
-            this.ChartPolicy.PaletteName = Colors.Names.Freshness.ToString();
+            this.ChartPolicy.PaletteName = "Freshness";
             if (!string.IsNullOrEmpty(Session.Presentation.Template))
             {
                 if (ChartFactory.ChartXmlConverter.LoadThemeForTemplate(chartPolicy))

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 
-using ChartFactory = Wizard2004.ChartFactory;
 using System.Runtime.CompilerServices;
 
 

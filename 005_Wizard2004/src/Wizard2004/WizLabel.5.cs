@@ -309,7 +309,7 @@ namespace Wizard2004
 			}
 		}
 
-		protected WizardResourceManager.AutomaticLabel AutomaticLabel
+		protected AutomaticLabel AutomaticLabel
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
