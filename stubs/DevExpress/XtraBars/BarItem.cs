@@ -42,7 +42,7 @@ namespace DevExpress.XtraBars
         internal List<BarItemLink> Links { get; } = new List<BarItemLink>();
 
         /// <summary>The manager whose Items hold this item (a ribbon's manager for ribbon items).</summary>
-        public BarManager Manager { get; internal set; }
+        internal BarManager Manager { get; set; }
 
         public virtual string Caption { get { return caption; } set { caption = value; Changed(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; Changed(); } }
