@@ -297,20 +297,20 @@ namespace Wizard2004
         public WizLineStyle DefaultAxisLineStyle
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return Xc7RP63KCV; }
+            get { return defaultAxisLineStyle; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                Xc7RP63KCV = value;
+                defaultAxisLineStyle = value;
             }
         }
 
         public float? AxisLineWidth
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return GNlRQN2J8q; }
+            get { return axisLineWidth; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { GNlRQN2J8q = value; }
+            set { axisLineWidth = value; }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -76,7 +76,7 @@ namespace Wizard2004
 
                 if ((this as ILinearXAxis).XAxis != null)
                 {
-                    (this as ILinearXAxis).XAxis.GridLinesStyle.SetColor(chartLines.GridLines.GetDarkColorSubstitute(), true);
+                    (this as ILinearXAxis).XAxis.GridLinesStyle.SetColor(chartLines.GridLines.GetDarkColorSubstitute().Color, true);
 
                     (this as ILinearXAxis).XAxis.AxisBreakLinesStyle.SetColor(chartLines.AxisBreakLines.GetDarkColorSubstitute().Color, true);
                 }
@@ -96,18 +96,17 @@ namespace Wizard2004
                 else if (adLine is SegmentComparisonLine)
                 {
                     adLine.Style.Color.DefaultValue = chartLines.SegmentComparisonLines.GetDarkColorSubstitute().Color;
-                    (adLine as SegmentComparisonLine).ProjectingLineStyle.Color.DefaultValue = chartLines.SegmentComparisonProjectingLines.GetDarkColorSubstitute();
+                    (adLine as SegmentComparisonLine).ProjectingLineStyle.Color.DefaultValue = chartLines.SegmentComparisonProjectingLines.GetDarkColorSubstitute().Color;
                 }
                 else if (adLine is BarComparisonLine)
                 {
-                    adLine.Style.Color.DefaultValue = chartLines.BarComparisonLines.GetDarkColorSubstitute();
+                    adLine.Style.Color.DefaultValue = chartLines.BarComparisonLines.GetDarkColorSubstitute().Color;
                 }
                 else if (adLine is WizardGrowthLine)
                 {
-                    ((adLine as WizardGrowthLine).LineStyle).Color.DefaultValue = chartLines.GrowthLines.GetDarkColorSubstitute().Color;
+                    ((adLine as WizardGrowthLine).Style).Color.DefaultValue = chartLines.GrowthLines.GetDarkColorSubstitute().Color;
                 }
-                // This check covers every adornment line, including growth lines, whose LineStyle
-                // is updated above rather than Style.
+                // This check covers every adornment line, including growth lines.
                 if (adLine.Style.Color != null && adLine.Style.Color.Value.DisplayOrderUI > 0)
                     adLine.Style.Color.Value = WizColor.WizardColors.GetByDisplayOrderUI(adLine.Style.Color.Value.DisplayOrderUI);
             } // foreach

@@ -453,7 +453,7 @@ namespace Wizard2004
 		{
 			// Base margins are applied first so that the legend margin is laid out on top of them.
 			base.SetDefaultLayoutMargins();
-			chartLayout.SetLegendMargin(legend);
+			chartLayout.AdjustToLegend(legend);
 		}
 
 		#endregion

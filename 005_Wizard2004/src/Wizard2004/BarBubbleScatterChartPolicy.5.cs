@@ -352,7 +352,7 @@ namespace Wizard2004
 						height = chartLayout.ChartSize.Height - chartLayout.BottomLegendChartValue - 2f * labelShift;
 						break;
 					case LegendDefaultPositionEnum.Top:
-						left = chartLayout.RightMarginChartValue;
+						left = chartLayout.LeftInnerMarginChartValue;
 						width = chartLayout.RightInnerMarginChartValue - chartLayout.LeftInnerMarginChartValue;
 
 						// Bar, bubble and point charts place a top legend at the very top edge.

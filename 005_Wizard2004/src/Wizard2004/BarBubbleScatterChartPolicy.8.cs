@@ -252,12 +252,12 @@ namespace Wizard2004
                         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                         get
                         {
-                            return croRN51WHM;
+                            return selectedAverageLineField;
                         }
                         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                         set
                         {
-                            croRN51WHM = value;
+                            selectedAverageLineField = value;
                         }
                     }
         

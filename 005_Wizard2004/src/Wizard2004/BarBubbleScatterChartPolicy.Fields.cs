@@ -9,6 +9,10 @@ namespace Wizard2004
 		/// </summary>
 		private List<Axis> axesList;
 		private List<LinearAxis> linearAxesList;
+		private WizLineStyle defaultAxisLineStyle;
+		private float? axisLineWidth;
+		private AverageLine selectedAverageLineField;
+		private VerticalLine selectedVerticalLine;
 
 		/// <summary>
 		/// The chart's axis of the given kind; null when it has none.

@@ -107,8 +107,8 @@ namespace Wizard2004
 
 		public bool DataRowsOrderIsReverse
 		{
-			get { return pq; }
-			set { pq = value;}
+			get { return dataRowsOrderIsReverse; }
+			set { dataRowsOrderIsReverse = value;}
 		}
 
 		protected void AllowParialBorders(bool allow)
@@ -120,8 +120,8 @@ namespace Wizard2004
 
 		public NumberFormat DataTableNumberFormat
 		{
-			get {return pr;}
-			set {pr = value;}
+			get {return dataTableNumberFormat;}
+			set {dataTableNumberFormat = value;}
 		}
 
 		
@@ -248,22 +248,21 @@ namespace Wizard2004
 					wgl.PercentNumberFormat = this.GrowthLinesPercentNumberFormat.Clone() as NumberFormat;
 
 				// Charts with an "other series" bar list match growth lines against that list
-				// instead of barsDisplayOrder. Both branches apply the same removal rules, but
-				// this one checks PeriodStatus and the other checks LineStatus.
+				// instead of barsDisplayOrder. Both branches apply the same removal rules.
 				if( (this is IOtherSeries) && (((this as IOtherSeries)).GetOtherSeriesBarList() != null))
 				{
 					IOtherSeries iou= this as IOtherSeries;
 					if(!wgl.UpdateLine(this, iou.GetOtherSeriesBarList(), InsOrDelEmptyBar))
 						toRemove.Add(wgl);
 					else
-						if(removeModified && (wgl.PeriodStatus != PeriodStatus.Current))
+						if(removeModified && (wgl.LineStatus != AdornmentLineStatus.Automatic))
 							toRemove.Add(wgl);
 				}
 				else
 					if(!wgl.UpdateLine(this,this.barsDisplayOrder,InsOrDelEmptyBar))
 						toRemove.Add(wgl);
 					else
-						if(removeModified && (wgl.LineStatus != PeriodStatus.Current))
+						if(removeModified && (wgl.LineStatus != AdornmentLineStatus.Automatic))
 							toRemove.Add(wgl);
 			}
 

@@ -289,7 +289,7 @@ namespace Wizard2004
                         line.Selected = true;
                         // A body hit moves the line across its own direction: horizontal lines
                         // move up and down, others left and right.
-                        line.LineMovingAction = line.IsHorizontal ? AdornmentLineActions.MoveUpDown : AdornmentLineActions.MoveLeftRight;
+                        line.LineMovingAction = !line.IsVerticalChart ? AdornmentLineActions.MoveUpDown : AdornmentLineActions.MoveLeftRight;
                         break;
                     }
                 }
@@ -366,13 +366,13 @@ namespace Wizard2004
             WizardGrowthLine line = selectedGrowthLine;
             if (line.LineCanBeDrawn && line.IsInGhostMoveMode)
             {
-                // When an end bar changes, the line is taken out before ChangeLineBar and added
+                // When an end bar changes, the line is taken out before RepositionLine and added
                 // back in the matching case below, so it ends up last in the collection.
                 if (line.LineMovingAction == AdornmentLineActions.ChangeEndBar || line.LineMovingAction == AdornmentLineActions.ChangeStartBar)
                 {
                     growthLines.Remove(selectedGrowthLine);
                 }
-                line.ChangeLineBar(pt, this, barsDisplayOrder);
+                line.RepositionLine(pt, this, barsDisplayOrder);
 
                 // Each finished move clears the ghost mode and moving action, recalculates the
                 // chart and records one undo entry for the kind of move.

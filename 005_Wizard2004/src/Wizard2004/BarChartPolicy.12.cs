@@ -314,7 +314,7 @@ namespace Wizard2004
                     {
                         if (bcl.StartSegment != null)
                         {
-                            ((IBarComparisonLinesContainer)bcl.SpanningSegment).RemoveLine(bcl);
+                            ((IBarComparisonLinesContainer)bcl.StartSegment).RemoveLine(bcl);
                         }
                         if (bcl.EndSegment != null)
                         {
@@ -348,9 +348,7 @@ namespace Wizard2004
                         bcl.Selected = true;
                     }
 
-                    // Removal is decided by TitleAndValueVisible, not by the Selected flag set
-                    // above.
-                    if (bcl.TitleAndValueVisible)
+                    if (bcl.Selected)
                     {
                         toRemove.Add(bcl);
                         removed = true;

@@ -436,9 +436,9 @@ namespace Wizard2004
 				}
 				return;
 			}
-			// When nothing is committed, the ghost label is restored and the drag state is reset,
+			// When nothing is committed, the move is cancelled and the drag state is reset,
 			// so the next press starts with a fresh move count.
-			selectedBarComparisonLine.RestoreGhostLabel();
+			selectedBarComparisonLine.InvalidMoveAction();
 			Invalidate();
 			if(capture == true)
 				capture = false;

@@ -108,9 +108,9 @@ namespace Wizard2004
         public float SegmentBorderWidth
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return pn; }
+            get { return segmentBorderWidth; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { pn = value; }
+            set { segmentBorderWidth = value; }
         }
 
         /// <summary>
@@ -119,9 +119,9 @@ namespace Wizard2004
         public bool DrawSegmentBorders
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return po; }
+            get { return drawSegmentBorders; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { po = value; }
+            set { drawSegmentBorders = value; }
         }
 
         /// <summary>

@@ -440,8 +440,8 @@ namespace Wizard2004
 
         public bool InLinkSegmentMode
         {
-            get { return pp; }
-            set { pp = value; }
+            get { return inLinkSegmentMode; }
+            set { inLinkSegmentMode = value; }
         }
 
         public ConnectionPoint SegmentLinkOrigin

@@ -366,7 +366,7 @@ namespace Wizard2004
                         // Comparison lines also get a separate default width from the projecting
                         // lines setting.
                         chartLineStyle = chartLines.SegmentComparisonLines;
-                        ((SegmentComparisonLine)adornment).Width.DefaultValue = chartLines.SegmentComparisonProjectingLines.Width;
+                        ((SegmentComparisonLine)adornment).ProjectingLineStyle.Width.DefaultValue = chartLines.SegmentComparisonProjectingLines.Width;
                     }
                     else if (adornment is BarComparisonLine)
                         chartLineStyle = chartLines.BarComparisonLines;

@@ -290,10 +290,10 @@ namespace Wizard2004
                         continue;
 
                     // The midpoint is computed from MovedMidPoint, the point the user dragged to,
-                    // and then written to MidPoint.
+                    // and then written back to MovedMidPoint.
                     PointF adjustedPoint = new PointF( line.MovedMidPoint.X / SavedSize.Width * Size.Width, line.MovedMidPoint.Y / SavedSize.Height * Size.Height );
 
-                    line.MidPoint = adjustedPoint;
+                    line.MovedMidPoint = adjustedPoint;
                 }
             }
         }

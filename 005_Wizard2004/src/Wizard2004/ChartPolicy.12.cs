@@ -46,11 +46,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return nw;
+				return previousOrientation;
 			}
 			set
 			{
-				nw = value;
+				previousOrientation = value;
 			}
 		}
 
@@ -58,11 +58,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return nx;
+				return previousCategoricalIsReversed;
 			}
 			set
 			{
-				nx = value;
+				previousCategoricalIsReversed = value;
 			}
 		}
 

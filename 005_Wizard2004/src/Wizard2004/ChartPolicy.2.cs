@@ -493,7 +493,7 @@ namespace Wizard2004
 			{
 				using (Brush brush = new SolidBrush( Session.Presentation.WizardBackgroundColor.Color ))
 				{
-					WizDrawingUtilities.FillRectangle( g, brush, chartLayout.chartAreaRectangle );
+					WizDrawingUtilities.FillRectangle( g, brush, chartLayout.ChartRect );
 				}
             }
 
@@ -504,7 +504,7 @@ namespace Wizard2004
                 brushBackground = new SolidBrush(ChartBackgroundColor.Color);
                 try
                 {
-                    WizDrawingUtilities.FillRectangle(g, brushBackground, chartLayout.chartGroupRectangle);
+                    WizDrawingUtilities.FillRectangle(g, brushBackground, chartLayout.ChartBorder);
                 }
                 finally
                 {

@@ -182,7 +182,7 @@ namespace Wizard2004{
 					{
 						moved = true;
 						WizardGrowthLine movingItem = growthChartPolicy.SelectedGrowthLine;
-						movingItem.SetLineMovingAction(AdornmentLineActions.MoveLeftRight);
+						movingItem.LineMovingAction = AdornmentLineActions.MoveLeftRight;
 						var pointF2 = new PointF((movingItem.DrawingEndPoint.X + movingItem.DrawingStartPoint.X) / 2,
 												(movingItem.DrawingEndPoint.Y + movingItem.DrawingStartPoint.Y) / 2);
 						pointF2 = WizDrawingUtilities.NudgeItem(KeyCode, pointF2, NudgeMultiplier);
@@ -683,9 +683,9 @@ namespace Wizard2004{
 		public ColoringMode ColoringMode
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get { return nv; }
+			get { return coloringMode; }
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			set { nv = value; }
+			set { coloringMode = value; }
 		}
 
 		#endregion

@@ -535,7 +535,7 @@ namespace Wizard2004
 									double rightColWidthPct, 
 									double bottomRowWidthPct)
 		{
-			SetChartLayout(chartLayout,isCustom,xChartOriginPct,yChartOriginPct,xExtentPct,yExtentPct,rightColWidthPct,bottomRowWidthPct);
+			chartLayout.SetChartLayout(isCustom,xChartOriginPct,yChartOriginPct,xExtentPct,yExtentPct,rightColWidthPct,bottomRowWidthPct);
 		}
 		#endregion
 		#region FitTest Parameters

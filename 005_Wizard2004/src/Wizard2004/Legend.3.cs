@@ -66,9 +66,9 @@ namespace Wizard2004
         private void OnPositionChanged()
         {
             // Nothing happens when no handler is attached.
-            if (md != null)
+            if (PositionChanged != null)
             {
-                md();
+                PositionChanged();
             }
         }
         #endregion

@@ -116,6 +116,22 @@ namespace Wizard2004
         }
 
         /// <summary>
+        /// The dot pattern: 3 on, 3 off.
+        /// </summary>
+        public static float[] DefaultDotPattern() 
+        {            
+            return new float[] {3.0f, 3.0f, 3.0f, 3.0f};
+        }
+
+        /// <summary>
+        /// A stored line width (HiMetric) in points.
+        /// </summary>
+        public static decimal GetWidthInPoints(float width) 
+        {
+            return (decimal)(width / WizDrawingUtilities.HimetricsPerPoint);
+        }
+
+        /// <summary>
         /// Only the supportedLines specified in the Wizard Lines style theme sheet are the only valid options. We convert a request for
         /// dot and dash style to the modified dash patterns set with these two styles.
         /// </summary>

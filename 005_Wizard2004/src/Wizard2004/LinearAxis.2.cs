@@ -215,7 +215,7 @@ namespace Wizard2004
 			
 				for(int i = 0; i < this.averageLines.Count; i++)
 				{
-					labels.Add(((AverageLine)this.averageLines[i]).Text);
+					labels.Add(((AverageLine)this.averageLines[i]).Label);
 				}
             }
             return labels;

@@ -11,7 +11,7 @@ namespace Wizard2004
     /// <summary>
     /// Class to create and instance of a Wizard Segment Comparison Line
     /// </summary>
-    public class SegmentComparisonLine : BarComparisonLine
+    public partial class SegmentComparisonLine : BarComparisonLine
     {
         /// <summary>
         /// A copy of the given one (its fields, sharing their values).
@@ -1366,7 +1366,7 @@ namespace Wizard2004
 
         public override void SetContextMenu()
         {
-            this.Shell.Window.SetContextMenuFor(this, "LINE_CONTEXT_MENU");
+            Shell.Window.SetContextMenuFor(this, "LINE_CONTEXT_MENU");
         }
 
         public override void Draw(Graphics g)

@@ -14,8 +14,15 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(WizLineStyle));
         }
 
+        /// <summary>
+        /// A solid line of the adornment-line width in the field colour, all three following
+        /// their defaults.
+        /// </summary>
         public WizLineStyle()
         {
+            width = new WizValue<float>(LineStyle.Default_AdornmentLine_Width);
+            color = new WizValue<WizColor>(WizColor.FieldColor);
+            style = new WizValue<System.Drawing.Drawing2D.DashStyle>(System.Drawing.Drawing2D.DashStyle.Solid);
         }
     }
 }

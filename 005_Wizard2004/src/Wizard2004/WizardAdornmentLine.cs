@@ -13,7 +13,7 @@ namespace Wizard2004
 	/// classes supply Clone, SetContextMenu, GhostLinePosition and most of the positioning hooks.
 	/// </summary>
 	[Serializable]
-    public abstract class WizardAdornmentLine : ICloneable, ISelectable
+    public abstract partial class WizardAdornmentLine : ICloneable, ISelectable
 	{
 		#region constants
 

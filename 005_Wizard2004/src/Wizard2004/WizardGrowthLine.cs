@@ -46,7 +46,7 @@ namespace Wizard2004
 		/// Returns the default arrow size of the growth line
 		/// </summary>
 		/// <returns>Returns the default arrow size of the growth line</returns>
-		public virtual float DefaultArrowSize()
+		public override float DefaultArrowSize()
 		{
 			return 4f;
 		}
@@ -54,7 +54,7 @@ namespace Wizard2004
 		/// <summary>
 		/// Size (width) of the arrow
 		/// </summary>
-		public float ArrowSize
+		public override float ArrowSize
 		{
 			set
 			{

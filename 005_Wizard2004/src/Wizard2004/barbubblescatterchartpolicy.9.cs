@@ -375,8 +375,8 @@ namespace Wizard2004
 
         public VerticalLine SelectedVerticalLine
         {
-            get { return FjgRSd5nvP; }
-            set { FjgRSd5nvP = value; }
+            get { return selectedVerticalLine; }
+            set { selectedVerticalLine = value; }
         }
     }
 }

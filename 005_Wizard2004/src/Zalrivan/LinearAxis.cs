@@ -366,11 +366,11 @@ namespace Wizard2004
 		{
 			get
 			{
-				return mg;
+				return dragMode;
 			}
 			set
 			{
-				mg = value;
+				dragMode = value;
 			}
 		}
 
