@@ -408,7 +408,7 @@ namespace WizardAddin
         {
             get
             {
-                Wizard2004.IChartPolicy ig = Wizard2004.Session.Chart;
+                Wizard2004.IChartPolicyBase ig = Wizard2004.Session.Chart;
                 return (ig as Gantt.AbsoluteGantChartPolicy_New);
             }
         }

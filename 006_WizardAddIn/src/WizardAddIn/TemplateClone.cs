@@ -595,7 +595,7 @@ namespace WizardAddin
                   for (Int32 col = 0; col < range.Columns.Count; col++)
                   {
                     Wizard2004.DataCell dc = ary[row, col];
-                    if (dc.CellFormat != null && dc.CellFormat.Length > 0)
+                    if (dc.CellFormat != null && dc.CellFormat.ToString().Length > 0)
                     {
                       try
                       {
