@@ -123,9 +123,9 @@ namespace OfficeHost {
             try { addin = (AddInBase)ctor.Invoke(new object[] { factory, services }); } catch (TargetInvocationException e) { throw e.InnerException; }
             CallProtected(addin, "Initialize");
             CallProtected(addin, "InitializeDataBindings");
-            CallProtected(addin, "FinishInitialization");
             var ext = (IRibbonExtensibility)CallProtectedResult(addin, "CreateRibbonExtensibilityObject");
             object automation = CallProtectedResult(addin, "RequestComAddInAutomationService");
+            CallProtected(addin, "FinishInitialization");
             var comAddIn = new StandInCOMAddIn(asm.GetName().Name, type.FullName, automation);
             if (pptApp != null) pptApp.ComAddIns.Items.Add(comAddIn); else xlApp.ComAddIns.Items.Add(comAddIn);
             if (ext != null) {

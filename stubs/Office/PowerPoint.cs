@@ -13,7 +13,16 @@ namespace Microsoft.Office.Interop.PowerPoint {
         int Count { get; }
     }
 
-    public interface Application : _Application { }
+    public interface Application : _Application, EApplication_Event { }
+    public interface EApplication_Event {
+        event EApplication_WindowSelectionChangeEventHandler WindowSelectionChange;
+        event EApplication_PresentationCloseEventHandler PresentationClose;
+        event EApplication_WindowActivateEventHandler WindowActivate;
+        event EApplication_PresentationPrintEventHandler PresentationPrint;
+        event EApplication_SlideSelectionChangedEventHandler SlideSelectionChanged;
+        event EApplication_PresentationBeforeSaveEventHandler PresentationBeforeSave;
+        event EApplication_AfterPresentationOpenEventHandler AfterPresentationOpen;
+    }
     public interface Presentation : _Presentation { }
 
     public interface _AddIn {

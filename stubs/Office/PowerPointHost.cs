@@ -16,6 +16,13 @@ using Font = Microsoft.Office.Interop.PowerPoint.Font;
 
 namespace OfficeStandIn.PowerPoint {
     public class PowerPointApplication : Application {
+        public event EApplication_WindowSelectionChangeEventHandler WindowSelectionChange;
+        public event EApplication_PresentationCloseEventHandler PresentationClose;
+        public event EApplication_WindowActivateEventHandler WindowActivate;
+        public event EApplication_PresentationPrintEventHandler PresentationPrint;
+        public event EApplication_SlideSelectionChangedEventHandler SlideSelectionChanged;
+        public event EApplication_PresentationBeforeSaveEventHandler PresentationBeforeSave;
+        public event EApplication_AfterPresentationOpenEventHandler AfterPresentationOpen;
         internal readonly PptPresentations presentations;
         internal PptWindow activeWindow;
         internal int nextId = 256;
@@ -246,7 +253,7 @@ namespace OfficeStandIn.PowerPoint {
         internal PptView(PptWindow window) { this.window = window; }
         public PpViewType Type { get { return window.ViewType; } }
         public object Slide { get { return window.CurrentSlide; } set { slide = (PptSlide)value; Revision.Touch(); } }
-        public void GotoSlide(int Index) { slide = window.pres.slides.items[Index - 1]; window.selection.Unselect(); Revision.Touch(); }
+        public void GotoSlide(int Index, MsoTriState ResetSlide = MsoTriState.msoTrue) { slide = window.pres.slides.items[Index - 1]; window.selection.Unselect(); Revision.Touch(); }
     }
 
     /// <summary>Normal view: outline pane, slide pane, notes pane; the slide pane is active.</summary>

@@ -73,10 +73,10 @@ namespace Microsoft.Office.Interop.PowerPoint
     /// callers walk it with foreach and test each item, not look items up by index.
     /// </summary>
     [System.Runtime.InteropServices.Guid("91493476-5A91-11CF-8700-00AA0060263B")]
-    [System.Reflection.DefaultMember("Item")]
     [System.Runtime.InteropServices.ComImport]
     public interface Placeholders : Collection
     {
+        Shape this[object Index] { get; }
         // Summary:
         //     Returns an IEnumerator to support For Each iteration through the collection.
         //     (Inherited from Microsoft.Office.Interop.PowerPoint.Collection.)

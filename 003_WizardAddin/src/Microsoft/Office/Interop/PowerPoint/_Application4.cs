@@ -55,7 +55,7 @@ namespace Microsoft.Office.Interop.PowerPoint {
         /// </summary>
         [DispId(2007)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void GotoSlide([In] int Index);
+        void GotoSlide([In] int Index, [In] Microsoft.Office.Core.MsoTriState ResetSlide = Microsoft.Office.Core.MsoTriState.msoTrue);
     }
 
     /// <summary>
