@@ -294,7 +294,7 @@ namespace Wizard2004
             }
         }
 
-        public WizLineStyle DefaultAxisLineStyle
+        public override WizLineStyle DefaultAxisLineStyle
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return defaultAxisLineStyle; }
@@ -314,7 +314,7 @@ namespace Wizard2004
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void UpdateAxesDefaultStyle(bool resetDefaults = true)
+        public override void UpdateAxesDefaultStyle(bool resetDefaults = true)
         {
 
             // Uses the non-short-circuit & so both operands are always evaluated; the else branch

@@ -247,7 +247,7 @@ namespace Wizard2004
 						bcp.SegmentLinksLineStyle.Color.IsDefault = true;
 						foreach (SegmentLink link in bcp.SegmentLinks)
 						{
-							link.LineStyle.Color.IsDefault = true;
+							link.SegmentLinkStyle.Color.IsDefault = true;
 						}
 					}
 				}

@@ -311,9 +311,9 @@ namespace Wizard2004
             {
                 // Any drawing exception is caught and reported here, so one bad frame does not
                 // escape Draw.
-                if (DebugControl.performanceMonitor)
+                if (DebugControl.performanceMonitor.Enabled)
                 {
-                    Session.AddToPerfMonLog("Error during BarBubbleScatterChartPolicy.Draw.");
+                    Shell.Logger.LogInfo("Wizard feedback", "Error during BarBubbleScatterChartPolicy.Draw.");
                 }
 
                 WizDrawingUtilities.DrawingError(e);

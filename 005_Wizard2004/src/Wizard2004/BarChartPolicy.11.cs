@@ -172,7 +172,7 @@ namespace Wizard2004
             }
             else
             {
-                Session.ToolBarManager.SetToolEnabled(MenuIds.GrowthLine_RemoveAll, false);
+                (Shell.Window as EngineToolbarManager).SetToolEnabled(MenuIds.GrowthLine_RemoveAll, false);
                 Shell.Window.SetToolEnabled(MenuIds.ChartView_Change_CAGR_In_Line_Option, false);
             }
 

@@ -45,7 +45,7 @@ namespace Wizard2004
                         // width is still overwritten for every segment.
                         if (!pieSerie.Style.Border.IsCustom)
                         {
-                            pieSerie.Style.Border.Style = WizBorder.defaultBorderStyle;
+                            pieSerie.Style.Border.Style = (System.Drawing.Drawing2D.DashStyle)WizBorder.defaultBorderStyle;
                             pieSerie.Style.Border.All.Visible = DrawSegmentBorders;
                             pieSerie.Style.Border.All = new BorderLine(pieSerie.Style.Border.All);
                         }
@@ -61,7 +61,7 @@ namespace Wizard2004
                     segment.Style.Border.Width = SegmentBorderWidth;
                     if (!segment.Style.Border.IsCustom)
                     {
-                        segment.Style.Border.Style = WizBorder.defaultBorderStyle;
+                        segment.Style.Border.Style = (System.Drawing.Drawing2D.DashStyle)WizBorder.defaultBorderStyle;
                         segment.Style.Border.All.Visible = DrawSegmentBorders;
                         segment.Style.Border.All = new BorderLine(segment.Style.Border.All);
                     }
@@ -76,7 +76,7 @@ namespace Wizard2004
                     segment.Style.Border.Width = SegmentBorderWidth;
                     if (!segment.Style.Border.IsCustom)
                     {
-                        segment.Style.Border.Style = WizBorder.defaultBorderStyle;
+                        segment.Style.Border.Style = (System.Drawing.Drawing2D.DashStyle)WizBorder.defaultBorderStyle;
                         segment.Style.Border.All.Visible = DrawSegmentBorders;
                         segment.Style.Border.All = new BorderLine(segment.Style.Border.All);
                     }
@@ -88,7 +88,7 @@ namespace Wizard2004
                         // but the border line is still replaced with a copy either way.
                         if (!((ICustomStyle)segment.Series).Style.Border.IsCustom)
                         {
-                            ((ICustomStyle)segment.Series).Style.Border.Style = WizBorder.defaultBorderStyle;
+                            ((ICustomStyle)segment.Series).Style.Border.Style = (System.Drawing.Drawing2D.DashStyle)WizBorder.defaultBorderStyle;
                             ((ICustomStyle)segment.Series).Style.Border.All.Visible = DrawSegmentBorders;
                         }
 

@@ -151,7 +151,7 @@ namespace Wizard2004
       {
         if (chartPolicy.SelectedSegments[0] is RegressionLine)
         {
-          if ((chartPolicy.SelectedSegments[0] as RegressionLine).Enabled)
+          if ((chartPolicy.SelectedSegments[0] as RegressionLine).Visible)
             SetSelectedregressionLineStyleMenuItems(selectedRegressionLineStyle, true,(chartPolicy.SelectedSegments[0] as RegressionLine).ShowLabels);
         }
       }

@@ -43,7 +43,7 @@ namespace Wizard2004
             // "disable that group".
             this.selectedAreaSeriesStyle = (selectedSeriesStyle as AreaStyleMuliselect);
 
-            SetAreaStyleValue(this.selectedAreaSeriesStyle);
+            displayAreaStyleMuliselect(this.selectedAreaSeriesStyle);
 
             this.selectedLineSeriesStyle = (selectedSeriesStyle as SeriesLineStyleMultiselect);
 
@@ -102,10 +102,10 @@ namespace Wizard2004
                         continue;
                     }
                     bool Dimension_Y2;
-                    // With Y2AxisForLineSeriesOnly set, a non-line series always counts as being
+                    // With RestrictY2AxisToLineSeries set, a non-line series always counts as being
                     // on the primary axis. Both Y2 and X2 count as secondary, so horizontal charts
                     // are covered too.
-                    if (y2AxisPolicy.Y2AxisForLineSeriesOnly)
+                    if (y2AxisPolicy.RestrictY2AxisToLineSeries)
                     {
                         Dimension_Y2 = false;
                         if (seriesAxis is LineSeries)
@@ -281,7 +281,7 @@ namespace Wizard2004
                     return;
                 }
                 this.selectedBarStyle = (selectedBarsStyle as AreaStyleMuliselect);
-                SetBarStyleValue(this.selectedBarStyle);
+                displayAreaBarStyleMuliselect(this.selectedBarStyle);
             }
         }
 

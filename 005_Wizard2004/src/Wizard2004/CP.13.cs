@@ -132,7 +132,7 @@ namespace Wizard2004
                 dataTableFormat = DataTableFormatEnum.Table;
             }
 
-            foreach (ISeries series in (ArrayList)chartPolicy.Series)
+            foreach (ISeries series in ((ISeriesChart)chartPolicy).SeriesList)
             {
                 series.Visible = showHideOnGraph;
                 series.DataTableFormat = dataTableFormat;
@@ -158,7 +158,7 @@ namespace Wizard2004
         public void SeriesIncludeInTotal()
         {
             bool value = Shell.Window[IDs.ADD_IN_SUM_TOP].Checked;
-            foreach (ISeries series in chartPolicy.Series)
+            foreach (ISeries series in ((ISeriesChart)chartPolicy).SeriesList)
             {
                 series.IncludeInTotal = value;
             }
@@ -254,7 +254,7 @@ namespace Wizard2004
 
             // Runs after the event handlers and the visibility changes, so the update sees the
             // final menu state.
-            updateFormatBarsMenus();
+            SetSelectedBarsMenu();
         }
     }
 }

@@ -97,7 +97,7 @@ namespace Wizard2004
 				newColor = (WizColor) value;
 				// Only an explicit colour choice updates the recent list and the button image.
 				// Picking DONT_USE leaves both unchanged.
-				Shell.Window.MRUColors[styleProperty] = ColorToString(newColor);
+				Shell.Window.MRUColors[styleProperty] = newColor.Name;
 				Shell.Window.SetImageColor(styleProperty, newColor);
 			}
 
@@ -161,7 +161,7 @@ namespace Wizard2004
 
 			if (MIXED.Equals(value))
 			{
-				selectedAreaSeriesStyle.Border.IsColorCustom = true;
+				selectedAreaSeriesStyle.Border.IsCustom = true;
 			}
 			else
 			{
@@ -235,7 +235,7 @@ namespace Wizard2004
 			else
 			{
 				WizColor newColor = ClearColor(styleProperty, value);
-				SetSeriesStyleBorderColor(selectedSegmentsStyle, newColor);
+				SetStyleBorderColor(selectedSegmentsStyle, newColor);
 			}
             ((ICustomSeriesStyle)chartPolicy).ApplyStyleToSelectedSeries(selectedSegmentsStyle, ApplyStyleOptions.UseBorderColor, true);
         }

@@ -180,10 +180,9 @@ namespace Wizard2004
         private void SelectTheCategory_BorderColor(string strColor, object value)
         {
             // The color is cloned so the style does not share its instance with the picker's
-            // result. This cast expects the selected data set style to be a
-            // SeriesLineStyleMultiselect.
+            // result.
             WizColor selectedcolor = (WizColor)ClearColor(strColor, value).Clone();
-            ((SeriesLineStyleMultiselect)selectedDataSetSegmentsStyle).Color = selectedcolor;
+            selectedDataSetSegmentsStyle.Series.Color = selectedcolor;
             ApplyStyleToScatterDataLine(Controller.selectedDataSetSegmentsStyle, ApplyStyleOptions.UseColor, UndoOperationEnum.Apply_Color, false);
         }
 
@@ -257,7 +256,7 @@ namespace Wizard2004
             if (!Resources.auto.Equals(value))
             {
                 autoPattern = false;
-                pattern = (PatternStyle)SelectAnyPattern(strStyle, value).Clone();
+                pattern = (PatternStyle)SetPattern(strStyle, value).Clone();
             }
             else
             {
@@ -410,7 +409,7 @@ namespace Wizard2004
             }
         }
 
-        private IChartPolicy ChartPolicy
+        public IChartPolicy ChartPolicy
         {
             get
             {
@@ -425,7 +424,7 @@ namespace Wizard2004
         {
             get
             {
-                return Shell.Window;
+                return (EngineToolbarManager)Shell.Window;
             }
         }
 
@@ -433,7 +432,7 @@ namespace Wizard2004
         {
             get
             {
-                return Shell.Window;
+                return (EngineToolbarManager)Shell.Window;
             }
         }
     }

@@ -346,7 +346,7 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetSelectedLabels()
         {
-            return LabelManager.SelectedLabels;
+            return Wizard2004.LabelManager.SelectedLabels;
         }
 
         /// <summary>

@@ -67,7 +67,7 @@ namespace Wizard2004
             WizColor wizCol = null;
             // One cloned colour is created before the loop and assigned to every selected link, so
             // they share that instance rather than the one the tool returned.
-            if (useOverride) wizCol = (WizColor)GetTLColorValue(commandName, commandValue).Clone();
+            if (useOverride) wizCol = (WizColor)ClearColor(commandName, commandValue).Clone();
             foreach (SegmentLink segment in iStackBarchart.SegmentLinks)
             {
                 if (!segment.Selected) continue;
@@ -171,15 +171,15 @@ namespace Wizard2004
             // Selection is cleared first so no selection stays tied to margin geometry that the
             // new layout replaces.
             chartPolicy.DeselectAll();
-            chartPolicy.MarginsLayout = MarginsLayoutEnum.Normal;
+            chartPolicy.SetMarginsLayouts(MarginsLayoutEnum.Normal);
             // The legend adjustment runs after the layout change and before the recalculation, so
             // the chart is recomputed against the new margins.
             chartPolicy.AdjustChartLayoutToLegend();
             chartPolicy.RecalculateChart();
             Session.ChartView.ClearMarginSelection();
-            // Reset fades the view in, while narrowing below only invalidates it; both record the
-            // same Reset_Margins undo kind.
-            Session.ChartView.FadeInFromWhite();
+            // Reset and narrowing both invalidate the view and record the same Reset_Margins undo
+            // kind.
+            Session.ChartView.InvalidateChart();
             Session.UndoStack.Add(chartPolicy, UndoOperationEnum.Reset_Margins);
         }
 
@@ -187,7 +187,7 @@ namespace Wizard2004
         public void SetNarrowMargins()
         {
             chartPolicy.DeselectAll();
-            chartPolicy.MarginsLayout = MarginsLayoutEnum.Narrow;
+            chartPolicy.SetMarginsLayouts(MarginsLayoutEnum.Narrow);
             chartPolicy.AdjustChartLayoutToLegend();
             chartPolicy.RecalculateChart();
             Session.ChartView.ClearMarginSelection();
@@ -278,7 +278,7 @@ namespace Wizard2004
             // The flag suppresses label-change handling while BestFitFont runs; it is not restored
             // if BestFitFont throws, so later label changes would stay ignored.
             Session.IgnoreOnLabelsChanged = true;
-            chartPolicy.BestFitFont();
+            chartPolicy.RunBestFitFont();
             Session.IgnoreOnLabelsChanged = false;
             // The whole best-fit pass becomes one Format_Chart undo step after the flag is
             // cleared.

@@ -75,7 +75,7 @@ namespace Wizard2004
             ISegmentComparisonLines segmentComparisonLines;
             if ((segmentComparisonLines = chartPolicy as ISegmentComparisonLines) != null && segmentComparisonLines.SelectedSegmentComparisonLine != null)
             {
-                MenuRestoreSegmentComparsionLine(segmentComparisonLines, false);
+                segmentComparisonLines.RestoreSegmentComparisonLines(false);
                 return;
             }
             IVerticalLines verticalLinesChart;
@@ -87,7 +87,7 @@ namespace Wizard2004
             ILegend legendChart;
             if ((legendChart = chartPolicy as ILegend) != null && legendChart.Legend.Selected)
             {
-                MenuRestoreSelectedLegendItem(legendChart);
+                legendChart.Legend.Restore();
                 return;
             }
             // Labels are checked last, so a selected label is restored only when no line, axis or
@@ -183,13 +183,12 @@ namespace Wizard2004
         {
             if (chartPolicy is IAverageLines averageLinesChart && averageLinesChart.selectedAverageLine != null)
             {
-                // Average and growth lines have dedicated Move methods. The comparison lines below
-                // reuse their Show methods with (true, true) to get the move behaviour.
-                averageLinesChart.MoveTitleAndValue(true, true);
+                // All four lines use their Show methods with (true, true) to get the move behaviour.
+                averageLinesChart.ShowTitleAndValue(true, true);
             }
             else if (chartPolicy is IGrowthLines growthLinesChart && growthLinesChart.SelectedGrowthLine != null)
             {
-                growthLinesChart.MoveGrowthTitleAndValue(true, true);
+                growthLinesChart.ShowGrowthTitleAndValue(true, true);
             }
             else if (chartPolicy is IBarComparisonLines barComparisonLinesChart && barComparisonLinesChart.SelectedBarComparisonLine != null)
             {
@@ -372,7 +371,7 @@ namespace Wizard2004
             // ReloadDefaults stay in effect.
             if (!string.IsNullOrEmpty(Settings.Current.DefaultThemeFilePath))
             {
-                ChartFactory.ChartXmlConverter.LoadTheme(Settings.Current.DefaultThemeFilePath, (string)null, true);
+                ChartFactory.ChartXmlConverter.LoadTheme(Settings.Current.DefaultThemeFilePath, (IChartPolicy)null, true);
             }
             // The Freshness palette is set first as a fallback. It is replaced by the template
             // name only when a template theme loads successfully.
@@ -417,7 +416,7 @@ namespace Wizard2004
             // Recalculating, then refreshing, then rebuilding the label collection makes the
             // labels reflect the final geometry after all theme changes.
             chartPolicy.RecalculateChart();
-            chartPolicy.RefreshChart();
+            chartPolicy.Invalidate();
             chartPolicy.LabelManager.RefreshAllLabelsCollection();
         }
 #endregion

@@ -55,7 +55,7 @@ namespace Wizard2004
                     if (themePath != null)
                     {
                         ChartFactory.ChartXmlConverter.LoadTheme(themePath, chartPolicy, true);
-                        FeaturesController.CurrentFeaturesController.ChartAppearanceController.ColorAppearance.SetAppearanceColors(_shadeName);
+                        ((ChartPolicy)chartPolicy).ChartAppearanceChanged(_shadeName);
                     }
                     else
                     {
@@ -163,7 +163,7 @@ namespace Wizard2004
                 // ".xml" removed. In black-and-white style the default name is shown even when a
                 // matching file exists.
                 if (palettes.Any(e => colorPalatte == e.Name.Replace(".xml", string.Empty)) &&
-                    ChartStyle != FormatChartStyleEnum.BlackAndWhite)
+                    ChartPolicy.ChartStyle != FormatChartStyleEnum.BlackAndWhite)
                 {
                     // This strips the "Wizard " text anywhere in the name, not only as a prefix.
                     // For example, "Wizard Ocean" is shown as "Ocean".
@@ -188,12 +188,11 @@ namespace Wizard2004
         {
             bool updated = false;
 
-            // Menu state is updated only for multi-colour charts. The image uses the palette name
-            // from the session preferences, not the chart's own palette name.
+            // Menu state is updated only for multi-colour charts.
             if (this.ChartPolicy.ChartStyle == FormatChartStyleEnum.MultiColor)
             {
                 Shell.Window.SetToolChecked(Resources.Default_Palette, true);
-                Shell.Window.SetSubMenuImage(Session.Preferences.PaletteChangerSettings.PaletteName, 114);
+                Shell.Window.SetSubMenuImage(this.ChartPolicy.PaletteName, 114);
             }
 
             this.ChartPolicy.ColoringMode = Settings.Current.ColoringMode;
@@ -216,9 +215,7 @@ namespace Wizard2004
             ((ChartPolicy)chartPolicy).ChartAppearance.ChartLines = Settings.Current.ChartAppearance.ChartLines.Clone();
             ((ChartPolicy)this.ChartPolicy).DefaultCharBorderColor = ((ChartPolicy)chartPolicy).GetDefaultChartBorderColor();
             ((ChartPolicy)chartPolicy).DefaultSegmentBorderColor = ((ChartPolicy)chartPolicy).GetDefaultBorderColor();
-            // This assignment runs after the one above, so the value from UIUtilities is the one
-            // that stays.
-            this.ChartPolicy.DefaultSegmentBorderColor = UIUtilities.GetDefaultSegmentColorForChart(chartPolicy);
+            this.ChartPolicy.DefaultSegmentBorderColor = ((ChartPolicy)chartPolicy).GetDefaultBorderColor();
 
             // Custom colours are updated only after the lines and default border colours are set,
             // so they build on the new defaults.
@@ -242,7 +239,7 @@ namespace Wizard2004
             // later default changes will apply to them again.
             chartPolicy.FontIsCustom = false;
             chartPolicy.DefaultFontName = Settings.Current.OutputFontName;
-            WizDrawingUtilities.SetCustomOutputFonts(chartPolicy.ChartLabels, chartPolicy.DefaultFontName, "");
+            chartPolicy.LabelManager.SetDefaultFontFamily(chartPolicy.DefaultFontName, "");
 
             chartPolicy.AsianFontIsCustom = false;
             chartPolicy.DefaultAsianFontName = Settings.Current.FarEastOutputFontName;
@@ -260,7 +257,7 @@ namespace Wizard2004
             bool labelsMoved = false;
             // A moved Y axis needs the setter method instead of a plain property assignment when
             // the vertical axis title orientation is reset.
-            if (chartPolicy != null && chartPolicy is ILinearYAxis && ((ILinearYAxis)chartPolicy).YAxis != null && ((ILinearYAxis)chartPolicy).YAxis.Status == LabelStatusEnum.Moved)
+            if (chartPolicy != null && chartPolicy is ILinearYAxis && ((ILinearYAxis)chartPolicy).YAxis != null && ((ILinearYAxis)chartPolicy).YAxis.Label.Status == LabelStatusEnum.Moved)
             {
                 labelsMoved = true;
             }
@@ -282,7 +279,7 @@ namespace Wizard2004
             if (barChart != null)
             {
                 ChartLines chartLines = barChart.ChartAppearance.ChartLines;
-                if (((ChartPolicy)chartPolicy).GetSessionAsFileSession().Preferences.ResizeLineWidth)
+                if (Settings.Current.ResizeLineWidth)
                 {
                     // Line widths are scaled only when the session preferences ask for line
                     // resizing. This happens before the axis styles below read from the chart
@@ -290,12 +287,15 @@ namespace Wizard2004
                     ChartLinesController.UpdateLineWidth(chartLines, WizDrawingUtilities.CHART_SCALE_WIDTH_FACTOR);
                 }
 
-                barChart.XAxis.GridLinesStyle.SetDefaults(chartLines.GridLines.GetDarkColorSubstitute());
+                if (barChart is ILinearXAxis && ((ILinearXAxis)barChart).XAxis != null)
+                {
+                ((ILinearXAxis)barChart).XAxis.GridLinesStyle.SetDefaults(chartLines.GridLines.GetDarkColorSubstitute());
                 // Width and style are marked default before SetDefaults, so the grid and break
                 // line colours from the dark substitute take effect on the default values.
-                barChart.XAxis.AxisBreakLinesStyle.Width.IsDefault = true;
-                barChart.XAxis.AxisBreakLinesStyle.Style.IsDefault = true;
-                barChart.XAxis.AxisBreakLinesStyle.SetDefaults(chartLines.AxisBreakLines.GetDarkColorSubstitute());
+                ((ILinearXAxis)barChart).XAxis.AxisBreakLinesStyle.Width.IsDefault = true;
+                ((ILinearXAxis)barChart).XAxis.AxisBreakLinesStyle.Style.IsDefault = true;
+                ((ILinearXAxis)barChart).XAxis.AxisBreakLinesStyle.SetDefaults(chartLines.AxisBreakLines.GetDarkColorSubstitute());
+                }
 
                 if (barChart is ILinearYAxis && ((ILinearYAxis)barChart).YAxis != null)
                 {
@@ -354,7 +354,7 @@ namespace Wizard2004
 
                 // Each adornment takes its defaults from the chart line setting of the same kind.
                 // Adornments of any other kind keep their current defaults.
-                foreach (WizardAdornmentLine adornment in ((IAdornments)barChart).GetAdornmentLines())
+                foreach (WizardAdornmentLine adornment in barChart.GetAdornmentLines())
                 {
                     ChartLineStyle chartLineStyle = null;
                     if (adornment is AverageLine)
@@ -415,8 +415,8 @@ namespace Wizard2004
                 {
                     BarChartPolicy barPolicy = chartPolicy as BarChartPolicy;
                     barPolicy.SegmentBorderWidth = Settings.Current.ChartAppearance.ChartLines.SegmentBorder.Width;
-                    // The border is shown unless the default border style is NoBorder.
-                    barPolicy.ChartBorderShow = (WizBorder.defaultBorderStyle == SerializablePenAlignment.NoBorder) == false;
+                    // The borders are shown unless the default border style is -1 (no border).
+                    barPolicy.DrawSegmentBorders = (WizBorder.defaultBorderStyle == -1) == false;
                 }
                 else if (chartPolicy is BubbleChartPolicy)
                 {

@@ -12,10 +12,10 @@ namespace Wizard2004 {
 
             // Only the first selected segment's type picks which menu is filled, so a mixed
             // selection is shown using the style of whichever segment comes first.
-            if(IsGanttChartPolicy()) {
+            if(chartPolicy is IGanttChartPolicy) {
                 if(chartPolicy.SelectedSegments.Count != 0) {
                     if(chartPolicy.SelectedSegments[0] is WizTimeLine) {
-                        selectedTimelinesStyle = ((IGanttChartPolicy)chartPolicy).GetSelectedTimelineStyle() as WizTimeLineSelectedStyle;
+                        selectedTimelinesStyle = ((IGanttChartPolicy)chartPolicy).GetSelectedTimelinesStyle() as WizTimeLineSelectedStyle;
 
                         if(selectedTimelinesStyle != null) {
                             SetSelectedGanttTimelinesMenu(selectedTimelinesStyle);
@@ -193,7 +193,7 @@ namespace Wizard2004 {
         /// </summary>
         public void ChangeColorForSelectedTL(string itemName, object val) {
             WizColor theColor = new WizColor();
-            theColor = CalcColor(itemName, val);
+            theColor = ClearColor(itemName, val);
             ((IGanttChartPolicy)chartPolicy).SetSelectedItemsColor(theColor);
             // The colour is recorded as its own undo step after it is applied to the selection.
             RecalculateAndPushIntoUndoStack(UndoOperationEnum.Apply_Color);
@@ -287,7 +287,7 @@ namespace Wizard2004 {
                     val = Single.NaN;
                 } else {
                     edit.Enabled = true;
-                    val = GetMarkerWeight(value as DataMarkerStyle);
+                    val = Conv.HiMetricsToPixel((value as DataMarkerStyle).Size);
                 }
             } else if(value is DataLineStyle) {
                 val = (value as DataLineStyle).Width;

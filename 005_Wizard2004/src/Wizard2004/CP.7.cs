@@ -353,10 +353,9 @@ namespace Wizard2004 {
 					// This is filled after the other menu items, but no percentage item is set
 					// from it here.
 					if (SCL.NumberFormatFollowsDefaults) {
-						// Segment lines that follow defaults take their format from the chart
-						// bounds, not from a per-type default as growth and bar-comparison lines
-						// do.
-						growthLineNumberFormat = (NumberFormat)((this.ChartPolicy as ISegmentComparisonLines).BoundsPolicy.ChartBounds as Bounds).ValueNumberFormat.Clone();
+						// Segment lines that follow defaults take the chart's segment comparison
+						// line format, as growth and bar-comparison lines take theirs.
+						growthLineNumberFormat = (NumberFormat)(this.ChartPolicy as ISegmentComparisonLines).SegmentComparisonLinesFormatNumber.Clone();
 					} else {
 						growthLineNumberFormat = (NumberFormat)(SCL.ValueNumberFormat.Clone());
 					}

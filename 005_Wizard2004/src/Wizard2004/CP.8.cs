@@ -133,7 +133,7 @@ namespace Wizard2004
 				{
 					// Hiding the bubble also hides its label, so showing the bubble again later
 					// does not bring back a stale label.
-					cp.ShowBubble = false;
+					cp.IsReferenceBubbleVisible = false;
 					cp.ReferenceBubbleLabel.Visible = false;
 					RecalculateAndPushIntoUndoStack(UndoOperationEnum.Format_Axes);
 				}

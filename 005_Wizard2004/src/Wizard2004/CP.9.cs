@@ -110,7 +110,7 @@ namespace Wizard2004
                         IBubbleChart bubbleChart = this.chartPolicy as IBubbleChart;
                         if (bubbleChart != null)
                         {
-                            dictionary[NumberFormatKeys.ReferenceBubble] = new NForDTE(bubbleChart.BubbleSeriesReferenceNumberFormat, true, false);
+                            dictionary[NumberFormatKeys.ReferenceBubble] = new NForDTE(bubbleChart.ReferenceBubbleNumberFormat, true, false);
                         }
                     }
                     else if (current.LabelType == LabelTypeEnum.Bar_Total_Label)
@@ -178,7 +178,7 @@ namespace Wizard2004
                                 // entries sharing a parent collapse to one item while entries
                                 // under different parents stay separate.
                                 string key = dataTableEntry.Parent.ToString();
-                                dictionary[key] = new NForDTE(dataTableEntry, true, false);
+                                dictionary[key] = new NForDTE(dataTableEntry.NumberFormat, dataTableEntry);
                             }
                         }
                     }
@@ -214,7 +214,7 @@ namespace Wizard2004
             // The chart is recalculated before the undo entry is added, so the entry records the
             // state after the format change.
             chartPolicy.RecalculateChart();
-            ((IUndoStack) GetUndoStack()).Add(chartPolicy, UndoOperationEnum.Format_Numbers, null);
+            ((IUndoStack) Session.UndoStack).Add(chartPolicy, UndoOperationEnum.Format_Numbers, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -68,7 +68,7 @@ namespace Wizard2004
     {
       if (this.chartPolicy is IGrowthLines)
       {
-        ReloadGrowthLines(this.chartPolicy as IGrowthLines, restoreAll);
+        (this.chartPolicy as IGrowthLines).RestoreGrowthLines(restoreAll);
         chartPolicy.RecalculateChart();
         // Restore is recorded as one undo step after recalculation, with a distinct operation for
         // restoring all lines versus the selected ones.
@@ -129,7 +129,7 @@ namespace Wizard2004
     {
       if (this.chartPolicy is ISegmentComparisonLines)
       {
-        ReloadSgmtLines(this.chartPolicy as ISegmentComparisonLines, restoreAll);
+        (this.chartPolicy as ISegmentComparisonLines).RestoreSegmentComparisonLines(restoreAll);
         this.chartPolicy.RecalculateChart();
         // With restoreAll the recorded operation is the growth line one, not a segment comparison
         // one, so undo treats it the same as restoring all growth lines.
@@ -144,7 +144,7 @@ namespace Wizard2004
     {
       if (this.ChartPolicy is ISegmentComparisonLines)
       {
-        ShowSegmentComparisonTitlesAndValues(this.ChartPolicy as ISegmentComparisonLines, showTitle, showValue);
+        (this.ChartPolicy as ISegmentComparisonLines).ShowSegmentComparisonLineTitleAndValue(showTitle, showValue);
       }
     }
 
@@ -328,7 +328,7 @@ namespace Wizard2004
       Shell.Window[(WIZARD_MENU.VIEW__SERIES__NET_LINE_AXIS)].Visible = this.chartPolicy is ISeriesAsNetLine;
       Shell.Window[(WIZARD_MENU.VIEW__DATA_LABELS)].Visible = (this.chartPolicy is IDataTable);
       Shell.Window[(WIZARD_MENU.VIEW__FORMAT_SELECTED_SERIES)].Visible = Shell.Window[(WIZARD_MENU.VIEW__FORMAT)].Visible = !(this.chartPolicy is GanttChartPolicy);
-      toolbarManager[(WIZARD_TOOLBAR.TOOLBAR__DATA_TABLE)].Visible = (this.chartPolicy is IDataTable);
+      Shell.Window[(WIZARD_TOOLBAR.TOOLBAR__DATA_TABLE)].Visible = (this.chartPolicy is IDataTable);
       // The data table item needs all three: a data table chart, not an area chart, and vertical
       // orientation. The toolbar button at 304 only needs the first.
       Shell.Window[WIZARD_MENU.VIEW__DATA_TABLE].Visible = (this.chartPolicy is IDataTable

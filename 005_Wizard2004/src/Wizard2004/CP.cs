@@ -181,15 +181,15 @@ namespace Wizard2004
 			Shell.Window.SetToolVisibleEnable(ChartMenu.mnu_ChartLabels, true, true);
             Shell.Window.SetToolChecked(ChartMenu.mnu_LockLabels, chartPolicy.LabelsLocked);			
 
-            // FrameChart is checked here as the inverse of Framed. SetUpMainMenu overwrites it
-            // afterwards from ChartView.IsFramed, so in that path the view state wins.
-            Shell.Window.SetToolChecked(ChartMenu.mnu_FrameChart, !(chartPolicy.Framed));
+            // FrameChart is checked here as the inverse of the layout's ViewChartFrame. SetUpMainMenu
+            // overwrites it afterwards from ViewChartFrame itself, so in that path that value wins.
+            Shell.Window.SetToolChecked(ChartMenu.mnu_FrameChart, !(chartPolicy.ChartLayout.ViewChartFrame));
 
 			// update enabled status of undo redo option
 			EnableDisableUndoOptions();
-			ChartPolicy.ConfigureMenus();
+			ChartPolicy.MergeMenus();
 			ConfigureChartMenu();
-            UpdateSelectionMenus();
+            SetSelectedNonLabelItemMenus();
 
 			// Resume Updating events
 			Shell.Window.ToolbarResumeEvents();			
@@ -212,7 +212,7 @@ namespace Wizard2004
             Shell.Window.SetToolVisibleEnable(ChartMenu.mnu_EditChartStrings, asianEnabled, asianEnabled);
 
             Shell.Window.SetToolChecked(ChartMenu.mnu_ZoomArea, Session.ChartView.ResizeMode);
-            Shell.Window.SetToolChecked(ChartMenu.mnu_FrameChart, Session.ChartView.IsFramed);
+            Shell.Window.SetToolChecked(ChartMenu.mnu_FrameChart, chartPolicy.ChartLayout.ViewChartFrame);
             // UpdateMenus does its own event suppression, separate from the one in RefreshMenus.
             UpdateMenus();
         }
@@ -230,7 +230,7 @@ namespace Wizard2004
             // are applied last.
             ChartPolicy.UpdateMenus();
 
-            ChartPolicy.Selection.UpdateMenus();
+            ChartPolicy.LabelManager.UpdateContextMenuItems();
             SetSelectedNonLabelItemMenus();           
             SetAxisVisibilityMenus();
             Shell.Window.ToolbarResumeEvents();
@@ -260,7 +260,7 @@ namespace Wizard2004
 				return;
 			
 			// This flips the current mode. It is a no-op for policies without segment links.
-			segmentLink.ChangeSegmentLinkMode(!segmentLink.SegmentLinksEnabled);
+			segmentLink.ChangeSegmentLinkMode(!segmentLink.InLinkSegmentMode);
 		}
 		
 		
@@ -295,14 +295,14 @@ namespace Wizard2004
 				if(stackedBarChart.SegmentLinks.Count > 0)
 				{					
 					// Selected links, or every link when resetAll is set, get the chart's default
-					// segment-link line style. Links that are not VA1 links are then removed, but
-					// only when resetAll is set.
+					// segment-link line style. Manual links are then removed, but only when
+					// resetAll is set.
 					foreach(SegmentLink l_segmentLink in stackedBarChart.SegmentLinks)
 					{
 						if(l_segmentLink.Selected || resetAll)
 						{
-							l_segmentLink.UpdateLineStyle(stackedBarChart.SegmentLinksLineStyle);
-							if(resetAll && ! l_segmentLink.IsVA1Link)
+							l_segmentLink.SegmentLinkStyle = stackedBarChart.SegmentLinksLineStyle;
+							if(resetAll && l_segmentLink.ManualLink)
 								l_removeA.Add(l_segmentLink);
 						}
 					}	

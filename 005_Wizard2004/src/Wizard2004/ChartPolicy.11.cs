@@ -207,11 +207,10 @@ namespace Wizard2004
 
                 AdjustAdornmentLines();
 
-                if(barBubbleScatterChart.ChartSeriesList != null && barBubbleScatterChart.Series.Count > 0)
+                if(barBubbleScatterChart.Series != null && barBubbleScatterChart.Series.Count > 0)
                 {
-                    // The cast assumes that ChartSeriesList is a SortedList. Only line and
-                    // net-line series are adjusted.
-                    foreach(Series s in ((SortedList)barBubbleScatterChart.ChartSeriesList).Values)
+                    // Only line and net-line series are adjusted.
+                    foreach(Series s in barBubbleScatterChart.Series.Values)
                     {
                         if ( !( s is NetLineSeries ) && !( s is LineSeries ) )
                             continue;

@@ -24,10 +24,8 @@ namespace Wizard2004
                 }
                 else
                 {
-                    // With no font stored, the name comes from the Settings control behind the
-                    // workbench handle. This cast throws if that handle does not map to a Settings
-                    // control.
-                    twoSided = ((Settings) Control.FromHandle(Session.ProgramControl.WorkBenchHandle)).FarEastOutputFontName.Split( ';' )[0] ; 
+                    // With no font stored, the name comes from the settings in force.
+                    twoSided = Settings.Current.FarEastOutputFontName.Split( ';' )[0] ; 
                 }
                 return twoSided;
             }

@@ -230,7 +230,7 @@ namespace Wizard2004
             }
             // Toggle only when undo is wanted; a caller passing false always forces manual mode,
             // so replaying an undo step never flips the state twice.
-            if (addToUndo && !Session.UpdateInProgress)
+            if (addToUndo && !Session.IsUndoOperationInProgress)
             {
                 Session.UndoStack.Add(this, labelsLocked ? UndoOperationEnum.ManualMove_Mode : UndoOperationEnum.AutoMove_Mode);
             }

@@ -28,7 +28,7 @@ namespace Wizard2004
 				bool hasLinkToExcel = this.HasLinkToExcel;
 
 				Shell.Window.SetToolEnabled(Resources.Tool_Update_Excel_Link_Text, hasLinkToExcel);
-				Session.UpdateMenuEnabled(Shell.Window, Resources.Menu_Update_Excel_Link_Text, hasLinkToExcel);
+				Shell.Window.SetToolEnabled(Resources.Menu_Update_Excel_Link_Text, hasLinkToExcel);
 
 				Shell.Window.SetToolEnabled(Resources.Tool_Update_Excel_Link_Text_From_Chart, hasLinkToExcel);
 			}

@@ -24,7 +24,7 @@ namespace Wizard2004
         /// </summary>
         bool RemoveAverageLines(bool removeAll, bool selectLabelsOnly = false);
         void RestoreAverageLines(bool restoreAll);
-        void ShowTitleAndValue(bool showTitle, bool showValue);
+        void ShowTitleAndValue(bool showTitle, bool showValue = false);
         bool ChartHasCalculatedLine(DimensionEnum dimension);
         void InsertAverageLine(DimensionEnum dimension);
         void InsertAverageLineAt(DimensionEnum dimension, PointF pt);

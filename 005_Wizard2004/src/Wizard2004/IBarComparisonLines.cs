@@ -27,8 +27,8 @@ namespace Wizard2004
         void RestoreBarComparisonLines(bool restoreCollection);
         void InsertBarComparisonLine(BarComparisonLine line, bool refreshChart = true);
         void ChangeBarComparisonLineDirection();
-        void ShowBarComparisonLineTitleAndValue(bool showTitle, bool showValue);
-        void ShowBarComparisonLineNumberAndPercent(bool showNumber, bool showPercent, bool showTitle);
+        void ShowBarComparisonLineTitleAndValue(bool showTitle, bool showValue = false);
+        void ShowBarComparisonLineNumberAndPercent(bool showNumber, bool showPercent = false, bool showTitle = false);
         /// <summary>
         /// The handle flag is set by reference when the mouse down is consumed here.
         /// </summary>

@@ -107,7 +107,6 @@ namespace Wizard2004
         /// <summary>
         /// Settable lock kept by the implementation.
         /// </summary>
-        bool LockVerginState { get; set; }
         /// <summary>
         /// Call back from the data provider notifying the chart that it needs to update. Called when data in the spreadsheet changes.
         /// </summary>
@@ -175,12 +174,8 @@ namespace Wizard2004
         void AutoRecalcFitTest(bool addToUndo);
         void CheckSpelling(ISpellChecker checkSpeller);
         void SerializeChartData(System.IO.MemoryStream data);
-        PatternAlgorithmEnum PatternAlgorithm { get; set; }
         ColoringMode ColoringMode { get; set; }
 
-        WizBorder ChartBorder { get; set; }
-        bool UseBackgroundColor { get; set; }
-        WizColor ChartBackgroundColor { get; }
         bool IsTopLeftAnchored { get; }
 
         void RefreshChartLabels();
@@ -272,7 +267,6 @@ namespace Wizard2004
         void ApplyColorsForLabels(); 
         void UpdateCustomColors();
         void SetVerticalAxisTitleOrientation(OrientationEnum orientation);
-        WizColor SegmentBorderColor { get; set; }
         /// <summary>
         /// AutoSmartPlaceAllUnplacedReady is a separate flag that can be set apart from the auto
         /// placement setting.
@@ -307,5 +301,11 @@ namespace Wizard2004
         /// Whether the colour of the given label may be changed.
         /// </summary>
         bool IsColorChangeEnable(IWizLabel label);
+
+        new ChartLayout ChartLayout { get; }
+        bool AcceptOnChildShown { get; set; }
+        void Repaint(bool tempRepaint = false);
+        WizLineStyle DefaultAxisLineStyle { get; set; }
+        void UpdateAxesDefaultStyle(bool resetDefaults = true);
     }
 }

@@ -100,5 +100,14 @@ namespace Wizard2004
         bool SaveChartData(MemoryStream outStream);
 
         bool IsExcelProcess { get; }
+
+        bool LockVerginState { get; set; }
+        PatternAlgorithmEnum PatternAlgorithm { get; set; }
+        WizBorder ChartBorder { get; set; }
+        bool UseBackgroundColor { get; set; }
+        WizColor ChartBackgroundColor { get; }
+        WizColor SegmentBorderColor { get; set; }
+        ChartLayout ChartLayout { get; }
+        bool FitTestUserFontIsLarger { get; }
     }
 }

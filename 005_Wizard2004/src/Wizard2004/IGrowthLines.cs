@@ -37,8 +37,8 @@ namespace Wizard2004
 		/// </summary>
 		void InsertGrowthLine(object gl, bool refreshChart = true);
 		void ChangeLineDirection();
-		void ShowGrowthTitleAndValue(bool showTitle, bool showValue);
-		void ShowGrowthLineNumberAndPercent(bool showNumber, bool showPercent, bool showTitle);
+		void ShowGrowthTitleAndValue(bool showTitle, bool showValue = false);
+		void ShowGrowthLineNumberAndPercent(bool showNumber, bool showPercent = false, bool showTitle = false);
 		/// <summary>
 		/// handle is ref so a growth line can claim the mouse-down event.
 		/// </summary>

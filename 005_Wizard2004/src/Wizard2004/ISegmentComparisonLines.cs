@@ -44,7 +44,7 @@ namespace Wizard2004
 
 		void ChangeSegmentComparisonLineDirection();
 
-		void ShowSegmentComparisonLineTitleAndValue(bool showTitle, bool showValue);
+		void ShowSegmentComparisonLineTitleAndValue(bool showTitle, bool showValue = false);
 
 		void ShowSegmentComparisonLineNumberAndPercent(bool showNumber, bool showPercent, bool showTitle);
 

@@ -428,7 +428,7 @@ namespace Wizard2004
             }
             else
             {
-                Session.EngineToolbarManager.SetContextMenuFor(this, StringResources.Get(234872));
+                Shell.Window.SetContextMenuFor(this, StringResources.Get(234872));
             }
         }
 

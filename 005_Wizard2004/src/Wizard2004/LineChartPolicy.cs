@@ -705,7 +705,7 @@ namespace Wizard2004
             // used in the next layout.
             this.useLineStyles = useLineStyles;
             UpdateChartColorDisplay();
-            Session.ProjectManager.RecalculatePicture(this);
+            RecalculateChart();
         }
 
         /// <summary>

@@ -15,6 +15,7 @@ namespace Wizard2004
         RegressionShow,
         RegressionLabelShow,
         SelSgmtBorderPartial,
-        CustomBorder
+        CustomBorder,
+        SelbarOff
     }
 }

@@ -18,7 +18,7 @@ namespace Wizard2004
    /// <summary>
    /// Represents the running session of the application.
    /// </summary>
-   public class Session
+   public partial class Session
    {
       #region Fields
 

@@ -13,5 +13,13 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(VerticalLine));
         }
+
+        /// <summary>
+        /// A new line of the chart, with the chart's vertical line style and label.
+        /// </summary>
+        public VerticalLine(IChartPolicy chart)
+        {
+            Initialize(chart);
+        }
     }
 }
