@@ -33,8 +33,8 @@ namespace ChartFactory
         {
             this.xmlWriter.WriteStartElement("BarComparisonLine");
             // The shared adornment line attributes are written first and read back first by
-            // ReadBarComparisonLine.
-            this.WriteAdornmentLine(b);
+            // ReadXmlElement.
+            this.WriteXmlElement(b);
             if (b.ShouldSerializeArrowSize())
             {
                 this.xmlWriter.WriteAttributeString("ArrowSize", XmlConvert.ToString(b.ArrowSize));
@@ -134,7 +134,7 @@ namespace ChartFactory
             }
 
             string attribute = null;
-            ReadBarComparisonLine(barComparisonLine, writer);
+            ReadXmlElement(barComparisonLine, writer);
             // XPathNavigator.GetAttribute returns an empty string for a missing attribute. Every
             // read below therefore sets a default first and overwrites it only when the attribute
             // is present.
@@ -211,9 +211,9 @@ namespace ChartFactory
                 }
             }
             // Segment indexes refer to the visible segment lists of the resolved bars. They can
-            // only be looked up after both StartBar and EndBar are set, and never for straight
+            // only be looked up after both StartBar and EndBar are set, and never for stacked
             // lines.
-            if (!barComparisonLine.IsStraightLine && barComparisonLine.StartBar != null && barComparisonLine.EndBar != null)
+            if (!barComparisonLine.IsStacked && barComparisonLine.StartBar != null && barComparisonLine.EndBar != null)
             {
                 attribute = writer.GetAttribute("StartSegment", string.Empty);
                 if (attribute != string.Empty)

@@ -37,7 +37,7 @@ namespace ChartFactory
 
 			// Display order is stored only for a custom sort; other sort types work out the order
 			// themselves.
-			if( b is BarChartPolicy && ((BarChartPolicy)b).SortType == SortTypeEnum.Custom )
+			if( b is BarChartPolicy && ((BarChartPolicy)b).BarSortOrder == SortTypeEnum.Custom )
 				this.xmlWriter.WriteAttributeString("DisplayOrder", XmlConvert.ToString(a.DisplayOrder));
 
 			if( !a.Visible ) 
@@ -102,7 +102,7 @@ namespace ChartFactory
 
 				// Every attribute of this Bar element must be written before any child content.
 				// XmlWriter rejects an attribute once child content has started.
-				if( dPoint.DataTableFormat != DataTableFormat.NotAvailable &&
+				if( dPoint.DataTableFormat != DataTableFormatEnum.NoDataTable &&
 					dPoint.DataTableEntry != null )
 				{
 					this.xmlWriter.WriteAttributeString("DataTable_Format", XmlConvert.ToString((int)dPoint.DataTableFormat));
@@ -116,7 +116,7 @@ namespace ChartFactory
 					// A custom number format is stored together with the chart's data-table
 					// format; format value 0 skips it.
 					if( (int)dPoint.DataTableFormat != 0 && dPoint.DataTableEntry.IsCustomNumberFormat )
-						SaveNumberFormat(dPoint.DataTableEntry.NumberFormat, dTable.DataTableNumberFormat, true, "DataTable_NumberFormat");
+						SaveNonVisualComponents(dPoint.DataTableEntry.NumberFormat, dTable.DataTableNumberFormat, true, "DataTable_NumberFormat");
 
 					ArrayList list = dPoint.DataTableEntry.GetAllHeaderLabels();
 					for( int i = 0; i < list.Count; ++i )
@@ -182,7 +182,7 @@ namespace ChartFactory
 				{ 
 					labelType = LabelTypeEnum.Bar_Total_Label;
 					label = String.Format( formatString, "NegLabelTotal", labelType.ToString() );
-					ExportLabel( label, sBar.LabelNegativeTotal );
+					ExportLabel( label, sBar.LabelNegTotal );
 				}
 			}
 
@@ -206,7 +206,7 @@ namespace ChartFactory
 
 			foreach( Segment segment in a.Segments.Values )
 			{
-				if( segment.IsModified )
+				if( segment.ShouldSerialize() )
 					list.Add( segment );
 			}
 
@@ -336,7 +336,7 @@ namespace ChartFactory
 				// child.
 				while(iterNodes.MoveNext())
 					this.LoadBorder(barSegment.Style.Border, iterNodes.Current,
-						chart.ChartLines.SegmentBorder.Width);
+						chart.ChartAppearance.ChartLines.SegmentBorder.Width);
 			}
 			#endregion Bar segment
 
@@ -383,7 +383,7 @@ namespace ChartFactory
 							// number and percent display switches.
 							if (barSegment != null)
 								barSegment.SetLabelText(formatColumnValue, target.ShowSeriesTextLabels, 
-									target.ShowSeriesNumberLabels, target.ShowSeriesPercentLabels, target.ShowPercentPartLabels,
+									target.ShowValueLabels, target.ShowValuePartLabels, target.ShowPercentPartLabels,
 									formatColumnPercent);
 							else
 								dataPointSeg.SetLabelText(formatColumnValue);

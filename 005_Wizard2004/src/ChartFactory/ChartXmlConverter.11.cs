@@ -86,7 +86,7 @@ namespace ChartFactory
 		/// <param name="rdr">XmlReader</param>
 		private void ReadSegmentLinks(XPathNavigator rdr)
 		{
-			BarChartPolicy barchart = MyChartPolicy as BarChartPolicy;
+			BarChartPolicy barchart = chart as BarChartPolicy;
 			if (barchart == null)
 				return;
 
@@ -322,8 +322,7 @@ namespace ChartFactory
 
 			if (stacked != null)
 			{
-				// The ShowTotalAsSumWithNegative attribute is loaded into ShowAllTotalsOnBottom.
-				stacked.ShowAllTotalsOnBottom = rdr.Get<bool>("ShowTotalAsSumWithNegative", false);
+				stacked.ShowTotalAsSumWithNegative = rdr.Get<bool>("ShowTotalAsSumWithNegative", false);
 				stacked.ShowNegativeTotalAbove = rdr.Get<bool>("ShowNegativeTotalAbove", false);
 			}
 

@@ -40,7 +40,7 @@ namespace ChartFactory {
       this.xmlWriter.WriteEndElement();
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void ToXmlBorder(WizBorder border) {
+    private void SaveBorder(WizBorder border) {
       if (!border.ShouldSerialize()) {
         return;
       }
@@ -142,12 +142,12 @@ namespace ChartFactory {
       return true;
     }
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void ReadXmlBorder(WizBorder border, XPathNavigator parent, float defaultWidth) {
+    private void LoadBorder(WizBorder border, XPathNavigator parent, float defaultWidth) {
       if (border == null) {
-        throw new ArgumentNullException("border", "ChartFactory.ChartXmlConverter.ReadXmlBorder() Border is null.");
+        throw new ArgumentNullException("border", "ChartFactory.ChartXmlConverter.LoadBorder() Border is null.");
       }
       if (parent == null) {
-        throw new ArgumentNullException("parent", "ChartFactory.ChartXmlConverter.ReadXmlBorder() Parent is null.");
+        throw new ArgumentNullException("parent", "ChartFactory.ChartXmlConverter.LoadBorder() Parent is null.");
       }
       string @string = parent.GetAttribute("IsCustom", string.Empty);
       if (@string != string.Empty) {
@@ -206,7 +206,7 @@ namespace ChartFactory {
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void ToXmlGrowthLine(WizardGrowthLine lines) {
       this.xmlWriter.WriteStartElement("GrowthLine");
-      this.GetAngle(lines);
+      this.WriteXmlElement(lines);
       if (lines.ShouldSerializeArrowSize()) {
         this.xmlWriter.WriteAttributeString("ArrowSize", XmlConvert.ToString(lines.ArrowSize));
       }
@@ -217,8 +217,8 @@ namespace ChartFactory {
         this.xmlWriter.WriteAttributeString("OffSetX", XmlConvert.ToString(lines.MovedMidPoint.X));
         this.xmlWriter.WriteAttributeString("OffSetY", XmlConvert.ToString(lines.MovedMidPoint.Y));
       }
-      // ForcedOffset is written only for Standard lines.
-      if (lines.LineStatus == GrowthLineStatus.Standard) {
+      // ForcedOffset is written only for Manual lines.
+      if (lines.LineStatus == AdornmentLineStatus.Manual) {
         this.xmlWriter.WriteAttributeString("ForcedOffset", XmlConvert.ToString(lines.ForcedOffset));
       }
       if (lines.StartBar != null) {

@@ -142,7 +142,7 @@ namespace ChartFactory
 			{
 				xmlWriter.WriteStartElement(XmlTag.GROWTH_VALUE_FORMAT_NUMBER);
 
-				this.WriteFormatNumberElement(gl.GrowthLinesFormatNumber,
+				this.WriteNumberFormat(gl.GrowthLinesFormatNumber,
 					ChartComponentFactory.GrowthLinesValuesNumberFormat, XmlTag.GROWTH_VALUE_FORMAT_NUMBER);
 
 				// Close Node
@@ -157,7 +157,7 @@ namespace ChartFactory
 
 				// Write the Format Number.
 
-				this.WriteFormatNumberElement(gl.GrowthLinesPercentNumberFormat,
+				this.WriteNumberFormat(gl.GrowthLinesPercentNumberFormat,
 					ChartComponentFactory.GrowthLinesPercentValuesNumberFormat, XmlTag.GROWTH_PERCENT_FORMAT_NUMBER);
 
 				// Close Node
@@ -326,10 +326,10 @@ namespace ChartFactory
 			}
 
 			// The offset is assigned only when at least one coordinate is non-zero. Otherwise
-			// StartPointOffset keeps its current value.
+			// MovedMidPoint keeps its current value.
 			if (pf.IsEmpty == false)
 			{
-				gl.StartPointOffset = new PointF(pf.X, pf.Y);
+				gl.MovedMidPoint = new PointF(pf.X, pf.Y);
 			}
 
 			// The label offset is meaningful only for manually placed lines.
@@ -338,7 +338,7 @@ namespace ChartFactory
 				att = node.GetAttribute(XmlTag.GROWTH_LABEL_OFFSET, string.Empty);
 				if (att != string.Empty)
 				{
-					gl.LabelOffset = XmlConvert.ToSingle(att);
+					gl.ForcedOffset = XmlConvert.ToSingle(att);
 				}
 			}
 

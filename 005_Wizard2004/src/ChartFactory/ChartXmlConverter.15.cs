@@ -141,9 +141,9 @@ namespace ChartFactory
         {
             xmlWriter.WriteStartElement(@"segmentComparisonLine");
 
-            IA5NGWyY4Z(line);
+            WriteXmlElement(line);
 
-            if (line.ShowArrow)
+            if (line.ShouldSerializeArrowSize())
             {
                 xmlWriter.WriteAttributeString(@"arrowSize", XmlConvert.ToString(line.ArrowSize));
             }
@@ -240,12 +240,12 @@ namespace ChartFactory
                 throw new ArgumentNullException(@"comparisonLineNode", @"The comparison line node must not be null.");
             }
 
-            Iv5NchjqAc(comparisonLine, node);
+            ReadXmlElement(comparisonLine, node);
 
             movedOffset = node.GetAttribute(@"arrowSize", string.Empty);
 
-            // 4 is the arrow size used when the attribute is missing. It is written only when the
-            // arrow is shown, so the size saved for a hidden arrow is not kept.
+            // 4 is the arrow size used when the attribute is missing. It is written only when it
+            // differs from the line's default arrow size.
             comparisonLine.ArrowSize = 4f;
             if (movedOffset != string.Empty)
             {

@@ -74,9 +74,8 @@ namespace ChartFactory
             ISeriesComparisonLines comparisonLines = this.bb_scatChart as ISeriesComparisonLines;
             if ((comparisonLines != null) && comparisonLines.ShowComparisonLines)
             {
-                // Written only when comparison lines are shown. The value comes from
-                // n8Yc7ecBaTQPGC7GCHT, not from ShowComparisonLines itself.
-                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114920), XmlConvert.ToString(this.n8Yc7ecBaTQPGC7GCHT(comparisonLines)));
+                // Written only when comparison lines are shown.
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114920), XmlConvert.ToString(GetShowComparisonLines(comparisonLines)));
             }
             BarMekkoChartPolicy mekkoPolicy = this.bb_scatChart as BarMekkoChartPolicy;
             // The bar width row only matters for a user-specified width, so computed widths leave
@@ -164,18 +163,18 @@ namespace ChartFactory
                 // ColoringMode is stored by member name, so renaming its members changes what
                 // older files resolve to.
                 this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115502), dataTablePolicy.ColoringMode.ToString());
-                // The extra value from IWdAvocbU5P4ladrnF2 is written only for bar policies that
-                // also implement IOtherSeries.
+                // DisplayOtherSeriesFirst is written only for bar policies that also implement
+                // IOtherSeries.
                 if (this.bb_scatChart is IOtherSeries)
                 {
-                    this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115530), XmlConvert.ToString(this.IWdAvocbU5P4ladrnF2(dataTablePolicy)));
+                    this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115530), XmlConvert.ToString(GetDisplayOtherSeriesFirst(dataTablePolicy)));
                 }
             }
             ScatterChartPolicy scatterPolicy = this.bb_scatChart as ScatterChartPolicy;
             if (scatterPolicy != null)
             {
                 this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115580), XmlConvert.ToString(scatterPolicy.IncludeIntercept));
-                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115616), (string)this.SaveBoolAsString(this.jDeUIHcKM6vu8fTAyD3(scatterPolicy)));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115616), (string)this.SaveBoolAsString(GetIncludeObjectCount(scatterPolicy)));
                 this.WriteAttributeEncodedString(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115656), XmlConvert.ToString(scatterPolicy.IncludeR2));
                 this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115678), XmlConvert.ToString(scatterPolicy.IncludeSlope));
                 this.SerializeRegressionPolicy(scatterPolicy);
@@ -187,7 +186,7 @@ namespace ChartFactory
                 // its row-based bar width saved earlier.
                 this.WriteAttributeEncodedString(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115706), this.SaveBoolAsString(((BarMekkoChartPolicy)this.bb_scatChart).UseLinearXAxix));
                 this.WriteAttributeEncodedString(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115738), XmlConvert.ToString(((BarMekkoChartPolicy)this.bb_scatChart).SortByAbsValue));
-                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115770), XmlConvert.ToString(this.BJ8kvicx1fiQyvn2rBu((BarMekkoChartPolicy)this.bb_scatChart)));
+                this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(115770), XmlConvert.ToString(GetSortByWidth((BarMekkoChartPolicy)this.bb_scatChart)));
             }
             PieChartPolicy piePolicy = this.bb_scatChart as PieChartPolicy;
             if (piePolicy != null)
@@ -256,14 +255,14 @@ namespace ChartFactory
                 bool writeFormats = values.ShowValueLabels
                     || !values.SegmentNumberFormat.Equals(ChartComponentFactory.SegmentValuesNumberFormat)
                     || !values.SegmentY2NumberFormat.Equals(ChartComponentFactory.SegmentValuesNumberFormat)
-                    || !values.SegmentPercentFormat.Equals(this.wIHILucvSnNnvQZJC9s())
+                    || !values.SegmentPercentFormat.Equals(GetDefaultSegmentPercentNumberFormat())
                     || !values.SegmentY2PercentFormat.Equals(ChartComponentFactory.SegmentPercentNumberFormat)
                     || !values.ShowValuePartLabels
                     || values.ShowPercentPartLabels
-                    || this.a13ku1cm10evnHfZ8MI(values)
+                    || GetShowLineSegmentValues(values)
                     || ((x != null) && !x.NetLineFormat.Equals(ChartComponentFactory.LinesValuesNumberFormat))
                     || ((x != null) && !x.NetLineY2Format.Equals(ChartComponentFactory.LinesValuesNumberFormat))
-                    || ((chart != null) && !this.w5Ysw0kz8IUQruYT8U2(chart.LineSeriesNumberFormat, ChartComponentFactory.LinesValuesNumberFormat))
+                    || ((chart != null) && !NumberFormatEquals(chart.LineSeriesNumberFormat, ChartComponentFactory.LinesValuesNumberFormat))
                     || ((chart != null) && !chart.LineSeriesY2NumberFormat.Equals(ChartComponentFactory.LinesValuesNumberFormat));
                 if (writeFormats)
                 {
@@ -323,36 +322,36 @@ namespace ChartFactory
                 this.WriteNumberFormat(table.DataTableNumberFormat, ChartComponentFactory.DataTableNumberFormat, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116610));
                 this.xmlWriter.WriteEndElement();
             }
-            this.KTmJVyUigR(this.bb_scatChart);
+            this.ExportBarBubbleScatterChartPolicyAttributes(this.bb_scatChart);
             if (this.bb_scatChart is BarChartPolicy)
             {
-                this.JNQJDWTkBt(this.bb_scatChart as BarChartPolicy);
+                this.WriteBarSerie(this.bb_scatChart as BarChartPolicy);
             }
-            this.PwTNvYnbgY(this.bb_scatChart);
+            this.SaveBubble(this.bb_scatChart);
             if (this.bb_scatChart is BarChartPolicy)
             {
                 this.ApplyStreamPropToLine((this.bb_scatChart as BarChartPolicy).SegmentLinksLineStyle, this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(116638));
-                this.U4eNSlMvmC(this.bb_scatChart as BarChartPolicy);
+                this.SaveSegmentLinksep(this.bb_scatChart as BarChartPolicy);
             }
             if (this.bb_scatChart is IGrowthLines)
             {
                 this.SaveGrowthLines(this.bb_scatChart as IGrowthLines);
-                this.QRoNWw30Ic(this.bb_scatChart as IGrowthLines);
+                this.ToXmlGrowthLines(this.bb_scatChart as IGrowthLines);
             }
             if (this.bb_scatChart is IBarComparisonLines)
             {
                 this.WriteBarComparisonLines(this.bb_scatChart as IBarComparisonLines);
-                this.VdwNC4nOoa(this.bb_scatChart as IBarComparisonLines);
+                this.WriteBarComparisonLineValuesNumberFormat(this.bb_scatChart as IBarComparisonLines);
             }
             if (this.bb_scatChart is ISegmentComparisonLines)
             {
                 this.WriteSegmentComparisonLines(this.bb_scatChart as ISegmentComparisonLines);
-                this.FIPNHsI0sR(this.bb_scatChart as ISegmentComparisonLines);
+                this.doUnderfilledDimensions(this.bb_scatChart as ISegmentComparisonLines);
             }
 
             // The legend is saved only when it exists and is visible. A hidden legend writes
             // nothing, so a reader must not expect its settings back.
-            if ((this.O279qccwlxLKN3bvBk8(this.bb_scatChart) != null) && this.bb_scatChart.Legend.Visible)
+            if ((GetPolicyLegend(this.bb_scatChart) != null) && this.bb_scatChart.Legend.Visible)
             {
                 this.Legend(this.bb_scatChart.ChartType, this.bb_scatChart.Legend);
             }
@@ -404,7 +403,7 @@ namespace ChartFactory
             IGrandTotal grandTotal = this.bb_scatChart as IGrandTotal;
             if (grandTotal != null)
             {
-                this.amYN4S4c6M(grandTotal);
+                this.ToXmlGrandTotals(grandTotal);
             }
             IBarTotals barTotals = this.bb_scatChart as IBarTotals;
             if (barTotals != null)

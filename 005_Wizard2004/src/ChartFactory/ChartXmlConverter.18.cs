@@ -24,7 +24,7 @@ namespace ChartFactory
             // test is skipped.
             bb_scatChart = chart as BarBubbleScatterChartPolicy;
 
-            PrepareNavigator(nav);
+            UpdateChart(nav);
             chartAreasIter = nav.Select(EncodedStrings.Get(116810));
             chartAreasIter.MoveNext();
             attributeValue = chartAreasIter.Current.GetAttribute(EncodedStrings.Get(116868), string.Empty);
@@ -93,9 +93,7 @@ namespace ChartFactory
                 attributeValue = chartAreasIter.Current.GetAttribute(EncodedStrings.Get(117318), string.Empty);
                 if (attributeValue != string.Empty)
                 {
-                    // The data-table flag is applied through a helper rather than a single
-                    // property.
-                    ApplyDataTableOption(barPolicy, XmlConvert.ToBoolean(attributeValue));
+                    SetDataRowsOrderIsReverse(barPolicy, XmlConvert.ToBoolean(attributeValue));
                 }
 
                 // Only bar policies that also implement IOtherSeries store the order of the other
@@ -124,9 +122,7 @@ namespace ChartFactory
                 attributeValue = chartAreasIter.Current.GetAttribute(EncodedStrings.Get(117480), string.Empty);
                 if (attributeValue != string.Empty)
                 {
-                    // The scatter option is applied through a helper rather than a single
-                    // property.
-                    ApplyScatterOption(scatterChartPolicy, XmlConvert.ToBoolean(attributeValue));
+                    SetIncludeObjectCount(scatterChartPolicy, XmlConvert.ToBoolean(attributeValue));
                 }
 
                 attributeValue = chartAreasIter.Current.GetAttribute(EncodedStrings.Get(117520), string.Empty);
@@ -269,9 +265,9 @@ namespace ChartFactory
                             }
                             else
                             {
-                                // The Y2 net line format falls back to a clone of the net line
-                                // change format.
-                                seriesAsNetLine.NetLineY2Format = (NumberFormat)segmentValues.NetLineChangeNumberFormat.Clone();
+                                // The Y2 net line format falls back to a clone of the default
+                                // lines number format.
+                                seriesAsNetLine.NetLineY2Format = (NumberFormat)ChartComponentFactory.LinesValuesNumberFormat.Clone();
                             }
                         }
                     }
@@ -287,9 +283,9 @@ namespace ChartFactory
                             }
                             else
                             {
-                                // The line series format falls back to a clone of the net line
-                                // change format.
-                                lineChart.LineSeriesNumberFormat = (NumberFormat)segmentValues.NetLineChangeNumberFormat.Clone();
+                                // The line series format falls back to a clone of the default
+                                // lines number format.
+                                lineChart.LineSeriesNumberFormat = (NumberFormat)ChartComponentFactory.LinesValuesNumberFormat.Clone();
                             }
                         }
 
@@ -325,14 +321,14 @@ namespace ChartFactory
                         segmentValues.ShowValuePartLabels = false;
                         // When value labels are on, the label parts are switched on the policy
                         // itself, keeping the current series-text setting. Otherwise
-                        // ChangeLabelParts does it.
+                        // ChangeSegmentLabelDisplay does it.
                         if (segmentValues.ShowValueLabels)
                         {
                             segmentValues.ChangeSegmentLabelPartsDisplay(false, true, segmentValues.ShowSeriesTextLabels);
                         }
                         else
                         {
-                            ChangeLabelParts(segmentValues, true, false);
+                            ChangeSegmentLabelDisplay(segmentValues, true, false);
                         }
 
                         // The clone must come before the next line replaces the number format.
@@ -372,9 +368,9 @@ namespace ChartFactory
                 INormativeBand normativeBand = bb_scatChart as INormativeBand;
                 if (normativeBand != null)
                 {
-                    // Older files store band visibility differently; this converts them onto the
-                    // normative band. Only policies that implement INormativeBand take part.
-                    UpgradeNormativeBandVisibilitySettings(normativeBand, chartAreasIter.Current);
+                    // The band settings of the node are read onto the normative band. Only
+                    // policies that implement INormativeBand take part.
+                    GetNormativeBandFromFile(normativeBand, chartAreasIter.Current);
                 }
             }
 
@@ -388,7 +384,7 @@ namespace ChartFactory
                 {
                     // Both the grand total view and the full policy are passed, so the loader can
                     // reach settings outside IGrandTotal.
-                    LoadGrandTotalSettings(chartPolicy, bb_scatChart, chartAreasIter.Current);
+                    LoadGrandTotalsProperties(chartPolicy, bb_scatChart, chartAreasIter.Current);
                 }
             }
 
@@ -400,7 +396,7 @@ namespace ChartFactory
                 chartAreasIter = nav.Select(EncodedStrings.Get(118378));
                 if (chartAreasIter.MoveNext())
                 {
-                    LoadBarTotalsSettings(barChartPolicy, chartAreasIter.Current);
+                    LoadBarTotalsProperties(barChartPolicy, chartAreasIter.Current);
                 }
             }
         }

@@ -145,7 +145,7 @@ namespace ChartFactory
 					float value ;
 					ChartLineStyle style01 = lines.ValueAxes ;
 					ChartLineStyle style02 = lines.CategoricalAxes ;
-					ChartLineStyle style03 = lines.LineBelowDataNames ;
+					ChartLineStyle style03 = lines.LineBelowDataColumn ;
 					lines.LegendBorder.Width = lines.LineBelowDataColumn.Width = width ;
 					ChartLineStyle style04 = lines.GridLines ;
 					ChartLineStyle style05 = lines.GrowthGrowthLines ;
@@ -266,7 +266,7 @@ namespace ChartFactory
 				iter = navigator.Select( "ChartPolicy/ReferenceBubble" ) ;
 				if ( iter.MoveNext() )
 				{
-					this.GetReferenceBubblePropertiesFromXml( bubbleChart.ReferenceBubble, bb_scatChart, iter.Current ) ;
+					this.GetAndSetRefVertLineWriteableAttributes( bubbleChart.ReferenceBubble, bb_scatChart, iter.Current ) ;
 				}
 			}
 
@@ -274,7 +274,7 @@ namespace ChartFactory
 			// settled.
 			if ( chart is BarChartPolicy )
 			{
-				( chart as BarChartPolicy ).UpdateBordersColors() ;
+				( chart as BarChartPolicy ).UpdateColors() ;
 			}
 			else
 			if ( chart is BubbleChartPolicy )
@@ -301,7 +301,7 @@ namespace ChartFactory
 
 			// Reads from the root clone, so it does not disturb iter, which is read again just
 			// below.
-			this.LoadTextAttributes( v ) ;
+			this.Convert( v ) ;
 
 			sValue = iter.Current.GetAttribute( "UserSerie100PercentColumn", string.Empty ) ;
 			string sRow = iter.Current.GetAttribute( "UserSerie100PercentRow", string.Empty ) ;
@@ -313,7 +313,7 @@ namespace ChartFactory
 				{
 					// The false argument is passed through as it stands. Bars and labels are then
 					// rebuilt so that the new 100% column takes effect.
-					mekkoPolicy.SetUserSerie100PercentColumn( XmlConvert.ToInt32( sValue ), false ) ;
+					mekkoPolicy.SetUserBarWidthRow( XmlConvert.ToInt32( sValue ), false ) ;
 					mekkoPolicy.GetBarsForDisplay() ;
 					mekkoPolicy.LabelManager.CalculateLabels() ;
 				}
@@ -344,7 +344,7 @@ namespace ChartFactory
 				iter.MoveNext() ;
 
 				if ( iter.Current != null )
-					this.LoadScatterSettings( scatterPolicy, iter.Current ) ;
+					this.DeserializeRegressionPolicy( scatterPolicy, iter.Current ) ;
 
 				XPathNodeIterator dataSetIter = navigator.Select( "DataSetSettings" ) ;
 				if ( dataSetIter.MoveNext() )
@@ -355,7 +355,7 @@ namespace ChartFactory
 
 					XPathNodeIterator setIter = dataSetIter.Current.Select( "DataSet" ) ;
 
-					DataSets dataSets = scatterPolicy.DataSets ;
+					DataSets dataSets = (DataSets)scatterPolicy.DataSets ;
 					if ( dataSets == null )
 						dataSets = new DataSets() ;
 
@@ -375,7 +375,7 @@ namespace ChartFactory
 
 						if ( dataSet != null )
 						{
-							this.LoadScatterDataSet( dataSet, scatterPolicy, setIter.Current ) ;
+							this.DeserializeDataSet( dataSet, scatterPolicy, setIter.Current ) ;
 							dataSets.Add( dataSet.Name, dataSet ) ;
 						}
 					}
@@ -456,7 +456,7 @@ namespace ChartFactory
 
 				if ( iter.MoveNext() && iter.Current != null )
 				{
-					this.LoadNumberFormat( numberFormat, iter.Current ) ;
+					this.ReadFormatProperties( numberFormat, iter.Current ) ;
 				}
 
 				iChartPolicy.DataTableNumberFormat = numberFormat ;
@@ -476,7 +476,7 @@ namespace ChartFactory
 				// LineNumber indexes policy.Series directly, so it must be a valid index.
 				// UpdateChartObjects runs once, after all lines are loaded, if any line asked for
 				// it.
-				if ( this.AttachLineAttributes( bb_scatChart, (Series)bb_scatChart.Series[ lineNumber ], iter.Current ) )
+				if ( this.DeserializeSeries( bb_scatChart, (Series)bb_scatChart.Series[ lineNumber ], iter.Current ) )
 					updateChartObjects = true ;
 			}
 
@@ -507,7 +507,7 @@ namespace ChartFactory
 				{
 					int barNumber = XmlConvert.ToInt32( iter.Current.GetAttribute( "BarNumber", string.Empty ) ) ;
 					// BarNumber indexes barPolicy.Bars directly and must be in range.
-					this.AttachBarAttributes( (Bar)barPolicy.Bars[ barNumber ], bb_scatChart, iter.Current ) ;
+					this.DataTableFromXML( (Bar)barPolicy.Bars[ barNumber ], bb_scatChart, iter.Current ) ;
 				}
 			}
 
@@ -538,7 +538,7 @@ namespace ChartFactory
 			while ( iter.MoveNext() )
 			{
 				int seriesNumber = System.Xml.XmlConvert.ToInt32( iter.Current.GetAttribute( "SeriesNumber", string.Empty ) ) ;
-				this.SetSeriesLineAttachedAttributes( bb_scatChart, (Series)bb_scatChart.Series[ seriesNumber ], iter.Current ) ;
+				this.DeserializeOtherSeriesSegments( bb_scatChart, (Series)bb_scatChart.Series[ seriesNumber ], iter.Current ) ;
 			}
 
 			iter = navigator.Select( "AttributesAttachedToSegments/IndividualSegmentOverridden" ) ;
@@ -550,7 +550,7 @@ namespace ChartFactory
 				// Segments that are no longer in the chart are skipped.
 				if ( bb_scatChart.Segments.Contains( sName ) )
 				{
-					this.SetSegmentLineAttachedAttributes( (Segment)bb_scatChart.Segments[ sName ], bb_scatChart, iter.Current ) ;
+					this.LoadSegment( (Segment)bb_scatChart.Segments[ sName ], bb_scatChart, iter.Current ) ;
 				}
 			}
 
@@ -608,7 +608,7 @@ namespace ChartFactory
 					( bb_scatChart as BarChartPolicy ).GetBarsForDisplay() ;
 
 				IGrowthLines growthLines = bb_scatChart as IGrowthLines ;
-				this.LoadGrowthLinesSettings( growthLines, navigator ) ;
+				this.LoadGrowthLines( growthLines, navigator ) ;
 
 				iter = navigator.Select( "GrowthLines/GrowthLine" ) ;
 				while ( iter.MoveNext() )
@@ -623,7 +623,7 @@ namespace ChartFactory
 			{
 				iter = navigator.Select( "SegmentLinks" ) ;
 				if ( iter.MoveNext() )
-					this.LoadLineStyle( ( bb_scatChart as BarChartPolicy ).SegmentLinksLineStyle, iter.Current, "SegmentLinks" ) ;
+					this.SetLineInfoFromXML( ( bb_scatChart as BarChartPolicy ).SegmentLinksLineStyle, iter.Current, "SegmentLinks" ) ;
 			}
 
 			if ( bb_scatChart is IBarComparisonLines )
@@ -632,13 +632,13 @@ namespace ChartFactory
 					( bb_scatChart as BarChartPolicy ).GetBarsForDisplay() ;
 
 				IBarComparisonLines barComparisonLines = bb_scatChart as IBarComparisonLines ;
-				this.LoadBarComparisonLinesSettings( barComparisonLines, navigator ) ;
+				this.ExtractBarComparisonLinesFromXml( barComparisonLines, navigator ) ;
 
 				iter = navigator.Select( "BarComparisonLines/BarComparisonLine" ) ;
 				while ( iter.MoveNext() )
 				{
 					BarComparisonLine comparisonLine = new BarComparisonLine( bb_scatChart ) ;
-					this.LoadBarComparisonLine( comparisonLine, bb_scatChart, iter.Current ) ;
+					this.ReadBarComparisonLineParametersBarSpecific( comparisonLine, bb_scatChart, iter.Current ) ;
 					barComparisonLines.BarComparisonLines.Add( comparisonLine ) ;
 				}
 			}
@@ -662,17 +662,17 @@ namespace ChartFactory
 				{
 					BarChartPolicy segmentBarPolicy = bb_scatChart as BarChartPolicy ;
 					foreach ( ClusterBar clusterBar in segmentBarPolicy.BarsDisplayOrder )
-						clusterBar.SortSegmentsForDisplay( segmentBarPolicy.DisplayOtherSeriesFirst ) ;
+						clusterBar.GetBarSegmentsForDisplay( segmentBarPolicy.DisplayOtherSeriesFirst ) ;
 				}
 
 				ISegmentComparisonLines segmentComparisonLines = bb_scatChart as ISegmentComparisonLines ;
-				this.LoadSegmentComparisonLinesSettings( segmentComparisonLines, navigator ) ;
+				this.readUnderfill( segmentComparisonLines, navigator ) ;
 
 				iter = navigator.Select( "SegmentComparisonLines/SegmentComparisonLine" ) ;
 				while ( iter.MoveNext() )
 				{
 					SegmentComparisonLine comparisonLine = new SegmentComparisonLine( bb_scatChart ) ;
-					this.LoadSegmentComparisonLine( comparisonLine, bb_scatChart, iter.Current ) ;
+					this.ExtractSegmentComparisonLineFromXml( comparisonLine, bb_scatChart, iter.Current ) ;
 					segmentComparisonLines.SegmentComparisonLines.Add( comparisonLine ) ;
 				}
 			}
@@ -692,8 +692,8 @@ namespace ChartFactory
 					bb_scatChart.LabelManager.FitTestLegend( true ) ;
 				}
 
-				this.LoadLegendLayout( bb_scatChart, bb_scatChart.Legend, iter.Current ) ;
-				this.LoadLegendFormat( bb_scatChart, bb_scatChart.Legend, iter.Current ) ;
+				this.ProvideAdditionalLegendProperties( bb_scatChart, bb_scatChart.Legend, iter.Current ) ;
+				this.InitializeLegendFromXPath( bb_scatChart, bb_scatChart.Legend, iter.Current ) ;
 				bb_scatChart.ChartLayout.AdjustToLegend( bb_scatChart.Legend ) ;
 			}
 
@@ -756,7 +756,7 @@ namespace ChartFactory
 				{
 					// A stored bar gap always switches the gap type to user-specified.
 					barGaps.BarGapType = BarWidthTypeEnum.UserSpecified ;
-					barGaps.SetBarPixelWidth( XmlConvert.ToSingle( attributeValue1 ) ) ;
+					barGaps.BarGapValue = XmlConvert.ToSingle( attributeValue1 ) ;
 				}
 			}
 
@@ -768,7 +768,7 @@ namespace ChartFactory
 
 				if ( iter.MoveNext() )
 				{
-					this.AddQuadrantLineInformation( iQuadrant, iter.Current ) ;
+					this.GetQuadrantLinesFromFile( iQuadrant, iter.Current ) ;
 				}
 			}
 
@@ -777,13 +777,13 @@ namespace ChartFactory
 			{
 				IGrowthShare growthShare = bb_scatChart as IGrowthShare ;
 				if ( growthShare != null )
-					this.AddGrowthShareInformation( growthShare, iter.Current ) ;
+					this.GetGrowthShareFromFile( growthShare, iter.Current ) ;
 			}
 
 			iter = navigator.Select( "NormativeBand" ) ;
 			if ( iter.MoveNext() && bb_scatChart is INormativeBand )
 			{
-				this.AddNormativeBandLineInformation( bb_scatChart as INormativeBand, iter.Current ) ;
+				this.GetNormativeBandFromFile( bb_scatChart as INormativeBand, iter.Current ) ;
 			}
 
 			IGrandTotal iGrandTotal = bb_scatChart as IGrandTotal ;
@@ -803,7 +803,7 @@ namespace ChartFactory
 					{
 						iGrandTotal.SetGrandTotalText() ;
 					}
-					this.LoadLabelGrandTotalNumberFormat( iGrandTotal, bb_scatChart, iter.Current ) ;
+					this.LoadGrandTotalsLabelProperties( iGrandTotal, bb_scatChart, iter.Current ) ;
 				}
 				else
 				{
@@ -838,7 +838,7 @@ namespace ChartFactory
 
 						if ( dataSet != null )
 						{
-							this.LoadBubbleDataSet( dataSet, setIter.Current ) ;
+							this.ReadDataSet( dataSet, setIter.Current ) ;
 							dataSets.Add( dataSet.Name, dataSet ) ;
 						}
 					}
@@ -848,7 +848,7 @@ namespace ChartFactory
 				}
 			}
 
-			this.LoadAdditionalElements( v ) ;
+			this.ReadSegmentLinks( v ) ;
 
 			if ( this.IsLoadingCancelled() )
 				return ;
@@ -857,7 +857,7 @@ namespace ChartFactory
 
 			// Runs last, so that the layout is applied after the legend and other elements have
 			// changed the chart's size.
-			this.LoadChartLayout( chart.ChartLayout, v ) ;
+			this.ReadChartLayout( chart.ChartLayout, v ) ;
 		}
 
 		#endregion

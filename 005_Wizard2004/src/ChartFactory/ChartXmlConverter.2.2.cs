@@ -87,7 +87,7 @@ namespace ChartFactory
 					label.SetFontSize( fontSize );
 			}
 
-			WizColor color = this.GetColor( navigator, "Color" );
+			WizColor color = this.ReadColor( navigator, "Color" );
 			if ( color != null )
 				label.SetColor( color );
 
@@ -309,7 +309,7 @@ namespace ChartFactory
 			ArrayList textRuns = new ArrayList( lineIterator.Count );
 			while ( lineIterator.MoveNext() )
 			{
-				TextRun textRun = CreateTextRun( label, lineIterator.Current, fontStyle );
+				TextRun textRun = ImportLabelSpace( label, lineIterator.Current, fontStyle );
 				if ( textRun != null )
 					textRuns.Add( textRun );
 			}
@@ -381,12 +381,12 @@ namespace ChartFactory
 				legend.LegendItemsHAlignment = reader.Get( "LegendItemsHAlignment", legend.LegendItemsHAlignment );
 				legend.DisplayOrder			= reader.Get( "DisplayOrder", legend.DisplayOrder );
 
-				WizColor color = this.GetColor( node, "Color" );
+				WizColor color = this.ReadColor( node, "Color" );
 				if ( color != null )
 				{
 					legend.Color				= color;
-					// A stored legend colour also turns on automatic label colour.
-					legend.SetAutomaticLabelColor( true );
+					// A stored legend colour is a changed colour.
+					legend.IsColorChanged = true;
 				}
 
 				if ( reader.Read( "CJKVFontFamily", out label ) )
@@ -435,7 +435,7 @@ namespace ChartFactory
 			PointF labelLocation = new PointF();
 			if ( reader.Get<PointF>( "Location", ref labelLocation ) )
 			{
-				legend.SetLocation( labelLocation );
+				legend.Location = labelLocation;
 				// A stored location or size turns off the matching automatic setting.
 				legend.AutomaticPosition = false;
 			}

@@ -13,11 +13,11 @@ namespace ChartFactory
         /// must all be written before the first child element starts, so new attributes belong
         /// above the currency loop.
         /// </summary>
-        public void WriteChart2(IChartPolicyBase chart, XmlWriter XMLWriter)
+        public void WriteChart2(IChartPolicyBase chartBase, XmlWriter XMLWriter)
         {
             // The cast throws InvalidCastException unless the chart is a ChartPolicy. The field is
             // cleared at the end, so it only holds a value while this method runs.
-            chart = (ChartPolicy)chart;
+            this.chart = (ChartPolicy)chartBase;
 
             xmlWriter = XMLWriter;
             xmlWriter.WriteStartElement("chart");
@@ -30,7 +30,7 @@ namespace ChartFactory
                 xmlWriter.WriteAttributeString("generalizedtype", chart.GeneralizedType.ToString());
             xmlWriter.WriteAttributeString("orientation", chart.ChartOrientation.ToString());
             xmlWriter.WriteAttributeString("guid", XmlConvert.ToString(chart.GUID));
-            xmlWriter.WriteAttributeString("presentationtype", ((Presentation)Settings.Current.ActivePresentation).PresentationType);
+            xmlWriter.WriteAttributeString("presentationtype", Wizard2004.Session.Presentation.PresentationType);
             // Always written empty, and locale is always "default".
             xmlWriter.WriteAttributeString("presentationlanguage", "");
             xmlWriter.WriteAttributeString("locale", "default");
@@ -94,7 +94,7 @@ namespace ChartFactory
                 Wizard2004.BarChartPolicy bcpc = chart as Wizard2004.BarChartPolicy;
                 // The border width is stored in HiMetric units.
                 xmlWriter.WriteAttributeString("segmentborderwidth", XmlConvert.ToString(Wizard2004.Conv.ToHiMetrics(bcpc.SegmentBorderWidth)));
-                xmlWriter.WriteAttributeString("plotwidth", XmlConvert.ToString(bcpc.PlotWidth));
+                xmlWriter.WriteAttributeString("plotwidth", XmlConvert.ToString(bcpc.ChartPlotAreaRect.Width));
             }
 
             if (chart is Wizard2004.BubbleChartPolicy)
@@ -103,7 +103,7 @@ namespace ChartFactory
                 // The HiMetric bubble border width is written under the name "bubblebordercolor".
                 // It uses culture-dependent ToString rather than XmlConvert.
                 xmlWriter.WriteAttributeString("bubblebordercolor", Wizard2004.Conv.ToHiMetrics(bcpc.BubbleBorderWidth).ToString());
-                xmlWriter.WriteAttributeString("bubblemaxdiameter", XmlConvert.ToString(bcpc.MaxBubbleDiameter));
+                xmlWriter.WriteAttributeString("bubblemaxdiameter", XmlConvert.ToString(bcpc.ReferenceBubble.Size));
             }
             if (chart.ExcelDataSourceName != String.Empty)
                 xmlWriter.WriteAttributeString("name", chart.ExcelDataSourceName);
@@ -121,7 +121,7 @@ namespace ChartFactory
                 xmlWriter.WriteAttributeString(Settings.AttrConst_ExcelData, Settings.AttrConst_AutoUpdate);
             if (chart.ExcelDataSourceDataOverwritten)
                 xmlWriter.WriteAttributeString(Settings.AttrConst_ExcelData, Settings.AttrConst_DataOverwritten);
-            if (chart is SYROREL.Charts.XY.ScatterChartPolicy && ((SYROREL.Charts.XY.ScatterChartPolicy)chart).AddEndPointPerSeries)
+            if (chart is ScatterChartPolicy && ((ScatterChartPolicy)chart).AddEndPointPerSeries)
                 xmlWriter.WriteAttributeString(Settings.AttrConst_ExcelData, Settings.AttrConst_AddLabelIfLineChart);
 
             xmlWriter.WriteAttributeString("iscustomnumbersettings", XmlConvert.ToString(chart.NumberFormatSettings.IsCustomSettings));
@@ -143,7 +143,7 @@ namespace ChartFactory
             // Decrement, spread and quotient are written only when they differ from this chart
             // type's defaults. A reader must fall back to those same defaults when they are
             // missing.
-            Wizard2004.FitTestParameters fitParams = Settings.Current.GetFitTestParameters(GMConvert.ToChartType(chart));
+            Wizard2004.FitTestParameters fitParams = Settings.Current.GetFitTestParameters(chart.GeneralizedType);
             if (chart.FitTestFontSizeDecrement != fitParams.PointSizeDecrement)
                 xmlWriter.WriteAttributeString("decrement", XmlConvert.ToString(chart.FitTestFontSizeDecrement));
             if (chart.FitTestFontSizeSpread != fitParams.PointSizeRange)
@@ -158,9 +158,9 @@ namespace ChartFactory
             if (!chart.CustomFitTest)
                 xmlWriter.WriteAttributeString("customfittest", XmlConvert.ToString(chart.CustomFitTest));
 
-            // WriteFitTestSettings writes to the writer passed in here. It may add child content,
+            // SaveTheme writes the theme to the writer passed in here. It adds child content,
             // so attributes are not safe after this call.
-            WriteFitTestSettings(xmlWriter);
+            SaveTheme(xmlWriter);
 
             // The currencies written come from the global custom list, not from the chart. Entries
             // with null or empty text are skipped.
@@ -200,7 +200,7 @@ namespace ChartFactory
                 xmlWriter.WriteEndElement();
             }
 
-            WriteChartComponents();
+            WriteSheet();
 
             if (chart.ChartLayout != null)
             {
@@ -208,7 +208,7 @@ namespace ChartFactory
                 // visible.
                 WriteChartLayout(chart.ChartType, chart.ChartLayout, chart.ChartBorder != null && (chart.ChartBorder.Top.Visible || chart.ChartBorder.Right.Visible));
             }
-            WriteChartType();
+            ExportSheetControlSettings();
 
             // The checks are exclusive. A chart that is both types gets only the
             // bar/bubble/scatter output.

@@ -33,7 +33,7 @@ namespace ChartFactory
                         XPathNodeIterator xpnit = axisIterator.Current.Select(StringDecoder.Decode(123022));
                         if (xpnit.MoveNext() && xpnit.Current != null)
                         {
-                            ReadXmlNumberFormat(
+                            ReadFormatProperties(
                                 iLinearYAxis.YAxis.NumberFormat, xpnit.Current);
                         }
                     }
@@ -76,7 +76,7 @@ namespace ChartFactory
                 iASOC.DefaultAxisLineStyle = bb_scatChart.ChartAppearance.ChartLines.ValueAxes.GetDarkColorSubstituteWizLineStyle();
 
                 // apply sketch theme to the value axes
-                AddSketchTheme(iASOC.DefaultAxisLineStyle, chart, StringDecoder.Decode(123124));
+                SetLineInfoFromXML(iASOC.DefaultAxisLineStyle, chart, StringDecoder.Decode(123124));
 
                 // The sketch theme is applied to the style first, and only then is the dark color
                 // substitute taken, so the substitute is computed from the themed style.
@@ -242,7 +242,7 @@ namespace ChartFactory
                 averageLine.Title = string.Empty;
             }
 
-            ReadLineAppearance(averageLine, averageLineElement);
+            ReadXmlElement(averageLine, averageLineElement);
 
             // The Y axis comes from the first of three attributes that is present. The last one is
             // a string compared to one literal: a match gives Y and any other value gives Y2. With
@@ -293,7 +293,7 @@ namespace ChartFactory
                         averageLineElement.Select(StringDecoder.Decode(124050));
                     if (xpnit.MoveNext() && xpnit.Current != null)
                     {
-                        ReadXmlNumberFormat(
+                        ReadFormatProperties(
                             defaultNumberFormat, xpnit.Current);
                     }
 
@@ -325,7 +325,7 @@ namespace ChartFactory
             xmlWriter.WriteAttributeString(StringDecoder.Decode(124190), XmlConvert.ToString(averageLine.TitleInLabelText));
             xmlWriter.WriteAttributeString(StringDecoder.Decode(124218), XmlConvert.ToString(averageLine.ValueInLabelText));
             xmlWriter.WriteAttributeString(StringDecoder.Decode(124246), averageLine.YAxis.ToString());
-            WriteLineAppearance(averageLine);
+            WriteXmlElement(averageLine);
 
             // An X axis line is written as Y for the legacy axis attribute, so readers that only
             // know Y and Y2 still load it.
@@ -359,7 +359,7 @@ namespace ChartFactory
                 }
             }
 
-            WriteLabelText(LabelTypeEnum.Average_Line_Label.ToString(), averageLine.Label);
+            ExportLabel(LabelTypeEnum.Average_Line_Label.ToString(), averageLine.Label);
             xmlWriter.WriteEndElement();
         }
         /// <summary>
@@ -503,7 +503,7 @@ namespace ChartFactory
                 verticalLine.ValueInLabelText = XmlConvert.ToBoolean(attribute);
             }
 
-            ReadLineAppearance(verticalLine, verticalLineElement);
+            ReadXmlElement(verticalLine, verticalLineElement);
 
             XPathNodeIterator labelTextIterator =
                 verticalLineElement.Select(string.Format(StringDecoder.Decode(124962), LabelTypeEnum.Vertical_Line_Label));

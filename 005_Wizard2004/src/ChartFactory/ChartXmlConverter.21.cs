@@ -28,8 +28,8 @@ namespace ChartFactory
             xmlWriter.WriteAttributeString("percentFromAxis", XmlConvert.ToString(constLine.PercentFromAxis));
             xmlWriter.WriteAttributeString("valueInLabelText", XmlConvert.ToString(constLine.ValueInLabelText));
             xmlWriter.WriteAttributeString("titleInLabelText", XmlConvert.ToString(constLine.TitleInLabelText));
-            xmlWriter.WriteAttributeString(Res.GetString(125148), GetVerticalLineText(constLine));
-            WriteVerticalLineStyle(constLine);
+            xmlWriter.WriteAttributeString(Res.GetString(125148), constLine.Title);
+            WriteXmlElement(constLine);
             // The label is tagged Vertical_Line_Label so it can be picked out among the labels on
             // load.
             ExportLabel(LabelTypeEnum.Vertical_Line_Label.ToString(), constLine.Label);
@@ -122,7 +122,7 @@ namespace ChartFactory
             // The number format must be applied before SetLabelText. The label text is built from
             // the value and its format.
             if (pathIter.MoveNext() && (pathIter.Current != null))
-                SetRefVertLineFormat(vertLine.NumberFormat, pathIter.Current);
+                ReadFormatProperties(vertLine.NumberFormat, pathIter.Current);
             vertLine.SetLabelText();
 
             // Only the label whose labelType is Reference_Bubble_Label is applied. This matches
@@ -130,7 +130,7 @@ namespace ChartFactory
             pathIter = node.Select(string.Format("labels/label[@labelType='{0}']", LabelTypeEnum.Reference_Bubble_Label));
             if (pathIter.MoveNext())
             {
-                SetLabelParameters(vertLine.Label, pathIter.Current);
+                InitializeGenericLabelFromXPath(vertLine.Label, pathIter.Current);
             }
         }
 
@@ -217,9 +217,9 @@ namespace ChartFactory
             // dark-colour substitute applied, before the file's line properties are read.
             // Properties missing from the node therefore fall back to the chart style, and the
             // chart's own style object is never changed.
-            quadLines.QuadrantLinesStyle = WizDrawingExtensions.GetDarkColorSubstituteWizLineStyle((ChartLineStyle)chart.ChartAppearance.ChartLines.Clone());
+            quadLines.QuadrantLinesStyle = WizDrawingExtensions.GetDarkColorSubstituteWizLineStyle((ChartLineStyle)chart.ChartAppearance.ChartLines.QuadrantLines.Clone());
 
-            GetLinePropertiesFromFile(quadLines.QuadrantLinesStyle, node, Res.GetString(126504));
+            SetLineInfoFromXML(quadLines.QuadrantLinesStyle, node, Res.GetString(126504));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -246,7 +246,7 @@ namespace ChartFactory
             if (quadLines.VerticalLineVisible)
                 XmlAttributesCreator.AddWriteableAttribute(xmlWriter, Res.GetString(126826), XmlConvert.ToString(quadLines.VerticalLineVisible));
             xmlWriter.WriteAttributeString(Res.GetString(126868), XmlConvert.ToString(quadLines.VerticalLineValue));
-            PutStyleInFile(quadLines.QuadrantLinesStyle, xmlWriter, Res.GetString(126906));
+            ApplyStreamPropToLine(quadLines.QuadrantLinesStyle, xmlWriter, Res.GetString(126906));
             xmlWriter.WriteEndElement();
         }
 

@@ -65,7 +65,7 @@ namespace ChartFactory
 				xmlWriter.WriteStartElement( "lines" );
 				// The connection type is cast and written by enum name, while marker and dash
 				// values elsewhere are written as integers.
-				xmlWriter.WriteAttributeString( "connectionType", ( (ConnectionType)policy.DataSetConnectionType ).ToString() );
+				xmlWriter.WriteAttributeString( "connectionType", ( (DataSetLineEnum)policy.DataSetConnectionType ).ToString() );
 				foreach ( DataSet dataSet2 in arrayList )
 				{
 					SerializeDataSet( dataSet2 );
@@ -77,7 +77,7 @@ namespace ChartFactory
 		private void SerializeRegressionPolicy( ScatterChartPolicy axes )
 		{
 			xmlWriter.WriteStartElement( "regressionPolicy" );
-			SerializeNumberFormat( axes.RegressionNumberFormat, ChartComponentFactory.RegressionLinesValuesNumberFormat, "labelFormat" );
+			WriteNumberFormat( axes.RegressionNumberFormat, ChartComponentFactory.RegressionLinesValuesNumberFormat, "labelFormat" );
 			xmlWriter.WriteEndElement();
 		}
 
@@ -116,7 +116,7 @@ namespace ChartFactory
 				xmlWriter.WriteAttributeString( "widthInHiMetrics", XmlConvert.ToString( Conv.ToHiMetrics( line.LineStyleInfo.Width ) ) );
 			}
 			ExportLabel( "labelIntercept", line.LabelIntercept );
-			ExportLabel( "labelEquation", line.LabelEquation );
+			ExportLabel( "labelEquation", line.LabelNumOfObs );
 			ExportLabel( "labelR2", line.LabelR2 );
 			ExportLabel( "labelSlope", line.LabelSlope );
 			xmlWriter.WriteEndElement();
@@ -195,7 +195,7 @@ namespace ChartFactory
 			xPathNodeIterator = child.Select( "labelEquation" );
 			if ( xPathNodeIterator.MoveNext() )
 			{
-				InitializeGenericLabelFromXPath( regressionLine.LabelEquation, xPathNodeIterator.Current );
+				InitializeGenericLabelFromXPath( regressionLine.LabelNumOfObs, xPathNodeIterator.Current );
 			}
 			xPathNodeIterator = child.Select( "labelR2" );
 			if ( xPathNodeIterator.MoveNext() )

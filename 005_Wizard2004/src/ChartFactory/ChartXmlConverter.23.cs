@@ -105,7 +105,7 @@ namespace ChartFactory
             {
                 throw new ArgumentNullException(aKSnnkD6RI(129912), aKSnnkD6RI(129934));
             }
-            WizColor color = ImportWizColorDef(navigator, aKSnnkD6RI(129986));
+            WizColor color = ReadColor(navigator, aKSnnkD6RI(129986));
             if (color != null)
             {
                 // The style is cloned and changed, then assigned back, rather than edited in
@@ -130,7 +130,7 @@ namespace ChartFactory
             // any field they share.
             while (borderNodes.MoveNext())
             {
-                ReadXmlBorder(dataSet.AreaStyle.Border, borderNodes.Current, bb_scatChart.ChartAppearance.ChartLines.SegmentBorder.Width);
+                LoadBorder(dataSet.AreaStyle.Border, borderNodes.Current, bb_scatChart.ChartAppearance.ChartLines.SegmentBorder.Width);
             }
         }
 

@@ -50,7 +50,7 @@ namespace ChartFactory
 				{
 					WizMilestone m = o as WizMilestone;
 					if (m != null)
-						MilestoneToXml(m, key2);
+						ExportMilestoneLabels(m, key2);
 				}
 			}
 			xmlWriter.WriteEndElement();
@@ -90,7 +90,7 @@ namespace ChartFactory
 
 			XPathNodeIterator milestones = htPath.Select("milestone");
 			while (milestones.MoveNext())
-				MilestoneFromXml(milestones.Current, task);
+				ImportMilestoneOccurrence(milestones.Current, task);
 
 		}
 
@@ -141,7 +141,7 @@ namespace ChartFactory
 			// IDTimeHeadingEnum.
 			xmlWriter.WriteAttributeString("level1_id", XmlConvert.ToString((int)h.Level1.FormatID));
 			xmlWriter.WriteAttributeString("level2_id", XmlConvert.ToString((int)h.Level2.FormatID));
-			xmlWriter.WriteAttributeString("date_format", (string)DatesFormatEnumToString((int)h.DateFormat));
+			xmlWriter.WriteAttributeString("date_format", h.DateFormat.ToString());
 			xmlWriter.WriteAttributeString("date_display_format", h.DateDisplayFormat);
 
 			if (h.BackgroundColor != null)
@@ -193,7 +193,7 @@ namespace ChartFactory
 			// Formats and header settings are applied before the stored periods, because the
 			// per-period overrides below index into Level1TimePeriods and Level2TimePeriods as
 			// they stand at this point.
-			HeaderFromXml(gc.Header);
+			RecalculateHeader(gc.Header);
 
 			XPathNodeIterator axes = htPath.Select("time_axis");
 			if (axes.MoveNext())

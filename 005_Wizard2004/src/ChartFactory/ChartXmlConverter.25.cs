@@ -56,7 +56,7 @@ namespace ChartFactory
         private void ImportLabel(XPathNavigator xml, IWizLabel label, LabelTypeEnum ele)
         {
             foreach (XPathNavigator node in xml.Select(String.Format("{0}/LabelsSlide", ele.ToString())))
-                SetCustomLabelSettings(label, node);
+                InitializeGenericLabelFromXPath(label, node);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -191,7 +191,7 @@ namespace ChartFactory
             fontSiz = label.FontSize;
             fontAts = label.FontFamily;
             nodeReader = new XMLAttributesReader(xml);
-            fontAts = FromAnsiFontName(nodeReader.Get("FontFamilyAnsiName", fontAts));
+            fontAts = Localization.GetLocalizedFontName(nodeReader.Get("FontFamilyAnsiName", fontAts));
             fontSiz = nodeReader.Get("SizeInPoints", fontSiz);
 
             if (nodeReader.ValueIsTrue("IsBold"))
@@ -228,14 +228,14 @@ namespace ChartFactory
             if (!label.ShouldSerialize())
                 return;
 
-            ExportLabel(xmlLabelType, label);
+            WriteLabelStatus(xmlLabelType, label);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExportLabel(string xmlLabelType, IWizLabel label)
         {
             if (label.Visible && label.ShouldSerialize())
-                ExportLabel(xmlLabelType, label);
+                WriteLabelStatus(xmlLabelType, label);
         }
     }
 }

@@ -88,14 +88,14 @@ namespace ChartFactory
                 if (label.Parent is ISeries)
                 {
                     Series series = (Series)label.Parent;
-                    WriteFontStyle(series.FontStyle, label);
+                    WriteFontStyle(series.CustomFont.FontStyle, label);
                 }
                 else
                 {
                     ISegment segment = label.Parent as ISegment;
                     if (segment != null)
                     {
-                        WriteFontStyle(segment.Series.FontStyle, label);
+                        WriteFontStyle(segment.Series.CustomFont.FontStyle, label);
                     }
                 }
             }
@@ -172,7 +172,7 @@ namespace ChartFactory
                 xmlWriter.WriteAttributeString("ShowAnnotationLine", XmlConvert.ToString(wl.ShowAnnotationLine));
 
             // Default anchor type is omitted. Other values are stored as their integer.
-            if (wl.AnnotationAnchorType != AnnotationAnchorType.Default)
+            if (wl.AnnotationAnchorType != AnnotationAnchorTypeEnum.anchorNone)
                 xmlWriter.WriteAttributeString("AnnotationAnchorType", XmlConvert.ToString((int)wl.AnnotationAnchorType));
 
             // if not smart placed
@@ -193,7 +193,7 @@ namespace ChartFactory
 
                 for (int i = 0; i < cds.RunsLength; i++)
                 {
-                    WriteDisplayStringRun(
+                    ExportTextRun(
                         cds[i],
                         xmlWriter,
                         label.Color.DisplayOrderUI,

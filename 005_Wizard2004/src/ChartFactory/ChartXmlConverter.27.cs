@@ -78,7 +78,7 @@ namespace ChartFactory
                 // this legend item; every item reads the first text label node found there.
                 if (itrLabel.Count > 0)
                 {
-                    ReadTextLabelAttributes(item.Label, itrLabel.Current);
+                    InitializeGenericLabelFromXPath(item.Label, itrLabel.Current);
                     // The label's parent is reassigned after its attributes are read so the label
                     // belongs to this item.
                     item.Label.Parent = item;
@@ -139,7 +139,7 @@ namespace ChartFactory
 
                 // The order is written only when it differs from the default for this chart
                 // subtype, so the stored file depends on that default when read back.
-                if (legend.LegendItemOrder != WPolicyCommon.GetDefaultLegendOrder(chartSubType))
+                if (legend.LegendItemOrder != GetDefaultLegendOrder(chartSubType))
                     xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendOrder, System.Xml.XmlConvert.ToString((int)legend.LegendItemOrder));
 
                 if (!legend.HasBorder)
@@ -166,7 +166,7 @@ namespace ChartFactory
                 // Enum.Parse throws ArgumentException when the settings string is not a member
                 // name of LegendDefaultPositionEnum, which stops the whole write.
                 Wizard2004.LegendDefaultPositionEnum defLegendPosition = (Wizard2004.LegendDefaultPositionEnum)Enum.Parse(typeof(Wizard2004.LegendDefaultPositionEnum), Wizard2004.Settings.Current.DefaultLegendPoisition);
-                Wizard2004.LegendDefaults legendDefaults = Wizard2004.Settings.Current.LegendDefaults.GetLegendDefaultsForPosition(legend.DefaultPosition);// use DefaultLegendPoition anyways since the smart legend will be always defaulted to "Right" position
+                Wizard2004.LegendDefault legendDefaults = Wizard2004.Settings.Current.LegendDefaults.GetLegendDefaultsForPosition(legend.DefaultPosition);// use DefaultLegendPoition anyways since the smart legend will be always defaulted to "Right" position
 
                 xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendPositionSmart, legend.DefaultPosition.ToString());
                 xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendOrder, legend.LegendItemOrder.ToString());
@@ -187,7 +187,7 @@ namespace ChartFactory
                 // Colour and font attributes are written only when changed or set, keeping
                 // unchanged legends free of them.
                 if (legend.IsColorChanged)
-                    WriteXmlColor(legend.Color, Constants.sMkXmlNodeLegendTextColor);
+                    WriteColor(legend.Color, Constants.sMkXmlNodeLegendTextColor);
 
                 if (legend.IsCJKVFamilyChanged)
                 {
@@ -242,7 +242,7 @@ namespace ChartFactory
             xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4ItemDisplayIndex, System.Xml.XmlConvert.ToString(item.DisplayIndex));
             xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4LegendItemVisibility, XmlConvert.ToString(item.Visible));
             xmlWriter.WriteAttributeString(Constants.sMkXmlAttr4AutofitHide, XmlConvert.ToString(item.AutoFitTestHide));
-            if (!(item.GetLegend().newLegend))
+            if (!(item.Parent.newLegend))
             {
                 // Position is stored only for items the user moved; size is always stored for the
                 // old legend.
@@ -253,7 +253,7 @@ namespace ChartFactory
             }
             // The label is written as a child of the item element, before the item element is
             // closed.
-            SaveTextLabel(Wizard2004C.WZC.sWizTextLabelNode, item.Label);
+            ExportLabel(Wizard2004C.WZC.sWizTextLabelNode, item.Label);
             xmlWriter.WriteEndElement();
         }
 
@@ -323,7 +323,7 @@ namespace ChartFactory
             {
                 lineStyle.Color.IsDefault = XmlConvert.ToBoolean(strValue);
             }
-            color = FetchColorNode(xmlNav, Constants.sMkXmlNodeItemColor);
+            color = ReadColor(xmlNav, Constants.sMkXmlNodeItemColor);
             // A colour is applied only for a user-defined colour; when the colour is default, the
             // stored colour node is ignored.
             if (color != null && !lineStyle.Color.IsDefault)

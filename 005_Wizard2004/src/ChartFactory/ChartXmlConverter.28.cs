@@ -78,7 +78,7 @@ namespace ChartFactory
 				System.Xml.XPath.XPathNodeIterator xpathIterator = axisNavigator.Select("6VjenWKfEcPvX9VUD7D");
 				if (xpathIterator.MoveNext() && xpathIterator.Current != null)
 				{
-					this.ApplyXmlOnNumberFormat(linearAxis.NumberFormat, xpathIterator.Current);
+					this.ReadFormatProperties(linearAxis.NumberFormat, xpathIterator.Current);
 				}
 				System.Xml.XPath.XPathNodeIterator xpathIterator_doInline_0 = axisNavigator.Select("ACryLoUBe4MjS3bW8l");
 				BarBubbleScatterChartPolicy barBubbleScatterChartPolicy = chart as BarBubbleScatterChartPolicy;
@@ -91,14 +91,14 @@ namespace ChartFactory
 				while (xpathIterator_doInline_0.MoveNext())
 				{
 					AverageLine averageLine = new AverageLine(chart, false);
-					this.ApplyXmlOnAverageLine(averageLine, xpathIterator_doInline_0.Current);
+					this.PopulateAverageLine(averageLine, xpathIterator_doInline_0.Current);
 					linearAxis.AverageLines.Add(averageLine);
 				}
 				System.Xml.XPath.XPathNodeIterator xpathIterator_3 = axisNavigator.Select("axisBreak");
 				while (xpathIterator_3.MoveNext())
 				{
 					AxisBreak axisBreak = new AxisBreak(linearAxis, (chart as IAxisBreak).GetDefaultAxisBreakStyle());
-					this.ApplyXmlOnAxisBreak(axisBreak, chart, xpathIterator_3.Current);
+					this.ReadAxisBreak(axisBreak, chart, xpathIterator_3.Current);
 					linearAxis.AxisBreaks.Add(axisBreak);
 				}
 				// Axis breaks change the scale, so the scale and ticks are rebuilt again, but only
@@ -125,7 +125,7 @@ namespace ChartFactory
 				linearAxis.GridLinesStyle = WizDrawingExtensions.GetDarkColorSubstituteWizLineStyle(chart.ChartAppearance.ChartLines.GridLines);
 				// The gridline style is reset from the chart appearance first, then overridden by
 				// any stored "gridLines" values.
-				this.ApplyStreamPropToLine(linearAxis.GridLinesStyle, axisNavigator, "gridLines");
+				this.SetLineInfoFromXML(linearAxis.GridLinesStyle, axisNavigator, "gridLines");
 			}
 			CategoricalAxis categoricalAxis = axis as CategoricalAxis;
 			if (categoricalAxis != null)
@@ -147,13 +147,13 @@ namespace ChartFactory
 				while (xpathIterator_5.MoveNext())
 				{
 					VerticalLine verticalLine = new VerticalLine(chart);
-					this.ApplyXmlOnVerticalLine(verticalLine, xpathIterator_5.Current);
+					this.GetVerticalLine(verticalLine, xpathIterator_5.Current);
 					// Each vertical line is built against the chart, styled from its element, then
 					// added through the axis.
 					categoricalAxis.AddVerticalLine(verticalLine);
 				}
 			}
-			this.ApplyStreamPropToLine(axis.AxisLineStyle, axisNavigator, "line");
+			this.SetLineInfoFromXML(axis.AxisLineStyle, axisNavigator, "line");
 			System.Xml.XPath.XPathNodeIterator xpathIterator_2 = axisNavigator.Select(string.Format("flCyhZUY6", "scJYChVqUowCuMuV1ZyL"));
 			if (xpathIterator_2.MoveNext())
 			{
@@ -197,7 +197,7 @@ namespace ChartFactory
 			// as optional.
 			if (!lineStyle.Color.IsDefault)
 			{
-				this.WriteColorAttribute(lineStyle.Color.Value, "0OF5dC1UFhbgU83");
+				this.WriteColor(lineStyle.Color.Value, "0OF5dC1UFhbgU83");
 			}
 			ws.WriteAttributeString("xgYdceTIfjCHsFcAl2S", XmlConvert.ToString(lineStyle.Style.IsDefault));
 			// The style is written as its integer enum value, so renumbering LineStyle values

@@ -103,13 +103,13 @@ namespace ChartFactory
             {
                 // SwapAxis carries no value of its own; it is written only when the side is
                 // swapped.
-                xmlWriter.WriteAttributeString("SwapAxis", nw1SFBrlyB);
+                xmlWriter.WriteAttributeString("SwapAxis", XmlConvert.ToString(true));
             }
 
             // Every LogAxis gets DefaultSide, whatever its settings.
             if (axis is LogAxis)
             {
-                xmlWriter.WriteAttributeString("DefaultSide", nw1SFBrlyB);
+                xmlWriter.WriteAttributeString("DefaultSide", XmlConvert.ToString(true));
             }
 
             if (axis.AreLabelsHidden != defAxis.AreLabelsHidden)
@@ -139,9 +139,7 @@ namespace ChartFactory
 
             if (axis.Dimension != defAxis.Dimension)
             {
-                // The test compares Dimension, but the stored value is the alignment returned by
-                // GetDimAlignment.
-                xmlWriter.WriteAttributeString("D_Alignment", XmlConvert.ToString((int)GetDimAlignment(axis)));
+                xmlWriter.WriteAttributeString("D_Alignment", XmlConvert.ToString((int)GetAxisDimension(axis)));
             }
 
             if (axis.MajorTickMarkPosition != defAxis.MajorTickMarkPosition)
@@ -196,7 +194,7 @@ namespace ChartFactory
                     xmlWriter.WriteAttributeString("ScaleMaxValue", XmlConvert.ToString(linearAxis.ScaleMaxValue));
                     xmlWriter.WriteAttributeString("ScaleMinValue", XmlConvert.ToString(linearAxis.ScaleMinValue));
                     xmlWriter.WriteAttributeString("Increment", XmlConvert.ToString(linearAxis.MajorScaleInterval));
-                    xmlWriter.WriteAttributeString("MinorScaleInterval", XmlConvert.ToString(linearAxis.GetMinScaleInterval));
+                    xmlWriter.WriteAttributeString("MinorScaleInterval", XmlConvert.ToString(linearAxis.MinorScaleInterval));
                 }
 
                 if (linearAxis.ScaleNumberDisplay != defaultLinearAxis.ScaleNumberDisplay)

@@ -31,7 +31,7 @@ namespace ChartFactory
 			int decimalPlaces;
 			NumberFormat.Unit unit;
 
-            this.ReadChartAnnotations(chartDocument, presentationInfo);
+            this.GetInfo(chartDocument, presentationInfo);
 
             iterator = chartDocument.CreateNavigator();
 			chartIterator = iterator.Select("wizard");
@@ -181,7 +181,7 @@ namespace ChartFactory
             this.chart.DefaultFontName = chartIterator.Current.Get("DefaultFontName", Settings.Current.OutputFontName);
 			this.chart.FontIsCustom = chartIterator.Current.Get("FontIsCustom", false);
 			this.chart.RotateAndFlipAsianCharacters = chartIterator.Current.Get("RotateAndFlipAsian", Settings.Current.RotateAndFlipEnabled);
-			this.chart.HasFarEastFont = chartIterator.Current.Get("FarEastFont", Settings.Current.FarEastFontDefined);
+			this.chart.EnableAsianFont = chartIterator.Current.Get("FarEastFont", Settings.Current.FarEastFontDefined);
 			this.chart.AsianFontIsCustom = chartIterator.Current.Get("AsianFontIsCustom", false);
 			this.chart.DefaultAsianFontName = chartIterator.Current.Get("DefaultAsianFontName", Settings.Current.FarEastOutputFontName);
 
@@ -200,7 +200,7 @@ namespace ChartFactory
 			if (this.chart is ILinearYAxis ||
 				this.chart is ILinearY2Axis)
 			{
-				this.chart.FormatOuterTicLabelsOnly = NodeExt.Get<bool>(chartIterator, "FormatOuterTicLabelsOnly", Settings.Current.FeaturesList.ContainsKey("2019_UpdatesWizLabelsOnOuterTicsOnly"));
+				this.chart.FormatOuterTicLabelsOnly = NodeExt.Get<bool>(chartIterator, "FormatOuterTicLabelsOnly", Settings.Current.FeaturesList.FormatOuterTicLabelsOnly);
 				this.chart.VerticalAxisTitleOrientation = NodeExt.Get<OrientationEnum>(chartIterator, "VerticalAxisTitleOrientation", Settings.Current.VerticalAxisTitleOrientation);
 			}
 
@@ -387,8 +387,8 @@ namespace ChartFactory
 					NumberFormat.CustomUnits.AddUnit(unit);
 			}
 
-			ReadLegendInfo(iterator);
-			ReadGeneratedAnnotationLabelsInfo((ChartLayout)this.chart, iterator);
+			ImportSheetControlSettings(iterator);
+			ReadChartLayout(this.chart.ChartLayout, iterator);
 			// This assumes a labels element exists. chartIterator.Current then refers to it, and
 			// the zone inset read below uses that same node.
 			chartIterator = iterator.Select("*/labels");
@@ -420,7 +420,7 @@ namespace ChartFactory
 			// refreshed, or when only borders are updated.
 			if (!this.RefreshTheme || Session.UpdateOnlyBorders)
 			{
-				this.ReadLabelInfo(iterator.Select("*/labels/labelmanager"), true);
+				this.LoadTheme(iterator.Select("*/labels/labelmanager"), true);
 				this.chart.ChartAppearance = Settings.Current.ChartAppearance.Clone();
 				this.chart.UpdateCustomColors();
 			}
@@ -430,7 +430,7 @@ namespace ChartFactory
 
 			this.SetLoadingStep("Reading Zone Insets");
 			if (this.chart is BarBubbleScatterChartPolicy)
-				this.ReadZoneInsetSettings(chartIterator.Current);
+				this.FillInNumberFormat(chartIterator.Current);
 
 			if (this.HandleConvertException())
 				return null;
@@ -446,23 +446,23 @@ namespace ChartFactory
 				ILinearYAxis linearY = this.chart as ILinearYAxis;
 				if (linearY != null)
 				{
-					LoadLinearAxisSettings(linearY.YAxis, iterator);
+					GetAxis(linearY.YAxis, iterator);
 				}
 
 				ILinearXAxis linearX = this.chart as ILinearXAxis;
 				if (linearX != null)
 				{
 					if (linearX.XAxis != null)
-						LoadLinearAxisSettings(linearX.XAxis, iterator);
+						GetAxis(linearX.XAxis, iterator);
 				}
 			}
 
-			// The finally block always restores the temporary size, including on an early return
-			// of null inside the try.
+			// The finally block always sets the flag back, including on an early return of null
+			// inside the try.
 			this.chart.AutoSmartPlaceAllUnplacedReady = false;
 			try
 			{
-				this.ApplyPatternAlgorithmAndInitializeSections(iterator);
+				this.ReadChartData(iterator);
 				// Default fonts are applied before layout and again after
 				// RefreshAllLabelsCollection, so labels created during layout also receive them.
 				value = !string.IsNullOrEmpty(this.chart.DefaultFontName) ? this.chart.DefaultFontName : Settings.Current.OutputFontName;
@@ -476,9 +476,9 @@ namespace ChartFactory
 
 				this.SetLoadingStep("Layout Chart");
 				if (this.chart is BarBubbleScatterChartPolicy)
-					this.LayoutBarBubbleChart(iterator);
+					this.ToChartPolicy(iterator);
 				else if (this.chart is GanttChartPolicy)
-					this.LayoutGanttChart(iterator); 
+					this.ReadGanttChart(iterator); 
 				if (this.HandleConvertException())
 					return null;
 
@@ -524,7 +524,7 @@ namespace ChartFactory
 			}
 			finally
 			{
-				this.chart.SettingTemporarySize(true);
+				this.chart.AutoSmartPlaceAllUnplacedReady = true;
 			}
 
 			this.SetLoadingStep("Recalc");
@@ -537,7 +537,7 @@ namespace ChartFactory
 			// Bar data is loaded after the first recalculation and then needs a second one.
 			if (this.chart is BarChartPolicy)
 			{
-				this.GetChartDataNew(iterator);
+				this.LoadBar(iterator);
 				this.chart.RecalculateChart();
 			}
 

@@ -158,7 +158,7 @@ namespace ChartFactory
 			bool bSucceed = false;
 			try
 			{
-				xTheme.ToXml(theme, fileName, true);
+				theme.ToXmlFile(fileName, true);
 				bSucceed = true;
 			}
 			catch (Exception e)
@@ -202,7 +202,7 @@ namespace ChartFactory
 
 				var color = palette[i];
 				xColor zxColor = new xColor(color.Name, color.DisplayOrderUI, color.Color, (xColor.ColorIntensityEnum)color.Intensity, color.IsHighlightColor,
-					color.InnerPattern, color.SubPatternBW == null ? null : color.SubPatternBW.Name, color.SubBackgroundColorBW == null ? null : color.SubBackgroundColorBW.Name,
+					color.GroupID, color.SubPatternBW == null ? null : color.SubPatternBW.Name, color.SubBackgroundColorBW == null ? null : color.SubBackgroundColorBW.Name,
 					color.SubForegroundColorBW == null ? null : color.SubForegroundColorBW.Name, color.SubLineColorBW == null ? null : color.SubLineColorBW.Name, color.SubLineStyleBW == null ? null : color.SubLineStyleBW.Name, color.SubLineWidthBW);
 				// Palette entries are keyed by colour name, so a later colour with a duplicate
 				// name replaces the earlier one.
@@ -234,17 +234,17 @@ namespace ChartFactory
 
 			theme.NetLineColor = chart.ChartAppearance.ChartLines.NetLineSeries.Color.Name;
 			theme.AxesLinesColor = chart.ChartAppearance.ChartLines.ValueAxes.Color.Name;
-			theme.SegmentBorderColor = chart.ChartAppearance.ChartLines.CategoryAxes.Color.Name;
+			theme.SegmentBorderColor = chart.ChartAppearance.ChartLines.CategoricalAxes.Color.Name;
 
 			theme.AdornmentLinesColor = chart.ChartAppearance.ChartLines.AverageLines.Color.Name;
 			theme.ChartBorderColor = chart.ChartAppearance.ChartLines.ChartBorder.Color.Name;
-			theme.BubblesScattersBackgroundColor = chart.ChartAppearance.ChartLines.BubblesScattersBackground.Name;
+			theme.BubblesScattersBackgroundColor = Wizard2004.WizColor.BubblesScattersChartBackgroundColor.Name;
 
 			// Every ChartLines property of type ChartLineStyle that has a colour is stored under
 			// its property name; this covers and repeats the individually named lines above.
 			SetTheme(theme, chart.ChartAppearance.ChartLines);
 			theme.FontName = chart.DefaultFontName;
-			theme.Ranges.FontName = chart.DefaultFontName;
+			theme.FarEastFontName = chart.DefaultAsianFontName;
 		}
 
 		[MethodImplAttribute(MethodImplOptions.NoInlining)]
@@ -290,7 +290,7 @@ namespace ChartFactory
 				}
 				else
 				{
-					wzc = GetColorByName(theme.ChartLines[pair], Wizard2004.WizColor.FieldColor.Name, true);
+					wzc = getColorOrDefault(theme.ChartLines[pair], Wizard2004.WizColor.FieldColor.Name, true);
 				}
 				// A colour that cannot be resolved leaves the line's existing colour unchanged.
 				if (wzc == null) continue;

@@ -14,7 +14,7 @@ namespace ChartFactory {
 public partial class ChartXmlConverter {
 
 	/// <summary>priradi fonty, barvy palety a poradi barev do nastaveni</summary>
-	private void retrowizePalette(xTheme theme, IChartPolicy cp, bool colorsOnly) {
+	private void LoadWorkers(xTheme theme, IChartPolicy cp, bool colorsOnly) {
 		WizColor wColor;
 
 		// When colorsOnly is set, fonts are left untouched. A policy's default font changes only
@@ -42,7 +42,7 @@ public partial class ChartXmlConverter {
 		}
 
 		// wizard colors:
-		WizColor.WizardColors = new WizardColors(theme.Palette);
+		WizColor.WizardColors = new WizardColors(theme.Palette.Count);
 		// The palette is rebuilt from scratch, and entries whose conversion gives null are
 		// skipped.
 		foreach (xColor xc in theme.Palette.Values) {
@@ -140,7 +140,7 @@ public partial class ChartXmlConverter {
 			WizColor.DataSetsNoShadingColor = WizColor.NoShadingColor;
 		}
 
-		assignOrUpdateTypicalStyles(Settings.Current.ChartAppearance.ChartLines, theme);
+		CopyToChartLines(Settings.Current.ChartAppearance.ChartLines, theme);
 
 		wColor = WizColor.WizardColors.GetByName(theme.BubblesScattersBackgroundColor);
 		if (wColor != null) {
@@ -153,7 +153,7 @@ public partial class ChartXmlConverter {
 	}
 
 	/// <summary>vrati jmeno prvni barvy v seznamu</summary>
-	private string sl2name(SortedList sl) {
+	private string SetNoShading(SortedList sl) {
 		// This returns null for a missing or empty list, or when the first value is null.
 		if (sl == null || sl.Count == 0) {
 			return null;
@@ -187,7 +187,7 @@ public partial class ChartXmlConverter {
 	/// <summary>
 	/// sl must not be null, and every value must be a WizColor or the cast throws.
 	/// </summary>
-	private Dictionary<string, string> sl2dic(SortedList sl) {
+	private Dictionary<string, string> InitToString(SortedList sl) {
 		Dictionary<string, string> dic = new Dictionary<string, string>(sl.Count);
 		foreach (string key in sl.Keys) {
 			dic[key] = ((WizColor)sl[key]).Name;

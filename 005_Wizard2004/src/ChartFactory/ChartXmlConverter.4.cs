@@ -41,7 +41,7 @@ namespace ChartFactory
 			info.MoveNext();
 
 			presentationType = info.Current.GetAttribute("presentationtype", string.Empty);
-			office = (string)info.Current.SelectSingleString("office", string.Empty);
+			office = (string)info.Current.Eval("string(office)", string.Empty);
 			// Any non-empty "v7style" overrides the office value from the file and clears the
 			// office on the presentation info.
 			if (info.Current.GetAttribute("v7style", "").Length > 0)
@@ -210,7 +210,7 @@ namespace ChartFactory
 							{
 								xmlWriter.WriteAttributeString("type", chType.ToString());
 							}
-							string data = dataCell2.Get().ToString();
+							string data = dataCell2.Value.ToString();
 							// Cells prefixed with "@" are written as their text unchanged. Other
 							// non-string values are reparsed in the current culture and rewritten
 							// in culture-neutral XML form. If a reparse fails, the displayed text
@@ -277,7 +277,7 @@ namespace ChartFactory
 			xmlWriter.WriteAttributeString("op", ((int)condition.Operator).ToString());
 			xmlWriter.WriteAttributeString("f1", condition.Formula1);
 
-			xmlWriter.WriteAttributeString("cf3d", condition.F3DChart);
+			xmlWriter.WriteAttributeString("cf3d", condition.Formula2);
 
 			xmlWriter.WriteEndElement();
 		}
@@ -356,7 +356,7 @@ namespace ChartFactory
 					formatA1 = refStr;
 				}
 
-				refColor = WizColor.Default.Color.ToArgb();
+				refColor = WizColor.Transparent.Color.ToArgb();
 				refStr = i.Current.GetAttribute("color", String.Empty);
 				if (refStr != String.Empty)
 				{

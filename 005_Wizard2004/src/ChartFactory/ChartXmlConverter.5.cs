@@ -46,12 +46,12 @@ namespace ChartFactory
             int color;
             
             // Create array.
-            object[,] sourceData = aNsJfKf4MH(doc);
+            object[,] sourceData = ConvertInternal(doc);
 
             chart.SetChartData(sourceData);
             // Get conditional formatting.
             FormatConditions formatCondition = new FormatConditions();
-            Bb4J5WkKIq(doc, formatCondition);
+            UpdateConditionalFormatReferences(doc, formatCondition);
             sourceRowIterator = doc.Select(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95470));
             // Row and column indexes follow document order, so the XML must list cells in the same
             // layout as the array built above. Cells whose slot is null are skipped.
@@ -92,7 +92,7 @@ namespace ChartFactory
                     text = cellIterator.Current.GetAttribute(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95554), string.Empty);
                     if (text != string.Empty)
                     {
-                        gVq4AONrBKHZZYdem2Z(dataCell, text);
+                        SetPrefixChar(dataCell, text);
                     }
 
                     // Cell format.
@@ -142,7 +142,7 @@ namespace ChartFactory
                     text = cellIterator.Current.GetAttribute(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(95674), string.Empty);
                     if (text != string.Empty)
                     {
-                        DuPJKqHVOC(formatCondition, dataCell, text);
+                        ApplyConditionalFormats(formatCondition, dataCell, text);
                     }
                 }
             }
@@ -306,7 +306,7 @@ namespace ChartFactory
             }
             xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97210), XmlConvert.ToString(Threed));
             // Save type.
-            xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97242), XmlConvert.ToString((int)Qdst5xNmFx2m69DfJiO(chartLayout)));
+            xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97242), XmlConvert.ToString((int)GetMarginsLayout(chartLayout)));
             if (chartLayout.CustomLayout == true)
             {
                 xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(97272), XmlConvert.ToString(chartLayout.CustomLayout));

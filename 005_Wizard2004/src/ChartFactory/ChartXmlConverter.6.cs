@@ -69,11 +69,11 @@ namespace ChartFactory
         /// one by RGB, nothing is written.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ExportWizColorDef(WizColor color, string attributeName = "Color")
+        private void WriteColor(WizColor color, string attributeName = "Color")
         {
             if (color.Index < 0)
             {
-                xmlWriter.WriteAttributeString(StringTable.Get(97808), GetDrawingColor(color).ToArgb().ToString(StringTable.Get(97820)));
+                xmlWriter.WriteAttributeString(StringTable.Get(97808), GetColor(color).ToArgb().ToString(StringTable.Get(97820)));
                 // Only indexes -1 and -2 also carry name and intensity, which the importer needs
                 // to rebuild them.
                 if (color.Index == -2 || color.Index == -1)
@@ -104,18 +104,18 @@ namespace ChartFactory
         [MethodImpl(MethodImplOptions.NoInlining)]
         private WizColor OverrideWizColorWithXMLInformation(XPathNavigator node, WizColor time)
         {
-            WizColor wizColor = ImportWizColorDef(node, StringTable.Get(97888));
+            WizColor wizColor = ReadColor(node, StringTable.Get(97888));
             if (wizColor != null)
                 return wizColor;
             return time;
         }
 
         /// <summary>
-        /// Reads a colour written by ExportWizColorDef. A palette index wins; otherwise the hex
+        /// Reads a colour written by WriteColor. A palette index wins; otherwise the hex
         /// ARGB value is used. Returns null when neither is present or the value cannot be parsed.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private WizColor ImportWizColorDef(XPathNavigator node, string attributeName = "Color")
+        private WizColor ReadColor(XPathNavigator node, string attributeName = "Color")
         {
             string attributeValue = node.GetAttribute(attributeName, string.Empty);
             if (attributeValue != string.Empty)
@@ -126,7 +126,7 @@ namespace ChartFactory
             int num4;
             try
             {
-                // The value is plain hex without a prefix, as written by ExportWizColorDef; a
+                // The value is plain hex without a prefix, as written by WriteColor; a
                 // malformed value yields null rather than an exception.
                 num4 = int.Parse(attributeValue, NumberStyles.AllowHexSpecifier);
             }
@@ -159,7 +159,7 @@ namespace ChartFactory
             // A colour with only an ARGB value is unknown to the palette, so it is appended at the
             // end of the display order and listeners are notified that the palette changed.
             color = new WizColor(num4);
-            AssignDisplayOrder(color, WizColor.WizardColors.SortedItemList.Length);
+            SetColorDisplayOrderUI(color, WizColor.WizardColors.SortedItemList.Length);
             WizColor.WizardColors.Add(color);
             Session.OnColorPaletteChanged();
             return color;
@@ -194,7 +194,7 @@ namespace ChartFactory
             xmlWriter.WriteStartElement(StringTable.Get(97970));
             foreach (Series series in sortedSeries)
             {
-                ExportSeries(chart, series);
+                WriteVisualMaterial(chart, series);
             }
             xmlWriter.WriteEndElement();
         }

@@ -77,7 +77,7 @@ namespace ChartFactory {
                     bool keepStyle = false;
                     ILineChart lineChart = chart as ILineChart;
                     if (lineChart != null) {
-                        keepStyle = lineChart.ShowMarkers;
+                        keepStyle = lineChart.UseMarkersOnly;
                     }
                     // This runs after RowNum has been read, so RowIndex is the row from the XML
                     // when that attribute is present.
@@ -116,14 +116,14 @@ namespace ChartFactory {
                 }
                 str = seriesNav.GetAttribute("Pattern", string.Empty);
                 if (str != string.Empty) {
-                    customStyle.SetPattern((PatternStyle)Conv.ParseEnum(PatternStyle.WizardPatterns, XmlConvert.ToInt32(str)), true);
+                    customStyle.SetPattern((PatternStyle)GetPatternByDisplayOrderUI(PatternStyle.WizardPatterns, XmlConvert.ToInt32(str)), true);
                 }
                 XPathNodeIterator iterator2 = seriesNav.SelectChildren("BorderStyle", string.Empty);
                 while (iterator2.MoveNext()) {
                     // Each BorderStyle child is applied to the same border in document order, so a
                     // later element overrides an earlier one. The chart's thick segment-border
                     // line is passed along with each one.
-                    this.DeserializeLine(customStyle.Style.Border, iterator2.Current, Conv.ThickLine(chart.ChartAppearance.ChartLines.SegmentBorder));
+                    this.LoadBorder(customStyle.Style.Border, iterator2.Current, GetLineStyleWidth(chart.ChartAppearance.ChartLines.SegmentBorder));
                 }
             }
             ISeriesLineStyle lineSeriesStyle = series as ISeriesLineStyle;
@@ -193,8 +193,8 @@ namespace ChartFactory {
                     // type is used. The deserialized axis replaces the chart's Y axis, so an area
                     // series changes the shared axis and not just its own data.
                     XPathNodeIterator iterator3 = seriesNav.Select(string.Format("YAxis[@TransitionType='{0}']", yAxis.YAxis.Type()));
-                    if (Conv.CanContinue(iterator3)) {
-                        yAxis.YAxis = (LinearAxis)this.DeserializeAxis(yAxis.YAxis, iterator3.Current);
+                    if (iterator3.MoveNext()) {
+                        yAxis.YAxis = (LinearAxis)this.ApplyLegacyTemplateOnAxis(yAxis.YAxis, iterator3.Current);
                     }
                 }
             }
@@ -202,7 +202,7 @@ namespace ChartFactory {
             if (stackedBarSeries != null) {
                 str = seriesNav.GetAttribute("OutlierBubbles", string.Empty);
                 if (str != string.Empty) {
-                    stackedBarSeries.SetPriOutliers(XmlConvert.ToBoolean(str));
+                    stackedBarSeries.IncludeInSort = XmlConvert.ToBoolean(str);
                 }
                 str = seriesNav.GetAttribute("Priority", string.Empty);
                 if (str != string.Empty) {
@@ -224,7 +224,7 @@ namespace ChartFactory {
                 // IsHighlighted.
                 str = seriesNav.GetAttribute("OutlierBubbles", string.Empty);
                 if (str != string.Empty) {
-                    bubbleSeries.SetPriOutliers(XmlConvert.ToBoolean(str));
+                    bubbleSeries.IncludeInSort = XmlConvert.ToBoolean(str);
                 }
                 str = seriesNav.GetAttribute("Priority", string.Empty);
                 if (str != string.Empty) {
@@ -340,7 +340,7 @@ namespace ChartFactory {
                 // The Priority attribute is the key into DisplaySegments for the segment being
                 // restored.
                 string segmentKey = segmentIterator.Current.GetAttribute("Priority", string.Empty);
-                this.DeserializeSegment((Segment)((OtherSeries)series).DisplaySegments[segmentKey], chart, segmentIterator.Current);
+                this.LoadSegment((Segment)((OtherSeries)series).DisplaySegments[segmentKey], chart, segmentIterator.Current);
             }
             ISeriesLabel seriesLabel = series as ISeriesLabel;
             if (seriesLabel != null) {
@@ -379,7 +379,7 @@ namespace ChartFactory {
                 }
                 WizColor color = this.ReadColor(iterator.Current, "Color");
                 if (color != null) {
-                    series.CustomFont.Color = color;
+                    series.CustomFont.FontColor = color;
                     flag = true;
                 }
                 attribute = iterator.Current.GetAttribute("Style", string.Empty);
@@ -411,7 +411,7 @@ namespace ChartFactory {
             while (iterator.MoveNext()) {
                 // As in DeserializeSeries, the Priority attribute is the key into DisplaySegments.
                 string attribute = iterator.Current.GetAttribute("Priority", string.Empty);
-                this.DeserializeSegment((Segment)((OtherSeries)series).DisplaySegments[attribute], chart, iterator.Current);
+                this.LoadSegment((Segment)((OtherSeries)series).DisplaySegments[attribute], chart, iterator.Current);
             }
         }
     }

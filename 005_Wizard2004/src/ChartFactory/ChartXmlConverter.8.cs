@@ -76,7 +76,7 @@ namespace ChartFactory
                 if (style.Style.IsColorCustom)
                     WriteColor(((AreaStyle)style.Style).Color, "color");
                 if (style.Style.IsPatternCustom)
-                    xmlWriter.WriteAttributeString("fill", XmlConvert.ToString((Int32)style.Style.Pattern));
+                    xmlWriter.WriteAttributeString("fill", XmlConvert.ToString(style.Style.Pattern.DisplayOrderUI));
             }
 
             if (series is ISeriesLineStyle)
@@ -156,11 +156,11 @@ namespace ChartFactory
             //  Area Chart Specific
             if (series is AreaSeries)
             {
-                this.WriteDisplayMaterial(chart.Axes, ((AreaSeries)series).Axis);
+                this.WriteAxisProperties(chart.ChartType, ((AreaSeries)series).Axis);
             }
 
             if (style != null)
-                WriteBoundaryAreaInfo(((AreaStyle)style.Style).Border);
+                SaveBorder(((AreaStyle)style.Style).Border);
 
             // データテーブルラベル特別対応
             ArrayList es = series.DataTableEntry.GetAllHeaderLabels();
@@ -207,7 +207,7 @@ namespace ChartFactory
                 ExportLabel(entry.Key.ToString(), label);
             }
             if (series.DataTableFormat != DataTableFormatEnum.NoDataTable)
-                WriteDataTableNumberFormatWithAttr(series.DataTableEntry.NumberFormat,
+                SaveNonVisualComponents(series.DataTableEntry.NumberFormat,
                                                    ((IDataTable)chart).DataTableNumberFormat,
                                                    series.DataTableEntry.IsCustomNumberFormat,
                                                    "number_format");
@@ -226,7 +226,7 @@ namespace ChartFactory
                 {
                     foreach (Segment seg in showables)
                     {
-                        this.WriteSegment(seg);
+                        this.SaveSegment(seg);
                     }
                 }
             }
@@ -266,7 +266,7 @@ namespace ChartFactory
             {
                 xmlWriter.WriteStartElement("series");
                 foreach (Bar ser in list)
-                    WriteDataSerie(ser, chart);
+                    SaveBar(ser, chart);
                 xmlWriter.WriteEndElement();
             }
         }

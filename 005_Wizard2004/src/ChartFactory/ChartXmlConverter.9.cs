@@ -107,7 +107,7 @@ namespace ChartFactory
                     // The default number format is set first, so a bar with no NumberFormat node,
                     // or one that reads back unchanged, keeps the policy-derived format and is not
                     // flagged custom.
-                    NumberFormat defaultFormat = GetDataTableNumberFormat(dataPointBar.DataTableFormat, dataTablePolicy.DataTableNumberFormat);
+                    NumberFormat defaultFormat = DataTableEntry.GetDefaultNumberFormat(dataPointBar.DataTableFormat, dataTablePolicy.DataTableNumberFormat);
                     dataPointBar.DataTableEntry.NumberFormat = defaultFormat;
 
                     // Only the first NumberFormat node is read; further ones are ignored.
@@ -115,7 +115,7 @@ namespace ChartFactory
                     {
                         // The format counts as custom if the reader reports it so, or if the
                         // parsed result differs from the default.
-                        if (NumberFormatFromXML(dataPointBar.DataTableEntry.NumberFormat, xpn.Current))
+                        if (ReadFormatProperties(dataPointBar.DataTableEntry.NumberFormat, xpn.Current))
                             dataPointBar.DataTableEntry.IsCustomNumberFormat = true;
                         else if (!dataPointBar.DataTableEntry.NumberFormat.Equals(defaultFormat))
                             dataPointBar.DataTableEntry.IsCustomNumberFormat = true;
@@ -181,7 +181,7 @@ namespace ChartFactory
                                 if (dataPointBar.DataTableBarEntry != null && double.TryParse(DataTableValueEntryString, out numericValue) && dataPointBar.DataTableBarEntry.NumberFormat != null)
                                     DataTableValueEntryString = dataPointBar.DataTableBarEntry.NumberFormat.FormattedString(dataTableValue.Value, true);
 
-                                CenteredWizLabel label = new CenteredWizLabel((dataPointBar.DataTableEntry), dataTableValue, DataTableValueEntryString, WizColor.FieldColor, ContentAlignment.MiddleLeft);
+                                CenteredWizLabel label = new CenteredWizLabel((dataPointBar.DataTableEntry.DataTableLabelType), dataTableValue, DataTableValueEntryString, WizColor.FieldColor, ContentAlignment.MiddleLeft);
                                 InitializeGenericLabelFromXPath(label, dataTableValues.Current);
 
                                 dataTableValue.Label = label;
@@ -233,7 +233,7 @@ namespace ChartFactory
                         {
                             // Entries with no saved label still get an empty one, so every value
                             // entry has a label object.
-                            CenteredWizLabel emptyLabel = new CenteredWizLabel((dataPointBar.DataTableEntry), null, "", WizColor.FieldColor, ContentAlignment.MiddleLeft);
+                            CenteredWizLabel emptyLabel = new CenteredWizLabel((dataPointBar.DataTableEntry.DataTableLabelType), null, "", WizColor.FieldColor, ContentAlignment.MiddleLeft);
                             desc = new DataTableEntry.DataTableValueEntry(principalValue, emptyLabel, dataPointBar.DataTableEntry);
                         }
 
@@ -291,7 +291,7 @@ namespace ChartFactory
                 if (customStyle != null)
                 {
                     //BackgroundColor
-                    WizColor background = ReadXMLForColor(navigator, "BackgroundColor");
+                    WizColor background = ReadColor(navigator, "BackgroundColor");
                     if (background != null)
                     {
                         // The colour is applied only when the XML gives one, so a missing

@@ -8,8 +8,8 @@ using Wizard2004;
 namespace ChartFactory
 {
     /// <summary>
-    /// The converter's shared pieces: attribute and value writing, colours, borders, number
-    /// formats and labels as child elements, and the loading progress.
+    /// The converter's shared pieces: attribute and value writing, number formats and labels as
+    /// child elements, Gantt colours, and the loading progress.
     /// </summary>
     public partial class ChartXmlConverter
     {
@@ -17,6 +17,37 @@ namespace ChartFactory
         /// The loading stage now running (for error reports).
         /// </summary>
         private string loadingStep = string.Empty;
+
+        /// <summary>
+        /// The node the loading stage is reading (for error reports); cleared when loading ends.
+        /// </summary>
+        private XPathNodeIterator exceptionIterator = null;
+
+        /// <summary>
+        /// The chart being written or read.
+        /// </summary>
+        private ChartPolicy ChartPolicy
+        {
+            get { return chart; }
+        }
+
+        /// <summary>
+        /// The XPath of the label children that carry a stored location (the UserLocation that
+        /// WriteLabelStatus writes for manually placed labels).
+        /// </summary>
+        private static string GetHiMetricsLocationVerticalAlignXpath()
+        {
+            return "*[@UserLocation]";
+        }
+
+        /// <summary>
+        /// Gives a chart made for loading the engine's current appearance (palette, draw orders
+        /// and line styles) until the saved theme is read.
+        /// </summary>
+        private void CreateEnginePalette(ChartPolicy chartPolicy)
+        {
+            chartPolicy.ChartAppearance = Settings.Current.ChartAppearance.Clone();
+        }
 
         private void SetLoadingStep(string step)
         {
@@ -64,86 +95,6 @@ namespace ChartFactory
                 return false;
             value = value.Trim();
             return value == "1" || string.Equals(value, "true", StringComparison.OrdinalIgnoreCase) || string.Equals(value, "yes", StringComparison.OrdinalIgnoreCase);
-        }
-
-        /// <summary>
-        /// Writes the colour as a child element of the given name.
-        /// </summary>
-        private void WriteColor(WizColor color, string name)
-        {
-            if (color == null)
-                return;
-            xmlWriter.WriteStartElement(name);
-            color.ToXML(xmlWriter);
-            xmlWriter.WriteEndElement();
-        }
-
-        /// <summary>
-        /// The colour of the node's child element of the given name; null when there is none.
-        /// </summary>
-        private WizColor ReadColor(XPathNavigator node, string name)
-        {
-            XPathNavigator child = node == null ? null : node.SelectSingleNode(name);
-            return child == null ? null : WizColor.CreateFromXML(child);
-        }
-
-        /// <summary>
-        /// Writes a border and its four sides.
-        /// </summary>
-        private void SaveBorder(WizBorder border)
-        {
-            if (border == null)
-                return;
-            xmlWriter.WriteStartElement("Border");
-            xmlWriter.WriteAttributeString("IsCustom", XmlConvert.ToString(border.IsCustom));
-            SaveBorderLine("Top", border.Top);
-            SaveBorderLine("Bottom", border.Bottom);
-            SaveBorderLine("Left", border.Left);
-            SaveBorderLine("Right", border.Right);
-            xmlWriter.WriteEndElement();
-        }
-
-        private void SaveBorderLine(string name, BorderLine line)
-        {
-            if (line == null)
-                return;
-            xmlWriter.WriteStartElement(name);
-            xmlWriter.WriteAttributeString("Visible", XmlConvert.ToString(line.Visible));
-            xmlWriter.WriteAttributeString("Width", XmlConvert.ToString(line.Width));
-            xmlWriter.WriteAttributeString("Style", line.Style.ToString());
-            WriteColor(line.Color, "Color");
-            xmlWriter.WriteEndElement();
-        }
-
-        /// <summary>
-        /// Reads a border written by SaveBorder under the node; sides without a width get
-        /// defaultWidth.
-        /// </summary>
-        private void LoadBorder(WizBorder border, XPathNavigator node, float defaultWidth)
-        {
-            XPathNavigator element = node == null ? null : node.SelectSingleNode("Border");
-            if (border == null || element == null)
-                return;
-            border.IsCustom = element.Get("IsCustom", border.IsCustom);
-            LoadBorderLine(border.Top, element.SelectSingleNode("Top"), defaultWidth);
-            LoadBorderLine(border.Bottom, element.SelectSingleNode("Bottom"), defaultWidth);
-            LoadBorderLine(border.Left, element.SelectSingleNode("Left"), defaultWidth);
-            LoadBorderLine(border.Right, element.SelectSingleNode("Right"), defaultWidth);
-        }
-
-        private void LoadBorderLine(BorderLine line, XPathNavigator node, float defaultWidth)
-        {
-            if (line == null || node == null)
-                return;
-            line.Visible = node.Get("Visible", line.Visible);
-            line.Width = node.Get("Width", defaultWidth);
-            string style = node.GetAttribute("Style", string.Empty);
-            DashStyle dashStyle;
-            if (Enum.TryParse(style, out dashStyle))
-                line.Style = dashStyle;
-            WizColor color = ReadColor(node, "Color");
-            if (color != null)
-                line.Color = color;
         }
 
         /// <summary>
@@ -201,23 +152,7 @@ namespace ChartFactory
         }
 
         /// <summary>
-        /// A draw order's colours as the theme keeps them: order key to colour name.
-        /// </summary>
-        private static System.Collections.Generic.Dictionary<string, string> InitToString(System.Collections.SortedList colors)
-        {
-            var result = new System.Collections.Generic.Dictionary<string, string>();
-            if (colors == null)
-                return result;
-            foreach (System.Collections.DictionaryEntry e in colors)
-            {
-                WizColor color = e.Value as WizColor;
-                result[e.Key.ToString()] = color != null ? color.Name : System.Convert.ToString(e.Value, CultureInfo.InvariantCulture);
-            }
-            return result;
-        }
-
-        /// <summary>
-        /// Writes a Gantt element's colour as its "..._color" child.
+        /// Writes a Gantt element's colour as its "..._color" attribute.
         /// </summary>
         private void ColorStylesToXml(WizColor color, string name)
         {
@@ -225,13 +160,13 @@ namespace ChartFactory
         }
 
         /// <summary>
-        /// The colour of the node's "..._color" child (as ColorStylesToXml writes it); the given
-        /// colour when there is none.
+        /// The colour of the node's "..._color" attribute (as ColorStylesToXml writes it); the
+        /// given colour when there is none.
         /// </summary>
         private WizColor ColorStylesFromXml(XPathNavigator node, WizColor defaultColor)
         {
-            XPathNavigator child = node == null ? null : node.SelectSingleNode("*[substring(local-name(), string-length(local-name()) - 5) = '_color']");
-            WizColor color = child == null ? null : WizColor.CreateFromXML(child);
+            XPathNavigator attribute = node == null ? null : node.SelectSingleNode("@*[substring(local-name(), string-length(local-name()) - 5) = '_color']");
+            WizColor color = attribute == null ? null : ReadColor(node, attribute.LocalName);
             return color ?? defaultColor;
         }
     }

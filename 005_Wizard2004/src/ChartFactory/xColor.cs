@@ -220,6 +220,26 @@ namespace ChartFactory
 
         //
         // Summary:
+        //     creates new instance of xColor cls with all its properties
+        public xColor(string name, int displayOrder, System.Drawing.Color color, ColorIntensityEnum intensity, bool isHighlightColor, int groupID,
+            string subPatternBWName, string subBackgroundColorBWName, string subForegroundColorBWName, string subLineColorBWName, string subLineStyleBWName, int subLineWidthBW)
+        {
+            this.name_val = name;
+            this.displayOrder_val = displayOrder;
+            this.color_val = color;
+            this.intensity_val = intensity;
+            this.isHighlightColor_val = isHighlightColor;
+            this.groupID_val = groupID;
+            this.subPatternBWName_val = subPatternBWName;
+            this.subBackgroundColorBWName_val = subBackgroundColorBWName;
+            this.subForegroundColorBWName_val = subForegroundColorBWName;
+            this.subLineColorBWName_val = subLineColorBWName;
+            this.subLineStyleBWName_val = subLineStyleBWName;
+            this.subLineWidthBW_val = subLineWidthBW;
+        }
+
+        //
+        // Summary:
         //    Writes the Color object's properties to an XML template.
         public void ToXml(XmlWriter xmlWriter)
         {

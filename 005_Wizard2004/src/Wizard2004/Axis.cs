@@ -8,7 +8,7 @@ namespace Wizard2004 {
     /// Base class for chart axes.
     /// </summary>
     [Serializable()]
-    public abstract class Axis : ISerializable, ICloneable, ISelectable {
+    public abstract partial class Axis : ISerializable, ICloneable, ISelectable {
         /// <summary>
         /// Where the axis crosses the other one: its start point; a linear axis gives the point of
         /// value zero.

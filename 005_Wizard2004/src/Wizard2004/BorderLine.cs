@@ -6,10 +6,19 @@ namespace Wizard2004
 	using System.Drawing;
 
 	[Serializable]
-	public class BorderLine : ISerializable
+	public partial class BorderLine : ISerializable
 	{
 		public BorderLine()
 		{
+		}
+
+		/// <summary>
+		/// A border line that is shown or hidden, in the given dash style.
+		/// </summary>
+		public BorderLine(bool visible, DashStyle style)
+		{
+			this.visible = visible;
+			this.style = style;
 		}
 
 		private PointF start;
