@@ -81,9 +81,9 @@ namespace Wizard2004
 		Unused,
 		AllNetwork,
 		Relative,
-		NONE = None,
 		Default,
-		REPEAT_CHART_HEADER
+		REPEAT_CHART_HEADER,
+		NONE = None
 	}
 
 	public enum CellsShiftEnum

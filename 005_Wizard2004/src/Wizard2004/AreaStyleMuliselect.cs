@@ -29,6 +29,21 @@ namespace Wizard2004
         /// </summary>
         private bool borderStyleTheSame;
 
+        /// <summary>
+        /// The combined style of a selection, started from its first style (a copy of it).
+        /// </summary>
+        public AreaStyleMuliselect(AreaStyle style) : base((AreaStyle)style.Clone())
+        {
+            borderColor = style.Border.Top.Color;
+            allBorderCustom = style.Border.IsCustom;
+            allTopVisible = style.Border.Top.Visible;
+            allBottomVisible = style.Border.Bottom.Visible;
+            allLeftVisible = style.Border.Left.Visible;
+            allRightVisible = style.Border.Right.Visible;
+            borderStyle = style.Border.Top.Style;
+            borderStyleTheSame = true;
+        }
+
         public WizColor BorderColor
         {
             get { return borderColor; }

@@ -237,7 +237,7 @@ namespace Wizard2004
         {
             foreach (PieSeries series in chartPolicy.SelectedSeries)
             {
-                series.UseOwnStartAngle(Shell.Window[IDs.USE_START_ANGLE].Checked);
+                series.IsHighlighted = Shell.Window[IDs.USE_START_ANGLE].Checked;
             }
 
             RecalculateAndPushIntoUndoStack(UndoOperationEnum.Series_Highlight);

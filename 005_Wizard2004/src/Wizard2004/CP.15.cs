@@ -125,7 +125,7 @@ public partial class CP
     {
         // Every bar in the flattened chart gets the button's current state, not only the selected
         // ones.
-        ArrayList arrayList = ChartPolicy.FlattenArray(chartPolicy);
+        ArrayList arrayList = ((IBarChartPolicy)chartPolicy).BarsDisplayOrder;
         IEnumerator enumerator = arrayList.GetEnumerator();
         try
         {
@@ -260,7 +260,7 @@ public partial class CP
     {
         {
             // All bars, not just the selection, take the Total button's state.
-            IEnumerator enumerator = ((ArrayList)ChartPolicy.FlattenArray(chartPolicy)).GetEnumerator();
+            IEnumerator enumerator = ((IBarChartPolicy)chartPolicy).BarsDisplayOrder.GetEnumerator();
             try
             {
                 while (enumerator.MoveNext())

@@ -450,10 +450,10 @@ namespace Wizard2004
                 if ((options & ApplyStyleOptions.UseColor) == ApplyStyleOptions.UseColor)
                 {
                     // When the colour is not custom, UseColor falls back to the automatic colour.
-                    // ColorWiz is read only when ColorIsCustom is true.
+                    // Color is read only when ColorIsCustom is true.
                     if (style.ColorIsCustom)
                     {
-                        series.SeriesStyle.SetColor((WizColor)style.ColorWiz);
+                        series.SeriesStyle.SetColor((WizColor)style.Color);
                     }
                     else
                     {

@@ -30,6 +30,44 @@ namespace Wizard2004
         public bool EnableAsianFont { get; set; }           // Field only
 
         /// <summary>
+        /// The font of a selection of labels, started from the first label.
+        /// </summary>
+        public FontMultiselect(IWizLabel label, string defaultWesternFontName, string defaultAsianFontName, bool enableAsianFont)
+        {
+            DefaultWesternFontName = defaultWesternFontName;
+            DefaultAsianFontName = defaultAsianFontName;
+            EnableAsianFont = enableAsianFont;
+            Bold = label.Bold;
+            Italic = label.Italic;
+            Underline = label.Underline;
+            Color = label.Color;
+            ColorIsAuto = !label.IsColorChanged;
+            WesternFontName = label.FontFamily;
+            WesternFontIsAuto = string.Equals(defaultWesternFontName, label.FontFamily);
+            AsianFontName = label.CJKVFontFamily;
+            AsianFontIsAuto = string.Equals(defaultAsianFontName, label.CJKVFontFamily);
+        }
+
+        /// <summary>
+        /// The font of a selection of fields (series, data sets), started from the first one.
+        /// </summary>
+        public FontMultiselect(DefaultFontWithAttributes font, string defaultWesternFontName, string defaultAsianFontName, bool enableAsianFont)
+        {
+            DefaultWesternFontName = defaultWesternFontName;
+            DefaultAsianFontName = defaultAsianFontName;
+            EnableAsianFont = enableAsianFont;
+            Bold = (font.FontStyle & FontStyle.Bold) == FontStyle.Bold;
+            Italic = (font.FontStyle & FontStyle.Italic) == FontStyle.Italic;
+            Underline = (font.FontStyle & FontStyle.Underline) == FontStyle.Underline;
+            Color = font.FontColor;
+            ColorIsAuto = font.FontColor == null;
+            WesternFontName = font.WesternFontName;
+            WesternFontIsAuto = font.WesternFontName == null;
+            AsianFontName = font.AsianFontName;
+            AsianFontIsAuto = font.AsianFontName == null;
+        }
+
+        /// <summary>
         /// Folds one more selected field's font into the summary. A setting that disagrees with
         /// what was gathered so far is cleared, and once cleared it stays cleared for the rest of
         /// the selection.

@@ -65,7 +65,6 @@ namespace Wizard2004
         GridLabel,
         LegendLabel,
         ReferenceBubbleLabelLabelTypeEnum,
-        RegressionLineLabel = Regression_Line_Label,
         YAxisLabel,
         Y2AxisLabel,
         Average,
@@ -87,13 +86,14 @@ namespace Wizard2004
         Date,
         CustomTL,
         Duration,
-        EndDate = End_Date,
-        StartDate = Start_Date,
         GanttMilestoneLabel,
         GanttMilestoneDate,
         GanttTimelineLabel,
         GanttTimelineDuration,
         GanttTimelineEndDate,
-        GanttTimelineStartDate
+        GanttTimelineStartDate,
+        RegressionLineLabel = Regression_Line_Label,
+        EndDate = End_Date,
+        StartDate = Start_Date
     }
 }

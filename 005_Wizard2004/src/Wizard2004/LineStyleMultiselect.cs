@@ -19,6 +19,15 @@ namespace Wizard2004
 
 		#endregion //Data Members
 
+        /// <summary>
+        /// The combined style of a selection of series, started from the first series' style.
+        /// </summary>
+        public SeriesLineStyleMultiselect(SeriesLineStyle style)
+        {
+            m_lineStyle = new LineStyleMultiselect(style.LineDashStyle, style.LineWidth, style.Color, style.IsColorCustom, style.IsLineStyleCustom);
+            m_markStyle = new MarkerStyleMultiselect(style.MarkerType, style.MarkerSize, style.Color, style.IsMarkerStyleCustom);
+        }
+
         #region Properties
 
         public LineStyleMultiselect Line

@@ -32,7 +32,7 @@ namespace Wizard2004
 		public NetLineSeries()
 			: base()
 		{
-			InitDefaultLineStyle(Settings.Current.DefaultLineStyle);
+			InitDefaultLineStyle(Settings.Current.ChartAppearance.ChartLines.NetLineSeries);
 		}
 
 		/// <summary>Copy constructor for NetLineSeries.</summary>

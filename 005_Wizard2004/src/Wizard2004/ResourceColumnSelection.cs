@@ -11,15 +11,15 @@ namespace Wizard2004
         Column2 = 2,
         Both = 3,
         DisplayAll,
-        BOTH = Both,
         DisplayTaskNamesOnly,
-        NONE = None,
         FUNCTIONs_HOURLYRATE,
         L4_HOURLYRATE,
         FUNCTIONs_L4,
         DisplayResourcesOnly,
         DisplayTaskNamesAndResources,
         DisplayResourcesAndPercentageComplete,
-        XAxis
+        XAxis,
+        BOTH = Both,
+        NONE = None
     }
 }

@@ -22,8 +22,8 @@ namespace Wizard2004
 		ShowAllOutside = 0x0004,
 		Hide_All = HideAll,
 		Show_All = ShowAll,
-		First_Bar_Only,
-		Last_Bar_Only,
-		All_Outside
+		First_Bar_Only = ShowFirstBarOnly,
+		Last_Bar_Only = ShowLastBarOnly,
+		All_Outside = ShowAllOutside
 	}
 }

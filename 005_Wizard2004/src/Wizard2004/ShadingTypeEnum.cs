@@ -13,7 +13,7 @@ namespace Wizard2004
 		CustomShadingPeriod,
 		Columns,
 		Rows,
-		NONE = None,
-		ColumnsRows
+		ColumnsRows,
+		NONE = None
 	}
 }

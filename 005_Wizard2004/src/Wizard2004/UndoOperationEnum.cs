@@ -282,7 +282,6 @@ namespace Wizard2004
         UndoSetDataSet,
         aLayoutPropertiesChanged,
         BarProperties,
-        SeriesVisibility = Series_Visibility,
         kUnknown,
         kHide,
         ChartFormatting,
@@ -302,7 +301,6 @@ namespace Wizard2004
         MainChartPolicyCreate,
         Image,
         FormatChange5,
-        EditInExcel = Edit_In_Excel,
         BarTextChanged,
         ChartOptions,
         BarVisibility,
@@ -343,8 +341,6 @@ namespace Wizard2004
         Formatting,
         SelectedObject,
         RemoveExcelLink,
-        ZoomIn = Zoom_In,
-        ZoomOut = Zoom_Out,
         ChartPolicy_LoadBackup,
         BarWidthSelected,
         BubbleOrderSelected,
@@ -355,7 +351,6 @@ namespace Wizard2004
         FormatGrowthLine,
         FormatSegmentComparisonLine,
         ChangeVerticalLine,
-        FormatAxes = Format_Axes,
         SeriesBarsChange,
         AllCharts,
         Switch2TaskPaneNoUndo,
@@ -385,6 +380,11 @@ namespace Wizard2004
         UndoSetSecondYAxis,
         UndoSetMainYAxis,
         SeriesNumberFormat,
-        BarNumberFormat
+        BarNumberFormat,
+        SeriesVisibility = Series_Visibility,
+        EditInExcel = Edit_In_Excel,
+        ZoomIn = Zoom_In,
+        ZoomOut = Zoom_Out,
+        FormatAxes = Format_Axes
     }
 }

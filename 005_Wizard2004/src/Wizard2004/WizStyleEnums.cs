@@ -172,7 +172,6 @@ namespace Wizard2004
 		show_in_data_table_only,
 		Hide,
 		TableNoGraphKey,
-		HIDDEN = Hidden,
 		LegendOnly,
 		InsideBar,
 		NewChart,
@@ -180,15 +179,16 @@ namespace Wizard2004
 		BarToClusterCenter,
 		DataTableOnly,
 		Value,
-		combined_data_and_chart
+		combined_data_and_chart,
+		HIDDEN = Hidden
 	}
 
 	public enum DatePatternEnum
 	{
 		ShortDate = 0,
 		LongDate,
-		ShortPattern = ShortDate,
-		LocalFormatPattern
+		LocalFormatPattern,
+		ShortPattern = ShortDate
 	}
 
 	public enum DatesFormatEnum
@@ -220,7 +220,6 @@ namespace Wizard2004
 		DIM_VALUEY,
 		DIM_VALUEY2,
 		NONE,
-		None = NONE,
 		Y2Axis,
 		Y2H,
 		Depth,
@@ -234,7 +233,8 @@ namespace Wizard2004
 		Y2Dimension,
 		Axis2,
 		Y1,
-		SecondYAxis
+		SecondYAxis,
+		None = NONE
 	}
 
 	public enum DrawLabelTypeEnum

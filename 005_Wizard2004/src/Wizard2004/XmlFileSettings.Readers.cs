@@ -63,8 +63,6 @@ namespace Wizard2004
             get { return SystemFonts.DefaultFont.FontFamily.Name; }
         }
 
-        private bool UseGarbageCollector { get; set; }
-
         private static bool NamesMatch(string a, string b)
         {
             return string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
