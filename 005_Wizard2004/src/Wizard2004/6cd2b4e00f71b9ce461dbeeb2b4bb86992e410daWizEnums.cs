@@ -15,7 +15,7 @@ namespace Wizard2004
 		Right,
 		LEFT,
 		Y,
-		secondary
+		secondary = Y2Axis
 	}
 	public enum HorizontalAnchorEnum
 	{

@@ -223,10 +223,7 @@ namespace Wizard2004
 		MultiColor = 2,
 		NoShading = 4,
 		BlackAndWhite = 3,
-		Multicolor = MultiColor,
-		BW,
-		None,
-		NoGradient,
+		NoGradient = 5,
 		DefaultPalette,
 		ctdpStylePie,
 		ctdpStyleBar,
@@ -238,7 +235,10 @@ namespace Wizard2004
 		Color,
 		Default,
 		ColorByGroup,
-		MonoChromatic
+		MonoChromatic,
+		Multicolor = MultiColor,
+		BW = BlackAndWhite,
+		None = NoShading
 	}
 	public enum FormatSeriesTabs
 	{

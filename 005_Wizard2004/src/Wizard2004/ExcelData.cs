@@ -5,6 +5,19 @@ namespace Wizard2004
 	/// </summary>
 	public class ExcelData : IExcelData
 	{
+		public ExcelData()
+		{
+		}
+
+		public ExcelData(string fileName, string rangeName, string rangeGUID, string rangeTime, string rangeAddress = "")
+		{
+			mstrExcelFileName = fileName;
+			mstrExcelRangeName = rangeName;
+			mstrExcelRangeGUID = rangeGUID;
+			mstrExcelRangeTime = rangeTime;
+			mstrExcelRangeAddress = rangeAddress;
+		}
+
 		#region Public's Properties
 
 		/// <summary>

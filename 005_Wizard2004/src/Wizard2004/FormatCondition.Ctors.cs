@@ -13,5 +13,13 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(FormatCondition));
         }
+
+        public FormatCondition(FormatConditionOperator conditionalOperator, string formula1, string formula2, WizColor color)
+        {
+            this.conditionalOperator = conditionalOperator;
+            this.formula1 = formula1;
+            this.formula2 = formula2;
+            this.color = color;
+        }
     }
 }

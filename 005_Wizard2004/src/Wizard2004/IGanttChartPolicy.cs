@@ -11,7 +11,7 @@ namespace Wizard2004
 	/// Gantt chart contract covering tasks, two-level time headers, resources, milestones and
 	/// timelines.
 	/// </summary>
-	public interface IGanttChartPolicy
+	public partial interface IGanttChartPolicy
 	{
 		FitTestParametersTable FitTestTable { get; }
 

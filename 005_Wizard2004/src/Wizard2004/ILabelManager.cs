@@ -10,7 +10,7 @@ namespace Wizard2004
 	/// Coordinates chart labels: fitting, placement, formatting, selection and the label manager
 	/// UI.
 	/// </summary>
-	public interface ILabelManager : ICloneable
+	public partial interface ILabelManager : ICloneable
 	{
 		void RetainSelectedLabels();
 		/// <summary>

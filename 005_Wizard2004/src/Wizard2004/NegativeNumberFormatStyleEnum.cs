@@ -11,14 +11,14 @@ namespace Wizard2004
         DashAfter,
         DashAfterWithSpace,
         NoDash = -1,
-        LeadingMinus,
-        TrailingMinus,
-        NegativeSign,
-        LeadingMinusSpace,
-        TrailingMinusSpace,
-        Default,
-        LeadingMinusWithSpace,
-        TrailingMinusWithSpace,
-        None
+        Default = 5,
+        LeadingMinus = DashBefore,
+        TrailingMinus = DashAfter,
+        NegativeSign = DashBefore,
+        LeadingMinusSpace = DashBeforeWithSpace,
+        TrailingMinusSpace = DashAfterWithSpace,
+        LeadingMinusWithSpace = DashBeforeWithSpace,
+        TrailingMinusWithSpace = DashAfterWithSpace,
+        None = NoDash
     }
 }

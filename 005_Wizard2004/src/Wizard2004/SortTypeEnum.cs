@@ -17,15 +17,10 @@ namespace Wizard2004
 		BiggestOnRightTop = 3,
 		BiggestOnLeftBottom = 2,
 		NoSort = 1,
-		HighestOnBottom,
-		HighestOnTop,
-		Descending,
+		Descending = 6,
 		Reference,
-		CustomSort,
 		Ascending,
 		SecondSeries,
-		Biggest_To_Smallest_Reversed,
-		Biggest_To_Smallest,
 		Right,
 		Left,
 		Top,
@@ -37,6 +32,11 @@ namespace Wizard2004
 		InversedValues,
 		None,
 		OnlyClusteringValue,
-		CustomSettings
+		CustomSettings,
+		HighestOnBottom = BiggestOnLeftBottom,
+		HighestOnTop = BiggestOnRightTop,
+		CustomSort = Custom,
+		Biggest_To_Smallest_Reversed = BiggestOnRightTop,
+		Biggest_To_Smallest = BiggestOnLeftBottom
 	}
 }

@@ -124,7 +124,9 @@ namespace Wizard2004
 		Pale = 4,
 		// Kinds of a palette colour read from the settings: a grey, or a colour.
 		GREY = 5,
-		COLOR = 6
+		COLOR = 6,
+		Normal = Medium,
+		High = Dark
 	}
 
 	public enum CompareTypeEnum

@@ -215,6 +215,7 @@ namespace Wizard2004
         public static string Data_Column => S("Data_Column");
         public static string Data_Column_Label => S("Data_Column_Label");
         public static string Data_Column_Margin => S("Data_Column_Margin");
+        public static string Data_Editor => S("Data_Editor");
         public static string Data_Row => S("Data_Row");
         public static string Data_Row_Label => S("Data_Row_Label");
         public static string Data_Row_Margin => S("Data_Row_Margin");
@@ -323,6 +324,7 @@ namespace Wizard2004
         public static string Format_Bar_Labels => S("Format_Bar_Labels");
         public static string Format_Bar_Totals => S("Format_Bar_Totals");
         public static string Format_Bars_and_Series => S("Format_Bars_and_Series");
+        public static string Format_Bars_and_Series0 => S("Format_Bars_and_Series0");
         public static string Format_Bubbles => S("Format_Bubbles");
         public static string Format_Cells_Ctrl_1 => S("Format_Cells_Ctrl_1");
         public static string Format_Chart_Format_various_Ch => S("Format_Chart_Format_various_Ch");
@@ -564,6 +566,7 @@ namespace Wizard2004
         public static string Pie0 => S("Pie0");
         public static string Placed => S("Placed");
         public static string Please_Select_range_in_Excel => S("Please_Select_range_in_Excel");
+        public static string Please_Select_slide_you_want_t => S("Please_Select_slide_you_want_t");
         public static string Please_close_Excel_with_Chart_ => S("Please_close_Excel_with_Chart_");
         public static string Please_provide_a_custom_unit_o => S("Please_provide_a_custom_unit_o");
         public static string Please_register_your_copy_only => S("Please_register_your_copy_only");
@@ -786,6 +789,7 @@ namespace Wizard2004
         public static string The_Legacy_Editor_provides_only => S("The_Legacy_Editor_provides_only");
         public static string The_Max_Value_must_be_greater_ => S("The_Max_Value_must_be_greater_");
         public static string The_Min_Value_must_be_less_tha => S("The_Min_Value_must_be_less_tha");
+        public static string The_Priravio_Graphics_toolbar_is_ => S("The_Priravio_Graphics_toolbar_is_");
         public static string The_Right_Vertical_Axis_Title_ => S("The_Right_Vertical_Axis_Title_");
         public static string The_Right_margin_value_should_ => S("The_Right_margin_value_should_");
         public static string The_Right_margin_value_should_0 => S("The_Right_margin_value_should_0");
@@ -805,6 +809,8 @@ namespace Wizard2004
         public static string The_current_users_does_not_hav => S("The_current_users_does_not_hav");
         public static string The_name_you_selected_is_alrea => S("The_name_you_selected_is_alrea");
         public static string The_problems_might_be_caused_b => S("The_problems_might_be_caused_b");
+        public static string The_selected_Priravio_Graphics_ch => S("The_selected_Priravio_Graphics_ch");
+        public static string The_selected_Priravio_Graphics_ch0 => S("The_selected_Priravio_Graphics_ch0");
         public static string Theme_with_the_same_name_exist => S("Theme_with_the_same_name_exist");
         public static string There_are_not_release_notes_av => S("There_are_not_release_notes_av");
         public static string This_chart_does_not_support_ne => S("This_chart_does_not_support_ne");
@@ -908,6 +914,7 @@ namespace Wizard2004
         public static string _0_1_been_selected_more_than_o => S("_0_1_been_selected_more_than_o");
         public static string _0_Note_Charts_are_numbered_le => S("_0_Note_Charts_are_numbered_le");
         public static string _0_Reference_Bubble_Label => S("_0_Reference_Bubble_Label");
+        public static string _0_cannot_perform_this_action_ => S("_0_cannot_perform_this_action_");
         public static string _0_cell_s_found => S("_0_cell_s_found");
         public static string _0_charts_do_not_support_negat => S("_0_charts_do_not_support_negat");
         public static string _0_column_1 => S("_0_column_1");
@@ -968,9 +975,12 @@ namespace Wizard2004
         public static string ky_ChartPolicy_7 => S("ky_ChartPolicy_7");
         public static string ky_ChartPolicy_8 => S("ky_ChartPolicy_8");
         public static string label_AskExpertBtn => S("label_AskExpertBtn");
+        public static string label_btnEmailSlides => S("label_btnEmailSlides");
+        public static string label_button2 => S("label_button2");
         public static string label_deact_tabPriravioDeact => S("label_deact_tabPriravioDeact");
         public static string label_emf_excelRefresh => S("label_emf_excelRefresh");
         public static string label_wmf_FormatBarsSeries => S("label_wmf_FormatBarsSeries");
+        public static string label_wmf_FormatPriravio => S("label_wmf_FormatPriravio");
         public static string label_wmf_FormatSeries => S("label_wmf_FormatSeries");
         public static string label_wmf_ResetCustomColors => S("label_wmf_ResetCustomColors");
         public static string label_wmf_btAllColumns => S("label_wmf_btAllColumns");
@@ -983,6 +993,7 @@ namespace Wizard2004
         public static string label_wmf_btMixed => S("label_wmf_btMixed");
         public static string label_wmf_btNoColumns => S("label_wmf_btNoColumns");
         public static string label_wmf_btOneColumn => S("label_wmf_btOneColumn");
+        public static string label_wmf_openLabelManager => S("label_wmf_openLabelManager");
         public static string name => S("name");
         public static string none0 => S("none0");
         public static string plus => S("plus");

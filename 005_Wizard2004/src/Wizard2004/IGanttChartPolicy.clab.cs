@@ -1,0 +1,7 @@
+namespace Wizard2004
+{
+	public partial interface IGanttChartPolicy
+	{
+		void RecalculateChart();
+	}
+}

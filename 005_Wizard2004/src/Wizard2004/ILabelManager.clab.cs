@@ -1,0 +1,9 @@
+namespace Wizard2004
+{
+	public partial interface ILabelManager
+	{
+		bool EnableSmartPlaceAll();
+		bool EnableAnnotateAll();
+		bool EnablePlaceAllManual();
+	}
+}
