@@ -13,6 +13,10 @@ namespace Wizard2004
 		private float? axisLineWidth;
 		private AverageLine selectedAverageLineField;
 		private VerticalLine selectedVerticalLine;
+		/// <summary>
+		/// Set once the chart has been recalculated.
+		/// </summary>
+		private bool analyzed;
 
 		/// <summary>
 		/// The chart's axis of the given kind; null when it has none.

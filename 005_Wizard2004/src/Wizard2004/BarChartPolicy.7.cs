@@ -54,7 +54,7 @@ namespace Wizard2004
       foreach (IBar bar in this.bars.Values)
       {
         if (bar.HasCustomData && (bar.NamedRange == null || bar.NamedRange.Length == 0))
-          refs.Add(new NamedRangeSync(bar.NamedRange, bar.DisplayOrderPlotIndex, bar.ColumnIndex, bar, false, true));
+          refs.Add(new NamedRangeSync(bar.NamedRange, bar.RowIndex, bar.ColumnIndex, bar, false, true));
       }
 
       //ISegment

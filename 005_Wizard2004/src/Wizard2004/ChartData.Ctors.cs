@@ -17,5 +17,22 @@ namespace Wizard2004
         public ChartData()
         {
         }
+
+        /// <summary>
+        /// The first maxRow rows and maxColumn columns of a sheet's values, one cell per non-null
+        /// value.
+        /// </summary>
+        public ChartData(object[,] values, int maxRow, int maxColumn)
+        {
+            data = new DataCell[maxRow, maxColumn];
+            for (int r = 0; r < maxRow; r++)
+            {
+                for (int c = 0; c < maxColumn; c++)
+                {
+                    if (values[r, c] != null)
+                        data[r, c] = new DataCell(r, c, "", values[r, c]);
+                }
+            }
+        }
     }
 }

@@ -77,7 +77,7 @@ namespace Wizard2004
             }
 
             //Resize the labels to match the new size factor.
-            LabelManager.AdjustLabelsToResize( savedSize, Size, tempMaximumFontPoint, MaximumFontPoint, ChartAppearance.ChartLines );
+            LabelManager.AdjustLabelsToResize( savedSize, Size, tempMaximumFontPoint, MaximumFontPoint, true );
 
             // The restore runs whether or not the fonts were refitted, so the fields keep the
             // values they had before this call.
@@ -148,7 +148,7 @@ namespace Wizard2004
 
                 // Labels are recalculated after the legend moves, because label placement depends
                 // on the legend's bounds.
-                LabelManager.CalculateLabels( false );
+                LabelManager.CalculateLabels();
 
                 if( tempLegend.AutomaticItemPosition )
                 {
@@ -228,14 +228,14 @@ namespace Wizard2004
                             lineStyle.SeriesStyle.Initialize( lineStyle.SeriesStyle.LineDashStyle, originalWidth, false );
                         // A marker is scaled only when its size differs from its type's standard
                         // size.
-                        if(lineStyle.SeriesStyle.IsMarkerStyleCustom && lineStyle.SeriesStyle.MarkerSize != lineStyle.SeriesStyle.MarkerType.ToMarkerSize())
+                        if(lineStyle.SeriesStyle.IsMarkerStyleCustom && lineStyle.SeriesStyle.MarkerSize != MarkerStyle.GetStandardMarkerSize(lineStyle.SeriesStyle.MarkerType))
                             lineStyle.SeriesStyle.MarkerSize = lineStyle.SeriesStyle.MarkerSize * WizDrawingUtilities.CHART_SCALE_WIDTH_FACTOR;
                     }
                 }
                 if(this is BarChartPolicy && !((BarChartPolicy)this).IsSegmentBorderWidthDefault())
                     ((BarChartPolicy)this).SegmentBorderWidth *= WizDrawingUtilities.CHART_SCALE_WIDTH_FACTOR;
 
-                if (this is BubbleChartPolicy && ((BubbleChartPolicy)this).IsBubbleBorderWidthCustom())
+                if (this is BubbleChartPolicy && !((BubbleChartPolicy)this).IsBorderWidthDefault())
                     ((BubbleChartPolicy)this).BubbleBorderWidth *= WizDrawingUtilities.CHART_SCALE_WIDTH_FACTOR;
             }
 
@@ -311,7 +311,7 @@ namespace Wizard2004
             if ( line is AverageLine )
                 line.Style.Width.DefaultValue = ChartAppearance.ChartLines.NetLineSeries.Width;
             else if ( line is VerticalLine )
-                line.Style.Width.DefaultValue = ( ChartAppearance.ChartLines.VerticalLines[0] ).Width;
+                line.Style.Width.DefaultValue = ( ChartAppearance.ChartLines.VerticalLines ).Width;
             else if ( line is SegmentComparisonLine )
             {
                 line.Style.Width.DefaultValue = ChartAppearance.ChartLines.SegmentComparisonLines.Width;
@@ -335,7 +335,7 @@ namespace Wizard2004
         [MethodImpl( MethodImplOptions.NoInlining )]
         void AdjustBreaks( LinearAxis axis )
         {
-            foreach ( AxisBreak axisBreak in axis.AxisBreaksList )
+            foreach ( AxisBreak axisBreak in axis.AxisBreaks )
             {
                 axisBreak.Height = axisBreak.Height / SavedSize.Width * Size.Width;
             }

@@ -33,7 +33,7 @@ namespace Wizard2004
                         }
                         else
                         {
-                            rangedName = "Segment_R" + namedRangeSync.RowIndex + "_C" + namedRangeSync.DataPoint.ToString();
+                            rangedName = "Segment_R" + namedRangeSync.RowIndex + "_C" + namedRangeSync.ColIndex.ToString();
                             Session.SpreadSheet.CreateNamedRange(namedRangeSync.RowIndex, namedRangeSync.ColIndex, rangedName);
                         }
                         // The range is still created when no object is attached; only the
@@ -265,7 +265,7 @@ namespace Wizard2004
 
         public IWizLabel[] GetChartLabels()
         {
-            return ((LabelManager)labelManager).GetLabelArray;
+            return (IWizLabel[])Wizard2004.LabelManager.Labels.ToArray(typeof(IWizLabel));
         }
 
         public ILabelManager LabelManager
@@ -385,10 +385,10 @@ namespace Wizard2004
                 UpdateLabelColorAtLocation(WizLabel.CreateColorLocationPoint(label.LabelRect), label);
                 if (label.IsColorChanged && label.Color.DisplayOrderUI > 0)
                 {
-                    // A colour outside the WZ palette is replaced with a clone of the standard
+                    // A colour outside the wizard palette is replaced with a clone of the standard
                     // colour that has the same UI display order; an order of zero or less is left
                     // as it is.
-                    if(WizardStylePalette.WZ.Contains(label.Color) == false)
+                    if(WizColor.WizardColors.IndexOf(label.Color) < 0)
                         label.Color = (WizColor)WizColor.WizardColors.GetByDisplayOrderUI(label.Color.DisplayOrderUI).Clone();
                 }
             }
@@ -399,7 +399,7 @@ namespace Wizard2004
             foreach (IWizLabel label in Wizard2004.LabelManager.Labels)
             {
                 // Labels the user has modified keep their colour.
-                if (label.IsModified)
+                if (label.IsUserModified)
                     continue;
                 // Only labels that were moved or edited get a colour from their new location.
                 if ((label.Status == LabelStatusEnum.Moved)

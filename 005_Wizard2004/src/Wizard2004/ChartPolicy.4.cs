@@ -225,7 +225,7 @@ namespace Wizard2004
             }
             else
             {
-                lbl.Select(true, null);
+                lbl.Selected = true;
             }
 
             // set the mouse offsets of the newly selected objects
@@ -342,9 +342,9 @@ namespace Wizard2004
             }
 
             ILegend legend = this as ILegend;
-            if (legend != null && legend.Legend.Selected && ObjectSelectionGraphics.ResizeBorderCheck(new RectangleF(legend.Legend.Location, legend.Legend.Size), pt) != AdornmentResizeBorderSegments.None)
+            if (legend != null && legend.Legend.Selected && ObjectSelectionGraphics.ResizeBorderCheck(new RectangleF(legend.Legend.Location, legend.Legend.Size), pt) != ResizeBorder.None)
             {
-                RCMouseDown(pt);
+                legend.Legend.MouseDown(pt, false, false);
                 handled = true;
                 return;
             }
@@ -392,7 +392,7 @@ namespace Wizard2004
             if (legend != null && legend.Legend.Selected && mouseButton == MGMouseButtons.Right)
             {
                 // hit test legend
-                if (legend.Legend.Bounds.Contains(pt))
+                if (new RectangleF(legend.Legend.Location, legend.Legend.Size).Contains(pt))
                 {
                     handled = true;
                     if (legend.Legend.LegendItemsSelected)

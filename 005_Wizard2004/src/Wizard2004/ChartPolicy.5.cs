@@ -244,7 +244,7 @@ namespace Wizard2004{
 
 				RecalculateChart();
 				Session.UndoStack.Add(this, UndoOperationEnum.Move_Bar_Comparison_Line, null);
-				this.AttachHandlerForChartDrawingEvent();
+				this.Invalidate();
 				return;
 			}
 
@@ -447,10 +447,10 @@ namespace Wizard2004{
 			ILegend legendChartPolicy = this as ILegend;
 			if (legendChartPolicy != null)
 			{
-				RectangleF legendRegion = new RectangleF(legendChartPolicy.Legend.Location, (legendChartPolicy.Legend as Legend.Legend).Size);
+				RectangleF legendRegion = new RectangleF(legendChartPolicy.Legend.Location, (legendChartPolicy.Legend as Wizard2004.Legend).Size);
 				if (!legendChartPolicy.Legend.newLegend)
 				{
-					foreach (LegendItem item in (legendChartPolicy.Legend as Legend.Legend).GetLegendItems())
+					foreach (LegendItem item in (legendChartPolicy.Legend as Wizard2004.Legend).GetLegendItems())
 					{
 						if (!item.Selected)
 							continue;
@@ -473,7 +473,7 @@ namespace Wizard2004{
 				// The whole legend moves only when it is a CAGR legend and either no legend item
 				// is selected or it is a new legend; otherwise the selected items were nudged
 				// above.
-				if ((legendChartPolicy.Legend.LegendItemsSelectedCount == 0 || legendChartPolicy.Legend.newLegend) && legendChartPolicy.Legend.IsCAGR)
+				if ((legendChartPolicy.Legend.LegendItemsSelectedCount == 0 || legendChartPolicy.Legend.newLegend) && legendChartPolicy.Legend.AlignedCAGR != null)
 				{
 					pt = WizDrawingUtilities.NudgeItem(KeyCode, legendChartPolicy.Legend.Location, NudgeMultiplier);
 					moved = true;
@@ -483,7 +483,7 @@ namespace Wizard2004{
 					if (WizDrawingUtilities.ValidMoveLocation(pt, legendRegion, chartLayout.ChartRect))
 						legendChartPolicy.Legend.Move(pt);
 
-					if (legendChartPolicy.Legend.AutomaticItemPosition && legendChartPolicy.Legend.DefaultLocation == LegendDefaultPositionEnum.CAGR)
+					if (legendChartPolicy.Legend.AutomaticItemPosition && legendChartPolicy.Legend.DefaultPosition == LegendDefaultPositionEnum.CAGR)
 					{
 						// A CAGR legend placed automatically is detached from its CAGR alignment,
 						// so the recalculation does not snap it back to the default place.

@@ -368,7 +368,7 @@ namespace Wizard2004
 
             // Returns false when the checker has no words. CheckSpelling then stops without
             // running the check.
-            return SpellChecker.Words.Count > 0;
+            return SpellChecker.StringMap.Count > 0;
 
         }
         

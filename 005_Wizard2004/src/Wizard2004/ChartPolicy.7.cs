@@ -90,10 +90,10 @@ namespace Wizard2004
 
                     //-- Hide Vertical and Gantt
                     Shell.Window.SetToolVisibleEnable ( Constants.MNU_FORMAT_AXES_VERT_FIRST_POINT, visible, visible ) ;
-                    // From here on visible means "this is ILeftAxis"; the Dimensions item just
+                    // From here on visible means "this is ILinearXAxis"; the Dimensions item just
                     // below takes the opposite state, so it is shown exactly when the vertical
                     // axis items are hidden.
-                    visible = this is ILeftAxis ;
+                    visible = this is ILinearXAxis ;
 					Shell.Window.SetToolVisibleEnable( Constants.MNU_FORMAT_AXES_VERT_AXIS, visible, visible );
 					Shell.Window.SetToolVisibleEnable( Constants.MNU_FORMAT_AXES_VERT_TICK_UNITS, visible, visible );
                     Shell.Window.SetToolVisibleEnable ( Constants.MNU_FORMAT_AXES_VERT_SCALE, visible, visible ) ;
@@ -169,7 +169,7 @@ namespace Wizard2004
                 case ChartOrientation.Vertical:
                 case ChartOrientation.VerticalFlipped :
 
-					visible = (this is ISeriesValues );
+					visible = (this is ILinearYAxis );
 					Shell.Window.SetToolVisibleEnable(Constants.MENU_LABELS_SERIES_VALUES_FIRST_UNIT, visible, visible);
 					Shell.Window.SetToolVisibleEnable(Constants.MENU_LABELS_SERIES_VALUES_MAJOR_UNIT, visible, visible);
 					Shell.Window.SetToolVisibleEnable(Constants.MENU_LABELS_SERIES_VALUE_PATTERN, visible, visible);
@@ -548,7 +548,7 @@ namespace Wizard2004
             customFitTestParameters = false;
             // The chart size is stored in HiMetric units and converted to pixels before it goes
             // into the defaults object, so this call writes into the caller's object.
-            defaults.ChartSize = new SizeF(Conv.HiMetricsToPixel(Size.Width), Conv.HiMetricsToPixel(Size.Height));
+            defaults.setChartSize(new SizeF(Conv.HiMetricsToPixel(Size.Width), Conv.HiMetricsToPixel(Size.Height)));
             fitTestFontSizeDecrement = defaults.PointSizeDecrement;
             fitTestFontSizeSpread    = defaults.PointSizeRange;
             fitTestMaximumFontSize   = defaults.PointSizeBegin;
@@ -573,7 +573,7 @@ namespace Wizard2004
 			fitTestQuotient = fitTestParams.FitTestQuotient;
 			fitTestFontSizeDecrement = fitTestParams.FitTestFontSizeDecrement;
 			fitTestSmartPlaceMinimumFontSize = fitTestParams.FitTestSmartPlaceMinimumFontSize;
-			fitTestIncludeBarTotalLabels = fitTestParams.IncludeBarTotalLabels;
+			fitTestIncludeBarTotalLabels = fitTestParams.FitTestIncludeBarTotalLabels;
 			// Everything is taken from the source object, including its custom flag, so copying
 			// from a default set marks this policy as non-custom.
 			maximumFontPoint = fitTestParams.MaximumFontPoint;

@@ -246,7 +246,7 @@ namespace Wizard2004
                 (selectedSegments[i] as ILabelParent).SetLabelSelected(true);
             }
 
-            SelectSpreadsheetCells();
+            UpdateSpreadsheetSelection();
 
             Session.RaiseLabelSelectionChanged(this);
             // The redraw comes last, after listeners have handled the selection change.
@@ -368,7 +368,7 @@ namespace Wizard2004
             // leave objects still drawn as selected.
             foreach (ISelectable selectable in selectedSegments)
             {
-                selectable.SelectState = false;
+                selectable.Selected = false;
             }
             selectedSegments.Clear();
         }
@@ -421,7 +421,7 @@ namespace Wizard2004
             }
             // This runs on every call, including the nested or failed cases above, so the chart
             // objects always match whatever chartDataArray holds now.
-            this.InitializeChartDataFromArray();
+            this.InitializeChartData();
         }
         /// <summary>
         /// Excel data source range.

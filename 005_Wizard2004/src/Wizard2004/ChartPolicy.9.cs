@@ -74,7 +74,7 @@ namespace Wizard2004
 				// the existing header rows are kept and the linked rows are placed below them.
 				if (PredefinedHeaderRows == 0)
 				{
-					if (this is Histogram)
+					if (GeneralizedType == GeneralizedType.Histogram)
 					{
 						// Histogram data is stored transposed: linked row r, column c lands at [c,
 						// r], and each cell is told its new indexes so it matches its new
@@ -191,7 +191,7 @@ namespace Wizard2004
 			{
 				((IWizLabel)Wizard2004.LabelManager.SelectedLabels[i]).ShowAnnotationLine = show;
 			}
-			Refresh();
+			Invalidate();
 		}
 
 		#region Calculating elbows for smart annotation.
@@ -232,7 +232,7 @@ namespace Wizard2004
 					if (recognizeLabelLocation)
 						newElbowSize += AdjustElbowByLocation(actGroup, labelIndex);
 
-					UpdateLabelElbowSize(currentLabel, newElbowSize);
+					currentLabel.Elbow = newElbowSize;
 
 					//adding more space to the next elbow.
 					newElbowSize += (float)WizDrawingUtilities.ELBOWS_DISTANCE;
@@ -419,7 +419,7 @@ namespace Wizard2004
 
 				ChangeLabelElbow(label, ElbowChangeDirectionEnum.changeUp, 50);
 			}
-			Refresh();
+			Invalidate();
 
 			Session.UndoStack.Add(this, UndoOperationEnum.Increase_Annotation, null);
 		}
@@ -438,7 +438,7 @@ namespace Wizard2004
 
 				ChangeLabelElbow(label, ElbowChangeDirectionEnum.changeDown, 50);
 			}
-			Refresh();
+			Invalidate();
 
 			Session.UndoStack.Add(this, UndoOperationEnum.Decrease_Annotation, null);
 		}
@@ -463,7 +463,7 @@ namespace Wizard2004
 			// The elbow never goes below SIDE_ELBOW_SIZE; a decrease that would pass it sets the
 			// size to that minimum instead.
 			if (newElbowSize < WizDrawingUtilities.SIDE_ELBOW_SIZE)
-				UpdateLabelElbowSize(lbl, WizDrawingUtilities.SIDE_ELBOW_SIZE);
+				lbl.Elbow = (float)WizDrawingUtilities.SIDE_ELBOW_SIZE;
 			else
 				lbl.Elbow = newElbowSize;
 		}
@@ -493,7 +493,7 @@ namespace Wizard2004
 
 			// A negative result means the label overlaps the previous one by that much, and the
 			// elbow is shortened by it.
-			return (label.Location.X - previousLabel.RightBottomPoint.X);
+			return (label.Location.X - (previousLabel.Location.X + previousLabel.Size.Width));
 		}
 		#endregion AdjustElbowByLocation
 

@@ -45,6 +45,51 @@ namespace Wizard2004
 		}
 
 		/// <summary>
+		/// Raised each time the chart's picture (sizes and places of its parts) is calculated.
+		/// </summary>
+		public event System.EventHandler ChartPictureCalculated;
+
+		protected void OnChartPictureCalculated()
+		{
+			if (ChartPictureCalculated != null)
+				ChartPictureCalculated(this, System.EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Puts the line's value into its label; a line that could not move is no longer drawn
+		/// at its ghost place.
+		/// </summary>
+		private void SetDataLabels(WizardAdornmentLine line, bool lineMoved)
+		{
+			if (!lineMoved)
+				line.LineCanBeDrawn = false;
+			line.SetLabelText();
+		}
+
+		/// <summary>
+		/// A line drawn across a vertical chart lies along the category axis, so left and right
+		/// keys cannot move it.
+		/// </summary>
+		private bool IsAverageLineParallelAxis(WizardAdornmentLine line)
+		{
+			return line.IsVerticalChart;
+		}
+
+		/// <summary>
+		/// True when the value axis of the line runs the way the screen does (not reversed), so
+		/// the arrow keys move the line the way they point.
+		/// </summary>
+		private bool IsAxisOrientationIdenticalToScreen(WizardAdornmentLine line)
+		{
+			LinearAxis axis = null;
+			if (line is AverageLine && ((AverageLine)line).YAxis.IsX2orY2() && this is ILinearY2Axis)
+				axis = ((ILinearY2Axis)this).Y2Axis;
+			else if (this is ILinearYAxis)
+				axis = ((ILinearYAxis)this).YAxis;
+			return axis == null || !axis.IsScaleReversed;
+		}
+
+		/// <summary>
 		/// True when the label font size in force is above the fit test's largest size (the user
 		/// made the labels larger than the fit test would).
 		/// </summary>

@@ -140,7 +140,8 @@ namespace Wizard2004
 
 			this.paletteName = cp.PaletteName;
 
-			this.NumberFormatSettings = new NumberFormatSettings( cp.NumberFormatSettings );
+			this.NumberFormatSettings = new NumberFormatSettings();
+			this.NumberFormatSettings.UpdateFrom( cp.NumberFormatSettings );
 
 			this.rotateAndFlipAsianCharacters = cp.rotateAndFlipAsianCharacters;
 
@@ -157,7 +158,7 @@ namespace Wizard2004
 
 			// The copy keeps the source's virgin state as a locked value instead of working it out
 			// afresh.
-			this.lockVerginState = cp.IsVirgin;
+			this.lockVerginState = cp.LockVerginState;
 
 			if( cp.conversionHistory != null )
 			{
@@ -411,7 +412,7 @@ namespace Wizard2004
 		{
 			// A light gray field gets the chart border colour; any other field colour gets the
 			// light colour.
-			if( WizColor.FieldColor == System.Drawing.Color.LightGray )
+			if( WizColor.FieldColor.Color.ToArgb() == System.Drawing.Color.LightGray.ToArgb() )
 				return WizColor.ChartBorderColor;
 			return WizColor.WizLightColor;
 		}
@@ -529,7 +530,7 @@ namespace Wizard2004
 				{
 					this.useSeriesBarsWithEmptyNames = value;
 
-					this.RecalculateChartIncrementally();
+					this.RecalculateChart();
 				}
 			}
 		}
@@ -580,7 +581,7 @@ namespace Wizard2004
 
 				// The value is also passed to the global feature list, so it has effect beyond
 				// this chart.
-				Wizard2004.Settings.Current.FeaturesList.SetOuterTicLabelsOnly( formatOuterTicLabelsOnly );
+				Wizard2004.Settings.Current.FeaturesList.FormatOuterTicLabelsOnly = formatOuterTicLabelsOnly;
 			}
 		}
 

@@ -30,6 +30,7 @@ namespace Wizard2004
         public static bool IsYorY2(this DimensionEnum dm) { return dm == DimensionEnum.Y || dm == DimensionEnum.Y2; }
         public static bool IsXorY(this DimensionEnum dm) { return dm == DimensionEnum.X || dm == DimensionEnum.Y; }
         public static bool IsX2orY2(this DimensionEnum dm) { return dm == DimensionEnum.X2 || dm == DimensionEnum.Y2; }
+        public static bool IsX1orY1(this DimensionEnum dm) { return dm == DimensionEnum.X || dm == DimensionEnum.Y; }
         
         /// <summary>
         /// Keys are shared, not cloned; only values are cloned. Values that are null or not
