@@ -141,11 +141,11 @@ namespace Wizard2004 {
 		}
 
 		public virtual AxisBreak GetSelectedAxisBreak() {
-			return LinearAxes.Where(axis => axis.AxisBreaks.SelectedBreak!= null).Select(axis => axis.AxisBreaks.SelectedBreak).FirstOrDefault();
+			return LinearAxes.Where(axis => axis.AxisBreaks.GetSelected()!= null).Select(axis => axis.AxisBreaks.GetSelected()).FirstOrDefault();
 		}
 
 		public virtual LinearAxis GetSelectedAxisBreakAxis() {
-			return LinearAxes.Where(axis => axis.AxisBreaks.SelectedBreak != null).FirstOrDefault();
+			return LinearAxes.Where(axis => axis.AxisBreaks.GetSelected() != null).FirstOrDefault();
 		}
 		public bool RemoveSelectedAxisBreak() {
 			var axis = GetSelectedAxisBreakAxis();
@@ -174,7 +174,7 @@ namespace Wizard2004 {
 
 		public Axis GetSelectedAxis() {
 			foreach (var axis in Axes) {
-				if (axis != null && axis.IsSelected) {
+				if (axis != null && axis.Selected) {
 					return axis;
 				}
 			}

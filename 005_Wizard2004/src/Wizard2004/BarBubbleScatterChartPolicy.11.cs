@@ -18,7 +18,7 @@ namespace Wizard2004
         {
             if (axis == null)
                 return;
-            if (axis.Visible && axis.OverAxis(pt, mouseButton))
+            if (axis.Visible && axis.Contains(pt))
             {
                 // A linear axis with no plotted data cannot be selected, and the click is left
                 // unhandled.
@@ -99,7 +99,7 @@ namespace Wizard2004
             // Offset holds the pending height change while dragging; the break's stored value is
             // only committed on mouse up, so a cancelled drag leaves the saved height untouched.
             selectedBreak.Offset = GetDH(pt, selectedBreak);
-            InvalidateGraph();
+            Invalidate();
             HoverResult res = new HoverResult();
             res.Cursor = selectedBreak.ResizeCursor;
             // Works on a clone so the extra decimal place shown in the tooltip never leaks into
@@ -188,7 +188,7 @@ namespace Wizard2004
                     // Recomputes the final delta from the release point rather than trusting the
                     // last mouse-move value.
                     brk.Offset = GetDH(pt, brk);
-                    brk.SetValue(brk.Height + brk.Offset);
+                    brk.Height = brk.Height + brk.Offset;
                     // Offset must return to zero after committing, or the next draw would add the
                     // delta on top of the new height.
                     brk.Offset = 0;
@@ -270,7 +270,7 @@ namespace Wizard2004
                 // A scale that is already computed needs no reset, and no undo entry is recorded.
                 if (!axis.IsScaleComputed)
                 {
-                    axis.ResetScale(true);
+                    axis.IsScaleComputed = true;
                     dataChanged = true;
                 }
             }
@@ -406,7 +406,7 @@ namespace Wizard2004
         {
             Axis axis = GetAxisFromType(aType);
             if (axis != null)
-                axis.AxisTitle = title;
+                axis.Title = title;
         }
         #endregion
     }

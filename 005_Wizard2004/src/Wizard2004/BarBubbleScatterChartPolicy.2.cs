@@ -41,7 +41,7 @@ namespace Wizard2004
             // re-looked-up. Unchanged legend colours are left alone.
             if (this.Legend.IsColorChanged && this.Legend.Color.DisplayOrderUI > 0)
             {
-                this.Legend.SetColor(WizColor.WizardColors.GetByDisplayOrderUI(this.Legend.Color.DisplayOrderUI));
+                this.Legend.Color = WizColor.WizardColors.GetByDisplayOrderUI(this.Legend.Color.DisplayOrderUI);
             }
 
             #endregion Default colors for Legend UI

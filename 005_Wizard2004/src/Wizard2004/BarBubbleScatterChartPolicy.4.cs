@@ -370,7 +370,7 @@ namespace Wizard2004
             hr = HandleMouseMoveAxis(pt, mouseButton);
             if (hr != null) { return hr; }
 
-            if (legend.Visible && (legend.Selected || legend.IsMouseOver))
+            if (legend.Visible && (legend.Selected || legend.Contains(pt)))
             {
                 Session.SetChartControlCursor(legend.CursorCheck(pt));
 
@@ -561,11 +561,11 @@ namespace Wizard2004
                 {
                     // Arms the move-count drag threshold used in ChartMouseMove.
                     mouseDown = true;
-                    legend.SetSelection(true);
+                    legend.Selected = true;
                     Legend.LegendItem legendItem = legend.MouseDown(pt, CtrlKey, ShiftKey);
                     if (legendItem != null && this.Legend.newLegend)
                     {
-                        Wizard2004.LabelManager.SelectTextBlockInEditMode(legendItem.Block, true);
+                        Wizard2004.LabelManager.SelectTextBlockInEditMode(legendItem.Label, true);
                         Session.RaiseLabelSelectionChanged(this);
                     }
 

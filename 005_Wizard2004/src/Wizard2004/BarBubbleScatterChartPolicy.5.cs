@@ -61,7 +61,7 @@ namespace Wizard2004
 			// area.
 			if (legend.Visible)
 			{
-				HoverResult result = (HoverResult)legend.MouseHover(pt);
+				HoverResult result = (HoverResult)legend.MouseHoverLegend(pt);
 				if (result != null)
 					return result;
 			}
@@ -385,7 +385,7 @@ namespace Wizard2004
 			// Only new-style legends honour their stored position. Other legends are always laid
 			// out in the right-side region.
 			if (legend.newLegend)
-				legend.CalculateLegend(GetLegendRegion(legend.RegionPositionInChartSpace), GetLegendMaxSize());
+				legend.CalculateLegend(GetLegendRegion(legend.DefaultPosition), GetLegendMaxSize());
 			else
 				legend.CalculateLegend(GetLegendRegion(LegendDefaultPositionEnum.Right), GetLegendMaxSize());
 

@@ -74,7 +74,7 @@ namespace Wizard2004
                 // change.
                 if (s is ILegendItemStyle)
                 //Necessary for legend update
-                    legend.UpdateItem(s as ILegendItemStyle);
+                    legend.UpdateLegendItem(s as ILegendItemStyle);
             }
         }
 

@@ -472,7 +472,7 @@ namespace Wizard2004
                 {
                     // Each selected item stores the offset of the grab point from its own
                     // location; MouseMove then uses it to place the item under the cursor.
-                    li.StartPossibleMove(new PointF(pt.X - li.Location.X, pt.Y - li.Location.Y));
+                    li.MouseOffset = new PointF(pt.X - li.Location.X, pt.Y - li.Location.Y);
                 }
                 SetContextMenu();
 

@@ -218,7 +218,7 @@ namespace Wizard2004
 			
 				if(temp != null)
 				{
-					temp.HorizontalAlignLabel();
+					temp.RepositionItemLabel();
 				}
 			}
 			else if(selectedItems.Count > 1)

@@ -22,8 +22,8 @@ namespace Wizard2004
         /// </summary>
         private SortedList legendItems; // serialized
         private WizColor backgroundColor;
-        private HorizontalAnchorEnum horizontalAnchor = default_horizontal(); // serialized
-        private VerticalAnchorEnum verticalAnchor = default_vertical(); // serialized
+        private HorizontalAnchorEnum horizontalAnchor = DEFAULT_HORIZONTAL; // serialized
+        private VerticalAnchorEnum verticalAnchor = DEFAULT_VERTICAL; // serialized
         private bool selected = false;
         public bool invisibleItems = false;
         private DataTableEntry alignedCAGR = null;
@@ -214,13 +214,13 @@ namespace Wizard2004
             legend.horizontalAnchor = horizontalAnchor;
             legend.itemsCaptured = itemsCaptured;
 
-            // Items are keyed by their text in a SortedList, so two items with the same TextValue
+            // Items are keyed by their text in a SortedList, so two items with the same Text
             // make Add throw. Copies of selected items also go into the new legend's
             // selectedItems, so the copy draws its selection the same way.
             foreach (LegendItem item in legendItems.Values)
             {
                 LegendItem copyItem = (LegendItem)item.Clone();
-                legend.legendItems.Add(item.TextValue, copyItem);
+                legend.legendItems.Add(item.Text, copyItem);
                 if (item.Selected) legend.selectedItems.Add(copyItem);
             }
             
@@ -290,7 +290,7 @@ namespace Wizard2004
                     {
                         // The pen comes from the line style on each call, so it is disposed here
                         // after drawing.
-                        borderPen.TryDispose();
+                        borderPen.Dispose();
                     }
                 }
                 if (selected)

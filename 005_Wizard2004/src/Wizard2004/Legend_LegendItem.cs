@@ -31,7 +31,6 @@ namespace Wizard2004
                 visible = true;
                 KEY_SIZE = new SizeF(KEY_WIDTH, KEY_HEIGHT);
                 mouseOffset = new PointF(0f, 0f);
-                this.RepositionItemLabel();
             }
             #endregion
             #region ISerializable Members
@@ -323,7 +322,7 @@ namespace Wizard2004
             {
                 // Recalculate first so the label's line breaks match the current rectangle. Then
                 // move it to that rectangle's corner.
-                label.Recalculate(this.GetLabelRect(), this.MaxLongestLineLength(label));
+                label.Recalculate(this.GetLabelRect(), label.ContentAlignment);
                 label.Reposition(this.GetLabelRect().Location);
             }
             #region Documentation Tags
@@ -508,7 +507,7 @@ namespace Wizard2004
                 Size = new SizeF((GetKeyRect().Width + SPACE + AvailSize.Width),
                     AvailSize.Height < Size.Height ? Size.Height : AvailSize.Height);
                 //end fix for 4844243
-                label.Reposition(GetLabelRect(), label.ContentAlignment);
+                label.Recalculate(GetLabelRect(), label.ContentAlignment);
 
                 #region fix cq 1277115 and test cases 3473069 and 3487057
                 //while in place edit doesn't resize LI because of inner size checking cannot increase font.
@@ -520,11 +519,11 @@ namespace Wizard2004
                     label.FitInRange(0, true);
                 }
                 else
-                    label.FitSize(Convert.ToInt32(label.FontSize), true);
+                    label.FitInRange(Convert.ToInt32(label.FontSize), true);
                 //need to repostion again because fontsize or bound has changed by last place
                 //not that Resize(New size...) doesn't reposition, that's why it is here and not upper resize 4844243
                 Size = new SizeF(INSET + (float)(GetKeyRect().Width + 160) + label.LabelRect.Width,
-                    label.GetLabelPlusSpaceRect(TransformBounds.StandardTransform).Height < MIN_HEIGHT ? LegendItem.MIN_HEIGHT : label.LabelRect.Height + SPACE);
+                    label.LabelRect.Height + SPACE < MIN_HEIGHT ? LegendItem.MIN_HEIGHT : label.LabelRect.Height + SPACE);
                 #endregion end fix 1277115
             }
             #region Documentation Tags

@@ -31,7 +31,7 @@ namespace Wizard2004
 
                    // Only legend items that map to a series in seriesDisplayOrder are kept. The
                    // break stops after the first match.
-                   if (GetObjectForLegend(li.ObjectKey) == item)
+                   if (GetObjectForLegend(li.Key) == item)
                    {
                        sortedLegendItems.Add(li.DisplayIndex, li);
                        break;
@@ -187,14 +187,14 @@ namespace Wizard2004
 
             // An existing legend item is matched by its text. Renaming a series therefore creates
             // a new item instead of reusing the old one.
-            wedge = legend.GetLegendItem((string)wedgeWP.LegendItemText);
+            wedge = legend.GetLegendItem((string)wedgeWP.Name);
 
             if (wedge != null)
             {
                 // A reused item takes the new position and the series' current style and text.
                 wedge.DisplayIndex = intDisplayIndex;
                 wedge.UpdateLegendItemStyle(wedgeWP);
-                wedge.Text = (string)wedgeWP.LegendItemText;
+                wedge.Text = (string)wedgeWP.Name;
             }
             else
             {
