@@ -10,7 +10,7 @@ using Wizard2004;
 
 namespace SYROREL
 {
-	public class PreferenceData
+	public partial class PreferenceData
 	{
 		private bool _allowExportTheme;
 		private SortedList _fitTestParameters;

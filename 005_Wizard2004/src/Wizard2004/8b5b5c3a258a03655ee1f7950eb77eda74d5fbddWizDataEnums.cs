@@ -145,7 +145,8 @@ namespace Wizard2004
 		Axis,
 		BubbleTab,
 		Reference,
-		Axes
+		Axes,
+		Format = Default
 	}
 	/// <summary>
 	/// Default is last (9) here, while PlaceHolder takes 0, unlike the other Format tab enums.
@@ -173,7 +174,8 @@ namespace Wizard2004
 		Legend,
 		Text,
 		All,
-		Labels
+		Labels,
+		Format = Default
 	}
 	public enum FormatChartTabs
 	{

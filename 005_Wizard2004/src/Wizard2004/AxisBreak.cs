@@ -12,7 +12,7 @@ namespace Wizard2004
 	/// </summary>
 	public partial class AxisBreak : ISelectable
 	{
-		public enum StyleEnum { Slanted, Horizontal }
+		public enum StyleEnum { Slanted, Horizontal, HorizontalLine = Horizontal }
 		public enum ResizeModeEnum { None, Top, Bottom }
 
 		static int RESIZE_HANDLE_WIDTH = 150;

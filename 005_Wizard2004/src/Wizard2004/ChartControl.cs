@@ -11,7 +11,7 @@ namespace Wizard2004
     /// it by the scroll offsets. Mouse and arrow keys go to the chart policy in chart
     /// coordinates; the text and font commands go to the selected labels.
     /// </summary>
-    public class ChartControl : UserControl, IChartView
+    public partial class ChartControl : UserControl, IChartView
     {
         private const double MinZoom = 0.1;
         private const double MaxZoom = 4.0;

@@ -7,7 +7,7 @@ namespace Wizard2004
 	/// <summary>
 	/// Helper class for EnumInExcelStyle
 	/// </summary>
-	public class EnumForDevXDropdown
+	public partial class EnumForDevXDropdown
 	{
 		#region Private Attributes
 

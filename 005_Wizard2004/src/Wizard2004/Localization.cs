@@ -6,7 +6,7 @@ namespace Wizard2004
     /// <summary>
     /// Helpers that turn a font family name into its localized form or its plain form.
     /// </summary>
-    public class Localization
+    public partial class Localization
     {
         [DllImport("kernel32.dll")] internal static extern int GetSystemDefaultLangID();
         [DllImport("kernel32.dll")]

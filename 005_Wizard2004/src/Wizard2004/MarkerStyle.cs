@@ -12,7 +12,7 @@ namespace Wizard2004
 	/// A class that knows how to store and draw a marker.
 	/// </summary>
 	[DebuggerDisplay("{name} {displayOrderUI} {type}")]
-	public class MarkerStyle : IPaletteItem, IComparable, ICloneable
+	public partial class MarkerStyle : IPaletteItem, IComparable, ICloneable
 	{
 		// instance members
 		private string name; // the name of this marker.

@@ -390,7 +390,7 @@ namespace Wizard2004
     /// Carries a group identifier and its new value. The value is untyped, so receivers must know
     /// from the group which type to expect.
     /// </summary>
-    public class GroupValueChangedEventArgs : EventArgs
+    public partial class GroupValueChangedEventArgs : EventArgs
     {
         private int groupID;
         private object value;

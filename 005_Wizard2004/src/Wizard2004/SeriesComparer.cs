@@ -6,7 +6,7 @@ namespace Wizard2004
 	/// <summary>
 	/// Compares series by custom sort order or by row index.
 	/// </summary>
-	public class SeriesComparer: IComparer
+	public partial class SeriesComparer: IComparer
 	{
 		private SortTypeEnum m_SortType;
 		/// <summary>

@@ -2,9 +2,9 @@ namespace Wizard2004
 {
 	/// <summary>
 	/// Text is held together with a Modified flag, and the caller sets that flag itself. ID and
-	/// Parent are read-only and are never assigned in this class.
+	/// Parent are read-only; the constructor sets them.
 	/// </summary>
-	public class SpellCheckString
+	public partial class SpellCheckString
 	{
     private int _ID;
     private string _Text;

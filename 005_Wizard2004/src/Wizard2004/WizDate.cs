@@ -6,7 +6,7 @@ namespace Wizard2004
     /// A date of the Gantt chart: a point in time (ticks) or a period number, by its Value.
     /// </summary>
     [Serializable]
-    public abstract class WizDate
+    public abstract partial class WizDate
     {
         protected WizDate(long value)
         {

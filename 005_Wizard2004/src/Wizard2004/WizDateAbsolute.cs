@@ -6,7 +6,7 @@ namespace Wizard2004
     /// A calendar date (ticks), with the text it was entered as where there is one.
     /// </summary>
     [Serializable]
-    public class WizDateAbsolute : WizDate
+    public partial class WizDateAbsolute : WizDate
     {
         private readonly string text;
 

@@ -126,7 +126,8 @@ namespace Wizard2004
 		GREY = 5,
 		COLOR = 6,
 		Normal = Medium,
-		High = Dark
+		High = Dark,
+		Full = Dark
 	}
 
 	public enum CompareTypeEnum

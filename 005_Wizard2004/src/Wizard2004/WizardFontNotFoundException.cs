@@ -6,7 +6,7 @@ namespace Wizard2004
 	/// Carries the name of the font family that could not be found.
 	/// </summary>
 	[Serializable]
-	public class WizardFontNotFoundException : WizardRollbackableException
+	public partial class WizardFontNotFoundException : WizardRollbackableException
 	{
 		private string fontFamily;
 

@@ -292,7 +292,7 @@ namespace Wizard2004
             // labels.
             this.ribbon.Visible = false;
                       
-            this.chartDisplay.ParentDoubleClickEventHandler += this.displaychart_ParentDoubleClickEventHandler;
+            this.chartDisplay.ParentDoubleClickEventHandler += (sender, e) => this.displaychart_ParentDoubleClickEventHandler(this.SelectedObject ?? this.chartPolicy);
             this.chartDisplay.SelectionChanged += chartDisplay_SelectionChanged;
             this.chartDisplay.Invalidated += chartDisplay_Invalidated;
 

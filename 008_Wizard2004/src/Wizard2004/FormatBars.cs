@@ -1085,7 +1085,7 @@ namespace Wizard2004
 		{
 			// Both interfaces are required to keep the page, while FillPlaceholderList only checks
 			// IPlaceHolderBars.
-			if (!(_chartPolicy is IPlaceHolderBars) || !(_chartPolicy is BarPriravioChartPolicy))
+			if (!(_chartPolicy is IPlaceHolderBars) || !(_chartPolicy is BarMekkoChartPolicy))
 			{
 				tabCtrl.TabPages.Remove(this.tabOP);
 				return;

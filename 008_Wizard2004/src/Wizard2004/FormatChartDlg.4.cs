@@ -334,7 +334,7 @@ namespace Wizard2004
             chart.Dock = DockStyle.Fill;
 
             chart.Chart = this.m_chartPolicy;
-            chart.BackColor = Session.Presentation.WizardBackgroundColor;
+            chart.BackColor = Session.Presentation.WizardBackgroundColor.Color;
 
             chart.Thumbnail = true;
             // The chart object is flagged as in preview so the thumbnail control draws the preview

@@ -195,7 +195,7 @@ namespace Wizard2004
 		private System.Windows.Forms.Label lblRegularStyleWarning;
 		private System.Windows.Forms.TextBox textBoxTest;
 		private System.Windows.Forms.Label lblFontTest;
-		private System.Windows.Forms.CheckBox chkIncludeEquation;
+		private System.Windows.Forms.CheckBox chkIncludeEquation { get { return tqZrr4PSlO; } }
 		private System.Windows.Forms.TabPage axisTab;
 		private System.Windows.Forms.TabPage tabPlotBar;
 		private System.Windows.Forms.TabPage calcTab;

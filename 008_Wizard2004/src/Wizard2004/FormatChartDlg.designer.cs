@@ -189,7 +189,7 @@ namespace Wizard2004
             if ((lines = this.activeChart as IRegressionLines) != null)
             {
                 lines.IncludeSlope = this.chkIncludeSlope.Checked;
-                lines.IncludeEquation = this.chkIncludeEquation.Checked;
+                lines.IncludeR2 = this.chkIncludeEquation.Checked;
                 lines.IncludeIntercept = this.chkIncludeIntercept.Checked;
                 lines.IncludeObjectCount = this.chkIncludeObjectCount.Checked;
                 lines.RegressionNumberFormat = this.numberFormatCtrl.NumberFormat;
@@ -222,7 +222,7 @@ namespace Wizard2004
                 }
             }
             
-            this.activeChart.RecalculateChart(false);
+            this.activeChart.RecalculateChart();
         }
 
         public void SetDefaultTab(FormatChartTabs tab)

@@ -83,7 +83,7 @@ namespace Wizard2004
 			dialog.FileName = GetChartPolicy().Name.Replace('/', '_') + "";
 			if (dialog.ShowDialog() == DialogResult.OK)
 			{
-				ChartPolicyFactory.WriteChartToXml((CP.ChartPolicy)GetChartPolicy(), dialog.FileName);
+				ChartPolicyFactory.WriteChartToXml((Wizard2004.ChartPolicy)GetChartPolicy(), dialog.FileName);
 			}
 		}
 

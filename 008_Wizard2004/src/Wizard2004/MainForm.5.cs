@@ -34,10 +34,10 @@ namespace Wizard2004
             // unchanged.
             if (chartPolicyCloneDeepCopy != null)
             {
-                Session.ChangeChartPolicyInstance("ChartPolicyCloneDeepCopy_ItemClick: ", chartPolicyCloneDeepCopy);
+                Session.ChangeChartPolicyInstance("ChartPolicyCloneDeepCopy_ItemClick: ", chartPolicyCloneDeepCopy, UndoOperationEnum.None, true);
                 // The new policy goes on the undo stack after it is installed, so an undo can
                 // return to the state before the copy.
-                Session.UndoStack.Add(chartPolicyCloneDeepCopy);
+                Session.UndoStack.Add(chartPolicyCloneDeepCopy, UndoOperationEnum.ModifyChart);
             }
         }
 

@@ -121,7 +121,7 @@ namespace Wizard2004
             // The format column shows 1234.56789 as a preview in the item's number format. For
             // None the preview is empty and numberFormat is not touched, so the shorter overload
             // can pass null.
-            string str = format == DataTableFormatEnum.None ? "" : numberFormat.FormattedString(1234.56789, false, false);
+            string str = format == DataTableFormatEnum.None ? "" : numberFormat.FormattedString(1234.56789, false);
 
             // The values must stay in the same order as the columns of gridItemsTb, with the
             // number format's position also matching the "NumberFormat" column that later code
@@ -289,7 +289,7 @@ namespace Wizard2004
 
             // A null format is still stored and reported, but the preview text is left as it was.
             if (number != null)
-                datarow["Format"] = number.FormattedString(1234.56789, false, false);
+                datarow["Format"] = number.FormattedString(1234.56789, false);
 
             if (NumberFormatChanged != null)
                 NumberFormatChanged(this, new NumberFormatChangedEventArgs(datarow["Dataname"], number, isCustom));

@@ -57,7 +57,7 @@ namespace SYROREL.Priravio5
 		protected void LoadData()
 		{
 			WritableSettings data = new WritableSettings();
-			data.Load(true);
+			data.Load(true, null);
 			LoadData(data);
 			OnReloaded();
 		}
@@ -408,7 +408,7 @@ namespace SYROREL.Priravio5
 			try
 			{
 				WritableSettings ds = new WritableSettings();
-				ds.Load(false);
+				ds.Load(false, null);
 				// The whole margin list is replaced, so LoadChartMargins must rebind the grid to
 				// the new Margin objects.
 				currentData.ChartMarginsList = ds.ChartMarginsList;
@@ -669,7 +669,7 @@ namespace SYROREL.Priravio5
 			try
 			{
 				WritableSettings ds = new WritableSettings();
-				ds.Load(false);
+				ds.Load(false, null);
 				currentData.FTMaxSize = ds.FTMaxSize;
 				currentData.FTMinSize = ds.FTMinSize;
 				currentData.FTSPSize = ds.FTSPSize;
@@ -1200,7 +1200,7 @@ namespace SYROREL.Priravio5
 				// cmbDefaultFont_SelectedValueChanged, which would uncheck this box again.
 				uxDefaultFont.IsModified = false;
 				WritableSettings ds = new WritableSettings();
-				ds.Load(false);
+				ds.Load(false, null);
 				// Checking the box resets the stored font to the default from Load(false).
 				// Unchecking only flags a change and leaves the combo text as it is.
 				currentData.DefaultFont = ds.DefaultFont;
@@ -1241,7 +1241,7 @@ namespace SYROREL.Priravio5
 			{
 				uxDefaultFarEastFont.IsModified = false;
 				WritableSettings ds = new WritableSettings();
-				ds.Load(false);
+				ds.Load(false, null);
 				currentData.DefaultFarEastFont = ds.DefaultFarEastFont;
 
 				string fontName2 = (string.IsNullOrEmpty(PPTAsianFont)) ? currentData.DefaultFarEastFont : PPTAsianFont;
@@ -1305,7 +1305,7 @@ namespace SYROREL.Priravio5
 			try
 			{
 				WritableSettings ds = new WritableSettings();
-				ds.Load(false);
+				ds.Load(false, null);
 				// The controller and currentData end up sharing the same ChartLines object.
 				chartLinesViewController.Data = ds.ChartLines;
 				currentData.ChartLines = ds.ChartLines;

@@ -53,7 +53,7 @@ namespace Wizard2004.TaskPane
             // 
             this.uxBorder.Color = null;
             this.uxBorder.DashColor = null;
-            this.uxBorder.DashStyle = NewGantt.BorderDashStyle.Empty;
+            this.uxBorder.DashStyle = NewGantt.BorderDashStyle.None;
             resources.ApplyResources(this.uxBorder, "uxBorder");
             this.uxBorder.Name = "uxBorder";
             this.uxBorder.Pattern = null;

@@ -37,7 +37,7 @@ namespace Wizard2004.TaskPane
                 if (value != null)
                 {
                     borderPopup.AreaStyle = value;
-                    uxBorder.DashStyle = value.Border.Style;
+                    uxBorder.DashStyle = (NewGantt.BorderDashStyle)value.Border.Style;
                     uxBorder.DashColor = value.Border.Color;
                 }
             }

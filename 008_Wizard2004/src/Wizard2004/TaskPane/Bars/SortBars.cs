@@ -47,7 +47,7 @@ namespace Wizard2004.TaskPane.Bars
         return false;
       }
 
-      this.uxBarsSortByTW.Visible = this.fb is BarPriravioChartPolicy;
+      this.uxBarsSortByTW.Visible = this.fb is BarMekkoChartPolicy;
 
       IBarChartPolicy barChartPolicy = this.barsSorting;
       if (barChartPolicy.Dimension == DimensionEnum.X)
@@ -69,9 +69,9 @@ namespace Wizard2004.TaskPane.Bars
 
 
       this.uxBarsSort.EditValue = barsSorting.BarSortOrder;
-      if (this.fb is BarPriravioChartPolicy)
+      if (this.fb is BarMekkoChartPolicy)
       {
-        this.uxBarsSortByTW.EditValue = (this.fb as BarPriravioChartPolicy).BarWidthType;
+        this.uxBarsSortByTW.EditValue = (this.fb as BarMekkoChartPolicy).BarWidthType;
         this.EnableBarsSortByTW();
       }
 
@@ -90,9 +90,9 @@ namespace Wizard2004.TaskPane.Bars
 
       // The width type is stored only while its group is enabled, so a clustering or custom order
       // keeps the policy's previous width type.
-      if (this.fb is BarPriravioChartPolicy && this.uxBarsSortByTW.Enabled)
+      if (this.fb is BarMekkoChartPolicy && this.uxBarsSortByTW.Enabled)
       {
-        (this.fb as BarPriravioChartPolicy).BarWidthType = (BarWidthTypeEnum)this.uxBarsSortByTW.EditValue;
+        (this.fb as BarMekkoChartPolicy).BarWidthType = (BarWidthTypeEnum)this.uxBarsSortByTW.EditValue;
       }
 
       // Runs after BarSortOrder is written, so enabling follows the order just saved rather than
@@ -117,7 +117,7 @@ namespace Wizard2004.TaskPane.Bars
 
     protected void EnableBarsSortByTW()
     {
-      if (this.fb is BarPriravioChartPolicy)
+      if (this.fb is BarMekkoChartPolicy)
       {
         // Width-based options apply only to ordinary orders; clustering and custom orders disable
         // them.

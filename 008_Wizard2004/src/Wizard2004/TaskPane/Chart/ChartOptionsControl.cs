@@ -402,7 +402,7 @@ namespace Wizard2004.TaskPane.Chart
                 uxUseEmptyNames.Checked = pp.UseSeriesBarsWithEmptyNames;
             }
 
-            BarPriravioChartPolicy barPriravio = cp as BarPriravioChartPolicy;
+            BarMekkoChartPolicy barPriravio = cp as BarMekkoChartPolicy;
             uxUseLinearXAxis.Visible = (barPriravio != null);
             if (barPriravio != null)
             {
@@ -488,8 +488,8 @@ namespace Wizard2004.TaskPane.Chart
         /// </summary>
         protected override bool SaveChanges()
         {
-            if (fb is BarPriravioChartPolicy)
-                (fb as BarPriravioChartPolicy).UseLinearXAxix = uxUseLinearXAxis.Checked;
+            if (fb is BarMekkoChartPolicy)
+                (fb as BarMekkoChartPolicy).UseLinearXAxix = uxUseLinearXAxis.Checked;
 
             if (fb is ICategoricalXAxis)
             {
@@ -738,7 +738,7 @@ namespace Wizard2004.TaskPane.Chart
         /// <summary>
         /// This is not guarded by initializing, so it also runs when SetControls loads
         /// uxUseLinearXAxis.Checked. Because that load comes after the X grid-line setup, for
-        /// BarPriravioChartPolicy this toggle has the last word on grid-line X visibility, but only
+        /// BarMekkoChartPolicy this toggle has the last word on grid-line X visibility, but only
         /// when the loaded value differs from the current one.
         /// </summary>
         private void uxUseLinearXAxis_CheckedChanged(object sender, EventArgs e)

@@ -264,7 +264,7 @@ namespace Wizard2004.TaskPane.Chart
             if (ChartPolicyForEdit.ChartBorder != null)
             {
                 // Only these chart types expose a border width in the border control.
-                if (ChartPolicyForEdit is BarPriravioChartPolicy || 
+                if (ChartPolicyForEdit is BarMekkoChartPolicy || 
                     ChartPolicyForEdit is XYChartPolicy || 
                     ChartPolicyForEdit is BarChartPolicy)
                 {

@@ -220,7 +220,7 @@ namespace Wizard2004.TaskPane.Chart
 					}
 					else if (formatName == XAxis)
 					{
-						if (fb is BarPriravioChartPolicy && (fb as BarPriravioChartPolicy).UseLinearXAxix)
+						if (fb is BarMekkoChartPolicy && (fb as BarMekkoChartPolicy).UseLinearXAxix)
 							nf.EnableShowAsPercent = false;
 					}
 					else if (formatName == SegmentPercentValues || formatName == SegmentPercentValuesY2)

@@ -119,7 +119,7 @@ namespace Wizard2004.TaskPane.Series
             colHighlightSerie.Visible = fb is IPieChart;
             colOutlierSerie.Visible = fb is IBubbleChart;
             colIncludeInNormativeBand.Visible = fb is INormativeBand;
-            colIncludeInGrandTotal.Visible = fb is BarPriravioChartPolicy;
+            colIncludeInGrandTotal.Visible = fb is BarMekkoChartPolicy;
             colExcludedFromSort.Visible = fb is ISeriesSorting;
             colLabel.Visible = colTotalAuto.Visible = fb is IDataTable;
 

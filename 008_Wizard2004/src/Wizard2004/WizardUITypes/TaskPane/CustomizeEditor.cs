@@ -267,7 +267,7 @@ namespace Wizard2004.WizardUITypes.TaskPane
                     {
                         Pen pen = new Pen(dashColor.Color);
                         pen.Width = 3;
-                        pen.DashStyle = dashStyle;
+                        pen.DashStyle = (System.Drawing.Drawing2D.DashStyle)dashStyle;
                         // A near-white line (every channel above 250) would vanish on the
                         // background, so a Gainsboro backing is painted behind it first.
                         if (dashColor.Color.R > 250 && dashColor.Color.G > 250 && dashColor.Color.B > 250)

@@ -1,0 +1,10 @@
+namespace Wizard2004
+{
+	public partial class SeriesComparer
+	{
+		public SeriesComparer(SortTypeEnum sortType)
+		{
+			m_SortType = sortType;
+		}
+	}
+}
