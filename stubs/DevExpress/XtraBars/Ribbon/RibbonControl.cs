@@ -84,6 +84,13 @@ namespace DevExpress.XtraBars.Ribbon
             Rebuild();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                Manager.Dispose();
+            base.Dispose(disposing);
+        }
+
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
