@@ -51,6 +51,40 @@ namespace Wizard2004
 
         public BackgroundWorker bw=null;
         public ThreadResult result;
+
+        public InitChart(byte[] inputData, float height, float width, string office, string presentationType, int backgroundColor,
+            string backgroundIntensity, string paperSize, string powerpointVersion, long lLanguageID, string fullName, CultureInfo culture, string formatsTag = null)
+            : this(inputData, height, width, office, presentationType, backgroundColor, backgroundIntensity, paperSize, powerpointVersion,
+                   lLanguageID, fullName, null, culture, formatsTag)
+        {
+        }
+
+        /// <summary>
+        /// fullName may carry the presentation's template after a '*' ("name*template").
+        /// </summary>
+        public InitChart(byte[] inputData, float height, float width, string office, string presentationType, int backgroundColor,
+            string backgroundIntensity, string paperSize, string powerpointVersion, long lLanguageID, string fullName, ExcelData excelData,
+            CultureInfo culture, string formatsTag)
+        {
+            serializedChart = inputData;
+            MAX_LABEL_WD = height;
+            WidthForHeight = width;
+            pName = office;
+            pPath = presentationType;
+            pSlideNum = backgroundColor;
+            presOffice = backgroundIntensity;
+            pVersion = paperSize;
+            pPPLangID = lLanguageID;
+            this.fullname = fullName;
+            string[] names = (fullName ?? "").Split('*');
+            pHostName = names[0];
+            template = names.Length > 1 ? names[1] : "";
+            this.excelData = excelData;
+            oldculture = culture;
+            shapeIDs = formatsTag;
+            result = new ThreadResult();
+            result.evt = new AutoResetEvent(false);
+        }
         public void SetRefreshTemplateFlag()
         {
             refreshTempateFlagSpdSht = true;
@@ -105,7 +139,7 @@ namespace Wizard2004
                     // Only a restored chart has a stored version worth logging; a new chart has
                     // empty data.
                     if (serializedChart != null && serializedChart.Length > 0)
-                        Logger.LogInfo("Deserializing chart version: {0}", (object) result.Chart.ModifiedVersion);
+                        Logger.LogInfo("Deserializing chart version: {0}", result.Chart.ModifiedVersion);
 
                     // Cancellation is checked before each costly stage; a cancelled run skips
                     // linking and recalculation but still reports completion and sets the event.

@@ -46,6 +46,37 @@ namespace Wizard2004
 
         private AsianVerticalCenteredAutomaticLabel() { }
 
+        public AsianVerticalCenteredAutomaticLabel(string text, WizColor color, string nonCJKVFamily, string cjkvFamily, float fontSizeInPoints, FontStyle style,
+                                                   RectangleF homeRect, ContentAlignment alignment, TextAlignment textAlignment, bool visible)
+            : base(homeRect, 0, textAlignment, visible)
+        {
+            this.alignment = alignment;
+            SetupText(DisplayStringFactory.CreateAsianVerticalDisplayString(), text, color, nonCJKVFamily, cjkvFamily, fontSizeInPoints, style);
+            labelFitter = new HorizLeftVertCenter(this);
+        }
+
+        /// <summary>
+        /// A vertical Asian label in place of the given one, aligned in homeRect.
+        /// </summary>
+        public AsianVerticalCenteredAutomaticLabel(Label label, Graphics g, RectangleF homeRect, ContentAlignment alignment)
+        {
+            TransferFrom(label, true);
+            drawingArea = homeRect;
+            this.alignment = alignment;
+            labelFitter = new HorizLeftVertCenter(this);
+            CalculateLabelPosition(g);
+        }
+
+        public AsianVerticalCenteredAutomaticLabel(WesternCenteredAutomaticLabel label, Graphics g)
+            : this(label, g, label.DrawingArea, label.Alignment)
+        {
+        }
+
+        public AsianVerticalCenteredAutomaticLabel(WesternPlacedAutomaticLabel label, Graphics g, ContentAlignment alignment)
+            : this(label, g, label.DrawingArea, alignment)
+        {
+        }
+
         /// <summary>
         /// Create a clone of this Chart Object
         /// which may then be edited independently of the original.

@@ -38,6 +38,18 @@ namespace Wizard2004
             return EqLogger.LastResult;
         }
 
+        private AsianVerticalManualLabel()
+        {
+        }
+
+        /// <summary>
+        /// A manual vertical Asian label in place of the given one.
+        /// </summary>
+        public AsianVerticalManualLabel(Label label)
+        {
+            TransferFrom(label, true);
+        }
+
         /// <summary>
         /// Make a clone of this Chart Object edited 
         /// independently of the original.

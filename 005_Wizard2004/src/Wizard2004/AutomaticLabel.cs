@@ -30,6 +30,44 @@ namespace Wizard2004
 		{
 		}
 
+		/// <summary>Constructor for a new label: its drawing area, rotation, line alignment and visibility.</summary>
+		protected AutomaticLabel(RectangleF homeRect, int rotation, TextAlignment textAlignment, bool visible)
+		{
+			drawingArea = homeRect;
+			this.rotation = rotation;
+			stringAlignment = ConvertToStringAlignment(textAlignment);
+			this.visible = visible;
+			isMovable = true;
+			boundaryPoints = new PointF[4];
+		}
+
+		/// <summary>Sets the font families and both display strings to the text.</summary>
+		protected void SetupText(DisplayString displayString, string text, WizColor color, string nonCJKVFamily, string cjkvFamily, float fontSizeInPoints, FontStyle style)
+		{
+			this.nonCJKVFamily = nonCJKVFamily;
+			this.cjkvFamily = cjkvFamily;
+			displayString.SetText(text, nonCJKVFamily, cjkvFamily, fontSizeInPoints, style, color);
+			currentDisplayString = displayString;
+			originalDisplayString = (DisplayString)displayString.Clone();
+		}
+
+		/// <summary>Takes over another label's text, fonts, flags and rotation for a converted label.</summary>
+		protected void TransferFrom(Label label, bool asianVertical)
+		{
+			TransferAutomaticLabelProperties(label);
+			rotation = label.Rotation;
+			stringAlignment = label.stringAlignment;
+			visible = label.Visible;
+			boundaryPoints = new PointF[4];
+			bool fromAsian = label.currentDisplayString is AsianVerticalDisplayString;
+			if (asianVertical && !fromAsian)
+				ConvertFromWesternDisplayString(label);
+			else if (!asianVertical && fromAsian)
+				ConvertFromAsianDisplayString(label);
+			else
+				CloneDisplayString(label);
+		}
+
 		/// <summary>Serializes derived object instances.</summary>
 		/// <param name="info">The SerializationInfo for this serialization.</param>
 		/// <param name="context">The StreamingContext for this serialization.</param>

@@ -128,6 +128,12 @@ namespace Wizard2004
         public const string XPATH_LM_CHART = "/chart";
         public const string TAG_CHARTTYPE = "chartsubtype";
 
+        // A start failure whose message names the runtime: the text shown and the runtime's
+        // installer under the installation folder.
+        public const string SIGN_DOT_NET_FRAMEWORK = ".NET Framework";
+        public const string NET_FRAMEWORK_4_5 = "NET_Framework_4_5";
+        public const string DOT_NET_FRAMEWORK_INSTALLER_PATH = @"\dotNetFx\setup.exe";
+
         /// <summary>
         /// Names of the context menus of the chart's elements.
         /// </summary>

@@ -44,6 +44,22 @@ namespace Wizard2004
         public string FullName;
         public string Template;
         public string XmlNumberFormat;
+
+        public PresentationInfoX(string office, string presentationType, string paperSize, int backgroundRGB, string backgroundIntensity,
+            float width, float height, long lLanguageID, string fullName, string template, string xmlNumberFormat)
+        {
+            Office = office;
+            PresentationType = presentationType;
+            PaperSize = paperSize;
+            BackgroundRGB = backgroundRGB;
+            BackgroundIntensity = backgroundIntensity;
+            Width = width;
+            Height = height;
+            LLanguageID = lLanguageID;
+            FullName = fullName;
+            Template = template;
+            XmlNumberFormat = xmlNumberFormat;
+        }
     }
 
     /// <summary>
@@ -125,6 +141,17 @@ namespace Wizard2004
         private bool activated = false;
 
         #endregion
+
+        /// <summary>
+        /// A manager over the given array of values, lastRow and lastColumn its last used cells.
+        /// </summary>
+        public ConverterSpreadSheetManager(string[,] excelArray, int lastRow, int lastColumn, IChartPolicy chartPolicy)
+        {
+            this.excelArray = excelArray;
+            this.lastRow = lastRow;
+            this.lastColumn = lastColumn;
+            this.chartPolicy = chartPolicy;
+        }
 
 #region Public Fields
         /// <summary>

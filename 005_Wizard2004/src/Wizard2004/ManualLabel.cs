@@ -27,6 +27,31 @@ namespace Wizard2004
 		{
 		}
 
+		/// <summary>
+		/// Takes over another label's corners, text, fonts and flags for a converted label; an
+		/// automatic label's place is kept as the place to return to.
+		/// </summary>
+		protected void TransferFrom(Label label, bool asianVertical)
+		{
+			boundaryPoints = new PointF[4];
+			GetManualLabelProperties(label);
+			bool fromAsian = label.currentDisplayString is AsianVerticalDisplayString;
+			if (asianVertical && !fromAsian)
+				ConvertFromWesternDisplayString(label);
+			else if (!asianVertical && fromAsian)
+				ConvertFromAsianDisplayString(label);
+			else
+				CloneDisplayString(label);
+			CenteredAutomaticLabel centered = label as CenteredAutomaticLabel;
+			if (centered != null)
+				UpdateFromParent(centered.DrawingArea, centered.Alignment);
+			PlacedAutomaticLabel placed = label as PlacedAutomaticLabel;
+			if (placed != null)
+				UpdateFromParent(placed.DrawingArea, placed.Alignment, placed.Position);
+			previousDrawingArea = GetPathRect();
+			labelFitter = new ManualHorizLeftVertCenter(this);
+		}
+
 		public RectangleF OriginalDrawingArea
 		{
 			get
@@ -76,7 +101,7 @@ namespace Wizard2004
 			// Refitting mid-edit would discard the edited text, so this is refused.
 			if (editing)
 			{
-				throw new WizardEditedLabelException(this, WizardEngineResourceManager.GetString("Label_Method_Error"));
+				throw new WizardEditedLabelException(this, WizardResourceManager.String("Label_Method_Error"));
 			}
 			// Zero or a negative size keeps the current font size.
 			if (fontSizeInPoints > 0f)

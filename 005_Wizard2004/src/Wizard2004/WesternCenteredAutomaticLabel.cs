@@ -61,6 +61,37 @@ namespace Wizard2004
         {
         }
 
+        public WesternCenteredAutomaticLabel(string text, WizColor color, string nonCJKVFamily, string cjkvFamily, float fontSizeInPoints, FontStyle style,
+                                             RectangleF homeRect, ContentAlignment alignment, int rotation, TextAlignment textAlignment, bool visible)
+            : base(homeRect, rotation, textAlignment, visible)
+        {
+            this.alignment = alignment;
+            SetupText(DisplayStringFactory.CreateWesternDisplayString(), text, color, nonCJKVFamily, cjkvFamily, fontSizeInPoints, style);
+            labelFitter = new HorizLeftVertCenter(this);
+        }
+
+        /// <summary>
+        /// A centered label in place of the given one, aligned in homeRect.
+        /// </summary>
+        public WesternCenteredAutomaticLabel(Label label, Graphics g, RectangleF homeRect, ContentAlignment alignment)
+        {
+            TransferFrom(label, false);
+            drawingArea = homeRect;
+            this.alignment = alignment;
+            labelFitter = new HorizLeftVertCenter(this);
+            CalculateLabelPosition(g);
+        }
+
+        public WesternCenteredAutomaticLabel(AsianVerticalCenteredAutomaticLabel label, Graphics g)
+            : this(label, g, label.DrawingArea, label.Alignment)
+        {
+        }
+
+        public WesternCenteredAutomaticLabel(WesternPlacedAutomaticLabel label, Graphics g, ContentAlignment alignment)
+            : this(label, g, label.DrawingArea, alignment)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object Clone()
         {

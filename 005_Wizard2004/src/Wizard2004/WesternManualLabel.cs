@@ -54,6 +54,18 @@ namespace Wizard2004
         /// Clone the object.
         /// </summary>
         /// <returns>A new object</returns>
+        private WesternManualLabel()
+        {
+        }
+
+        /// <summary>
+        /// A manual label in place of the given one (an automatic label or a vertical Asian one).
+        /// </summary>
+        public WesternManualLabel(Label label)
+        {
+            TransferFrom(label, false);
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object Clone()
         {

@@ -74,6 +74,34 @@ namespace Wizard2004
         {
         }
 
+        public WesternPlacedAutomaticLabel(string text, WizColor color, string nonCJKVFamily, string cjkvFamily, float fontSizeInPoints, FontStyle style,
+                                           RectangleF homeRect, PlacedLabelAlignment alignment, PointF position, int rotation, TextAlignment textAlignment, bool visible)
+            : base(homeRect, rotation, textAlignment, visible)
+        {
+            this.alignment = alignment;
+            this.position = position;
+            SetupText(DisplayStringFactory.CreateWesternDisplayString(), text, color, nonCJKVFamily, cjkvFamily, fontSizeInPoints, style);
+            labelFitter = new HorizLeftVertCenter(this);
+        }
+
+        /// <summary>
+        /// A placed label in place of the given one, anchored by its alignment corner at position.
+        /// </summary>
+        public WesternPlacedAutomaticLabel(Label label, Graphics g, RectangleF homeRect, PlacedLabelAlignment alignment, PointF position)
+        {
+            TransferFrom(label, false);
+            drawingArea = homeRect;
+            this.alignment = alignment;
+            this.position = position;
+            labelFitter = new HorizLeftVertCenter(this);
+            CalculateLabelPosition(g);
+        }
+
+        public WesternPlacedAutomaticLabel(AutomaticLabel label, Graphics g, PlacedLabelAlignment alignment, PointF position)
+            : this(label, g, label.DrawingArea, alignment, position)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override object Clone()
         {
