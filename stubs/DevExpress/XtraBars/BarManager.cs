@@ -161,15 +161,15 @@ namespace DevExpress.XtraBars
             base.Dispose(disposing);
         }
 
-        /// <summary>Runs the item whose shortcut is pressed while the manager's form is active.</summary>
-        internal bool ProcessShortcut(Keys keyData)
+        /// <summary>Runs the item whose shortcut is pressed in a control of the manager's form.</summary>
+        internal bool ProcessShortcut(Keys keyData, Control target)
         {
             Form owner = OwnerControl?.FindForm();
-            if (owner == null || System.Windows.Forms.Form.ActiveForm != owner)
+            if (owner == null || target == null || target.FindForm() != owner)
                 return false;
             // Plain keys (Delete, Enter, Escape ...) stay with a text box being typed in.
             Keys code = keyData & Keys.KeyCode;
-            if ((keyData & (Keys.Control | Keys.Alt)) == 0 && (code < Keys.F1 || code > Keys.F24) && FocusedControl(owner) is TextBoxBase)
+            if ((keyData & (Keys.Control | Keys.Alt)) == 0 && (code < Keys.F1 || code > Keys.F24) && target is TextBoxBase)
                 return false;
             foreach (BarItem item in Items) {
                 BarShortcut s = item.ItemShortcut;
@@ -180,14 +180,6 @@ namespace DevExpress.XtraBars
                 }
             }
             return false;
-        }
-
-        static Control FocusedControl(ContainerControl container)
-        {
-            Control c = container.ActiveControl;
-            while (c is ContainerControl inner && inner.ActiveControl != null)
-                c = inner.ActiveControl;
-            return c;
         }
 
         sealed class ShortcutFilter : IMessageFilter
@@ -203,7 +195,7 @@ namespace DevExpress.XtraBars
                     return false;
                 var owner = manager.Target as BarManager;
                 Keys key = (Keys)((long)m.WParam & 0xFFFF) | Control.ModifierKeys;
-                return owner != null && owner.ProcessShortcut(key);
+                return owner != null && owner.ProcessShortcut(key, Control.FromChildHandle(m.HWnd));
             }
         }
     }
