@@ -53,7 +53,7 @@ namespace Wizard2004
             // The quadrant line colour is always reset from the chart lines, with no check for a
             // custom value.
             if (this is IQuadrantLines)
-                ((this as IQuadrantLines).QuadrantLineStyle.SetColor(chartLines.QuadrantLines.Color, true));
+                (this as IQuadrantLines).QuadrantLinesStyle.SetColor(chartLines.QuadrantLines.Color, true);
 
             if (this is BubbleChartPolicy && ((this as BubbleChartPolicy).ReferenceBubble.bubble.Style.IsColorCustom) && ((this as BubbleChartPolicy).ReferenceBubble.GetBubbleColor().DisplayOrderUI > 0))
             {
@@ -186,7 +186,7 @@ namespace Wizard2004
                 {
                     // This assumes every series of an XY chart is a DataPointSeries. Any other
                     // series type yields a null key access here.
-                    var dataSet = (this as XYChartPolicy).dataSets.GetByKey((series as DataPointSeries).DataSetKey);
+                    var dataSet = (this as XYChartPolicy).dataSets.GetDataSet((series as DataPointSeries).DataSetKey);
                     // The guard tests the data set's font colour but reads DisplayOrderUI from the
                     // series font. The two must agree, or this throws or is skipped.
                     if (dataSet?.CustomFont?.FontColor != null && series.CustomFont.FontColor.DisplayOrderUI > 0)

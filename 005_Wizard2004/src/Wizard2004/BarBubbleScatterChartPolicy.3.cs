@@ -48,7 +48,7 @@ namespace Wizard2004
 
 				if (series is LineSeries)
 				{
-					SetLineSeriesBorderColor(series as LineSeries);
+					(series as LineSeries).SetAutoColor();
 				}
 
 				if (series is NetLineSeries)
@@ -183,7 +183,7 @@ namespace Wizard2004
 			
 			if (this is XYChartPolicy)
 			{
-				IEnumerator en = ((XYChartPolicy)(this)).dataSets.GetEnumerator();
+				IEnumerator en = ((IEnumerable)((XYChartPolicy)(this)).dataSets).GetEnumerator();
 				while (en.MoveNext())
 				{
 					var dataSet = (DataSets.DataSet)en.Current;
@@ -383,7 +383,7 @@ namespace Wizard2004
 						if (dte.Parent is Series)
 						{
 							total = 0.0;
-							foreach (Segment seg in (dte.Parent as Series).Segments)
+							foreach (Segment seg in (dte.Parent as Series).SegmentList.Values)
 							{
 								total += seg.UnscaledValue;
 							}

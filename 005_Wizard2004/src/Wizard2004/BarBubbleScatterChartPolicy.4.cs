@@ -294,7 +294,7 @@ namespace Wizard2004
 
                         // The chart line style is cloned, so computing the dark substitute leaves
                         // ChartAppearance unchanged.
-                        legend.Draw(g, new WizLineStyle(((ChartLineStyle)ChartAppearance.ChartLines.Clone()).GetDarkColorSubstitute()));
+                        legend.Draw(g, new WizLineStyle(ChartAppearance.ChartLines.LegendBorder.Clone().GetDarkColorSubstitute()));
                     }
                 }
 

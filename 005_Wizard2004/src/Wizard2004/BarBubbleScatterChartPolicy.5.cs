@@ -147,7 +147,7 @@ namespace Wizard2004
 			// The loop bound is series.Values.Count while items are read with GetByIndex, so both
 			// must describe the same collection size.
 			for (int i = 0; i < series.Values.Count; i++)
-				GetLabelTextDisplay((ISeriesLabel)series.GetByIndex(i));
+				((ISeriesLabel)series.GetByIndex(i)).SetLabelText();
 		}
 
 		public bool ShowSeriesTextLabels

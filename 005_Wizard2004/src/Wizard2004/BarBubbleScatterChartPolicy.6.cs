@@ -186,7 +186,7 @@ namespace Wizard2004
             foreach (ISeries iseries in series.Values)
             {
                 iseries.RefreshSeriesData();
-                if (iseries.IsSeriesForDisplay())
+                if (iseries.HasDrawableData())
                     seriesDisplayOrder.Add(iseries);
             }
             // Displayed series are ordered by row, descending. Only series that report
@@ -248,7 +248,7 @@ namespace Wizard2004
                             ISeries sBar = series[i] as ISeries;
                             if (sBar != null)
                             {
-                                ((BarSeries)sBar).SetModified();
+                                sBar.ClearSegmentList();
                                 sBar.Name = "";
                                 newSeriesList.Add(sBar.RowIndex, sBar);
                             }
@@ -333,7 +333,7 @@ namespace Wizard2004
 
         /// <summary>
         /// Renumbers the row/column keys of every data-table value entry after rows or columns are
-        /// inserted or deleted. Entries whose table format is RegularText are left untouched. Each
+        /// inserted or deleted. Entries shown on the graph only are left untouched. Each
         /// entry gets a new SortedList of copied value entries. Building a new list means a shifted
         /// key can never collide with a not-yet-shifted key during the loop.
         /// </summary>
@@ -343,7 +343,7 @@ namespace Wizard2004
             for (int i = 0; i < entries.Count; i++)
             {
                 DataTableEntry dte = entries[i] as DataTableEntry;
-                if (dte == null || dte.Parent.DataTableFormat == CellFormatSpec.RegularText)
+                if (dte == null || dte.Parent.DataTableFormat == DataTableFormatEnum.Graph)
                     continue;
                 SortedList oldValueEntries = new SortedList();
                 foreach (DataTableEntry.DataTableValueEntry dtv in dte.ValueEntries.Values)

@@ -74,7 +74,7 @@ namespace Wizard2004
                 if (lineChart != null)
                 {
                     SortedList lineDrawOrder = Settings.Current.SetLineDrawOrder(lineSeriesList.Count,
-                        chartStyle, lineChart is PartitionChart, lineChart.UseMarkersOnly,
+                        chartStyle, lineChart.UseLineStyles, lineChart.UseMarkersOnly,
                         (ChartLineStyle)this.ChartAppearance.ChartLines.LineSeries.Clone());
                     for (int i = 0; i < lineSeriesList.Count; i++)
                     {
@@ -95,7 +95,7 @@ namespace Wizard2004
             }
             catch (Exception e)
             {
-                Shell.Logger.LogError(Wiz.Resources.GetMessage(254248), e);
+                Shell.Logger.LogError(StringResources.Get(254248), e);
             }
         }
 
@@ -155,7 +155,7 @@ namespace Wizard2004
             }
             catch (Exception e)
             {
-                Shell.Logger.LogError(Wiz.Resources.GetMessage(254314), e);
+                Shell.Logger.LogError(StringResources.Get(254314), e);
             }
         }
         /*doc
@@ -215,9 +215,9 @@ namespace Wizard2004
                                 if (!segStyle.Style.IsColorCustom &&
                                 ChartDataArray[segment.RowIndex, segment.ColumnIndex] != null)
                                 {
-                                    // A non-null cell that is not a WizColor leaves the segment
-                                    // colour unchanged.
-                                    WizColor color1 = ChartDataArray[segment.RowIndex, segment.ColumnIndex] as WizColor;
+                                    // A cell without a back colour leaves the segment colour
+                                    // unchanged.
+                                    WizColor color1 = ChartDataArray[segment.RowIndex, segment.ColumnIndex].BackColor;
                                     if (color1 != null)
                                         segStyle.Style.SetColor(color1, false);
                                 }

@@ -35,7 +35,7 @@ namespace Wizard2004
                             // getting every data set that has the same dataset key as the series that is being changed.
                             foreach (DataSets.DataSet temp in (this as BubbleChartPolicy).dataSets)
                             {
-                                if (temp.Key != tempKey)
+                                if (temp.ObjectKey != tempKey)
                                     continue;
 
                                 tempDataSets.Add(temp);
@@ -90,7 +90,7 @@ namespace Wizard2004
                 foreach (DataSets.DataSet tempDataSet in tempDataSets)
                 {
                     // create a copy of the style so that the style does not change based on the other data set.
-                    this.ApplyStyle(tempDataSet, (AreaStyle)style.Clone());
+                    tempDataSet.AreaStyle = (AreaStyle)style.Clone();
 
                     // go through every data point in that data set
                     foreach (DictionaryEntry de in tempDataSet.DataSetItemsList)
@@ -363,7 +363,7 @@ namespace Wizard2004
                             }
                             result = new HoverResult(null);
                             result.Cursor = selectedAverageLine.GetMovingCursor(selectedAverageLine.LineMovingAction);
-                            result.ToolTipText = string.Format(ValueString, selectedAverageLine.Label.Text);
+                            result.ToolTipText = string.Format(Resources.Average_Line_Value_0, selectedAverageLine.Label.Text);
 
                             return result;
                         }
@@ -393,7 +393,7 @@ namespace Wizard2004
 
                         // A position inside an axis break cannot hold a value, so it is rejected
                         // before the scale range check.
-                        AxisBreak ab = pseudoAxis.AxisBreaks.FirstOrDefault(x => x.atPt(pt));
+                        AxisBreak ab = pseudoAxis.AxisBreaks.FirstOrDefault(x => x.Contains(pt));
                         if (ab != null)
                         {
                             result.ToolTipText = string.Format(Resources.Average_Line_Value_0, Resources.Invalid_line_position);
@@ -528,7 +528,7 @@ namespace Wizard2004
                                                     selectedAverageLine.LineStatus == AdornmentLineStatus.Automatic);
 
                         // ref bug# 5334，Enable copy and paste average lines to other charts. No need to check value during coping, but need to check during pasting.
-                        bool enableCopy = (this as ChartPolicy).CanBeDrawOnChart() && selectedAverageLine.LineStatus != AdornmentLineStatus.Pasted
+                        bool enableCopy = (this as ChartPolicy).ChartHasDrawableData() && selectedAverageLine.LineStatus != AdornmentLineStatus.Pasted
                             && !ChartHasCalculatedLine(selectedAverageLine.YAxis);
                         Shell.Window.SetToolEnabled(ChartTASKPANE.Controls.averageLineToolStrip.TCopy, enableCopy);
                     }

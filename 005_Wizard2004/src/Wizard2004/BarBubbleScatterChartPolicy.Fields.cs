@@ -19,6 +19,15 @@ namespace Wizard2004
 		private bool analyzed;
 
 		/// <summary>
+		/// True when the axis has a set (manual) scale: its data no longer changes it, so its
+		/// average lines stay even without plotted data.
+		/// </summary>
+		private bool DisablelinearAxisDataUpdate(LinearAxis axis)
+		{
+			return !axis.IsScaleComputed;
+		}
+
+		/// <summary>
 		/// The chart's axis of the given kind; null when it has none.
 		/// </summary>
 		protected Axis GetAxisFromType(AxisType aType)

@@ -111,7 +111,7 @@ namespace Wizard2004
                 // Let result know we are hovering over this line
                 result.Sender = verticalLineContains;
                 // Give us the appropriate cursor for the box part that is active
-                result.Cursor = verticalLineContains.GetMovingCursor(pt);
+                result.Cursor = verticalLineContains.CursorCheck(pt);
             }
 
             // Null tells the caller that nothing here is hovered, rather than returning an empty
@@ -280,7 +280,7 @@ namespace Wizard2004
                 Shell.Window.SetToolChecked("Show all labels in Value only", SelectedVerticalLine.ValueInLabelText == false && SelectedVerticalLine.TitleInLabelText == true);
                 // "Value only" is disabled while the line has an empty title.
                 Shell.Window.SetToolEnabled("Show all labels in Value only", SelectedVerticalLine.Title != string.Empty);
-                Shell.Window.SetToolChecked("Show all labels in Title only", GetSelectedVerticalLineInTitle(SelectedVerticalLine) && SelectedVerticalLine.TitleInLabelText == false);
+                Shell.Window.SetToolChecked("Show all labels in Title only", SelectedVerticalLine.ValueInLabelText && SelectedVerticalLine.TitleInLabelText == false);
             }
         }
 
@@ -334,10 +334,10 @@ namespace Wizard2004
                 ArrayList toRemove = new ArrayList();
                 if (this is IVerticalLines && categoricalAxis.GetVerticalLines().Count > 0)
                 {
-                    // A selected label on the selected line is removed before the lines
-                    // themselves, unless only labels were asked for.
+                    // A selected label on the selected line counts as selecting the line, unless
+                    // only labels were asked for.
                     if (selectLabelsOnly == false && SelectedVerticalLine != null && SelectedVerticalLine.Label.Selected)
-                        RemoveSelectedLabels(SelectedVerticalLine, true);
+                        SelectedVerticalLine.Selected = true;
 
                     foreach (VerticalLine zl in categoricalAxis.GetVerticalLines())
                     {
@@ -402,7 +402,7 @@ namespace Wizard2004
             // Recalculation and the undo entry happen even when the chart has no categorical X
             // axis.
             RecalculateChart();
-            this.Session.UndoStack.Add(this, restoreAll ? UndoOperationEnum.Restore_All_Vertical_Lines : UndoOperationEnum.Restore_Selected_Vertical_Line, null);
+            Session.UndoStack.Add(this, restoreAll ? UndoOperationEnum.Restore_All_Vertical_Lines : UndoOperationEnum.Restore_Selected_Vertical_Line, null);
         }
 
 

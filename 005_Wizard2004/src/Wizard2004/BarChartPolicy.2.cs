@@ -79,7 +79,7 @@ namespace Wizard2004
 			}
 			catch(Exception e)
 			{
-				Shell.Logger.LogError(Resources.GetResource("LID_SA_122430"), e);
+				Shell.Logger.LogError(Resources.ResourceManager.GetString("LID_SA_122430"), e);
 				lst = new SortedList();
 			}
 			return lst;
@@ -142,7 +142,7 @@ namespace Wizard2004
 				}
 				catch (Exception e)
 				{
-					Shell.Logger.LogError(Resources.GetResource("LID_SA_126744"),e);
+					Shell.Logger.LogError(Resources.ResourceManager.GetString("LID_SA_126744"),e);
 					return new SortedList();
 				}
 			}
@@ -202,7 +202,7 @@ namespace Wizard2004
 			}
 			catch(Exception e)
 			{
-				Shell.Logger.LogError(Resources.GetResource("LID_SA_122431"), e);
+				Shell.Logger.LogError(Resources.ResourceManager.GetString("LID_SA_122431"), e);
 				lst = new SortedList();
 			}
 			return lst;
@@ -344,7 +344,7 @@ namespace Wizard2004
 			}
 			catch(Exception e)
 			{
-				Shell.Logger.LogError(Resources.GetResource("LID_SA_123054"), e);
+				Shell.Logger.LogError(Resources.ResourceManager.GetString("LID_SA_123054"), e);
 			}
 		}
 

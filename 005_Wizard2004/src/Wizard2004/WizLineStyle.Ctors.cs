@@ -24,5 +24,15 @@ namespace Wizard2004
             color = new WizValue<WizColor>(WizColor.FieldColor);
             style = new WizValue<System.Drawing.Drawing2D.DashStyle>(System.Drawing.Drawing2D.DashStyle.Solid);
         }
+
+        /// <summary>
+        /// A style whose defaults are the given chart line style's width, dash style and colour.
+        /// </summary>
+        public WizLineStyle(ChartLineStyle lineStyle)
+        {
+            width = new WizValue<float>(lineStyle.Width);
+            color = new WizValue<WizColor>(lineStyle.Color);
+            style = new WizValue<System.Drawing.Drawing2D.DashStyle>(lineStyle.DashStyle);
+        }
     }
 }

@@ -370,7 +370,7 @@ namespace Wizard2004
 	    {
 	        string objectKey;
 
-	        objectKey = (string)GetSegmentKey(rowIndex, columnIndex);
+	        objectKey = (string)Segment.CreateSegmentKey(rowIndex, columnIndex);
 	        return  (ISegment)segments[objectKey];
 	    }
 
