@@ -18,7 +18,8 @@ namespace DevExpress.XtraBars
         int initCount, updateCount;
         readonly Dictionary<Control, PopupMenu> contextMenus = new Dictionary<Control, PopupMenu>();
         readonly HashSet<Control> hooked = new HashSet<Control>();
-        ShortcutFilter shortcutFilter;
+        bool registered;
+        static ShortcutFilter filter;
 
         public BarManager()
         {
@@ -146,56 +147,88 @@ namespace DevExpress.XtraBars
                     }
                     (host as BarDockControl)?.FitToStrips();
                 }
-            if (OwnerControl != null && shortcutFilter == null) {
-                shortcutFilter = new ShortcutFilter(this);
-                Application.AddMessageFilter(shortcutFilter);
+            if (OwnerControl != null && !registered) {
+                registered = true;
+                lock (managers) {
+                    managers.Add(new WeakReference(this));
+                    if (filter == null) {
+                        filter = new ShortcutFilter();
+                        Application.AddMessageFilter(filter);
+                    }
+                }
             }
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && shortcutFilter != null) {
-                Application.RemoveMessageFilter(shortcutFilter);
-                shortcutFilter = null;
-            }
+            if (disposing && registered)
+                lock (managers)
+                    managers.RemoveAll(w => !w.IsAlive || w.Target == this);
             base.Dispose(disposing);
         }
 
-        /// <summary>Runs the item whose shortcut is pressed in a control of the manager's form.</summary>
-        internal bool ProcessShortcut(Keys keyData, Control target)
+        /// <summary>The item whose shortcut is the key, pressed in a control inside the manager's form (or ribbon's form); null when none.</summary>
+        BarItem FindShortcutItem(Keys keyData, Control target, out int depth)
         {
-            Form owner = OwnerControl?.FindForm();
-            if (owner == null || target == null || target.FindForm() != owner)
-                return false;
-            // Plain keys (Delete, Enter, Escape ...) stay with a text box being typed in.
-            Keys code = keyData & Keys.KeyCode;
-            if ((keyData & (Keys.Control | Keys.Alt)) == 0 && (code < Keys.F1 || code > Keys.F24) && target is TextBoxBase)
-                return false;
+            depth = -1;
+            Control scope = form ?? OwnerControl?.FindForm();
+            if (scope == null || target == null || (scope != target && !scope.Contains(target)))
+                return null;
             foreach (BarItem item in Items) {
                 BarShortcut s = item.ItemShortcut;
                 if (s != null && s.IsExist && s.SecondKey == Keys.None && s.Key == keyData && item.Enabled && item.IsShown) {
-                    // A shortcut clicks the item through its first link, as the menus would.
-                    item.OnClick(item.Links.Count > 0 ? item.Links[0] : null);
-                    return true;
+                    for (Control c = scope; c != null; c = c.Parent)
+                        depth++;
+                    return item;
                 }
             }
-            return false;
+            return null;
+        }
+
+        static readonly List<WeakReference> managers = new List<WeakReference>();
+
+        /// <summary>
+        /// Runs the item whose shortcut is pressed: of the managers whose form holds the key's target, the innermost one
+        /// (a user control's bar manager before its window's ribbon). Plain keys (Delete, Enter, Escape ...) stay with a text box.
+        /// </summary>
+        static bool ProcessShortcut(Keys keyData, Control target)
+        {
+            Keys code = keyData & Keys.KeyCode;
+            if (target == null || ((keyData & (Keys.Control | Keys.Alt)) == 0 && (code < Keys.F1 || code > Keys.F24) && target is TextBoxBase))
+                return false;
+            BarItem best = null;
+            int bestDepth = -1;
+            lock (managers) {
+                managers.RemoveAll(w => !w.IsAlive);
+                foreach (WeakReference w in managers) {
+                    var manager = w.Target as BarManager;
+                    if (manager == null)
+                        continue;
+                    int depth;
+                    BarItem item = manager.FindShortcutItem(keyData, target, out depth);
+                    if (item != null && depth > bestDepth) {
+                        best = item;
+                        bestDepth = depth;
+                    }
+                }
+            }
+            if (best == null)
+                return false;
+            // A shortcut clicks the item through its first link, as the menus would.
+            best.OnClick(best.Links.Count > 0 ? best.Links[0] : null);
+            return true;
         }
 
         sealed class ShortcutFilter : IMessageFilter
         {
             const int WM_KEYDOWN = 0x100, WM_SYSKEYDOWN = 0x104;
-            readonly WeakReference manager;
-
-            internal ShortcutFilter(BarManager manager) { this.manager = new WeakReference(manager); }
 
             public bool PreFilterMessage(ref Message m)
             {
                 if (m.Msg != WM_KEYDOWN && m.Msg != WM_SYSKEYDOWN)
                     return false;
-                var owner = manager.Target as BarManager;
                 Keys key = (Keys)((long)m.WParam & 0xFFFF) | Control.ModifierKeys;
-                return owner != null && owner.ProcessShortcut(key, Control.FromChildHandle(m.HWnd));
+                return ProcessShortcut(key, Control.FromChildHandle(m.HWnd));
             }
         }
     }
