@@ -402,7 +402,7 @@ namespace WizardAddin
                         {
                             var enableRestoreAllGrowthLines = false;
 
-                            foreach (var item in (currentChart as IGrowthLines).GrowthLines)
+                            foreach (WizardGrowthLine item in (currentChart as IGrowthLines).GrowthLines)
                             {
                                 if (item.LineStatus != AdornmentLineStatus.Default || item.Label.Status != LabelStatusEnum.Default)
                                 {
