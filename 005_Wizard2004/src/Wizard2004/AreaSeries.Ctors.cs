@@ -19,5 +19,16 @@ namespace Wizard2004
         {
             this.axis = axis;
         }
+
+        /// <summary>
+        /// The area series that replaces a line series of the same row: name, row, axis,
+        /// visibility and named range are kept.
+        /// </summary>
+        public AreaSeries(LineSeries other)
+            : this(other.Name, other.RowIndex, other.Axis)
+        {
+            this.visible = other.Visible;
+            this.namedRange = other.NamedRange;
+        }
     }
 }

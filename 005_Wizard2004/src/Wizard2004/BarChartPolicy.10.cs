@@ -115,7 +115,7 @@ namespace Wizard2004
 		{
 			foreach(ISeries serie in this.Series.Values)
 				if(serie is BarChartSeries)			
-					(serie as BarChartSeries).Style.Border.AllowPartialBorders = allow;
+					(serie as BarChartSeries).Style.Border.AllowPartialBorder = allow;
 		}
 
 		public NumberFormat DataTableNumberFormat

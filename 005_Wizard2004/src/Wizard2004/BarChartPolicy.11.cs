@@ -154,7 +154,7 @@ namespace Wizard2004
                 bool anyModified = false;
                 foreach (WizardGrowthLine line in growthLines)
                 {
-                    if (line.LineStatus != AdornmentLineStatus.Created || line.Label.Status != AdornmentLineStatus.Created)
+                    if (line.LineStatus != AdornmentLineStatus.Created || line.Label.Status != LabelStatusEnum.Placed)
                     {
                         anyModified = true;
                         break;
@@ -192,7 +192,7 @@ namespace Wizard2004
                 SetShowTitleValueOptions(SelectedGrowthLine);
                 Shell.Window.SetIconForGrowthLineCalculation(SelectedGrowthLine.ShowCAGR);
                 Shell.Window.SetToolChecked(MenuIds.GrowthLine_Show_Value_As_Percent, SelectedGrowthLine.ValueNumberFormat.ShowAsPercentage);
-                (View.ActiveSession.ChartView.ChartPolicy as BarChartPolicy).OptionForGrowthLineChecked = SelectedGrowthLine.ShowCAGR;
+                Shell.Window.SetToolChecked(MenuIds.ChartView_Change_CAGR_In_Line_Option, SelectedGrowthLine.ShowCAGR);
             }
         }
 
@@ -205,7 +205,7 @@ namespace Wizard2004
             Shell.Window[MenuIds.GrowthLine_Show_Only_Value].Checked = (line.ValueInLabelText && !line.TitleInLabelText);
             Shell.Window[MenuIds.GrowthLine_Show_Number].Checked = (line.ShowNumberCalculation && !line.ShowPercentCalculation);
             (Shell.Window as EngineToolbarManager)[MenuIds.GrowthLine_Show_Percentage].Checked = (line.ShowPercentCalculation && !line.ShowNumberCalculation);
-            (Shell.Window as MonitorShell).GrowthLines_ShowNumberValue.IsChecked = (line.ShowNumberCalculation && GetLineShowWithWizarCalc(line));
+            Shell.Window[MenuIds.GrowthLines_ShowNumberValue].Checked = (line.ShowNumberCalculation && line.ShowPercentCalculation);
             Shell.Window[MenuIds.GrowthLine_Show_Number_And_Percent_Popup].Checked = (line.ShowNumberCalculation && !line.ShowPercentCalculation);
             (Shell.Window as EngineToolbarManager)[MenuIds.GrowthLine_Show_Percent_Popup].Checked = (line.ShowPercentCalculation && !line.ShowNumberCalculation);
             Shell.Window[MenuIds.GrowthLine_Show_Number_And_Value_Popup].Checked = (line.ShowNumberCalculation && line.ShowPercentCalculation);

@@ -565,7 +565,7 @@ namespace Wizard2004
             {
                 // Any exception is logged and swallowed. Lines processed before the failure keep
                 // their updates, while queued removals and the UI check are not done.
-                Logfile.Log(Shell.Logger, WizLogLevel.ERROR, Resources.UpdateBarComparisonLines, ex);
+                Shell.Logger.LogError(Resources.UpdateBarComparisonLines, ex);
             }
         }
 

@@ -31,7 +31,7 @@ namespace Wizard2004
 				{
 					// A line counts as changed if it has not been cleared or if it still has label
 					// text. One such line is enough to enable ClearAllLines.
-					if(line.LineStatus != ChartLineStatus.Cleared || line.Label.Text.Length != 0)
+					if(line.LineStatus != AdornmentLineStatus.None || line.Label.Text.Length != 0)
 					{
 						found = true;
 						break;
@@ -57,7 +57,7 @@ namespace Wizard2004
 			// ClearBarComparisonLine keeps its earlier state.
 			if(selectedBarComparisonLine != null)
 			{
-				if(selectedBarComparisonLine.LineStatus == ChartLineStatus.Cleared)
+				if(selectedBarComparisonLine.LineStatus == AdornmentLineStatus.None)
 				{
 					Shell.Window.SetToolEnabled("ClearBarComparisonLine", false);
 				}
@@ -221,11 +221,11 @@ namespace Wizard2004
 					sbHoverInfo.Append(string.Format(Resources.From_0_To_1, comparisonLine.StartBar.Name, comparisonLine.EndBar.Name));
 				}
 				hoverResult.ToolTipText = sbHoverInfo.ToString();
-				SetStatusBarText(hoverResult, comparisonLine);
+				hoverResult.Text = comparisonLine.Label.Text;
 			}
 			// A HoverResult is returned only when a tip cursor is set and tooltip text exists.
 			// Otherwise null is returned, so a point away from every line gives null.
-			if(GetCurrentTipCursor(hoverResult) != MGCursor.NotSet)
+			if(hoverResult.Cursor != MGCursor.NotSet)
 			{
 				if(hoverResult.ToolTipText == null)
 				{

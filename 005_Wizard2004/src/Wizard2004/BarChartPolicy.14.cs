@@ -134,10 +134,9 @@ namespace Wizard2004
 				ArrayList removables=new ArrayList();
 				foreach (SegmentComparisonLine uline in this.SegmentComparisonLines)
 				{
-					// Histogram charts in number mode, line charts and area charts always take the
-					// chart-wide value format, overwriting any per-line value format on every
-					// update.
-					if ((this is HistogramChartPolicy && (this as HistogramChartPolicy).ValueModeIsNumber) || this is LineChart || this is AreaChart)
+					// Histogram charts, line charts and area charts always take the chart-wide value
+					// format, overwriting any per-line value format on every update.
+					if (GeneralizedType == GeneralizedType.Histogram || this is LineChartPolicy || this is AreaChartPolicy)
 					{
 						uline.ValueNumberFormat = (NumberFormat)this.SegmentComparisonLinesFormatNumber.Clone();
 					}
@@ -145,13 +144,12 @@ namespace Wizard2004
 					{
 						uline.PercentNumberFormat = (NumberFormat)this.SegmentComparisonLinesPercentNumberFormat.Clone();
 					}
-					// When the chart has an Other series, lines are only checked against the Other
-					// bar list and never go through UpdateLine; a line survives only if its bars
-					// still match that list.
+					// When the chart has an Other series, lines are updated against the Other bar
+					// list; a line survives only if its bars still match that list.
 					if (this is IOtherSeries && (this as IOtherSeries).Other != null)
 					{
 						IOtherSeries ser = this as IOtherSeries;
-						if (!BarChart.IsBarACopyOfOther(uline, this, ser.GetOtherSeriesBarList(), InsOrDelEmptyBar))
+						if (!uline.UpdateLine(this, ser.GetOtherSeriesBarList(), InsOrDelEmptyBar))
 						{
 							removables.Add(uline);
 							continue;
@@ -207,7 +205,7 @@ namespace Wizard2004
 				foreach (SegmentComparisonLine line in this.segmentComparisonLines)
 				{
 					// A line counts as visible if it was modified or its label is not deleted.
-					if (line.LineStatus != AdornmentLineStatus.None || line.Label.Status != ObjectStatus.Deleted)
+					if (line.LineStatus != AdornmentLineStatus.None || line.Label.Status != LabelStatusEnum.Hidden)
 					{
 						linesVisible = true;
 						break;
@@ -346,7 +344,7 @@ namespace Wizard2004
 				}
 				else
 				{
-					sbToolTip.Append(string.Format(Resources.From_0_1_To_2_3, new object[] { line.StartBarSegment.Bar.Name, line.StartBarSegment.Segment.Series.Name, line.EndBar.Name, line.EndBarSegment.Series.Name }));
+					sbToolTip.Append(string.Format(Resources.From_0_1_To_2_3, new object[] { line.StartBarSegment.Bar.Name, line.StartBarSegment.Series.Name, line.EndBar.Name, line.EndBarSegment.Series.Name }));
 				}
 				hr.ToolTipText=sbToolTip.ToString();
 				

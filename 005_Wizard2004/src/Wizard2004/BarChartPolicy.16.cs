@@ -78,7 +78,7 @@ namespace Wizard2004
         public void RemoveSegmentFromOtherSeries(IBarSegment sgmt)
         {
             if (other != null)
-                other.Remove(sgmt as ISegment);
+                other.RemoveSegmentFromOtherSeries(sgmt);
         }
         #endregion Other series method
 
@@ -232,7 +232,7 @@ namespace Wizard2004
             {
                 // The enumerator is taken before the IDataTable check. A chart that is not a data
                 // table returns without using it.
-                IEnumerator enumerator = ((SortedList)this.GetValuesOrSegments).Values.GetEnumerator();
+                IEnumerator enumerator = this.bars.Values.GetEnumerator();
 
                 IDataTable table = this as IDataTable;
                 if (table == null)
@@ -385,9 +385,9 @@ namespace Wizard2004
         public SortTypeEnum BarSortOrder
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return this.ps; }
+            get { return this.barSorting; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { { this.ps = value; } }
+            set { { this.barSorting = value; } }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -477,11 +477,11 @@ namespace Wizard2004
                         style.IsColorCustom = true;
                     }
                 }
-                // The pattern is applied only when the pattern option is set and the style casts
-                // to a non-null PatternStyle.
-                if (styleOptions.HasFlag(ApplyStyleOptions.UsePattern) && (PatternStyle)style != null)
+                // The pattern is applied only when the pattern option is set and the style has
+                // a pattern.
+                if (styleOptions.HasFlag(ApplyStyleOptions.UsePattern) && style.Pattern != null)
                 {
-                    UpdateBarPattern(bar, (PatternStyle)style, style.IsPatternCustom);
+                    UpdateBarPattern(bar, style.Pattern, style.IsPatternCustom);
                 }
             }
             // These run once after all bars are updated: colour display first, then label text
@@ -539,8 +539,8 @@ namespace Wizard2004
             }
             catch (Exception ex)
             {
-                // Errors are reported through IssueError instead of being thrown.
-                this.IssueError(LocalizedError.GeneralError, ex);
+                // Errors are shown to the user instead of being thrown.
+                Shell.SysMessage.DisplayErrorMessage(ex, null);
             }
         }
 

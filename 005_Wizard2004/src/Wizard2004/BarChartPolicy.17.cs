@@ -41,7 +41,7 @@ namespace Wizard2004
             if (barsList == null || barsList.Count == 0 || !(barsList[0] is IBar))
                 return;
 
-            SortedList sortedAbsoluteValues = GetSortedAbsoluteValuesOfBars(barsList.Count);
+            SortedList sortedAbsoluteValues = GetDrawOrders(barsList.Count);
 
             foreach (IBar bar in barsList)
             {
@@ -176,7 +176,7 @@ namespace Wizard2004
             // indices are looked up.
             if (colorIndex > 0)
             {
-                WizColor c = ((WizardColors)WizardColors.WizardColorList).GetByDisplayOrderUI(colorIndex);
+                WizColor c = WizColor.WizardColors.GetByDisplayOrderUI(colorIndex);
                 ICustomStyle s = bars[colIndex] as ICustomStyle;
                 if (s != null)
                     s.SetColor(c, true);

@@ -112,7 +112,7 @@ namespace Wizard2004
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ReadPolicyDrawOrders(object policy, int seriesCount)
 		{
-			return ((BarBubbleScatterChartPolicy)policy).GetDrawOrders(seriesCount);
+			return ((BarChartPolicy)policy).GetDrawOrders(seriesCount);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

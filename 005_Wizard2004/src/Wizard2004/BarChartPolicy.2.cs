@@ -308,7 +308,7 @@ namespace Wizard2004
 						serie.ClearSegmentList();
 					
 					foreach (IBar bar in this.bars.Values)
-						bar.ClearSeries();
+						bar.ClearSegmentList();
 
 					// The other series is copied as an ordinary stacked series and put back at its
 					// own row index, replacing the other series entry there.

@@ -429,9 +429,7 @@ namespace Wizard2004
 				{
 					loc = axis.GetLocationOfValue(sgmt.StackedValue);
 				}
-				// Unlike the other branches this measures to axis.Scale.MaxValue rather than
-				// ScaleMaxValue.
-				size = System.Math.Abs(loc - axis.GetPositionOfValue(axis.Scale.MaxValue, false));
+				size = System.Math.Abs(loc - axis.GetPositionOfValue(axis.ScaleMaxValue, false));
 				return sgmt;
 			}
 			if (stackInScale)

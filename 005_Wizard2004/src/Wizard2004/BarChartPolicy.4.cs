@@ -151,7 +151,7 @@ namespace Wizard2004
 			if(chartBorder != null)
 			{
 				// Only a border colour the user has not customised is reset to the default.
-				if (chartBorder.Color.IsCustom == false)
+				if (chartBorder.IsCustom == false)
 				{
 					chartBorder.Color = (WizColor) DefaultCharBorderColor.Clone();
 				}
@@ -192,7 +192,7 @@ namespace Wizard2004
                     // Non-custom borders follow SegmentBorderColor.
                     if(series is ICustomStyle && (series as ICustomStyle).Style.Border.IsCustom == false)
                     {
-                        ((series as ICustomStyle).Style as AreaStyle).Border.SetColor(SegmentBorderColor);
+                        ((series as ICustomStyle).Style as AreaStyle).Border.Color = SegmentBorderColor;
                     }
                     
 
@@ -204,7 +204,7 @@ namespace Wizard2004
                         {
                             if((segment as IBarSegment).Style.Border.IsCustom == false)
                             {
-                                ((segment as IBarSegment).Style as BarSegmentStyle).Border.Color = (series as ICustomStyle)?.Style.Border.Color ?? SegmentBorderColor;
+                                ((segment as IBarSegment).Style as AreaStyle).Border.Color = (series as ICustomStyle)?.Style.Border.Color ?? SegmentBorderColor;
                             }
                         }
                     }
@@ -223,7 +223,7 @@ namespace Wizard2004
                             var barSegment = segment as IBarSegment;
                             if(barSegment.Style.Border.IsCustom == false && barSegment.Series is ICustomStyle && (barSegment.Series as ICustomStyle).Style.Border.IsCustom == false)
                             {
-                                ((segment as ICustomStyle).Style as BarSegmentStyle).Border.Color = SegmentBorderColor;
+                                ((segment as ICustomStyle).Style as AreaStyle).Border.Color = SegmentBorderColor;
                             }
 
                             // This repeats the fallback rule: use the series border colour if the

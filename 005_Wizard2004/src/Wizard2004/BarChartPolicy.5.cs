@@ -99,7 +99,7 @@ namespace Wizard2004
 
                 // Layout runs after all borders are set, since border width can change segment
                 // geometry.
-                this.BarSegmentLayout();
+                this.CalculateChartPicture();
         }
 
         /// <summary>
@@ -173,9 +173,9 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         public WizLineStyle DefaultSegmentLinkStyle()
         {
-            // Segment links default to the major chart line style, with the dark colour substitute
-            // applied.
-            return (ChartAppearance.ChartLines.Major.GetDarkColorSubstituteWizLineStyle());
+            // Segment links default to the chart's segment link line style, with the dark colour
+            // substitute applied.
+            return (ChartAppearance.ChartLines.SegmentLinks.GetDarkColorSubstituteWizLineStyle());
         }
         #endregion
 
@@ -214,10 +214,10 @@ namespace Wizard2004
 
                     if (    sourceBar != null
                         &&  destinationBar != null
-                        &&  ShouldSegmentBeHighlighted(sourceBar)
+                        &&  sourceBar.HasDrawableData()
                         &&  destinationBar.HasDrawableData()
                         &&  !sourceBar.IsPlaceholderBar
-                        &&  !IsBarInHiddenClass(destinationBar)
+                        &&  destinationBar.Visible
                         &&  sourceSerie != null
                         &&  destinationSerie != null
                         &&  sourceSerie.HasDrawableData()
@@ -247,7 +247,7 @@ namespace Wizard2004
                             // to the combined segment.
                             if (sourceSegment == null || sourceSegment.IsInOther)
                             {
-                                sourceSegment = otherSerie.OtherDisplaySegment(sourceBar.LocalCategoryKey);
+                                sourceSegment = otherSerie.OtherDisplaySegment(sourceBar.ColumnIndex);
                             }
                         }
 
@@ -255,8 +255,8 @@ namespace Wizard2004
                         {
                             if (destinationSegment == null || destinationSegment.IsInOther)
                             {
-                                // The destination end is looked up by ColumnIndex, while the
-                                // source end above uses LocalCategoryKey.
+                                // The destination end is looked up by ColumnIndex, as the
+                                // source end above.
                                 destinationSegment = otherSerie.OtherDisplaySegment(destinationBar.ColumnIndex);
                             }
                         }
@@ -414,14 +414,13 @@ namespace Wizard2004
                     {
                         // The first bar in display order whose connection point is hit gets the
                         // link, and the search stops there, so only one link is added per release.
-                        ConnectionPoint cpt = (ConnectionPoint)stackedbar.HitConnectionPoint(pt, SegmentLinkOrigin.ColumnIndex, 
-                                                                          SegmentLinkOrigin.SegmentSide, GetCurDPI());
+                        ConnectionPoint cpt = (ConnectionPoint)stackedbar.HitTestConnectionPoints(pt, CategoricalIsReverse);
                         if (cpt != null)
                         {
                             // The origin is cloned because SegmentLinkOrigin is cleared below and
                             // may be reused, while the link keeps its own copy.
                             segmentLinks.Add(new SegmentLink((ConnectionPoint)SegmentLinkOrigin.Clone(), cpt, SegmentLinksLineStyle));
-                            RootApplication.ActiveEngineToolbarManager.SetToolEnabled(ESRIToolbarTools.IDs.IId.sIIOl2InDq3AD0ohMWI(265732), true);
+                            Shell.Window.SetToolEnabled(StringResources.Get(265732), true);
 
                             // The undo entry is recorded after the link is added, so undo sees the
                             // list with the new link.
@@ -436,8 +435,7 @@ namespace Wizard2004
                 // point cancels the pending link.
                 SegmentLinkOrigin = null;
 
-                if (FormChartPolicy != null)
-                    FormChartPolicy.DoLinkSegments();
+                Invalidate();
             }
         }
 

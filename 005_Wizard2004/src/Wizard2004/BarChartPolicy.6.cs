@@ -105,7 +105,7 @@ namespace Wizard2004
             // Segment links are tried only when the point passes the connection point checks.
             if (this is ISegmentLinks && ValidateConnectionPoints(pt))
             {
-                handled = ((ISegmentLinks)this).MouseDownSegmentLinks(pt);                      
+                handled = ((ISegmentLinks)this).MouseDownConnectionPoints(pt);                      
                 if (handled)
                 {
                     return;
@@ -114,7 +114,7 @@ namespace Wizard2004
                 Axis selAxis = this.GetSelectedAxis();
                 // The selected linear axis is tried first. The categorical X axis is tried only if
                 // that found no match.
-                if (selAxis is LinearAxis && selAxis.SelectableByMouse)
+                if (selAxis is LinearAxis && selAxis.Visible)
                 {
                     MouseDownAxis(selAxis, pt, mouseButton, ref isAxisMatch);
                 }
@@ -167,11 +167,11 @@ namespace Wizard2004
             // Returns false, and clears or refreshes connection points, whenever the point belongs
             // to the X axis, a gap edge or a segment comparison line instead of a link anchor.
             int lineIndex;
-            if (this is ICategoricalXAxis && (this as ICategoricalXAxis).XAxis != null && (this as ICategoricalXAxis).XAxis.SelectableByMouse)
+            if (this is ICategoricalXAxis && (this as ICategoricalXAxis).XAxis != null && (this as ICategoricalXAxis).XAxis.Visible)
             {
                 if ((this as ICategoricalXAxis).XAxis.MouseHover(pt) != null)
                 {
-                    (this as StackedBarChartPolicy).UpdateConnectionPoints();
+                    (this as StackedBarChartPolicy).CalculateConnectionPoints();
                     Invalidate();
                     return false;
                 }
@@ -337,9 +337,9 @@ namespace Wizard2004
                         {
                             // Only line series on the same dimension as the linear Y axis are
                             // replaced. Series on other axes stay lines.
-                            if (axis.Dimension == yAxis.Dimension)
+                            if (axis.Axis.Dimension == yAxis.Dimension)
                             {                        
-                                ReplaceLineSeries(sr);
+                                ConvertToStackedBarSeries(sr.RowIndex);
                             }
                         }
                     }
@@ -526,12 +526,12 @@ namespace Wizard2004
         {
             // The selected segment is marked, added to the selection and announced, in that order,
             // before true is returned.
-            ISelectable selectable = MGData.SegmentSelect(pt, list) as ISelectable;
+            ISelectable selectable = list.OfType<ISelectable>().FirstOrDefault(s => s.Contains(pt));
             if (selectable != null)
             {
                 selectable.Selected = true;
                 AddSelectedSegmentOrSeries(selectable);
-                OnSelectedSomething(selectable);
+                Session.SelectedObjectChanged(selectable);
                 return true;
             }
             return false;

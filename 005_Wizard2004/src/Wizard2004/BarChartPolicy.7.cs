@@ -400,7 +400,7 @@ namespace Wizard2004
     protected virtual void SetBarDimension()
     {
       foreach (IBar bar in bars.Values)
-        bar.SetDimensions(chartIsHorizontal);
+        bar.Horizontal = chartIsHorizontal;
     }
 
     public SortedList GetSegmentLocationsForDataColumn(out RectangleF totalCenter)
@@ -431,9 +431,9 @@ namespace Wizard2004
 
               pos.Y += ser.OuterLabelSize.Height / 2;
               pos.X += ser.OuterLabelSize.Width / 2;
-              // Area series are keyed by series Key, line series by RowIndex and bar segments by
-              // RowIndex, so callers must know the chart type.
-              osOut.Add(ser.Key, pos);
+              // Area series are keyed by series ObjectKey, line series by RowIndex and bar
+              // segments by RowIndex, so callers must know the chart type.
+              osOut.Add(ser.ObjectKey, pos);
             }
 
             return osOut;

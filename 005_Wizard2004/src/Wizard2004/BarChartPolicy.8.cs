@@ -91,7 +91,7 @@ namespace Wizard2004
                 styleToApply.UpdateStyleSettings(color, pattern);
 
                 // Also apply this series format to all segments.
-                foreach (ISegment segment in ((BarChartSeries)s).Segments.Values)
+                foreach (ISegment segment in ((BarChartSeries)s).SegmentList.Values)
                 {
                     ICustomStyle segmentToApply = segment as ICustomStyle;
                     if (segmentToApply != null)
@@ -234,7 +234,7 @@ namespace Wizard2004
                         if (segments == null) return seriesList;
 
                         // reverse the tire for stack bars so that colors match the series order
-                        foreach (ISegment segment in segments.Reverse())
+                        foreach (ISegment segment in System.Linq.Enumerable.Reverse(segments))
                         {
                             if (returnedSeries.Contains(segment.Series))
                                 continue;
@@ -369,7 +369,7 @@ namespace Wizard2004
 
                     // reverse the list of segments in the current bar because the bottom stack is the first series
                     // but color rendering needs to be in reverse order in order for colors to be von top
-                    foreach (ISegment segment in segments.Reverse())
+                    foreach (ISegment segment in System.Linq.Enumerable.Reverse(segments))
                     {
                         //track the current segment's associated bar and series
                         bars = segment.Bar as ClusterBar;
@@ -475,7 +475,7 @@ namespace Wizard2004
         /// </summary>
         protected override bool HandleDataSelectionChanged(int startRowIndex, int startColIndex, int endRowIndex, int endColIndex)
         {
-            if (IsHorizontal)
+            if (chartIsHorizontal)
             {
                 // swap the rows with the columns for horizontally rendered charts
                 int tempRowEntry = startRowIndex;

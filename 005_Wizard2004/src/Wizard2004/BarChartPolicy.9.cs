@@ -58,7 +58,7 @@ namespace Wizard2004
 			        // Table display that hangs off a parent entry is set back to Graph, so no
 			        // table entry keeps pointing at a row that no longer exists after the swap.
 			        foreach (IDataTableEntryParent entry in this.Series.Values)
-			            if (entry.DataTableFormat == DataTableFormatEnum.Table && entry.ParentDataTableEntry != null)
+			            if (entry.DataTableFormat == DataTableFormatEnum.Table && entry.DataTableEntry != null)
 			                entry.DataTableFormat = DataTableFormatEnum.Graph;
 			    }
 
@@ -446,7 +446,7 @@ namespace Wizard2004
 			// Only background labels, series labels and labels of adornment lines look for a bar
 			// underneath them. All other labels get null.
 			if (label.LabelType == LabelTypeEnum.Background || label.LabelType == LabelTypeEnum.Series_Label
-                || (label.MyAdornmentLine() != null && label.Parent is WizardAdornmentLine) == true)
+                || (label.Parent is WizardAdornmentLine) == true)
 			{
 				// Bars are checked in display order, and the first visible segment that contains
 				// the point decides the style.
@@ -454,7 +454,7 @@ namespace Wizard2004
 				{
 					if (!(barsDisplayOrder[i] is IStackedBar bar))
 						continue;
-					if (!bar.HasVisibleBarSegments)
+					if (bar.VisibleSegmentsCount == 0)
 						continue;
 					// Placeholder bars draw nothing, so they are never used as the background.
 					if (bar.IsPlaceholderBar) {

@@ -377,7 +377,7 @@ namespace Wizard2004
 
 				if (((ClusterBar)selectedSegmentComparisonLine.EndBar).VisibleDataPointSegments[((ClusterBar)selectedSegmentComparisonLine.EndBar).VisibleDataPointSegments.IndexOf(selectedSegmentComparisonLine.EndSegment)] is ClusterBarSegment)
 				{
-					selectedSegmentComparisonLine.StartSegment = (ClusterBarSegment)((ClusterBar)selectedSegmentComparisonLine.EndBar).Segments[((ClusterBar)selectedSegmentComparisonLine.EndBar).VisibleDataPointSegments.IndexOf(selectedSegmentComparisonLine.EndSegment)];
+					selectedSegmentComparisonLine.StartSegment = (ClusterBarSegment)((ClusterBar)selectedSegmentComparisonLine.EndBar).VisibleDataPointSegments[((ClusterBar)selectedSegmentComparisonLine.EndBar).VisibleDataPointSegments.IndexOf(selectedSegmentComparisonLine.EndSegment)];
 				}
 				else
 				{

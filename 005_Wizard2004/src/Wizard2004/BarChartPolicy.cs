@@ -187,7 +187,7 @@ namespace Wizard2004
 				info.AddValue(nameof (bars), bars);
 				#endregion
 				#region segmentLinks
-				AddSegmentLinksToSerializeInfo(info, nameof (segmentLinks), segmentLinks);
+				info.AddValue(nameof (segmentLinks), segmentLinks);
 				#endregion
 
 				info.AddValue(nameof (fixedWidthDataTable), fixedWidthDataTable);

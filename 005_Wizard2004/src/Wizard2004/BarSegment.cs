@@ -318,7 +318,7 @@ namespace Wizard2004
         {
             // The point is padded by ConnectionPoint.GetOffset() into a small square, so the
             // handle can be hit without an exact click.
-            Rectangle r = ObjectSelectionGraphics.ConvertPointsToRect(new PointF[]{point}, ConnectionPoint.GetOffset());
+            RectangleF r = ObjectSelectionGraphics.ConvertPointsToRect(new PointF[]{point}, ConnectionPoint.GetOffset());
             return new ConnectionPoint(r, point, side, index, location, (IBarSegment) this);
         }
 
@@ -583,7 +583,7 @@ namespace Wizard2004
             /// <summary>
             /// Sorts the segments of the given bar in the bar's segment sort order.
             /// </summary>
-            public StackedSegmentComparer(IStackedBar bar)
+            public StackedSegmentComparer(IBar bar)
             {
                 sortType = bar.SegmentSort;
             }

@@ -18,5 +18,13 @@ namespace Wizard2004
             : base(rowIndex, columnIndex, text, val)
         {
         }
+
+        /// <summary>
+        /// A line segment holding the data cell of another kind of segment.
+        /// </summary>
+        public LineSegment(ISegment other)
+            : base(other)
+        {
+        }
     }
 }

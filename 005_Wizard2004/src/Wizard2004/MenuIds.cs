@@ -17,5 +17,6 @@ namespace Wizard2004
         public const string GrowthLine_Show_Number_And_Percent_Popup = "GrowthLine_Show_Number_And_Percent_Popup";
         public const string GrowthLine_Show_Percent_Popup = "GrowthLine_Show_Percent_Popup";
         public const string GrowthLine_Show_Number_And_Value_Popup = "GrowthLine_Show_Number_And_Value_Popup";
+        public const string GrowthLines_ShowNumberValue = "GrowthLines_ShowNumberValue";
     }
 }

@@ -13,5 +13,16 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(OtherSeries));
         }
+
+        /// <summary>
+        /// The "other" bucket made from a series: its name, row and axis, with a display segment
+        /// for each of the bars.
+        /// </summary>
+        public OtherSeries(StackedBarSeries series, System.Collections.SortedList bars)
+            : base(series.Name, series.RowIndex, series.Axis)
+        {
+            displaySegments = new System.Collections.SortedList();
+            RefreshOtherSeriesForEachBar(bars);
+        }
     }
 }

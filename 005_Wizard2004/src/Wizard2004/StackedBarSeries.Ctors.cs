@@ -23,5 +23,16 @@ namespace Wizard2004
         {
             Axis = axis;
         }
+
+        /// <summary>
+        /// The stacked bar series that replaces a line series of the same row: name, row, axis,
+        /// visibility and named range are kept; the segments are converted by the caller.
+        /// </summary>
+        public StackedBarSeries(LineSeries other)
+            : this(other.Name, other.RowIndex, other.Axis)
+        {
+            this.visible = other.Visible;
+            this.namedRange = other.NamedRange;
+        }
     }
 }
