@@ -22,5 +22,11 @@ using System.Xml.Serialization;
         [MethodImpl(MethodImplOptions.NoInlining)]
         static RuntimeHelper() {
         }
+
+        /// <summary>
+        /// The per-instance start-up call; an instance needs nothing prepared.
+        /// </summary>
+        private static void InitializeInstance(RuntimeHelper instance) {
+        }
     }
 }

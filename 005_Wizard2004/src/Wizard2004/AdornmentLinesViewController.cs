@@ -13,6 +13,33 @@ namespace Wizard2004
     /// </summary>
     public class AdornmentLinesViewController : ViewControllerBase<AdornmentLinesPresentation, IAdornmentLinesView>
     {
+        public AdornmentLinesViewController(AdornmentLinesPresentation presentation, IAdornmentLinesView view)
+            : base(presentation, view)
+        {
+            View.DefaultsRestored += Restore_Defaults_Clicked;
+            View.ColorChanged += Color_ValueChanged;
+            View.ColorIsAutoChanged += ColorIsAuto_CheckedChanged;
+            View.DashStyleChanged += DashStyle_ValueChanged;
+            View.DashStyleIsAutoChanged += DashStyleIsAuto_CheckedChanged;
+            View.LineWidthChanged += LineWidth_ValueChanged;
+            View.LineWidthIsAutoChanged += LineWidthIsAuto_CheckedChanged;
+            View.ArrowWidthChanged += ArrowWidth_ValueChanged;
+            View.ArrowWidthIsAutoChanged += ArrowWidthIsAuto_CheckedChanged;
+            View.StartSelectedIndexChanged += StartSelectedIndex_ValueChanged;
+            View.EndSelectedIndexChanged += EndSelectedIndex_ValueChanged;
+            View.TitleChanged += Title_ValueChanged;
+            View.IncludeTitleInLabelChanged += IncludeTitleInLabel_CheckedChanged;
+            View.IncludeValueInLabelChanged += IncludeValueInLabel_CheckedChanged;
+            View.IncludeNumberInLabelChanged += IncludeNumberInLabel_CheckedChanged;
+            View.IncludePercentInLabelChanged += IncludePercentInLabel_CheckedChanged;
+            View.UseBarsAsYearsChanged += UseBarsAsYears_CheckedChanged;
+            View.ShowAsCAGRChanged += ShowAsCAGR_CheckedChanged;
+            View.AverageValueChanged += AverageValue_ValueChanged;
+            View.AxisDimensionChanged += AxisDimension_ValueChanged;
+            View.ValueNumberFormatChanged += ValueNumberFormat_Changed;
+            View.PercentNumberFormatChanged += PercentNumberFormat_Changed;
+        }
+
 
         /// <summary>
         /// Updates the controller when the view changes.

@@ -17,5 +17,14 @@ namespace Wizard2004
         public AreaStyle()
         {
         }
+
+        /// <summary>
+        /// A style with the default segment border, its lines borderWidth wide.
+        /// </summary>
+        public AreaStyle(float borderWidth)
+        {
+            border = new WizBorder(WizBorderType.SegmentBorder, borderWidth);
+            autoBorder = new WizBorder(WizBorderType.SegmentBorder, borderWidth);
+        }
     }
 }

@@ -9,6 +9,14 @@ namespace Wizard2004
     /// </summary>
     public class BarWidthPresenter : PresenterBase<IBarWidthView>
     {
+        public BarWidthPresenter(IBarWidthView view)
+            : base(view)
+        {
+            View.OptionAutoIsSet += View_Auto_SelectedValueChanged;
+            View.OptionRowIsSet += View_Row_SelectedValueChanged;
+            View.SelectedIndexChanged += View_ItemRow_SelectedIndexChanged;
+        }
+
         public event EventHandler<EventArgs> ModelUpdated;
 
         /// <summary>

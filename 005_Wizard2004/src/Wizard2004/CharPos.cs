@@ -40,6 +40,11 @@ namespace Wizard2004
 			IsRTL = isRTL;
 			this.fontAttr = fontAttr;
 		}
+		/// <summary>A character placed from start to end in the given font (none: no attributes).</summary>
+		public CharPos(char ch, int index, float start, float end, bool isRTL, Font font)
+			: this(ch, index, start, end, isRTL, font == null ? new FontAttr() : FontAttr.FromFont(font))
+		{
+		}
 		/// <summary>ToString override.</summary>
 		public override string ToString()
 		{

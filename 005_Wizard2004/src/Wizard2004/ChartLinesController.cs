@@ -11,6 +11,11 @@ namespace Wizard2004
 
     public static class ChartLinesController
     {
+        /// <summary>
+        /// The key under the chart elements' settings that holds the chart lines.
+        /// </summary>
+        public const string RootKey = "ChartLines";
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Load(this ChartLines chartLines, RegistryKey key)
         {

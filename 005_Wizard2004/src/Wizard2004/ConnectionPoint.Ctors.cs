@@ -11,6 +11,19 @@ namespace Wizard2004
         }
 
         /// <summary>
+        /// A handle around realPoint on the given side of the bar at columnIndex.
+        /// </summary>
+        public ConnectionPoint(RectangleF rectangle, PointF realPoint, LinkSegmentSideEnum segmentSide, int columnIndex, RectPointEnum location, IBarSegment parentSegment)
+        {
+            this.rectangle = rectangle;
+            this.realPoint = realPoint;
+            this.segmentSide = segmentSide;
+            this.columnIndex = columnIndex;
+            this.location = location;
+            this.parentSegment = parentSegment;
+        }
+
+        /// <summary>
         /// A copy of the given one (its fields, sharing their values).
         /// </summary>
         public ConnectionPoint(ConnectionPoint other)

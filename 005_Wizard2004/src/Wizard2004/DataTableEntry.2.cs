@@ -19,6 +19,10 @@ namespace Wizard2004
         {
 
         }
+        public DataTableSeries(IDataTableEntryParent parent)
+            : base(parent)
+        {
+        }
         public DataTableSeries(SerializationInfo info, StreamingContext content)
             : base(info, content)
 
@@ -59,6 +63,20 @@ namespace Wizard2004
         private IWizLabel cagrLabel;
         public static string CAGR = Resources.CAGR;
         #endregion ///Members
+        public DataTableBar(IDataTableEntryParent parent)
+            : base(parent)
+        {
+            cagrLabel = DefaultLabel();
+        }
+
+        /// <summary>
+        /// The header label, which sits at the bottom of the entry's header.
+        /// </summary>
+        public IWizLabel DataTableBottomLabel
+        {
+            get { return headerLabel; }
+        }
+
         #region Serialization
 
         public override void GetObjectData(SerializationInfo info, StreamingContext content)
@@ -255,7 +273,7 @@ namespace Wizard2004
             {
                 alignment = ContentAlignment.TopCenter;
             }
-            StringAlignment stringFormat = DataTableEntry.GetDefaultLineAlignment(orientation);
+            TextAlignment stringFormat = DataTableEntry.GetDefaultLineAlignment(orientation);
             base.CalculateHeaderLabels(orientation, cagrExists);
             
             RefreshLabelProperties(cagrLabel, CAGR, alignment, stringFormat);

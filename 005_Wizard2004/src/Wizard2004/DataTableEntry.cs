@@ -25,6 +25,58 @@ public abstract class DataTableEntry : ICloneable, ISerializable, ILabelParent, 
         FieldCopy.Restore(this, typeof(DataTableEntry), info);
     }
 
+    /// <summary>
+    /// A new entry of the given bar or series: default header and total labels, no values yet.
+    /// </summary>
+    protected DataTableEntry(IDataTableEntryParent parent)
+    {
+        this.parent = parent;
+        headerLabel = DefaultLabel();
+        totalLabel = DefaultLabel();
+        autoTotalLabel = DefaultLabel();
+        valueEntries = new SortedList();
+        numberFormat = GetDefaultNumberFormat(parent.DataTableFormat);
+        fontSize = (int)WizLabel.DefaultFontSize;
+    }
+
+    /// <summary>
+    /// A copy of the given entry with copies of its labels and values.
+    /// </summary>
+    protected DataTableEntry(DataTableEntry dtr)
+    {
+        FieldCopy.CopyAll(this, dtr, typeof(DataTableEntry));
+        headerLabel = (IWizLabel)dtr.headerLabel.Clone();
+        totalLabel = (IWizLabel)dtr.totalLabel.Clone();
+        autoTotalLabel = (IWizLabel)dtr.autoTotalLabel.Clone();
+        valueEntries = new SortedList();
+        foreach (DictionaryEntry entry in dtr.valueEntries)
+            valueEntries.Add(entry.Key, ((DataTableValueEntry)entry.Value).Clone());
+        if (dtr.numberFormat != null)
+            numberFormat = (NumberFormat)dtr.numberFormat.Clone();
+    }
+
+    // Names the derived entries are serialized under.
+    protected const string cDataTableEntrySeriesGuid = "DataTableEntrySeriesGuid";
+    protected const string cDataTableEntryCagrLabel = "DataTableEntryCagrLabel";
+
+    /// <summary>The height the entry's labels take up (the tallest label).</summary>
+    public float TotalHeight
+    {
+        get { return Height; }
+    }
+
+    /// <summary>The width of the entry's widest label.</summary>
+    public float MaxLabelWidth
+    {
+        get { return Width; }
+    }
+
+    /// <summary>The smallest font size the entry's labels are fitted down to.</summary>
+    public int MinimumFontSize
+    {
+        get { return (int)WizLabel.MinimumFontSize; }
+    }
+
         // ==================================================================
         //                            HELPER CLASS
         // ==================================================================

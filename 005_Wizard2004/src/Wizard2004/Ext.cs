@@ -73,6 +73,14 @@ namespace Wizard2004
         }
         
         /// <summary>
+        /// The text with its %NAME% parts replaced by the environment's values.
+        /// </summary>
+        public static string ExpandPercents(this string text)
+        {
+            return Environment.ExpandEnvironmentVariables(text);
+        }
+
+        /// <summary>
         /// Splits on the delimiter while keeping empty fields: "a~~~~b" gives "a", "", "b". An
         /// empty field is first replaced by a "~1@" placeholder so RemoveEmptyEntries does not drop
         /// it, then turned back into "". Text that really equals "~1@" also comes back empty.

@@ -26,6 +26,13 @@ namespace Wizard2004
         {
             get { return fontStyle; }
         }
+
+        public WizardIllegalLabelStyleException(string westernFontFamily, string asianFontFamily, FontStyle fontStyle)
+        {
+            this.westernFontFamily = westernFontFamily;
+            this.asianFontFamily = asianFontFamily;
+            this.fontStyle = fontStyle;
+        }
     }
 
     /// <summary>

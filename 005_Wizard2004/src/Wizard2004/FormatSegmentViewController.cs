@@ -6,6 +6,33 @@ namespace Wizard2004 {
 	/// handler does nothing.
 	/// </summary>
 	public class FormatSegmentViewController : ViewControllerBase<FormatSegmentPresentation, IFormatSegmentView> {
+		public FormatSegmentViewController(FormatSegmentPresentation presentation, IFormatSegmentView view)
+			: base(presentation, view) {
+			View.SegmentColorChanged += View_SegmentColorApply;
+			View.SegmentColorIsAutoChanged += View_SegmentColorIsAutoApply;
+			View.SegmentPatternChanged += View_SegmentPatternApply;
+			View.SegmentPatternIsAutoChanged += View_SegmentPatternIsAutoApply;
+			View.SegmentBorderChanged += View_SegmentBorderApply;
+			View.SegmentBorderIsAutoChanged += View_SegmentBorderIsAutoApply;
+			View.SeriesColorChanged += View_SeriesColorApply;
+			View.SeriesColorIsAutoChanged += View_SeriesColorIsAutoApply;
+			View.SeriesPatternChanged += View_SeriesPatternApply;
+			View.SeriesPatternIsAutoChanged += View_SeriesPatternIsAutoApply;
+			View.SeriesBorderChanged += View_SeriesBorderApply;
+			View.SeriesBorderIsAutoChanged += View_SeriesBorderIsAutoApply;
+			View.SeriesMarkerStyleChanged += View_SeriesMarkerStyleApply;
+			View.SeriesMarkerSizeChanged += View_SeriesMarkerSizeApply;
+			View.SeriesMarkerIsAutoChanged += View_SeriesMarkerIsCustomApply;
+			View.SeriesLineStyleChanged += View_SeriesLineDashStyleApply;
+			View.SeriesLineWidthChanged += View_SeriesLineWidthApply;
+			View.SeriesLineIsAutoChanged += View_SeriesLineIsCustomApply;
+			View.SeriesFontChanged += View_SeriesFontApply;
+			View.BarColorChanged += View_BarColorApply;
+			View.BarColorIsAutoChanged += View_BarColorIsAutoApply;
+			View.BarPatternChanged += View_BarPatternApply;
+			View.BarPatternIsAutoChanged += View_BarPatternIsAutoApply;
+		}
+
 		protected override void GetViewValues() {}
 
 		protected override void SetViewLayoutAndValues() {

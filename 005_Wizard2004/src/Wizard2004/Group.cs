@@ -35,6 +35,15 @@ namespace Wizard2004 {
 			Index = 0;
 		}
 
+        /// <summary>
+        /// A copy of the given group with a copy of its style.
+        /// </summary>
+        public Group(Group other) {
+			Name = other.Name;
+			Style = other.Style == null ? null : (AreaStyle)other.Style.Clone();
+			Index = other.Index;
+		}
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Group(string name, AreaStyle style) {
 			Name = name;

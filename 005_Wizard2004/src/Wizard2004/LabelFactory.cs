@@ -243,17 +243,15 @@ namespace Wizard2004
 					return TextAlignment.Right;
 
 				case LabelTypeEnum.Y_Axis_Title_Label:
-					// The as cast yields null for a non-AxisTitleSetting entry, and the property
-					// access then throws.
-					axisTitleSetting = (Settings.Current.AxisTitlePreferences[DimensionEnum.Y] as AxisTitleSetting);
+					axisTitleSetting = (Settings.Current.AxisTitlePreferences[DimensionEnum.Y]);
 					return axisTitleSetting.TextAlignment;
 				
 				case LabelTypeEnum.X_Axis_Title_Label:
-					axisTitleSetting = (Settings.Current.AxisTitlePreferences[DimensionEnum.X] as AxisTitleSetting);
+					axisTitleSetting = (Settings.Current.AxisTitlePreferences[DimensionEnum.X]);
 					return axisTitleSetting.TextAlignment;
 
 				case LabelTypeEnum.Y2_Axis_Title_Label:
-					axisTitleSetting = (Settings.Current.AxisTitlePreferences[DimensionEnum.Y2] as AxisTitleSetting);
+					axisTitleSetting = (Settings.Current.AxisTitlePreferences[DimensionEnum.Y2]);
 					return axisTitleSetting.TextAlignment;
 
 
@@ -286,14 +284,14 @@ namespace Wizard2004
 				    if (ChartPolicy != null && (ChartPolicy.ChartOrientation == ChartOrientation.Horizontal
                         || ChartPolicy.ChartOrientation == ChartOrientation.HorizontalFlipped))
                         return 0;
-					axisTitleSetting = (Settings.Current.AxisTitlePreferences[DimensionEnum.Y] as AxisTitleSetting);
+					axisTitleSetting = (Settings.Current.AxisTitlePreferences[DimensionEnum.Y]);
 					if (axisTitleSetting.Orientation == OrientationEnum.Vertical)
 						return -90;
 					else
 						return 0;
 				
 				case LabelTypeEnum.X_Axis_Title_Label:
-					axisTitleSetting = (Settings.Current.AxisTitlePreferences[DimensionEnum.X] as AxisTitleSetting);
+					axisTitleSetting = (Settings.Current.AxisTitlePreferences[DimensionEnum.X]);
 					if (axisTitleSetting.Orientation == OrientationEnum.Vertical)
 						return -90;
 					else
@@ -305,7 +303,7 @@ namespace Wizard2004
 				    if (ChartPolicy != null && (ChartPolicy.ChartOrientation == ChartOrientation.Horizontal
                         || ChartPolicy.ChartOrientation == ChartOrientation.HorizontalFlipped))
                         return 0;
-					axisTitleSetting = (Settings.Current.AxisTitlePreferences[DimensionEnum.Y2] as AxisTitleSetting);
+					axisTitleSetting = (Settings.Current.AxisTitlePreferences[DimensionEnum.Y2]);
 					if (axisTitleSetting.Orientation == OrientationEnum.Vertical)
 						return -90;
 					else

@@ -18,6 +18,14 @@ namespace Wizard2004
             this.showAsPercentage = showAsPercentage;
         }
 
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public NumberFormat(NumberFormat other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(NumberFormat));
+        }
+
         public partial class Unit
         {
             public Unit()

@@ -7,6 +7,11 @@ namespace Wizard2004
     /// </summary>
     public partial class NumberFormatChangedEventArgs : EventArgs
     {
+        public NumberFormatChangedEventArgs(NumberFormatUpdateOption option)
+        {
+            this.option = option;
+        }
+
         /// <summary>
         /// The update option selected for the number format change.
         /// </summary>

@@ -9,6 +9,12 @@ namespace Wizard2004
     /// </summary>
     public abstract class NumberFormatPresenterBase : PresenterBase<INumberFormatView>
     {
+        protected NumberFormatPresenterBase(INumberFormatView view)
+            : base(view)
+        {
+            View.NewNumberFormatAdded += View_AddCurrencyOrUnit;
+        }
+
         #region Fields
 
         private EventHandler<NumberFormatChangedEventArgs> _valueChanged;

@@ -89,6 +89,11 @@ namespace Wizard2004
 			DrawSelectionTrackers(g, rect);
 		}
 
+		public static void DrawSelectionGhostPoints(Graphics g, PointF point)
+		{
+			DrawSelectionGhostPoints(g, new PointF[] { point });
+		}
+
         /// <summary>
         /// Draws a filled circle for each point
         /// </summary>

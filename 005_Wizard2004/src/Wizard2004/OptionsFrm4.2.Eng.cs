@@ -62,6 +62,14 @@ namespace Wizard2004
 
     public partial class ThemesList
     {
+        /// <summary>
+        /// The internal name of a group of theme files.
+        /// </summary>
+        private static class Resource
+        {
+            public const string ShortName = "Themes";
+        }
+
         string sysFolder, customFolder, folderDefaultThemeConfigFile, folderUserDefaultThemeConfigFile, themePath;
         Dictionary<string, ThemesList.ThemeFile> allFilesList;
         Dictionary<string, string> errorFiles;
@@ -317,6 +325,16 @@ namespace Wizard2004
             public string Path { get; set; }
 
             public int DisplayOrder { get; set; }
+
+            public ThemeFile(int groupNo, string groupName, string name, bool visible, bool isDefault, string path)
+            {
+                GroupNo = groupNo;
+                GroupName = groupName;
+                Name = name;
+                Visible = visible;
+                Default = isDefault;
+                Path = path;
+            }
         }
     }
 }

@@ -17,5 +17,13 @@ namespace Wizard2004
             this.isInverse = isInverse;
             this.displayOrderUI = displayOrderUI;
         }
+
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public PatternStyle(PatternStyle other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(PatternStyle));
+        }
     }
 }

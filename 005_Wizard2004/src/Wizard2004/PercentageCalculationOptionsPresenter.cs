@@ -9,6 +9,15 @@ namespace Wizard2004
     /// </summary>
     public class PercentageCalculationOptionsPresenter : PresenterBase<IPercentageCalculationOptionsView>
     {
+        public PercentageCalculationOptionsPresenter(IPercentageCalculationOptionsView view)
+            : base(view)
+        {
+            View.OptionAutoIsSet += View_Auto_CheckedChanged;
+            View.OptionGrandTotalIsSet += View_GrandTotal_CheckedChanged;
+            View.OptionRowIsSet += View_Row_CheckedChanged;
+            View.SelectedIndexChanged += View_ItemRow_SelectedIndexChanged;
+        }
+
         // ModelUpdated
         public event EventHandler<EventArgs> ModelUpdated;
 

@@ -111,6 +111,20 @@ namespace Wizard2004
 
 		#endregion Data Members
 
+		/// <summary>
+		/// The presentation a chart is in: its office, type, paper size, background and the size
+		/// of the chart's frame.
+		/// </summary>
+		public Presentation(string office, string presentationType, string paperSize, int backgroundRGB, string backgroundIntensity, float width, float height)
+		{
+			this.office = "";
+			this.paperSize = "";
+			SetValidPresentationType(presentationType);
+			MergeOffice(office);
+			InitPresentation(paperSize, backgroundRGB, backgroundIntensity, width, height);
+			dateCreated = dateModified = DateTime.Now;
+		}
+
 		#region Serialization
 
 		/// <summary>

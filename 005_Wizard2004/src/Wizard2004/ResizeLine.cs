@@ -60,6 +60,15 @@ namespace Wizard2004
 
 		#endregion
 
+		/// <summary>
+		/// A copy of the given line, with an outline of its own.
+		/// </summary>
+		public ResizeLine(ResizeLine other)
+		{
+			FieldCopy.CopyAll(this, other, typeof(ResizeLine));
+			_Outline = new GraphicsPath();
+		}
+
 		
 		#region Properties
 		/// <summary> Sets order of resize line. 0 is top line </summary>

@@ -7,6 +7,14 @@ namespace Wizard2004
         /// <summary>
         /// A custom colour not yet set (transparent).
         /// </summary>
+        /// <summary>
+        /// A copy of the given colour.
+        /// </summary>
+        public WizColor(WizColor wc)
+        {
+            CopyFrom(wc);
+        }
+
         public WizColor()
             : this((Color?)null)
         {

@@ -12,6 +12,11 @@ namespace Wizard2004
         {
         }
 
+        public WizardColors(WizardColors other)
+            : base(other)
+        {
+        }
+
         public object Clone()
         {
             return new WizardColors(this);

@@ -27,6 +27,26 @@ namespace Wizard2004
         /// </summary>
         private IPaletteItem[] sortedArray;
 
+        protected WizardStylePalette()
+        {
+            list = new ArrayList();
+        }
+
+        protected WizardStylePalette(int capacity)
+        {
+            list = new ArrayList(capacity);
+        }
+
+        /// <summary>
+        /// A palette holding copies of the given palette's items.
+        /// </summary>
+        protected WizardStylePalette(WizardStylePalette other)
+        {
+            list = new ArrayList(other.list.Count);
+            foreach (IPaletteItem item in other.list)
+                list.Add(item.Clone());
+        }
+
         #region Public methods
         /// <summary>
         /// Берёт первое вхождение <paramref name="item"/> в весь внутренний массив палитры <see cref="list"/>.  
@@ -231,6 +251,12 @@ namespace Wizard2004
         {
             private WizardStylePalette palette;
             private Int32 index;
+
+            public WizardStylePaletteEnumerator(WizardStylePalette palette)
+            {
+                this.palette = palette;
+                index = -1;
+            }
 
             /// <summary>
             /// Gets the current element in the collection.

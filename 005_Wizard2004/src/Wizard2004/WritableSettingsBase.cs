@@ -14,7 +14,7 @@ public class WritableSettingsBase
 #region constructor
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public WritableSettingsBase()
-		{oMHqtZyfiT6hxwxUjV.gTbpMfuQ3bFFujeS2j.w6n4pQNz21hxS();
+		{Wizard2004.R7gtWuP3Rlx079rC5nt.flYGP8PZs9WGfn1WaP3.IxcvdBXzsxxru();
 		}
 #endregion
 

@@ -16,5 +16,10 @@ namespace Wizard2004
 		{
 			return XmlConvert.DecodeName(name);
 		}
+
+		public static string DecodeName(System.Xml.Linq.XName name)
+		{
+			return XmlConvert.DecodeName(name.LocalName);
+		}
 	}
 }
