@@ -11,5 +11,10 @@ namespace T1lOwXlHuRR11jTfyp
         {
             return id.ToString(CultureInfo.InvariantCulture);
         }
+
+        public static string aKSnnkD6RI(uint id)
+        {
+            return id.ToString(CultureInfo.InvariantCulture);
+        }
     }
 }

@@ -952,16 +952,16 @@ namespace Wizard2004 {
                     }
                     break;
                 case (DimensionEnum.Y):
-                    int charPlotStart = chartPolicy.LeftInnerMarginChartValue;
-                    int charPlotEnd = chartPolicy.LeftOuterMarginChartValue;
+                    int charPlotStart = (int)chartPolicy.LeftInnerMarginChartValue;
+                    int charPlotEnd = (int)chartPolicy.LeftOuterMarginChartValue;
                     // A Y label may use the space between the outer and inner left margins, less
                     // the tick gap. For example, 2000 - 500 - 150 gives 1350.
                     width = charPlotStart - charPlotEnd - TickMarkSpace;
                     height = GetTickMarkMinSpace();
                     break;
                 case (DimensionEnum.Y2):
-                    int rchartstart = chartPolicy.RightInnerMarginChartValue;
-                    int rchartpend = chartPolicy.RightOuterMarginChartValue;
+                    int rchartstart = (int)chartPolicy.RightInnerMarginChartValue;
+                    int rchartpend = (int)chartPolicy.RightOuterMarginChartValue;
                     // Y2 measures the same way on the right, from the inner right margin out to
                     // the outer one.
                     width = rchartpend - rchartstart - TickMarkSpace;

@@ -7,6 +7,12 @@ namespace Wizard2004
 		private bool inLinkSegmentMode;
 
 		/// <summary>
+		/// Names of the serialized version and bar sort order of the bar charts.
+		/// </summary>
+		protected const string VersionLBL = "Version";
+		protected const string BarSortOrderLBL = "BarSortOrder";
+
+		/// <summary>
 		/// Row of the cell of a chart object in the data sheet.
 		/// </summary>
 		protected int AdjustRowIndex(ICellData cell)

@@ -882,17 +882,17 @@ namespace Wizard2004
 
 					System.Drawing.RectangleF rect;
 					
-					rect = new System.Drawing.RectangleF(segment.Location, segment.Size);
+					rect = new System.Drawing.RectangleF(((IBarSegment)segment).Location, ((IBarSegment)segment).Size);
 					
 					// Unless the segment has its own border, the series border is used.
-					if(!segment.Style.Border.IsCustom && segment.Series is ICustomStyle)
+					if(!((IBarSegment)segment).Style.Border.IsCustom && segment.Series is ICustomStyle)
 					{
 						((AreaStyle)((ICustomStyle)segment.Series).Style).Border.GetBorderLines(ref barsDrawOrder, rect);
 
 					}
 					else
 					{
-						segment.Style.Border.GetBorderLines(ref barsDrawOrder, rect);
+						((IBarSegment)segment).Style.Border.GetBorderLines(ref barsDrawOrder, rect);
 					}
 				}
 			}

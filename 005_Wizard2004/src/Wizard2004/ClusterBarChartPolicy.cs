@@ -24,6 +24,18 @@ namespace Wizard2004
                                                   ICustomSeriesBorder, ICustomSegmentStyle, ISupportAutomaticAnnotation, IHideShowBars,
                                                   IBarChartPolicy
     {
+        protected ClusterBarChartPolicy()
+        {
+        }
+
+        /// <summary>
+        /// A copy of the given chart (its fields, sharing their values).
+        /// </summary>
+        protected ClusterBarChartPolicy(ClusterBarChartPolicy cp)
+        {
+            FieldCopy.CopyAll(this, cp, cp.GetType());
+        }
+
         // private members
         protected bool includeBarTotals = true;
         protected NumberFormat barTotalsNumberFormat;

@@ -1336,7 +1336,7 @@ namespace Wizard2004
       [ MethodImpl( MethodImplOptions.NoInlining ) ]
       public void SetContextMenu()
       {
-        Window.SetContextMenuFor( this, "DataSetMenu" );
+        Shell.Window.SetContextMenuFor( this, "DataSetMenu" );
       }
 
       [ MethodImpl( MethodImplOptions.NoInlining ) ]

@@ -9,5 +9,16 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(DataSets));
         }
+
+        public partial class DataSet
+        {
+            /// <summary>
+            /// A copy of the given one (its fields, sharing their values).
+            /// </summary>
+            public DataSet(DataSet other)
+            {
+                FieldCopy.CopyAll(this, other, typeof(DataSet));
+            }
+        }
     }
 }

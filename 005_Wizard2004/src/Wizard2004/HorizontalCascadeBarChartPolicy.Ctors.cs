@@ -9,5 +9,13 @@ namespace Wizard2004
         public HorizontalCascadeBarChartPolicy()
         {
         }
+
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public HorizontalCascadeBarChartPolicy(HorizontalCascadeBarChartPolicy other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(HorizontalCascadeBarChartPolicy));
+        }
     }
 }

@@ -9,5 +9,13 @@ namespace Wizard2004
         public HorizontalClusterBarChartPolicy()
         {
         }
+
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public HorizontalClusterBarChartPolicy(HorizontalClusterBarChartPolicy other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(HorizontalClusterBarChartPolicy));
+        }
     }
 }

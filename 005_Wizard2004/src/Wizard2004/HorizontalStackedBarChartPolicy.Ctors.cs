@@ -9,5 +9,13 @@ namespace Wizard2004
         public HorizontalStackedBarChartPolicy()
         {
         }
+
+        /// <summary>
+        /// A copy of the given one (its fields, sharing their values).
+        /// </summary>
+        public HorizontalStackedBarChartPolicy(HorizontalStackedBarChartPolicy other)
+        {
+            FieldCopy.CopyAll(this, other, typeof(HorizontalStackedBarChartPolicy));
+        }
     }
 }

@@ -29,5 +29,9 @@ namespace Wizard2004
         /// </summary>
         bool IncludeInFitTest();
         bool HasDrawableData { get; }
+        bool Selected { get; set; }
+        void Draw(Graphics g);
+        void DrawSelectionMarkers(Graphics g);
+        void SetLabelTextColor();
     }
 }

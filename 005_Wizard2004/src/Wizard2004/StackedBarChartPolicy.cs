@@ -16,6 +16,18 @@ namespace Wizard2004
     [Serializable()]
     public abstract class StackedBarChartPolicy : BarChartPolicy, IBarGaps, IBarTotals, IStackedBars, ICustomSeriesPattern, IPlaceHolderBars, IStackedClusterBarGaps, ILinearYAxis, ISegmentValues, ISeriesSorting, IFormatBars, ICategoricalXAxis, IFormatAxes, ICustomSeriesStyle, IAxisBreak, ISupportAutomaticAnnotation, ISegmentLinks, ISeriesComparisonLines, IVerticalLines, IAverageLines, ICustomSeriesBorder, ICustomSegmentStyle, ISeriesChart, IHideShowBars, IBarChartPolicy, IDataTable
     {
+        /// <summary>
+        /// A copy of the given chart (its fields, sharing their values).
+        /// </summary>
+        protected StackedBarChartPolicy()
+        {
+        }
+
+        protected StackedBarChartPolicy(StackedBarChartPolicy cp)
+        {
+            FieldCopy.CopyAll(this, cp, cp.GetType());
+        }
+
         #region fields
 
         #region false backing
