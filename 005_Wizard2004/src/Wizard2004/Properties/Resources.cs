@@ -27,6 +27,11 @@ namespace Wizard2004
             return ResourceManager.GetString(name, Culture);
         }
 
+        private static System.Drawing.Bitmap I(string name)
+        {
+            return (System.Drawing.Bitmap)ResourceManager.GetObject(name, Culture);
+        }
+
         public static string A_fatal_error_has_occured_The_ => S("A_fatal_error_has_occured_The_");
         public static string A_file_with_the_same_name_alre => S("A_file_with_the_same_name_alre");
         public static string A_problem_during_Font_Size_Fit => S("A_problem_during_Font_Size_Fit");
@@ -148,7 +153,7 @@ namespace Wizard2004
         public static string Chart_Data => S("Chart_Data");
         public static string Charts_on_the_following_slides => S("Charts_on_the_following_slides");
         public static string Charts_on_the_following_slides0 => S("Charts_on_the_following_slides0");
-        public static string Check0 => S("Check0");
+        public static System.Drawing.Bitmap Check0 => I("Check0");
         public static string Check2LightImg => S("Check2LightImg");
         public static string Check_Spelling => S("Check_Spelling");
         public static string China => S("China");
@@ -947,10 +952,10 @@ namespace Wizard2004
         public static string _or_time_etc => S("_or_time_etc");
         public static string _to => S("_to");
         public static string _was => S("_was");
-        public static string alignhorizontalbottom2_16x16 => S("alignhorizontalbottom2_16x16");
-        public static string alignhorizontaltop2_16x16 => S("alignhorizontaltop2_16x16");
-        public static string alignverticalleft2_16x16 => S("alignverticalleft2_16x16");
-        public static string alignverticalright2_16x16 => S("alignverticalright2_16x16");
+        public static System.Drawing.Bitmap alignhorizontalbottom2_16x16 => I("alignhorizontalbottom2_16x16");
+        public static System.Drawing.Bitmap alignhorizontaltop2_16x16 => I("alignhorizontaltop2_16x16");
+        public static System.Drawing.Bitmap alignverticalleft2_16x16 => I("alignverticalleft2_16x16");
+        public static System.Drawing.Bitmap alignverticalright2_16x16 => I("alignverticalright2_16x16");
         public static string auto => S("auto");
         public static string b_1_An_Excel_process_is_runnin => S("b_1_An_Excel_process_is_runnin");
         public static string b_2_The_Excel_server_might_be_ => S("b_2_The_Excel_server_might_be_");
