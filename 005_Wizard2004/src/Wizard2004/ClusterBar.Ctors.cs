@@ -7,6 +7,20 @@ namespace Wizard2004
     public partial class ClusterBar
     {
         /// <summary>
+        /// Where the given series' segment starts in this bar's stack: its stacked value less its
+        /// own value (0 when the bar shows no segment of the series).
+        /// </summary>
+        public double GetStackedValueMaxMin(ISeries series)
+        {
+            foreach (IBarSegment segment in VisibleSegments)
+            {
+                if (segment.Series == series)
+                    return segment.StackedValue - segment.Value;
+            }
+            return 0;
+        }
+
+        /// <summary>
         /// A copy of the given one (its fields, sharing their values).
         /// </summary>
         public ClusterBar(ClusterBar other)

@@ -165,12 +165,20 @@ namespace Wizard2004 {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetLine(LineStyleMultiselect style, ApplyStyleOptions opt) {
-			seriesStyle.SetLine(style, opt);
+			if ((opt & ApplyStyleOptions.UseLineStyle) == ApplyStyleOptions.UseLineStyle)
+				seriesStyle.LineDashStyle = style.Style.Value;
+			if ((opt & ApplyStyleOptions.UseLineWidth) == ApplyStyleOptions.UseLineWidth)
+				seriesStyle.LineWidth = style.Width.Value;
+			seriesStyle.IsLineStyleCustom = true;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetMarker(MarkerStyleMultiselect style, ApplyStyleOptions opt) {
-			seriesStyle.SetMarker(style, opt);
+			if ((opt & ApplyStyleOptions.UseMarkerStyle) == ApplyStyleOptions.UseMarkerStyle)
+				seriesStyle.MarkerType = style.Style.Value;
+			if ((opt & ApplyStyleOptions.UseMarkerSize) == ApplyStyleOptions.UseMarkerSize)
+				seriesStyle.MarkerSize = style.Size.Value;
+			seriesStyle.IsMarkerStyleCustom = true;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

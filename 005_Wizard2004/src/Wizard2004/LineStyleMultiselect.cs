@@ -94,6 +94,14 @@ namespace Wizard2004
         }
 
         /// <summary>
+        /// The combined style of a selection of lines, started from the first line's style.
+        /// </summary>
+        public LineStyleMultiselect(DataLineStyle style)
+            : this(style.DashStyle, style.Width, style.Color, style.IsColorCustom, style.IsCustom)
+        {
+        }
+
+        /// <summary>
         /// A null field means the selected styles disagree on that attribute. Once a field is null,
         /// no later merge sets it again.
         /// </summary>

@@ -361,7 +361,7 @@ namespace Wizard2004
                     if (val > item.Min && val < item.Max)
                     {
                         if (alignToCenterOfBreak)
-                            pos = GetRelativePositionOfValue(item.MaxValue) + item.Height / 2;
+                            pos = GetRelativePositionOfValue(item.Max) + item.Height / 2;
                         else if (Math.Abs(val - item.Min) < Math.Abs(item.Max - val))
                             pos = GetRelativePositionOfValue(item.Min);
                         else
@@ -507,7 +507,7 @@ namespace Wizard2004
 
             // If the value is out of range, use the adjusted value instead
             if (!this.AdjustValue(val, out adjusted))
-                factor = this.GetValueForPosition(val) / (scaleMaxValue - scaleMinValue);
+                factor = Math.Abs(val) / (scaleMaxValue - scaleMinValue);
             else
                 factor = Math.Abs(val - adjusted) / (scaleMaxValue - scaleMinValue);
 

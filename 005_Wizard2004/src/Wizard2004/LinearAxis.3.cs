@@ -421,7 +421,7 @@ namespace Wizard2004
 		protected void RecalculateAxisBreaks(IBarPlotData[] bars)
 		{
 			//ultrahigh KIS breaks
-			AxisBreaks.RefreshAxis(this);
+			AxisBreaks.Axis = this;
 
 			List<AxisBreak> tempBreaks = new List<AxisBreak>();
 			foreach (AxisBreak brk in AxisBreaks)

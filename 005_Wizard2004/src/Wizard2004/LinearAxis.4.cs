@@ -252,7 +252,7 @@ namespace Wizard2004
 							StackedBar stackedBar = segment.Bar as StackedBar;
 
 							if (stackedBar != null)
-								stackedFrom = stackedBar.GetStackedSeriesValuesSum(segment.Value);
+								stackedFrom = stackedBar.PercentOfNetTotal(segment.Value);
 						}
 
 						double segmentStart = (segment.StackedValue - stackedFrom);
@@ -379,7 +379,7 @@ namespace Wizard2004
 			{
 				if (!bar.IsPlaceholderBar && bar.Visible)
 				{
-					scaleMax += bar.BarValue;
+					scaleMax += bar.Total;
 
 					if (bar.ColumnIndex == brk.BarColumnIndex) break;
 

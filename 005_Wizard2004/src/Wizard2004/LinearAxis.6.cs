@@ -84,7 +84,7 @@ namespace Wizard2004
 			if (selectable != null)
 			{
 				selectable.Selected = true;
-				SelectableSelectedCallback(selectable);
+				Session.SelectedObjectChanged(selectable);
 				return true;
 			}
 			return false;
@@ -252,14 +252,14 @@ namespace Wizard2004
 				{
 					PointF pt = new PointF(chartRect.Left, zeroZeroPoint.Y);
 					PointF pt2 = new PointF(chartRect.Right, zeroZeroPoint.Y);
-					zeroLine.SetEndPoints(pt, pt2);
+					zeroLine.SetPoints(pt, pt2);
 					break;
 				}
 				case DimensionEnum.Y2:
 				{
 					PointF pt = new PointF(chartRect.Left, zeroZeroPoint.Y);
 					PointF pt2 = new PointF(chartRect.Right, zeroZeroPoint.Y);
-					zeroLine.SetEndPoints(pt, pt2);
+					zeroLine.SetPoints(pt, pt2);
 					break;
 				}
 				case DimensionEnum.X:
@@ -267,7 +267,7 @@ namespace Wizard2004
 				{
 					PointF pt = new PointF(zeroZeroPoint.X, chartRect.Top);
 					PointF pt2 = new PointF(zeroZeroPoint.X, chartRect.Bottom);
-					zeroLine.SetEndPoints(pt, pt2);
+					zeroLine.SetPoints(pt, pt2);
 					break;
 				}
 				}
@@ -412,7 +412,7 @@ namespace Wizard2004
 					{
 						new PointF(tickMarkResizePoint.Location.X + num9, tickMarkResizePoint.Location.Y)
 					});
-					WizDrawingUtilities.DrawLine(g, pen, positionOfValue, num10, tickMarkResizePoint.End.X - num2 + num9, num10, false);
+					WizDrawingUtilities.DrawLine(g, pen, positionOfValue, num10, tickMarkResizePoint.Location.X - num2 + num9, num10, false);
 				}
 				else
 				{

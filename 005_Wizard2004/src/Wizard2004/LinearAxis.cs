@@ -229,7 +229,7 @@ namespace Wizard2004
 					if (Selected)
 					{
 						if (Visible && !IsLineHidden)
-							AxisBreaks.Draw(g, AxisBreakLinesStyle);
+							AxisBreaks.DrawBreaksOnAxes(g, AxisBreakLinesStyle);
 
 						AxisBreaks.DrawBreaksOnSegments(g, AxisBreakLinesStyle);
 					}
@@ -239,7 +239,7 @@ namespace Wizard2004
 					DrawAverageLines(g);
 
 					if (Visible && !IsLineHidden && !Selected)
-						AxisBreaks.Draw(g, AxisBreakLinesStyle);
+						AxisBreaks.DrawBreaksOnAxes(g, AxisBreakLinesStyle);
 
 					if (!Selected)
 						AxisBreaks.DrawBreaksOnSegments(g, AxisBreakLinesStyle);

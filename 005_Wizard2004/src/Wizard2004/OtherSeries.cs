@@ -240,12 +240,12 @@ namespace Wizard2004
 				// other bar gets a plain BarSegment. The value starts as NaN until the bar total
 				// is assigned.
 				newSegment =
-						new ClusterBarSegment(RowIndex, bar.ColumnIndex, WizardStrings_en.Other, double.NaN,
+						new ClusterBarSegment(RowIndex, bar.ColumnIndex, Name, double.NaN,
 						                      bar.Horizontal);
 			}
 			else
 			{
-				newSegment = new BarSegment(RowIndex, bar.ColumnIndex, WizardStrings_en.Other, double.NaN);
+				newSegment = new BarSegment(RowIndex, bar.ColumnIndex, Name, double.NaN);
 			}
 			newSegment.SetSeries(this);
 			newSegment.SetBar(bar);

@@ -409,7 +409,7 @@ namespace Wizard2004
             {
                 ISeriesPlotData s = (ISeriesPlotData)this.seriesDisplayOrder[i];
                 s.Label.BeginUpdate();
-                s.Label.SetLabelText();
+                s.SetLabelText();
                 s.SetLabelTextColor();
 
                 s.ResetLabelHomeRect();

@@ -50,7 +50,7 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static BorderLine GetDefaultBorderLine(float borderWidth = 1.0f)
         {
-            bool isBlackField = WizColor.FieldColor.CompareToSystemColor(Color.Black);
+            bool isBlackField = WizColor.FieldColor.CompareToSystemColor(System.Drawing.Color.Black);
 
             BorderLine borderLine = new BorderLine
             {
@@ -84,7 +84,7 @@ namespace Wizard2004
             {
                 case WizBorderType.MariPriravioChartBorder:
                 case WizBorderType.BarPriravioChartBorder:
-                    borderLine.Color = (WizColor.FieldColor.CompareToSystemColor(Color.Black)) ? WizColor.ChartBorderColor : WizColor.WizLightColor;
+                    borderLine.Color = (WizColor.FieldColor.CompareToSystemColor(System.Drawing.Color.Black)) ? WizColor.ChartBorderColor : WizColor.WizLightColor;
                     borderLine.Style = LineStyle.ChartBorderLineStyle;
                     // A width of exactly 1.0 is taken to mean no width was given, so a caller can
                     // never ask for a 1.0 line and get it. The chart default width is used
@@ -99,7 +99,7 @@ namespace Wizard2004
                     return borderLine;
 
                 case WizBorderType.BubbleScatterChartBorder:
-                    borderLine.Color = (WizColor.FieldColor.CompareToSystemColor(Color.Black)) ? WizColor.ChartBorderColor : WizColor.WizLightColor;
+                    borderLine.Color = (WizColor.FieldColor.CompareToSystemColor(System.Drawing.Color.Black)) ? WizColor.ChartBorderColor : WizColor.WizLightColor;
                     borderLine.Style = LineStyle.ChartBorderLineStyle;
                     borderLine.Width = (borderWidth != 1.0f) ? borderWidth : LineStyle.ChartBorderLineWidth;
 
@@ -111,7 +111,7 @@ namespace Wizard2004
 
                 case WizBorderType.StackedBarChartBorder:
                     borderLine.Width = (borderWidth != 1.0f) ? borderWidth : LineStyle.ChartBorderLineWidth;
-                    borderLine.Color = (WizColor.FieldColor.CompareToSystemColor(Color.Black)) ? WizColor.ChartBorderColor : WizColor.WizLightColor;
+                    borderLine.Color = (WizColor.FieldColor.CompareToSystemColor(System.Drawing.Color.Black)) ? WizColor.ChartBorderColor : WizColor.WizLightColor;
                     borderLine.Style = LineStyle.ChartBorderLineStyle;
                     // Stacked bar charts get every side hidden by default, whichever side is asked
                     // for.

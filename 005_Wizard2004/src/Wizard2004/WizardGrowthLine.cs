@@ -193,7 +193,7 @@ namespace Wizard2004
 		/// </summary>
 		public override void SetContextMenu()
 		{
-			PriravioWin.Shell.Window.SetContextMenuFor(this, Resources.GrowthLineMenu);
+			Shell.Window.SetContextMenuFor(this, Resources.GrowthLineMenu);
 		}
 
 		/// <summary>
@@ -1388,8 +1388,8 @@ namespace Wizard2004
 			}
 			else //Barchart or Line Chart
 			{
-				BarSegment seg1 = this.startSegment;
-				BarSegment seg2 = this.endSegment;
+				DataPointSegment seg1 = this.startSegment;
+				DataPointSegment seg2 = this.endSegment;
 
 				// The ghost target may be a cluster segment or a data point segment; either one
 				// replaces the dragged end.

@@ -565,7 +565,7 @@ namespace Wizard2004
 
       public object Clone()
       {
-        return new LabelPlacementStatus(this);
+        return MemberwiseClone();
       }
 
       public bool LabelInside
