@@ -17,6 +17,14 @@ namespace Wizard2004
 		public static string B2S(bool value) { return value ? "true" : "false"; }
 
 		/// <summary>
+		/// The family name GDI+ knows: without the '@' that marks a vertical family, unless asked to keep it.
+		/// </summary>
+		public static string GDIplusClean(string fontFamily, bool keepVerticalMark)
+		{
+			return keepVerticalMark || string.IsNullOrEmpty(fontFamily) || fontFamily[0] != '@' ? fontFamily : fontFamily.Substring(1);
+		}
+
+		/// <summary>
 		/// A boolean read from the chart XML: "true", "1" or "yes" (any case) mean true.
 		/// </summary>
 		public static bool GetBoolean(string value)

@@ -8,7 +8,7 @@ namespace Wizard2004
     /// Contract for every chart label: text, font, color, status flags, placement, annotation and
     /// in-place editing.
     /// </summary>
-    public interface IWizLabel : IHSelectable
+    public partial interface IWizLabel : IHSelectable
     {
         /// <summary>
         /// Tell whether this object has changed since the its creation and should be serialized

@@ -13,7 +13,7 @@ namespace Wizard2004
 
         public void DragRectSelectLabels(RectangleF rect)
         {
-            ClearSelectedLabels();
+            ClearAllSelectedLabels();
 
             // Labels outside the rectangle get Selected = false too, so every label's flag agrees
             // with selectedLabels once the loop ends.
@@ -168,7 +168,7 @@ namespace Wizard2004
             selectedLabelsColor = null;
             allLabels = new ArrayList();
             selectedLabels = new ArrayList();
-            f0MBqJEZi0 = 0;
+            selectedLabelsCount = 0;
         }
     }
 }

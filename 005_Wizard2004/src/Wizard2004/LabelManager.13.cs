@@ -336,7 +336,7 @@ namespace Wizard2004
             // The cast to WizardGrowthLine decides at compile time which UpdateLabelList overload
             // runs. A different label owner type throws here rather than reaching another
             // overload.
-            UpdateLabelList(a, (WizardGrowthLine)b);
+            AddGrowthLineLVItem(a, (WizardGrowthLine)b);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetSegmentComparisonLines(object a)

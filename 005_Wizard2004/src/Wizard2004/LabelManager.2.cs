@@ -151,7 +151,7 @@ namespace Wizard2004
 			Shell.Window.SetToolVisibleEnable(
 				"SetAnnotationPropertiesExternal", movetoog, movetoother);
 
-			UpdateSelectionTools(unplacedLabels);
+			UpdateToolsForSelection(unplacedLabels);
 		}
 
 		/// <summary>
@@ -224,7 +224,7 @@ namespace Wizard2004
         {
             // Works on a copy, so changes to the selection collection later on do not alter the
             // returned array.
-            return (IWizLabel[])labelManagerCtrl.SelectionCollection.Copy().ToArray(typeof(IWizLabel));
+            return (IWizLabel[])labelManagerCtrl.GetSelectedLabels();
         }
 
 		/// <summary>
@@ -356,7 +356,7 @@ namespace Wizard2004
                 if (ffstr != (string)label.CJKVFontFamily || label.CurrentDisplayString.IsAllSameAsianFontFamily == null)
 				{
 					if (label.Status != LabelStatusEnum.Unplaced && label.Status != LabelStatusEnum.Hidden &&
-						(string)(label.ff) != string.Empty)
+						(string)(label.FontFamily) != string.Empty)
 					{
 						ffstr = "";
 					}   

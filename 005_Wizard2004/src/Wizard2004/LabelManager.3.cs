@@ -326,7 +326,7 @@ namespace Wizard2004
             LabelManager.selectedLabels = arrayList;
             // Tools are refreshed after the list is replaced so their state matches the restored
             // selection.
-            LabelManager.UpdateSelectionTools();
+            LabelManager.UpdateToolBars();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

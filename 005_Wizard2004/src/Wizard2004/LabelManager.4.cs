@@ -14,7 +14,7 @@ namespace Wizard2004
 		/// recalculates and notifies. Chart-policy changes also push the selection back to the
 		/// chart and repaint it.
 		/// </summary>
-		private void chart_SelectedItemsChanged(object sender, EventArgs e)
+		private void OnLabelSelectionChanged(object sender, EventArgs e)
 		{
 			if (sender is ILabelManagerCtrl)
 				RefreshSelectedLabelsCollection();
@@ -40,8 +40,8 @@ namespace Wizard2004
 		#region Events
 		protected void OnLabelSelectionInvalidate()
 		{
-			if (VhRBVmf5be != null)
-				VhRBVmf5be(this, new EventArgs());
+			if (SelectedLabelsCollectionChanged != null)
+				SelectedLabelsCollectionChanged(this, new EventArgs());
 		}
 
 		#endregion
@@ -130,7 +130,7 @@ namespace Wizard2004
 		{
 			if (!(chart is IOtherSeries))
 			{
-				Shell.SysMessage.DisplayErrorMessage(Resources.This_chart_type_does_not_suppo, null);
+				Shell.SysMessage.DisplayErrorMessage(Resources.This_chart_type_does_not_suppo, (string)null);
 				return;
 			}
 
@@ -282,7 +282,7 @@ namespace Wizard2004
 			if (legendChart != null)
 			{
 				UpdateLegend();
-				chart.Legend.SetToBeRefreshed(true);
+				legendChart.Legend.SetToBeRefreshed(true);
 				RefreshRadioForeColor();
 
 				legendChart.Legend.CalculateLegend(legendChart.GetLegendRegion(legendChart.Legend.DefaultPosition), legendChart.GetLegendMaxSize());
@@ -411,14 +411,14 @@ namespace Wizard2004
 
 						ILineChart ilc = fitTestParams as ILineChart;
 
-						ComputePointDataLabelTextAnchorAndLineAlignment(ilc, out c, out a);
+						GetLineLabelItemsAlignment(ilc, out c, out a);
 
 						lb.ContentAlignment = c;
 
 						lb.LineAlignment = a;
 
 						lb.FitOrSmartPlace(
-							fitTestParams.FitTestFontSizes,
+							fitTestParams.MaximumFontPoint,
 							fitTestParams.FitTestMinimumFontSize,
 							fitTestParams.FitTestFontSizeDecrement,
 							fitTestParams.FitTestFontSizeSpread,

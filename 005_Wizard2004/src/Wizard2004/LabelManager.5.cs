@@ -22,7 +22,7 @@ namespace Wizard2004
 				{
 					continue;
 				}
-				if (wizLabel.GetStatus() == LabelStatusEnum.Unplaced)
+				if (wizLabel.Status == LabelStatusEnum.Unplaced)
 				{
 					arrayList.Add(wizLabel);
 					continue;
@@ -309,7 +309,7 @@ namespace Wizard2004
 			IFitTestParameters obstacle = chart;
 			foreach (IWizLabel wizLabel in selectedLabels)
 			{
-				if (wizLabel.IsAsian())
+				if (wizLabel.IsAsianVerticalLabel)
 				{
 					wizLabel.SetAsianVertical(obstacle);
 					vertical = true;

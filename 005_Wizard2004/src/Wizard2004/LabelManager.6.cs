@@ -44,7 +44,7 @@ namespace Wizard2004
                 // The label is rotated first and its text refitted afterwards, so the fit test
                 // uses the rotated bounds and the chart's font limits.
                 current.Rotate(angle, parameters, true);
-                current.FitText(parameters.MaximumFontPoint, parameters.FitTestMinimumFontSize, parameters.FitTestFontSizeDecrement, parameters.FitTestFontSizeSpread, parameters.FitTestSmartPlaceMinimumFontSize);
+                current.FitOrSmartPlace(parameters.MaximumFontPoint, parameters.FitTestMinimumFontSize, parameters.FitTestFontSizeDecrement, parameters.FitTestFontSizeSpread, parameters.FitTestSmartPlaceMinimumFontSize);
                 rotated = true;
                 // Y and Y2 axis titles also store the angle on their parent axis.
                 if ((current.LabelType == LabelTypeEnum.Y_Axis_Title_Label) || (current.LabelType == LabelTypeEnum.Y2_Axis_Title_Label))
@@ -83,7 +83,7 @@ namespace Wizard2004
         {
             // Unlike the other restore paths, this one checks that the undo stack exists before
             // adding to it. Every label taken from the list view is deselected.
-            if (this.RestoreLabels(this.GetAllLabelsFromListView(), true) && (Session.UndoStack != null))
+            if (this.RestoreLabels(GetAllLabelsFromListView(), true) && (Session.UndoStack != null))
             {
                 Wizard2004.Session.UndoStack.Add(this.chart, UndoOperationEnum.Restore_All, null);
             }
@@ -242,7 +242,7 @@ namespace Wizard2004
         {
             // Existing selections are cleared first, so that after the restore only the
             // user-modified labels are left selected.
-            this.DeselectAllLabelsInCollection(false);
+            DeselectAllLabelsInCollection(false);
             if (this.RestoreLabels(this.GetUserModifiedLabels(true), false))
             {
                 Wizard2004.Session.UndoStack.Add(this.chart, UndoOperationEnum.Restore_All_User_Modified_Labels, null);

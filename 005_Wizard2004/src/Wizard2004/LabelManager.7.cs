@@ -85,7 +85,7 @@ namespace Wizard2004
                 label = (IWizLabel)selecteds.Current;
                 if (label.IsSelectable && !label.Color.Equals(color))
                 {
-                    label.SetFontColor(color);
+                    label.SetColor(color);
                     labelChanged = true;
                 }
             }

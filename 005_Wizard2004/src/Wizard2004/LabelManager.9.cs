@@ -228,7 +228,7 @@ namespace Wizard2004
 
 				if (chart is IGrandTotal)
 				{
-					labels.AddRange(((IGrandTotal)chart).LabelGrandTotal.GetAllLabels(false));
+					labels.Add(((IGrandTotal)chart).LabelGrandTotal);
 				}
 			}
 
@@ -415,7 +415,7 @@ namespace Wizard2004
 						// at 200 and a segment label 12 high, the top becomes 194.
 						homeRect.Location = new PointF(boundBox.X,
 						                               labelItem.Label.GetUnplacedLabelAlignmentRect().Y -
-						                               ((IWizLabel) labelItem.GetSegmentLabels()[0]).LabelRect.Height/2f);
+						                               ((IWizLabel) ((LineSeries)labelItem).GetSegmentLabels()[0]).LabelRect.Height/2f);
 					    RectangleF availableBound;
 						if (lineLabelAlzr.canPlaceLineLabel(homeRect, out availableBound))
 						{

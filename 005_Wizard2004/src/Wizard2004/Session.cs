@@ -341,6 +341,14 @@ namespace Wizard2004
       }
 
       /// <summary>
+      /// Deselects every label of the chart.
+      /// </summary>
+      public static void ClearLabelSelection( IChartPolicy chart )
+      {
+         LabelManager.ClearAllSelectedLabels( );
+      }
+
+      /// <summary>
       /// Raise the labels changed event.
       /// </summary>
       /// <param name="sender">The sender.</param>

@@ -14,5 +14,18 @@ namespace Wizard2004
 		{
 			return WizardResourceManager.String(key);
 		}
+
+		public static string GetString(StringIndex index)
+		{
+			return WizardResourceManager.String(index.ToString());
+		}
+	}
+
+	/// <summary>
+	/// Names of texts read through Strings.GetString.
+	/// </summary>
+	public enum StringIndex
+	{
+		PrintPreview_MinimumFontSize_Warning_Text
 	}
 }

@@ -477,6 +477,20 @@ using System.Runtime.CompilerServices;
 			}
 		}
 
+		/// <summary>
+		/// The colour as the user interface shows it.
+		/// </summary>
+		public Color UIColor {
+			get { return color; }
+		}
+
+		/// <summary>
+		/// The colour's full name as stored.
+		/// </summary>
+		public string NameWithExtension {
+			get { return name; }
+		}
+
 		///<summary>
 		///Get's the Systems color of this color.
 		///</summary>

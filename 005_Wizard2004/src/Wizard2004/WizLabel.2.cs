@@ -208,7 +208,7 @@ namespace Wizard2004
 
 			portion.RemoveCarriageReturn();
 
-			label.UpdateDisplayString(portion);
+			label.SetDisplayString(portion);
 		}
 
 		public void RemoveFontStyle(FontStyle style, bool updateLabel)
@@ -387,7 +387,7 @@ namespace Wizard2004
 
 		public void SetText(string labelText, bool changeStatus = true)
 		{
-			FontStyle fs = Label.GetFontStyle(Bold, Italic, Underline, Strikeout);
+			FontStyle fs = GetFontStyle(Bold, Italic, Underline, Strikeout);
 			// With a NaN font size the text is assigned straight to Text and the current font
 			// settings are not reapplied.
 			if (float.IsNaN(FontSize) == false)

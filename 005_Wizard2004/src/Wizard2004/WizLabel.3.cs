@@ -82,7 +82,7 @@ namespace Wizard2004
       public void Reposition(PointF newLocation) {
          if (IsManualLabel)
          {
-            ManualLabel.SetPosition(GetGraphics(), newLocation, this.Rotation);
+            ManualLabel.RepositionLabel(GetGraphics(), newLocation, this.Rotation);
          }
          else if (IsAutomaticLabel) {
             RefreshAutoLabel();

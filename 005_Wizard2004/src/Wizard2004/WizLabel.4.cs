@@ -40,7 +40,7 @@ namespace Wizard2004 {
 			// A label the user moved keeps its position when text-changed marks are suppressed;
 			// the flags below are still set.
 			if (!DoNotDrawTextChangedMarks || status != LabelStatusEnum.Moved) {
-				SetLabelRect();
+				RefreshAutoLabel();
 				AutomaticLabel.SmartPlace(Graphics, fontSizes, wordWrap && !WordWrapManual);
 			}
 			placed = true;
@@ -163,7 +163,7 @@ namespace Wizard2004 {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected virtual void RefreshManualLabel() {
 			if (IsManualLabel) {
-				ManualLabel.SetLabelRect(rect, labelAlignment);
+				ManualLabel.UpdateFromParent(rect, labelAlignment);
 			}
 		}
 
@@ -171,7 +171,7 @@ namespace Wizard2004 {
 		protected virtual void RefreshAutoLabel() {
 			Graphics Graphics = GetGraphics();
 			if (IsCenteredAutomaticLabel) {
-				CenteredAutomaticLabel.SetLabelRect(Graphics, rect, labelAlignment);
+				CenteredAutomaticLabel.ResetAlignment(Graphics, rect, labelAlignment);
 			} else if (IsPlacedAutomaticLabel) {
 				CenteredAnchoredWizLabel anchoredLabel = this as CenteredAnchoredWizLabel;
 				PlacedAutomaticLabel.ResetAlignment(Graphics, rect, anchoredLabel.RotationAlignment, anchoredLabel.RotationPoint);
@@ -373,7 +373,7 @@ namespace Wizard2004 {
 				RectangleF parentRect;
 
 				if (annotationAnchorType == AnnotationAnchorTypeEnum.ParentEdge && Parent is IAnnotationLine) {
-					parentRect = new RectangleF(((IAnnotationLine)Parent).HomePoint, ((IAnnotationLine)Parent).Size);
+					parentRect = new RectangleF(((IAnnotationLine)Parent).Location, ((IAnnotationLine)Parent).Size);
 				} else {
 					parentRect = this.HomeRect;
 				}

@@ -73,7 +73,7 @@ namespace Wizard2004
 					if (inGhostMoveMode || IsManualLabel)
 					{
 						IPieAnnotationLine pieAnnotationLine = (IPieAnnotationLine)Parent;
-						WizDrawingUtilities.DrawAnnotationLines(g, pen, pieAnnotationLine.Shape, GetWedgeCenter(pieAnnotationLine), rectangle, AnnotationAnchorTypeEnum.anchorRight);
+						WizDrawingUtilities.DrawAnnotationLines(g, pen, pieAnnotationLine.Shape, pieAnnotationLine.AnnotationAnchor, rectangle, AnnotationAnchorTypeEnum.anchorRight);
 					}
 					return;
 				}
@@ -314,7 +314,7 @@ namespace Wizard2004
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
-				return label as WizardResourceManager.AutomaticLabel;
+				return label as AutomaticLabel;
 			}
 		}
 
@@ -482,7 +482,7 @@ namespace Wizard2004
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetDefaultFontFamily(string fontFamily)
 		{
-			label.SetFontFamily(GetGraphics(), fontFamily);
+			label.SetNonCJKVFontFamily(GetGraphics(), fontFamily);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -196,7 +196,7 @@ namespace Wizard2004
 
             // The bound rectangle is grown by 2 points on every side, converted to HIMETRIC. 2 pt
             // is about 70.6 HIMETRIC units, so a 1000 x 500 box becomes about 1141 x 641.
-            RectangleF rect = label.CurrentMeasurements.Measures.BoundRect;
+            RectangleF rect = label.GetPathRect();
             float inflateVal = Conv.PointToHimetrics(2.0f);
             rect.Inflate(inflateVal, inflateVal);
             path.AddRectangle(rect);
@@ -579,7 +579,7 @@ namespace Wizard2004
             {
                 if (IsAsianVerticalLabel)
                 {
-                    ds = (DisplayString)DisplayStringFactory.CreateVerticalDisplayString();
+                    ds = (DisplayString)DisplayStringFactory.CreateAsianVerticalDisplayString();
                 }
                 else
                 {

@@ -272,7 +272,7 @@ namespace Wizard2004
                 }
                 else
                 {
-                    this.label.AddFontAttributes(this.GetGraphics(), FontStyle.Italic);
+                    this.label.AddFontAttributes(GetGraphics(), FontStyle.Italic);
                 }
             }
         }
@@ -515,7 +515,7 @@ namespace Wizard2004
                 this.labelAlignment = value;
                 if (this.IsCenteredAutomaticLabel)
                 {
-                    this.CenteredAutomaticLabel.ResetAlignment(this.GetGraphics(), this.rect, value);
+                    this.CenteredAutomaticLabel.ResetAlignment(GetGraphics(), this.rect, value);
                 }
             }
         }
@@ -726,7 +726,7 @@ namespace Wizard2004
                     FontStyle style = (this.Bold ? FontStyle.Bold : FontStyle.Regular) | (this.Italic ? FontStyle.Italic : FontStyle.Regular) | (this.Underline ? FontStyle.Underline : FontStyle.Regular) | (this.Strikeout ? FontStyle.Strikeout : FontStyle.Regular);
                     this.initialized = true;
 
-                    this.label.SetText(this.GetGraphics(), value, this.label.NonCJKVFamily, this.label.CJKVFamily, this.FontSize, style, this.color);
+                    this.label.SetText(GetGraphics(), value, this.label.NonCJKVFamily, this.label.CJKVFamily, this.FontSize, style, this.color);
                 }
 
                 // Set on both paths, so the label counts as initialized after the first assignment
