@@ -29,7 +29,7 @@ namespace Wizard2004
 				if(chartPolicy.ShowLabelsInside) 
                     area.Label.Recalculate(area.InnerLabelRect, ContentAlignment.MiddleCenter);
 				else
-				    area.Label.Recalculate(area.LeftLabelRect, ContentAlignment.MiddleLeft);
+				    area.Label.Recalculate(area.OuterLabelRect, ContentAlignment.MiddleLeft);
 			}
 		}
 

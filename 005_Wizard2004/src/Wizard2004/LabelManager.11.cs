@@ -109,7 +109,7 @@ namespace Wizard2004
                             CheckFitResult = currLegendItem.Label.FitInRange(currentPoint, true);
                         }
                         if (CheckFitResult)
-                            currLegendItem.AdjustSizeToLabel();
+                            AdjustLegendItemSize(currLegendItem, false, true);
                         continue;
                     }
                     count++;

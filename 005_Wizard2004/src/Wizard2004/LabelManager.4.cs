@@ -80,7 +80,7 @@ namespace Wizard2004
 
 			try
 			{
-				if (labelManagerCtrl != null && labelManagerCtrl.IsNotCulled)
+				if (labelManagerCtrl is Control && ((Control)labelManagerCtrl).Visible)
 				{
 					t = labelManagerCtrl.GetAllLabels(LabelManagerListViewsEnum.CurrentView);
 				}
@@ -396,7 +396,7 @@ namespace Wizard2004
 					BubbleSeries bs = lb.Parent as BubbleSeries;
 					if (bs != null)
 					{
-						bs.UpdateLabel();
+						bs.ResetLabelHomeRect();
 						bs.Label.SmartPlace(fitTestParams.MaximumFontPoint, fitTestParams.FitTestSmartPlaceMinimumFontSize);
 					}
 					else if (lb.Parent is DataTableEntry.DataTableValueEntry)

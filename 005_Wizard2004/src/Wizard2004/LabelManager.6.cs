@@ -29,7 +29,7 @@ namespace Wizard2004
                         BubbleSeries bubbleSeries = current.Parent as BubbleSeries;
                         if (bubbleSeries != null)
                         {
-                            bubbleSeries.ResetLabelPlacement();
+                            bubbleSeries.ResetLabelHomeRect();
                         }
                     }
                     else if (this.chart is ScatterChartPolicy)
@@ -37,7 +37,7 @@ namespace Wizard2004
                         ScatterSeries scatterSeries = current.Parent as ScatterSeries;
                         if (scatterSeries != null)
                         {
-                            scatterSeries.ResetLabelPlacement();
+                            scatterSeries.ResetLabelHomeRect();
                         }
                     }
                 }
@@ -52,7 +52,7 @@ namespace Wizard2004
                     Axis axis = current.Parent as Axis;
                     if (axis != null)
                     {
-                        axis.SetTitleRotation(angle);
+                        axis.AxisLabelRotation = angle;
                     }
                 }
             }

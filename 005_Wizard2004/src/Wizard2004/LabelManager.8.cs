@@ -122,7 +122,7 @@ namespace Wizard2004
 					label.Move( location );
 
 					PointF pt = WizLabel.CreateColorLocationPoint(label.LabelRect);
-					chart.DataPointLabelManager.UpdateColorKeyList(pt, label);
+					chart.UpdateLabelColorAtLocation(pt, label);
 
 					if( recalculateChartLables )
 						chart.LabelManager.OnLabelsChanged();
@@ -391,7 +391,7 @@ namespace Wizard2004
 			catch( Exception ex )
 			{
 				ShowFitTestErrorMessage( ex, "Error occurred while doing Automatic Fit Test.3" );
-				return chart.DefaultFontPointSize;
+				return (int)WizLabel.DefaultFontSize;
 			}
 		}
 

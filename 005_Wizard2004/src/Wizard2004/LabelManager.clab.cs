@@ -157,6 +157,15 @@ namespace Wizard2004
             return chart != null && !chart.LabelsLocked;
         }
 
+        /// <summary>
+        /// Fits a label of the given chart, as the overload without a chart does.
+        /// </summary>
+        public static bool FitTestLabel(IWizLabel label, int fontPointMax, int fontPointMin, int fontPointDecrement, int fontPointSmartPlaceMin,
+            ref int fitCount, ref int totalCount, ChartPolicy chartPolicy)
+        {
+            return FitTestLabel(label, fontPointMax, fontPointMin, fontPointDecrement, fontPointSmartPlaceMin, ref fitCount, ref totalCount, false);
+        }
+
         private void FitTestFontSizeTable(OrientationEnum orientation, ArrayList entries, int entryCount)
         {
             int fitCount = 0, totalCount = 0;

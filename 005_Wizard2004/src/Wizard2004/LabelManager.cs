@@ -350,7 +350,7 @@ namespace Wizard2004
                 // Bubble charts list only the reference bubble label, and only while it is
                 // visible; every other chart with a linear X axis lists its X axis labels and, if
                 // it has them, its regression line labels.
-                if (!(this is BubbleLabelManager))
+                if (!(this is BubbleChartLabelManager))
                 {
                     foreach (IWizLabel lbl in ((Axis)((ILinearXAxis)chart).XAxis).GetAllLabels())
                     {
@@ -360,7 +360,7 @@ namespace Wizard2004
                     IRegressionLines regLineChart = chart as IRegressionLines;
                     if (regLineChart != null)
                     {
-                        foreach (IWizLabel label in regLineChart.GetRegressionLineLabels())
+                        foreach (IWizLabel label in regLineChart.GetRegressionLabels())
                         {
                             AddNewLabelLVItem(listView, label.Description, label);
                         }
