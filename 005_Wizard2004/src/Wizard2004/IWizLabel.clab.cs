@@ -8,5 +8,6 @@ namespace Wizard2004
         bool IsConvertible { get; }
         RectangleF GetUnplacedLabelAlignmentRect();
         void AnnotateActualFont();
+        bool HasSquareHandles { get; set; }
     }
 }

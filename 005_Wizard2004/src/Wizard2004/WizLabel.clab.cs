@@ -37,6 +37,11 @@ namespace Wizard2004
         }
 
         /// <summary>
+        /// Whether the label's selection shows square handles.
+        /// </summary>
+        public bool HasSquareHandles { get; set; } = true;
+
+        /// <summary>
         /// Annotates the label at the font size it has now.
         /// </summary>
         public void AnnotateActualFont()
