@@ -1,4 +1,4 @@
-// Stand-in for the PowerPoint slide pane and the Excel sheet pane: draw the in-memory document (each shape's picture or outline at its place, cells) and select what is clicked.
+// Stand-in for the PowerPoint slide pane and the Excel sheet pane: draw the in-memory document (each shape's picture or outline at its place, cells), select what is clicked, and (sheet) take typed cell entries.
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -92,23 +92,31 @@ namespace OfficeHost {
         }
     }
 
-    /// <summary>The active sheet as a grid (column letters, row numbers, cell text) with its shapes on top; a click selects a shape or a cell.</summary>
+    /// <summary>The active sheet as a grid (column letters, row numbers, cell text) with its shapes on top; a click selects a shape or a cell,
+    /// a right click raises the sheet's BeforeRightClick; typing (or a double click) edits the active cell.</summary>
     public class SheetPane : DocumentPane {
         readonly ExcelApplication app;
         readonly ComboBox sheets = new ComboBox { Dock = DockStyle.Bottom, DropDownStyle = ComboBoxStyle.DropDownList };
         readonly Panel canvas;
+        readonly TextBox editor = new TextBox { Visible = false, BorderStyle = BorderStyle.FixedSingle };
+        XlRange edited;
         const float Head = 30, Cw = 64, Rh = 20;
         public SheetPane(ExcelApplication app) {
             this.app = app;
             var drawing = new GridPanel { Dock = DockStyle.Fill };
             drawing.Paint += (s, e) => PaintSheet(e.Graphics, drawing.ClientSize);
-            drawing.MouseDown += (s, e) => Click(e.Location);
+            drawing.MouseDown += (s, e) => { EndEdit(true); drawing.Focus(); Click(e.Location, e.Button == MouseButtons.Right); };
+            drawing.DoubleClick += (s, e) => StartEdit(null);
+            drawing.KeyPress += (s, e) => { if (!char.IsControl(e.KeyChar)) { StartEdit(e.KeyChar.ToString()); e.Handled = true; } };
+            editor.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape) { EndEdit(e.KeyCode == Keys.Enter); e.SuppressKeyPress = true; } };
+            editor.Leave += (s, e) => EndEdit(true);
+            drawing.Controls.Add(editor);
             canvas = drawing;
             Controls.Add(drawing);
             Controls.Add(sheets);
             sheets.SelectedIndexChanged += (s, e) => { var b = (XlWorkbook)app.ActiveWorkbook; if (b != null && sheets.SelectedIndex >= 0) ((XlWorksheet)b.Worksheets[sheets.SelectedIndex + 1]).Activate(); };
         }
-        class GridPanel : Panel { public GridPanel() { DoubleBuffered = true; BackColor = Color.White; } }
+        class GridPanel : Panel { public GridPanel() { DoubleBuffered = true; BackColor = Color.White; SetStyle(ControlStyles.Selectable, true); TabStop = true; } }
         XlWorksheet Sheet { get { return app.ActiveWorkbook == null ? null : (XlWorksheet)app.ActiveSheet; } }
         protected override void Changed() {
             var b = (XlWorkbook)app.ActiveWorkbook;
@@ -167,14 +175,39 @@ namespace OfficeHost {
                 if (s.AutoShapeType == MsoAutoShapeType.msoShapeOval) g.DrawEllipse(p, rect); else g.DrawRectangle(p, rect.X, rect.Y, rect.Width, rect.Height);
             }
         }
-        void Click(Point at) {
+        /// <summary>Edits the first cell of the selection in a box over it, starting from what was typed or from its formula.</summary>
+        void StartEdit(string typed) {
+            var sel = Sheet == null ? null : Sheet.CurrentSelection as XlRange;
+            if (sel == null) return;
+            XlArea a = sel.AreaList[0];
+            edited = (XlRange)Sheet.Cells[a.R1, a.C1];
+            editor.Bounds = new Rectangle((int)(Head + (a.C1 - 1) * Cw), (int)(a.R1 * Rh), (int)Cw, (int)Rh);
+            editor.Text = typed ?? Convert.ToString(edited.Formula);
+            editor.Visible = true;
+            editor.Focus();
+            editor.SelectionStart = editor.Text.Length;
+        }
+        /// <summary>Enter (or leaving the box) writes the entry through the range's Formula, as a person's entry in Excel; Escape drops it.</summary>
+        void EndEdit(bool keep) {
+            XlRange r = edited;
+            if (r == null) return;
+            edited = null;
+            editor.Visible = false;
+            if (!keep) return;
+            try { r.Formula = editor.Text; } catch (Exception ex) { MessageBox.Show(ex.Message, "Microsoft Excel"); }
+        }
+        void Click(Point at, bool right) {
             XlWorksheet s = Sheet;
             if (s == null) return;
             var pt = new PointF((at.X - Head) * 0.75f, (at.Y - Rh) * 0.75f);
             XlShapeModel hit = s.ShapeList.List.LastOrDefault(x => x.Visible != MsoTriState.msoFalse && new RectangleF(x.Left, x.Top, x.Width, x.Height).Contains(pt));
             if (hit != null) { hit.Select(true); return; }
             int c = (int)((at.X - Head) / Cw) + 1, r = (int)(at.Y / Rh);
-            if (c >= 1 && r >= 1) ((XlRange)s.Cells[r, c]).Select();
+            if (c < 1 || r < 1) return;
+            // A right click inside the selection keeps it, as in Excel.
+            var sel = s.CurrentSelection as XlRange;
+            if (!right || sel == null || !sel.AreaList.Any(a => a.R1 <= r && r <= a.R2 && a.C1 <= c && c <= a.C2)) ((XlRange)s.Cells[r, c]).Select();
+            if (right) s.RightClick();
         }
         public override Point PointsToScreen(float x, float y) { return canvas.PointToScreen(new Point((int)(Head + PtToPx(x)), (int)(Rh + PtToPx(y)))); }
     }

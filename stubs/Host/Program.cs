@@ -54,9 +54,25 @@ namespace OfficeHost {
                 return domain.ExecuteAssembly(Assembly.GetExecutingAssembly().Location, forwarded.ToArray());
             }
             Application.EnableVisualStyles();
+            if (commands.Count > 0) DeclineDialogs();
             var host = new HostForm(ppt, addinPath, commands, Path.GetFullPath(save));
             Application.Run(host);
             return host.ExitCode;
+        }
+
+        static Timer decliner;
+        /// <summary>Unattended runs: each modal form the add-in opens (a dialog, a message box) is answered with Cancel, as a person
+        /// declining it would, and its title goes to stderr. Interactive runs leave dialogs to the person.</summary>
+        static void DeclineDialogs() {
+            var seen = new HashSet<Form>();
+            decliner = new Timer { Interval = 250 };
+            decliner.Tick += (s, e) => {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList()) {
+                    if (seen.Add(f)) Console.Error.WriteLine("dialog declined: " + f.Text);
+                    f.DialogResult = DialogResult.Cancel;
+                }
+            };
+            decliner.Start();
         }
     }
 
@@ -182,6 +198,7 @@ namespace OfficeHost {
 
         protected override void OnShown(EventArgs e) {
             base.OnShown(e);
+            if (pptApp != null) pptApp.WindowActivated();
             DockPanes();
             if (commands.Count > 0) BeginInvoke((Action)RunCommands);
         }
@@ -220,6 +237,9 @@ namespace OfficeHost {
 
         protected override void OnFormClosed(FormClosedEventArgs e) {
             if (addin != null) {
+                // As Office does on exit: the documents close (their close events reach the add-in), then the add-in shuts down.
+                if (pptApp != null) foreach (PptPresentation p in pptApp.Presentations.Cast<PptPresentation>().ToList()) p.Close();
+                else xlApp.Quit();
                 try { CallProtected(addin, "OnShutdown"); } catch (Exception ex) { Console.Error.WriteLine("shutdown failed: " + ex); if (ExitCode == 0 && commands.Count > 0) ExitCode = 1; }
                 addin = null;
             }

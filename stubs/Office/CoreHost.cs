@@ -1,4 +1,4 @@
-// Stand-in for the Office core objects a host application hands out: COM add-in list, command bars (the host's docked panes by title), language settings, theme fonts, shape effects, and the change counter the host window repaints on.
+// Stand-in for the Office core objects a host application hands out: COM add-in list, command bars (the host's docked panes by title), language settings, theme fonts, shape effects, and the change counter the host window repaints on, and how host events reach their handlers.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -11,6 +11,16 @@ namespace OfficeStandIn {
     public static class Revision {
         public static int Value;
         public static void Touch() { System.Threading.Interlocked.Increment(ref Value); }
+    }
+
+    /// <summary>Raises a host event as COM does: each handler in turn, a handler's exception goes back to the host, which
+    /// ignores it (logged here), and ref arguments (Cancel) are read back from args.</summary>
+    public static class HostEvent {
+        public static void Raise(Delegate handlers, string name, params object[] args) {
+            if (handlers == null) return;
+            foreach (Delegate d in handlers.GetInvocationList())
+                try { d.DynamicInvoke(args); } catch (System.Reflection.TargetInvocationException e) { Console.Error.WriteLine(name + " handler failed: " + e.InnerException); }
+        }
     }
 
     public class StandInCOMAddIn : COMAddIn {

@@ -21,7 +21,34 @@ namespace Microsoft.Office.Interop.Excel {
     public delegate void AppEvents_SheetCalculateEventHandler(object Sh);
     public delegate void AppEvents_SheetChangeEventHandler(object Sh, Range Target);
     public delegate void AppEvents_SheetSelectionChangeEventHandler(object Sh, Range Target);
+    public delegate void AppEvents_SheetActivateEventHandler(object Sh);
+    public delegate void AppEvents_SheetPivotTableUpdateEventHandler(object Sh, PivotTable Target);
+    public delegate void AppEvents_WorkbookOpenEventHandler(Workbook Wb);
+    public delegate void AppEvents_WorkbookActivateEventHandler(Workbook Wb);
+    public delegate void AppEvents_WorkbookDeactivateEventHandler(Workbook Wb);
+    public delegate void AppEvents_WorkbookBeforeCloseEventHandler(Workbook Wb, ref bool Cancel);
+    public delegate void AppEvents_WorkbookBeforeSaveEventHandler(Workbook Wb, bool SaveAsUI, ref bool Cancel);
+    public delegate void AppEvents_WorkbookAfterSaveEventHandler(Workbook Wb, bool Success);
     public delegate void DocEvents_ChangeEventHandler(Range Target);
+    public delegate void DocEvents_BeforeRightClickEventHandler(Range Target, ref bool Cancel);
+
+    public interface AppEvents_Event {
+        event AppEvents_SheetSelectionChangeEventHandler SheetSelectionChange;
+        event AppEvents_SheetActivateEventHandler SheetActivate;
+        event AppEvents_SheetCalculateEventHandler SheetCalculate;
+        event AppEvents_SheetChangeEventHandler SheetChange;
+        event AppEvents_SheetPivotTableUpdateEventHandler SheetPivotTableUpdate;
+        event AppEvents_WorkbookOpenEventHandler WorkbookOpen;
+        event AppEvents_WorkbookActivateEventHandler WorkbookActivate;
+        event AppEvents_WorkbookDeactivateEventHandler WorkbookDeactivate;
+        event AppEvents_WorkbookBeforeCloseEventHandler WorkbookBeforeClose;
+        event AppEvents_WorkbookBeforeSaveEventHandler WorkbookBeforeSave;
+        event AppEvents_WorkbookAfterSaveEventHandler WorkbookAfterSave;
+    }
+    public interface DocEvents_Event {
+        event DocEvents_BeforeRightClickEventHandler BeforeRightClick;
+        event DocEvents_ChangeEventHandler Change;
+    }
 
     public interface _Application {
         Workbooks Workbooks { get; }
@@ -58,7 +85,7 @@ namespace Microsoft.Office.Interop.Excel {
         void Quit();
     }
     [ComImport, Guid("000208D5-0000-0000-C000-000000000046"), CoClass(typeof(OfficeStandIn.Excel.ExcelApplication))]
-    public interface Application : _Application { }
+    public interface Application : _Application, AppEvents_Event { }
 
     public interface AddIn {
         string Name { get; }
@@ -127,7 +154,7 @@ namespace Microsoft.Office.Interop.Excel {
         void Calculate();
         void Select([Optional] object Replace);
     }
-    public interface Worksheet : _Worksheet { }
+    public interface Worksheet : _Worksheet, DocEvents_Event { }
 
     /// <summary>What <c>Worksheet.Range[Cell1, Cell2]</c> indexes: the cells from Cell1 to Cell2 (an address or two ranges).</summary>
     public interface WorksheetRange {

@@ -1,4 +1,4 @@
-// Stand-in for the Excel application: workbooks, sheets and ranges kept in NPOI (values, formulas, number formats, fills, fonts, borders, conditional formats, names, tables), drawing shapes on the sheets, windows and selection.
+// Stand-in for the Excel application: workbooks, sheets and ranges kept in NPOI (values, formulas, number formats, fills, fonts, borders, conditional formats, names, tables), drawing shapes on the sheets, windows and selection, and the application and sheet events raised as they happen.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -24,6 +24,17 @@ using XlShape = Microsoft.Office.Interop.Excel.Shape;
 
 namespace OfficeStandIn.Excel {
     public class ExcelApplication : Microsoft.Office.Interop.Excel.Application {
+        public event AppEvents_SheetSelectionChangeEventHandler SheetSelectionChange;
+        public event AppEvents_SheetActivateEventHandler SheetActivate;
+        public event AppEvents_SheetCalculateEventHandler SheetCalculate;
+        public event AppEvents_SheetChangeEventHandler SheetChange;
+        public event AppEvents_SheetPivotTableUpdateEventHandler SheetPivotTableUpdate;
+        public event AppEvents_WorkbookOpenEventHandler WorkbookOpen;
+        public event AppEvents_WorkbookActivateEventHandler WorkbookActivate;
+        public event AppEvents_WorkbookDeactivateEventHandler WorkbookDeactivate;
+        public event AppEvents_WorkbookBeforeCloseEventHandler WorkbookBeforeClose;
+        public event AppEvents_WorkbookBeforeSaveEventHandler WorkbookBeforeSave;
+        public event AppEvents_WorkbookAfterSaveEventHandler WorkbookAfterSave;
         internal readonly XlWorkbooks books;
         internal XlWorkbook activeBook;
         public readonly StandInCOMAddIns ComAddIns = new StandInCOMAddIns();
@@ -107,6 +118,30 @@ namespace OfficeStandIn.Excel {
             else System.Windows.Forms.SendKeys.Send(Convert.ToString(Keys));
         }
         public void Quit() { foreach (XlWorkbook b in books.items.ToList()) b.Close(false); }
+
+        // ---- events, raised where the change happens ----
+        internal void SetActive(XlWorkbook b) {
+            XlWorkbook old = activeBook;
+            activeBook = b;
+            Revision.Touch();
+            if (old == b) return;
+            if (old != null) HostEvent.Raise(WorkbookDeactivate, "WorkbookDeactivate", old);
+            if (b != null) HostEvent.Raise(WorkbookActivate, "WorkbookActivate", b);
+        }
+        internal void OnWorkbookOpen(XlWorkbook b) { HostEvent.Raise(WorkbookOpen, "WorkbookOpen", b); }
+        /// <summary>True when a handler cancelled.</summary>
+        internal bool OnBeforeClose(XlWorkbook b) { var a = new object[] { b, false }; HostEvent.Raise(WorkbookBeforeClose, "WorkbookBeforeClose", a); return (bool)a[1]; }
+        internal bool OnBeforeSave(XlWorkbook b) { var a = new object[] { b, false, false }; HostEvent.Raise(WorkbookBeforeSave, "WorkbookBeforeSave", a); return (bool)a[2]; }
+        internal void OnAfterSave(XlWorkbook b) { HostEvent.Raise(WorkbookAfterSave, "WorkbookAfterSave", b, true); }
+        internal void OnSheetActivate(XlWorksheet s) { HostEvent.Raise(SheetActivate, "SheetActivate", s); }
+        internal void OnSelectionChange(XlRange r) { HostEvent.Raise(SheetSelectionChange, "SheetSelectionChange", r.sheet, r); }
+        internal void OnCalculate(XlWorksheet s) { HostEvent.Raise(SheetCalculate, "SheetCalculate", s); }
+        /// <summary>Cells were written through a range: with automatic calculation the formulas are recalculated first, then the sheet's Change and SheetChange follow.</summary>
+        internal void OnChange(XlRange target) {
+            if (Calculation == XlCalculation.xlCalculationAutomatic) target.sheet.book.Recalculate(null);
+            target.sheet.OnChange(target);
+            HostEvent.Raise(SheetChange, "SheetChange", target.sheet, target);
+        }
     }
 
     public class XlAddIns : AddIns {
@@ -154,8 +189,7 @@ namespace OfficeStandIn.Excel {
         internal XlWorkbook AddBook(IWorkbook wb, string name, string path) {
             var b = new XlWorkbook(app, wb, name, path);
             items.Add(b);
-            app.activeBook = b;
-            Revision.Touch();
+            app.SetActive(b);
             return b;
         }
         public Workbook Open(string Filename, object UpdateLinks = null, object ReadOnly = null, object Format = null, object Password = null,
@@ -166,7 +200,9 @@ namespace OfficeStandIn.Excel {
             if (open != null) { open.Activate(); return open; }
             IWorkbook wb;
             using (var fs = new FileStream(full, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) wb = WorkbookFactory.Create(fs);
-            return AddBook(wb, Path.GetFileName(full), Path.GetDirectoryName(full));
+            XlWorkbook book = AddBook(wb, Path.GetFileName(full), Path.GetDirectoryName(full));
+            app.OnWorkbookOpen(book);
+            return book;
         }
         public IEnumerator GetEnumerator() { return items.ToList().GetEnumerator(); }
     }
@@ -205,13 +241,15 @@ namespace OfficeStandIn.Excel {
         public dynamic ActiveSheet { get { return ActiveSheetModel; } }
         public Windows Windows { get { return new XlWindows(window); } }
         public OfficeTheme Theme { get; } = new StandInTheme();
-        public void Activate() { app.activeBook = this; Revision.Touch(); }
+        public void Activate() { app.SetActive(this); }
+        /// <summary>WorkbookBeforeClose first (a handler may cancel), then the save asked for, then the next workbook becomes active.</summary>
         public void Close(object SaveChanges = null, object Filename = null, object RouteWorkbook = null) {
+            if (app.OnBeforeClose(this)) return;
             if (OfficeColor.IsGiven(SaveChanges) && Convert.ToBoolean(SaveChanges)) {
                 if (OfficeColor.IsGiven(Filename)) SaveAs(Filename); else Save();
             }
             app.books.items.Remove(this);
-            if (app.activeBook == this) app.activeBook = app.books.items.LastOrDefault();
+            if (app.activeBook == this) app.SetActive(app.books.items.LastOrDefault());
             Revision.Touch();
         }
         public void Save() {
@@ -221,14 +259,31 @@ namespace OfficeStandIn.Excel {
         }
         /// <summary>.xlsx/.xls files are written by NPOI; any other name gets the plain XML listing (sheets, cells, names, shapes).</summary>
         public void SaveAs(object Filename = null) {
+            if (app.OnBeforeSave(this)) return;
             string file = System.IO.Path.GetFullPath(Convert.ToString(Filename));
             string ext = System.IO.Path.GetExtension(file).ToLowerInvariant();
             if (ext == ".xlsx" || ext == ".xlsm" || ext == ".xls") using (var fs = File.Create(file)) wb.Write(fs);
             else XlListing.Write(this, file);
             path = System.IO.Path.GetDirectoryName(file); name = System.IO.Path.GetFileName(file);
             Saved = true;
+            app.OnAfterSave(this);
         }
         internal void Changed() { Saved = false; Revision.Touch(); }
+        /// <summary>Recalculates the formulas of one sheet (or of every sheet) and raises SheetCalculate for each sheet that holds any;
+        /// a function NPOI does not know leaves its cell's last value, as Excel leaves #NAME?.</summary>
+        internal void Recalculate(XlWorksheet only) {
+            evaluator.ClearAllCachedResultValues();
+            foreach (XlWorksheet s in sheets.items.ToList()) {
+                if (only != null && s != only) continue;
+                bool any = false;
+                for (int r = s.sheet.FirstRowNum; r <= s.sheet.LastRowNum; r++) {
+                    IRow row = s.sheet.GetRow(r);
+                    if (row != null) foreach (ICell cell in row.Cells) if (cell.CellType == CellType.Formula) { any = true; try { evaluator.EvaluateFormulaCell(cell); } catch (NotImplementedException) { } }
+                }
+                Revision.Touch();
+                if (any) app.OnCalculate(s);
+            }
+        }
     }
 
     public class XlSheets : Sheets {
@@ -257,12 +312,15 @@ namespace OfficeStandIn.Excel {
             items.Insert(at, ws);
             book.activeSheet = at;
             book.Changed();
+            book.app.OnSheetActivate(ws);
             return ws;
         }
         public IEnumerator GetEnumerator() { return items.ToList().GetEnumerator(); }
     }
 
     public class XlWorksheet : Worksheet {
+        public event DocEvents_BeforeRightClickEventHandler BeforeRightClick;
+        public event DocEvents_ChangeEventHandler Change;
         internal readonly XlWorkbook book;
         internal readonly ISheet sheet;
         internal readonly XlShapes shapes;
@@ -301,8 +359,17 @@ namespace OfficeStandIn.Excel {
             if (OfficeColor.IsGiven(Index)) throw new COMException("Unable to get the PivotTables property of the Worksheet class");
             return new XlPivotTables();
         }
-        public void Activate() { book.activeSheet = book.sheets.items.IndexOf(this); book.Activate(); }
-        public void Calculate() { book.evaluator.ClearAllCachedResultValues(); book.evaluator.EvaluateAll(); Revision.Touch(); }
+        public void Activate() {
+            int i = book.sheets.items.IndexOf(this);
+            bool changed = book.activeSheet != i;
+            book.activeSheet = i;
+            book.Activate();
+            if (changed) book.app.OnSheetActivate(this);
+        }
+        public void Calculate() { book.Recalculate(this); }
+        internal void OnChange(XlRange target) { HostEvent.Raise(Change, "Change", target); }
+        /// <summary>A right click in the host's sheet pane: BeforeRightClick with the selected cells; true when a handler cancelled.</summary>
+        public bool RightClick() { var a = new object[] { selection as XlRange ?? activeCell, false }; HostEvent.Raise(BeforeRightClick, "BeforeRightClick", a); return (bool)a[1]; }
         public void Select(object Replace = null) { Activate(); }
         public XlShapes ShapeList { get { return shapes; } }
         public ISheet Model { get { return sheet; } }
@@ -522,8 +589,9 @@ namespace OfficeStandIn.Excel {
                 for (int r = A.R1; r <= A.R2; r++) for (int c = 0; c < A.Cols && c + c0 <= arr.GetUpperBound(0); c++) write(r, A.C1 + c, arr.GetValue(c + c0));
             } else foreach (var rc in AllCells) write(rc.Key, rc.Value, v);
         }
-        public dynamic Value { get { return ReadAll((r, c) => Read(r, c, true)); } set { WriteAll((object)value, Write); } }
-        public dynamic Value2 { get { return ReadAll((r, c) => Read(r, c, false)); } set { WriteAll((object)value, Write); } }
+        void Set(object v) { WriteAll(v, Write); sheet.book.app.OnChange(this); }
+        public dynamic Value { get { return ReadAll((r, c) => Read(r, c, true)); } set { Set((object)value); } }
+        public dynamic Value2 { get { return ReadAll((r, c) => Read(r, c, false)); } set { Set((object)value); } }
         public dynamic get_Value(object RangeValueDataType = null) { return Value; }
         public void set_Value(object RangeValueDataType = null, object value = null) { Value = value; }
         string FormulaOf(int r, int c) {
@@ -533,7 +601,7 @@ namespace OfficeStandIn.Excel {
             object v = Read(r, c, false);
             return v is double ? ((double)v).ToString(CultureInfo.InvariantCulture) : Convert.ToString(v, CultureInfo.InvariantCulture);
         }
-        public dynamic Formula { get { return ReadAll(FormulaOf); } set { WriteAll((object)value, Write); } }
+        public dynamic Formula { get { return ReadAll(FormulaOf); } set { Set((object)value); } }
         public dynamic HasFormula {
             get { var f = AllCells.Select(rc => Cell(rc.Key, rc.Value, false)).Select(x => x != null && x.CellType == CellType.Formula).Distinct().ToList(); return f.Count == 1 ? (object)f[0] : null; }
         }
@@ -692,9 +760,11 @@ namespace OfficeStandIn.Excel {
         }
         public dynamic Select() {
             sheet.Activate();
+            bool changed = !Equals(sheet.selection);
             sheet.selection = this;
             sheet.activeCell = One(A.R1, A.C1);
             Revision.Touch();
+            if (changed) sheet.book.app.OnSelectionChange(this);
             return true;
         }
         /// <summary>The range as a defined name refers to it: Sheet1!$A$1:$B$2, quoted when the sheet name needs it.</summary>

@@ -1,4 +1,4 @@
-// Stand-in for the PowerPoint application: an in-memory presentation (slides, shapes with geometry, z-order, tags, text, groups, pictures, tables), its window, view and selection, saved as a plain XML listing with the pictures beside it.
+// Stand-in for the PowerPoint application: an in-memory presentation (slides, shapes with geometry, z-order, tags, text, groups, pictures, tables), its window, view and selection, saved as a plain XML listing with the pictures beside it; the application events raised as things happen.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -52,6 +52,22 @@ namespace OfficeStandIn.PowerPoint {
         public LanguageSettings LanguageSettings { get { return new StandInLanguageSettings(); } }
         public MsoTriState Visible { get; set; } = MsoTriState.msoTrue;
         internal int NewId() { return nextId++; }
+
+        // ---- events, raised where the change happens ----
+        internal void SetActive(PptWindow w) {
+            if (activeWindow == w) return;
+            activeWindow = w;
+            Revision.Touch();
+            WindowActivated();
+        }
+        /// <summary>The host's window came to the front (at start): the active document window is reported activated.</summary>
+        public void WindowActivated() { if (activeWindow != null) HostEvent.Raise(WindowActivate, "WindowActivate", activeWindow.pres, activeWindow); }
+        internal void OnSelectionChange(PptSelection sel) { HostEvent.Raise(WindowSelectionChange, "WindowSelectionChange", sel); }
+        internal void OnSlideChange(PptSlide s) { HostEvent.Raise(SlideSelectionChanged, "SlideSelectionChanged", new PptSlideRange(new[] { s })); }
+        /// <summary>True when a handler cancelled the save.</summary>
+        internal bool OnBeforeSave(PptPresentation p) { var a = new object[] { p, false }; HostEvent.Raise(PresentationBeforeSave, "PresentationBeforeSave", a); return (bool)a[1]; }
+        internal void OnAfterOpen(PptPresentation p) { HostEvent.Raise(AfterPresentationOpen, "AfterPresentationOpen", p); }
+        internal void OnClose(PptPresentation p) { HostEvent.Raise(PresentationClose, "PresentationClose", p); }
     }
 
     public class PptAddIns : AddIns {
@@ -70,15 +86,15 @@ namespace OfficeStandIn.PowerPoint {
             var p = new PptPresentation(app, "Presentation" + (items.Count + 1));
             items.Add(p);
             p.slides.Add();
-            app.activeWindow = p.window;
-            Revision.Touch();
+            app.SetActive(p.window);
             return p;
         }
         public Presentation Open(string FileName, MsoTriState ReadOnly = MsoTriState.msoFalse, MsoTriState Untitled = MsoTriState.msoFalse, MsoTriState WithWindow = MsoTriState.msoTrue) {
             PptPresentation p = PptListing.Read(app, FileName);
             items.Add(p);
-            if (WithWindow != MsoTriState.msoFalse) app.activeWindow = p.window;
+            if (WithWindow != MsoTriState.msoFalse) app.SetActive(p.window);
             Revision.Touch();
+            app.OnAfterOpen(p);
             return p;
         }
     }
@@ -113,11 +129,13 @@ namespace OfficeStandIn.PowerPoint {
 
         /// <summary>Saves to the file it came from; a presentation never saved goes to the current folder under its name.</summary>
         public void Save() {
+            if (app.OnBeforeSave(this)) return;
             if (path.Length == 0) path = Directory.GetCurrentDirectory();
             if (!name.EndsWith(".xml", StringComparison.OrdinalIgnoreCase)) name += ".xml";
             PptListing.Write(this, FullName);
         }
         public void SaveAs(string FileName) {
+            if (app.OnBeforeSave(this)) return;
             PptListing.Write(this, FileName);
             path = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(FileName));
             name = System.IO.Path.GetFileName(FileName);
@@ -126,8 +144,9 @@ namespace OfficeStandIn.PowerPoint {
             PptListing.Write(this, FileName);
         }
         public void Close() {
+            app.OnClose(this);
             app.presentations.items.Remove(this);
-            if (app.activeWindow == window) app.activeWindow = app.presentations.items.Count > 0 ? app.presentations.items[app.presentations.items.Count - 1].window : null;
+            if (app.activeWindow == window) app.SetActive(app.presentations.items.Count > 0 ? app.presentations.items[app.presentations.items.Count - 1].window : null);
             Revision.Touch();
         }
         internal void SetLocation(string file) { path = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(file)); name = System.IO.Path.GetFileName(file); }
@@ -188,12 +207,13 @@ namespace OfficeStandIn.PowerPoint {
         public object Parent { get { return pres; } }
         internal PptTags TagStore { get { return tags; } }
         public void Select() {
-            pres.window.view.slide = this;
+            pres.window.ShowSlide(this);
             pres.window.selection.SelectSlide(this);
         }
         public void Delete() {
+            bool shown = pres.window.CurrentSlide == this;
             pres.slides.items.Remove(this);
-            if (pres.window.view.slide == this) pres.window.view.slide = pres.slides.items.FirstOrDefault();
+            if (shown) pres.window.ShowSlide(pres.slides.items.FirstOrDefault());
             pres.window.selection.Forget(this);
             Revision.Touch();
         }
@@ -241,10 +261,17 @@ namespace OfficeStandIn.PowerPoint {
         public MsoTriState Active { get { return pres.app.activeWindow == this ? MsoTriState.msoTrue : MsoTriState.msoFalse; } }
         public int PointsToScreenPixelsX(float Points) { return pres.app.PointsToScreen == null ? (int)(Points * 96 / 72) : pres.app.PointsToScreen(Points, 0).X; }
         public int PointsToScreenPixelsY(float Points) { return pres.app.PointsToScreen == null ? (int)(Points * 96 / 72) : pres.app.PointsToScreen(0, Points).Y; }
-        public void Activate() { pres.app.activeWindow = this; }
+        public void Activate() { pres.app.SetActive(this); }
         /// <summary>The slide the window shows (the first slide until another is chosen).</summary>
         public PptSlide CurrentSlide { get { if (view.slide == null || !pres.slides.items.Contains(view.slide)) view.slide = pres.slides.items.FirstOrDefault(); return view.slide; } }
         public PptSelection CurrentSelection { get { return selection; } }
+        /// <summary>Shows another slide; SlideSelectionChanged when the slide shown changes (a new window shows its first slide).</summary>
+        internal void ShowSlide(PptSlide s) {
+            PptSlide before = view.slide ?? pres.slides.items.FirstOrDefault();
+            view.slide = s;
+            Revision.Touch();
+            if (s != null && s != before) pres.app.OnSlideChange(s);
+        }
     }
 
     public class PptView : View {
@@ -252,8 +279,8 @@ namespace OfficeStandIn.PowerPoint {
         internal PptSlide slide;
         internal PptView(PptWindow window) { this.window = window; }
         public PpViewType Type { get { return window.ViewType; } }
-        public object Slide { get { return window.CurrentSlide; } set { slide = (PptSlide)value; Revision.Touch(); } }
-        public void GotoSlide(int Index, MsoTriState ResetSlide = MsoTriState.msoTrue) { slide = window.pres.slides.items[Index - 1]; window.selection.Unselect(); Revision.Touch(); }
+        public object Slide { get { return window.CurrentSlide; } set { window.ShowSlide((PptSlide)value); } }
+        public void GotoSlide(int Index, MsoTriState ResetSlide = MsoTriState.msoTrue) { window.ShowSlide(window.pres.slides.items[Index - 1]); window.selection.Unselect(); }
     }
 
     /// <summary>Normal view: outline pane, slide pane, notes pane; the slide pane is active.</summary>
@@ -308,18 +335,26 @@ namespace OfficeStandIn.PowerPoint {
                 return text;
             }
         }
-        public void Unselect() { shapes.Clear(); text = null; Revision.Touch(); }
+        /// <summary>What is selected, to tell whether a change changed it.</summary>
+        object[] State { get { return shapes.Cast<object>().Concat(new object[] { text }).Concat(slides).ToArray(); } }
+        void Changed(object[] before) { Revision.Touch(); if (!State.SequenceEqual(before)) window.pres.app.OnSelectionChange(this); }
+        public void Unselect() { object[] before = State; shapes.Clear(); text = null; Changed(before); }
         public IList<PptShape> Shapes { get { return shapes; } }
         public void SelectShape(PptShape s, bool replace) {
+            object[] before = State;
             if (replace) { shapes.Clear(); text = null; }
             if (!shapes.Contains(s)) shapes.Add(s);
-            PptSlide slide = s.Slide;
-            if (slide != null) window.view.slide = slide;
             slides.Clear();
-            Revision.Touch();
+            PptSlide slide = s.Slide;
+            if (slide != null) window.ShowSlide(slide);
+            Changed(before);
         }
-        internal void SelectSlide(PptSlide s) { shapes.Clear(); text = null; slides.Clear(); slides.Add(s); Revision.Touch(); }
-        internal void Forget(object o) { shapes.Remove(o as PptShape); slides.Remove(o as PptSlide); if (text != null && text.frame.shape == o) text = null; }
+        internal void SelectSlide(PptSlide s) { object[] before = State; shapes.Clear(); text = null; slides.Clear(); slides.Add(s); Changed(before); }
+        internal void Forget(object o) {
+            object[] before = State;
+            shapes.Remove(o as PptShape); slides.Remove(o as PptSlide); if (text != null && text.frame.shape == o) text = null;
+            Changed(before);
+        }
     }
 
     /// <summary>Tag names are kept in upper case, as PowerPoint keeps them; a missing tag reads as "".</summary>
