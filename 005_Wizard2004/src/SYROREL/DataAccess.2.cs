@@ -199,7 +199,7 @@ namespace SYROREL
                 }
 
 				c.SubPatternBW = new PatternStyle();
-				c.SubPatternBW.Style = PatternStyle.ParseToPatternEnum(PatternBW);
+				c.SubPatternBW.Name = PatternBW;
 
 				// Substitute colours and line style are stored by name only; the other fields of
 				// these new objects keep their defaults.

@@ -261,7 +261,7 @@ namespace SYROREL
 			{
 				// Any failure, including a missing value, is logged and the caller still gets
 				// defaultName, never null.
-				Shell.Logger.LogInfo("SearchRegistryFont::", err.ToString());
+				Wizard2004.Shell.Logger.LogInfo("SearchRegistryFont::", err.ToString());
 				return defaultName;
 			}
 		}

@@ -54,11 +54,11 @@ namespace SYROREL
 				}
 
 				delKey = wizSubKey + @"\ConfigPointers";
-				// The key is deleted before it is reopened, so values left from the other
+				// The key is deleted before it is created again, so values left from the other
 				// orientation never survive. The false argument means a missing key is not an
 				// error.
 				Wizard2004.Settings.WizardPath.DeleteSubKey(delKey, false);
-				key = WizardOpenSubKey(delKey);
+				key = Wizard2004.Settings.WizardPath.WizardCreateSubKey(delKey, false);
 
 				// "2003" differs from the other office values only in the XmlFilePath and report
 				// file locations. The XPath pointers are the same for every office.

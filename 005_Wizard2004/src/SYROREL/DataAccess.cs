@@ -231,7 +231,7 @@ namespace SYROREL
                     return null;
 
                 colorKey = Settings.WizardPath.WizardOpenSubKey(currentKey, false, false);
-                colors = new WizardColors(GetSettingVersionRegistry(colorKey));
+                colors = new WizardColors(colorKey.SubKeyCount);
 
                 //add user colors to color list - the user's color's display order will account for the registry colors
                 foreach (string customColor in colorKey.GetSubKeyNames())

@@ -18,8 +18,8 @@ namespace SYROREL
         private System.Xml.XmlNamespaceManager namespaceManager;
 
         /// <summary>
-        /// Picks a loader by the lowercased extension, so case differences in the file name do not
-        /// matter. Any extension not listed throws rather than returning an empty palette.
+        /// Picks a loader by the lowercased extension (Path.GetExtension keeps the dot), so case
+        /// differences in the file name do not matter. Any extension not listed throws rather than returning an empty palette.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void LoadColors(string fileName, Wizard2004.WizardColors wColors,
@@ -28,17 +28,17 @@ namespace SYROREL
             PPColorScheme cs = new PPColorScheme();
             string fileExtension = Path.GetExtension(fileName).ToLower();
 
-            if (fileExtension == "xml")
+            if (fileExtension == ".xml")
             {
                 cs.LoadColorsFromXml(fileName, wColors, createShades);
                 return;
             }
-            if (fileExtension == "thmx")
+            if (fileExtension == ".thmx")
             {
                 cs.LoadColorsFromThmx(fileName, "/ppt/", wColors, createShades);
                 return;
             }
-            if (fileExtension == "potx")
+            if (fileExtension == ".potx")
             {
                 cs.LoadColorsFromThmx(fileName, "/ppt/", wColors, createShades);
                 return;

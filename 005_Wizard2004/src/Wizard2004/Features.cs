@@ -86,6 +86,11 @@ namespace Wizard2004
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set{_useEmptySeriesBarsNames = value;}
 		}
+
+		/// <summary>
+		/// The ORGCHART feature switch read from the settings; nothing else reads it.
+		/// </summary>
+		public bool OrgChart { get; set; }
 		#endregion
 
 	}

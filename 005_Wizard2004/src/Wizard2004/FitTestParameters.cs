@@ -23,6 +23,16 @@ namespace Wizard2004
         private List<FitTestParametersBySize> Sizes = new List<FitTestParametersBySize>();
         int sizeInUse = -1;
 
+        /// <summary>
+        /// The class-wide values as setParameters takes them, plus whether bar total labels are
+        /// fit-tested too.
+        /// </summary>
+        public FitTestParameters(int pointSizeBegin, int pointSizeEnd, int pointSizeIncrement, int pointSizeRange, int minSmartPlacePointSize, double quotient, bool includeBarTotalLabels)
+        {
+            setParameters(pointSizeBegin, pointSizeEnd, pointSizeIncrement, pointSizeRange, minSmartPlacePointSize, quotient);
+            this.includeBarTotalLabels = includeBarTotalLabels;
+        }
+
         public FitTestParameters(FitTestParameters p)
         {
             pointSizeBegin = p.pointSizeBegin;

@@ -13,6 +13,20 @@ namespace Wizard2004
         private LineStyle lineStyle;
         private MarkerStyle marker;
 
+        public LineDrawOrder()
+        {
+        }
+
+        /// <summary>
+        /// The colour, line and marker of one line series.
+        /// </summary>
+        public LineDrawOrder(WizColor color, LineStyle lineStyle, MarkerStyle marker)
+        {
+            this.color = color;
+            this.lineStyle = lineStyle;
+            this.marker = marker;
+        }
+
         public WizColor Color
         {
             get { return color; }

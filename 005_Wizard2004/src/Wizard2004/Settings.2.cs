@@ -117,9 +117,7 @@ namespace Wizard2004
             WizColor inp1 = new WizColor(1, 0, "FE42ABCE2BCC11D4A13B00D00024F4E5", ColorIntensityEnum.Light, 0x99, 0xcc, 0xff) { IsHighlightColor = true };
             colors.Add(inp1);
             WizColor inp2 = new WizColor(2, 0, "B80D0F077FAB11D482340008C73EBA06", ColorIntensityEnum.Light, 0xff, 0xe4, 0x33);
-            // This is the only entry that sets IsDefaultForField to true. Entries 15 and 17 set it
-            // to false explicitly.
-            inp2.IsDefaultForField = true;
+            inp2.IsHighlightColor = true;
             colors.Add(inp2);
             colors.Add(new WizColor(3, 0, "2BFC76A6A1F211D48AEE00008646CADC", ColorIntensityEnum.Dark, 0xff, 0x66, 0x37) { IsHighlightColor = true });
             colors.Add(new WizColor(4, 0, "37D14CC6D9AD11D496BB00008646CADC", ColorIntensityEnum.Dark, 0x00, 0x66, 0xcc) { IsHighlightColor = false });
@@ -134,11 +132,11 @@ namespace Wizard2004
             colors.Add(new WizColor(13, 0, "460967A81F4311D3A2E8000102E260C2", ColorIntensityEnum.Dark, 0x33, 0x66, 0x33) { IsHighlightColor = false });
             colors.Add(new WizColor(14, 0, "9CF029F81BCC11D39E30000102E260C2", ColorIntensityEnum.Dark, 0x99, 0x66, 0x00) { IsHighlightColor = false });
             WizColor inp15 = new WizColor(15, 0, "647CF94A30BC11D3A2D50008C73693A4", ColorIntensityEnum.Light, 0x99, 0xcc, 0x99);
-            inp15.IsDefaultForField = false;
+            inp15.IsHighlightColor = false;
             colors.Add(inp15);
             colors.Add(new WizColor(16, 0, "E1EAECE831A211D4AA9000805F92B22B", ColorIntensityEnum.Light, 0xff, 0x99, 0x99) { IsHighlightColor = false });
             WizColor inp17 = new WizColor(17, 0, "61DB2D52A19E11D3BFAD000502130152", ColorIntensityEnum.Light, 0xff, 0xff, 0xff);
-            inp17.IsDefaultForField = false;
+            inp17.IsHighlightColor = false;
             colors.Add(inp17);
             colors.Add(new WizColor(18, 0, "E2A395F06AD011D2BF43080020BE9EFF", ColorIntensityEnum.Dark, 0x00, 0x00, 0x00) { IsHighlightColor = false });
 

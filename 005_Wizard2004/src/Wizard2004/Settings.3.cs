@@ -206,12 +206,12 @@ namespace Wizard2004 {
         public SerializationMode SerializationMode { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get{return serializationMode;} }
         /// <summary>
         /// Inside the spreadsheet add-in, binary saving is always off, whatever the serialization
-        /// mode says. Outside it, binary is saved for the flags and both modes.
+        /// mode says. Outside it, binary is saved for the binary and both modes.
         /// </summary>
-        public bool SaveBinary { [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return IsAddinContext ? false : (serializationMode == SerializationMode.flags || serializationMode == SerializationMode.both); } }
+        public bool SaveBinary { [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return IsAddinContext ? false : (serializationMode == SerializationMode.binary || serializationMode == SerializationMode.both); } }
         /// <summary>
         /// Inside the add-in, XML saving is always on. So in that context the add-in saves only
-        /// XML, even when the mode is flags.
+        /// XML, even when the mode is binary.
         /// </summary>
         public bool SaveXML { [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]get { return IsAddinContext ? true: (serializationMode == SerializationMode.xml || serializationMode == SerializationMode.both); } }
 

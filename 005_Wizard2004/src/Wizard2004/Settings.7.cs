@@ -423,7 +423,7 @@ namespace Wizard2004
 			}
 			catch (Exception ex)
 			{
-				Core.Current.LogError("Font is not available on the machine", ex);
+				Shell.Logger.LogError("Font is not available on the machine", ex);
 				// Ignore font exceptions and use default
 				ret = false;
 			}
@@ -521,7 +521,7 @@ namespace Wizard2004
 			{
 				// In the base class MGFiles returns null, so this line throws unless a derived
 				// class supplies file locations; the empty catch then leaves the themes unloaded.
-				this.themes = new ThemesList(this.MGFiles.ApplicationThemesListDir, this.MGFiles.UserThemesListDir,
+				this.themes = new ThemesList(this.MGFiles.ApplicationPalettesFolder, this.MGFiles.UserPalettesFolder,
 					this.MGFiles.ApplicationPalettesListFile, this.MGFiles.UserPalettesListFile);
 
 				this.themes.Load();

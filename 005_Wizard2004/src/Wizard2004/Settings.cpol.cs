@@ -114,6 +114,32 @@ namespace Wizard2004
         }
 
         /// <summary>
+        /// Colour, line and marker of each of the given number of line series, key 0 to
+        /// seriesCount - 1. The colours are taken in turn; the next line style and marker start
+        /// each time the colours run out. Every line has the chart's line width; without markers
+        /// the lines have none.
+        /// </summary>
+        private SortedList GetLineDrawOrders(int seriesCount, LinesRegistryDrawOrder drawOrder, bool useMarkers, ChartLineStyle chartLineStyle)
+        {
+            SortedList sortedList = new SortedList();
+            IList colors = drawOrder.Colors.GetValueList();
+            IList lines = drawOrder.Lines.GetValueList();
+            IList markers = drawOrder.Markers.GetValueList();
+            for (int i = 0; i < seriesCount; i++)
+            {
+                int round = i / colors.Count;
+                LineStyle lineStyle = new LineStyle
+                {
+                    Weight = chartLineStyle.Width,
+                    DashStyle = lines.Count > 0 ? ((LineStyle)lines[round % lines.Count]).DashStyle : chartLineStyle.DashStyle
+                };
+                MarkerStyle marker = useMarkers && markers.Count > 0 ? (MarkerStyle)markers[round % markers.Count] : new MarkerStyle(MarkerStyleEnum.None);
+                sortedList.Add(i, new LineDrawOrder((WizColor)colors[i % colors.Count], lineStyle, marker));
+            }
+            return sortedList;
+        }
+
+        /// <summary>
         /// The shape draw order of the bubbles of a presentation's chart.
         /// </summary>
         public SortedList SetBubbleDrawOrder(Presentation presentation, int seriesCount, FormatChartStyleEnum chartStyle, PatternAlgorithmEnum patternAlgorithm)

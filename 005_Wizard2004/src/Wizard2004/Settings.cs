@@ -380,7 +380,7 @@ namespace Wizard2004 {
 					foreach (MarkerStyle markerStyle in markersRegistryDrawOrder.Markers.Values) {
 						// The colour list is read again for each marker. Every marker is paired
 						// with the full list in its current order.
-						IList dataSetColors = markersRegistryDrawOrder.Colors;
+						IList dataSetColors = markersRegistryDrawOrder.Colors.GetValueList();
 						foreach (WizColor color in dataSetColors) {
 							LineDrawOrder value = new LineDrawOrder(color, lineStyle, markerStyle);
 							sortedList.Add(i++, value);

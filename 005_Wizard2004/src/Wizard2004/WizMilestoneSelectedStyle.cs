@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 namespace Wizard2004
 {
     // This class used for changing common styles for selected milestones
-    public class WizMilestoneSelectedStyle : WizMilestone
+    public partial class WizMilestoneSelectedStyle : WizMilestone
     {
         /// <summary>
         /// A null color means the merged selection disagreed on color.

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 namespace Wizard2004
 {
     // This class used for changing common styles for selected time lines
-    public class WizTimeLineSelectedStyle : WizTimeLine
+    public partial class WizTimeLineSelectedStyle : WizTimeLine
     {
         private WizColor color;
         public WizColor Color

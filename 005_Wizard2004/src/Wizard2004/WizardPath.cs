@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 
 namespace Wizard2004
 {
-    public class WizardPath
+    public partial class WizardPath
     {
         protected string registryPath;
         public const string REGISTRY_PATH_BIT64 = @"Software\Wow6432Node\Knowledge Management\Slide Wizard";

@@ -106,7 +106,7 @@ namespace Wizard2004
             bool ds = LineStyle.GetDashStyle(System.Convert.ToInt32(lineValue), out dashStyle);
             if (ds)
             {
-              line.DashStyleUI = dashStyle;
+              line.DashStyle = dashStyle;
             }
             else
             {
@@ -178,9 +178,9 @@ namespace Wizard2004
           {
             // The value is cast to string before conversion, so a DWORD type value throws
             // InvalidCastException and is logged as an invalid type.
-            MarkerStyle.MarkerType markerType = (MarkerStyle.MarkerType)Convert.ToInt32((string)value);
+            MarkerStyleEnum markerType = (MarkerStyleEnum)Convert.ToInt32((string)value);
             marker.Type = markerType;
-            if (marker.Type == MarkerStyle.MarkerType.None)
+            if (marker.Type == MarkerStyleEnum.None)
             {
               Shell.Logger.LogError(EncryptedStrings.Get(189926), EncryptedStrings.Get(189958) + keyMarkerName);
               return null;

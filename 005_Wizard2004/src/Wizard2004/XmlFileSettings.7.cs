@@ -87,7 +87,7 @@ namespace Wizard2004
             // FTP_SwitchBandXYPoints stays false when it is absent.
             if (!(hasMaxPointSize && hasMinPointSize && hasHorzTicIgnore && hasVertTicIgnore && hasRankMinimum && hasPreferenceMinimum))
             {
-                Shell.Logger.LogError("File fitTestParameters.cs - Missing Registry Values for " + path);
+                LogRegistryError("File fitTestParameters.cs - Missing Registry Values for ", path);
                 key.Close();
                 return null;
             }
@@ -103,7 +103,7 @@ namespace Wizard2004
                 horzTicIgnore < 1 || horzTicIgnore > maxFitTestPointSize ||
                 horzTicIgnore > maxPointSize - minPointSize + 1)
             {
-                Shell.Logger.LogError("File fitTestParameters.cs - Invalid Registry Values for " + path);
+                LogRegistryError("File fitTestParameters.cs - Invalid Registry Values for ", path);
                 key.Close();
                 return null;
             }

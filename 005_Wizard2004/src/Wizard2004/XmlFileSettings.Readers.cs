@@ -122,6 +122,14 @@ namespace Wizard2004
             return false;
         }
 
+        private bool SaveValues(object value, ref double target, string path)
+        {
+            if (ConvertToDoubleObjWithErrorHandling(value, ref target, path))
+                return true;
+            LogRegistryWarning("Not a number : ", path);
+            return false;
+        }
+
         private void LogRegistryWarning(string message, string path)
         {
             Shell.Logger.LogWarning("XmlFileSettings", message + path);
@@ -176,10 +184,13 @@ namespace Wizard2004
             return path == "" ? DefaultFontName : GetSetting<string>(path, valueName, DefaultFontName);
         }
 
-        private bool GetFontFlag(string presentationType, string chartRegion, string chartOffice, string keyName, string valueName)
+        /// <summary>
+        /// The characters listed in the font group's value (the ones to rotate or flip).
+        /// </summary>
+        private System.Collections.Generic.List<char> GetFontFlag(string presentationType, string chartRegion, string chartOffice, string keyName, string valueName)
         {
             string path = FindRegistryPath(presentationType, chartRegion, chartOffice, keyName, RegistryBranchEnum.Presentation);
-            return path != "" && GetIsTrue(path, valueName, false);
+            return new System.Collections.Generic.List<char>(path == "" ? string.Empty : GetSetting<string>(path, valueName, string.Empty));
         }
 
         /// <summary>

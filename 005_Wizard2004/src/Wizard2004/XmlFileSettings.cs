@@ -559,7 +559,7 @@ namespace Wizard2004
 
 				LineStyle.WizardBorderLines = new WizardLines(3);
 
-				foreach (LineStyle line in (Wizard2004.LineStyle[])Wizard2004.LineStyle.WizardLines)
+				foreach (LineStyle line in Wizard2004.LineStyle.WizardLines)
 				{
 					if (line.DashStyle == System.Drawing.Drawing2D.DashStyle.Solid ||
 						line.DashStyle == System.Drawing.Drawing2D.DashStyle.Dash ||
@@ -617,7 +617,7 @@ namespace Wizard2004
 
 				foreach (NumberFormat.Currency myCurrency in children.Values)
 				{
-					NumberFormat.DefaultCurrencies.Add(myCurrency);
+					NumberFormat.DefaultCurrencies.AddCurrency(myCurrency);
 				}
 
 				#endregion

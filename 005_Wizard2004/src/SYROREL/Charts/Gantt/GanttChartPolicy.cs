@@ -48,6 +48,27 @@ namespace SYROREL.Charts.Gantt
 		    FieldCopy.Restore(this, typeof(GanttChartPolicy), info);
 		}
 
+		/// <summary>
+		/// A copy of the given chart: the base chart's copy plus the fields this class declares,
+		/// sharing their values.
+		/// </summary>
+		protected GanttChartPolicy(GanttChartPolicy other)
+			: base(other)
+		{
+			FieldCopy.Copy(this, other, typeof(GanttChartPolicy));
+		}
+
+		/// <summary>
+		/// Puts the cell at [row, col] of the data array; a cell outside the array is left out.
+		/// </summary>
+		private static void HashAdd(DataCell[,] dataArray, long row, long col, DataCell cell)
+		{
+			if (row >= 0 && row < dataArray.GetLength(0) && col >= 0 && col < dataArray.GetLength(1))
+			{
+				dataArray[row, col] = cell;
+			}
+		}
+
 		public const int MAX_RESOURCE_COLUMNS = 2;
 		public const int TASKS_LEVELS = 4;
 		public const int OCCURRENCES_START_COL = 6;
