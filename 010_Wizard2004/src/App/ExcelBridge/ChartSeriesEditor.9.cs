@@ -572,7 +572,7 @@ namespace App.ExcelBridge
             IPlaceHolderBars placeHolderBars = this.chartPolicy as IPlaceHolderBars;
             // The placeholder option shows only for charts with placeholder bars that are also
             // BarPriravioChartPolicy.
-            DevExExtender.SetVisibility(this.sheetControl.uxIsPlaceholderBar, placeHolderBars != null && chartPolicy is BarPriravioChartPolicy);
+            DevExExtender.SetVisibility(this.sheetControl.uxIsPlaceholderBar, placeHolderBars != null && chartPolicy is BarMekkoChartPolicy);
             ICascadeBars cascadeBars = this.chartPolicy as ICascadeBars;
             DevExExtender.SetVisibility(this.sheetControl.uxIsTotalCascadeBar, cascadeBars != null);
 
