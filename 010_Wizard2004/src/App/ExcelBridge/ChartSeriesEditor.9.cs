@@ -571,7 +571,7 @@ namespace App.ExcelBridge
             DevExExtender.SetVisibility(this.sheetControl.uxIncludeInSort, barSorting != null);
             IPlaceHolderBars placeHolderBars = this.chartPolicy as IPlaceHolderBars;
             // The placeholder option shows only for charts with placeholder bars that are also
-            // BarPriravioChartPolicy.
+            // BarMekkoChartPolicy.
             DevExExtender.SetVisibility(this.sheetControl.uxIsPlaceholderBar, placeHolderBars != null && chartPolicy is BarMekkoChartPolicy);
             ICascadeBars cascadeBars = this.chartPolicy as ICascadeBars;
             DevExExtender.SetVisibility(this.sheetControl.uxIsTotalCascadeBar, cascadeBars != null);
