@@ -5,7 +5,13 @@ namespace DevExpress.XtraBars
 {
     public class MenuAppearance
     {
-        public AppearanceObject AppearanceMenu { get; } = new AppearanceObject();
+        public MenuStateAppearances AppearanceMenu { get; } = new MenuStateAppearances();
         public AppearanceObject HeaderItemAppearance { get; } = new AppearanceObject();
+    }
+
+    /// <summary>The appearances of a menu in its states; the code sets the normal one.</summary>
+    public class MenuStateAppearances
+    {
+        public AppearanceObject Normal { get; } = new AppearanceObject();
     }
 }

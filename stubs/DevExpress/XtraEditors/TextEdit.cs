@@ -45,6 +45,11 @@ namespace DevExpress.XtraEditors
             set { if (MaskBox != null) MaskBox.SelectionLength = value; }
         }
 
+        public void Select(int start, int length)
+        {
+            if (MaskBox != null) MaskBox.Select(start, length);
+        }
+
         /// <summary>The value as text: formatted with EditFormat while editing, DisplayFormat otherwise; NullText for null.</summary>
         internal virtual string GetDisplayText(object value)
         {
