@@ -58,6 +58,8 @@ namespace Microsoft.Office.Interop.Excel {
         Window ActiveWindow { get; }
         dynamic Selection { get; }
         Sheets Worksheets { get; }
+        Names Names { get; }
+        string StartupPath { get; }
         AddIns AddIns { get; }
         COMAddIns COMAddIns { get; }
         CommandBars CommandBars { get; }
@@ -81,6 +83,7 @@ namespace Microsoft.Office.Interop.Excel {
         dynamic InputBox(string Prompt, [Optional] object Title, [Optional] object Default, [Optional] object Left, [Optional] object Top,
             [Optional] object HelpFile, [Optional] object HelpContextID, [Optional] object Type);
         void SendKeys(object Keys, [Optional] object Wait);
+        void OnUndo(string Text, string Procedure);
         double InchesToPoints(double Inches);
         void Quit();
     }

@@ -52,6 +52,14 @@ namespace OfficeStandIn.Excel {
         public Window ActiveWindow { get { return activeBook == null ? null : activeBook.window; } }
         public dynamic Selection { get { return activeBook == null ? null : activeBook.ActiveSheetModel.selection; } }
         public Sheets Worksheets { get { return activeBook == null ? null : activeBook.sheets; } }
+        /// <summary>The active workbook's names.</summary>
+        public Names Names { get { if (activeBook == null) throw new COMException("Unable to get the Names property of the Application class"); return activeBook.names; } }
+        /// <summary>The user's XLSTART folder, where Excel opens workbooks from at start.</summary>
+        public string StartupPath { get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Microsoft", "Excel", "XLSTART"); } }
+        /// <summary>The Undo entry an add-in set (its text and the macro it names), kept until the next one.</summary>
+        public string UndoText { get; private set; }
+        public string UndoProcedure { get; private set; }
+        public void OnUndo(string Text, string Procedure) { UndoText = Text; UndoProcedure = Procedure; }
         public AddIns AddIns { get { return new XlAddIns(); } }
         public COMAddIns COMAddIns { get { return ComAddIns; } }
         public CommandBars CommandBars { get { return Bars; } }
