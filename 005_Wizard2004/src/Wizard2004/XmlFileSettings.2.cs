@@ -389,12 +389,13 @@ namespace Wizard2004
             // The data source must be reloaded first, since GetFonts and the print area steps
             // below depend on chartOffice and chartRegion set here.
             ReloadDataSource(office);
+            LoadFeatures();
             defaultChartStyle = ReadFormatChartStyle();
             patternAlgorithm = ReadPatternAlgorithm();
             this.ColoringMode = this.GetSetting<ColoringMode>(EncryptedStrings.Get(180366), EncryptedStrings.Get(180476), Wizard2004.ColoringMode.BeforeSort);
             GetFonts();
             RegistryKey registryKey = Registry.LocalMachine[EncryptedStrings.Get(180504)] as RegistryKey;
-            ChartLinesController.Load(this.ChartAppearance.ChartLines, registryKey[EncryptedStrings.Get(180614)] as RegistryKey);
+            ChartLinesController.Load(this.ChartAppearance.ChartLines, registryKey?[EncryptedStrings.Get(180614)] as RegistryKey);
             // The print areas are reloaded after SetRegistries, and are reset when machine-wide
             // defaults are off, in the same order as ReloadNumberFormats.
             SetRegistries();

@@ -551,7 +551,7 @@ namespace Wizard2004
 				#region Load Wizard's Lines
 				// The border line list below is built from WizardLines, so the lines must be
 				// loaded before it is filled.
-				LineStyle.WizardLines = LinesRegKeys();
+				LineStyle.WizardLines = LinesRegKeys() ?? new WizardLines(0);
 
 				legendDefaults = LegendDefaultsRegKeys();
 
@@ -643,10 +643,10 @@ namespace Wizard2004
 				#region Open Format chart for new chart
 
 				// Read straight from the local machine key rather than through GetRegistryValue,
-				// so no default is applied here; what happens when the value is missing depends on
-				// Ext.To.
+				// so no default is applied here; what happens when the key or value is missing
+				// depends on Ext.To.
 				RegistryKey key = Registry.LocalMachine[settingsKeyPath] as RegistryKey;
-				OpenFormatChartForNewChart = Ext.To<bool>(key["Open Format Chart Dialog for new Chart"]);
+				OpenFormatChartForNewChart = Ext.To<bool>(key?["Open Format Chart Dialog for new Chart"]);
 				
 				#endregion
 				
