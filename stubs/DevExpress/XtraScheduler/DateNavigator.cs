@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraScheduler.DateNavigator: a month calendar (over MonthCalendar) whose selection is a start date and an exclusive end date.
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -8,7 +9,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraScheduler
 {
-    public class DateNavigator : MonthCalendar
+    public class DateNavigator : MonthCalendar, ISupportInitialize
     {
         int lockUpdate, syncing;
         CalendarSelectionMode selectionMode;
@@ -76,6 +77,10 @@ namespace DevExpress.XtraScheduler
         public void BeginUpdate() { lockUpdate++; }
 
         public void EndUpdate() { if (lockUpdate > 0) lockUpdate--; }
+
+        public void BeginInit() { BeginUpdate(); }
+
+        public void EndInit() { EndUpdate(); }
 
         void ApplyRanges()
         {
