@@ -95,6 +95,8 @@ TYPES = {  # simple name -> (full type name, assembly alias, neutral text)
     'ErrorIconAlignment': ('System.Windows.Forms.ErrorIconAlignment', WF, 'MiddleRight'),
     'RightToLeft': ('System.Windows.Forms.RightToLeft', WF, 'No'),
     'ContentAlignment': ('System.Drawing.ContentAlignment', SD, 'TopLeft'),
+    'PictureBoxSizeMode': ('System.Windows.Forms.PictureBoxSizeMode', WF, 'Normal'),
+    'LinkArea': ('System.Windows.Forms.LinkArea', WF, '0, 0'),
 }
 # Whole-value defaults where "neutral" means the part is there and usable (an editor button that is enabled and shown).
 ARG_DEFAULTS = {('EditorButton', 3): 'True', ('EditorButton', 4): 'True', ('EditorButton', 2): '-1',
@@ -258,7 +260,7 @@ def call_arg(text, pos):
 
 class Entries:
     def __init__(self):
-        self.d = collections.OrderedDict()
+        self.d, self.order = collections.OrderedDict(), {}
 
     def add(self, key, typ, text, mime=None):
         if key not in self.d:
@@ -339,10 +341,16 @@ def designer_class(c, files, sizes):
     for m in re.finditer(r'(?<![\w.])(?:(?:this\.)?(\w+)\.)?(Controls|TabPages)\.(?:Add|AddRange)\s*\(([^;]*)\)\s*;', text):
         parent = m.group(1) if m.group(1) and m.group(1) != 'this' else '$this'
         for ch in args(m.group(3)):
-            if re.fullmatch(r'\w+', ch):
+            if re.fullmatch(r'[A-Za-z_]\w*', ch):
                 children.setdefault(parent, [])
                 if ch not in children[parent]:
                     children[parent].append(ch)
+    # table cells: Controls.Add(control, column, row) and the spans set on the table
+    cells, spans = collections.defaultdict(dict), {}
+    for m in re.finditer(r'(?:this\.)?(\w+)\.Controls\.Add\(\s*(?:this\.)?(\w+)\s*,\s*(\d+)\s*,\s*(\d+)\s*\)', text):
+        cells[m.group(1)][m.group(2)] = (int(m.group(3)), int(m.group(4)))
+    for m in re.finditer(r'(?:this\.)?\w+\.Set(Column|Row)Span\(\s*(?:this\.)?(\w+)\s*,\s*(\d+)\s*\)', text):
+        spans[(m.group(2), m.group(1))] = int(m.group(3))
     is_form = bool(re.search(r'class\s+%s\s*:\s*[\w.]*(Form|XtraForm|RibbonForm|WizardFormatDialog)\b' % re.escape(c.name), text))
 
     def label(name):
@@ -363,7 +371,15 @@ def designer_class(c, files, sizes):
                 s = size_of(k, depth + 1)
                 ws.append(s[0] if s else 150)
                 hs.append(s[1] if s else 60)
-            if kind in ('TabControl', 'XtraTabControl'):
+            if cells.get(name):
+                # a table: its columns as wide and its rows as high as their widest and highest cells
+                cw, rh = collections.Counter(), collections.Counter()
+                for k, w, h in zip(kids, ws, hs):
+                    col, row = cells[name].get(k, (0, 0))
+                    cw[col] = max(cw[col], w // spans.get((k, 'Column'), 1) + 6)
+                    rh[row] = max(rh[row], h // spans.get((k, 'Row'), 1) + 6)
+                sz = (sum(cw.values()) + 8, sum(rh.values()) + 8)
+            elif kind in ('TabControl', 'XtraTabControl'):
                 sz = (max(ws), max(hs) + 28)
             else:
                 top = 20 if kind in ('GroupBox', 'GroupControl') else 4
@@ -392,6 +408,11 @@ def designer_class(c, files, sizes):
             place(k)
 
     place('$this')
+    for table, at in cells.items():
+        key = next((n for n, tgt in applied.items() if tgt in ('this.' + table, table)), None)
+        if key:  # without these a cell beyond the first column or row has no place to go
+            ent.add(key + '.ColumnCount', 'System.Int32, mscorlib', str(max(c + spans.get((k, 'Column'), 1) for k, (c, r) in at.items())))
+            ent.add(key + '.RowCount', 'System.Int32, mscorlib', str(max(r + spans.get((k, 'Row'), 1) for k, (c, r) in at.items())))
     for name, target in applied.items():
         ctl = target[5:] if target.startswith('this.') else target
         base = ctl.split('.')[0]
@@ -417,14 +438,10 @@ def designer_class(c, files, sizes):
     return ent, top
 
 
-LAYOUT = {'Location', 'Size', 'ClientSize', 'Dock', 'Anchor', 'AutoSize', 'Margin', 'Padding', 'MinimumSize',
-          'MaximumSize', 'Visible', 'Enabled', 'AutoScaleDimensions', 'TabIndex', 'ItemHeight', 'Width', 'Height',
-          'SplitterDistance', 'RowCount', 'ColumnCount', 'Multiline'}
-
-
 def typed_class(text, ent):
     """Entries of a strongly-typed resource class: its properties' GetString/GetObject keys. Keys of a form's
-    properties ("control.Property") get a text only for a readable control's Text/Caption, and no layout value."""
+    properties ("control.Property") get a text only for a readable control's Text/Caption; value types their
+    neutral value, the controls' Location/Size one under the other."""
     for m in re.finditer(r'ResourceManager\.(GetString|GetObject|GetStream)' + KEYCALL, text):
         key = m.group(2) if m.group(2) is not None else m.group(4)
         if key is None:
@@ -450,10 +467,16 @@ def typed_class(text, ent):
             ent.add(key, 'System.Drawing.Icon, System.Drawing', B64ICO, 'application/x-microsoft.net.object.bytearray.base64')
         elif kind == 'Font':
             ent.add(key, 'System.Drawing.Font, System.Drawing', 'Microsoft Sans Serif, 8.25pt')
-        elif kind and not (ctl and prop in LAYOUT):
+        elif kind:
             v = value_entry(kind)
             if v:
-                ent.add(key, v[0], v[1])
+                txt = v[1]
+                if ctl and prop in ('Location', 'Size'):  # the form's controls one under the other
+                    i = ent.order.setdefault(ctl, len(ent.order))
+                    txt = '12, %d' % (12 + 32 * i) if prop == 'Location' else '360, 24'
+                elif prop in ('Visible', 'Enabled') and kind in ('bool', 'Boolean'):
+                    txt = 'True'
+                ent.add(key, v[0], txt)
 
 
 HEAD = '''<?xml version="1.0" encoding="utf-8"?>
@@ -507,8 +530,8 @@ def write_items(project, items):
 def main():
     load_stub_enums()
     build_vocab()
-    CRM = re.compile(r'(\w+)\s*=\s*new\s+(?:System\.ComponentModel\.)?ComponentResourceManager\s*\(\s*typeof\s*\(\s*([\w.]+)\s*\)\s*\)')
-    RM = re.compile(r'new\s+(?:global::)?(?:System\.Resources\.)?ResourceManager\s*\(\s*(?:"([\w.]+)"|[\w.]+\s*\(\s*(\d+)\s*\))\s*,\s*typeof')
+    CRM = re.compile(r'(\w+)\s*=\s*new\s+(?:System\.ComponentModel\.)?ComponentResourceManager\s*\(\s*typeof\s*\(\s*(?:global::)?([\w.]+)\s*\)\s*\)')
+    RM = re.compile(r'new\s+(?:global::)?(?:System\.Resources\.)?ResourceManager\s*\(\s*(?:"([\w.]+)"|[\w.]+\s*\(\s*(\d+)\s*\))\s*,')
     plan = {}
     for project in PROJECTS:
         designers, typed = collections.OrderedDict(), collections.OrderedDict()

@@ -14,8 +14,12 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(ChartAppearance));
         }
 
+        /// <summary>
+        /// The field colour is an instance from the start: its setter copies into it.
+        /// </summary>
         public ChartAppearance()
         {
+            _FieldColor = new WizColor();
         }
     }
 }
