@@ -58,19 +58,37 @@ def imagelist(n, cx=16, cy=16):
         rle += bytes((j - i, body[i]))
         i = j
     data = b'MSFt' + bytes(rle)
+    return bf_object('ImageListStreamer', 'Data', b'\x07\x02', b'\x0f' + struct.pack('<ii', 3, len(data)) + b'\x02' + data)
 
-    def s(t):
-        b, n2, out = t.encode(), len(t.encode()), bytearray()
-        while True:
-            out.append((n2 & 0x7f) | (0x80 if n2 > 0x7f else 0))
-            n2 >>= 7
-            if not n2:
-                return bytes(out) + b
+
+def bfstr(t):
+    b, n, out = t.encode(), len(t.encode()), bytearray()
+    while True:
+        out.append((n & 0x7f) | (0x80 if n > 0x7f else 0))
+        n >>= 7
+        if not n:
+            return bytes(out) + b
+
+
+def bf_object(cls, member, typeinfo, value):
+    """A BinaryFormatter record of one System.Windows.Forms object with one member."""
+    s = bfstr
     return (b'\x00' + struct.pack('<iiii', 1, -1, 1, 0)
             + b'\x0c' + struct.pack('<i', 2) + s('System.Windows.Forms, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089')
-            + b'\x05' + struct.pack('<i', 1) + s('System.Windows.Forms.ImageListStreamer') + struct.pack('<i', 1)
-            + s('Data') + b'\x07\x02' + struct.pack('<i', 2)
-            + b'\x0f' + struct.pack('<ii', 3, len(data)) + b'\x02' + data + b'\x0b')
+            + b'\x05' + struct.pack('<i', 1) + s('System.Windows.Forms.' + cls) + struct.pack('<i', 1)
+            + s(member) + typeinfo + struct.pack('<i', 2) + value + b'\x0b')
+
+
+def treenode():
+    """A TreeNode with no text (BinaryFormatter record)."""
+    return bf_object('TreeNode', 'Text', b'\x01', b'\x06' + struct.pack('<i', 3) + bfstr(''))
+
+
+def table_settings(cols, rows):
+    """A table's layout settings (BinaryFormatter record of their XML form): that many auto-sized columns and rows."""
+    xml = ('<?xml version="1.0" encoding="utf-16"?><TableLayoutSettings><Controls /><Columns Styles="%s" /><Rows Styles="%s" />'
+           '</TableLayoutSettings>' % (','.join(['AutoSize,0'] * cols), ','.join(['AutoSize,0'] * rows)))
+    return bf_object('TableLayoutSettings', 'SerializedString', b'\x01', b'\x06' + struct.pack('<i', 3) + bfstr(xml))
 
 
 B64PNG = base64.b64encode(png()).decode()
@@ -295,6 +313,8 @@ def scan_manager(text, var, ent, imagelists):
             ent.add(key, 'System.Drawing.Icon, System.Drawing', B64ICO, 'application/x-microsoft.net.object.bytearray.base64')
         elif simple == 'Font':
             ent.add(key, 'System.Drawing.Font, System.Drawing', 'Microsoft Sans Serif, 8.25pt')
+        elif simple == 'TreeNode':
+            ent.add(key, None, base64.b64encode(treenode()).decode(), 'application/x-microsoft.net.object.binary.base64')
         elif cast:
             v = value_entry(cast)
             if v:
@@ -321,8 +341,8 @@ def designer_class(c, files, sizes):
     text = '\n'.join(read(f) for f, _ in files)
     types = declared_types(text)
     imagelists = collections.Counter()
-    for m in re.finditer(r'this\.(\w+)\.Images\.SetKeyName\(\s*(\d+)', text):
-        imagelists[m.group(1)] = max(imagelists[m.group(1)], int(m.group(2)) + 1)
+    for m in re.finditer(r'this\.(\w+)\.Images\.SetKeyName\(\s*(0x[0-9a-fA-F]+|\d+)', text):
+        imagelists[m.group(1)] = max(imagelists[m.group(1)], int(m.group(2), 16 if m.group(2).startswith('0x') else 10) + 1)
     applied = collections.OrderedDict()
     for f, var in files:
         t = read(f)
@@ -411,8 +431,13 @@ def designer_class(c, files, sizes):
     for table, at in cells.items():
         key = next((n for n, tgt in applied.items() if tgt in ('this.' + table, table)), None)
         if key:  # without these a cell beyond the first column or row has no place to go
-            ent.add(key + '.ColumnCount', 'System.Int32, mscorlib', str(max(c + spans.get((k, 'Column'), 1) for k, (c, r) in at.items())))
-            ent.add(key + '.RowCount', 'System.Int32, mscorlib', str(max(r + spans.get((k, 'Row'), 1) for k, (c, r) in at.items())))
+            cols = max(c + spans.get((k, 'Column'), 1) for k, (c, r) in at.items())
+            rows = max(r + spans.get((k, 'Row'), 1) for k, (c, r) in at.items())
+            ent.add(key + '.ColumnCount', 'System.Int32, mscorlib', str(cols))
+            ent.add(key + '.RowCount', 'System.Int32, mscorlib', str(rows))
+            if re.search(r'\b%s\.(ColumnStyles|RowStyles)\[' % re.escape(table), text):  # the code reads their styles
+                ent.add(key + '.LayoutSettings', None, base64.b64encode(table_settings(cols, rows)).decode(),
+                        'application/x-microsoft.net.object.binary.base64')
     for name, target in applied.items():
         ctl = target[5:] if target.startswith('this.') else target
         base = ctl.split('.')[0]
