@@ -3,6 +3,9 @@ using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("TalneVia_SG")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("TalneVia_DX")]
+
 namespace Wizard2004
 {
     /// <summary>
@@ -63,6 +66,8 @@ namespace Wizard2004
         internal static Bitmap XY_Linear_Scatter { get { return (Bitmap)ResourceManager.GetObject("XY_Linear_Scatter", Culture); } }
         internal static Bitmap _100Pct_Area { get { return (Bitmap)ResourceManager.GetObject("_100Pct_Area", Culture); } }
         internal static Bitmap _100pct_Stacked_bar { get { return (Bitmap)ResourceManager.GetObject("_100pct_Stacked_bar", Culture); } }
+        internal static Bitmap _copy { get { return (Bitmap)ResourceManager.GetObject("_copy", Culture); } }
+        internal static Bitmap _del { get { return (Bitmap)ResourceManager.GetObject("_del", Culture); } }
         internal static Bitmap _Replace { get { return (Bitmap)ResourceManager.GetObject("_Replace", Culture); } }
         internal static Bitmap days { get { return (Bitmap)ResourceManager.GetObject("days", Culture); } }
         internal static Bitmap left1 { get { return (Bitmap)ResourceManager.GetObject("left1", Culture); } }

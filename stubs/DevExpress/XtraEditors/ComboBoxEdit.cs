@@ -100,7 +100,7 @@ namespace DevExpress.XtraEditors
                     if (Properties.DropDownItemHeight > 0)
                         c.ItemHeight = Properties.DropDownItemHeight;
                     c.DropDownStyle = Properties.TextEditStyle == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
-                    c.DropDownWidth = Math.Max(Width, Properties.PopupFormSize.Width);
+                    c.DropDownWidth = Math.Max(1, Math.Max(Width, Properties.PopupFormSize.Width));
                     c.Enabled = !Properties.ReadOnly;
                     c.EndUpdate();
                 }

@@ -25,6 +25,7 @@ def spell(name, placeholders):
 entries = {}
 for key in re.findall(r'=> S\("(\w+)"\)', src):
     entries[key] = key[5:] if key.startswith('Text_') else spell(key, key in formats)
+entries['Text'] = 'Text'  # read by name: the nested class Text takes the property's place
 
 def png(w=16, h=16):
     raw = b''.join(b'\x00' + b'\x00\x00\x00\x00' * w for _ in range(h))
