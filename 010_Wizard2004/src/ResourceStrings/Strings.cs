@@ -1,3 +1,4 @@
+using System;
 using System.Globalization;
 
 namespace ResourceStrings
@@ -20,6 +21,14 @@ namespace ResourceStrings
         public static string TBTsuX3KLA(int id)
         {
             return Get(id);
+        }
+
+        /// <summary>
+        /// A hidden Guid text is not here either: the number stands in as the Guid's first field.
+        /// </summary>
+        public static Guid GetGuid(int id)
+        {
+            return new Guid(id, 0, 0, new byte[8]);
         }
     }
 }

@@ -345,7 +345,7 @@ namespace Wizard2004
             // copyButton2
             // 
             resources.ApplyResources(copyButton2, ResourceStrings.Strings.Get(24474));
-            copyButton2.CategoryGuid = new Guid(ResourceStrings.Strings.Get(24520));
+            copyButton2.CategoryGuid = ResourceStrings.Strings.GetGuid(24520);
             copyButton2.Id = 1;
             copyButton2.ImageOptions.ImageIndex = 6;
             copyButton2.Name = ResourceStrings.Strings.Get(24596);
@@ -354,7 +354,7 @@ namespace Wizard2004
             // cutButton
             // 
             resources.ApplyResources(cutButton, ResourceStrings.Strings.Get(24642));
-            cutButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(24686));
+            cutButton.CategoryGuid = ResourceStrings.Strings.GetGuid(24686);
             cutButton.Id = 0;
             cutButton.ImageOptions.ImageIndex = 7;
             cutButton.Name = ResourceStrings.Strings.Get(24762);
@@ -363,7 +363,7 @@ namespace Wizard2004
             // deleteRowsButton
             // 
             resources.ApplyResources(deleteRowsButton, ResourceStrings.Strings.Get(24806));
-            deleteRowsButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(24846));
+            deleteRowsButton.CategoryGuid = ResourceStrings.Strings.GetGuid(24846);
             deleteRowsButton.Id = 2;
             deleteRowsButton.ImageOptions.ImageIndex = 8;
             deleteRowsButton.Name = ResourceStrings.Strings.Get(24922);
@@ -372,7 +372,7 @@ namespace Wizard2004
             // insertButton
             // 
             resources.ApplyResources(insertButton, ResourceStrings.Strings.Get(24962));
-            insertButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(25002));
+            insertButton.CategoryGuid = ResourceStrings.Strings.GetGuid(25002);
             insertButton.Id = 3;
             insertButton.ImageOptions.ImageIndex = 9;
             insertButton.Name = ResourceStrings.Strings.Get(25078);
@@ -381,7 +381,7 @@ namespace Wizard2004
             // deleteCellsButton
             // 
             resources.ApplyResources(deleteCellsButton, ResourceStrings.Strings.Get(25118));
-            deleteCellsButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(25160));
+            deleteCellsButton.CategoryGuid = ResourceStrings.Strings.GetGuid(25160);
             deleteCellsButton.Id = 15;
             deleteCellsButton.ImageOptions.ImageIndex = 10;
             deleteCellsButton.Name = ResourceStrings.Strings.Get(25236);
@@ -390,7 +390,7 @@ namespace Wizard2004
             // copyButton
             // 
             resources.ApplyResources(copyButton, ResourceStrings.Strings.Get(25278));
-            copyButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(25320));
+            copyButton.CategoryGuid = ResourceStrings.Strings.GetGuid(25320);
             copyButton.Id = 4;
             copyButton.ImageOptions.ImageIndex = 11;
             copyButton.Name = ResourceStrings.Strings.Get(25396);
@@ -399,7 +399,7 @@ namespace Wizard2004
             // cutButton2
             // 
             resources.ApplyResources(cutButton2, ResourceStrings.Strings.Get(25438));
-            cutButton2.CategoryGuid = new Guid(ResourceStrings.Strings.Get(25454));
+            cutButton2.CategoryGuid = ResourceStrings.Strings.GetGuid(25454);
             cutButton2.Id = 7;
             cutButton2.ImageOptions.ImageIndex = 0;
             cutButton2.Name = ResourceStrings.Strings.Get(25530);
@@ -408,7 +408,7 @@ namespace Wizard2004
             // copyMenuButton
             // 
             resources.ApplyResources(copyMenuButton, ResourceStrings.Strings.Get(25546));
-            copyMenuButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(25564));
+            copyMenuButton.CategoryGuid = ResourceStrings.Strings.GetGuid(25564);
             copyMenuButton.Id = 8;
             copyMenuButton.ImageOptions.ImageIndex = 1;
             copyMenuButton.Name = ResourceStrings.Strings.Get(25640);
@@ -418,7 +418,7 @@ namespace Wizard2004
             // filterButton
             // 
             resources.ApplyResources(filterButton, ResourceStrings.Strings.Get(25670));
-            filterButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(25690));
+            filterButton.CategoryGuid = ResourceStrings.Strings.GetGuid(25690);
             filterButton.Id = 9;
             filterButton.ImageOptions.ImageIndex = 2;
             filterButton.Name = ResourceStrings.Strings.Get(25766);
@@ -427,7 +427,7 @@ namespace Wizard2004
             // chartButton
             // 
             resources.ApplyResources(chartButton, ResourceStrings.Strings.Get(25786));
-            chartButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(25820));
+            chartButton.CategoryGuid = ResourceStrings.Strings.GetGuid(25820);
             chartButton.Id = 10;
             chartButton.ImageOptions.ImageIndex = 3;
             chartButton.Name = ResourceStrings.Strings.Get(25896);
@@ -436,7 +436,7 @@ namespace Wizard2004
             // pasteValuesButton
             // 
             resources.ApplyResources(pasteValuesButton, ResourceStrings.Strings.Get(25930));
-            pasteValuesButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(25960));
+            pasteValuesButton.CategoryGuid = ResourceStrings.Strings.GetGuid(25960);
             pasteValuesButton.Id = 11;
             pasteValuesButton.ImageOptions.ImageIndex = 4;
             pasteValuesButton.Name = ResourceStrings.Strings.Get(26036);
@@ -453,7 +453,7 @@ namespace Wizard2004
             // fillRightButton
             // 
             resources.ApplyResources(fillRightButton, ResourceStrings.Strings.Get(26118));
-            fillRightButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(26146));
+            fillRightButton.CategoryGuid = ResourceStrings.Strings.GetGuid(26146);
             fillRightButton.Id = 13;
             fillRightButton.ImageOptions.ImageIndex = 13;
             fillRightButton.Name = ResourceStrings.Strings.Get(26222);
@@ -470,7 +470,7 @@ namespace Wizard2004
             // fillDownButton
             // 
             resources.ApplyResources(fillDownButton, ResourceStrings.Strings.Get(26294));
-            fillDownButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(26320));
+            fillDownButton.CategoryGuid = ResourceStrings.Strings.GetGuid(26320);
             fillDownButton.Id = 14;
             fillDownButton.ImageOptions.ImageIndex = 12;
             fillDownButton.Name = ResourceStrings.Strings.Get(26396);
@@ -479,7 +479,7 @@ namespace Wizard2004
             // insertDateButton
             // 
             resources.ApplyResources(insertDateButton, ResourceStrings.Strings.Get(26422));
-            insertDateButton.CategoryGuid = new Guid(ResourceStrings.Strings.Get(26452));
+            insertDateButton.CategoryGuid = ResourceStrings.Strings.GetGuid(26452);
             insertDateButton.Id = 16;
             insertDateButton.ImageOptions.ImageIndex = 16;
             insertDateButton.Name = ResourceStrings.Strings.Get(26528);
@@ -1053,7 +1053,7 @@ namespace Wizard2004
             // filterSubItem
             // 
             resources.ApplyResources(filterSubItem, ResourceStrings.Strings.Get(33656));
-            filterSubItem.CategoryGuid = new Guid(ResourceStrings.Strings.Get(33690));
+            filterSubItem.CategoryGuid = ResourceStrings.Strings.GetGuid(33690);
             filterSubItem.Id = 48;
             filterSubItem.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
                 new LinkPersistInfo(uxShowOnChart),
@@ -1076,7 +1076,7 @@ namespace Wizard2004
             // uxIsOutlier
             // 
             resources.ApplyResources(uxIsOutlier, ResourceStrings.Strings.Get(33800));
-            uxIsOutlier.CategoryGuid = new Guid(ResourceStrings.Strings.Get(33826));
+            uxIsOutlier.CategoryGuid = ResourceStrings.Strings.GetGuid(33826);
             uxIsOutlier.Id = 43;
             uxIsOutlier.ImageOptions.ImageIndex = 53;
             uxIsOutlier.ItemShortcut = new BarShortcut(Keys.Control | Keys.O);
@@ -1086,7 +1086,7 @@ namespace Wizard2004
             // uxShowLine
             // 
             resources.ApplyResources(uxShowLine, ResourceStrings.Strings.Get(33928));
-            uxShowLine.CategoryGuid = new Guid(ResourceStrings.Strings.Get(33952));
+            uxShowLine.CategoryGuid = ResourceStrings.Strings.GetGuid(33952);
             uxShowLine.Id = 45;
             uxShowLine.ImageOptions.ImageIndex = 63;
             uxShowLine.ItemShortcut = new BarShortcut(Keys.Control | Keys.P);
@@ -1096,7 +1096,7 @@ namespace Wizard2004
             // uxShowRegressionLine
             // 
             resources.ApplyResources(uxShowRegressionLine, ResourceStrings.Strings.Get(34052));
-            uxShowRegressionLine.CategoryGuid = new Guid(ResourceStrings.Strings.Get(34096));
+            uxShowRegressionLine.CategoryGuid = ResourceStrings.Strings.GetGuid(34096);
             uxShowRegressionLine.Id = 46;
             uxShowRegressionLine.ImageOptions.ImageIndex = 54;
             uxShowRegressionLine.ItemShortcut = new BarShortcut(Keys.Control | Keys.K);
@@ -1106,7 +1106,7 @@ namespace Wizard2004
             // uxShowRegressionLabels
             // 
             resources.ApplyResources(uxShowRegressionLabels, ResourceStrings.Strings.Get(34216));
-            uxShowRegressionLabels.CategoryGuid = new Guid(ResourceStrings.Strings.Get(34264));
+            uxShowRegressionLabels.CategoryGuid = ResourceStrings.Strings.GetGuid(34264);
             uxShowRegressionLabels.Id = 47;
             uxShowRegressionLabels.ImageOptions.ImageIndex = 55;
             uxShowRegressionLabels.ItemShortcut = new BarShortcut(Keys.Control | Keys.W);
@@ -1116,7 +1116,7 @@ namespace Wizard2004
             // uxInNormativeBand
             // 
             resources.ApplyResources(uxInNormativeBand, ResourceStrings.Strings.Get(34388));
-            uxInNormativeBand.CategoryGuid = new Guid(ResourceStrings.Strings.Get(34426));
+            uxInNormativeBand.CategoryGuid = ResourceStrings.Strings.GetGuid(34426);
             uxInNormativeBand.Id = 44;
             uxInNormativeBand.ImageOptions.ImageIndex = 59;
             uxInNormativeBand.ItemShortcut = new BarShortcut(Keys.Control | Keys.D3);
@@ -1126,7 +1126,7 @@ namespace Wizard2004
             // uxBarWidths
             // 
             resources.ApplyResources(uxBarWidths, ResourceStrings.Strings.Get(34540));
-            uxBarWidths.CategoryGuid = new Guid(ResourceStrings.Strings.Get(34566));
+            uxBarWidths.CategoryGuid = ResourceStrings.Strings.GetGuid(34566);
             uxBarWidths.Id = 42;
             uxBarWidths.ImageOptions.ImageIndex = 56;
             uxBarWidths.ItemShortcut = new BarShortcut(Keys.Control | Keys.D4);
@@ -1135,7 +1135,7 @@ namespace Wizard2004
             // uxSerie100Percent
             // 
             resources.ApplyResources(uxSerie100Percent, ResourceStrings.Strings.Get(34668));
-            uxSerie100Percent.CategoryGuid = new Guid(ResourceStrings.Strings.Get(34706));
+            uxSerie100Percent.CategoryGuid = ResourceStrings.Strings.GetGuid(34706);
             uxSerie100Percent.Id = 53;
             uxSerie100Percent.ImageOptions.ImageIndex = 68;
             uxSerie100Percent.ItemShortcut = new BarShortcut(Keys.Control | Keys.D5);
@@ -1249,7 +1249,7 @@ namespace Wizard2004
             // formatSubItem
             // 
             resources.ApplyResources(formatSubItem, ResourceStrings.Strings.Get(35854));
-            formatSubItem.CategoryGuid = new Guid(ResourceStrings.Strings.Get(35884));
+            formatSubItem.CategoryGuid = ResourceStrings.Strings.GetGuid(35884);
             formatSubItem.Id = 49;
             formatSubItem.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
                 new LinkPersistInfo(uxShowBarOnChart),
@@ -1296,7 +1296,7 @@ namespace Wizard2004
             // cursorStatusItem
             // 
             resources.ApplyResources(cursorStatusItem, ResourceStrings.Strings.Get(36226));
-            cursorStatusItem.CategoryGuid = new Guid(ResourceStrings.Strings.Get(36236));
+            cursorStatusItem.CategoryGuid = ResourceStrings.Strings.GetGuid(36236);
             cursorStatusItem.Id = 39;
             cursorStatusItem.Name = ResourceStrings.Strings.Get(36312);
             cursorStatusItem.TextAlignment = System.Drawing.StringAlignment.Near;
@@ -1304,7 +1304,7 @@ namespace Wizard2004
             // selectionStatusItem
             // 
             resources.ApplyResources(selectionStatusItem, ResourceStrings.Strings.Get(36322));
-            selectionStatusItem.CategoryGuid = new Guid(ResourceStrings.Strings.Get(36354));
+            selectionStatusItem.CategoryGuid = ResourceStrings.Strings.GetGuid(36354);
             selectionStatusItem.Id = 40;
             selectionStatusItem.Name = ResourceStrings.Strings.Get(36430);
             selectionStatusItem.TextAlignment = System.Drawing.StringAlignment.Near;
@@ -1312,7 +1312,7 @@ namespace Wizard2004
             // barButtonGroup2
             // 
             resources.ApplyResources(barButtonGroup2, ResourceStrings.Strings.Get(36462));
-            barButtonGroup2.CategoryGuid = new Guid(ResourceStrings.Strings.Get(36496));
+            barButtonGroup2.CategoryGuid = ResourceStrings.Strings.GetGuid(36496);
             barButtonGroup2.Id = 51;
             barButtonGroup2.ItemLinks.Add(uxDataFormat);
             barButtonGroup2.ItemLinks.Add(uxTotalLabelText);
@@ -1321,7 +1321,7 @@ namespace Wizard2004
             // transposeGroup
             // 
             resources.ApplyResources(transposeGroup, ResourceStrings.Strings.Get(36606));
-            transposeGroup.CategoryGuid = new Guid(ResourceStrings.Strings.Get(36640));
+            transposeGroup.CategoryGuid = ResourceStrings.Strings.GetGuid(36640);
             transposeGroup.Id = 53;
             transposeGroup.ItemLinks.Add(uxDataFormat);
             transposeGroup.Name = ResourceStrings.Strings.Get(36716);

@@ -136,14 +136,17 @@ namespace Wizard2004
             pasteValueMenuItem.ImageIndex = 15;
             legendMenuItem.ImageIndex = 14;
 
-            // The item is looked up by name in the view's built-in context menu. The cast with
-            // "as" yields null when the item is missing, and the next line would then throw.
-            pasteConditionalFormatOption = ((System.Windows.Forms.Control)(WorkbookView)).ContextMenuStrip.Items[ResourceStrings.Strings.TBTsuX3KLA(23562)] as ToolStripMenuItem;
+            // The item is looked up by name in the view's built-in context menu; a view without
+            // that menu or item gives null, and then only the menu is replaced.
+            pasteConditionalFormatOption = ((System.Windows.Forms.Control)(WorkbookView)).ContextMenuStrip?.Items[ResourceStrings.Strings.TBTsuX3KLA(23562)] as ToolStripMenuItem;
 
+            if (pasteConditionalFormatOption != null)
+            {
             pasteConditionalFormatOption.ShortcutKeys = (Keys.Control | Keys.G);
             // Adding the item to cellContextMenu moves it out of the built-in menu, because a
             // ToolStripItem belongs to only one strip. The built-in menu is then replaced.
             cellContextMenu.Items.Add(pasteConditionalFormatOption);
+            }
 
             ((System.Windows.Forms.Control)(WorkbookView)).ContextMenuStrip = cellContextMenu;
         }
