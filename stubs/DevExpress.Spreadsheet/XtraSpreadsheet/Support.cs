@@ -59,30 +59,4 @@ namespace DevExpress.XtraSpreadsheet
     }
 
     public delegate void UnhandledExceptionEventHandler(object sender, SpreadsheetUnhandledExceptionEventArgs e);
-
-    public static class RuntimeUserMessage
-    {
-        public static void DisplayErrorMessage(IWin32Window owner, string message)
-        {
-            MessageBox.Show(owner, message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-        }
-    }
-}
-
-namespace DevExpress.XtraSpreadsheet.Layout
-{
-    /// <summary>Anchor: the data sheet imports this namespace.</summary>
-    static class NamespaceAnchor { }
-}
-
-namespace DevExpress.XtraSpreadsheet.Menu
-{
-    /// <summary>Anchor: the data sheet imports this namespace.</summary>
-    static class NamespaceAnchor { }
-}
-
-namespace DevExpress.Office.Model
-{
-    /// <summary>Anchor: the data sheet imports this namespace of the spreadsheet's document layer.</summary>
-    static class NamespaceAnchor { }
 }
