@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Wizard.Tests
+{
+    public class FormsTests
+    {
+        const string NoChart = "edits a chart: its LineStyleComboBox takes the field colours that opening a chart sets "
+            + "(Session.InitNewChartInfoFromPPT), and no chart opens before the settings palette ships";
+        const string MonoSort = "Mono's BindingSource.Sort throws for the designer's unsortable typeof(CultureInfo) list";
+
+        // Classes that cannot be constructed here, each with its reason.
+        static readonly Dictionary<string, string> Skip = new Dictionary<string, string> {
+            ["Wizard2004.BorderOptions"] = NoChart,
+            ["Wizard2004.FormatDataSetStyle"] = NoChart,
+            ["Wizard2004.FormatTimeLineStyleDlg"] = NoChart,
+            ["Wizard2004.LineStyleOptions"] = NoChart,
+            ["Wizard2004.TimeLineStyleCtrl"] = NoChart,
+            ["Wizard2004.WizardUITypes.TaskPane.Segment._FormatSegment2"] = NoChart,
+            ["Wizard2004.TaskPane.FormatSeries"] = NoChart,
+            ["Wizard2004.TaskPane.Series.DataSetStyleControl"] = NoChart,
+            ["Wizard2004.TaskPane.Series.SeriesStyleControl"] = NoChart,
+            ["Wizard2004.TaskPane.Segment.TaskPaneContainer"] = NoChart,
+            ["Wizard2004.TaskPane.BarsSeries.FormatBarsSeries"] = NoChart,
+            ["Wizard2004.TaskPane.AdornmentLines.LineAppearance"] = NoChart,
+            ["NewGantt.WinUI.ucDateFormatView"] = MonoSort,
+            ["NewGantt.WinUI.ucMisc"] = MonoSort,
+            ["NewGantt.WinUI.ucPM"] = MonoSort,
+            ["Wizard2004.TaskPane.Chart._FormatGanttChart"] = MonoSort,
+        };
+
+        [Fact]
+        public void EveryFormAndUserControlConstructs()
+        {
+            Wizard2004.SessionUI.InitializeSession(); // the session and its settings, as the add-ins start them
+            var failures = new List<string>();
+            foreach (var t in new[] { "Wizard2004", "WizardAddin" }.SelectMany(a => Assembly.Load(a).GetTypes())
+                         .Where(t => !t.IsAbstract && !t.ContainsGenericParameters && !Skip.ContainsKey(t.FullName)
+                             && (typeof(Form).IsAssignableFrom(t) || typeof(UserControl).IsAssignableFrom(t))
+                             && t.GetConstructor(Type.EmptyTypes) != null)) {
+                // The constructor runs on an object held here, so that a failed one is kept from its finalizer.
+                var o = FormatterServices.GetUninitializedObject(t);
+                try {
+                    t.GetConstructor(Type.EmptyTypes).Invoke(o, null);
+                    ((IDisposable)o).Dispose();
+                } catch (Exception e) {
+                    GC.SuppressFinalize(o);
+                    var inner = e.InnerException ?? e;
+                    failures.Add(t.FullName + ": " + inner.GetType().Name + ": " + inner.Message + " "
+                        + (inner.StackTrace ?? "").Split('\n').Select(l => l.Trim())
+                            .FirstOrDefault(l => !l.StartsWith("at System.") && !l.StartsWith("at (wrapper")));
+                }
+            }
+            Assert.True(failures.Count == 0, failures.Count + " failed:\n" + string.Join("\n", failures));
+        }
+    }
+}
