@@ -95,6 +95,8 @@ namespace SpreadsheetGear
 
         void Select();
         void Activate();
+        void Clear();
+        void ClearFormats();
         void Insert();
         void Insert(InsertShiftDirection shiftDirection);
         void Delete();

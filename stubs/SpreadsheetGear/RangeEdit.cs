@@ -12,6 +12,25 @@ namespace SpreadsheetGear
 {
     sealed partial class Range
     {
+        // ---- clear ----
+
+        /// <summary>Empties the cells: values, formulas and formats.</summary>
+        public void Clear()
+        {
+            ClearFormats();
+            foreach (CellRangeAddress a in AreaList)
+                foreach (ICell cell in new List<ICell>(Existing(a))) Empty(cell);
+            Wb.MarkChanged();
+        }
+
+        /// <summary>Gives the cells the workbook's default format; values and formulas stay.</summary>
+        public void ClearFormats()
+        {
+            foreach (CellRangeAddress a in AreaList)
+                foreach (ICell cell in Existing(a)) cell.CellStyle = Wb.Book.GetCellStyleAt(0);
+            Wb.MarkChanged();
+        }
+
         // ---- insert and delete ----
 
         /// <summary>Inserts cells the size of the range: entire rows shift down, entire columns right, else by the range's shape.</summary>

@@ -100,7 +100,8 @@ namespace Wizard2004
 		Redo,
 		PropertyEdit,
 		ChartTypeChange,
-		DataFileSelect
+		DataFileSelect,
+		SpreadSheetTransposeChange
 	}
 
 	/// <summary>

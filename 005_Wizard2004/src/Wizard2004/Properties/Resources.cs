@@ -1069,6 +1069,25 @@ namespace Wizard2004
         public static string близкIg3from => S("близкIg3from");
         public static string диапазонNewImg => S("диапазонNewImg");
         public static string 应用WasHasNotImg => S("应用WasHasNotImg");
+        public static string General_format_cells_have_no_s => S("General_format_cells_have_no_s");
+        public static string Number_is_used_for_general_dis => S("Number_is_used_for_general_dis");
+        public static string Currency_formats_are_used_for_ => S("Currency_formats_are_used_for_");
+        public static string Accounting_formats_line_up_cur => S("Accounting_formats_line_up_cur");
+        public static string Date_formats_display_date_and_ => S("Date_formats_display_date_and_");
+        public static string Time_formats_display_date_and_ => S("Time_formats_display_date_and_");
+        public static string Percentage_formats_multiply_ce => S("Percentage_formats_multiply_ce");
+        public static string Text_format_cells_are_treated_ => S("Text_format_cells_are_treated_");
+        public static string Type_the_number_format_code_us => S("Type_the_number_format_code_us");
+        public static string Number_of_decimal_places_has_t => S("Number_of_decimal_places_has_t");
+        public static string Up_to_one_digit_1_4 => S("Up_to_one_digit_1_4");
+        public static string Up_to_two_digits_21_25 => S("Up_to_two_digits_21_25");
+        public static string Up_to_three_digits_312_943 => S("Up_to_three_digits_312_943");
+        public static string As_halves_1_2 => S("As_halves_1_2");
+        public static string As_quarters_2_4 => S("As_quarters_2_4");
+        public static string As_eights_4_8 => S("As_eights_4_8");
+        public static string As_sixteenths_8_16 => S("As_sixteenths_8_16");
+        public static string _Type => S("_Type");
+        public static string _Negative_numbers => S("_Negative_numbers");
 
         /// <summary>
         /// Names of colours, patterns and line styles.

@@ -24,7 +24,7 @@ def spell(name, placeholders):
 
 entries = {}
 for key in re.findall(r'=> S\("(\w+)"\)', src):
-    entries[key] = key[5:] if key.startswith('Text_') else spell(key, key in formats)
+    entries[key] = key[5:] if key.startswith('Text_') and '_' not in key[5:] else spell(key, key in formats)
 entries['Text'] = 'Text'  # read by name: the nested class Text takes the property's place
 
 def png(w=16, h=16):
