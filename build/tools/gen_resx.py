@@ -559,8 +559,8 @@ def main():
     RM = re.compile(r'new\s+(?:global::)?(?:System\.Resources\.)?ResourceManager\s*\(\s*(?:"([\w.]+)"|[\w.]+\s*\(\s*(\d+)\s*\))\s*,')
     plan = {}
     for project in PROJECTS:
-        designers, typed = collections.OrderedDict(), collections.OrderedDict()
-        for f in sorted(compiled(project)):
+        designers, typed, sources = collections.OrderedDict(), collections.OrderedDict(), sorted(compiled(project))
+        for f in sources:
             t = read(f)
             for m in CRM.finditer(t):
                 name = m.group(2).split('.')[-1]
@@ -570,16 +570,16 @@ def main():
                 base = m.group(1) or m.group(2)  # a hidden base name is the number the string helper returns
                 if base not in SKIP_BASES:
                     typed.setdefault(base, []).append(f)
-        plan[project] = (designers, typed)
+        plan[project] = (designers, typed, sources)
     # sizes of the program's own user controls, for the parents that hold them
     sizes = {}
-    for project, (designers, typed) in plan.items():
+    for project, (designers, typed, sources) in plan.items():
         for full, files in designers.items():
             _, top = designer_class(Cls(project, full, full.split('.')[-1], files[0][0]), files, {})
             if top:
                 sizes[full.split('.')[-1]] = top
     total = 0
-    for project, (designers, typed) in plan.items():
+    for project, (designers, typed, sources) in plan.items():
         items, used = [], set()
         for full, files in designers.items():
             name = full.split('.')[-1]
@@ -598,6 +598,13 @@ def main():
             items.append((os.path.relpath(path, ROOT), full))
         for base, files in typed.items():
             ent = Entries()
+            t0 = read(files[0])
+            cls = re.search(r'^\s*(?:[a-z]+\s+)*class\s+(\w+)', t0, re.M)
+            tail = (namespace_at(t0, cls.start()) or '').split('.')[-1] + '.' + cls.group(1) if cls else base
+            for f in sources:  # controls in the order the form that reads these resources sets them up
+                if f not in files and tail in read(f):
+                    for c in re.findall(r'\b(\w+)_Location\b', read(f)):
+                        ent.order.setdefault(c, len(ent.order))
             for f in files:
                 typed_class(read(f), ent)
             d = os.path.dirname(files[0])
