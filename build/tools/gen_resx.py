@@ -304,7 +304,7 @@ def scan_manager(text, var, ent, imagelists):
         cast = cast_before(text, m.start())
         simple = (cast or '').split('.')[-1]
         if simple == 'ImageListStreamer':
-            lst = re.findall(r'this\.(\w+)\.ImageStream\s*=', text[max(0, m.start() - 200):m.start()])
+            lst = re.findall(r'(?<![\w.])(?:this\.)?(\w+)\.ImageStream\s*=', text[max(0, m.start() - 200):m.start()])
             n = imagelists.get(lst[-1] if lst else key.split('.')[0], 0)
             ent.add(key, None, base64.b64encode(imagelist(max(n, 1))).decode(), 'application/x-microsoft.net.object.binary.base64')
         elif simple in ('Image', 'Bitmap'):
@@ -341,7 +341,7 @@ def designer_class(c, files, sizes):
     text = '\n'.join(read(f) for f, _ in files)
     types = declared_types(text)
     imagelists = collections.Counter()
-    for m in re.finditer(r'this\.(\w+)\.Images\.SetKeyName\(\s*(0x[0-9a-fA-F]+|\d+)', text):
+    for m in re.finditer(r'(?<![\w.])(?:this\.)?(\w+)\.Images\.SetKeyName\(\s*(0x[0-9a-fA-F]+|\d+)', text):
         imagelists[m.group(1)] = max(imagelists[m.group(1)], int(m.group(2), 16 if m.group(2).startswith('0x') else 10) + 1)
     applied = collections.OrderedDict()
     for f, var in files:
