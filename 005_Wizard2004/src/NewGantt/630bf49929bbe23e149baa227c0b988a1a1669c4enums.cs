@@ -17,7 +17,7 @@ namespace NewGantt
 	public enum TasksAreaStyle 
 	{ List, Mixed, Box, Boxes = Box, Bulleted = List, Process = Box }
 	public enum TaskColumnHeaderStyle 
-	{ OneColumn, MultiColumn, DoNotShow, None = DoNotShow, NoColumns = DoNotShow, MergedRows = DoNotShow, OneLine = OneColumn, OnePartOnly = OneColumn, TwoLines = MultiColumn, AllColumns = MultiColumn, NoneVisible = DoNotShow, OnlyFirstVisible = OneColumn, AllVisible = MultiColumn }
+	{ OneColumn, MultiColumn, DoNotShow, None = DoNotShow, NoColumns = DoNotShow, MergedRows = DoNotShow, OneLine = OneColumn, OnePartOnly = OneColumn, TwoLines = MultiColumn, AllColumns = MultiColumn, NoneVisible = DoNotShow, OnlyFirstVisible = OneColumn, AllVisible = MultiColumn, OnlyTaskData = DoNotShow, GroupAndTaskData = OneColumn, MultipleColumns = MultiColumn }
 
 
 }

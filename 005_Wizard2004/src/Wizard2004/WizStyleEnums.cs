@@ -127,6 +127,7 @@ namespace Wizard2004
 		GREY = 5,
 		COLOR = 6,
 		Normal = Medium,
+		regular = Medium,
 		High = Dark,
 		Full = Dark
 	}
