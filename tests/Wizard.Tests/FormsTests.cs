@@ -39,7 +39,7 @@ namespace Wizard.Tests
         {
             Wizard2004.SessionUI.InitializeSession(); // the session and its settings, as the add-ins start them
             var failures = new List<string>();
-            foreach (var t in new[] { "Wizard2004", "WizardAddin", "TalneVia_SG", "TalneVia_DX" }.SelectMany(a => Assembly.Load(a).GetTypes())
+            foreach (var t in new[] { "Wizard2004", "WizardAddin", "WizardAddIn.Excel", "TalneVia_SG", "TalneVia_DX" }.SelectMany(a => Assembly.Load(a).GetTypes())
                          .Where(t => !t.IsAbstract && !t.ContainsGenericParameters && !Skip.ContainsKey(t.FullName)
                              && (typeof(Form).IsAssignableFrom(t) || typeof(UserControl).IsAssignableFrom(t))
                              && t.GetConstructor(Type.EmptyTypes) != null)) {
