@@ -63,7 +63,8 @@ namespace OfficeHost {
         static Timer decliner;
         /// <summary>Unattended runs: each modal form the add-in opens (a dialog, a message box) is answered with Cancel, as a person
         /// declining it would, and its title goes to stderr. Interactive runs leave dialogs to the person.</summary>
-        static void DeclineDialogs() {
+        public static void DeclineDialogs() {
+            if (decliner != null) return;
             var seen = new HashSet<Form>();
             decliner = new Timer { Interval = 250 };
             decliner.Tick += (s, e) => {
@@ -91,6 +92,9 @@ namespace OfficeHost {
         RibbonHost ribbon;
         int failures;
         public int ExitCode { get; private set; }
+        /// <summary>The add-in and the host application it runs in.</summary>
+        public AddInBase AddIn { get { return addin; } }
+        public object HostApplication { get { return (object)pptApp ?? xlApp; } }
 
         static void CallProtected(object o, string name) {
             MethodInfo m = typeof(AddInBase).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);

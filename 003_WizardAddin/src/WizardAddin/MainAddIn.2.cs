@@ -76,6 +76,7 @@ namespace WizardAddin
 			ChartEditorTimer = new System.Windows.Forms.Timer();
 			ChartEditorTimer.Interval = 500;
 			chartEditor = new ChartEditor(ap, ChartEditorTimer, wizRibbon);
+			wizRibbon.ppt = ap;
 
 			ExcelServerTimer = new System.Windows.Forms.Timer();
 			ExcelServerTimer.Interval = 500;
