@@ -247,6 +247,10 @@ namespace WizardAddin
                   string presOff = GetPresentationOffice();
 
                   string chartOff = null;
+                  // A new chart has no XML yet: its office is the presentation's or the default one.
+                  if (stringChartData == "")
+                        chartOff = "";
+                  else
                   using (System.IO.StringReader reader = new System.IO.StringReader(stringChartData))
                   {
                         using (XmlReader xmlReader = XmlReader.Create(reader))

@@ -14,8 +14,19 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(BarMekkoChartPolicy));
         }
 
+        /// <summary>
+        /// A new chart: its default axes, its total number formats and no bars drawn yet.
+        /// </summary>
         public BarMekkoChartPolicy()
         {
+            grandTotalNumberFormat = new NumberFormat();
+            barTotalsNumberFormat = new NumberFormat();
+            barTotalsY2NumberFormat = new NumberFormat();
+            yAxis = DefaultYAxis();
+            y2Axis = new LinearAxis(DimensionEnum.Y2, false, AxisType.Y2Axis);
+            xAxis = DefaultXAxis(useLinearXAxis);
+            barsDrawOrder = new ArrayList();
+            lineSeriesForDisplay = new ArrayList();
         }
     }
 }

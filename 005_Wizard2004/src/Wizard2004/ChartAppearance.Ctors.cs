@@ -15,11 +15,13 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// The field colour is an instance from the start: its setter copies into it.
+        /// The field colour is an instance from the start: its setter copies into it. The line
+        /// styles are there for the settings to load into.
         /// </summary>
         public ChartAppearance()
         {
             _FieldColor = new WizColor();
+            _ChartLines = new ChartLines();
         }
     }
 }

@@ -14,8 +14,12 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(ChartData));
         }
 
+        /// <summary>
+        /// An empty grid: no rows or columns yet.
+        /// </summary>
         public ChartData()
         {
+            data = new DataCell[0, 0];
         }
 
         /// <summary>

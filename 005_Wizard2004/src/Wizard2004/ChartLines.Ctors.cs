@@ -13,5 +13,18 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(ChartLines));
         }
+
+        /// <summary>
+        /// Every line style at its default (solid, width 1, no colour chosen), for the settings
+        /// to load into.
+        /// </summary>
+        public ChartLines()
+        {
+            foreach (System.Reflection.PropertyInfo property in GetType().GetProperties())
+            {
+                if (property.PropertyType == typeof(ChartLineStyle))
+                    property.SetValue(this, new ChartLineStyle(), null);
+            }
+        }
     }
 }

@@ -29,7 +29,7 @@ namespace Wizard2004
         /// </summary>
         private Wizard2004.ChartSubTypeEnum subType;
 
-        public ChartSubType(ChartClass chartClass, ChartType chartType, Wizard2004.ChartSubTypeEnum subType, string name, string description, int displayIndex, int imageIndex)
+        public ChartSubType(ChartClass chartClass, ChartType chartType, Wizard2004.ChartSubTypeEnum subType, string name, string description, int imageIndex, int displayIndex)
         {
             this.chartClass = chartClass;
             this.chartType = chartType;

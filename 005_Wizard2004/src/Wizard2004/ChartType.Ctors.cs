@@ -6,7 +6,7 @@ namespace Wizard2004
 {
     public partial class ChartType
     {
-        public ChartType(Wizard2004.ChartTypeEnum key, string name, int displayIndex, int imageIndex)
+        public ChartType(Wizard2004.ChartTypeEnum key, string name, int imageIndex, int displayIndex)
         {
             this.key = key;
             this.name = name;

@@ -11,10 +11,13 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A visible value axis of the dimension, a 100% axis or a plain one, of the axis type.
+        /// A visible value axis of the dimension, a 100% axis or a plain one, of the axis type;
+        /// no tick marks until its scale is calculated, and no axis breaks.
         /// </summary>
         public LinearAxis(DimensionEnum dimension, bool isHundredPercent, AxisType type)
         {
+            this.tickMarks = new TickMark[0];
+            this.axisBreaks = new AxisBreaksCollection();
             this.dimension = dimension;
             this.isHundredPercent = isHundredPercent;
             this.type = type;

@@ -12,8 +12,44 @@ namespace Wizard2004
         private SortedList<string, Margin> gantt;
         private SortedList<string, Margin> narrow;
 
+        /// <summary>
+        /// The margin sets a chart starts from, before the settings change any of them: every
+        /// margin the layouts read, enabled, at its default place (for bars, bubbles and narrow
+        /// charts a fraction of the chart's size; the Gantt margins are lengths the settings give).
+        /// </summary>
         public Margins()
         {
+            barsBubbles = DefaultSet(1);
+            narrow = DefaultSet(1);
+            gantt = DefaultSet(0);
+        }
+
+        private static SortedList<string, Margin> DefaultSet(double scale)
+        {
+            SortedList<string, Margin> set = new SortedList<string, Margin>();
+            AddDefault(set, MarginTypeEnum.TopSide, 0.02 * scale);
+            AddDefault(set, MarginTypeEnum.TopData, 0.1 * scale);
+            AddDefault(set, MarginTypeEnum.LeftSide, 0.03 * scale);
+            AddDefault(set, MarginTypeEnum.LeftData, 0.08 * scale);
+            AddDefault(set, MarginTypeEnum.ManyColumnData, 0.12 * scale);
+            AddDefault(set, MarginTypeEnum.RightSide, 0.97 * scale);
+            AddDefault(set, MarginTypeEnum.RightData, 0.8 * scale);
+            AddDefault(set, MarginTypeEnum.BottomSide, 0.88 * scale);
+            AddDefault(set, MarginTypeEnum.BottomData, 0.8 * scale);
+            AddDefault(set, MarginTypeEnum.BottomLabel, 0.95 * scale);
+            AddDefault(set, MarginTypeEnum.LegendAndLabel, 0.9 * scale);
+            AddDefault(set, MarginTypeEnum.ColumnHeaders, 0);
+            AddDefault(set, MarginTypeEnum.HeaderTimescale, 0);
+            AddDefault(set, MarginTypeEnum.TaskNameColumn, 0);
+            AddDefault(set, MarginTypeEnum.ResourceColumn, 0);
+            AddDefault(set, MarginTypeEnum.ResourceOneColumn, 0);
+            AddDefault(set, MarginTypeEnum.ResourceTwoColumn, 0);
+            return set;
+        }
+
+        private static void AddDefault(SortedList<string, Margin> set, string name, double percentValue)
+        {
+            set.Add(name, new Margin { Name = name, PercentValue = percentValue, Enable = true });
         }
 
         /// <summary>

@@ -11,8 +11,12 @@ namespace Wizard2004
     [Serializable]
     public class MarimekkoChartPolicy : BarMekkoChartPolicy, ISupportAutomaticAnnotation
     {
+        /// <summary>
+        /// A new chart: its Y axis is the 0-100% scale of a Marimekko.
+        /// </summary>
         public MarimekkoChartPolicy()
         {
+            yAxis = DefaultYAxis();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

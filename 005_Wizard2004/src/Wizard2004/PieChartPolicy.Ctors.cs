@@ -14,8 +14,12 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(PieChartPolicy));
         }
 
+        /// <summary>
+        /// A new chart, with the label manager of pie charts.
+        /// </summary>
         public PieChartPolicy()
         {
+            labelManager = new PieChartLabelManager(this);
         }
     }
 }

@@ -61,6 +61,19 @@ namespace Wizard2004
 		#endregion
 
 		/// <summary>
+		/// A margin line of the given kind and orientation; order counts the lines of one
+		/// orientation from the top or left, and a line on the far edge keeps its distance from
+		/// the bottom or right when the chart is resized. It starts hidden and fixed.
+		/// </summary>
+		public ResizeLine(ResizeLineEnum marginType, OrientationEnum orientation, int order, bool isOnFarEdge)
+		{
+			_eMarginType = marginType;
+			_Orientation = orientation;
+			_iOrder = order;
+			_bIsOnFarEdge = isOnFarEdge;
+		}
+
+		/// <summary>
 		/// A copy of the given line, with an outline of its own.
 		/// </summary>
 		public ResizeLine(ResizeLine other)

@@ -33,7 +33,7 @@ namespace Wizard2004
         private float a4FullPageWidth;
         private float a4HalfPageLeft;
         private float a4HalfPageWidth;
-        private Dictionary<DimensionEnum, AxisTitleSetting> axisTitlePreferences;
+        private Dictionary<DimensionEnum, AxisTitleSetting> axisTitlePreferences = new Dictionary<DimensionEnum, AxisTitleSetting>();
         private BorderDashStyle barAltBorderStyle;
         private float barAltBorderWidth;
         private MarkerStyleEnum barAltEndMarker;

@@ -36,7 +36,7 @@ namespace Wizard2004 {
 		protected string customDataPath;
 		protected string docsPath;
 		private Dictionary<DimensionEnum, AxisTitleSetting> axisTitleSettings;
-		protected Margins chartMargins;
+		protected Margins chartMargins = new Margins();
 		protected MarginsLayoutEnum marginsLayout;
 		protected Hashtable fitTestParameters;
 		protected const string DefaultInputFontName = "Arial";

@@ -17,12 +17,19 @@ namespace Wizard2004
     public abstract class StackedBarChartPolicy : BarChartPolicy, IBarGaps, IBarTotals, IStackedBars, ICustomSeriesPattern, IPlaceHolderBars, IStackedClusterBarGaps, ILinearYAxis, ISegmentValues, ISeriesSorting, IFormatBars, ICategoricalXAxis, IFormatAxes, ICustomSeriesStyle, IAxisBreak, ISupportAutomaticAnnotation, ISegmentLinks, ISeriesComparisonLines, IVerticalLines, IAverageLines, ICustomSeriesBorder, ICustomSegmentStyle, ISeriesChart, IHideShowBars, IBarChartPolicy, IDataTable
     {
         /// <summary>
-        /// A copy of the given chart (its fields, sharing their values).
+        /// A new chart: its default axes, its bar totals number format and no bars drawn yet.
         /// </summary>
         protected StackedBarChartPolicy()
         {
+            barTotalsNumberFormat = new NumberFormat();
+            yAxis = DefaultYAxis();
+            xAxis = DefaultXAxis();
+            barsDrawOrder = new ArrayList();
         }
 
+        /// <summary>
+        /// A copy of the given chart (its fields, sharing their values).
+        /// </summary>
         protected StackedBarChartPolicy(StackedBarChartPolicy cp)
         {
             FieldCopy.CopyAll(this, cp, cp.GetType());

@@ -469,8 +469,11 @@ namespace Wizard2004
 
 				standardColors = GetStandardColors();
 
-				Wizard2004.WizColor.WizardColors = LoadColors();
-				Wizard2004.PatternStyle.WizardPatterns = LoadPatterns();
+				// The base settings' defaults (palette, patterns, lines, draw orders, markers)
+				// stand where the settings tree holds none.
+				base.LoadSettingsFor(presentationType, office, xmlPriravioFormats);
+				Wizard2004.WizColor.WizardColors = LoadColors() ?? Wizard2004.WizColor.WizardColors;
+				Wizard2004.PatternStyle.WizardPatterns = LoadPatterns() ?? Wizard2004.PatternStyle.WizardPatterns;
 
 				ReloadMachineDefaults(office);
 
@@ -551,7 +554,7 @@ namespace Wizard2004
 				#region Load Wizard's Lines
 				// The border line list below is built from WizardLines, so the lines must be
 				// loaded before it is filled.
-				LineStyle.WizardLines = LinesRegKeys() ?? new WizardLines(0);
+				LineStyle.WizardLines = LinesRegKeys() ?? LineStyle.WizardLines;
 
 				legendDefaults = LegendDefaultsRegKeys();
 

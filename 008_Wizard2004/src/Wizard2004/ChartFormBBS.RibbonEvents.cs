@@ -145,23 +145,23 @@ namespace Wizard2004
 				#region Home Menu
                 case "AxesLayoutToggle":
 		            CP.Controller.Execute("menuChartAxesOrientationToggle");
-                    RefreshPriravioRibbon();
+                    RefreshMekkoRibbon();
                     break;
                 case "AxesLayoutVertical":
 					CP.Controller.Execute("menuChartAxesOrientationVertical");
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 				case "AxesLayoutHorizontal":
 					CP.Controller.Execute("menuChartAxesOrientationHorizontal");
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 				case "AxesLayoutSwapYAxis":
 					CP.Controller.Execute("menuYAxisSideSwap");
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 				case "AxesLayoutReverseXAxis":
 					CP.Controller.Execute("menuReverseXAxis");
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 				// These toggles change the chart, recalculate it, record an undo entry and refresh
 				// the ribbon, in that order. Their undo operations are among those that refresh
@@ -170,19 +170,19 @@ namespace Wizard2004
 					CP.Controller.MenuApplyCellColorsFromSpreadsheet();
 					chartPolicy.RecalculateChart();
                     Session.AddToUndoStack(this, chartPolicy, UndoOperationEnum.ColorFromSpreadSheet);
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 				case "UseLineStyles":
 					CP.Controller.MenuUseLineStylesChecked();
 					chartPolicy.RecalculateChart();
                     Session.AddToUndoStack(this, chartPolicy, UndoOperationEnum.UseLineStyles);
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 			    case "UseChartBackground":
 					CP.Controller.MenuUseChartBackground();
 					chartPolicy.RecalculateChart();
                     Session.AddToUndoStack(this, chartPolicy, UndoOperationEnum.UseChartBackground);
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 				// Each label case accepts two command names, an older short one and a
 				// "Labels"-prefixed or "Lines"-prefixed one. Both names lead to the same action.
@@ -209,49 +209,49 @@ namespace Wizard2004
 				case "ShowLinesSeriesText":
 				case "ShowSeriesText":
 					CP.Controller.MenuSegmentValueChanged(true, "menuShowSeriesText");
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 				case "ShowLinesValueAndText":
 				case "ShowValueAndText":
 					CP.Controller.MenuSegmentValueChanged(true, "menuShowValueAndText");
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 				case "ShowLinesValues":
 				case "ShowValues":
 					CP.Controller.MenuSegmentValueChanged(true, "menuShowValues");
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 				case "ShowValueOnly":
 					CP.Controller.MenuSegmentValueChanged(true, "menuShowValueOnly");
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 				case "ShowPercentOnly":
 					CP.Controller.MenuSegmentValueChanged(true, "menuShowPercentOnly");
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 				case "ShowValueAndPercent":
 					CP.Controller.MenuSegmentValueChanged(true, "menuShowValueAndPercent");
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 				case "NumberOnly":
 					CP.Controller.MenuSegmentValueChanged(true, "menuNumberOnly");
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 				case "PercentOnly":
 					CP.Controller.MenuSegmentValueChanged(true, "menuPercentOnly");
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 				case "NumberAndPercent":
 					CP.Controller.MenuSegmentValueChanged(true, "menuNumberAndPercent");
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 				case "ShowLineSegmentValues":
 					CP.Controller.MenuSegmentValueChanged(true, "menuShowLineSegmentValues");
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 				case "ShowNetLineSegmentValues":
 					CP.Controller.Execute("menuIncludeNetLineValues");
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
                 case "ShowMSCustomLabel":
                     baseForm.ChangeLabelDisplay("menuShowMSCustomLabel");
@@ -368,13 +368,13 @@ namespace Wizard2004
 				#region Design Menu
 				case "ApplyTheme":
 					baseForm.menuApplyTheme_ItemClick(null, null);
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 				// Convert does the same as ApplyTheme and then reruns the best-fit font pass on
 				// the themed chart.
 				case "Convert":
 					baseForm.menuApplyTheme_ItemClick(null, null);
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					CP.Controller.RunBestFitFont();
 					break;
 				case "ResetCustomColors":
@@ -557,12 +557,12 @@ namespace Wizard2004
                 // marks match the new ChartStyle. ShadesPalettes does not rebuild the gallery.
                 case "ColorStyle":
 					CP.Controller.ChangeChartStyle(parms[1]);
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					InitColorStyleGallery();
 					break;
 				case "ShadesPalettes":
 					CP.Controller.SetTheme(parms[1]);
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 				#endregion Design/Colors
                 #region Legend
@@ -586,7 +586,7 @@ namespace Wizard2004
 				// member breaks this round trip.
 				case "ChartType":
 					ChangeChartType((GeneralizedType)Enum.Parse(typeof(GeneralizedType), parms[1]));
-					RefreshPriravioRibbon();
+					RefreshMekkoRibbon();
 					break;
 				case "Marimekko":
 					ChangeChartType(GeneralizedType.Marimekko);
@@ -653,7 +653,7 @@ namespace Wizard2004
                 // Toggling the connector mode refreshes the ribbon and closes any open task pane.
                 case "HideShowManualLinksConnector":
                     CP.Controller.MenuToggleSegmentLineMode();
-                    RefreshPriravioRibbon();
+                    RefreshMekkoRibbon();
                     OnShowTaskPane(TaskPaneEnum.None);
                     break;
                 case "RestoreAllSegmentLinks":
@@ -1065,9 +1065,17 @@ namespace Wizard2004
 				case UndoOperationEnum.AutoRecalcFit:
 				case UndoOperationEnum.TransposeChart:
                 case UndoOperationEnum.ShowHideMargins:
-                    RefreshPriravioRibbon();
+                    RefreshMekkoRibbon();
 					break;
 			}
+		}
+
+		/// <summary>
+		/// Asks the host to refresh its ribbon; nothing happens while no host listens.
+		/// </summary>
+		public void RefreshMekkoRibbon()
+		{
+			if (RefreshPriravioRibbon != null) RefreshPriravioRibbon();
 		}
 
 		/// <summary>
@@ -1078,7 +1086,7 @@ namespace Wizard2004
 		{
 			// This is a public entry point for callers outside the form. It has the same effect as
 			// RefreshMekkoRibbon.
-			RefreshPriravioRibbon();
+			RefreshMekkoRibbon();
 		}
 
 	}

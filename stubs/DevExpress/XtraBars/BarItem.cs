@@ -14,7 +14,7 @@ namespace DevExpress.XtraBars
         string caption, hint, shortcutText;
         bool enabled = true;
         BarItemVisibility visibility = BarItemVisibility.Always;
-        BarShortcut shortcut;
+        BarShortcut shortcut = new BarShortcut(Keys.None);
         SuperToolTip superTip;
         Image glyph;
         int updateCount;

@@ -1,0 +1,23 @@
+using System.Collections;
+
+namespace Wizard2004
+{
+    public abstract partial class BarBubbleScatterChartPolicy
+    {
+        /// <summary>
+        /// A new chart: no series or segments yet, the segment number formats (the percentage
+        /// ones showing percentages) and a legend with its default settings.
+        /// </summary>
+        protected BarBubbleScatterChartPolicy()
+        {
+            series = new SortedList();
+            segments = new SortedList();
+            seriesDisplayOrder = new ArrayList();
+            segmentNumberFormat = new NumberFormat();
+            segmentPercentFormat = new NumberFormat(true);
+            SegmentY2NumberFormat = new NumberFormat();
+            SegmentY2PercentFormat = new NumberFormat(true);
+            InitializeLegend();
+        }
+    }
+}
