@@ -52,6 +52,8 @@ namespace OfficeStandIn.PowerPoint {
         public LanguageSettings LanguageSettings { get { return new StandInLanguageSettings(); } }
         public MsoTriState Visible { get; set; } = MsoTriState.msoTrue;
         internal int NewId() { return nextId++; }
+        /// <summary>A command starts a new undo step (late-bound by the add-in); the step has no name until SetUndoText names it.</summary>
+        public void StartNewUndoEntry() { if (ActivePresentation != null) ((PptPresentation)ActivePresentation).UndoText = null; }
 
         // ---- events, raised where the change happens ----
         internal void SetActive(PptWindow w) {
@@ -126,6 +128,9 @@ namespace OfficeStandIn.PowerPoint {
         public float SlideWidth { get { return master.Width; } }
         public float SlideHeight { get { return master.Height; } }
         internal PptTags TagStore { get { return tags; } }
+        /// <summary>The name of the last undo step, as the undo button shows it.</summary>
+        public string UndoText { get; internal set; }
+        public void SetUndoText(string text) { UndoText = text; }
 
         /// <summary>Saves to the file it came from; a presentation never saved goes to the current folder under its name.</summary>
         public void Save() {
@@ -307,6 +312,8 @@ namespace OfficeStandIn.PowerPoint {
         readonly PptWindow window;
         readonly List<PptShape> shapes = new List<PptShape>();
         readonly List<PptSlide> slides = new List<PptSlide>();
+        /// <summary>The selected cells (their cell shapes) of the selected table.</summary>
+        internal readonly List<PptShape> cells = new List<PptShape>();
         internal PptTextRange text;
         internal PptSelection(PptWindow window) { this.window = window; }
         public PpSelectionType Type {
@@ -336,23 +343,23 @@ namespace OfficeStandIn.PowerPoint {
             }
         }
         /// <summary>What is selected, to tell whether a change changed it.</summary>
-        object[] State { get { return shapes.Cast<object>().Concat(new object[] { text }).Concat(slides).ToArray(); } }
+        object[] State { get { return shapes.Cast<object>().Concat(new object[] { text }).Concat(slides).Concat(cells).ToArray(); } }
         void Changed(object[] before) { Revision.Touch(); if (!State.SequenceEqual(before)) window.pres.app.OnSelectionChange(this); }
-        public void Unselect() { object[] before = State; shapes.Clear(); text = null; Changed(before); }
+        public void Unselect() { object[] before = State; shapes.Clear(); cells.Clear(); text = null; Changed(before); }
         public IList<PptShape> Shapes { get { return shapes; } }
         public void SelectShape(PptShape s, bool replace) {
             object[] before = State;
-            if (replace) { shapes.Clear(); text = null; }
+            if (replace) { shapes.Clear(); cells.Clear(); text = null; }
             if (!shapes.Contains(s)) shapes.Add(s);
             slides.Clear();
             PptSlide slide = s.Slide;
             if (slide != null) window.ShowSlide(slide);
             Changed(before);
         }
-        internal void SelectSlide(PptSlide s) { object[] before = State; shapes.Clear(); text = null; slides.Clear(); slides.Add(s); Changed(before); }
+        internal void SelectSlide(PptSlide s) { object[] before = State; shapes.Clear(); cells.Clear(); text = null; slides.Clear(); slides.Add(s); Changed(before); }
         internal void Forget(object o) {
             object[] before = State;
-            shapes.Remove(o as PptShape); slides.Remove(o as PptSlide); if (text != null && text.frame.shape == o) text = null;
+            shapes.Remove(o as PptShape); slides.Remove(o as PptSlide); if (!shapes.Any(x => x.table != null)) cells.Clear(); if (text != null && text.frame.shape == o) text = null;
             Changed(before);
         }
     }
@@ -1189,7 +1196,15 @@ namespace OfficeStandIn.PowerPoint {
         readonly PptTable t; readonly int r, c;
         internal PptCell(PptTable t, int r, int c) { this.t = t; this.r = r; this.c = c; }
         public Shape Shape { get { return t.cells[r][c]; } }
-        public bool Selected { get { return false; } }
+        PptSelection Selection { get { return t.shape.Slide == null ? null : t.shape.Slide.pres.window.selection; } }
+        public bool Selected { get { return Selection != null && Selection.cells.Contains(t.cells[r][c]); } }
+        /// <summary>Selects the table and adds this cell to the cells selected in it.</summary>
+        public void Select() {
+            PptSelection sel = Selection;
+            if (sel.Shapes.Count != 1 || sel.Shapes[0] != t.shape) t.shape.Select();
+            if (!sel.cells.Contains(t.cells[r][c])) sel.cells.Add(t.cells[r][c]);
+            Revision.Touch();
+        }
     }
 
     public class PptCellRange : CellRange {
