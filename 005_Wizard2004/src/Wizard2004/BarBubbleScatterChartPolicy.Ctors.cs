@@ -6,7 +6,8 @@ namespace Wizard2004
     {
         /// <summary>
         /// A new chart: no series or segments yet, the segment number formats (the percentage
-        /// ones showing percentages) and a legend with its default settings.
+        /// ones showing percentages), the default axis line style and a legend with its default
+        /// settings.
         /// </summary>
         protected BarBubbleScatterChartPolicy()
         {
@@ -17,6 +18,7 @@ namespace Wizard2004
             segmentPercentFormat = new NumberFormat(true);
             SegmentY2NumberFormat = new NumberFormat();
             SegmentY2PercentFormat = new NumberFormat(true);
+            defaultAxisLineStyle = new WizLineStyle();
             InitializeLegend();
         }
     }

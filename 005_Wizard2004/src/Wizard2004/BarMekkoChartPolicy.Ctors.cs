@@ -15,13 +15,15 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A new chart: its default axes, its total number formats and no bars drawn yet.
+        /// A new chart: its default axes, its total number formats, the default grand total label
+        /// and no bars drawn yet.
         /// </summary>
         public BarMekkoChartPolicy()
         {
             grandTotalNumberFormat = new NumberFormat();
             barTotalsNumberFormat = new NumberFormat();
             barTotalsY2NumberFormat = new NumberFormat();
+            labelGrandTotal = GrandTotalDefaultLabel;
             yAxis = DefaultYAxis();
             y2Axis = new LinearAxis(DimensionEnum.Y2, false, AxisType.Y2Axis);
             xAxis = DefaultXAxis(useLinearXAxis);

@@ -12,7 +12,7 @@ namespace Wizard2004
 
         /// <summary>
         /// A visible category axis of the dimension, with or without tick marks, its categories in
-        /// reversed order or not.
+        /// reversed order or not, with its default title label.
         /// </summary>
         public CategoricalAxis(DimensionEnum dimension, bool allowShowTickMarks, bool isReversed)
         {
@@ -21,6 +21,7 @@ namespace Wizard2004
             this._isReversed = isReversed;
             this.type = AxisType.XAxis;
             this.visible = true;
+            this.label = DefaultAxisLabel();
         }
 
         /// <summary>

@@ -15,7 +15,7 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// Every line style at its default (solid, width 1, no colour chosen), for the settings
+        /// Every line style at its default (solid, width 1) in the field colour, for the settings
         /// to load into.
         /// </summary>
         public ChartLines()
@@ -23,7 +23,7 @@ namespace Wizard2004
             foreach (System.Reflection.PropertyInfo property in GetType().GetProperties())
             {
                 if (property.PropertyType == typeof(ChartLineStyle))
-                    property.SetValue(this, new ChartLineStyle(), null);
+                    property.SetValue(this, new ChartLineStyle { Color = (WizColor)WizColor.FieldColor.Clone() }, null);
             }
         }
     }

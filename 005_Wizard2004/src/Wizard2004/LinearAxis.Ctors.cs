@@ -12,18 +12,22 @@ namespace Wizard2004
 
         /// <summary>
         /// A visible value axis of the dimension, a 100% axis or a plain one, of the axis type;
-        /// no tick marks until its scale is calculated, and no axis breaks.
+        /// no grid lines until its scale is calculated, no axis breaks, default grid and
+        /// axis-break line styles and its default title label.
         /// </summary>
         public LinearAxis(DimensionEnum dimension, bool isHundredPercent, AxisType type)
         {
-            this.tickMarks = new TickMark[0];
+            this.gridLines = new ArrayList();
             this.axisBreaks = new AxisBreaksCollection();
+            this.gridLinesStyle = new WizLineStyle();
+            this.axisBreakStyle = new WizLineStyle();
             this.dimension = dimension;
             this.isHundredPercent = isHundredPercent;
             this.type = type;
             this.visible = true;
             this.isScaleComputed = true;
             this.numberFormat = new NumberFormat(isHundredPercent);
+            this.label = DefaultAxisLabel();
         }
 
         /// <summary>

@@ -24,6 +24,14 @@ namespace Wizard2004
         private Graphics m_Graphics = null;
 
         /// <summary>
+        /// The graphics text is measured on: a printer's, or a bitmap of the screen's size.
+        /// </summary>
+        private MetafileGraphics()
+        {
+            m_Graphics = CreateGraphicsDependingOnCPUTime();
+        }
+
+        /// <summary>
         /// Where the graphics being used are created.
         /// Passed from calling application.
         /// </summary>

@@ -6,14 +6,21 @@ namespace Wizard2004
 {
     public partial class NumberFormat
     {
+        /// <summary>
+        /// A number format whose decimal places follow the data, formatting with its own copy of
+        /// the invariant number settings.
+        /// </summary>
         public NumberFormat()
         {
+            formatInfo = (System.Globalization.NumberFormatInfo)System.Globalization.NumberFormatInfo.InvariantInfo.Clone();
+            useAutoFormat = true;
         }
 
         /// <summary>
         /// A number format that shows values as percentages, or as plain numbers.
         /// </summary>
         public NumberFormat(bool showAsPercentage)
+            : this()
         {
             this.showAsPercentage = showAsPercentage;
         }
