@@ -669,6 +669,7 @@ namespace OfficeStandIn.PowerPoint {
             left += dx; top += dy;
             if (points != null) for (int i = 0; i < points.Count; i++) points[i] = new PointF(points[i].X + dx, points[i].Y + dy);
             if (children != null) foreach (PptShape c in children.items) c.Move(dx, dy);
+            if (table != null) table.Layout();
             Revision.Touch();
         }
         /// <summary>Resizes from the top-left corner; a group scales its members with it.</summary>
@@ -1143,7 +1144,8 @@ namespace OfficeStandIn.PowerPoint {
         public bool FirstRow { get; set; } = true;
         public object Parent { get { return shape; } }
         public Application Application { get { return shape.app; } }
-        public void ApplyStyle(string StyleID = "", bool SaveFormatting = false) { if (!string.IsNullOrEmpty(StyleID)) styleId = StyleID; Revision.Touch(); }
+        /// <summary>The style id is a GUID in braces, as TableStyle.Id gives it, whether or not the caller wrote the braces.</summary>
+        public void ApplyStyle(string StyleID = "", bool SaveFormatting = false) { if (!string.IsNullOrEmpty(StyleID)) styleId = "{" + StyleID.Trim('{', '}') + "}"; Revision.Touch(); }
         internal Row AddRow(int BeforeRow) {
             int at = BeforeRow < 1 ? cells.Count : BeforeRow - 1;
             InsertRow(at, rowHeights.Count > 0 ? rowHeights[Math.Max(0, at - 1)] : 30);
