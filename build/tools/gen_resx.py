@@ -307,6 +307,10 @@ def scan_manager(text, var, ent, imagelists):
             lst = re.findall(r'(?<![\w.])(?:this\.)?(\w+)\.ImageStream\s*=', text[max(0, m.start() - 200):m.start()])
             n = imagelists.get(lst[-1] if lst else key.split('.')[0], 0)
             ent.add(key, None, base64.b64encode(imagelist(max(n, 1))).decode(), 'application/x-microsoft.net.object.binary.base64')
+        elif simple == 'ImageCollectionStreamer':
+            lst = re.findall(r'(?<![\w.])(?:this\.)?(\w+)\.ImageStream\s*=', text[max(0, m.start() - 200):m.start()])
+            n = imagelists.get(lst[-1] if lst else key.split('.')[0], 0)
+            ent.add(key, 'DevExpress.Utils.ImageCollectionStreamer, DevExpress', str(max(n, 1)))
         elif simple in ('Image', 'Bitmap'):
             ent.add(key, 'System.Drawing.Bitmap, System.Drawing', B64PNG, 'application/x-microsoft.net.object.bytearray.base64')
         elif simple == 'Icon':
