@@ -21,6 +21,8 @@ PROJECTS = ['Wizard2004', 'TalneVia_SG', 'TalneVia_DX', 'WizardAddin.PowerPoint'
 # Resources written elsewhere: only embedded here (file -> manifest name).
 OWN = {'Wizard2004': [('005_Wizard2004/src/Wizard2004/Properties/Resources.resx', 'Wizard2004.Resources'),
                       ('005_Wizard2004/src/Wizard2004/WizardResourceManager.resx', 'Wizard2004.WizardResourceManager')]}
+# Strings the code uses as an identifier (the Excel add-in names linked ranges zzMG_Chart1, zzMG_Chart2 ...): the key itself.
+AS_KEY = {'zzMG_Chart'}
 SKIP_BASES = {'Wizard2004.Resources', 'Wizard2004.WizardResourceManager', 'Wizard2004.Properties.XMLResources'}
 
 # ---------------------------------------------------------------- blank images
@@ -487,7 +489,7 @@ def typed_class(text, ent):
             if ctl:
                 w = words(ctl.split('.')[0]) if prop in ('Text', 'Caption') else None
             else:
-                w = key.replace('_', ' ').strip()
+                w = key if key in AS_KEY else key.replace('_', ' ').strip()
             if w:
                 ent.add(key, None, w)
         elif kind in ('Bitmap', 'Image'):

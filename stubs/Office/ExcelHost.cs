@@ -178,6 +178,7 @@ namespace OfficeStandIn.Excel {
     public class XlWorkbooks : Workbooks {
         readonly ExcelApplication app;
         internal readonly List<XlWorkbook> items = new List<XlWorkbook>();
+        int added;
         internal XlWorkbooks(ExcelApplication app) { this.app = app; }
         public int Count { get { return items.Count; } }
         public Workbook this[object Index] {
@@ -186,13 +187,13 @@ namespace OfficeStandIn.Excel {
                 return items[Convert.ToInt32(Index) - 1];
             }
         }
-        /// <summary>A new workbook with one empty sheet (or a copy of the template file given).</summary>
+        /// <summary>A new workbook with one empty sheet (or a copy of the template file given), named Book1, Book2 ... in the order made (a name is not used again).</summary>
         public Workbook Add(object Template = null) {
             IWorkbook wb;
             if (OfficeColor.IsGiven(Template) && Template is string && File.Exists((string)Template))
                 using (var fs = File.OpenRead((string)Template)) wb = WorkbookFactory.Create(fs);
             else { wb = new XSSFWorkbook(); wb.CreateSheet("Sheet1"); }
-            return AddBook(wb, "Book" + (items.Count + 1), "");
+            return AddBook(wb, "Book" + (++added), "");
         }
         internal XlWorkbook AddBook(IWorkbook wb, string name, string path) {
             var b = new XlWorkbook(app, wb, name, path);

@@ -1,0 +1,77 @@
+using System.Linq;
+using OfficeStandIn.Excel;
+using Xunit;
+
+namespace Wizard.Excel.Tests
+{
+    /// <summary>Creating charts from the selected cells, in the sheet or in PowerPoint, and where they go.</summary>
+    [Collection("Excel")]
+    public class ExcelChartTests
+    {
+        readonly ExcelSession session;
+
+        public ExcelChartTests(ExcelSession session) { this.session = session; }
+
+        static readonly object[,] Table = { { "", "2019", "2020", "2021" }, { "North", 1, 2, 3 }, { "South", 3, 4, 5 }, { "East", 5, 6, 7 } };
+
+        /// <summary>E01 rule: the insert gallery takes a selection of at least two rows and two columns (four columns for the
+        /// bubble group 6, any size for group 7, several areas always), under 3000 rows and 500 columns; otherwise it warns
+        /// and makes nothing.</summary>
+        [Theory]
+        [InlineData("A1:D1", "1.01", true)]
+        [InlineData("A1:A4", "2.03", true)]
+        [InlineData("A1:C4", "6.02", true)]
+        [InlineData("A1:B3000", "1.02", true)]
+        [InlineData("A1:SF2", "1.01", true)]
+        [InlineData("A1:B2", "1.01", false)]
+        [InlineData("A1:D4", "6.02", false)]
+        [InlineData("A1:A2,C1:C2", "3.01", false)]
+        [InlineData("B2", "7.01", false)]
+        public void InsertWarnsAboutSelectionsItCannotChart(string selection, string tag, bool warns)
+        {
+            XlWorkbook book = session.NewBook(Table);
+            session.Ribbon.setChartDestination(ExcelSession.Control("ChartDestination"), "DestinationExcel", 0);
+            ExcelSession.Sheet(book).get_Range(selection).Select();
+            var declined = session.Declined(() => session.Ribbon.InsertPriravioTagShapeWithData(ExcelSession.Control("InsertPriravioWithData_" + tag, tag)));
+            Assert.Equal(warns ? new[] { Wizard2004.Resources.Priravio_Graphics } : new string[0], declined);
+            Assert.Equal(0, book.Names.Count);
+            Assert.Empty(ExcelSession.Sheet(book).ShapeList.List);
+        }
+
+        /// <summary>E02: a chart in PowerPoint from Excel's side (COM CreateChartInPowerPoint): the cells become a linked range,
+        /// then PowerPoint is looked for through the system's running-object table, which Mono lacks, so the call answers 2
+        /// (PowerPoint or its add-in not available).</summary>
+        [Fact]
+        public void ChartInPowerPointLinksTheCellsThenFindsNoPowerPoint()
+        {
+            XlWorkbook book = session.NewBook(Table);
+            var range = ExcelSession.Sheet(book).get_Range("A1:D4");
+            Assert.Equal(2, session.Api.CreateChartInPowerPoint("1.01", range));
+            var name = (XlName)book.Names.Item("zzMG_Chart1");
+            Assert.Equal("=Sheet1!$A$1:$D$4", name.RefersTo);
+            Assert.Equal("zzMG_Chart1", WizardAddin.PriravioRange.GetNameFromComment(name.Comment));
+        }
+
+        /// <summary>E03: the two destination toggles and the destination drop-down set and show one flag, which decides
+        /// whether the insert gallery makes the chart in the sheet or in PowerPoint.</summary>
+        [Fact]
+        public void DestinationTogglesAndDropDownShareOneFlag()
+        {
+            var ribbon = session.Ribbon;
+            var excel = ExcelSession.Control("ChartDestinationExcel");
+            var ppt = ExcelSession.Control("ChartDestinationPP");
+            var dropDown = ExcelSession.Control("ChartDestination");
+            ribbon.MyChartDestination(ppt, true);
+            Assert.True(session.AddIn.PlaceChartInPP);
+            Assert.Equal(new[] { false, true }, new[] { ribbon.getDestinationControlPressed(excel), ribbon.getDestinationControlPressed(ppt) });
+            Assert.Equal(1, ribbon.getChartDestination(dropDown));
+            ribbon.setChartDestination(dropDown, "DestinationExcel", 0);
+            Assert.False(session.AddIn.PlaceChartInPP);
+            Assert.Equal(new[] { true, false }, new[] { ribbon.getDestinationControlPressed(excel), ribbon.getDestinationControlPressed(ppt) });
+            ribbon.MyChartDestination(excel, false);
+            Assert.True(session.AddIn.PlaceChartInPP);
+            ribbon.MyChartDestination(excel, true);
+            Assert.Equal(0, ribbon.getChartDestination(dropDown));
+        }
+    }
+}

@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using OfficeHost;
+using OfficeStandIn.Excel;
+using WizardAddin;
+using Xunit;
+
+namespace Wizard.Excel.Tests
+{
+    /// <summary>
+    /// The Excel add-in started in this process by the stand-in host, as OfficeHost does (unattended: the dialogs it opens
+    /// are declined, so the licence check fails and the tests call the code it guards directly). The add-in can start once
+    /// per process (its Globals), so the tests of the Excel collection share one session; each test works in a workbook of
+    /// its own.
+    /// </summary>
+    public sealed class ExcelSession : IDisposable
+    {
+        public readonly HostForm Host;
+
+        public ExcelSession()
+        {
+            Program.DeclineDialogs();
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            Host = new HostForm(false, Path.Combine(dir, "WizardAddIn.Excel.dll"), new List<string>(), Path.Combine(Path.GetTempPath(), "excel-session.xml"));
+            Host.Show();
+            Application.DoEvents();
+        }
+
+        public MainExcelAddIn AddIn { get { return (MainExcelAddIn)Host.AddIn; } }
+        public PriravioExcelRibbon Ribbon { get { return AddIn.theRibbon; } }
+        public ExcelApplication Excel { get { return (ExcelApplication)Host.HostApplication; } }
+        /// <summary>What the PowerPoint add-in reaches through Excel's COM add-in list: the add-in's automation object.</summary>
+        public IExcelAddInUtilities Api { get { return (IExcelAddInUtilities)Excel.ComAddIns.Items.Single().Object; } }
+
+        /// <summary>A new workbook, active, with the values written from A1.</summary>
+        public XlWorkbook NewBook(object[,] values)
+        {
+            var book = (XlWorkbook)Excel.Workbooks.Add();
+            Sheet(book).get_Range("A1").get_Resize(values.GetLength(0), values.GetLength(1)).Value2 = values;
+            return book;
+        }
+
+        public static XlWorksheet Sheet(XlWorkbook book) { return (XlWorksheet)book.ActiveSheet; }
+
+        public static HostRibbonControl Control(string id, string tag = null) { return new HostRibbonControl(id, tag, null); }
+
+        /// <summary>Selects the cells and links them as PowerPoint does (COM CreateLinkFromSelectedRange); returns the range's name.</summary>
+        public XlName Link(XlWorkbook book, string address)
+        {
+            Sheet(book).get_Range(address).Select();
+            string info = Api.CreateLinkFromSelectedRange();
+            Assert.NotEqual("", info);
+            return (XlName)book.Names.Item(info.Split(new[] { "~~" }, StringSplitOptions.None)[1]);
+        }
+
+        /// <summary>The ribbon's on/off button, pressed until the add-in is in the state asked for (turning on starts its event handlers).</summary>
+        public void Switch(bool on)
+        {
+            if (on && AddIn.PriravioOn) Ribbon.PriravioOnOff(Control("PriravioOnOff"));
+            if (AddIn.PriravioOn != on) Ribbon.PriravioOnOff(Control("PriravioOnOff"));
+        }
+
+        /// <summary>Runs the action and lets queued work (the add-in's BeginInvoke commands) run; returns the titles of the dialogs declined meanwhile.</summary>
+        public List<string> Declined(Action action)
+        {
+            TextWriter old = Console.Error;
+            var log = new StringWriter();
+            Console.SetError(log);
+            try {
+                action();
+                for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(10); }
+            } finally {
+                Console.SetError(old);
+            }
+            return log.ToString().Split('\n').Where(l => l.StartsWith("dialog declined: ")).Select(l => l.Substring(17).TrimEnd('\r')).ToList();
+        }
+
+        public void Dispose()
+        {
+            Host.Close();
+            Host.Dispose();
+        }
+    }
+
+    [CollectionDefinition("Excel")]
+    public class ExcelCollection : ICollectionFixture<ExcelSession> { }
+}

@@ -1,0 +1,47 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace Wizard.Excel.Tests
+{
+    public class ExcelStartTests
+    {
+        /// <summary>
+        /// S9-S12: the stand-in Excel host (OfficeHost.exe, unattended) starts the add-in as VSTO does. Its licence check is
+        /// silent: without a licence it shows nothing and the ribbon is the deactivated tab, whose About button reaches its
+        /// callback (a dialog, declined). The workbook is saved and closing the host runs the add-in's shutdown, which writes
+        /// its layout file (exit code 0 only when every step ran).
+        /// </summary>
+        [Fact]
+        public void StartsBehindTheSilentLicenceCheckWithTheDeactivatedRibbon()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            string work = Path.Combine(Path.GetTempPath(), "xl-start-" + Guid.NewGuid().ToString("N"));
+            string saved = Path.Combine(work, "result.xml");
+            Directory.CreateDirectory(Path.Combine(work, "home"));
+            Wizard2004.SessionUI.InitializeSession(); // the settings, for the add-in's data folder
+            string layout = Wizard2004.Settings.Current.CustomDataPath + "\\wizardExcellayout.wiz";
+            DateTime started = DateTime.UtcNow.AddSeconds(-1);
+            var psi = new ProcessStartInfo("mono", string.Format("\"{0}\" excel --addin \"{1}\" --save \"{2}\" btAboutDeact",
+                Path.Combine(dir, "OfficeHost.exe"), Path.Combine(dir, "WizardAddIn.Excel.dll"), saved)) {
+                UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true, WorkingDirectory = work
+            };
+            // The licence marks live in the Mono registry under $HOME/.mono/registry: each run has its own.
+            psi.EnvironmentVariables["HOME"] = Path.Combine(work, "home");
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (Process p = Process.Start(psi)) {
+                var output = p.StandardOutput.ReadToEndAsync();
+                var errors = p.StandardError.ReadToEndAsync();
+                bool exited = p.WaitForExit(180000);
+                if (!exited) p.Kill();
+                string log = output.Result + errors.Result;
+                Assert.True(exited && p.ExitCode == 0, "exit " + (exited ? p.ExitCode.ToString() : "timeout") + "\n" + log);
+                Assert.Equal(new[] { "dialog declined: About Dialog Caption" }, errors.Result.Split('\n').Where(l => l.StartsWith("dialog declined: ")).Select(l => l.TrimEnd('\r')));
+                Assert.Contains("<workbook ", File.ReadAllText(saved));
+                Assert.True(File.GetLastWriteTimeUtc(layout) >= started, "the shutdown wrote no layout file " + layout);
+            }
+        }
+    }
+}
