@@ -6,3 +6,4 @@ export MONO_IOMAP=all
 dotnet build Wizard.slnx -nologo -v:q
 RUNNER="$(ls -d ${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe"
 xvfb-run -a mono "$RUNNER" tests/Wizard.Tests/bin/Debug/net48/Wizard.Tests.dll -parallel none "$@"
+xvfb-run -a mono "$RUNNER" tests/Wizard.Excel.Tests/bin/Debug/net48/Wizard.Excel.Tests.dll -parallel none "$@"

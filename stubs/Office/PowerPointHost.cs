@@ -135,8 +135,10 @@ namespace OfficeStandIn.PowerPoint {
         /// <summary>Saves to the file it came from; a presentation never saved goes to the current folder under its name.</summary>
         public void Save() {
             if (app.OnBeforeSave(this)) return;
-            if (path.Length == 0) path = Directory.GetCurrentDirectory();
-            if (!name.EndsWith(".xml", StringComparison.OrdinalIgnoreCase)) name += ".xml";
+            if (path.Length == 0) {
+                path = Directory.GetCurrentDirectory();
+                if (!name.EndsWith(".xml", StringComparison.OrdinalIgnoreCase)) name += ".xml";
+            }
             PptListing.Write(this, FullName);
         }
         public void SaveAs(string FileName) {

@@ -31,6 +31,7 @@ namespace NewGantt
 			TimelinesArea = new TimelinesArea(StyleController, TimelinesHeader, TasksListArea);
 			SelectedObjects = new List<IHSelectable>();
 			TasksColumnsWidths = new List<float> { 0, 0, 0, 0 };
+			NumberFormatSettings = new NumberFormatSettings();
 		}
 
 		/// <summary>

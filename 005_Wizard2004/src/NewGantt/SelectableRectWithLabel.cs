@@ -12,6 +12,7 @@ namespace NewGantt
 		{
 			StyleController = styleController;
 			SetAppearanceStyle(AppearanceStyle.Default);
+			text = "";
 			CreateLabel();
 		}
 

@@ -102,7 +102,6 @@ namespace Wizard2004
 		Computed		= 1,
 		UserSpecified	= 2,
 		Data,
-		Automatic,
 		Serie1Series,
 		Series,
 		Auto,
@@ -113,7 +112,8 @@ namespace Wizard2004
 		StackedBarDescriptionWidth,
 		BarWidthSerie,
 		User,
-		manual
+		manual,
+		Automatic = Computed
 	}
 
 	public enum DataSetLineEnum

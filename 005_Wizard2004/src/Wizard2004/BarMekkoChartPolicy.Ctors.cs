@@ -15,11 +15,12 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A new chart: its default axes, its total number formats, the default grand total label
-        /// and no bars drawn yet.
+        /// A new chart: bar widths computed from the data, its default axes, its total number
+        /// formats, the default grand total label and no bars drawn yet.
         /// </summary>
         public BarMekkoChartPolicy()
         {
+            barWidthType = DefaultBarWidthType;
             grandTotalNumberFormat = new NumberFormat();
             barTotalsNumberFormat = new NumberFormat();
             barTotalsY2NumberFormat = new NumberFormat();

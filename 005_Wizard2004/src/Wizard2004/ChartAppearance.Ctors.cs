@@ -16,12 +16,28 @@ namespace Wizard2004
 
         /// <summary>
         /// The field colour is an instance from the start: its setter copies into it. The line
-        /// styles are there for the settings to load into.
+        /// styles and the Gantt appearances are there for the settings to load into.
         /// </summary>
         public ChartAppearance()
         {
             _FieldColor = new WizColor();
             _ChartLines = new ChartLines();
+            _Gantt = new NewGantt.ChartAppearances((NewGantt.StyleController)null);
+        }
+
+        /// <summary>
+        /// Where no settings tree or theme names the Gantt colours, they are the palette colours the
+        /// theme reader falls back to (GanttChartXmlConverter.GetFromWizardColors): the lightest,
+        /// and the darkest for the process and bar backgrounds.
+        /// </summary>
+        public void SetGanttColorsFromPalette(WizardColors palette)
+        {
+            foreach (NewGantt.Appearance a in new NewGantt.Appearance[] { _Gantt.Header, _Gantt.PeriodZebra, _Gantt.TaskZebra, _Gantt.Task,
+                _Gantt.DateShading, _Gantt.DateShadingAlt, _Gantt.Milestone, _Gantt.MilestoneAlt, _Gantt.Process, _Gantt.ProcessAlt, _Gantt.Bar,
+                _Gantt.BarAlt, _Gantt.Line, _Gantt.LineAlt, _Gantt.Bracket, _Gantt.BracketAlt, _Gantt.DateLine, _Gantt.DateLineAlt })
+                a.BackColor = a.BorderColor = palette.GetLightest();
+            _Gantt.Process.BackColor = _Gantt.Bar.BackColor = palette.GetDarkest();
+            GanttBorderAndLinesColor = palette.GetLightest();
         }
     }
 }

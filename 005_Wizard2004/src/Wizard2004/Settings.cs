@@ -67,7 +67,7 @@ namespace Wizard2004 {
 		protected SortedList timeFormats;
 		protected ArrayList relativeTimeFormats;
 		protected ArrayList absoluteTimeFormats;
-		protected Bullet[] bullets;
+		protected Bullet[] bullets = new Bullet[0];
 		protected DigitShapes systemDigitSubstitution;
 		protected int systemLanguageId;
 		protected SerializationMode serializationMode;

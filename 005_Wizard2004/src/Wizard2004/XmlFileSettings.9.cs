@@ -145,8 +145,8 @@ namespace Wizard2004
             // Enum.Parse also accepts a numeric string. The default "2" therefore becomes the
             // DayOfWeek member with value 2, which is Tuesday, since Sunday is 0.
             WeekFirstDay = (DayOfWeek)Enum.Parse(typeof(DayOfWeek), weekFirstDay);
-            // Weekend days are stored as a comma-separated list of numbers, for example "1,7".
-            WeekendDays = (string)GetSetting(path + "\\SystemSettings", "WeekendDays", "1,7");
+            // Weekend days are stored as a ';'-separated list of day names, for example "Saturday;Sunday".
+            WeekendDays = (string)GetSetting(path + "\\SystemSettings", "WeekendDays", "Saturday;Sunday");
 
             CalculateWeekNumberingRule = (bool)GetSetting(path + "\\SystemSettings", "CalculateWeekNumberingRule", true);
             // When the rule is calculated, it follows the first weekday. Sunday gives FirstDay, so

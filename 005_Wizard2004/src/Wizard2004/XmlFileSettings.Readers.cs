@@ -263,13 +263,17 @@ namespace Wizard2004
         private void ReloadFontSizes() { }
         private void ReloadGridlines() { }
         private void ReloadAxisLabels() { }
-        private void ReloadDateAndTime() { }
         private void ReadWindowSize() { }
         private void ReadWindowMode() { }
         private void EstimatedLabelWidthsForGuesses() { }
         private void CalcHorzScalingToResize() { }
         private void SetUpDefaultEstimatedLabelSizesToVertDepth() { }
         private void LoadFitTestOptions() { }
+
+        /// <summary>
+        /// The date and time settings are read with the Gantt chart's display settings.
+        /// </summary>
+        private void ReloadDateAndTime() { LoadValues(); }
 
         /// <summary>
         /// Reads the fit-test parameters of each chart family from its "FitTest" key.

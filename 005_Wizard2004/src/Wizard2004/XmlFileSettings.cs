@@ -474,6 +474,7 @@ namespace Wizard2004
 				base.LoadSettingsFor(presentationType, office, xmlPriravioFormats);
 				Wizard2004.WizColor.WizardColors = LoadColors() ?? Wizard2004.WizColor.WizardColors;
 				Wizard2004.PatternStyle.WizardPatterns = LoadPatterns() ?? Wizard2004.PatternStyle.WizardPatterns;
+				this.ChartAppearance.SetGanttColorsFromPalette(Wizard2004.WizColor.WizardColors);
 
 				ReloadMachineDefaults(office);
 
