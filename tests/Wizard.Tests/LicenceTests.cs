@@ -212,42 +212,12 @@ namespace Wizard.Tests
 
         // ---- answering the dialogs as a person would ----
 
-        static List<RadioButton> Radios(Form f) { return All(f).OfType<RadioButton>().ToList(); }
-        static IEnumerable<Control> All(Control c) { foreach (Control x in c.Controls) { yield return x; foreach (Control y in All(x)) yield return y; } }
+        static List<RadioButton> Radios(Form f) { return Dialogs.All(f).OfType<RadioButton>().ToList(); }
         static void Choose(Form f, int choice) { Radios(f)[choice - 1].Checked = true; Accept(f); }
         static void Accept(Form f) { ((Button)f.AcceptButton).PerformClick(); }
-        static void Cancel(Form f) { if (f.CancelButton is Button) ((Button)f.CancelButton).PerformClick(); else f.DialogResult = DialogResult.Cancel; }
-        static void TypeIn(Form f, string text) { All(f).OfType<TextBox>().Single(t => !t.ReadOnly).Text = text; }
-
-        /// <summary>
-        /// Runs the job on a UI thread of its own (the session's decliner does not tick there). Each modal dialog it opens
-        /// is recorded by its type and answered by the next answer (Cancel when none is left), posted to the dialog's loop.
-        /// </summary>
-        static List<string> Drive(Action job, List<Action<Form>> answers)
-        {
-            var shown = new List<string>();
-            Exception error = null;
-            var thread = new Thread(() => {
-                var seen = new HashSet<Form>();
-                var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += (s, e) => {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible && !seen.Contains(x)).ToList()) {
-                        seen.Add(f);
-                        shown.Add(f.GetType().Name);
-                        Action<Form> answer = answers.Count >= shown.Count ? answers[shown.Count - 1] : Cancel;
-                        f.BeginInvoke((Action)(() => answer(f)));
-                    }
-                };
-                timer.Start();
-                try { job(); } catch (Exception ex) { error = ex; }
-                timer.Dispose();
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(60000), "the job did not end; dialogs: " + string.Join(", ", shown));
-            if (error != null) throw new Exception("the job failed", error);
-            return shown;
-        }
+        static void Cancel(Form f) { Dialogs.Cancel(f); }
+        static void TypeIn(Form f, string text) { Dialogs.All(f).OfType<TextBox>().Single(t => !t.ReadOnly).Text = text; }
+        static List<string> Drive(Action job, List<Action<Form>> answers) { return Dialogs.Drive(job, answers.ToArray()); }
 
         static int FreePort()
         {
