@@ -293,7 +293,7 @@ namespace SpreadsheetGear
                             for (int c = a.FirstColumn; c <= a.LastColumn; c++) SetCellValue(r, c, value);
                     }
                 }
-                Wb.MarkChanged();
+                Wb.MarkChanged(this);
             }
         }
 
@@ -420,7 +420,7 @@ namespace SpreadsheetGear
                     for (int r = a.FirstRow; r <= a.LastRow; r++)
                         for (int c = a.FirstColumn; c <= a.LastColumn; c++) Enter(r, c, value);
                 }
-                Wb.MarkChanged();
+                Wb.MarkChanged(this);
             }
         }
 
@@ -542,7 +542,7 @@ namespace SpreadsheetGear
                 }
             }
             foreach (ICell cell in AllCells()) cell.CellStyle = Wb.Derive(cell.CellStyle, key, change);
-            Wb.MarkChanged();
+            Wb.MarkChanged(this);
         }
 
         // ---- formats ----

@@ -20,7 +20,7 @@ namespace SpreadsheetGear
             ClearFormats();
             foreach (CellRangeAddress a in AreaList)
                 foreach (ICell cell in new List<ICell>(Existing(a))) Empty(cell);
-            Wb.MarkChanged();
+            Wb.MarkChanged(this);
         }
 
         /// <summary>Gives the cells the workbook's default format; values and formulas stay.</summary>
@@ -28,7 +28,7 @@ namespace SpreadsheetGear
         {
             foreach (CellRangeAddress a in AreaList)
                 foreach (ICell cell in Existing(a)) cell.CellStyle = Wb.Book.GetCellStyleAt(0);
-            Wb.MarkChanged();
+            Wb.MarkChanged(this);
         }
 
         // ---- insert and delete ----
@@ -136,7 +136,7 @@ namespace SpreadsheetGear
                 if (regions.Count == 0) cf.RemoveConditionalFormatting(i);
                 else ((NPOI.XSSF.UserModel.XSSFConditionalFormatting)f).SetFormattingRanges(regions.ToArray());
             }
-            Wb.MarkChanged();
+            Wb.MarkChanged(this);
         }
 
         static long Key(int row, int column)
@@ -246,7 +246,7 @@ namespace SpreadsheetGear
                             if (blank && skipBlanks) continue;
                             dest.PasteInto(orow, ocol, snap, orow - (src.FirstRow + r), ocol - (src.FirstColumn + c), pasteType, pasteOperation);
                         }
-            dest.Wb.MarkChanged();
+            dest.Wb.MarkChanged(dest);
             Wb.MarkChanged();
         }
 
@@ -389,7 +389,7 @@ namespace SpreadsheetGear
                     else PasteInto(a.FirstRow + k, a.FirstColumn + i, snap, 0, i - from, PasteType.All, PasteOperation.None);
                 }
             }
-            Wb.MarkChanged();
+            Wb.MarkChanged(this);
         }
 
         object KeyValue(CellRangeAddress a, bool rows, int line, int key)
@@ -482,7 +482,7 @@ namespace SpreadsheetGear
                 Enter(cell.RowIndex, cell.ColumnIndex, prefix + replaced);
                 changed++;
             }
-            if (changed > 0) Wb.MarkChanged();
+            if (changed > 0) Wb.MarkChanged(this);
             return changed;
         }
 

@@ -354,8 +354,8 @@ namespace Wizard2004
 			}
 		}
 
-		public IDictionary<int, double> SheetControlColumnWidths { get; set; }
-		public IDictionary<int, double> SheetControlRowHeights { get; set; }
+		public IDictionary<int, double> SheetControlColumnWidths { get; set; } = new Dictionary<int, double>();
+		public IDictionary<int, double> SheetControlRowHeights { get; set; } = new Dictionary<int, double>();
 
 		public abstract bool ChartHasDrawableData();
 		public abstract ChartSubTypeEnum ChartType { get; }

@@ -1,4 +1,4 @@
-// Stand-in for SpreadsheetGear.Windows.Forms.WorkbookView: the SheetGrid grid over the active worksheet, where a person selects, types and copies.
+// Stand-in for SpreadsheetGear.Windows.Forms.WorkbookView: the SheetGrid grid over the active worksheet, where a person selects, types and copies; it tells RangeChanged of cells changed by a person or by code.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -63,7 +63,7 @@ namespace SpreadsheetGear.Windows.Forms
 
     /// <summary>
     /// Shows the active worksheet of its workbook. What a person types goes into the cells as Excel reads typed text;
-    /// RangeSelectionChanged follows the selection, RangeChanged tells of cells a person changed, Calculate of each
+    /// RangeSelectionChanged follows the selection, RangeChanged tells of cells a person or code changed, Calculate of each
     /// recalculation.
     /// </summary>
     public class WorkbookView : GridControl
@@ -75,6 +75,7 @@ namespace SpreadsheetGear.Windows.Forms
         Range copied;
         string copiedText;
         bool cut;
+        bool own;
 
         public event RangeSelectionChangedEventHandler RangeSelectionChanged;
         public event RangeChangedEventHandler RangeChanged;
@@ -200,6 +201,8 @@ namespace SpreadsheetGear.Windows.Forms
         {
             if (!ReferenceEquals(book.ActiveWorksheet, shown) && updating == 0) ShowSheet();
             else RefreshGrid();
+            // Cells changed by code are told as well; a person's edits here tell RangeChanged once they are done.
+            if (!own && book.ChangedRange != null) RangeChanged?.Invoke(this, new RangeChangedEventArgs(book.ChangedRange));
         }
 
         void OnCalculated(object sender, EventArgs e)
@@ -256,12 +259,14 @@ namespace SpreadsheetGear.Windows.Forms
             var cell = (Range)ActiveWorksheet.Cells[row, column];
             if (!Editable(cell)) return;
             GetLock();
+            own = true;
             try {
                 cell.Formula = text;
             } catch (Exception ex) {
                 ShowError(ex is FormulaParseException ? "The formula contains an error: " + text : ex.Message);
                 return;
             } finally {
+                own = false;
                 ReleaseLock();
             }
             book.EnsureCalculated();
@@ -292,9 +297,11 @@ namespace SpreadsheetGear.Windows.Forms
             IRange range = RangeSelection;
             if (!Editable(range)) return;
             GetLock();
+            own = true;
             try {
                 range.Formula = "";
             } finally {
+                own = false;
                 ReleaseLock();
             }
             book.EnsureCalculated();
@@ -338,6 +345,7 @@ namespace SpreadsheetGear.Windows.Forms
             try { text = Clipboard.GetText(); } catch (Exception) { }
             IRange target = RangeSelection;
             GetLock();
+            own = true;
             try {
                 if (copied != null && (text == null || text == copiedText) && book.Set.Books.Contains(copied.Ws.Book)) {
                     if (!Editable(target)) return;
@@ -366,6 +374,7 @@ namespace SpreadsheetGear.Windows.Forms
                     return;
                 }
             } finally {
+                own = false;
                 ReleaseLock();
             }
             book.EnsureCalculated();
