@@ -210,7 +210,8 @@ namespace SpreadsheetGear
         /// <summary>True when the area is too big to visit every cell (entire rows or columns): only existing cells are visited.</summary>
         static bool Big(CellRangeAddress a)
         {
-            return (long)(a.LastRow - a.FirstRow + 1) * (a.LastColumn - a.FirstColumn + 1) > 100000;
+            return (long)(a.LastRow - a.FirstRow + 1) * (a.LastColumn - a.FirstColumn + 1) > 100000
+                || a.LastColumn - a.FirstColumn >= 16383 || a.LastRow - a.FirstRow >= 1048575;
         }
 
         /// <summary>The existing cells of an area, row by row.</summary>

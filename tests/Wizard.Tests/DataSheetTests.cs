@@ -1,0 +1,352 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
+using NPOI.SS.Util;
+using Wizard2004;
+using Xunit;
+using Xunit.Abstractions;
+
+namespace Wizard.Tests
+{
+    /// <summary>
+    /// A data sheet plug-in joined to a new chart as the program joins them: ChartEditor makes the chart the session's
+    /// (Session.ChartPolicy) with the chart window as SessionUI.MainWindow, the chart form asks for the sheet
+    /// (DataEditorLoader.Load, as MainAddIn.ShowDataEditorPane does) and MainFormBase.OpenDataEditor hands it the chart.
+    /// </summary>
+    internal sealed class DataSheet : IDisposable
+    {
+        public readonly ChartFormBBS Window;
+        public readonly Form Pane = new Form { Size = new Size(700, 400) };
+        public ISheetControl Control;
+        public readonly ChartPolicy Chart;
+        public readonly List<UndoOperationEnum> Changes = new List<UndoOperationEnum>();
+
+        /// <summary>The category names in the first row, each series in a row below with its name first (as ChartEditor fills a new chart).</summary>
+        public static readonly object[,] Sample = {
+            { null, "2020", "2021", "2022" },
+            { "North", 100.0, 121.0, 5.0 },
+            { "South", 110.0, 100.0, 10.0 },
+            { "West", 1.0, 3.0, 2.0 },
+        };
+
+        public DataSheet(string id, GeneralizedType type = GeneralizedType.BarPriravio, object[,] data = null)
+        {
+            data = data ?? Sample;
+            SessionUI.InitializeSession();
+            Session.InitNewChartInfoFromPPT("", "", "LETTER", 0xFFFFFF, "LIGHT", 10000, 7000, 1033, "test.pptx*");
+            Chart = (ChartPolicy)ChartPolicyFactory.CreateNewChart(type);
+            Chart.Size = new SizeF(10000, 7000);
+            Chart.InitializeChartData();
+            var cells = new DataCell[data.GetLength(0), data.GetLength(1)];
+            for (int r = 0; r < cells.GetLength(0); r++)
+                for (int c = 0; c < cells.GetLength(1); c++) cells[r, c] = new DataCell(r, c, string.Empty, data[r, c]);
+            Chart.ChartDataArray.Data = cells;
+            Chart.UpdateChartObjects();
+            Chart.RecalculateChart();
+            // ChartEditor.OpenChart: the chart form becomes the main window and the chart the session's.
+            Window = new ChartFormBBS(true);
+            SessionUI.MainWindow = Window;
+            Session.ChartPolicy = Chart;
+            Window.Show();
+            // MainAddIn.ShowDataEditorPane: the plug-in's sheet, docked in a pane.
+            Window.OpenDataEditorPanel += mode => {
+                Control = DataEditorLoader.Load(id);
+                SessionUI.InitStatusBar(Control.StatusBarPanel);
+                var editor = (Control)Control;
+                editor.Dock = DockStyle.Fill;
+                Pane.Controls.Add(editor);
+                Pane.Show();
+                Application.DoEvents();
+                return Control;
+            };
+            Session.UndoStack.Add(Chart, UndoOperationEnum.NoOp, null);
+            Session.UndoStackChanged += Recorded;
+            Window.ActivateDataEditor();
+            Application.DoEvents();
+            Assert.NotNull(Control);
+            Assert.Same(Control.SpreadSheetManager, SessionUI.SpreadSheet);
+            Changes.Clear();
+        }
+
+        void Recorded(object sender, EventArgs e) { Changes.Add(Session.UndoStack.UndoOp); }
+
+        public SheetGrid.GridControl Grid
+        {
+            get {
+                var sg = Control as SheetControl;
+                if (sg != null) return sg.WorkbookView;
+                return ((SheetControl2)Control).wview;
+            }
+        }
+
+        /// <summary>A person selects the cell and types the text into it.</summary>
+        public void Type(int row, int column, string text)
+        {
+            Grid.Select(new CellRangeAddress(row, row, column, column));
+            Grid.BeginEdit(text);
+            Grid.EndEdit();
+            Application.DoEvents();
+        }
+
+        public void Select(int row1, int column1, int row2, int column2)
+        {
+            Grid.Select(new CellRangeAddress(row1, row2, column1, column2));
+            Application.DoEvents();
+        }
+
+        public string Text(int row, int column) { return SessionUI.SpreadSheet.GetCellText(row, column); }
+
+        public object Value(int row, int column) { return Chart.ChartDataArray[row, column]?.Value; }
+
+        /// <summary>Runs a command handler of the sheet control (a menu item's click) or of its manager.</summary>
+        public object Command(string handler, params object[] args)
+        {
+            foreach (object target in new object[] { Control, Control.SpreadSheetManager, Window, Window.GetType().GetField("baseForm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Window) }) {
+                MethodInfo m = target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (m == null) continue;
+                object result = m.Invoke(target, args.Length == 0 && m.GetParameters().Length == 2 ? new object[] { null, null } : args);
+                Application.DoEvents();
+                return result;
+            }
+            throw new MissingMethodException(handler);
+        }
+
+        /// <summary>Runs the job; each message box it shows is read and closed as a person would; their texts.</summary>
+        public static List<string> Messages(Action job)
+        {
+            var decliner = (Timer)typeof(OfficeHost.Program).GetField("decliner", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            decliner.Stop();
+            var texts = new List<string>();
+            var seen = new HashSet<Form>();
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) => {
+                foreach (Form f in Application.OpenForms.OfType<Form>().Where(f => f.Modal && f.Visible && seen.Add(f)).ToList()) {
+                    texts.Add(Dialogs.MessageText(f));
+                    Dialogs.Cancel(f);
+                }
+            };
+            timer.Start();
+            try { job(); } finally { timer.Stop(); timer.Dispose(); decliner.Start(); }
+            return texts;
+        }
+
+        public void Dispose()
+        {
+            Session.UndoStackChanged -= Recorded;
+            SessionUI.SpreadSheet = null;
+            Pane.Close();
+            Pane.Dispose();
+            Window.Close();
+            Window.Dispose();
+        }
+    }
+
+    [Collection("PowerPoint")]
+    public class DataSheetTests
+    {
+        readonly ITestOutputHelper output;
+
+        public DataSheetTests(PowerPointSession session, ITestOutputHelper output) { this.output = output; }
+
+        void Log(string s) { output.WriteLine(s); Console.Error.WriteLine(s); }
+
+        /// <summary>S26, C03, C04: the plug-in's sheet shows the chart's data, takes typed values and the five custom functions, and the chart's data follows.</summary>
+        [Theory]
+        [InlineData("SG", typeof(SheetControl), "App.ExcelBridge.ChartSeriesEditor")]
+        [InlineData("DX", typeof(SheetControl2), "Wizard2004.DevExSheetManager")]
+        public void ShowsTheChartDataAndTheChartFollowsTypedValuesAndFormulas(string id, Type control, string manager)
+        {
+            using (var sheet = new DataSheet(id)) {
+                Assert.IsType(control, sheet.Control);
+                Assert.Equal(manager, sheet.Control.SpreadSheetManager.GetType().FullName);
+                Assert.Equal(new[] { "2020", "North", "121", "10" }, new[] { sheet.Text(0, 1), sheet.Text(1, 0), sheet.Text(1, 2), sheet.Text(2, 3) });
+
+                sheet.Type(1, 1, "42");
+                Assert.Equal(42.0, sheet.Value(1, 1));
+                Assert.Single(sheet.Changes);
+
+                sheet.Type(1, 3, "=CAGR(100,121,2)");
+                sheet.Type(2, 3, "=PERCENT_CHANGE(110,100)");
+                sheet.Type(3, 3, "=RMS(5,{5,10,2})");
+                sheet.Type(3, 2, "=WEIGHTED_AVG({1,3},{1,1})");
+                sheet.Type(3, 1, "=INFLATION(100,1960,1960)");
+                Assert.Equal(new object[] { 0.1, 0.1, 0.5, 2.0, 100.0 },
+                    new[] { sheet.Value(1, 3), sheet.Value(2, 3), sheet.Value(3, 3), sheet.Value(3, 2), sheet.Value(3, 1) }.Select(v => (object)Math.Round((double)v, 10)));
+                Assert.Equal("=CAGR(100,121,2)", sheet.Chart.ChartDataArray[1, 3].Formula);
+                Assert.Equal(6, sheet.Changes.Count);
+            }
+        }
+
+        /// <summary>C05: copy a block of cells and paste it elsewhere; the chart's data takes the pasted cells.</summary>
+        [Fact]
+        public void CopiesAndPastesCells()
+        {
+            using (var sheet = new DataSheet("SG")) {
+                sheet.Select(1, 1, 2, 2);
+                sheet.Command("CopyCommandClick");
+                sheet.Select(1, 4, 1, 4);
+                sheet.Command("PasteCommandClick");
+                Assert.Equal(new[] { "100", "121", "110", "100" }, new[] { sheet.Text(1, 4), sheet.Text(1, 5), sheet.Text(2, 4), sheet.Text(2, 5) });
+                Assert.Equal(new object[] { 100.0, 121.0, 110.0, 100.0 }, new[] { sheet.Value(1, 4), sheet.Value(1, 5), sheet.Value(2, 4), sheet.Value(2, 5) });
+                Assert.Single(sheet.Changes);
+            }
+        }
+
+        /// <summary>C06: copy down fills the selection with its first row; insert today puts today's date in the cell.</summary>
+        [Fact]
+        public void FillsDownAndInsertsToday()
+        {
+            using (var sheet = new DataSheet("SG")) {
+                sheet.Select(1, 1, 3, 1);
+                sheet.Command("CopyDownClick");
+                Assert.Equal(new object[] { 100.0, 100.0, 100.0 }, new[] { sheet.Value(1, 1), sheet.Value(2, 1), sheet.Value(3, 1) });
+                sheet.Select(2, 2, 2, 2);
+                sheet.Command("InsertTodayClick");
+                Log("today " + sheet.Text(2, 2) + " " + sheet.Value(2, 2));
+                Assert.Equal(DateTime.Today.ToOADate(), Convert.ToDouble(((SheetControl)sheet.Control).ActiveWorksheet.Cells[2, 2].Value));
+            }
+        }
+
+        /// <summary>C07: inserting a row adds a series to the chart's data, deleting it takes it away again.</summary>
+        [Fact]
+        public void InsertsAndDeletesRows()
+        {
+            using (var sheet = new DataSheet("SG")) {
+                sheet.Select(2, 0, 2, 0);
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                sheet.Command("InsertRowClick");
+                Log("insert " + watch.ElapsedMilliseconds);
+                int rows = sheet.Chart.ChartDataArray.RowCount;
+                Assert.Equal(new object[] { "North", null, "South" }, new[] { sheet.Value(1, 0), sheet.Value(2, 0), sheet.Value(3, 0) });
+                sheet.Select(2, 0, 2, 0);
+                watch.Restart();
+                sheet.Command("DeleteRowsClick");
+                Log("delete " + watch.ElapsedMilliseconds);
+                Assert.Equal(new object[] { "North", "South" }, new[] { sheet.Value(1, 0), sheet.Value(2, 0) });
+                Assert.Equal(rows - 1, sheet.Chart.ChartDataArray.RowCount);
+            }
+        }
+
+        /// <summary>C09: sort ascending orders the selected rows by their first column.</summary>
+        [Fact]
+        public void SortsTheSelectedRows()
+        {
+            using (var sheet = new DataSheet("SG")) {
+                sheet.Select(1, 0, 3, 3);
+                sheet.Command("SortAscendingClick");
+                Assert.Equal(new[] { "North", "South", "West" }, new[] { sheet.Text(1, 0), sheet.Text(2, 0), sheet.Text(3, 0) });
+                sheet.Command("SortDescendingClick");
+                Assert.Equal(new[] { "West", "South", "North" }, new[] { sheet.Text(1, 0), sheet.Text(2, 0), sheet.Text(3, 0) });
+                Assert.Equal(new object[] { "West", 1.0 }, new[] { sheet.Value(1, 0), sheet.Value(1, 1) });
+            }
+        }
+
+        /// <summary>C10: the text format marks the selected cells as text, and the change is recorded as a data format change.</summary>
+        [Fact]
+        public void FormatsCellsAsText()
+        {
+            using (var sheet = new DataSheet("SG")) {
+                sheet.Select(1, 1, 2, 1);
+                sheet.Command("NumberFormatClick");
+                Assert.Equal("@", ((SheetControl)sheet.Control).ActiveWorksheet.Cells[2, 1].NumberFormat);
+                Assert.Equal(UndoOperationEnum.ChartDataFormat, sheet.Changes.Last());
+                sheet.Type(1, 1, "007");
+                Assert.Equal("007", sheet.Value(1, 1));
+                Log("series " + ((IBarChartPolicy)sheet.Chart).Series.Count);
+            }
+        }
+
+        /// <summary>C12: transposing the chart from the sheet swaps its rows and columns; transposing again gives the grid back.</summary>
+        [Fact]
+        public void TransposesTheChart()
+        {
+            using (var sheet = new DataSheet("SG")) {
+                sheet.Command("OnTransposeChartClicked");
+                Log("transposed " + sheet.Text(0, 1) + " " + sheet.Text(1, 0) + " flag " + sheet.Chart.TransposeData + " " + sheet.Chart.ChartDataArray.RowCount + "x" + sheet.Chart.ChartDataArray.ColumnCount);
+                Assert.Equal(new[] { "North", "2020", "121" }, new[] { sheet.Text(0, 1), sheet.Text(1, 0), sheet.Text(2, 1) });
+                sheet.Command("OnTransposeChartClicked");
+                Assert.Equal(new[] { "2020", "North", "121" }, new[] { sheet.Text(0, 1), sheet.Text(1, 0), sheet.Text(1, 2) });
+            }
+        }
+
+        /// <summary>C14: the status bar shows the sum, average, count and max of the selected cells.</summary>
+        [Fact]
+        public void ShowsQuickFunctionsOfTheSelection()
+        {
+            using (var sheet = new DataSheet("SG")) {
+                var panel = sheet.Control.StatusBarPanel;
+                Func<string> status = () => (string)panel.GetType().GetProperty(panel is ToolStripItem ? "Text" : "Caption").GetValue(panel);
+                sheet.Select(1, 1, 3, 1);
+                var seen = new List<string>();
+                foreach (string key in new[] { "menuFuncSum", "menuFuncAverage", "menuFuncCount", "menuFuncMax", "menuFuncMin" }) {
+                    sheet.Command("UpdateSpreadsheetFunction", key);
+                    seen.Add(status());
+                }
+                Log(string.Join(" / ", seen));
+                Assert.Equal(new[] { "Sum211", "Average" + (211 / 3.0), "Count3", "Max110", "Min1" }, seen);
+            }
+        }
+
+        /// <summary>C08: replace all in the sheet replaces every match, tells how many, and the chart's data takes the new text.</summary>
+        [Fact]
+        public void ReplacesAllMatches()
+        {
+            using (var sheet = new DataSheet("SG")) {
+                sheet.Type(3, 0, "North West");
+                sheet.Select(0, 0, 0, 0);
+                sheet.Command("ReplaceClick");
+                var dialog = (Form)typeof(SheetControl).GetField("findReplace", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(sheet.Control);
+                ((Control)dialog.GetType().GetField("mruFind", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = "North";
+                ((Control)dialog.GetType().GetField("mruReplace", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = "East";
+                var told = DataSheet.Messages(() => dialog.GetType().GetMethod("buttonReplaceAll_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, null }));
+                Log("told " + string.Join(" | ", told));
+                dialog.Close();
+                Assert.Equal(new[] { "East", "East West" }, new[] { sheet.Text(1, 0), sheet.Text(3, 0) });
+                Assert.Equal(new object[] { "East", "East West" }, new[] { sheet.Value(1, 0), sheet.Value(3, 0) });
+                Assert.Contains(told, t => t.Contains("2"));
+            }
+        }
+
+        /// <summary>S26: an id without a plug-in of its own falls back to the DevExpress sheet.</summary>
+        [Fact]
+        public void AnUnknownDataEditorFallsBackToTheDevExpressSheet()
+        {
+            using (var sheet = new DataSheet("XX"))
+                Assert.IsType<SheetControl2>(sheet.Control);
+        }
+
+        /// <summary>C04: the custom functions answer #VALUE! for a wrong number of arguments or impossible inputs.</summary>
+        [Theory]
+        [InlineData("=CAGR(100,121)")]
+        [InlineData("=CAGR(0,121,2)")]
+        [InlineData("=RMS(5)")]
+        [InlineData("=PERCENT_CHANGE(110)")]
+        public void CustomFunctionsAnswerErrorsForBadArguments(string formula)
+        {
+            using (var sheet = new DataSheet("SG")) {
+                sheet.Type(1, 1, formula);
+                Assert.Equal("#VALUE!", sheet.Text(1, 1));
+            }
+        }
+
+        /// <summary>C07: a protected sheet refuses row deletion with a message and keeps its rows.</summary>
+        [Fact]
+        public void AProtectedSheetKeepsItsRows()
+        {
+            using (var sheet = new DataSheet("SG")) {
+                var ws = ((SheetControl)sheet.Control).ActiveWorksheet;
+                ws.ProtectContents = true;
+                sheet.Select(2, 0, 2, 0);
+                var told = DataSheet.Messages(() => sheet.Command("DeleteRowsClick"));
+                Assert.Equal(new[] { Wizard2004.Resources.ProtectedSpreadsheet }, told);
+                Assert.Equal("South", sheet.Text(2, 0));
+                Assert.Empty(sheet.Changes);
+            }
+        }
+    }
+}
