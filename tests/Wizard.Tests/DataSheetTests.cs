@@ -143,6 +143,10 @@ namespace Wizard.Tests
             Pane.Dispose();
             Window.Close();
             Window.Dispose();
+            // ChartEditor.CleanChartEditor
+            Session.AppWindow = null;
+            Session.ChartPolicy = null;
+            SessionUI.MainWindow = null;
         }
     }
 

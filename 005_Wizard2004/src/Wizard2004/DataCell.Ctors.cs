@@ -23,6 +23,7 @@ namespace Wizard2004
             this.columnIndex = columnIndex;
             this.formula = formula;
             this.val = value;
+            this.formatConditions = new FormatConditions();
         }
     }
 }
