@@ -1,5 +1,6 @@
 using System.Linq;
 using OfficeStandIn.Excel;
+using Wizard2004;
 using Xunit;
 
 namespace Wizard.Excel.Tests
@@ -50,6 +51,83 @@ namespace Wizard.Excel.Tests
             var name = (XlName)book.Names.Item("zzMG_Chart1");
             Assert.Equal("=Sheet1!$A$1:$D$4", name.RefersTo);
             Assert.Equal("zzMG_Chart1", WizardAddin.PriravioRange.GetNameFromComment(name.Comment));
+        }
+
+        /// <summary>A chart shape on the sheet, selected, opened in the editor with the ribbon's edit button. The shape is marked
+        /// as a chart with no chart in it yet (reading a saved chart's XML is the known limit): the editor asks for the type of the
+        /// new chart and the first one is taken; it then asks for the cell to put the data of a chart without linked cells (declined).</summary>
+        XlShapeModel EditNewChart(XlWorksheet sheet)
+        {
+            var shape = (XlShapeModel)sheet.Shapes.AddShape(Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, 40, 30, 300, 200);
+            shape.AlternativeText = "mkkoexcel__mkko__";
+            shape.Select();
+            var declined = session.Answering<ChartSelectorForm>(() => session.Ribbon.StartEditingPriravioChart(ExcelSession.Control("emf_copendEditView")),
+                f => ExcelSession.Click(f, "buttonOK"));
+            Assert.Equal(new[] { "Chart Data" }, declined);
+            return shape;
+        }
+
+        void CloseEditor()
+        {
+            if (session.AddIn.chartEditor.IsFormOpened())
+                session.Declined(() => session.Ribbon.PriravioChartRibbonCommands(ExcelSession.Control("wmf_closeEditView", "CloseChartEditor")));
+        }
+
+        /// <summary>E08: the edit button on a chart shape of the sheet opens the editor over it with its chart; closing the
+        /// editor puts the chart's picture in the shape's place, marked as a sheet chart (the chart's XML written into it stops
+        /// at the hidden element names: the known chart XML limit).</summary>
+        [Fact]
+        public void EditingASheetChartOpensTheEditorOverItAndClosingPutsThePictureInItsPlace()
+        {
+            XlWorksheet sheet = ExcelSession.Sheet(session.NewBook(Table));
+            var editor = session.AddIn.chartEditor;
+            try {
+                XlShapeModel shape = EditNewChart(sheet);
+                Assert.True(editor.IsFormOpened() && editor.PriravioForm.Visible);
+                Assert.Same(shape, editor.ChartShape);
+                Assert.IsType<MarimekkoChartPolicy>(Session.ChartPolicy);
+                Assert.Equal(GeneralizedType.Marimekko.ToString(), session.Ribbon.getCurrentChartTypeName(ExcelSession.Control("wmf_changeChartType")));
+            } finally {
+                CloseEditor();
+            }
+            Assert.False(editor.IsFormOpened());
+            XlShapeModel chart = sheet.ShapeList.List.Single();
+            Assert.Equal(new float[] { 40, 30, 300, 200 }, new[] { chart.Left, chart.Top, chart.Width, chart.Height });
+            Assert.NotNull(chart.Picture);
+            Assert.Contains("mkkoexcel__", chart.AlternativeText);
+            Assert.Contains("mkko__", chart.AlternativeText.Substring(chart.AlternativeText.IndexOf("mkkoexcel__") + 11));
+        }
+
+        /// <summary>E09: the open chart is driven from the Excel ribbon: the margins and label-lock toggles and the zoom reach
+        /// the editor, and the ribbon shows the new state.</summary>
+        [Fact]
+        public void TheRibbonDrivesTheOpenChart()
+        {
+            XlWorksheet sheet = ExcelSession.Sheet(session.NewBook(Table));
+            var ribbon = session.Ribbon;
+            try {
+                EditNewChart(sheet);
+                var margins = ExcelSession.Control("wmf_HideShowMargins", "HideShowMargins");
+                bool shown = ribbon.IsItemPressed(margins);
+                ribbon.HideShowMargins(margins, !shown);
+                Assert.Equal(!shown, ribbon.IsItemPressed(margins));
+
+                var lockLabels = ExcelSession.Control("wmf_lockunlockFitTest", "LockUnlockFitTest");
+                Assert.True(ribbon.IsItemPressed(lockLabels));
+                ribbon.LockUnlockFitTest(lockLabels, false);
+                Assert.True(Session.Chart.LabelsLocked);
+                Assert.False(ribbon.IsItemPressed(lockLabels));
+
+                var zoom = ExcelSession.Control("wmf_Zoom", "Zoom");
+                int last = (int)ribbon.GetZoomCount(zoom) - 1;
+                string label = ribbon.GetZoomLabel(zoom, last);
+                ribbon.SetSelectedZoom(zoom, "", last);
+                Assert.Equal(label, ribbon.GetSelectedZoom(zoom));
+                Assert.Equal(int.Parse(label.TrimEnd('%')) / 100.0, ((ChartControl)SessionUI.ChartView).ZoomPercentage);
+                ribbon.HideShowMargins(margins, shown);
+            } finally {
+                CloseEditor();
+            }
         }
 
         /// <summary>E03: the two destination toggles and the destination drop-down set and show one flag, which decides

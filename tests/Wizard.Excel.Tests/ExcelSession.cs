@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using OfficeHost;
@@ -78,6 +79,31 @@ namespace Wizard.Excel.Tests
             }
             return log.ToString().Split('\n').Where(l => l.StartsWith("dialog declined: ")).Select(l => l.Substring(17).TrimEnd('\r')).ToList();
         }
+
+        /// <summary>Runs the action as Declined does, with the first modal dialog of type T answered by the answer (the others declined).</summary>
+        public List<string> Answering<T>(Action action, Action<T> answer) where T : Form
+        {
+            var decliner = (System.Windows.Forms.Timer)typeof(Program).GetField("decliner", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var timer = new System.Windows.Forms.Timer { Interval = 20 };
+            timer.Tick += (s, e) => {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal && f.Visible);
+                if (form == null) return;
+                timer.Stop();
+                answer(form);
+                decliner.Start();
+            };
+            decliner.Stop();
+            timer.Start();
+            try {
+                return Declined(action);
+            } finally {
+                timer.Dispose();
+                decliner.Start();
+            }
+        }
+
+        /// <summary>Clicks the dialog's button of that name, as a person would.</summary>
+        public static void Click(Form dialog, string button) { ((Button)dialog.Controls.Find(button, true).Single()).PerformClick(); }
 
         public void Dispose()
         {

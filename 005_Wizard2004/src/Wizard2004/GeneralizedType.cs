@@ -56,7 +56,7 @@ namespace Wizard2004
         Histogram,
 
         Unknown = None,
-        Priravio = BarPriravio,
+        Priravio = Marimekko,
         BarMekko = BarPriravio,
         Mekko = Marimekko,
         KG_MARIMEKKO = Marimekko,

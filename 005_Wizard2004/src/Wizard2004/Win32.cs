@@ -352,6 +352,8 @@ namespace Wizard2004
         }
 
         private static readonly Dictionary<IntPtr, Graphics> deviceContexts = new Dictionary<IntPtr, Graphics>();
+        // A Graphics whose HDC is out cannot be asked for its resolution: it is read when the HDC is taken.
+        private static readonly Dictionary<IntPtr, PointF> deviceResolutions = new Dictionary<IntPtr, PointF>();
 
         /// <summary>
         /// A device context of the window (of the screen for IntPtr.Zero).
@@ -362,8 +364,10 @@ namespace Wizard2004
             if (hWnd != IntPtr.Zero && c == null)
                 return IntPtr.Zero;
             Graphics g = c == null ? Graphics.FromHwnd(IntPtr.Zero) : c.CreateGraphics();
+            PointF dpi = new PointF(g.DpiX, g.DpiY);
             IntPtr hdc = g.GetHdc();
             deviceContexts[hdc] = g;
+            deviceResolutions[hdc] = dpi;
             return hdc;
         }
 
@@ -373,6 +377,7 @@ namespace Wizard2004
             if (!deviceContexts.TryGetValue(hDC, out g))
                 return 0;
             deviceContexts.Remove(hDC);
+            deviceResolutions.Remove(hDC);
             g.ReleaseHdc(hDC);
             g.Dispose();
             return 1;
@@ -383,13 +388,13 @@ namespace Wizard2004
         /// </summary>
         public static int GetDeviceCaps(IntPtr hdc, int nIndex)
         {
-            Graphics g;
-            if (!deviceContexts.TryGetValue(hdc, out g))
+            PointF dpi;
+            if (!deviceResolutions.TryGetValue(hdc, out dpi))
                 return 0;
             if (nIndex == LOGPIXELSX)
-                return (int)g.DpiX;
+                return (int)dpi.X;
             if (nIndex == LOGPIXELSY)
-                return (int)g.DpiY;
+                return (int)dpi.Y;
             return 0;
         }
 

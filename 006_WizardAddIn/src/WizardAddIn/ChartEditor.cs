@@ -452,6 +452,8 @@ namespace WizardAddin
             string excelOffice = GetPresentationOffice();
             string chartOffice = null;
             string connectChartPresentationType = null;
+            // A new chart has no XML yet: its office is the workbook's or the default one.
+            if (stringChartData != "")
             using (System.IO.StringReader sr = new System.IO.StringReader(stringChartData))
             {
                 using (var xmlReader = System.Xml.XmlReader.Create(sr))

@@ -93,7 +93,7 @@ namespace WizardAddin
             // Only one chart editor form at a time; a request made while one is open does nothing.
             if (!chartEditor.IsFormOpened())
             {
-                chartEditor.OpenChart(shape, wbk, sheet, null, showInWindow, wasSelected);
+                chartEditor.OpenChart(shape, wbk, sheet, null, showInWindow, wasSelected, false);
             }
             // Not reset inside a finally, so an exception thrown by OpenChart leaves the flag set
             // and blocks later requests.

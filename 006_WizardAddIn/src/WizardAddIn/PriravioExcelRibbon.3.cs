@@ -445,12 +445,8 @@ namespace WizardAddin
         public void ChangeChartType(Microsoft.Office.Core.IRibbonControl control, string selectedId, int selectedIndex)
         {
             Cursor.Current = Cursors.WaitCursor;
-            // The gallery index is parsed as a numeric enum value, so index 2 maps to the member
-            // whose value is 2. This depends on the gallery order matching the enum values.
-            // Enum.Parse does not reject a number that has no named member, and the form then
-            // receives the bare number as text.
-            Object value = Enum.Parse(typeof(Wizard2004.PriravioChartNames), selectedIndex.ToString());
-            Globals.MainExcelAddIn.chartEditor.ChartForm.PriravioChartRibbonCommands(((Wizard2004.PriravioChartNames)value).ToString());
+            // The gallery item's id is the chart family's name (getChartTypeName): the form's ChartType command takes it.
+            Globals.MainExcelAddIn.chartEditor.ChartForm.PriravioChartRibbonCommands("ChartType%" + selectedId);
             Globals.MainExcelAddIn.chartEditor.UpdatePriravioColors();
             Globals.MainExcelAddIn.chartEditor.ChartForm.InitChartTypesGallery();
             Globals.MainExcelAddIn.theRibbon.RefreshRibbon();
