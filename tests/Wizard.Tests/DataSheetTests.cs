@@ -201,6 +201,27 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>C05: paste values takes the copied cells' results, not their formulas; cut and paste empties the cut cells.</summary>
+        [Fact]
+        public void PastesValuesWithoutFormulasAndCutEmptiesTheSource()
+        {
+            using (var sheet = new DataSheet("SG")) {
+                sheet.Type(1, 3, "=CAGR(B2,C2,2)");
+                sheet.Select(1, 3, 1, 3);
+                sheet.Command("Copy");
+                sheet.Select(2, 3, 2, 3);
+                sheet.Command("PasteValue");
+                Assert.Equal(0.1, Math.Round((double)sheet.Value(2, 3), 10));
+                Assert.Equal("", sheet.Chart.ChartDataArray[2, 3].Formula ?? "");
+                sheet.Select(1, 3, 1, 3);
+                sheet.Command("Cut");
+                sheet.Select(3, 3, 3, 3);
+                sheet.Command("Paste");
+                Assert.Equal("=CAGR(B2,C2,2)", sheet.Chart.ChartDataArray[3, 3].Formula);
+                Assert.Equal("", sheet.Text(1, 3));
+            }
+        }
+
         /// <summary>C06: copy down fills the selection with its first row; insert today puts today's date in the cell.</summary>
         [Fact]
         public void FillsDownAndInsertsToday()

@@ -349,6 +349,12 @@ namespace SpreadsheetGear.Windows.Forms
             try {
                 if (copied != null && (text == null || text == copiedText) && book.Set.Books.Contains(copied.Ws.Book)) {
                     if (!Editable(target)) return;
+                    // Cut cells move: their formulas keep the references they had.
+                    var moved = new List<KeyValuePair<CellAddress, string>>();
+                    if (cut)
+                        foreach (ICell cell in copied.Existing(copied.AreaList[0]))
+                            if (cell.CellType == CellType.Formula)
+                                moved.Add(new KeyValuePair<CellAddress, string>(new CellAddress(cell.RowIndex - copied.Row + ActiveRow, cell.ColumnIndex - copied.Column + ActiveColumn), cell.CellFormula));
                     copied.Copy(target, pasteType, pasteOperation, skipBlanks, transpose);
                     int rows = transpose ? copied.ColumnCount : copied.RowCount, cols = transpose ? copied.RowCount : copied.ColumnCount;
                     target = ActiveCell[0, 0, Math.Max(rows, target.RowCount) - 1, Math.Max(cols, target.ColumnCount) - 1];
@@ -358,6 +364,7 @@ namespace SpreadsheetGear.Windows.Forms
                         bool sameSheet = ReferenceEquals(copied.Ws, ((Range)target).Ws);
                         foreach (ICell cell in new List<ICell>(copied.Existing(copied.AreaList[0])))
                             if (!sameSheet || !pasted.IsInRange(cell.RowIndex, cell.ColumnIndex)) cell.Row.RemoveCell(cell);
+                        foreach (var m in moved) ActiveWorksheet.Cells[m.Key.Row, m.Key.Column].Formula = "=" + m.Value;
                         copied.Ws.Book.MarkChanged();
                         copied = null;
                     }
