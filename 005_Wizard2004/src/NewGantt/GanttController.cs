@@ -1402,18 +1402,22 @@ namespace NewGantt
 
                 #region Layout Commands
 
+                case "ShowColumn1":
                 case "Layout.Extra.Columns.Column1":
                     chartPolicy.Layout.SetExtraColumnsLayout(chartPolicy.Layout.ExtraColumnsOnTheRight, Convert.ToBoolean(value), chartPolicy.ExtraColumn2Header.ColumnVisible);
                     break;
 
+                case "ShowColumn2":
                 case "Layout.Extra.Columns.Column2":
                     chartPolicy.Layout.SetExtraColumnsLayout(chartPolicy.Layout.ExtraColumnsOnTheRight, chartPolicy.ExtraColumn1Header.ColumnVisible, Convert.ToBoolean(value));
                     break;
 
+                case "ShowColumnsRight":
                 case "Placeholder.ExtraColumnsRight":
                     chartPolicy.Layout.SetExtraColumnsLayout(true, chartPolicy.ExtraColumn1Header.ColumnVisible, chartPolicy.ExtraColumn2Header.ColumnVisible);
                     break;
 
+                case "ShowColumnsLeft":
                 case "Placeholder.ExtraColumnsLeft":
                     chartPolicy.Layout.SetExtraColumnsLayout(false, chartPolicy.ExtraColumn1Header.ColumnVisible, chartPolicy.ExtraColumn2Header.ColumnVisible);
                     break;
@@ -1432,12 +1436,15 @@ namespace NewGantt
 
                 #region Task Column Commands
 
+                case "HeaderNoColumns":
                 case "TaskColumns.ShowHideAll":
                     chartPolicy.TasksHeader.Style = TaskColumnHeaderStyle.DoNotShow;
                     break;
+                case "HeaderOneColumn":
                 case "TaskColumns.ShowOneColumn":
                     chartPolicy.TasksHeader.Style = TaskColumnHeaderStyle.OneColumn;
                     break;
+                case "HeaderAllColumns":
                 case "TaskColumns.ShowMultiColumn":
                     chartPolicy.TasksHeader.Style = TaskColumnHeaderStyle.MultiColumn;
                     break;
@@ -1462,21 +1469,26 @@ namespace NewGantt
 
                 # region Visible
 
+                case "ShowYears":
                 case "Header.Year.Visible":
                     chartPolicy.TimelinesHeader[IntervalType.Years].Visible = Convert.ToBoolean(value);
                     break;
+                case "ShowQuarters":
                 case "Header.Quarter.Visible":
                     chartPolicy.TimelinesHeader[IntervalType.Quarters].Visible = Convert.ToBoolean(value);
                     break;
 
+                case "ShowMonths":
                 case "Header.Month.Visible":
                     chartPolicy.TimelinesHeader[IntervalType.Months].Visible = Convert.ToBoolean(value);
                     break;
 
+                case "ShowWeeks":
                 case "Header.Week.Visible":
                     chartPolicy.TimelinesHeader[IntervalType.Weeks].Visible = Convert.ToBoolean(value);
                     break;
 
+                case "ShowDays":
                 case "Header.Day.Visible":
                     chartPolicy.TimelinesHeader[IntervalType.Days].Visible = Convert.ToBoolean(value);
                     break;
@@ -1618,14 +1630,17 @@ namespace NewGantt
                     chartPolicy.TasksListArea.Levels[task.Level].ShowSeparators  = (bool)value;
                     break;
 
+                case "StyleBulleted":
                 case "Task.Style.Level1":
                 case "Placeholder.TaskStyleLevel1":
                     chartPolicy.TasksListArea.UpdateTaskStyle(1);
                     break;
+                case "StyleMixed":
                 case "Task.Style.Level2":
                 case "Placeholder.TaskStyleLevel2":
                     chartPolicy.TasksListArea.UpdateTaskStyle(2);
                     break;
+                case "StyleBoxes":
                 case "Task.Style.Level3":
                 case "Placeholder.TaskStyleLevel3":
                     chartPolicy.TasksListArea.UpdateTaskStyle(4);

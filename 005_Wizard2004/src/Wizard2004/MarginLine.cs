@@ -18,6 +18,7 @@ namespace Wizard2004
             m_tooltip = toolTip;
             m_enabled = true;
             hitRegion = new List<RectangleF>();
+            gp = new GraphicsPath();
         }
 
         public MarginLine(MarginLine src)
@@ -31,6 +32,7 @@ namespace Wizard2004
             start = src.start;
             end = src.end;
             hitRegion = new List<RectangleF>(src.hitRegion);
+            gp = new GraphicsPath();
         }
 
         /// <summary>

@@ -24,11 +24,14 @@ namespace Wizard2004
         private Graphics m_Graphics = null;
 
         /// <summary>
-        /// The graphics text is measured on: a printer's, or a bitmap of the screen's size.
+        /// The graphics text is measured on: a printer's, or a bitmap of the screen's size, in the
+        /// chart's unit (0.01 mm, as the chart is drawn into its metafile).
         /// </summary>
         private MetafileGraphics()
         {
             m_Graphics = CreateGraphicsDependingOnCPUTime();
+            m_Graphics.PageUnit = GraphicsUnit.Millimeter;
+            m_Graphics.PageScale = 0.01f;
         }
 
         /// <summary>

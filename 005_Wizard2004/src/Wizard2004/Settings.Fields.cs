@@ -170,7 +170,7 @@ namespace Wizard2004
         private bool disableWindowsActivate;
         private bool enableLegacyEditor;
         private int ganttFontSize;
-        private Dictionary<MarginType, double> ganttMargins;
+        private Dictionary<MarginType, double> ganttMargins = new Dictionary<MarginType, double>();
         private MarkerStyleEnum lineAltStartMarker;
         private MarkerStyleEnum _lineEndMarker;
         private float lineMarkerSize;

@@ -115,7 +115,7 @@ namespace Wizard2004
             }
             // The colour scheme is loaded before the chart colours. Several chart fallbacks may
             // come from WizColor values set here.
-            WizColor.WizardColors = this.LoadColors();
+            WizColor.WizardColors = this.LoadColors() ?? WizColor.WizardColors;
             this.LoadChartColors();
             this.GetChartOptions();
         }

@@ -544,6 +544,7 @@ namespace Wizard2004
 				axisBreakResizeMode = this.GetAxisBreakResizeMode();
 
 				maxChartSize = this.GetMaxChartSize();
+				this.GetGanttMargins();
 
 				forcedUILanguage = this.GetForcedUILanguage();
 				DataEditorType = this.GetSetting<string>(settingsKeyPath, "DataEditorType", "");

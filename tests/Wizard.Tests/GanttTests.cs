@@ -1,0 +1,346 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NewGantt;
+using NewGantt.WinUI;
+using OfficeHost;
+using Wizard2004;
+using Xunit;
+using IntervalType = NewGantt.IntervalType;
+using Task = NewGantt.Task;
+
+namespace Wizard.Tests
+{
+    /// <summary>
+    /// A new Gantt chart open in its editor, made as the program makes one: the policy as GanttChartXmlConverter.ReadChart2
+    /// builds it for a chart on a slide, up to where it reads the chart XML (the sample 7.01 cannot be read here: its names are
+    /// hidden strings), and the GanttForm as ChartEditor.OpenChart opens it for chart type 35, with "chart size same as shape"
+    /// on (ribbon SetChartUseShapeSize; without a settings tree the calculated size is 0).
+    /// </summary>
+    sealed class GanttEditor : IDisposable
+    {
+        public readonly AbsoluteGantChartPolicy_New Chart;
+        public readonly GanttForm Form;
+        readonly PowerPointSession session;
+        readonly bool sizeSameAsShape;
+
+        public GanttEditor(PowerPointSession session)
+        {
+            this.session = session;
+            Session.InitNewChartInfoFromPPT("", "", "LETTER", 0xFFFFFF, "LIGHT", 25400, 19050, 1033, "gantt.pptx*");
+            sizeSameAsShape = Settings.Current.ChartSizeSameAsShape;
+            session.AddIn.wizRibbon.SetChartUseShapeSize(new HostRibbonControl("cbUseShapeSize", null, null), true);
+
+            Chart = new AbsoluteGantChartPolicy_New(Settings.Current);
+            Session.GanttChartPolicy = Chart;
+            Chart.Size = Session.Presentation.CalculateChartSize(25400, 19050);
+            Chart.InitializeChartData();
+            Session.Presentation.AdjustChartScaleFactor(Chart.Size.Height);
+            Chart.RecalculateChart();
+            Chart.SetMinimumAndMaximum();
+
+            Form = new GanttForm(true);
+            EditorForm = Form;
+            SessionUI.MainWindow = Form;
+            SessionUI.ChartView.ResizeMode = SessionUI.ResizeMode;
+            Session.GanttChartPolicy = Chart;
+            Form.OldRectangle = new Rectangle(0, 0, 800, 600);
+            Form.Show();
+            Application.DoEvents();
+        }
+
+        /// <summary>The editor's form as ChartEditor holds it once OpenChart has made it (the host ribbon acts on it).</summary>
+        IChartForm EditorForm {
+            set { session.AddIn.chartEditor.GetType().GetField("chartForm", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(session.AddIn.chartEditor, value); }
+        }
+
+        public Task FirstTask { get { return Chart.TasksListArea.TasksRoot.SubTasks[0]; } }
+        public TaskParentedCollection<Task> Tasks { get { return Chart.TasksListArea.TasksRoot.SubTasks; } }
+
+        /// <summary>A ribbon button of the Edit Chart tab (PriravioChartRibbonCommands, the command in its tag).</summary>
+        public void Click(string tag) { session.AddIn.wizRibbon.PriravioChartRibbonCommands(new HostRibbonControl("wmf_gantt", tag, null)); }
+
+        /// <summary>A ribbon toggle button (PriravioChartRibbonCommandsToggle: "tag%pressed").</summary>
+        public void Toggle(string tag, bool pressed) { session.AddIn.wizRibbon.PriravioChartRibbonCommandsToggle(new HostRibbonControl("wmf_gantt", tag, null), pressed); }
+
+        public bool Pressed(string tag) { return session.AddIn.wizRibbon.IsItemPressed(new HostRibbonControl("wmf_gantt", tag, null)); }
+
+        public void Dispose()
+        {
+            Form.Close();
+            Form.Dispose();
+            EditorForm = null;
+            Session.GanttChartPolicy = null;
+            SessionUI.MainWindow = null;
+            Settings.Current.ChartSizeSameAsShape = sizeSameAsShape;
+        }
+    }
+
+    [Collection("PowerPoint")]
+    public class GanttTests
+    {
+        readonly PowerPointSession session;
+
+        public GanttTests(PowerPointSession session) { this.session = session; }
+
+        /// <summary>G01: a new Gantt chart has one task with one timeline row, the shape's size, and opens in the Gantt editor.</summary>
+        [Fact]
+        public void CreatesANewGanttChartAndOpensItInItsEditor()
+        {
+            using (var g = new GanttEditor(session)) {
+                Assert.Single(g.Tasks);
+                Assert.Single(g.FirstTask.TimelineRows);
+                Assert.Equal(new SizeF(25400, 19050), g.Chart.Size);
+                Assert.Same(g.Chart, Session.Chart);
+                Assert.Same(g.Chart, g.Form.ChartView.ChartPolicy);
+                Assert.True(g.Form.Visible);
+            }
+        }
+
+        /// <summary>G06 (ApplyTheme): applying the preferences lays the new chart out with the margins of the settings.</summary>
+        [Fact]
+        public void ApplyingThePreferencesLaysTheChartOutWithTheSettingsMargins()
+        {
+            using (var g = new GanttEditor(session)) {
+                g.Click("ApplyTheme");
+                var margins = Settings.Current.GanttMargins;
+                Assert.Equal(margins[MarginType.HeaderHeight], g.Chart.Layout.HeaderHeightLine.Value, 4);
+                Assert.Equal(margins[MarginType.TaskColumnRight], g.Chart.Layout.TaskColumnRightLine.Value, 4);
+                RectangleF tasks = g.Chart.TasksListArea.Rect, timelines = g.Chart.TimelinesArea.Rect;
+                Assert.True(tasks.Width > 0 && timelines.Width > 0);
+                Assert.Equal(tasks.Right, timelines.Left, 1);
+            }
+        }
+
+        /// <summary>G02: tasks are inserted after and before the selected task, each new task selected.</summary>
+        [Fact]
+        public void InsertsTasksAfterAndBeforeTheSelectedTask()
+        {
+            using (var g = new GanttEditor(session)) {
+                Task first = g.FirstTask;
+                g.Chart.SelectSingleObject(first);
+                g.Click("Insert.InsertTaskAfter");
+                Task after = g.Tasks[1];
+                Assert.Same(after, g.Chart.FirstSelectedObject);
+                g.Click("Insert.InsertTaskBefore");
+                Assert.Equal(3, g.Tasks.Count);
+                Assert.Same(g.Tasks[1], g.Chart.FirstSelectedObject);
+                Assert.Same(first, g.Tasks[0]);
+                Assert.Same(after, g.Tasks[2]);
+                Assert.All(g.Tasks, t => Assert.Equal(1, t.Level));
+            }
+        }
+
+        /// <summary>G02: a sub-task is added under the selected task, outdented (MoveTaskLeft) and indented again (MoveTaskRight).</summary>
+        [Fact]
+        public void AddsASubTaskThenOutdentsAndIndentsIt()
+        {
+            using (var g = new GanttEditor(session)) {
+                Task parent = g.FirstTask;
+                g.Chart.SelectSingleObject(parent);
+                g.Click("Insert.NewSubTask");
+                Task sub = Assert.Single(parent.SubTasks);
+                Assert.Equal(2, sub.Level);
+                Assert.Same(sub, g.Chart.FirstSelectedObject);
+
+                g.Click("MoveTaskLeft");
+                Assert.Equal(1, sub.Level);
+                Assert.Equal(new[] { parent, sub }, g.Tasks.ToArray());
+
+                g.Click("MoveTaskRight");
+                Assert.Equal(2, sub.Level);
+                Assert.Same(parent, sub.ParentTask);
+                Assert.Single(g.Tasks);
+            }
+        }
+
+        /// <summary>G02: the selected task is deleted; "new task" with nothing selected changes nothing (the command fails and is logged).</summary>
+        [Fact]
+        public void DeletesTheSelectedTaskAndAddsNoTaskWithoutASelection()
+        {
+            using (var g = new GanttEditor(session)) {
+                g.Click("Insert.NewTask");
+                Assert.Single(g.Tasks);
+                Assert.Empty(g.FirstTask.SubTasks);
+
+                g.Chart.SelectSingleObject(g.FirstTask);
+                g.Click("Insert.InsertTaskAfter");
+                Task added = g.Tasks[1];
+                g.Click("Placeholder.DeleteSelected");
+                Assert.DoesNotContain(added, g.Tasks);
+                Assert.Single(g.Tasks);
+            }
+        }
+
+        /// <summary>G03: a bar and a milestone go into the selected task's row at the start of the time scale; the bar lasts a week.</summary>
+        [Fact]
+        public void AddsABarAndAMilestoneToTheSelectedTask()
+        {
+            using (var g = new GanttEditor(session)) {
+                TimelineRow row = g.FirstTask.TimelineRows[0];
+                DateTime start = g.Chart.TimelinesHeader.Range.StartDate;
+                g.Chart.SelectSingleObject(g.FirstTask);
+                g.Click("Ribbon.AddTimeline.Bar");
+                Timeline bar = Assert.IsType<Timeline>(g.Chart.FirstSelectedObject);
+                Assert.Contains(bar, row.Items);
+                Assert.Equal(TimelineStyle.Bar, bar.Style);
+                Assert.Equal(start, bar.StartDate);
+                Assert.Equal(start.AddDays(7), bar.EndDate);
+
+                g.Chart.SelectSingleObject(g.FirstTask);
+                g.Click("Ribbon.AddMilestone");
+                Milestone milestone = Assert.IsType<Milestone>(g.Chart.FirstSelectedObject);
+                Assert.Contains(milestone, row.Items);
+                Assert.Equal(start, milestone.StartDate);
+                Assert.True(g.Chart.TimelinesHeader.Range.StartDate <= start && g.Chart.TimelinesHeader.Range.EndDate >= bar.EndDate);
+            }
+        }
+
+        /// <summary>G03: the selected timeline is converted to another kind; a process block and a date line can be added.</summary>
+        [Theory]
+        [InlineData("Timeline.ConvertToBracket", TimelineStyle.Bracket)]
+        [InlineData("Timeline.ConvertToLine", TimelineStyle.Line)]
+        [InlineData("Timeline.ConvertToProcess", TimelineStyle.Process)]
+        public void ConvertsTheSelectedTimeline(string command, TimelineStyle style)
+        {
+            using (var g = new GanttEditor(session)) {
+                g.Chart.SelectSingleObject(g.FirstTask);
+                g.Click("Ribbon.AddTimeline.Bar");
+                Timeline bar = (Timeline)g.Chart.FirstSelectedObject;
+                g.Click(command);
+                Timeline converted = g.FirstTask.TimelineRows[0].Items.OfType<Timeline>().Single();
+                Assert.Equal(style, converted.Style);
+                Assert.Equal(bar.StartDate, converted.StartDate);
+                Assert.Equal(bar.EndDate, converted.EndDate);
+            }
+        }
+
+        /// <summary>G03: a date line is added at the start of the time scale.</summary>
+        [Fact]
+        public void AddsADateLine()
+        {
+            using (var g = new GanttEditor(session)) {
+                g.Click("Timeline.DateLine");
+                DateLine line = Assert.Single(g.Chart.TimelinesArea.DateLines);
+                Assert.Same(line, g.Chart.FirstSelectedObject);
+                Assert.Equal(g.Chart.TimelinesHeader.Range.StartDate, line.StartDate);
+            }
+        }
+
+        /// <summary>G04: the header rows are shown and hidden from the ribbon toggles (ShowYears...ShowDays), and the toggles read back pressed.</summary>
+        [Theory]
+        [InlineData("ShowYears", IntervalType.Years)]
+        [InlineData("ShowQuarters", IntervalType.Quarters)]
+        [InlineData("ShowMonths", IntervalType.Months)]
+        [InlineData("ShowWeeks", IntervalType.Weeks)]
+        [InlineData("ShowDays", IntervalType.Days)]
+        public void ShowsAndHidesAHeaderRow(string tag, IntervalType unit)
+        {
+            using (var g = new GanttEditor(session)) {
+                g.Toggle(tag, true);
+                Assert.True(g.Chart.TimelinesHeader[unit].Visible);
+                Assert.True(g.Pressed(tag));
+                g.Toggle(tag, false);
+                Assert.False(g.Chart.TimelinesHeader[unit].Visible);
+                Assert.False(g.Pressed(tag));
+            }
+        }
+
+        /// <summary>G04: zebra shading, separators of a header row and the weekend highlight toggle.</summary>
+        [Fact]
+        public void TogglesHeaderZebraSeparatorsAndWeekends()
+        {
+            using (var g = new GanttEditor(session)) {
+                TimelinesHeaderRow months = g.Chart.TimelinesHeader[IntervalType.Months];
+                bool zebra = months.ShowZebraShading, separators = months.ShowSeparators, weekends = g.Chart.TimelinesHeader.HightlightWeekends;
+                g.Click("Header.Month.ZebraToggle");
+                g.Click("Header.Month.VertSeparatorToggle");
+                g.Click("Header.WeekendHightlightToggle");
+                Assert.Equal(!zebra, months.ShowZebraShading);
+                Assert.Equal(!separators, months.ShowSeparators);
+                Assert.Equal(!weekends, g.Chart.TimelinesHeader.HightlightWeekends);
+            }
+        }
+
+        /// <summary>G04: the time-scale format list of the ribbon sets the month row's date format.</summary>
+        [Fact]
+        public void SetsTheMonthRowFormat()
+        {
+            using (var g = new GanttEditor(session)) {
+                var ribbon = session.AddIn.wizRibbon;
+                string[] formats = g.Chart.TimelinesHeader[IntervalType.Months].GetAvailableFormats();
+                ribbon.SetTimelineFormat(new HostRibbonControl("wmf_TimelineFormat", "months", null), "", formats.Length - 1);
+                Assert.Equal(formats[formats.Length - 1], g.Chart.TimelinesHeader[IntervalType.Months].FormatString);
+                Assert.NotEqual(formats[formats.Length - 1], "MMMM/yyyy");
+            }
+        }
+
+        /// <summary>G05: the task list style, the task columns and the extra columns from the ribbon, read back as pressed.</summary>
+        [Fact]
+        public void SetsTheTaskListLayout()
+        {
+            using (var g = new GanttEditor(session)) {
+                g.Toggle("StyleBulleted", true);
+                Assert.Equal(1, g.Chart.TasksListArea.FirstBulletedLevel);
+                Assert.True(g.Pressed("StyleBulleted"));
+                g.Toggle("StyleMixed", true);
+                Assert.Equal(2, g.Chart.TasksListArea.FirstBulletedLevel);
+                Assert.True(g.Pressed("StyleMixed") && !g.Pressed("StyleBulleted"));
+
+                g.Toggle("HeaderNoColumns", true);
+                Assert.Equal(TaskColumnHeaderStyle.DoNotShow, g.Chart.TasksHeader.Style);
+                g.Toggle("HeaderAllColumns", true);
+                Assert.Equal(TaskColumnHeaderStyle.MultiColumn, g.Chart.TasksHeader.Style);
+
+                g.Toggle("ShowColumn1", true);
+                Assert.True(g.Chart.Layout.ExtraColumn1Visible);
+                Assert.True(g.Pressed("ShowColumn1"));
+                g.Toggle("ShowColumnsRight", true);
+                Assert.True(g.Chart.Layout.ExtraColumnsOnTheRight);
+                g.Toggle("ShowColumnsLeft", true);
+                Assert.False(g.Chart.Layout.ExtraColumnsOnTheRight);
+                Assert.True(g.Pressed("ShowColumnsLeft"));
+
+                bool zebra = g.Chart.TasksListArea.Levels[1].ShowZebra;
+                g.Click("TaskLevel1.ZebraRowToggle");
+                Assert.Equal(!zebra, g.Chart.TasksListArea.Levels[1].ShowZebra);
+            }
+        }
+
+        /// <summary>G06: the ribbon's font size sets the task list, time line and header sizes; the selected task's label grows by a point.</summary>
+        [Fact]
+        public void SetsTheFontSizes()
+        {
+            using (var g = new GanttEditor(session)) {
+                var ribbon = session.AddIn.wizRibbon;
+                var control = new HostRibbonControl("wmf_ChartFontSize", null, null);
+                int index = Enumerable.Range(0, (int)ribbon.GetFontSizeCount(control)).First(i => ribbon.GetFontSizeLabel(control, i) == "12");
+                ribbon.SetChartFontSize(control, "", index);
+                StyleController styles = g.Chart.StyleController;
+                Assert.Equal(new[] { 12, 12, 12 }, new[] { styles.TasksListFontSize, styles.TimelinesAreaFontSize, styles.HeaderFontSize });
+
+                g.Chart.SelectSingleObject(g.FirstTask);
+                float size = g.FirstTask.WLabel.FontSize;
+                g.Click("Style.FontIncrease");
+                Assert.Equal(size + 1, g.FirstTask.WLabel.FontSize);
+            }
+        }
+
+        /// <summary>G06: the selected bar shows its start and end dates, then nothing.</summary>
+        [Fact]
+        public void SetsTheTextTheSelectedTimelineShows()
+        {
+            using (var g = new GanttEditor(session)) {
+                g.Chart.SelectSingleObject(g.FirstTask);
+                g.Click("Ribbon.AddTimeline.Bar");
+                Timeline bar = (Timeline)g.Chart.FirstSelectedObject;
+                g.Click("Style.ShowText.StartEndDate");
+                Assert.Equal(TextToShow.StartEnd, bar.TextToShow);
+                g.Click("Style.ShowText.None");
+                Assert.Equal(TextToShow.None, bar.TextToShow);
+            }
+        }
+    }
+}
