@@ -373,5 +373,38 @@ namespace Wizard.Tests
                 Assert.Empty(sheet.Changes);
             }
         }
+
+        /// <summary>C13: the chart data opens in Excel (the stand-in, registered as Excel's installer registers it); edits there
+        /// reach the chart as one merged undo entry, and closing Excel brings them back into the sheet.</summary>
+        [Fact]
+        public void EditsTheChartDataInExcel()
+        {
+            bool installed;
+            using (var curVer = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("Excel.Application\\CurVer")) installed = curVer != null;
+            if (!installed)
+                using (var key = Microsoft.Win32.Registry.ClassesRoot.CreateSubKey("Excel.Application\\CurVer")) key.SetValue("", "Excel.Application.16");
+            try {
+                using (var sheet = new DataSheet("SG")) {
+                    sheet.Command("OpenExternalExcel");
+                    object host = sheet.Control.SpreadSheetManager.GetType().GetField("ExcelHost").GetValue(sheet.Control.SpreadSheetManager);
+                    var excel = (Microsoft.Office.Interop.Excel.Application)host.GetType().GetField("excelApp", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(host);
+                    var cells = ((Microsoft.Office.Interop.Excel.Worksheet)excel.ActiveSheet).Cells;
+                    Func<int, int, Microsoft.Office.Interop.Excel.Range> cell = (r, c) => (Microsoft.Office.Interop.Excel.Range)cells[r, c];
+                    Assert.Equal(new object[] { "North", 100.0 }, new[] { cell(2, 1).Value2, cell(2, 2).Value2 });
+                    var entries = typeof(UndoStack).GetField("entryCount", BindingFlags.Instance | BindingFlags.NonPublic);
+                    int before = (int)entries.GetValue(Session.UndoStack);
+                    cell(2, 2).Value2 = 55.0;
+                    cell(3, 2).Value2 = 66.0;
+                    Application.DoEvents();
+                    Assert.Equal(new object[] { 55.0, 66.0 }, new[] { sheet.Value(1, 1), sheet.Value(2, 1) });
+                    Assert.Equal(before + 1, (int)entries.GetValue(Session.UndoStack));
+                    SessionUI.SpreadSheet.CloseExternalExcel(true);
+                    Application.DoEvents();
+                    Assert.Equal(new[] { "55", "66" }, new[] { sheet.Text(1, 1), sheet.Text(2, 1) });
+                }
+            } finally {
+                if (!installed) Microsoft.Win32.Registry.ClassesRoot.DeleteSubKeyTree("Excel.Application");
+            }
+        }
     }
 }
