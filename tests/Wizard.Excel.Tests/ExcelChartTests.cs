@@ -53,26 +53,6 @@ namespace Wizard.Excel.Tests
             Assert.Equal("zzMG_Chart1", WizardAddin.PriravioRange.GetNameFromComment(name.Comment));
         }
 
-        /// <summary>A chart shape on the sheet, selected, opened in the editor with the ribbon's edit button. The shape is marked
-        /// as a chart with no chart in it yet (reading a saved chart's XML is the known limit): the editor asks for the type of the
-        /// new chart and the first one is taken; it then asks for the cell to put the data of a chart without linked cells (declined).</summary>
-        XlShapeModel EditNewChart(XlWorksheet sheet)
-        {
-            var shape = (XlShapeModel)sheet.Shapes.AddShape(Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, 40, 30, 300, 200);
-            shape.AlternativeText = "mkkoexcel__mkko__";
-            shape.Select();
-            var declined = session.Answering<ChartSelectorForm>(() => session.Ribbon.StartEditingPriravioChart(ExcelSession.Control("emf_copendEditView")),
-                f => ExcelSession.Click(f, "buttonOK"));
-            Assert.Equal(new[] { "Chart Data" }, declined);
-            return shape;
-        }
-
-        void CloseEditor()
-        {
-            if (session.AddIn.chartEditor.IsFormOpened())
-                session.Declined(() => session.Ribbon.PriravioChartRibbonCommands(ExcelSession.Control("wmf_closeEditView", "CloseChartEditor")));
-        }
-
         /// <summary>E08: the edit button on a chart shape of the sheet opens the editor over it with its chart; closing the
         /// editor puts the chart's picture in the shape's place, marked as a sheet chart (the chart's XML written into it stops
         /// at the hidden element names: the known chart XML limit).</summary>
@@ -82,13 +62,14 @@ namespace Wizard.Excel.Tests
             XlWorksheet sheet = ExcelSession.Sheet(session.NewBook(Table));
             var editor = session.AddIn.chartEditor;
             try {
-                XlShapeModel shape = EditNewChart(sheet);
+                Assert.Equal(new[] { "Chart Data" }, session.EditNewChart(sheet));
+                XlShapeModel shape = sheet.ShapeList.List.Single();
                 Assert.True(editor.IsFormOpened() && editor.PriravioForm.Visible);
                 Assert.Same(shape, editor.ChartShape);
                 Assert.IsType<MarimekkoChartPolicy>(Session.ChartPolicy);
                 Assert.Equal(GeneralizedType.Marimekko.ToString(), session.Ribbon.getCurrentChartTypeName(ExcelSession.Control("wmf_changeChartType")));
             } finally {
-                CloseEditor();
+                session.CloseEditor();
             }
             Assert.False(editor.IsFormOpened());
             XlShapeModel chart = sheet.ShapeList.List.Single();
@@ -106,7 +87,7 @@ namespace Wizard.Excel.Tests
             XlWorksheet sheet = ExcelSession.Sheet(session.NewBook(Table));
             var ribbon = session.Ribbon;
             try {
-                EditNewChart(sheet);
+                Assert.Equal(new[] { "Chart Data" }, session.EditNewChart(sheet));
                 var margins = ExcelSession.Control("wmf_HideShowMargins", "HideShowMargins");
                 bool shown = ribbon.IsItemPressed(margins);
                 ribbon.HideShowMargins(margins, !shown);
@@ -126,7 +107,7 @@ namespace Wizard.Excel.Tests
                 Assert.Equal(int.Parse(label.TrimEnd('%')) / 100.0, ((ChartControl)SessionUI.ChartView).ZoomPercentage);
                 ribbon.HideShowMargins(margins, shown);
             } finally {
-                CloseEditor();
+                session.CloseEditor();
             }
         }
 

@@ -105,6 +105,25 @@ namespace Wizard.Excel.Tests
         /// <summary>Clicks the dialog's button of that name, as a person would.</summary>
         public static void Click(Form dialog, string button) { ((Button)dialog.Controls.Find(button, true).Single()).PerformClick(); }
 
+        /// <summary>A chart shape on the sheet, selected, opened in the editor with the ribbon's edit button. The shape is marked
+        /// as a chart with no chart in it yet (reading a saved chart's XML is the known limit): the editor asks for the type of the
+        /// new chart and the first one is taken; it then asks for the cell to put the data of a chart without linked cells (declined).
+        /// Returns the titles of the dialogs declined.</summary>
+        public List<string> EditNewChart(XlWorksheet sheet)
+        {
+            var shape = (XlShapeModel)sheet.Shapes.AddShape(Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, 40, 30, 300, 200);
+            shape.AlternativeText = "mkkoexcel__mkko__";
+            shape.Select();
+            return Answering<Wizard2004.ChartSelectorForm>(() => Ribbon.StartEditingPriravioChart(Control("emf_copendEditView")), f => Click(f, "buttonOK"));
+        }
+
+        /// <summary>The editor's Close button on the ribbon (the chart is saved into its shape).</summary>
+        public void CloseEditor()
+        {
+            if (AddIn.chartEditor.IsFormOpened())
+                Declined(() => Ribbon.PriravioChartRibbonCommands(Control("wmf_closeEditView", "CloseChartEditor")));
+        }
+
         public void Dispose()
         {
             Host.Close();

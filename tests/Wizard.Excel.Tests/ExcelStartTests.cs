@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using OfficeStandIn.Excel;
 using Xunit;
 
 namespace Wizard.Excel.Tests
@@ -41,6 +42,40 @@ namespace Wizard.Excel.Tests
                 Assert.Equal(new[] { "dialog declined: About Dialog Caption" }, errors.Result.Split('\n').Where(l => l.StartsWith("dialog declined: ")).Select(l => l.TrimEnd('\r')));
                 Assert.Contains("<workbook ", File.ReadAllText(saved));
                 Assert.True(File.GetLastWriteTimeUtc(layout) >= started, "the shutdown wrote no layout file " + layout);
+            }
+        }
+    }
+
+    /// <summary>Workbook housekeeping while the add-in runs.</summary>
+    [Collection("Excel")]
+    public class ExcelWorkbookTests
+    {
+        readonly ExcelSession session;
+
+        public ExcelWorkbookTests(ExcelSession session) { this.session = session; }
+
+        static readonly object[,] Table = { { "", "2019", "2020" }, { "North", 1, 2 }, { "South", 3, 4 } };
+
+        /// <summary>E11: closing a workbook while one of its charts is open in the editor saves the chart into its shape and
+        /// closes the editor.</summary>
+        [Fact]
+        public void ClosingAWorkbookSavesAndClosesItsOpenChart()
+        {
+            XlWorkbook book = session.NewBook(Table);
+            XlWorksheet sheet = ExcelSession.Sheet(book);
+            try {
+                Assert.Equal(new[] { "Chart Data" }, session.EditNewChart(sheet));
+                session.Switch(true);
+                Assert.True(session.AddIn.chartEditor.IsFormOpened());
+                session.Declined(() => book.Close(false));
+                Assert.False(session.AddIn.chartEditor.IsFormOpened());
+                Assert.Null(Wizard2004.Session.ChartPolicy);
+                XlShapeModel chart = sheet.ShapeList.List.Single();
+                Assert.NotNull(chart.Picture);
+                Assert.Contains("mkkoexcel__", chart.AlternativeText);
+            } finally {
+                session.CloseEditor();
+                session.Switch(false);
             }
         }
     }
