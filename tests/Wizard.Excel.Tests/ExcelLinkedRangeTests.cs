@@ -62,6 +62,28 @@ namespace Wizard.Excel.Tests
             session.Switch(false);
         }
 
+        /// <summary>E07 rule: the add-in compares a linked range's values, not where the change was: a formula in the range that
+        /// Excel recalculates after a change outside it stamps the range as changed too.</summary>
+        [Fact]
+        public void RecalculatedFormulasStampTheirLinkedRange()
+        {
+            XlWorkbook book = session.NewBook(Table);
+            XlWorksheet sheet = ExcelSession.Sheet(book);
+            sheet.get_Range("E2").Value2 = 1;
+            sheet.get_Range("C4").Formula = "=E2*2";
+            XlName name = session.Link(book, "A1:C4");
+            string linked = PriravioRange.getTimeFromNameComment(name.Comment);
+            LetTheStampAge();
+            session.Switch(true);
+            try {
+                sheet.get_Range("E2").Value2 = 5;
+                Assert.Equal(10.0, sheet.get_Range("C4").Value2);
+                Assert.True(long.Parse(PriravioRange.getTimeFromNameComment(name.Comment)) > long.Parse(linked));
+            } finally {
+                session.Switch(false);
+            }
+        }
+
         /// <summary>E05: the ranges drop-down lists the workbook's linked ranges after its prompt, and choosing one selects its cells.</summary>
         [Fact]
         public void RangesDropDownListsAndSelectsTheLinkedRanges()
