@@ -187,14 +187,16 @@ namespace Wizard.Tests
         }
 
         /// <summary>C05: copy a block of cells and paste it elsewhere; the chart's data takes the pasted cells.</summary>
-        [Fact]
-        public void CopiesAndPastesCells()
+        [Theory]
+        [InlineData("SG", "CopyCommandClick", "PasteCommandClick")]
+        [InlineData("DX", "menu2Copy_Click", "menu2Paste_Click")]
+        public void CopiesAndPastesCells(string id, string copy, string paste)
         {
-            using (var sheet = new DataSheet("SG")) {
+            using (var sheet = new DataSheet(id)) {
                 sheet.Select(1, 1, 2, 2);
-                sheet.Command("CopyCommandClick");
+                sheet.Command(copy);
                 sheet.Select(1, 4, 1, 4);
-                sheet.Command("PasteCommandClick");
+                sheet.Command(paste);
                 Assert.Equal(new[] { "100", "121", "110", "100" }, new[] { sheet.Text(1, 4), sheet.Text(1, 5), sheet.Text(2, 4), sheet.Text(2, 5) });
                 Assert.Equal(new object[] { 100.0, 121.0, 110.0, 100.0 }, new[] { sheet.Value(1, 4), sheet.Value(1, 5), sheet.Value(2, 4), sheet.Value(2, 5) });
                 Assert.Single(sheet.Changes);
@@ -233,39 +235,39 @@ namespace Wizard.Tests
                 sheet.Select(2, 2, 2, 2);
                 sheet.Command("InsertTodayClick");
                 Log("today " + sheet.Text(2, 2) + " " + sheet.Value(2, 2));
-                Assert.Equal(DateTime.Today.ToOADate(), Convert.ToDouble(((SheetControl)sheet.Control).ActiveWorksheet.Cells[2, 2].Value));
+                Assert.Equal(DateTime.Today, sheet.Value(2, 2) is DateTime ? (DateTime)sheet.Value(2, 2) : DateTime.FromOADate(Convert.ToDouble(sheet.Value(2, 2))));
             }
         }
 
         /// <summary>C07: inserting a row adds a series to the chart's data, deleting it takes it away again.</summary>
-        [Fact]
-        public void InsertsAndDeletesRows()
+        [Theory]
+        [InlineData("SG", "InsertRowClick", "DeleteRowsClick")]
+        [InlineData("DX", "mnuInsertSheetRows_ItemClick", "mnuDeleteSheetRows_ItemClick")]
+        public void InsertsAndDeletesRows(string id, string insert, string delete)
         {
-            using (var sheet = new DataSheet("SG")) {
+            using (var sheet = new DataSheet(id)) {
                 sheet.Select(2, 0, 2, 0);
-                var watch = System.Diagnostics.Stopwatch.StartNew();
-                sheet.Command("InsertRowClick");
-                Log("insert " + watch.ElapsedMilliseconds);
+                sheet.Command(insert);
                 int rows = sheet.Chart.ChartDataArray.RowCount;
                 Assert.Equal(new object[] { "North", null, "South" }, new[] { sheet.Value(1, 0), sheet.Value(2, 0), sheet.Value(3, 0) });
                 sheet.Select(2, 0, 2, 0);
-                watch.Restart();
-                sheet.Command("DeleteRowsClick");
-                Log("delete " + watch.ElapsedMilliseconds);
+                sheet.Command(delete);
                 Assert.Equal(new object[] { "North", "South" }, new[] { sheet.Value(1, 0), sheet.Value(2, 0) });
                 Assert.Equal(rows - 1, sheet.Chart.ChartDataArray.RowCount);
             }
         }
 
         /// <summary>C09: sort ascending orders the selected rows by their first column.</summary>
-        [Fact]
-        public void SortsTheSelectedRows()
+        [Theory]
+        [InlineData("SG", "SortAscendingClick", "SortDescendingClick")]
+        [InlineData("DX", "menuSortAsc_Click", "menuSortDesc_Click")]
+        public void SortsTheSelectedRows(string id, string ascending, string descending)
         {
-            using (var sheet = new DataSheet("SG")) {
+            using (var sheet = new DataSheet(id)) {
                 sheet.Select(1, 0, 3, 3);
-                sheet.Command("SortAscendingClick");
+                sheet.Command(ascending);
                 Assert.Equal(new[] { "North", "South", "West" }, new[] { sheet.Text(1, 0), sheet.Text(2, 0), sheet.Text(3, 0) });
-                sheet.Command("SortDescendingClick");
+                sheet.Command(descending);
                 Assert.Equal(new[] { "West", "South", "North" }, new[] { sheet.Text(1, 0), sheet.Text(2, 0), sheet.Text(3, 0) });
                 Assert.Equal(new object[] { "West", 1.0 }, new[] { sheet.Value(1, 0), sheet.Value(1, 1) });
             }
@@ -300,10 +302,12 @@ namespace Wizard.Tests
         }
 
         /// <summary>C14: the status bar shows the sum, average, count and max of the selected cells.</summary>
-        [Fact]
-        public void ShowsQuickFunctionsOfTheSelection()
+        [Theory]
+        [InlineData("SG")]
+        [InlineData("DX")]
+        public void ShowsQuickFunctionsOfTheSelection(string id)
         {
-            using (var sheet = new DataSheet("SG")) {
+            using (var sheet = new DataSheet(id)) {
                 var panel = sheet.Control.StatusBarPanel;
                 Func<string> status = () => (string)panel.GetType().GetProperty(panel is ToolStripItem ? "Text" : "Caption").GetValue(panel);
                 sheet.Select(1, 1, 3, 1);
