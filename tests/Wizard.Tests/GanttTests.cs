@@ -6,10 +6,12 @@ using System.Windows.Forms;
 using NewGantt;
 using NewGantt.WinUI;
 using OfficeHost;
+using OfficeStandIn.PowerPoint;
 using Wizard2004;
 using Xunit;
 using IntervalType = NewGantt.IntervalType;
 using Task = NewGantt.Task;
+using PPT = Microsoft.Office.Interop.PowerPoint;
 
 namespace Wizard.Tests
 {
@@ -326,6 +328,33 @@ namespace Wizard.Tests
                 g.Click("Style.FontIncrease");
                 Assert.Equal(size + 1, g.FirstTask.WLabel.FontSize);
             }
+        }
+
+        /// <summary>G08: a chart of the old Gantt types (29, 34) is refused when it is opened for editing: a warning, and no editor.</summary>
+        [Theory]
+        [InlineData("29")]
+        [InlineData("34")]
+        public void RefusesToEditALegacyGanttChart(string type)
+        {
+            PptSlide slide = Slides.Current(session);
+            try {
+                PPT.Shape chart = Slides.AddChart(slide, 100, 100, 400, 300);
+                chart.Tags.Add("PriravioXML1", "<?xml version=\"1.0\"?><wizard ChartType=\"" + type + "\" />");
+                chart.Select();
+                string title = null, text = null;
+                using (Slides.Answer<Form>(f => {
+                    title = f.Text;
+                    text = string.Join("|", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f)));
+                    f.Close();
+                }))
+                {
+                    session.AddIn.wizRibbon.StartEditingPriravioChart(new HostRibbonControl("emf_copendEditView", null, null));
+                    Slides.Pump();
+                }
+                Assert.Equal(WizardResourceManager.String(Wizard2004.Resources.Priravio_Graphics), title);
+                Assert.Contains(Wizard2004.Resources.Legacy_Gantt_Not_Supported, text);
+                Assert.Null(session.AddIn.chartEditor.PriravioForm);
+            } finally { Slides.Clear(slide); }
         }
 
         /// <summary>G06: the selected bar shows its start and end dates, then nothing.</summary>
