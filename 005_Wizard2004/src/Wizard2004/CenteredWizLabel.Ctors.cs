@@ -33,6 +33,7 @@ namespace Wizard2004
             this.parent = parent;
             this.color = color;
             this.labelAlignment = labelAlignment;
+            this._text = text;
             CreateNewCenteredWizLabelFromFactory(text, true);
         }
     }

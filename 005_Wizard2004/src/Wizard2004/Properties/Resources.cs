@@ -271,7 +271,7 @@ namespace Wizard2004
         public static string End_Date => S("End_Date");
         public static string End_Date_should_be_greater_or_ => S("End_Date_should_be_greater_or_");
         public static string Enter => S("Enter");
-        public static string Error => S("Error");
+        public static string Error => S("ERROR");
         public static string Error_Accessing_Registry => S("Error_Accessing_Registry");
         public static string Error_Could_not_display_color_ => S("Error_Could_not_display_color_");
         public static string Error_Loading_Selected_Color_Palatte => S("Error_Loading_Selected_Color_Palatte");
@@ -956,7 +956,7 @@ namespace Wizard2004
         public static System.Drawing.Bitmap alignhorizontaltop2_16x16 => I("alignhorizontaltop2_16x16");
         public static System.Drawing.Bitmap alignverticalleft2_16x16 => I("alignverticalleft2_16x16");
         public static System.Drawing.Bitmap alignverticalright2_16x16 => I("alignverticalright2_16x16");
-        public static string auto => S("auto");
+        public static string auto => S("Auto");
         public static string b_1_An_Excel_process_is_runnin => S("b_1_An_Excel_process_is_runnin");
         public static string b_2_The_Excel_server_might_be_ => S("b_2_The_Excel_server_might_be_");
         public static string b_3_The_Excel_has_been_activat => S("b_3_The_Excel_has_been_activat");
@@ -1049,14 +1049,14 @@ namespace Wizard2004
         public static string strCP_literal_8 => S("strCP_literal_8");
         public static string strCP_literal_9 => S("strCP_literal_9");
         public static string to => S("to");
-        public static string undo => S("undo");
+        public static string undo => S("Undo");
         public static string undo_ => S("undo_");
         public static string uniqueIDAutoBubbleBorderColor => S("uniqueIDAutoBubbleBorderColor");
         public static string uniqueIDBlackBorder => S("uniqueIDBlackBorder");
         public static string uniqueIDBlueBorder => S("uniqueIDBlueBorder");
         public static string uniqueIDBubbleBorderStyle => S("uniqueIDBubbleBorderStyle");
         public static string ver => S("ver");
-        public static string visible => S("visible");
+        public static string visible => S("Visible");
         public static string yyyy => S("yyyy");
         public static string ВродеНадоБыТолькоНаHasВЗапросахImg => S("ВродеНадоБыТолькоНаHasВЗапросахImg");
         public static string ВродеНичегоВообщеНеМенялImg => S("ВродеНичегоВообщеНеМенялImg");

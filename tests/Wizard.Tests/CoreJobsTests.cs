@@ -1,0 +1,293 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Registry = Microsoft.Win32.Registry;
+using RegistryKey = Microsoft.Win32.RegistryKey;
+using RegistryValueKind = Microsoft.Win32.RegistryValueKind;
+using Wizard2004;
+using Xunit;
+
+namespace Wizard.Tests
+{
+    /// <summary>
+    /// The core's headless and housekeeping jobs (jobs.md S17-S20, S27, C34-C46) through the program's own entries
+    /// (ChartWizard.*, the preference manager's data, the add-in's layout methods). The ChartWizard entries start and
+    /// shut down a session of their own and end with Application.Exit, which closes every window of the process:
+    /// they run in an application domain of their own, beside the shared PowerPoint session.
+    /// </summary>
+    [Collection("PowerPoint")]
+    public class CoreJobsTests
+    {
+        readonly PowerPointSession session;
+
+        public CoreJobsTests(PowerPointSession session) { this.session = session; }
+
+        // A legacy chart (.wizspec flat file, version 1.00): a simple bar chart (class 2, instance 5), two value axes,
+        // then the spreadsheet as row, column, value records up to the two corner records.
+        const string LegacySpec = "\"MKOTXT\",\"Priravio Graphics\",\"1.00\"\r\n"
+            + "2,5,1,0,#FALSE#,1,0,1,#FALSE#,1,0,\"\"\r\n"
+            + "2,1,0,0,100,20,1,\"Value\"\r\n"
+            + "1,1,0,0,100,20,1,\"Category\"\r\n"
+            + "1,2,\"2001\"\r\n1,3,\"2002\"\r\n2,1,\"North\"\r\n2,2,10\r\n2,3,20\r\n3,1,\"South\"\r\n3,2,30\r\n3,3,40\r\n"
+            + "0,0,\"\"\r\n0,0,\"\"\r\n";
+
+        static object[] ChartArguments = { 9287L, 18256L, "", "PowerPointX", 16777215, "Normal", "US_LETTER_PAPER_8_1_2_BY_11_INCHS", "2003", 1033L, "Legacy.pptx" };
+
+        /// <summary>Runs a static job in a new application domain and returns what it left under "result".</summary>
+        static object InDomain(CrossAppDomainDelegate job)
+        {
+            AppDomain domain = AppDomain.CreateDomain("core-jobs", null, AppDomain.CurrentDomain.SetupInformation);
+            try {
+                domain.DoCallBack(job);
+                return domain.GetData("result");
+            } finally {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        static void Result(object value) { AppDomain.CurrentDomain.SetData("result", value); }
+
+        static object[,] GetLegacyGrid()
+        {
+            SessionUI.InitializeSession(); // the session, as the add-ins start it before they ask for a chart's data
+            object[,] grid = null;
+            Dialogs.Drive(() => {
+                long l1, l2; byte[] b1, b2;
+                var a = ChartArguments;
+                grid = ChartWizard.GetDataAsArray(Encoding.ASCII.GetBytes(LegacySpec), (long)a[0], (long)a[1], (string)a[2], (string)a[3], (int)a[4],
+                    (string)a[5], (string)a[6], (string)a[7], (long)a[8], (string)a[9], out l1, out b1, out l2, out b2);
+            });
+            return grid;
+        }
+
+        // C34 + C37: a legacy chart handed to the headless entry is converted (LegacyConverter: flat file -> a new chart
+        // -> its serialized data) and its data grid comes back to the caller: the header row, then the series rows.
+        [Fact]
+        public void ReturnsTheDataGridOfALegacyChart()
+        {
+            var grid = (object[,])InDomain(() => Result(GetLegacyGrid()));
+            Assert.NotNull(grid);
+            Assert.Equal(new[] { 4, 3 }, new[] { grid.GetLength(0), grid.GetLength(1) });
+            Assert.Equal("2001", Convert.ToString(grid[0, 1]));
+            Assert.Equal("2002", Convert.ToString(grid[0, 2]));
+            Assert.Equal("North", Convert.ToString(grid[2, 0]));
+            Assert.Equal("South", Convert.ToString(grid[3, 0]));
+            Assert.Equal(new[] { 10.0, 20.0, 30.0, 40.0 }, new[] { grid[2, 1], grid[2, 2], grid[3, 1], grid[3, 2] }.Select(v => Convert.ToDouble(v)).ToArray());
+        }
+
+        // C34 rules: the presentation a legacy file was made for. From 3.00 on the file names office, type and paper; older
+        // files name only the office (2.01/2.02), and offices outside America get A4; a file of another program is refused.
+        [Theory]
+        [InlineData("\"MKOTXT\",\"Priravio Graphics\",\"2.01\",\"London\"", "London", "ACROSSTHETABLE", "A4")]
+        [InlineData("\"MKOTXT\",\"Priravio Graphics\",\"2.02\",\"Boston\"", "Boston", "ACROSSTHETABLE", "Letter")]
+        [InlineData("\"MKOTXT\",\"Cydafen Slide Wizard\",\"3.00\",\"Paris\",\"BOARD\",255,2,\"Letter\"", "Paris", "BOARD", "Letter")]
+        [InlineData("\"Priravio Graphics\",\"1.00\"", "", "ACROSSTHETABLE", "Letter")]
+        [InlineData("\"MKOTXT\",\"Another Program\",\"3.00\",\"Paris\",\"BOARD\",255,2,\"A4\"", "", "ACROSSTHETABLE", "Letter")]
+        public void ReadsTheLegacyPresentation(string header, string office, string type, string paper)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "legacy-" + Guid.NewGuid().ToString("N") + ".wizspec");
+            File.WriteAllText(file, header + "\r\n");
+            try {
+                PresentationInfo info = new LegacyConverter().GetPresentationInSpec(file);
+                Assert.Equal(new[] { office, type, paper }, new[] { info.Office, info.PresentationType, info.PaperSize });
+            } finally {
+                File.Delete(file);
+            }
+        }
+
+        static void StartWithoutLicence()
+        {
+            SessionUI.InitializeSession();
+            string licence = Path.Combine(Settings.Current.CustomDataPath, "priravio.lic");
+            bool hadLicence = File.Exists(licence);
+            bool started = true;
+            byte[] output = new byte[1], metafile = new byte[1];
+            var shown = new List<string>();
+            try {
+                shown.AddRange(Dialogs.Drive(ChartWizard.StartWizardStandAlone));
+                shown.AddRange(Dialogs.Drive(() => {
+                    long l1, l2;
+                    started = ChartWizard.StartWizard(null, 9287, 18256, "2003", "PowerPointX", 16777215, "Normal", "US_LETTER_PAPER_8_1_2_BY_11_INCHS",
+                        "2003", 1033, "PowerPointX\\Office 11\\Default.pot", out l1, out output, out l2, out metafile);
+                }));
+            } finally {
+                if (!hadLicence) File.Delete(licence);
+            }
+            Result(new object[] { shown.ToArray(), started, output == null && metafile == null, Application.OpenForms.Count });
+        }
+
+        // C39 (S17): the standalone wizard start checks the licence first: without one the check's Welcome is declined,
+        // StartWizard returns false with no output, and no wizard window is made.
+        [Fact]
+        public void StandaloneWizardIsRefusedWithoutALicence()
+        {
+            var r = (object[])InDomain(StartWithoutLicence);
+            Assert.Equal(new[] { "Welcome", "Welcome" }, (string[])r[0]);
+            Assert.False((bool)r[1]);
+            Assert.True((bool)r[2]);
+            Assert.Equal(0, (int)r[3]);
+        }
+
+        static string Appended(string file, long from)
+        {
+            using (var fs = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) {
+                fs.Seek(from, SeekOrigin.Begin);
+                return new StreamReader(fs).ReadToEnd();
+            }
+        }
+
+        static void ChangeLegacyChartToBlackAndWhite()
+        {
+            SessionUI.InitializeSession();
+            string log = Settings.Current.CustomDataPath + "\\ChartWizard.log";
+            long logLength = File.Exists(log) ? new FileInfo(log).Length : 0;
+            bool changed = true;
+            List<string> shown = Dialogs.Drive(() => {
+                long l1, l2; byte[] b1, b2;
+                var a = ChartArguments;
+                changed = ChartWizard.ChangeColor(Encoding.ASCII.GetBytes(LegacySpec), (long)a[0], (long)a[1], (string)a[2], (string)a[3], (int)a[4],
+                    (string)a[5], (string)a[6], (string)a[7], (long)a[8], (string)a[9], out l1, out b1, out l2, out b2);
+            });
+            Result(new object[] { changed, Appended(log, logLength), Settings.Current.LogLevel.ToString() });
+        }
+
+        // C46: a headless job (here C35 on a legacy chart, which stops where the converted chart is read back: the chart
+        // model's classes have no deserialization constructors) writes the diagnostics log, ChartWizard.log in the user data
+        // folder, at the level the settings give (Warning: no other is set here): its errors, not its information.
+        [Fact]
+        public void LogIsWrittenAtTheLevelSet()
+        {
+            var r = (object[])InDomain(ChangeLegacyChartToBlackAndWhite);
+            string written = (string)r[1];
+            Assert.False((bool)r[0]);
+            Assert.Equal("Warning", r[2]);
+            Assert.Contains("Exception while running the ChartWizard.", written);
+            Assert.DoesNotContain("Loading older version input data", written);
+            Assert.DoesNotContain("=========Start of Session=========", written);
+        }
+
+        // C46 error dialogs: an error escaping the wizard window reaches the backstop handler, which tells the user and ends
+        // the wizard (a WizardBackstopException saying whether the chart may still be saved), except for a recoverable error,
+        // after which the wizard goes on. A rollbackable error asks: Yes keeps the chart.
+        [Theory]
+        [InlineData("unrecoverable", DialogResult.OK, false, false)]
+        [InlineData("rollbackable", DialogResult.Yes, false, true)]
+        [InlineData("rollbackable", DialogResult.No, false, false)]
+        [InlineData("recoverable", DialogResult.OK, true, false)]
+        [InlineData("application", DialogResult.OK, false, false)]
+        [InlineData("other", DialogResult.OK, false, false)]
+        public void ErrorsReachingTheBackstopAreShownAndEndTheWizard(string kind, DialogResult answer, bool goesOn, bool keepsChart)
+        {
+            Exception error = kind == "unrecoverable" ? new WizardUnrecoverableException("x")
+                : kind == "rollbackable" ? new WizardRollbackableException("x", null)
+                : kind == "recoverable" ? new WizardRecoverableException("x")
+                : kind == "application" ? new ApplicationException("x") : (Exception)new InvalidOperationException("x");
+            bool silent = RuntimeUserMessage.SilentMode;
+            RuntimeUserMessage.SilentMode = false;
+            Exception ended = null;
+            List<string> shown;
+            try {
+                shown = Dialogs.Drive(() => {
+                    try {
+                        ChartWizard.WizardBackstopErrorHandler(null, new ThreadExceptionEventArgs(error));
+                    } catch (Exception e) { ended = e; }
+                }, f => f.DialogResult = answer);
+            } finally {
+                RuntimeUserMessage.SilentMode = silent;
+                Application.ThreadException -= ChartWizard.WizardBackstopErrorHandler;
+            }
+            Assert.Equal(new[] { "MessageBoxForm" }, shown);
+            Assert.Equal(goesOn, ended == null);
+            if (!goesOn) {
+                Assert.Equal("WizardBackstopException", ended.GetType().Name);
+                Assert.Equal(keepsChart, (bool)ended.GetType().GetProperty("Serializable", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ended));
+            }
+        }
+
+        // C42: the add-in writes the layout file when the editor closes (margins, link connectors, the recent custom colours and
+        // the colour buttons' last colours) and restores it when it opens.
+        [Fact]
+        public void LayoutAndRecentColoursAreSavedAndRestored()
+        {
+            var addIn = session.AddIn;
+            string file = Settings.Current.MGFiles.LayoutFileNameM6;
+            byte[] before = File.Exists(file) ? File.ReadAllBytes(file) : null;
+            var recent = ColorOptions.RecentCustomColors.ToList();
+            var mru = ToolBarManager.MRU_Colors.ToList();
+            bool margins = SessionUI.ResizeMode, connectors = SessionUI.ShowManualLinkConnectors;
+            try {
+                ColorOptions.RecentCustomColors.Clear();
+                ColorOptions.AddToMRU(new WizColor(System.Drawing.Color.FromArgb(255, 10, 20, 30).ToArgb()));
+                ColorOptions.AddToMRU(new WizColor(System.Drawing.Color.FromArgb(255, 200, 100, 50).ToArgb()));
+                WizColor palette = WizColor.WizardColors.SortedItemList[2];
+                ToolBarManager.MRU_Colors.Clear();
+                ToolBarManager.MRU_Colors["menuAxisColor"] = palette.Name;
+                SessionUI.ResizeMode = !margins;
+                SessionUI.ShowManualLinkConnectors = false;
+                addIn.SaveLayoutM6();
+
+                ColorOptions.RecentCustomColors.Clear();
+                ToolBarManager.MRU_Colors.Clear();
+                SessionUI.ShowManualLinkConnectors = true;
+                addIn.LoadLayoutM6();
+
+                // The list is read back, then filled up with transparent entries to its 32 places.
+                Assert.Equal(new[] { "FFC86432", "FF0A141E" }, ColorOptions.RecentCustomColors.Take(2).Select(c => c.Color.ToArgb().ToString("X")).ToArray());
+                Assert.Equal(32, ColorOptions.RecentCustomColors.Count);
+                Assert.All(ColorOptions.RecentCustomColors.Skip(2), c => Assert.Equal(0, c.Color.A));
+                Assert.Equal(palette.Name, ToolBarManager.MRU_Colors["menuAxisColor"]);
+                Assert.Equal(!margins, SessionUI.ResizeMode);
+                Assert.False(SessionUI.ShowManualLinkConnectors);
+            } finally {
+                if (before != null) File.WriteAllBytes(file, before); else File.Delete(file);
+                ColorOptions.RecentCustomColors.Clear();
+                ColorOptions.RecentCustomColors.AddRange(recent);
+                ToolBarManager.MRU_Colors.Clear();
+                foreach (var e in mru) ToolBarManager.MRU_Colors[e.Key] = e.Value;
+                SessionUI.ResizeMode = margins;
+                SessionUI.ShowManualLinkConnectors = connectors;
+            }
+        }
+
+        // C45: the look and feel follows the host: Office 2013 and later get the program's own skin (the PM variant when
+        // asked for), older versions the Office theme set in their registry (2010: blue/silver/black; 2007 likewise).
+        [Theory]
+        [InlineData(16.0, null, false, DevExExtender.SKIN_0FFICE2013)]
+        [InlineData(15.0, null, true, DevExExtender.SKIN_0FFICE2013PM)]
+        [InlineData(14.0, 3, false, DevExExtender.SKIN_0FFICE2010_BLACK)]
+        [InlineData(14.0, 1, false, DevExExtender.SKIN_0FFICE2010_BLUE)]
+        [InlineData(14.0, null, false, DevExExtender.SKIN_0FFICE2010_SILVER)]
+        [InlineData(12.0, 2, false, DevExExtender.SKIN_0FFICE2007_SILVER)]
+        [InlineData(12.0, null, false, DevExExtender.SKIN_0FFICE2007_BLUE)]
+        public void SkinFollowsTheHostOffice(double office, object theme, bool pm, string skin)
+        {
+            string keyName = string.Format("Software\\Microsoft\\Office\\{0}\\Common", office.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture));
+            // The first key of the path that is not there yet: it goes again afterwards, with all made below it.
+            string made = null;
+            for (string k = keyName; k.Contains("\\"); k = k.Substring(0, k.LastIndexOf('\\')))
+                using (RegistryKey existing = Registry.CurrentUser.OpenSubKey(k)) if (existing == null) made = k;
+            double version = DevExExtender.OfficeVersion;
+            try {
+                if (theme != null)
+                    using (RegistryKey key = Registry.CurrentUser.CreateSubKey(keyName))
+                        key.SetValue("Theme", (int)theme, RegistryValueKind.DWord);
+                DevExExtender.OfficeVersion = office;
+                if (pm) DevExExtender.PMSkin = true;
+                else DevExExtender.SetColorScheme("");
+                using (var bars = new DevExpress.XtraBars.BarAndDockingController()) {
+                    bars.ApplyStyle();
+                    Assert.Equal(skin, bars.LookAndFeel.SkinName);
+                }
+            } finally {
+                if (made != null) Registry.CurrentUser.DeleteSubKeyTree(made, false);
+                DevExExtender.OfficeVersion = version;
+                DevExExtender.SetColorScheme("");
+            }
+        }
+    }
+}
