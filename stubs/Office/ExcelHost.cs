@@ -981,7 +981,7 @@ namespace OfficeStandIn.Excel {
             object Category = null, object NameLocal = null, object RefersToLocal = null, object CategoryLocal = null, object RefersToR1C1 = null, object RefersToR1C1Local = null) {
             string n = Convert.ToString(OfficeColor.IsGiven(Name) ? Name : NameLocal);
             object target = OfficeColor.IsGiven(RefersTo) ? RefersTo : RefersToLocal;
-            IName existing = All.FirstOrDefault(x => string.Equals(x.NameName, n, StringComparison.OrdinalIgnoreCase));
+            IName existing = book.wb.GetName(n);
             IName name = existing ?? book.wb.CreateName();
             if (existing == null)
                 try { name.NameName = n; } catch (ArgumentException e) { book.wb.RemoveName(name); throw new COMException("The syntax of this name isn't correct. " + e.Message); }

@@ -78,5 +78,25 @@ namespace Wizard.Excel.Tests
                 session.Switch(false);
             }
         }
+
+        /// <summary>E11 rule: in a workbook with more names than the settings allow (MaxExcelNames) opening a chart warns that its
+        /// links will not be kept current (as many names as allowed are within the limit).</summary>
+        [Fact]
+        public void OpeningAChartInAWorkbookWithTooManyNamesWarns()
+        {
+            XlWorkbook book = session.NewBook(Table);
+            try {
+                for (int i = 1; i < Wizard2004.Settings.Current.MaxExcelNames; i++)
+                    book.Names.Add("Name_" + i, "=Sheet1!$A$1");
+                session.Link(book, "A1:C3");
+                Assert.False(session.AddIn.HasTooManyNames);
+                book.Names.Add("Sales", "=Sheet1!$B$2:$C$3");
+                Assert.True(session.AddIn.HasTooManyNames);
+                Assert.Equal(new[] { "Chart Data", Wizard2004.Resources.Priravio_Graphics }, session.EditNewChart(ExcelSession.Sheet(book)));
+            } finally {
+                session.CloseEditor();
+                book.Close(false);
+            }
+        }
     }
 }
