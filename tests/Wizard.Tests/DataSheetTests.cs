@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -34,12 +33,12 @@ namespace Wizard.Tests
             { "West", 1.0, 3.0, 2.0 },
         };
 
-        public DataSheet(string id, GeneralizedType type = GeneralizedType.BarPriravio, object[,] data = null)
+        public DataSheet(string id)
         {
-            data = data ?? Sample;
+            var data = Sample;
             SessionUI.InitializeSession();
             Session.InitNewChartInfoFromPPT("", "", "LETTER", 0xFFFFFF, "LIGHT", 10000, 7000, 1033, "test.pptx*");
-            Chart = (ChartPolicy)ChartPolicyFactory.CreateNewChart(type);
+            Chart = (ChartPolicy)ChartPolicyFactory.CreateNewChart(GeneralizedType.BarPriravio);
             Chart.Size = new SizeF(10000, 7000);
             Chart.InitializeChartData();
             var cells = new DataCell[data.GetLength(0), data.GetLength(1)];
@@ -157,7 +156,7 @@ namespace Wizard.Tests
 
         public DataSheetTests(PowerPointSession session, ITestOutputHelper output) { this.output = output; }
 
-        void Log(string s) { output.WriteLine(s); Console.Error.WriteLine(s); }
+        void Log(string s) { output.WriteLine(s); }
 
         /// <summary>S26, C03, C04: the plug-in's sheet shows the chart's data, takes typed values and the five custom functions, and the chart's data follows.</summary>
         [Theory]
@@ -234,7 +233,6 @@ namespace Wizard.Tests
                 Assert.Equal(new object[] { 100.0, 100.0, 100.0 }, new[] { sheet.Value(1, 1), sheet.Value(2, 1), sheet.Value(3, 1) });
                 sheet.Select(2, 2, 2, 2);
                 sheet.Command("InsertTodayClick");
-                Log("today " + sheet.Text(2, 2) + " " + sheet.Value(2, 2));
                 Assert.Equal(DateTime.Today, sheet.Value(2, 2) is DateTime ? (DateTime)sheet.Value(2, 2) : DateTime.FromOADate(Convert.ToDouble(sheet.Value(2, 2))));
             }
         }
@@ -257,7 +255,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C09: sort ascending orders the selected rows by their first column.</summary>
+        /// <summary>C09: sort ascending or descending orders the selected rows by their first column; the chart's data follows.</summary>
         [Theory]
         [InlineData("SG", "SortAscendingClick", "SortDescendingClick")]
         [InlineData("DX", "menuSortAsc_Click", "menuSortDesc_Click")]
@@ -284,7 +282,6 @@ namespace Wizard.Tests
                 Assert.Equal(UndoOperationEnum.ChartDataFormat, sheet.Changes.Last());
                 sheet.Type(1, 1, "007");
                 Assert.Equal("007", sheet.Value(1, 1));
-                Log("series " + ((IBarChartPolicy)sheet.Chart).Series.Count);
             }
         }
 
@@ -294,14 +291,15 @@ namespace Wizard.Tests
         {
             using (var sheet = new DataSheet("SG")) {
                 sheet.Command("OnTransposeChartClicked");
-                Log("transposed " + sheet.Text(0, 1) + " " + sheet.Text(1, 0) + " flag " + sheet.Chart.TransposeData + " " + sheet.Chart.ChartDataArray.RowCount + "x" + sheet.Chart.ChartDataArray.ColumnCount);
                 Assert.Equal(new[] { "North", "2020", "121" }, new[] { sheet.Text(0, 1), sheet.Text(1, 0), sheet.Text(2, 1) });
+                Assert.True(sheet.Chart.TransposeData);
                 sheet.Command("OnTransposeChartClicked");
                 Assert.Equal(new[] { "2020", "North", "121" }, new[] { sheet.Text(0, 1), sheet.Text(1, 0), sheet.Text(1, 2) });
+                Assert.False(sheet.Chart.TransposeData);
             }
         }
 
-        /// <summary>C14: the status bar shows the sum, average, count and max of the selected cells.</summary>
+        /// <summary>C14: the status bar shows the sum, average, count, max or min of the selected cells, as the function menu picks.</summary>
         [Theory]
         [InlineData("SG")]
         [InlineData("DX")]
