@@ -62,7 +62,7 @@ namespace Wizard.Excel.Tests
             XlWorksheet sheet = ExcelSession.Sheet(session.NewBook(Table));
             var editor = session.AddIn.chartEditor;
             try {
-                Assert.Equal(new[] { "Chart Data" }, session.EditNewChart(sheet));
+                Assert.Equal(new[] { Resources.Chart_Data }, session.EditNewChart(sheet));
                 XlShapeModel shape = sheet.ShapeList.List.Single();
                 Assert.True(editor.IsFormOpened() && editor.PriravioForm.Visible);
                 Assert.Same(shape, editor.ChartShape);
@@ -87,7 +87,7 @@ namespace Wizard.Excel.Tests
             XlWorksheet sheet = ExcelSession.Sheet(session.NewBook(Table));
             var ribbon = session.Ribbon;
             try {
-                Assert.Equal(new[] { "Chart Data" }, session.EditNewChart(sheet));
+                Assert.Equal(new[] { Resources.Chart_Data }, session.EditNewChart(sheet));
                 var margins = ExcelSession.Control("wmf_HideShowMargins", "HideShowMargins");
                 bool shown = ribbon.IsItemPressed(margins);
                 ribbon.HideShowMargins(margins, !shown);

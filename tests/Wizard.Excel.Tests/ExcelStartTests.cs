@@ -64,7 +64,7 @@ namespace Wizard.Excel.Tests
             XlWorkbook book = session.NewBook(Table);
             XlWorksheet sheet = ExcelSession.Sheet(book);
             try {
-                Assert.Equal(new[] { "Chart Data" }, session.EditNewChart(sheet));
+                Assert.Equal(new[] { Wizard2004.Resources.Chart_Data }, session.EditNewChart(sheet));
                 session.Switch(true);
                 Assert.True(session.AddIn.chartEditor.IsFormOpened());
                 session.Declined(() => book.Close(false));
@@ -92,7 +92,7 @@ namespace Wizard.Excel.Tests
                 Assert.False(session.AddIn.HasTooManyNames);
                 book.Names.Add("Sales", "=Sheet1!$B$2:$C$3");
                 Assert.True(session.AddIn.HasTooManyNames);
-                Assert.Equal(new[] { "Chart Data", Wizard2004.Resources.Priravio_Graphics }, session.EditNewChart(ExcelSession.Sheet(book)));
+                Assert.Equal(new[] { Wizard2004.Resources.Chart_Data, Wizard2004.Resources.Priravio_Graphics }, session.EditNewChart(ExcelSession.Sheet(book)));
             } finally {
                 session.CloseEditor();
                 book.Close(false);
