@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -57,6 +59,39 @@ namespace Wizard.Tests
             return new Done(() => { timer.Stop(); timer.Dispose(); decliner.Start(); });
         }
 
+        /// <summary>
+        /// Runs a ribbon job on the add-in's UI thread as a click would, with the queued work pumped; each modal dialog it opens
+        /// is recorded by its type name and answered by the next answer (Cancel when none is left). Returns the names.
+        /// </summary>
+        public static List<string> Run(Action job, params Action<Form>[] answers)
+        {
+            var decliner = (Timer)typeof(Program).GetField("decliner", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            decliner.Stop();
+            var shown = new List<string>();
+            var seen = new HashSet<Form>();
+            var timer = new Timer { Interval = 20 };
+            timer.Tick += (s, e) => {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible && !seen.Contains(x)).ToList()) {
+                    seen.Add(f);
+                    EventHandler hidden = null;
+                    hidden = (o, a) => { if (!f.Visible) { seen.Remove(f); f.VisibleChanged -= hidden; } };
+                    f.VisibleChanged += hidden;
+                    shown.Add(f.GetType().Name);
+                    Action<Form> answer = answers.Length >= shown.Count ? answers[shown.Count - 1] : Dialogs.Cancel;
+                    f.BeginInvoke((Action)(() => answer(f)));
+                }
+            };
+            timer.Start();
+            try {
+                job();
+                Pump();
+            } finally {
+                timer.Dispose();
+                decliner.Start();
+            }
+            return shown;
+        }
+
         sealed class Done : IDisposable
         {
             readonly Action action;
@@ -71,6 +106,229 @@ namespace Wizard.Tests
         readonly PowerPointSession session;
 
         public PowerPointChartShapeTests(PowerPointSession session) { this.session = session; }
+
+        WizardAddin.WizardRibbon Ribbon { get { return session.AddIn.wizRibbon; } }
+        PptPresentation Presentation { get { return (PptPresentation)session.PowerPoint.ActivePresentation; } }
+        static string Message(Form f) { return Dialogs.MessageText(f) + "|" + f.Text; }
+
+        /// <summary>Runs the job; the message boxes it shows are read and closed; returns their texts ("text|title").</summary>
+        static List<string> Messages(Action job)
+        {
+            var texts = new List<string>();
+            Action<Form> read = f => { texts.Add(Message(f)); Dialogs.Cancel(f); };
+            Slides.Run(job, read, read, read);
+            return texts;
+        }
+
+        // P07: the confirmation names what is re-rendered (colours or borders only); declined, nothing more happens.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void UpdateAllChartsAsksFirstAndStopsWhenDeclined(bool borders)
+        {
+            PptSlide slide = Slides.Current(session);
+            try {
+                Slides.AddChart(slide, 100, 100, 200, 100);
+                string prompt = null;
+                List<string> shown = Slides.Run(() => {
+                    var control = new HostRibbonControl(borders ? "UpdateBordersAllChartsBtn" : "UpdateAllChartsBtn", null, null);
+                    if (borders) Ribbon.UpdateBordersAllCharts(control); else Ribbon.UpdateAllCharts(control);
+                }, f => { prompt = ((WizardAddin.frmUpdateExcel)f).lblWait.Text; ((WizardAddin.frmUpdateExcel)f).btncancel.PerformClick(); });
+                Assert.Equal(new[] { "frmUpdateExcel" }, shown);
+                Assert.Equal(string.Format(borders ? Wizard2004.Resources.Update_all_charts_borders : Wizard2004.Resources.Update_all_charts_to_the_color, Environment.NewLine), prompt);
+            } finally { Slides.Clear(slide); }
+        }
+
+        // P07: confirmed, every chart of every slide is re-rendered; charts whose data cannot be read stay as they are and
+        // the report lists them by slide (one chart on a slide by its slide, several by their number on it). The report is
+        // closed as its window is closed: Mono disables a form shown modelessly before it is shown modally (its OK too).
+        [Fact]
+        public void UpdateAllChartsReportsTheChartsItCouldNotRender()
+        {
+            PptSlide slide = Slides.Current(session);
+            PptSlide second = ((PptSlides)Presentation.Slides).Add();
+            try {
+                PPT.Shape chart = Slides.AddChart(slide, 100, 100, 200, 100);
+                Slides.AddChart(second, 50, 100, 200, 100);
+                Slides.AddChart(second, 300, 100, 200, 100);
+                string report = null;
+                List<string> shown = Slides.Run(() => Ribbon.UpdateAllCharts(new HostRibbonControl("UpdateAllChartsBtn", null, null)),
+                    f => ((WizardAddin.frmUpdateExcel)f).btnOK.PerformClick(),
+                    f => { report = Dialogs.All(f).OfType<TextBox>().Single().Text; Dialogs.Cancel(f); });
+                Assert.Equal(new[] { "frmUpdateExcel", "frmUpdateExcel" }, shown);
+                string nl = Environment.NewLine;
+                Assert.Equal(Wizard2004.Resources.Charts_on_the_following_slides0
+                    + string.Format(Wizard2004.Resources._0_1_Chart_on_slide_2, nl, "\t", 1) + ";"
+                    + string.Format(Wizard2004.Resources._0_1_Chart_2_on_slide_3, nl, "\t", 1, 2)
+                    + string.Format(Wizard2004.Resources._0_1_Chart_2_on_slide_3, nl, "\t", 2, 2)
+                    + string.Format(Wizard2004.Resources._0_Note_Charts_are_numbered_le, nl), report);
+                Assert.Equal(new[] { 1, 2 }, new[] { slide.Shapes.Count, second.Shapes.Count });
+                Assert.Equal("PriravioChart", slide.Shapes[1].Tags["Priravio"]);
+                Assert.Equal(Wizard2004.Resources.Refresh_Charts, Presentation.UndoText);
+            } finally {
+                Slides.Clear(slide);
+                second.Delete();
+            }
+        }
+
+        // P08: refreshing a chart re-renders it from the data in its tags (or re-reads its workbook); a chart without readable
+        // data, or a shape that is no chart, is left as it is and the user is told which refresh failed.
+        [Theory]
+        [InlineData(true, "")]
+        [InlineData(true, "RefreshExcelLink")]
+        [InlineData(false, "")]
+        public void RefreshOfAChartWithoutDataSaysItFailed(bool chart, string tag)
+        {
+            PptSlide slide = Slides.Current(session);
+            try {
+                PPT.Shape shape = chart ? Slides.AddChart(slide, 100, 100, 200, 100) : slide.Shapes.AddShape(MsoAutoShapeType.msoShapeRectangle, 100, 100, 200, 100);
+                shape.Select();
+                List<string> texts = Messages(() => Ribbon.UpdateChartFromPPT(new HostRibbonControl(tag == "" ? "emf_updateChart" : "emf_excelRefresh", tag, null)));
+                string expected = tag == "" ? Wizard2004.Resources.The_selected_Priravio_Graphics_ch0 : Wizard2004.Resources.The_selected_Priravio_Graphics_ch;
+                Assert.Equal(new[] { expected + "|" + Wizard2004.Resources.label_deact_tabPriravioDeact }, texts);
+                Assert.Equal(new[] { shape }, slide.Shapes.Cast<PPT.Shape>());
+            } finally { Slides.Clear(slide); }
+        }
+
+        // P09: the auto-update toggle is enabled for a chart linked to a workbook range; switching it on marks the chart and
+        // refreshes it at once, switching it off only clears the mark.
+        [Fact]
+        public void AutoUpdateToggleMarksTheLinkedChartAndRefreshesIt()
+        {
+            PptSlide slide = Slides.Current(session);
+            try {
+                PPT.Shape chart = Slides.AddChart(slide, 100, 100, 200, 100);
+                chart.Select();
+                var toggle = new HostRibbonControl("emf_excelAutoUpdate", null, null);
+                Assert.False(Ribbon.IsExcelLinked(toggle));
+                chart.Tags.Add("PriravioExcel3", Guid.NewGuid().ToString());
+                Assert.True(Ribbon.IsExcelLinked(toggle));
+                Assert.False(Ribbon.IsAutoUpdateChecked(toggle));
+
+                List<string> texts = Messages(() => Ribbon.SetAutoExcelUpdated(toggle, true));
+                Assert.Equal("True", chart.Tags["PriravioExcel6"]);
+                Assert.True(Ribbon.IsAutoUpdateChecked(toggle));
+                Assert.Equal(new[] { Wizard2004.Resources.The_selected_Priravio_Graphics_ch0 + "|" + Wizard2004.Resources.label_deact_tabPriravioDeact }, texts);
+
+                texts = Messages(() => Ribbon.SetAutoExcelUpdated(toggle, false));
+                Assert.Equal("False", chart.Tags["PriravioExcel6"]);
+                Assert.False(Ribbon.IsAutoUpdateChecked(toggle));
+                Assert.Empty(texts);
+            } finally { Slides.Clear(slide); }
+        }
+
+        // P14: ungrouping a chart leaves its picture and frame as plain shapes; the picture keeps the chart's data and link
+        // tags and is marked as an ungrouped chart (the mark regrouping looks for).
+        [Fact]
+        public void UngroupSplitsTheChartAndKeepsItsDataOnThePicture()
+        {
+            PptSlide slide = Slides.Current(session);
+            try {
+                PPT.Shape chart = Slides.AddChart(slide, 100, 100, 200, 100);
+                chart.Tags.Add("PriravioXML1", "<?xml version=\"1.0\"?><chart/>");
+                chart.Tags.Add("PriravioExcel1", @"C:\data\book.xlsx");
+                chart.Tags.Add("PriravioExcel3", "guid-1");
+                string picture = chart.Tags["PriravioShape"];
+                chart.Select();
+                Assert.Empty(Slides.Run(() => Ribbon.UngroupPriravioChart(new HostRibbonControl("emf_coUngroupPriravioChartbtn", null, null))));
+                Assert.Equal(2, slide.Shapes.Count);
+                Assert.DoesNotContain(slide.Shapes.Cast<PPT.Shape>(), s => s.Type == MsoShapeType.msoGroup);
+                PPT.Shape ungrouped = slide.Shapes[picture];
+                Assert.Equal("UngroupedPriravioChart", ungrouped.Tags["Priravio"]);
+                Assert.Equal("<?xml version=\"1.0\"?><chart/>", ungrouped.Tags["PriravioXML1"]);
+                Assert.Equal("1", ungrouped.Tags["PriravioXMLTags"]);
+                Assert.Equal(@"C:\data\book.xlsx", ungrouped.Tags["PriravioExcel1"]);
+                Assert.Equal("guid-1", ungrouped.Tags["PriravioExcel3"]);
+                Assert.Equal(new[] { 100f, 100f, 200f, 100f }, new[] { ungrouped.Left, ungrouped.Top, ungrouped.Width, ungrouped.Height });
+            } finally { Slides.Clear(slide); }
+        }
+
+        // P15: copying the axis scale needs two or more selected shapes, all of them charts; otherwise the user is told to
+        // select several charts and nothing changes.
+        [Theory]
+        [InlineData(1, false)]
+        [InlineData(2, true)]
+        [InlineData(0, false)]
+        public void SameScaleAsksForSeveralCharts(int charts, bool withOtherShape)
+        {
+            PptSlide slide = Slides.Current(session);
+            try {
+                var selected = new List<PPT.Shape>();
+                for (int i = 0; i < charts; i++) selected.Add(Slides.AddChart(slide, 50 + 250 * i, 100, 200, 100));
+                if (withOtherShape || charts == 0) selected.Add(slide.Shapes.AddShape(MsoAutoShapeType.msoShapeRectangle, 600, 100, 50, 50));
+                for (int i = 0; i < selected.Count; i++) selected[i].Select(i == 0 ? MsoTriState.msoTrue : MsoTriState.msoFalse);
+                var control = new HostRibbonControl("SetScaleBtn", null, null);
+                Assert.False(Ribbon.IsPriravioChartMultiselect(control));
+                List<string> texts = Messages(() => Ribbon.SetScale(control));
+                Assert.Equal(new[] { Wizard2004.Resources.Select_Multiple_Charts + "|" + Wizard2004.Resources.Priravio_Graphics }, texts);
+            } finally { Slides.Clear(slide); }
+        }
+
+        // P17: the copy is saved under the name chosen in the save dialog (suggested: the presentation's name + "_MG5.pptx");
+        // the presentation itself keeps its name.
+        [Fact]
+        public void SavesACopyUnderTheChosenName()
+        {
+            PptSlide slide = Slides.Current(session);
+            string target = Path.Combine(Path.GetTempPath(), "pptchart-" + Guid.NewGuid().ToString("N") + ".pptx");
+            string name = Presentation.Name, suggested = null;
+            try {
+                Slides.AddChart(slide, 100, 100, 200, 100);
+                List<string> shown = Slides.Run(() => Ribbon.SaveCopyAsMG5(new HostRibbonControl("convertMG5", null, null)), f => {
+                    ComboBox file = Dialogs.All(f).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                    suggested = file.Text;
+                    file.Text = target;
+                    Dialogs.All(f).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                });
+                Assert.Equal(new[] { "DialogForm" }, shown);
+                Assert.Equal(Path.GetFileNameWithoutExtension(name) + "_MG5.pptx", suggested);
+                var copy = new System.Xml.XmlDocument();
+                copy.Load(target);
+                Assert.Equal(Presentation.Slides.Count, copy.SelectNodes("/presentation/slide").Count);
+                Assert.NotNull(copy.SelectSingleNode("/presentation/slide/shape/tag[@name='PRIRAVIO' and @value='PriravioChart']"));
+                Assert.Equal(name, Presentation.Name);
+            } finally {
+                Slides.Clear(slide);
+                File.Delete(target);
+            }
+        }
+
+        // P30: the "Edit Chart" tab drives the chart open in the editor: here a chart without data, which the editor opens as
+        // a new chart of the type chosen in its selector; the axes layout toggles turn the chart horizontal and back, and
+        // closing the editor puts the chart back on the slide as a tagged picture in the shape's place.
+        [Fact]
+        public void EditChartTabDrivesTheOpenChart()
+        {
+            PptSlide slide = Slides.Current(session);
+            var editor = session.AddIn.chartEditor;
+            try {
+                PPT.Shape chart = Slides.AddChart(slide, 100, 100, 300, 200);
+                chart.Select();
+                List<string> shown = Slides.Run(() => Ribbon.StartEditingPriravioChart(new HostRibbonControl("emf_copendEditView", null, null)),
+                    f => ((Button)f.AcceptButton ?? Dialogs.All(f).OfType<Button>().Single(b => b.Name == "buttonOK")).PerformClick());
+                Assert.Equal(new[] { "Wizard2004.ChartSelectorForm" }, shown.Select(n => "Wizard2004." + n));
+                Assert.True(editor.IsFormOpened());
+                var policy = (Wizard2004.ChartPolicy)Wizard2004.Session.ChartPolicy;
+                Assert.Equal(Wizard2004.GeneralizedType.Marimekko, policy.GeneralizedType);
+                Assert.Equal(Wizard2004.ChartOrientation.Vertical, policy.ChartOrientation);
+
+                Slides.Run(() => Ribbon.PriravioChartRibbonCommandsToggle(new HostRibbonControl("wmf_AxesLayoutHorizontal", "AxesLayoutHorizontal", null), true));
+                Assert.Equal(Wizard2004.ChartOrientation.Horizontal, Wizard2004.Session.ChartPolicy.ChartOrientation);
+                Slides.Run(() => Ribbon.PriravioChartRibbonCommandsToggle(new HostRibbonControl("wmf_AxesLayoutVertical", "AxesLayoutVertical", null), true));
+                Assert.Equal(Wizard2004.ChartOrientation.Vertical, Wizard2004.Session.ChartPolicy.ChartOrientation);
+
+                Slides.Run(() => Ribbon.PriravioChartRibbonCommands(new HostRibbonControl("wmf_closeEditView", "CloseChartEditor", null)));
+                Assert.False(editor.IsFormOpened());
+                PPT.Shape saved = slide.Shapes.Cast<PPT.Shape>().Single();
+                Assert.Equal(MsoShapeType.msoPicture, saved.Type);
+                Assert.Equal("PriravioChart", saved.Tags["Priravio"]);
+                Assert.NotEqual("", saved.Tags["PriravioXML1"]);
+                Assert.Equal(new[] { chart.Left, chart.Top, chart.Width, chart.Height }, new[] { saved.Left, saved.Top, saved.Width, saved.Height });
+            } finally {
+                if (editor.IsFormOpened()) Slides.Run(() => Ribbon.PriravioChartRibbonCommands(new HostRibbonControl("wmf_closeEditView", "CloseChartEditor", null)));
+                Slides.Clear(slide);
+            }
+        }
 
         /// <summary>P06: the selected chart is moved and sized to the A4 full-page box of the settings.</summary>
         [Fact]
