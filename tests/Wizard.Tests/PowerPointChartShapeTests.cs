@@ -264,6 +264,25 @@ namespace Wizard.Tests
             } finally { Slides.Clear(slide); }
         }
 
+        // P15: with several charts selected, every target's scale is checked against the first chart's before anything is
+        // copied; charts whose axes cannot be read (no data here) refuse the copy and stay as they are.
+        [Fact]
+        public void SameScaleRefusesChartsWhoseAxesCannotBeMatched()
+        {
+            PptSlide slide = Slides.Current(session);
+            try {
+                PPT.Shape first = Slides.AddChart(slide, 50, 100, 200, 100), second = Slides.AddChart(slide, 300, 100, 200, 100);
+                first.Select();
+                second.Select(MsoTriState.msoFalse);
+                var control = new HostRibbonControl("SetScaleBtn", null, null);
+                Assert.True(Ribbon.IsPriravioChartMultiselect(control));
+                List<string> texts = Messages(() => Ribbon.SetScale(control));
+                Assert.Equal(new[] { Wizard2004.Resources.Invalid_Axis_Scale_Conversion + "|" + Wizard2004.Resources.Priravio_Graphics }, texts);
+                Assert.Equal(new[] { first, second }, slide.Shapes.Cast<PPT.Shape>());
+                Assert.Equal(new[] { "", "" }, new[] { first.Tags["PriravioXML1"], second.Tags["PriravioXML1"] });
+            } finally { Slides.Clear(slide); }
+        }
+
         // P17: the copy is saved under the name chosen in the save dialog (suggested: the presentation's name + "_MG5.pptx");
         // the presentation itself keeps its name.
         [Fact]
