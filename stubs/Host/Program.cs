@@ -158,7 +158,9 @@ namespace OfficeHost {
 
         Rectangle? PaneBounds(string title) {
             foreach (var kv in docked) if (kv.Key.Title == title && kv.Value.IsHandleCreated) return kv.Value.RectangleToScreen(kv.Value.ClientRectangle);
-            return null;
+            // A pane not placed yet (just made or shown) has a bar already, of the pane's size.
+            HostTaskPane p = factory.Panes.FirstOrDefault(x => x.Title == title);
+            return p == null ? (Rectangle?)null : new Rectangle(Location, new Size(p.Width, p.Height));
         }
 
         /// <summary>Shows each visible task pane docked on its side (or in a tool window when floating), sized as the add-in asked.</summary>

@@ -287,7 +287,8 @@ namespace OfficeStandIn.PowerPoint {
         internal PptView(PptWindow window) { this.window = window; }
         public PpViewType Type { get { return window.ViewType; } }
         public object Slide { get { return window.CurrentSlide; } set { window.ShowSlide((PptSlide)value); } }
-        public void GotoSlide(int Index, MsoTriState ResetSlide = MsoTriState.msoTrue) { window.ShowSlide(window.pres.slides.items[Index - 1]); window.selection.Unselect(); }
+        /// <summary>Going to the slide shown changes nothing (the selection stays).</summary>
+        public void GotoSlide(int Index, MsoTriState ResetSlide = MsoTriState.msoTrue) { PptSlide s = window.pres.slides.items[Index - 1]; if (s == window.CurrentSlide) return; window.ShowSlide(s); window.selection.Unselect(); }
     }
 
     /// <summary>Normal view: outline pane, slide pane, notes pane; the slide pane is active.</summary>
@@ -614,7 +615,8 @@ namespace OfficeStandIn.PowerPoint {
 
         /// <summary>The slide (or master) the shape is on, also for a member of a group.</summary>
         public object Parent { get { return owner.owner is PptShape ? (object)owner.Slide ?? ((PptShape)owner.owner).Parent : owner.owner; } }
-        public string Name { get { return name; } set { name = value; Revision.Touch(); } }
+        /// <summary>A deleted shape is gone: reading its name fails, as PowerPoint's does.</summary>
+        public string Name { get { if (!owner.items.Contains(this)) throw new System.Runtime.InteropServices.COMException("The object does not exist."); return name; } set { name = value; Revision.Touch(); } }
         public int Id { get { return id; } }
         public MsoShapeType Type { get { return type; } }
         public MsoAutoShapeType AutoShapeType { get { return autoShape; } set { autoShape = value; Revision.Touch(); } }

@@ -35,6 +35,7 @@ namespace Wizard2004
         public ClusterBar(string name, int columnIndex, bool horizontal)
             : base(name, columnIndex, horizontal)
         {
+            style = new AreaStyle(1.0f);
         }
     }
 }
