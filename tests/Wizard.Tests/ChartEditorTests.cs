@@ -1,0 +1,235 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using OfficeHost;
+using OfficeStandIn.PowerPoint;
+using Wizard2004;
+using Xunit;
+using PPT = Microsoft.Office.Interop.PowerPoint;
+
+namespace Wizard.Tests
+{
+    /// <summary>
+    /// The chart editor opened as the add-in opens it on a chart shape with no chart yet (ribbon "edit chart" on the selected
+    /// shape): the chart selector is answered by picking a sub-type, the editor window shows the new chart. Other modal
+    /// dialogs are cancelled and their titles/texts recorded. Disposing discards the editor (no save: chart XML cannot be
+    /// written here) and removes the shape.
+    /// </summary>
+    sealed class Editor : IDisposable
+    {
+        readonly PowerPointSession session;
+        readonly PptSlide slide;
+        readonly Timer timer;
+        readonly Timer decliner;
+        public readonly List<string> Shown = new List<string>();
+        public ChartSubTypeEnum? Picked;
+        /// <summary>Answers a dialog as a person would; returns false to leave it to the default (Cancel).</summary>
+        public Func<Form, bool> Answer;
+        public PPT.Shape Shape;
+
+        public Editor(PowerPointSession session, ChartSubTypeEnum? pick = ChartSubTypeEnum.stbCol)
+        {
+            this.session = session;
+            slide = Slides.Current(session);
+            Shape = Slides.AddChart(slide, 100, 100, 400, 300);
+            Shape.Select();
+            decliner = (Timer)typeof(Program).GetField("decliner", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            decliner.Stop();
+            timer = new Timer { Interval = 30 };
+            timer.Tick += (s, e) => {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible).ToList()) {
+                    var selector = f as ChartSelectorForm;
+                    if (selector != null && pick != null) {
+                        Pick(selector, pick.Value);
+                        Picked = selector.SelectedChartSubType;
+                        continue;
+                    }
+                    if (Answer != null && Answer(f)) continue;
+                    Shown.Add(f.GetType().Name + ": " + f.Text + (f.GetType().Name == "MessageBoxForm" ? " " + Dialogs.MessageText(f) : ""));
+                    Dialogs.Cancel(f);
+                }
+            };
+            timer.Start();
+            session.AddIn.wizRibbon.StartEditingPriravioChart(new HostRibbonControl("EditChart", null, null));
+            Slides.Pump();
+        }
+
+        /// <summary>As a person picks in the selector: the chart type in the tree, the sub-type's button, then OK.</summary>
+        static void Pick(ChartSelectorForm f, ChartSubTypeEnum subType)
+        {
+            TreeView tree = Dialogs.All(f).OfType<TreeView>().Single();
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>())
+                .First(n => ((ChartType)n.Tag).ClassSubTypes.ContainsKey(subType));
+            Dialogs.All(f).OfType<Button>().First(b => b.Tag is ChartSubType && ((ChartSubType)b.Tag).SubType == subType).PerformClick();
+            Dialogs.All(f).OfType<Button>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
+        }
+
+        public bool Open { get { return session.AddIn.chartEditor.IsFormOpened(); } }
+        public ChartFormBBS Form { get { return (ChartFormBBS)session.AddIn.chartEditor.PriravioForm; } }
+        public IChartPolicy Chart { get { return Session.ChartPolicy; } }
+
+        /// <summary>Puts a data grid into the open chart as the add-in's COM API does (ReplaceOpenedChartDataArray).</summary>
+        public void Data(string[,] grid)
+        {
+            object api = session.AddIn.GetType().GetMethod("RequestComAddInAutomationService", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(session.AddIn, null);
+            api.GetType().GetMethod("ReplaceOpenedChartDataArray").Invoke(api, new object[] { grid });
+            Slides.Pump();
+        }
+
+        /// <summary>Answers the next message box with OK.</summary>
+        public void Agree() { Answer = f => { if (f.GetType().Name != "MessageBoxForm") return false; Answer = null; f.DialogResult = DialogResult.OK; return true; }; }
+
+        public static readonly string[,] Grid = {
+            { "", "2021", "2022", "2023" },
+            { "North", "10", "20", "30" },
+            { "South", "5", "15", "25" },
+            { "East", "8", "4", "12" },
+        };
+
+        /// <summary>A button of the add-in's chart ribbon whose tag is the editor command.</summary>
+        public void Command(string tag)
+        {
+            session.AddIn.wizRibbon.PriravioChartRibbonCommands(new HostRibbonControl("btnChartCommand", tag, null));
+            Slides.Pump();
+        }
+
+        public void Dispose()
+        {
+            try {
+                if (Open) {
+                    session.AddIn.chartEditor.ChartForm.CleanAndClose();
+                    session.AddIn.chartEditor.CleanEditorAndSelectShape();
+                }
+                Slides.Pump();
+            } finally {
+                timer.Dispose();
+                decliner.Start();
+                Slides.Clear(slide);
+            }
+        }
+    }
+
+    [Collection("PowerPoint")]
+    public class ChartEditorTests
+    {
+        readonly PowerPointSession session;
+
+        public ChartEditorTests(PowerPointSession session) { this.session = session; }
+
+        bool PaneShown(string title)
+        {
+            return session.AddIn.CustomTaskPanes.Cast<Microsoft.Office.Tools.CustomTaskPane>().Any(p => p.Title == title && p.Visible);
+        }
+
+        /// <summary>C01: editing a chart shape that holds no chart yet asks for a type; the editor window opens on a new chart
+        /// (the selector's types all give the factory's default, a Marimekko) with the data sheet open for its data.</summary>
+        [Fact]
+        public void CreatesANewChartFromScratchByPickingAType()
+        {
+            using (var editor = new Editor(session)) {
+                Assert.Equal(ChartSubTypeEnum.stbCol, editor.Picked);
+                Assert.True(editor.Form.Visible);
+                Assert.IsType<MarimekkoChartPolicy>(editor.Chart);
+                Assert.Same(editor.Chart, editor.Form.ChartDisplay.ChartPolicy);
+                Assert.True(PaneShown("Data Editor"));
+            }
+        }
+
+        // C01: cancelling the type selector opens no editor.
+        [Fact]
+        public void CancellingTheTypeSelectorOpensNoEditor()
+        {
+            using (var editor = new Editor(session, null)) {
+                Assert.False(editor.Open);
+                Assert.Null(editor.Chart);
+            }
+        }
+
+        // C16: the axes-layout buttons turn the chart horizontal or vertical; the toggle flips it.
+        [Fact]
+        public void AxesLayoutButtonsSetTheChartOrientation()
+        {
+            using (var editor = new Editor(session)) {
+                Assert.Equal(ChartOrientation.Vertical, editor.Chart.ChartOrientation);
+                editor.Command("AxesLayoutToggle");
+                Assert.Equal(ChartOrientation.Horizontal, editor.Chart.ChartOrientation);
+                editor.Command("AxesLayoutVertical");
+                Assert.Equal(ChartOrientation.Vertical, editor.Chart.ChartOrientation);
+                editor.Command("AxesLayoutHorizontal");
+                Assert.Equal(ChartOrientation.Horizontal, editor.Chart.ChartOrientation);
+                editor.Command("AxesLayoutToggle");
+                Assert.Equal(ChartOrientation.Vertical, editor.Chart.ChartOrientation);
+            }
+        }
+
+        // C27: the zoom drop-down zooms the chart display by the percentage chosen.
+        [Fact]
+        public void ZoomDropDownZoomsTheChartDisplay()
+        {
+            using (var editor = new Editor(session)) {
+                Assert.Equal(1.0, editor.Form.ChartDisplay.ZoomPercentage);
+                editor.Command("Zoom%200%");
+                Assert.Equal(2.0, editor.Form.ChartDisplay.ZoomPercentage);
+            }
+        }
+
+        // C27: narrow margins, then reset margins back to the normal layout.
+        [Fact]
+        public void NarrowMarginsThenResetMargins()
+        {
+            using (var editor = new Editor(session)) {
+                editor.Command("SetNarrowMargins");
+                Assert.Equal(MarginsLayoutEnum.Narrow, editor.Chart.ChartLayout.MarginsLayout);
+                editor.Command("ResetMargins");
+                Assert.Equal(MarginsLayoutEnum.Normal, editor.Chart.ChartLayout.MarginsLayout);
+            }
+        }
+
+        // C02: a chart type of another family (the named ribbon button or the editor's type gallery) asks whether to start
+        // a new chart of that type; agreeing puts it in the editor.
+        [Theory]
+        [InlineData("Pie")]
+        [InlineData("ChartType%Pie")]
+        public void ChangesTheChartTypeWhenTheConversionIsAgreed(string command)
+        {
+            using (var editor = new Editor(session)) {
+                editor.Agree();
+                editor.Command(command);
+                Assert.IsType<PieChartPolicy>(editor.Chart);
+                Assert.Same(editor.Chart, editor.Form.ChartDisplay.ChartPolicy);
+                Assert.Empty(editor.Shown);
+            }
+        }
+
+        // C02: declining the question keeps the chart as it was.
+        [Fact]
+        public void DecliningTheTypeChangeKeepsTheChart()
+        {
+            using (var editor = new Editor(session)) {
+                IChartPolicy before = editor.Chart;
+                editor.Command("Pie");
+                Assert.Same(before, editor.Chart);
+                Assert.Contains(editor.Shown, s => s.StartsWith("MessageBoxForm"));
+            }
+        }
+
+        // C20: the label buttons set how the chart shows its series labels (the mode its label layout follows).
+        [Theory]
+        [InlineData("LabelsHideAll", SeriesLabelDisplayEnum.HideAll)]
+        [InlineData("LabelsShowFirstBarOnly", SeriesLabelDisplayEnum.ShowFirstBarOnly)]
+        [InlineData("LabelsShowLastBarOnly", SeriesLabelDisplayEnum.ShowLastBarOnly)]
+        public void LabelButtonsSetTheSeriesLabelDisplay(string command, SeriesLabelDisplayEnum shown)
+        {
+            FieldInfo display = typeof(BarBubbleScatterChartPolicy).GetField("seriesLabelDisplay", BindingFlags.Instance | BindingFlags.NonPublic);
+            using (var editor = new Editor(session)) {
+                editor.Data(Editor.Grid);
+                editor.Command(command);
+                Assert.Equal(shown, display.GetValue(editor.Chart));
+                editor.Command("LabelsShowAll");
+                Assert.Equal(SeriesLabelDisplayEnum.ShowAll, display.GetValue(editor.Chart));
+            }
+        }
+    }
+}
