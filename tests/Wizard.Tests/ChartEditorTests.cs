@@ -191,12 +191,17 @@ namespace Wizard.Tests
         // a new chart of that type; agreeing puts it in the editor.
         [Theory]
         [InlineData("Pie")]
-        [InlineData("ChartType%Pie")]
+        [InlineData("gallery")]
         public void ChangesTheChartTypeWhenTheConversionIsAgreed(string command)
         {
             using (var editor = new Editor(session)) {
                 editor.Agree();
-                editor.Command(command);
+                if (command == "gallery") {
+                    // The Edit Chart tab's gallery: the item's id is the family name getChartTypeName gives item 8.
+                    session.AddIn.wizRibbon.ChangeChartType(new HostRibbonControl("wmf_changeChartType", null, null), session.AddIn.wizRibbon.getChartTypeName(null, 8), 8);
+                    Slides.Pump();
+                } else
+                    editor.Command(command);
                 Assert.IsType<PieChartPolicy>(editor.Chart);
                 Assert.Same(editor.Chart, editor.Form.ChartDisplay.ChartPolicy);
                 Assert.Empty(editor.Shown);

@@ -474,12 +474,8 @@ namespace WizardAddin
 
 
 
-            // The gallery index is parsed as the enum's numeric value. An index with no defined
-            // member still parses, and its number is passed on as the command name.
-            PriravioChartNames choice = (PriravioChartNames)Enum.Parse(
-                        typeof(PriravioChartNames), selectedIndex.ToString());
-
-            MainAddIn.chartEditor.ChartForm.PriravioChartRibbonCommands(choice.ToString(), false);
+            // The gallery item's id is the chart family's name (getChartTypeName): the form's ChartType command takes it.
+            MainAddIn.chartEditor.ChartForm.PriravioChartRibbonCommands("ChartType%" + selectedId, false);
             MainAddIn.chartEditor.UpdatePriravioColors();
 
             MainAddIn.chartEditor.ChartForm.InitChartTypesGallery();
