@@ -84,10 +84,10 @@ namespace SpreadsheetGear
 
         // ---- changes and calculation ----
 
-        /// <summary>Cells changed: formulas are recalculated when next read (in automatic mode) and views repaint.</summary>
         /// <summary>The cells of the last change (null when it was not to cells).</summary>
         internal Range ChangedRange;
 
+        /// <summary>Cells changed: formulas are recalculated when next read (in automatic mode) and views repaint.</summary>
         internal void MarkChanged(Range changed = null)
         {
             ChangedRange = changed;

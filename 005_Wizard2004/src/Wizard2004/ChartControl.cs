@@ -485,32 +485,21 @@ namespace Wizard2004
         public void SetLegendFontName(string fontName) { ForLegendLabels(() => SetFontName(fontName)); }
         public void SetLegendAsianFontName(string fontName) { ForLegendLabels(() => SetAsianFontName(fontName)); }
 
-        public void setLegendHAlignment(LegendItemsHAlignment alignment)
+        /// <summary>
+        /// The legend's own settings: set on the chart's legend, then the chart is laid out again.
+        /// </summary>
+        private void ForLegend(Action<Legend> set)
         {
             Legend legend = ChartLegend;
             if (legend == null) return;
-            legend.LegendItemsHAlignment = alignment;
+            set(legend);
             chartPolicy.RecalculateChart();
             InvalidateChart();
         }
 
-        public void setLegendVAlignment(LegendItemsVAlignment alignment)
-        {
-            Legend legend = ChartLegend;
-            if (legend == null) return;
-            legend.LegendItemsVAlignment = alignment;
-            chartPolicy.RecalculateChart();
-            InvalidateChart();
-        }
-
-        public void setLegendDisplayOrder(LegendDisplayOrder order)
-        {
-            Legend legend = ChartLegend;
-            if (legend == null) return;
-            legend.DisplayOrder = order;
-            chartPolicy.RecalculateChart();
-            InvalidateChart();
-        }
+        public void setLegendHAlignment(LegendItemsHAlignment alignment) { ForLegend(l => l.LegendItemsHAlignment = alignment); }
+        public void setLegendVAlignment(LegendItemsVAlignment alignment) { ForLegend(l => l.LegendItemsVAlignment = alignment); }
+        public void setLegendDisplayOrder(LegendDisplayOrder order) { ForLegend(l => l.DisplayOrder = order); }
 
         #endregion
 
