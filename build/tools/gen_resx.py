@@ -8,7 +8,7 @@ What goes in (the plainest working form; no original texts are known):
 - a ComponentResourceManager class: every GetObject("key") cast to a value type gets the type's neutral value;
   images a blank transparent PNG, image lists that many blank images; controls placed one under the other in their
   parent; the Text/Caption of a control whose name reads as words gets those words. Keys the code hides
-  (obfuscated names, or numbers given by the string helpers) get no text.
+  (obfuscated names, or placeholders the string helpers give, "h" and a number) get no text.
 - a strongly-typed resource class (ResourceManager("Base", ...)): strings whose names read as words hold the words;
   images and icons are blank placeholders.
 The core's Properties/Resources.resx and WizardResourceManager.resx have their own generators; they are only listed.
@@ -164,8 +164,8 @@ def build_vocab():
 
 
 def hidden(n):
-    """Obfuscator-made names (ten random letters and digits) and the numbers the string helpers return."""
-    if re.fullmatch(r'\d+', n):
+    """Obfuscator-made names (ten random letters and digits) and the placeholders the string helpers return ("h" and a number)."""
+    if re.fullmatch(r'h?\d+', n):
         return True
     if not re.fullmatch(r'[A-Za-z][A-Za-z0-9]{9}', n):
         return False
@@ -298,7 +298,7 @@ KEYCALL = r'\s*\(\s*(?:"([^"]*)"|([\w.]+\s*\(\s*(\d+)\s*\)))'
 def scan_manager(text, var, ent, imagelists):
     """Entries a designer's resource manager variable asks for with GetObject/GetString."""
     for m in re.finditer(r'\b%s\.(GetObject|GetString)%s' % (re.escape(var), KEYCALL), text):
-        key = m.group(2) if m.group(2) is not None else m.group(4)
+        key = m.group(2) if m.group(2) is not None else 'h' + m.group(4)
         if key is None:
             continue
         if m.group(1) == 'GetString':
@@ -474,7 +474,7 @@ def typed_class(text, ent):
     properties ("control.Property") get a text only for a readable control's Text/Caption; value types their
     neutral value, the controls' Location/Size one under the other."""
     for m in re.finditer(r'ResourceManager\.(GetString|GetObject|GetStream)' + KEYCALL, text):
-        key = m.group(2) if m.group(2) is not None else m.group(4)
+        key = m.group(2) if m.group(2) is not None else 'h' + m.group(4)
         if key is None:
             continue
         ctl, _, prop = key.rpartition('.') if '.' in key and m.group(2) is not None else ('', '', key)
@@ -573,7 +573,7 @@ def main():
                 full = (namespace_at(t, m.start()) or '') + '.' + name
                 designers.setdefault(full, []).append((f, m.group(1)))
             for m in RM.finditer(t):
-                base = m.group(1) or m.group(2)  # a hidden base name is the number the string helper returns
+                base = m.group(1) or 'h' + m.group(2)  # a hidden base name is the placeholder the string helper returns
                 if base not in SKIP_BASES:
                     typed.setdefault(base, []).append(f)
         plan[project] = (designers, typed, sources)

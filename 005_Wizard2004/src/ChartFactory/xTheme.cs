@@ -30,6 +30,18 @@ namespace ChartFactory
         private string chartBorderColor;
         private string bubblesScattersBackgroundColor;
 
+        public xTheme()
+        {
+            this.palette = new Dictionary<string, xColor>();
+            this.barsAndBubbles = new xTheme.ChartGroupColorsBarBubbles();
+            this.linesStyleOn = new xTheme.ChartGroupColors();
+            this.linesStyleOff = new xTheme.ChartGroupColors();
+            this.dataSetMarkers = new xTheme.ChartGroupColors();
+            this.settings = new xTheme.xThemeSettings();
+            this.gantt = new Dictionary<string, string>();
+            this.chartLines = new Dictionary<string, string>();
+        }
+
         /// <summary>
         /// Chart font
         /// </summary>
@@ -667,6 +679,12 @@ namespace ChartFactory
             private Dictionary<string, string> bw;
             private Dictionary<string, string> color;
             private string noShading;
+
+            public ChartGroupColors()
+            {
+                this.bw = new Dictionary<string, string>();
+                this.color = new Dictionary<string, string>();
+            }
 
             public Dictionary<string, string> BW
             {

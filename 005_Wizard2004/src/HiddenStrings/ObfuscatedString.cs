@@ -3,13 +3,13 @@ using System.Globalization;
 namespace Wizard2004
 {
     /// <summary>
-    /// The code's hidden texts are not here: each is given as its number's text.
+    /// The code's hidden texts are not here: each is given as a placeholder, "h" and its number.
     /// </summary>
     public static class ObfuscatedString
     {
         public static string Get(int id)
         {
-            return id.ToString(CultureInfo.InvariantCulture);
+            return "h" + id.ToString(CultureInfo.InvariantCulture);
         }
     }
 }

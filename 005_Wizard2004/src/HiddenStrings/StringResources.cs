@@ -3,7 +3,7 @@ using System.Globalization;
 namespace Wizard2004
 {
 	/// <summary>
-	/// The code's hidden texts are not here: each is given as its number's text. Also the names
+	/// The code's hidden texts are not here: each is given as a placeholder, "h" and its number. Also the names
 	/// of the line title menu items.
 	/// </summary>
 	public static class StringResources
@@ -13,7 +13,7 @@ namespace Wizard2004
 
 		public static string Get(int id)
 		{
-			return id.ToString(CultureInfo.InvariantCulture);
+			return "h" + id.ToString(CultureInfo.InvariantCulture);
 		}
 	}
 }

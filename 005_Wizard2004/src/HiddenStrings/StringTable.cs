@@ -16,7 +16,7 @@ namespace Wizard2004
 
         public static string Get(int id)
         {
-            return id.ToString(CultureInfo.InvariantCulture);
+            return "h" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static class Decoder

@@ -25,11 +25,11 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// Hidden-string helper: the code's hidden texts are not here; gives the number's text.
+        /// Hidden-string helper: the code's hidden texts are not here; gives a placeholder, "h" and the number.
         /// </summary>
         public static string Start(int id)
         {
-            return id.ToString(CultureInfo.InvariantCulture);
+            return "h" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>

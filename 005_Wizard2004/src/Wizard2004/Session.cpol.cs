@@ -3,11 +3,11 @@ namespace Wizard2004
    public partial class Session
    {
       /// <summary>
-      /// Hidden-string helper of the product texts: gives the number's text.
+      /// Hidden-string helper of the product texts: gives a placeholder, "h" and the number.
       /// </summary>
       public static string GetProductKeyString(int id)
       {
-         return id.ToString();
+         return "h" + id.ToString();
       }
    }
 }

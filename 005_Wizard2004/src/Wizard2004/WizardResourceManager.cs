@@ -38,11 +38,11 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// Texts the code names by number are hidden texts: the number's text is returned.
+        /// Texts the code names by number are hidden texts: a placeholder, "h" and the number, is returned.
         /// </summary>
         public static string String(int id)
         {
-            return id.ToString(CultureInfo.InvariantCulture);
+            return "h" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string ChartName(ChartSubTypeEnum chartSubType)

@@ -4,13 +4,13 @@ using System.Globalization;
 namespace ResourceStrings
 {
     /// <summary>
-    /// The data sheet's hidden texts are not here: each is given as its number's text.
+    /// The data sheet's hidden texts are not here: each is given as a placeholder, "h" and its number.
     /// </summary>
     internal static class Strings
     {
         public static string Get(int id)
         {
-            return id.ToString(CultureInfo.InvariantCulture);
+            return "h" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string GetString(int id)

@@ -10,7 +10,7 @@ namespace Wizard2004
     {
         public static string GetRestrictionName(int id)
         {
-            return id.ToString(CultureInfo.InvariantCulture);
+            return "h" + id.ToString(CultureInfo.InvariantCulture);
         }
     }
 }
