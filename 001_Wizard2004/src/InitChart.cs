@@ -220,7 +220,7 @@ namespace Wizard2004
                     bool ifSerialized = false;
                     long dateSerialized = 0;
                     // Three stored layouts are told apart: XML starting with the "<chart4.4>"
-                    // marker, XML ending in "</chartdata>" followed by an 8-byte trailer, and
+                    // marker, XML ending in "</chart>" followed by an 8-byte trailer, and
                     // anything else, which goes to the binary path.
                     using (MemoryStream xmlStream = new MemoryStream(serializedChart,
                         0x00, serializedChart.Length))
@@ -237,10 +237,10 @@ namespace Wizard2004
                         }
                         else if ((!Settings.Current.DeserializationModeIsBinary))
                         {
-                            string xmlEnd = "</chartdata>";
+                            string xmlEnd = "</chart>";
                             StreamReader readEnd = new StreamReader(xmlStream, Encoding.UTF8);
                             // Steps back past the 8-byte trailer plus the closing tag. With
-                            // "</chartdata>" (12 chars) that is 20 bytes from the end, assuming
+                            // "</chart>" (8 chars) that is 16 bytes from the end, assuming
                             // single-byte characters.
                             xmlStream.Seek(-(xmlEnd.Length + 0x08), System.IO.SeekOrigin.End);
 

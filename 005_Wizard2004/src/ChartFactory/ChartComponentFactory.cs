@@ -337,6 +337,19 @@ namespace ChartFactory
                 case ChartSubTypeEnum.HorizontalBar_StackBarComparison:
                 case ChartSubTypeEnum.HorizontalBar_SegmentComparison:
                 case ChartSubTypeEnum.Pie_Simple:
+                // The engine's bar, cluster, pie and area types
+                case ChartSubTypeEnum.Normal:
+                case ChartSubTypeEnum.StackedBar:
+                case ChartSubTypeEnum.HorizontalStackedBar:
+                case ChartSubTypeEnum.TwoYStackedBarLine:
+                case ChartSubTypeEnum.CascadeBarChart:
+                case ChartSubTypeEnum.StackedCascadeBarChart:
+                case ChartSubTypeEnum.Cluster:
+                case ChartSubTypeEnum.HorizontalCluster:
+                case ChartSubTypeEnum.Cluster2YSegment:
+                case ChartSubTypeEnum.Cluster2YSegmentLine:
+                case ChartSubTypeEnum.Pie_Spreadsheet:
+                case ChartSubTypeEnum.AREA:
                     // Convertable is false for these subtypes; only the two horizontal comparison
                     // subtypes below get true.
                     return new LinearAxis(DimensionEnum.Y, false, AxisType.YAxis) { HasSeriesAssigned = true, Convertable = false };
@@ -348,6 +361,9 @@ namespace ChartFactory
                 case ChartSubTypeEnum.VerticalBar_100Percent_Stacked:
                 case ChartSubTypeEnum.VerticalBar_100Percent_Cluster:
                 case ChartSubTypeEnum.Donut_Simple:
+                case ChartSubTypeEnum.MARIMEKKO:
+                case ChartSubTypeEnum.HundredPctStacked:
+                case ChartSubTypeEnum.HundredPctArea:
                     {
                         // The second constructor argument is true only for these 100% and donut
                         // subtypes.
@@ -373,6 +389,19 @@ namespace ChartFactory
                 case ChartSubTypeEnum.PolarLine_Standard:
                 case ChartSubTypeEnum.PolarScatter:
                 case ChartSubTypeEnum.Bubble:
+                case ChartSubTypeEnum.Line:
+                case ChartSubTypeEnum.TwoYLineChart:
+                case ChartSubTypeEnum.ScatterChart:
+                case ChartSubTypeEnum.ScatterChartLogX:
+                case ChartSubTypeEnum.ScatterChartLogY:
+                case ChartSubTypeEnum.ScatterChartLogXLogY:
+                case ChartSubTypeEnum.ScatterLinear:
+                case ChartSubTypeEnum.ScatterLinearLog:
+                case ChartSubTypeEnum.ScatterLogLinear:
+                case ChartSubTypeEnum.ScatterLogLog:
+                case ChartSubTypeEnum.GrowthGrowth:
+                case ChartSubTypeEnum.GrowthShare:
+                case ChartSubTypeEnum.NormalRange:
                     {
                         // A zero line is shown because values on these axes can cross zero.
                         LinearAxis val = new LinearAxis(DimensionEnum.Y, false, AxisType.YAxis);
@@ -445,12 +474,23 @@ namespace ChartFactory
                 case ChartSubTypeEnum.Donut_Simple:
                 case ChartSubTypeEnum.HorizontalBar_MultiBarComparison:
                 case ChartSubTypeEnum.HorizontalBar_BarComparison:
+                case ChartSubTypeEnum.Pie_Spreadsheet:
                     // Pie, donut and horizontal comparison subtypes share the same two true flags
                     // on their category axis.
                     return new CategoricalAxis(DimensionEnum.X, true, true);
 
                 case ChartSubTypeEnum.VerticalBar_100Percent_Stacked:
                 case ChartSubTypeEnum.VerticalBar_Stacked:
+                case ChartSubTypeEnum.Normal:
+                case ChartSubTypeEnum.MARIMEKKO:
+                case ChartSubTypeEnum.HundredPctStacked:
+                case ChartSubTypeEnum.StackedBar:
+                case ChartSubTypeEnum.HorizontalStackedBar:
+                case ChartSubTypeEnum.TwoYStackedBarLine:
+                case ChartSubTypeEnum.AREA:
+                case ChartSubTypeEnum.HundredPctArea:
+                case ChartSubTypeEnum.Line:
+                case ChartSubTypeEnum.TwoYLineChart:
                     return new CategoricalAxis(DimensionEnum.X, false, false);
 
                 case ChartSubTypeEnum.VerticalBar_Overlap:
@@ -462,6 +502,12 @@ namespace ChartFactory
                 case ChartSubTypeEnum.VerticalBar_100Percent_Cluster:
                 case ChartSubTypeEnum.HorizontalBar_StackBarComparison:
                 case ChartSubTypeEnum.HorizontalBar_SegmentComparison:
+                case ChartSubTypeEnum.CascadeBarChart:
+                case ChartSubTypeEnum.StackedCascadeBarChart:
+                case ChartSubTypeEnum.Cluster:
+                case ChartSubTypeEnum.HorizontalCluster:
+                case ChartSubTypeEnum.Cluster2YSegment:
+                case ChartSubTypeEnum.Cluster2YSegmentLine:
                     return new CategoricalAxis(DimensionEnum.X, true, false);
 
                 case ChartSubTypeEnum.HorizontalBar_100Percent_Cluster:
@@ -476,6 +522,17 @@ namespace ChartFactory
                 case ChartSubTypeEnum.Scatter:
                 case ChartSubTypeEnum.PolarScatter:
                 case ChartSubTypeEnum.HorizontalBar_GrowthLinesSegmentComparison:
+                case ChartSubTypeEnum.ScatterChart:
+                case ChartSubTypeEnum.ScatterChartLogX:
+                case ChartSubTypeEnum.ScatterChartLogY:
+                case ChartSubTypeEnum.ScatterChartLogXLogY:
+                case ChartSubTypeEnum.ScatterLinear:
+                case ChartSubTypeEnum.ScatterLinearLog:
+                case ChartSubTypeEnum.ScatterLogLinear:
+                case ChartSubTypeEnum.ScatterLogLog:
+                case ChartSubTypeEnum.GrowthGrowth:
+                case ChartSubTypeEnum.GrowthShare:
+                case ChartSubTypeEnum.NormalRange:
                     // These subtypes get a numeric linear X axis with a zero line instead of a
                     // category axis.
                     return new LinearAxis(DimensionEnum.X, false, AxisType.XAxis) { HasSeriesAssigned = true, IsZeroLineVisible = true };

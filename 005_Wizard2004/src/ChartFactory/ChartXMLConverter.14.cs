@@ -101,7 +101,7 @@ namespace ChartFactory
                 this.xmlWriter.WriteEndElement();
             }
             // The label is written under its type name. The reader selects it again with a
-            // Label[@Type] match on Bar_Comparison_Line_Label.
+            // LabelStatus[@DisplayOrder] match on Bar_Comparison_Line_Label.
             this.ExportLabel(b.Label.LabelType.ToString(), b.Label);
             this.xmlWriter.WriteEndElement();
         }
@@ -392,7 +392,7 @@ namespace ChartFactory
             }
             // Only a label whose Type matches the comparison line label type is read. If there is
             // none, the label keeps its current settings.
-            XPathNodeIterator labelNodeIterator = writer.Select(string.Format("Label[@Type='{0}']", LabelTypeEnum.Bar_Comparison_Line_Label.ToString()));
+            XPathNodeIterator labelNodeIterator = writer.Select(string.Format("LabelStatus[@DisplayOrder='{0}']", LabelTypeEnum.Bar_Comparison_Line_Label.ToString()));
             if (labelNodeIterator.MoveNext() && labelNodeIterator.Current != null)
             {
                 InitializeGenericLabelFromXPath(barComparisonLine.Label, labelNodeIterator.Current);

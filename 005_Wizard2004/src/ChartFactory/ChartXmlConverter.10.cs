@@ -345,7 +345,7 @@ namespace ChartFactory
 			ClusterBarSegment clusterSeg = segment as ClusterBarSegment;
 			if( clusterSeg != null )
 			{
-				XPathNodeIterator iterTotalLabel = nav.Select(String.Format("//Label[@Type='{0}']", LabelTypeEnum.Bar_Total_Label.ToString()));
+				XPathNodeIterator iterTotalLabel = nav.Select(String.Format("LabelStatus[@DisplayOrder='{0}']", LabelTypeEnum.Bar_Total_Label.ToString()));
 				if( iterTotalLabel.MoveNext() )
 					this.InitializeGenericLabelFromXPath(clusterSeg.TotalLabel, iterTotalLabel.Current);
 			}
@@ -358,7 +358,7 @@ namespace ChartFactory
 			if (dataPointSeg != null)
 			{
 				XPathNodeIterator iterLabelSegment =
-					nav.Select(String.Format("//Label[@Type='{0}']", LabelTypeEnum.Segment_Label.ToString()));
+					nav.Select(String.Format("LabelStatus[@DisplayOrder='{0}']", LabelTypeEnum.Segment_Label.ToString()));
 
 
 				if (iterLabelSegment.MoveNext())

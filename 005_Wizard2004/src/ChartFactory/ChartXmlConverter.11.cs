@@ -90,11 +90,11 @@ namespace ChartFactory
 			if (barchart == null)
 				return;
 
-			// The select is taken from the document root, so link elements are located relative to
-			// the root regardless of where the navigator stood.
+			// The select is taken from the document root, so link elements are located below the
+			// chart's element regardless of where the navigator stood.
 			rdr.MoveToRoot();
 
-			XPathNodeIterator ni = rdr.Select(ChartElementsString.Get(ChartElement.BarChartSegmentLinks));
+			XPathNodeIterator ni = rdr.Select("*/*/" + ChartElementsString.Get(ChartElement.BarChartSegmentLinks));
 
 			while (ni.MoveNext())
 			{

@@ -247,8 +247,8 @@ namespace ChartFactory {
       this.xmlWriter.WriteAttributeString("UseBarsAsYears", XmlConvert.ToString(lines.UseBarsAsYears));
       // WriteAttributeString writes an empty attribute when Title is null.
       this.xmlWriter.WriteAttributeString("Title", lines.Title);
-      this.xmlWriter.WriteAttributeString("IncludeTitleInLabelText", lines.TitleInLabelText.ToString());
-      this.xmlWriter.WriteAttributeString("IncludeValueInLabelText", lines.ValueInLabelText.ToString());
+      this.xmlWriter.WriteAttributeString("IncludeTitleInLabelText", XmlConvert.ToString(lines.TitleInLabelText));
+      this.xmlWriter.WriteAttributeString("IncludeValueInLabelText", XmlConvert.ToString(lines.ValueInLabelText));
       this.xmlWriter.WriteAttributeString("ShowNumberCalculation", XmlConvert.ToString(lines.ShowNumberCalculation));
       this.xmlWriter.WriteAttributeString("ShowPercentCalculation", XmlConvert.ToString(lines.ShowPercentCalculation));
       // The value format is written only when it no longer follows the defaults. It is compared

@@ -182,7 +182,7 @@ namespace ChartFactory
 
 			// Now load the chart values
 
-			XPathNodeIterator it = nav.Select(XmlTag.GROWTH_VALUE_FORMAT_NUMBER);
+			XPathNodeIterator it = nav.Select("*/*/" + XmlTag.GROWTH_VALUE_FORMAT_NUMBER);
 
 			// Both variables start out assuming an older file that lacks the value format.
 			bool isnull = true;
@@ -215,7 +215,7 @@ namespace ChartFactory
 
 			// Growth Percentage: Format Number(2nd Option) .
 
-			it = nav.Select(XmlTag.GROWTH_PERCENT_FORMAT_NUMBER);
+			it = nav.Select("*/*/" + XmlTag.GROWTH_PERCENT_FORMAT_NUMBER);
 
 			if (it.Count <= 0)
 			{

@@ -26,13 +26,13 @@ namespace ChartFactory
             valueFormat = ChartComponentFactory.BarComparisonLinesValuesNumberFormat;
             percentFormat = ChartComponentFactory.BarComparisonLinesPercentValuesNumberFormat;
 
-            iterator = navigator.Select(@"barComparisonLinesValues/values");
+            iterator = navigator.Select(@"*/*/ValueNumberFormatting");
             valueFormatMissing = true;
             iterator.MoveNext();
 
             if (iterator.Current != null)
             {
-                iterator = iterator.Current.Select(@"numberFormat");
+                iterator = iterator.Current.Select(@"NumberFormat");
                 iterator.MoveNext();
                 // A missing numberFormat under the values element counts as missing, the same as a
                 // missing values element, which leaves the flag set to true.
@@ -46,7 +46,7 @@ namespace ChartFactory
 
             // Unlike the value format, the percent format counts as missing only when the values
             // element itself is absent, not when it lacks a numberFormat child.
-            iterator = navigator.Select(@"barComparisonLinesPercentValues/values");
+            iterator = navigator.Select(@"*/*/PercentNumberFormatting");
             percentValuesMissing = false;
 
             if (iterator.Count > 0)
@@ -55,7 +55,7 @@ namespace ChartFactory
 
                 if (iterator.Current != null)
                 {
-                    iterator = iterator.Current.Select(@"numberFormat");
+                    iterator = iterator.Current.Select(@"NumberFormat");
                     iterator.MoveNext();
 
                     if (iterator.Current != null)
@@ -500,7 +500,7 @@ namespace ChartFactory
             comparisonLine.UpdateLine(chartPolicy, (ArrayList)(chartPolicy as IBarChartPolicy).BarsDisplayOrder, false);
 
             // update the labels
-            iterator = node.Select(string.Format(@"label[@type='{0}']", LabelTypeEnum.Segment_Comparison_Line_Label.ToString()));
+            iterator = node.Select(string.Format(@"LabelStatus[@DisplayOrder='{0}']", LabelTypeEnum.Segment_Comparison_Line_Label.ToString()));
 
             if (iterator.MoveNext() && iterator.Current != null)
             {

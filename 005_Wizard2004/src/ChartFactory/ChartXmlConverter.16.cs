@@ -51,12 +51,12 @@ namespace ChartFactory {
 
             // Only the first matching node is read; MoveNext on an empty selection leaves Current
             // null, which the checks below rely on.
-            var formatSp = nav.Select("NumberFormatId");
+            var formatSp = nav.Select("*/*/SegmentColumnsDimension");
             formatSp.MoveNext();
             
             if (formatSp.Current != null)
             {
-                var customDimForFormat  = formatSp.Current.Select("CustomDimension");
+                var customDimForFormat  = formatSp.Current.Select("SegmentColumnsValuesFormatNumber");
                 customDimForFormat.MoveNext();
                 if (customDimForFormat.Current != null) //its a custom number format
                 {
@@ -65,12 +65,12 @@ namespace ChartFactory {
             }
             
             XPathNodeIterator udForDimension =
-                nav.Select("chartTokenCalculation/Value/ChartTokenCalculationSegmentComparison/UnderfillDimension");
+                nav.Select("*/*/SegmentColumnsDimension[SegmentColumnsPercentValuesFormatNumber]");
             udForDimension.MoveNext();
 
             if (udForDimension.Current != null)
             {
-                var udc = udForDimension.Current.Select("ChartTokenFilterCalculation/StaticFilterCalculation");
+                var udc = udForDimension.Current.Select("SegmentColumnsPercentValuesFormatNumber");
                 udc.MoveNext();
                 if (udc.Current != null)
                 {

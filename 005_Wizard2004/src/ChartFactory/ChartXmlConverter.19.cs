@@ -47,7 +47,7 @@ namespace ChartFactory
 			// sets dash styles by property name.
 			if ( ModifiedBefore( "ChartSaveControlVersion" ) )
 			{
-				iter = v.Select( "ExternalAttributes" ) ;
+				iter = v.Select( "chart" ) ;
 				iter.MoveNext() ;
 
 				// Default when the file has no SegmentBorderWidth. Example: with
@@ -57,7 +57,7 @@ namespace ChartFactory
 				if ( bb_scatChart is BarChartPolicy )
 				{
 					BarChartPolicy barChartPolicy = bb_scatChart as BarChartPolicy ;
-					string sSegmentBorderWidth = iter.Current.GetAttribute( "SegmentBorderWidth", string.Empty ) ;
+					string sSegmentBorderWidth = iter.Current.GetAttribute( "segmentborderwidth", string.Empty ) ;
 
 					if ( sSegmentBorderWidth != string.Empty )
 						segmentBorderWidth = Conv.HiMetricsToPixel( XmlConvert.ToSingle( sSegmentBorderWidth ) ) ;
@@ -68,7 +68,7 @@ namespace ChartFactory
 				if ( bb_scatChart is BubbleChartPolicy )
 				{
 					BubbleChartPolicy bubbleChartPolicy = bb_scatChart as BubbleChartPolicy ;
-					string sSegmentBorderWidth = iter.Current.GetAttribute( "SegmentBorderWidth", string.Empty ) ;
+					string sSegmentBorderWidth = iter.Current.GetAttribute( "bubblebordercolor", string.Empty ) ;
 
 					if ( sSegmentBorderWidth != string.Empty )
 						segmentBorderWidth = Conv.HiMetricsToPixel( XmlConvert.ToSingle( sSegmentBorderWidth ) ) ;
@@ -194,13 +194,13 @@ namespace ChartFactory
 				// segment border.
 				bb_scatChart.DefaultSegmentBorderColor = (WizColor)lines.SegmentBorder.Color.Clone() ;
 
-				iter = v.Select( "ExternalAttributes" ) ;
+				iter = v.Select( "chart" ) ;
 				iter.MoveNext() ;
 
 				if ( bb_scatChart is BarChartPolicy )
 				{
 					BarChartPolicy barChartPolicy = bb_scatChart as BarChartPolicy ;
-					string sSegmentBorderWidth = iter.Current.GetAttribute( "SegmentBorderWidth", string.Empty ) ;
+					string sSegmentBorderWidth = iter.Current.GetAttribute( "segmentborderwidth", string.Empty ) ;
 
 					if ( sSegmentBorderWidth != string.Empty )
 					{
@@ -217,7 +217,7 @@ namespace ChartFactory
 				if ( bb_scatChart is BubbleChartPolicy )
 				{
 					BubbleChartPolicy bubbleChartPolicy = bb_scatChart as BubbleChartPolicy ;
-					string sSegmentBorderWidth = iter.Current.GetAttribute( "SegmentBorderWidth", string.Empty ) ;
+					string sSegmentBorderWidth = iter.Current.GetAttribute( "bubblebordercolor", string.Empty ) ;
 
 					if ( sSegmentBorderWidth != string.Empty )
 					{
@@ -346,14 +346,14 @@ namespace ChartFactory
 				if ( iter.Current != null )
 					this.DeserializeRegressionPolicy( scatterPolicy, iter.Current ) ;
 
-				XPathNodeIterator dataSetIter = navigator.Select( "DataSetSettings" ) ;
+				XPathNodeIterator dataSetIter = navigator.Select( "*/*/lines" ) ;
 				if ( dataSetIter.MoveNext() )
 				{
-					sValue = dataSetIter.Current.GetAttribute( "DataSetConnectionType", string.Empty ) ;
+					sValue = dataSetIter.Current.GetAttribute( "connectionType", string.Empty ) ;
 					if ( sValue != string.Empty )
 						scatterPolicy.DataSetConnectionType = (DataSetLineEnum)Enum.Parse( typeof ( DataSetLineEnum ), sValue ) ;
 
-					XPathNodeIterator setIter = dataSetIter.Current.Select( "DataSet" ) ;
+					XPathNodeIterator setIter = dataSetIter.Current.Select( "line" ) ;
 
 					DataSets dataSets = (DataSets)scatterPolicy.DataSets ;
 					if ( dataSets == null )
@@ -364,7 +364,7 @@ namespace ChartFactory
 					// the end, in file order.
 					while ( setIter.MoveNext() )
 					{
-						sValue = setIter.Current.GetAttribute( "Name", string.Empty ) ;
+						sValue = setIter.Current.GetAttribute( "name", string.Empty ) ;
 						DataSets.DataSet dataSet = null ;
 
 						if ( sValue != string.Empty )
@@ -433,7 +433,7 @@ namespace ChartFactory
 					this.LoadBorder( chart.ChartBorder, iter.Current, bb_scatChart.ChartAppearance.ChartLines.ChartBorder.Width ) ;
 			}
 
-			iter = navigator.Select( "ChartBorderStyle" ) ;
+			iter = navigator.Select( "*/*/Border" ) ;
 
 			if ( iter != null && iter.Count > 0 && iter.MoveNext() )
 				this.LoadBorder( bb_scatChart.ChartBorder, iter.Current, bb_scatChart.ChartAppearance.ChartLines.ChartBorder.Width ) ;
@@ -467,12 +467,12 @@ namespace ChartFactory
 
 			this.ReportProgress( "Lines" ) ;
 
-			iter = navigator.Select( "AttributesAttachedToLines/AssociatedLine" ) ;
+			iter = navigator.Select( "*/*/*/serie" ) ;
 			bool updateChartObjects = false ;
 
 			while ( iter.MoveNext() )
 			{
-				int lineNumber = ( XmlConvert.ToInt32( iter.Current.GetAttribute( "LineNumber", string.Empty ) ) ) ;
+				int lineNumber = ( XmlConvert.ToInt32( iter.Current.GetAttribute( "row_index", string.Empty ) ) ) ;
 				// LineNumber indexes policy.Series directly, so it must be a valid index.
 				// UpdateChartObjects runs once, after all lines are loaded, if any line asked for
 				// it.
@@ -501,11 +501,11 @@ namespace ChartFactory
 
 			if ( barPolicy != null )
 			{
-				iter = navigator.Select( "AttributesAttachedToBars/AssociatedBar" ) ;
+				iter = navigator.Select( "*/*/series/Bar" ) ;
 
 				while ( iter.MoveNext() )
 				{
-					int barNumber = XmlConvert.ToInt32( iter.Current.GetAttribute( "BarNumber", string.Empty ) ) ;
+					int barNumber = XmlConvert.ToInt32( iter.Current.GetAttribute( "ColumnIndex", string.Empty ) ) ;
 					// BarNumber indexes barPolicy.Bars directly and must be in range.
 					this.DataTableFromXML( (Bar)barPolicy.Bars[ barNumber ], bb_scatChart, iter.Current ) ;
 				}
@@ -541,7 +541,7 @@ namespace ChartFactory
 				this.DeserializeOtherSeriesSegments( bb_scatChart, (Series)bb_scatChart.Series[ seriesNumber ], iter.Current ) ;
 			}
 
-			iter = navigator.Select( "AttributesAttachedToSegments/IndividualSegmentOverridden" ) ;
+			iter = navigator.Select( "*/*/Bar_Segments/Bar" ) ;
 
 			while ( iter.MoveNext() )
 			{
@@ -586,13 +586,13 @@ namespace ChartFactory
 					( bb_scatChart as BarChartPolicy ).PositiveNumbersReversedOrder = XmlConvert.ToBoolean( sStyle ) ;
 
 				Type barType = bb_scatChart.GetType() ;
-				// Invokes the property setter with no arguments, looked up by reflection on the
-				// runtime type. The lookup returns null and nothing runs when the type exposes no
+				// Invokes the property setter with the value read above, looked up by reflection on
+				// the runtime type. The lookup returns null and nothing runs when the type exposes no
 				// public setter.
 				MethodInfo setMethod = barType.GetMethod( "set_UseColorsFromSpreadsheet" ) ;
 				if ( setMethod != null )
 				{
-					setMethod.Invoke( bb_scatChart, new object[ 0 ] ) ;
+					setMethod.Invoke( bb_scatChart, new object[] { bb_scatChart.UseColorsFromSpreadsheet } ) ;
 				}
 			}
 
@@ -610,7 +610,7 @@ namespace ChartFactory
 				IGrowthLines growthLines = bb_scatChart as IGrowthLines ;
 				this.LoadGrowthLines( growthLines, navigator ) ;
 
-				iter = navigator.Select( "GrowthLines/GrowthLine" ) ;
+				iter = navigator.Select( "*/*/Lines/GrowthLine" ) ;
 				while ( iter.MoveNext() )
 				{
 					WizardGrowthLine growthLine = new WizardGrowthLine( bb_scatChart ) ;
@@ -634,7 +634,7 @@ namespace ChartFactory
 				IBarComparisonLines barComparisonLines = bb_scatChart as IBarComparisonLines ;
 				this.ExtractBarComparisonLinesFromXml( barComparisonLines, navigator ) ;
 
-				iter = navigator.Select( "BarComparisonLines/BarComparisonLine" ) ;
+				iter = navigator.Select( "*/*/BarComparisonLines/BarComparisonLine" ) ;
 				while ( iter.MoveNext() )
 				{
 					BarComparisonLine comparisonLine = new BarComparisonLine( bb_scatChart ) ;
@@ -668,7 +668,7 @@ namespace ChartFactory
 				ISegmentComparisonLines segmentComparisonLines = bb_scatChart as ISegmentComparisonLines ;
 				this.readUnderfill( segmentComparisonLines, navigator ) ;
 
-				iter = navigator.Select( "SegmentComparisonLines/SegmentComparisonLine" ) ;
+				iter = navigator.Select( "*/*/segmentComparisonLines/segmentComparisonLine" ) ;
 				while ( iter.MoveNext() )
 				{
 					SegmentComparisonLine comparisonLine = new SegmentComparisonLine( bb_scatChart ) ;
@@ -677,7 +677,7 @@ namespace ChartFactory
 				}
 			}
 
-			iter = navigator.Select( "Legend" ) ;
+			iter = navigator.Select( "*/*/Legend" ) ;
 			if ( iter.MoveNext() )
 			{
 				// Making the legend visible is what tells the loader it is present. An old legend
@@ -772,7 +772,7 @@ namespace ChartFactory
 				}
 			}
 
-			iter = navigator.Select( "GrowthShare" ) ;
+			iter = navigator.Select( "*/*/growthShare" ) ;
 			if ( iter.MoveNext() )
 			{
 				IGrowthShare growthShare = bb_scatChart as IGrowthShare ;
@@ -789,7 +789,7 @@ namespace ChartFactory
 			IGrandTotal iGrandTotal = bb_scatChart as IGrandTotal ;
 			if ( iGrandTotal != null )
 			{
-				iter = navigator.Select( "LabelGrandTotalNumberFormat" ) ;
+				iter = navigator.Select( "*/*/GrandTotals" ) ;
 
 				if ( iter.MoveNext() )
 				{

@@ -87,7 +87,7 @@ namespace ChartFactory
 					label.SetFontSize( fontSize );
 			}
 
-			WizColor color = this.ReadColor( navigator, "Color" );
+			WizColor color = this.ReadColor( navigator, "LabelColor" );
 			if ( color != null )
 				label.SetColor( color );
 
@@ -97,13 +97,13 @@ namespace ChartFactory
 
 			if ( reader.Read( "FontFamily", out text ) )
 			{
-				bool fontFamilyChanged = reader.Get<bool>( "FontFamilyIsModified", false );
+				bool fontFamilyChanged = reader.Get<bool>( "IsNonCJKVFamilyChanged", false );
 				if ( label.FontFamily != text || fontFamilyChanged )
 					label.SetFontFamily( text );
 			}
 
 			TextAlignment lineAlignment = TextAlignment.Center;
-			if ( reader.Get<TextAlignment>( "Alignment", ref lineAlignment ) )
+			if ( reader.Get<TextAlignment>( "LineAlignment", ref lineAlignment ) )
 				label.SetTextAlignment( lineAlignment );
 
 			System.Drawing.ContentAlignment anchorAlignment = System.Drawing.ContentAlignment.MiddleCenter;
@@ -118,11 +118,11 @@ namespace ChartFactory
 				label.WordWrap		= reader.Get<bool>( "WordWrap", label.WordWrap );
 			// Kept until the text is read, where it forces SetText even with an equal or empty
 			// stored text.
-			bool textChanged		= reader.Get<bool>( "TextChanged", false );
+			bool textChanged		= reader.Get<bool>( "IsTextChanged", false );
 			label.Opaque			= reader.Get<bool>( "Opaque", false );
 
 			PointF labelLocation = new PointF();
-			if ( reader.Get<PointF>( "Location", ref labelLocation ) )
+			if ( reader.Get<PointF>( "UserLocation", ref labelLocation ) )
 				label.Move( labelLocation );
 
 			CenteredAnchoredWizLabel centeredAnchoredWizLabel = label as CenteredAnchoredWizLabel;
@@ -138,23 +138,22 @@ namespace ChartFactory
 			{
 				// An empty or missing attribute keeps the current value; a non-numeric one makes
 				// XmlConvert throw FormatException.
-				text = navigator.GetAttribute( "Indentation", string.Empty );
+				text = navigator.GetAttribute( "BulletIndentation", string.Empty );
 				if ( text != string.Empty )
 					wizBulletLabel.Indentation = System.Xml.XmlConvert.ToInt32( text );
 
-				text = navigator.GetAttribute( "TextIndentation", string.Empty );
+				text = navigator.GetAttribute( "BulletTextIndentation", string.Empty );
 				if ( text != string.Empty )
 					wizBulletLabel.TextIndentation = (float)System.Xml.XmlConvert.ToDouble( text );
 
 				Bullet bullet = new Bullet();
 
-				// This reads the same FontFamily attribute as the label's own font family.
-				text = navigator.GetAttribute( "FontFamily", string.Empty );
+				text = navigator.GetAttribute( "BulletFontFamily", string.Empty );
 				if ( text != string.Empty )
 					bullet.FontFamily = text;
 
-				// A missing Text attribute gives the bullet empty text.
-				text = navigator.GetAttribute( "Text", string.Empty );
+				// A missing Bullet attribute gives the bullet empty text.
+				text = navigator.GetAttribute( "Bullet", string.Empty );
 				bullet.Text = text;
 
 				wizBulletLabel.Bullet = bullet;
@@ -303,9 +302,8 @@ namespace ChartFactory
 			if ( label.IsSmartPlaced || label.Status == LabelStatusEnum.Annotated )
 				return;
 
-			// Only TextRun children whose Type attribute is Segment_Label are read; runs of any
-			// other type are ignored.
-			XPathNodeIterator lineIterator = navigator.Select( string.Format( "TextRun[@Type='{0}']", LabelTypeEnum.Segment_Label.ToString() ) );
+			// The label's Text children are its runs.
+			XPathNodeIterator lineIterator = navigator.Select( "Text" );
 			ArrayList textRuns = new ArrayList( lineIterator.Count );
 			while ( lineIterator.MoveNext() )
 			{

@@ -112,15 +112,14 @@ namespace ChartFactory
             if (chart.ExcelDataSourceRangeAddress != String.Empty)
                 xmlWriter.WriteAttributeString("address", chart.ExcelDataSourceRangeAddress);
             if (chart.ExcelDataSourceRangeGUID != String.Empty)
-                xmlWriter.WriteAttributeString("guid", chart.ExcelDataSourceRangeGUID);
+                xmlWriter.WriteAttributeString("ExcelDataSourceRangeGUID", chart.ExcelDataSourceRangeGUID);
             if (chart.ExcelDataSourceRangeTime != String.Empty)
                 xmlWriter.WriteAttributeString("time", chart.ExcelDataSourceRangeTime);
-            // All three flags share the attribute name Settings.AttrConst_ExcelData. If more than
-            // one is true, the writer sees a duplicate attribute and throws.
+            // Each link flag has an attribute of its own, so any of them can be set together.
             if (chart.ExcelDataSourceAutoUpdate)
-                xmlWriter.WriteAttributeString(Settings.AttrConst_ExcelData, Settings.AttrConst_AutoUpdate);
+                xmlWriter.WriteAttributeString("ExcelDataSourceAutoUpdate", XmlConvert.ToString(true));
             if (chart.ExcelDataSourceDataOverwritten)
-                xmlWriter.WriteAttributeString(Settings.AttrConst_ExcelData, Settings.AttrConst_DataOverwritten);
+                xmlWriter.WriteAttributeString("ExcelDataSourceDataOverwritten", XmlConvert.ToString(true));
             if (chart is ScatterChartPolicy && ((ScatterChartPolicy)chart).AddEndPointPerSeries)
                 xmlWriter.WriteAttributeString(Settings.AttrConst_ExcelData, Settings.AttrConst_AddLabelIfLineChart);
 

@@ -194,13 +194,13 @@ namespace ChartFactory
             fontAts = Localization.GetLocalizedFontName(nodeReader.Get("FontFamilyAnsiName", fontAts));
             fontSiz = nodeReader.Get("SizeInPoints", fontSiz);
 
-            if (nodeReader.ValueIsTrue("IsBold"))
+            if (nodeReader.ValueIsTrue("DefaultIsBold"))
                 fStyle |= FontStyle.Bold;
-            if (nodeReader.ValueIsTrue("IsItalic"))
+            if (nodeReader.ValueIsTrue("DefaultIsItalic"))
                 fStyle |= FontStyle.Italic;
-            if (nodeReader.ValueIsTrue("IsUnderlined"))
+            if (nodeReader.ValueIsTrue("DefaultIsUnderlined"))
                 fStyle |= FontStyle.Underline;
-            if (nodeReader.ValueIsTrue("IsStrikeout"))
+            if (nodeReader.ValueIsTrue("DefaultIsStrikeout"))
                 fStyle |= FontStyle.Strikeout;
             string txt;
             int numBlanksToMake = 0;

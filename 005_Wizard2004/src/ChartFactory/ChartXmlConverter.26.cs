@@ -45,9 +45,10 @@ namespace ChartFactory
                 if (label.SpecialFontSize != null)
                     xmlWriter.WriteAttributeString("SpecialFontSize", XmlConvert.ToString((float)label.SpecialFontSize));
 
-            // Stored as "X,Y" in XmlConvert's invariant form, for example "12.5,30".
+            // Stored as "X;Y" in XmlConvert's invariant form, for example "12.5;30", the form the
+            // readers' points take.
             if (label.IsManualLabel)
-                xmlWriter.WriteAttributeString("UserLocation", XmlConvert.ToString(label.Location.X) + "," + XmlConvert.ToString(label.Location.Y));
+                xmlWriter.WriteAttributeString("UserLocation", XmlConvert.ToString(label.Location.X) + ";" + XmlConvert.ToString(label.Location.Y));
             // The default side elbow size is omitted.
             if (label.Elbow != WizDrawingUtilities.SIDE_ELBOW_SIZE)
                 xmlWriter.WriteAttributeString("Elbow", XmlConvert.ToString(label.Elbow));

@@ -72,11 +72,9 @@ namespace ChartFactory
                         item.Size = size;
                 }
 
-                // Label is defined outside Chart element
-                XPathNodeIterator itrLabel = iter.Current.Select(String.Format("//{0}", Wizard2004C.WZC.sWizTextLabelNode));
-                // The XPath begins with "//", so it searches the whole document rather than only
-                // this legend item; every item reads the first text label node found there.
-                if (itrLabel.Count > 0)
+                // The item's label is its child written under the text label node's name.
+                XPathNodeIterator itrLabel = iter.Current.Select(String.Format("LabelStatus[@DisplayOrder='{0}']", Wizard2004C.WZC.sWizTextLabelNode));
+                if (itrLabel.MoveNext())
                 {
                     InitializeGenericLabelFromXPath(item.Label, itrLabel.Current);
                     // The label's parent is reassigned after its attributes are read so the label

@@ -31,8 +31,8 @@ namespace ChartFactory
 			}
 			// Each Get call below falls back to the axis's current value when the attribute is
 			// absent, so missing attributes leave settings unchanged.
-			axis.SwapSide = attributes.Get<bool>("swapSide", axis.SwapSide);
-			axis.Visible = attributes.Get<bool>("show", axis.Visible);
+			axis.SwapSide = attributes.Get<bool>("SwapAxis", axis.SwapSide);
+			axis.Visible = attributes.Get<bool>("Visible", axis.Visible);
 			string xmlAttribute = axisNavigator.GetAttribute("index", string.Empty);
 			// Index changes only when the attribute is present and non-empty. XmlConvert throws on
 			// anything that is not an integer.
@@ -40,47 +40,47 @@ namespace ChartFactory
 			{
 				axis.Index = XmlConvert.ToInt32(xmlAttribute);
 			}
-			axis.AreTickMarksHidden = attributes.Get<bool>("tickMarksHidden", axis.AreTickMarksHidden);
-			axis.IsLineHidden = attributes.Get<bool>("lineHidden", axis.IsLineHidden);
-			axis.Title = attributes.Get<string>("title", axis.Title);
-			axis.Dimension = attributes.Get<DimensionEnum>("dimension", axis.Dimension);
-			axis.MajorTickMarkPosition = attributes.Get<TickMarkPositionEnum>("majorTickMarkPosition", axis.MajorTickMarkPosition);
-			axis.MinorTickMarkPosition = attributes.Get<TickMarkPositionEnum>("minorTickMarkPosition", axis.MinorTickMarkPosition);
-			axis.TickMarkLabelPosition = attributes.Get<TickMarkLabelPositionEnum>("tickMarkLabelPosition", axis.TickMarkLabelPosition);
-			axis.LineStyle = attributes.Get<LineStyleEnum>("lineStyle", axis.LineStyle);
+			axis.AreTickMarksHidden = attributes.Get<bool>("TickMarksHidden", axis.AreTickMarksHidden);
+			axis.IsLineHidden = attributes.Get<bool>("LineHidden", axis.IsLineHidden);
+			axis.Title = attributes.Get<string>("Title", axis.Title);
+			axis.Dimension = attributes.Get<DimensionEnum>("D_Alignment", axis.Dimension);
+			axis.MajorTickMarkPosition = attributes.Get<TickMarkPositionEnum>("MajorTickPosition", axis.MajorTickMarkPosition);
+			axis.MinorTickMarkPosition = attributes.Get<TickMarkPositionEnum>("MinorTickPosition", axis.MinorTickMarkPosition);
+			axis.TickMarkLabelPosition = attributes.Get<TickMarkLabelPositionEnum>("TickLabelPosition", axis.TickMarkLabelPosition);
+			axis.LineStyle = attributes.Get<LineStyleEnum>("LineStyle", axis.LineStyle);
 			axis.MajorGridLines = attributes.Get<bool>("MajorGridLines", axis.MajorGridLines);
 			if (linearAxis != null)
 			{
-				linearAxis.GlobalDataScalePow = attributes.Get<int>("globalDataScalePow", linearAxis.GlobalDataScalePow);
-				linearAxis.IsZeroLineVisible = attributes.Get<bool>("isZerLineVisible", linearAxis.IsZeroLineVisible);
-				// calculateScale is read before the limits because it decides whether the stored
-				// limits and intervals are loaded at all.
-				linearAxis.IsScaleComputed = attributes.Get<bool>("calculateScale", linearAxis.IsScaleComputed);
-				linearAxis.IsScaleReversed = attributes.Get<bool>("isScaleReversed", linearAxis.IsScaleReversed);
+				linearAxis.GlobalDataScalePow = attributes.Get<int>("ScaleDataScalePow", linearAxis.GlobalDataScalePow);
+				linearAxis.IsZeroLineVisible = attributes.Get<bool>("AreZeroLineVisible", linearAxis.IsZeroLineVisible);
+				// AreScaleValuesComputed is read before the limits because it decides whether the
+				// stored limits and intervals are loaded at all.
+				linearAxis.IsScaleComputed = attributes.Get<bool>("AreScaleValuesComputed", linearAxis.IsScaleComputed);
+				linearAxis.IsScaleReversed = attributes.Get<bool>("IsReversed", linearAxis.IsScaleReversed);
 				if (!linearAxis.IsScaleComputed)
 				{
 					// Manual limits and intervals apply only when the scale is not computed.
 					// Otherwise the stored values are ignored.
 					linearAxis.ScaleMaxValue = attributes.Get<double>("ScaleMaxValue", linearAxis.ScaleMaxValue);
 					linearAxis.ScaleMinValue = attributes.Get<double>("ScaleMinValue", linearAxis.ScaleMinValue);
-					linearAxis.MajorScaleInterval = attributes.Get<double>("MajorScaleInterval", linearAxis.MajorScaleInterval);
+					linearAxis.MajorScaleInterval = attributes.Get<double>("Increment", linearAxis.MajorScaleInterval);
 					linearAxis.MinorScaleInterval = attributes.Get<double>("MinorScaleInterval", linearAxis.MinorScaleInterval);
 				}
 				// The scale and tick marks are rebuilt after the limits are set. The tick-label
 				// loop at the end indexes into the tick marks built here.
 				linearAxis.CalculateAxisScale();
 				linearAxis.CreateTickMarks();
-				linearAxis.ScaleNumberDisplay = attributes.Get<ScaleNumberDisplayEnum>("scaleNumberDisplay", linearAxis.ScaleNumberDisplay);
+				linearAxis.ScaleNumberDisplay = attributes.Get<ScaleNumberDisplayEnum>("NumberDisplay", linearAxis.ScaleNumberDisplay);
 				linearAxis.ZeroLineStyle = attributes.Get<LineStyleEnum>("ZeroLineStyle", linearAxis.ZeroLineStyle);
-				linearAxis.HasSeriesAssigned = attributes.Get<bool>("hasSeriesAssigned", linearAxis.HasSeriesAssigned);
+				linearAxis.HasSeriesAssigned = attributes.Get<bool>("HasSeriesAssigned", linearAxis.HasSeriesAssigned);
 				linearAxis.IsHundredPercent = attributes.Get<bool>("IsHundredPercent", linearAxis.IsHundredPercent);
 				linearAxis.EnableTickLabels = attributes.Get<bool>("EnableTickLabels", linearAxis.EnableTickLabels);
-				System.Xml.XPath.XPathNodeIterator xpathIterator = axisNavigator.Select("6VjenWKfEcPvX9VUD7D");
+				System.Xml.XPath.XPathNodeIterator xpathIterator = axisNavigator.Select("NumberFormat");
 				if (xpathIterator.MoveNext() && xpathIterator.Current != null)
 				{
 					this.ReadFormatProperties(linearAxis.NumberFormat, xpathIterator.Current);
 				}
-				System.Xml.XPath.XPathNodeIterator xpathIterator_doInline_0 = axisNavigator.Select("ACryLoUBe4MjS3bW8l");
+				System.Xml.XPath.XPathNodeIterator xpathIterator_doInline_0 = axisNavigator.Select("AverageMarks/*");
 				BarBubbleScatterChartPolicy barBubbleScatterChartPolicy = chart as BarBubbleScatterChartPolicy;
 				// The chart picture is calculated before any average line is created from the
 				// chart.
@@ -94,7 +94,7 @@ namespace ChartFactory
 					this.PopulateAverageLine(averageLine, xpathIterator_doInline_0.Current);
 					linearAxis.AverageLines.Add(averageLine);
 				}
-				System.Xml.XPath.XPathNodeIterator xpathIterator_3 = axisNavigator.Select("axisBreak");
+				System.Xml.XPath.XPathNodeIterator xpathIterator_3 = axisNavigator.Select("AxisBreaks/*");
 				while (xpathIterator_3.MoveNext())
 				{
 					AxisBreak axisBreak = new AxisBreak(linearAxis, (chart as IAxisBreak).GetDefaultAxisBreakStyle());
@@ -110,8 +110,8 @@ namespace ChartFactory
 				}
 				// The break line style comes from the chart's appearance, not from the template.
 				linearAxis.AxisBreakLinesStyle = WizDrawingExtensions.GetDarkColorSubstituteWizLineStyle(chart.ChartAppearance.ChartLines.AxisBreakLines);
-				linearAxis.IsGridLinesVisible = attributes.Get<bool>("isGridLinesVisible", linearAxis.IsGridLinesVisible);
-				xmlAttribute = axisNavigator.GetAttribute("9ysCKhN9i", string.Empty);
+				linearAxis.IsGridLinesVisible = attributes.Get<bool>("AreGridLinesVisible", linearAxis.IsGridLinesVisible);
+				xmlAttribute = axisNavigator.GetAttribute("AreGridLinesVisible", string.Empty);
 				bool isGridLinesVisible;
 				if (xmlAttribute != string.Empty)
 				{
@@ -124,26 +124,26 @@ namespace ChartFactory
 				linearAxis.IsGridLinesVisible = isGridLinesVisible;
 				linearAxis.GridLinesStyle = WizDrawingExtensions.GetDarkColorSubstituteWizLineStyle(chart.ChartAppearance.ChartLines.GridLines);
 				// The gridline style is reset from the chart appearance first, then overridden by
-				// any stored "gridLines" values.
-				this.SetLineInfoFromXML(linearAxis.GridLinesStyle, axisNavigator, "gridLines");
+				// any stored "AxisGridlinesLineStyle" values.
+				this.SetLineInfoFromXML(linearAxis.GridLinesStyle, axisNavigator, "AxisGridlinesLineStyle");
 			}
 			CategoricalAxis categoricalAxis = axis as CategoricalAxis;
 			if (categoricalAxis != null)
 			{
-				categoricalAxis.IsReversed = attributes.Get<bool>("isReversed", categoricalAxis.IsReversed);
-				categoricalAxis.BarGapType = attributes.Get<BarWidthTypeEnum>("barGapType", categoricalAxis.BarGapType);
-				categoricalAxis.BarGapWidthPercent = attributes.Get<float>("barGapWidthPercent", categoricalAxis.BarGapWidthPercent);
-				categoricalAxis.AllowShowTickMarks = attributes.Get<bool>("allowShowTickMarks", categoricalAxis.AllowShowTickMarks);
+				categoricalAxis.IsReversed = attributes.Get<bool>("IsReversed", categoricalAxis.IsReversed);
+				categoricalAxis.BarGapType = attributes.Get<BarWidthTypeEnum>("BarGapType", categoricalAxis.BarGapType);
+				categoricalAxis.BarGapWidthPercent = attributes.Get<float>("BarGapWidthPercent", categoricalAxis.BarGapWidthPercent);
+				categoricalAxis.AllowShowTickMarks = attributes.Get<bool>("AllowShowTickMarks", categoricalAxis.AllowShowTickMarks);
 				categoricalAxis.ClusterByCount = attributes.Get<int>("ClusterByCount", categoricalAxis.ClusterByCount);
 				categoricalAxis.ShowEveryNthTickMark = attributes.Get<bool>("ShowEveryNthTickMark", categoricalAxis.ShowEveryNthTickMark);
-				string xmlAttribute_3 = axisNavigator.GetAttribute("Gaps", string.Empty);
+				string xmlAttribute_3 = axisNavigator.GetAttribute("GapsPlaceholders", string.Empty);
 				if (xmlAttribute_3 != string.Empty)
 				{
-					// Gaps is a comma-separated list of integers, e.g. "1,4" gives [1, 4].
+					// GapsPlaceholders is a comma-separated list of integers, e.g. "1,4" gives [1, 4].
 					// int.Parse throws on an empty entry such as "1,,4".
 					categoricalAxis.GapsPlaceholders = (from i in xmlAttribute_3.Split(',') select int.Parse(i)).ToList();
 				}
-				System.Xml.XPath.XPathNodeIterator xpathIterator_5 = axisNavigator.Select("iyug7VU9NXRkRVO7CpL");
+				System.Xml.XPath.XPathNodeIterator xpathIterator_5 = axisNavigator.Select("VerticalLines/verticalLine");
 				while (xpathIterator_5.MoveNext())
 				{
 					VerticalLine verticalLine = new VerticalLine(chart);
@@ -153,23 +153,24 @@ namespace ChartFactory
 					categoricalAxis.AddVerticalLine(verticalLine);
 				}
 			}
-			this.SetLineInfoFromXML(axis.AxisLineStyle, axisNavigator, "line");
-			System.Xml.XPath.XPathNodeIterator xpathIterator_2 = axisNavigator.Select(string.Format("flCyhZUY6", "scJYChVqUowCuMuV1ZyL"));
+			this.SetLineInfoFromXML(axis.AxisLineStyle, axisNavigator, "AxisLineStyle");
+			System.Xml.XPath.XPathNodeIterator xpathIterator_2 = axisNavigator.Select(string.Format("LabelStatus[@DisplayOrder='{0}']", "AxisLabel"));
 			if (xpathIterator_2.MoveNext())
 			{
 				// The label text is set before the stored styling is applied to the label.
 				axis.SetLabelText();
 				this.InitializeGenericLabelFromXPath(axis.Label, xpathIterator_2.Current);
 			}
-			// Tick labels are matched by position to elements named t0, t1, and so on. Ticks
-			// without a label are skipped, and so are ticks with no matching element.
+			// Tick labels are matched by position to labels named TickMarks0TickLabel,
+			// TickMarks1TickLabel, and so on. Ticks without a label are skipped, and so are ticks
+			// with no matching element.
 			for (int ind_tick = 0; ind_tick < axis.TickMarks.Length; ind_tick++)
 			{
 				IWizLabel tickLabel = axis.TickMarks[ind_tick].Label;
 				if (tickLabel != null)
 				{
-					string tickName = string.Format("t{0}", ind_tick);
-					System.Xml.XPath.XPathNodeIterator tickIterator = axisNavigator.Select(string.Format("{0}", tickName));
+					string tickName = string.Format("TickMarks{0}TickLabel", ind_tick);
+					System.Xml.XPath.XPathNodeIterator tickIterator = axisNavigator.Select(string.Format("LabelStatus[@DisplayOrder='{0}']", tickName));
 					if (tickIterator.MoveNext())
 					{
 						this.InitializeGenericLabelFromXPath(tickLabel, tickIterator.Current);

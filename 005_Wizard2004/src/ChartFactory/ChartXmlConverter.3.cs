@@ -34,12 +34,12 @@ namespace ChartFactory
             this.GetInfo(chartDocument, presentationInfo);
 
             iterator = chartDocument.CreateNavigator();
-			chartIterator = iterator.Select("wizard");
+			chartIterator = iterator.Select("chart");
 			chartIterator.MoveNext();
 
 			// Enum.Parse throws if chartsubtype is missing or not a member name, and the load
 			// fails before any policy is created.
-			ChartSubTypeEnum chartSubType = (ChartSubTypeEnum)Enum.Parse(typeof(ChartSubTypeEnum), chartIterator.Current.GetAttribute("chartsubtype", string.Empty));
+			ChartSubTypeEnum chartSubType = (ChartSubTypeEnum)Enum.Parse(typeof(ChartSubTypeEnum), chartIterator.Current.GetAttribute("charttype", string.Empty));
 
 			// These subtypes cannot be rebuilt here. ChartPolicy is cleared first so no partial
 			// chart is left behind after the throw.
@@ -49,7 +49,7 @@ namespace ChartFactory
 				throw new InvalidChartTypeException(chartSubType);
 			}
 
-			string attrib = chartIterator.Current.GetAttribute("GUID", string.Empty);
+			string attrib = chartIterator.Current.GetAttribute("guid", string.Empty);
 
 			Guid chartGuid;
 			// A missing or malformed GUID gets a fresh one, so two such loads never share an
@@ -61,7 +61,7 @@ namespace ChartFactory
 
 			// GeneralizedChartType takes precedence over the subtype when present. Orientation is
 			// read only in that case; subtype charts keep the factory default.
-			GeneralizedType type = NodeExt.Get<GeneralizedType>(chartIterator, "GeneralizedChartType", GeneralizedType.Unknown);
+			GeneralizedType type = NodeExt.Get<GeneralizedType>(chartIterator, "generalizedtype", GeneralizedType.Unknown);
 			if (type == GeneralizedType.Unknown)
 			{
 				this.chart = (ChartPolicy)ChartPolicyFactory.CreateNewChart(chartSubType);
@@ -69,7 +69,7 @@ namespace ChartFactory
 			else
 			{
 				this.chart = (ChartPolicy)ChartPolicyFactory.CreateNewChart(type);
-				this.chart.ChartOrientation = NodeExt.Get<ChartOrientation>(chartIterator, "ChartOrientation", ChartOrientation.Vertical);
+				this.chart.ChartOrientation = NodeExt.Get<ChartOrientation>(chartIterator, "orientation", ChartOrientation.Vertical);
 			}
 
 			this.chart.GUID = chartGuid;
@@ -80,27 +80,27 @@ namespace ChartFactory
 			// standalone. A missing Width or Height stays 0.
 			if (presentationInfo == null)
 			{
-				attrib = chartIterator.Current.GetAttribute("DateCreated", string.Empty);
+				attrib = chartIterator.Current.GetAttribute("datecreated", string.Empty);
 				if (attrib != string.Empty)
 					Session.Presentation.DateCreated = XmlConvert.ToDateTime(attrib, XmlDateTimeSerializationMode.Local);
 
-				attrib = chartIterator.Current.GetAttribute("DateModified", string.Empty);
+				attrib = chartIterator.Current.GetAttribute("lastmodified", string.Empty);
 				if (attrib != string.Empty)
 					Session.Presentation.DateModified = XmlConvert.ToDateTime(attrib, XmlDateTimeSerializationMode.Local);
 
-				attrib = chartIterator.Current.GetAttribute("OutputFontName", string.Empty);
+				attrib = chartIterator.Current.GetAttribute("outputfontname", string.Empty);
 				if (attrib != string.Empty)
 					Session.Presentation.OutputFontName = attrib;
-				attrib = chartIterator.Current.GetAttribute("DefaultAsianFontName", string.Empty);
+				attrib = chartIterator.Current.GetAttribute("fareastoutputfontname", string.Empty);
 				if (attrib != string.Empty)
 					Session.Presentation.FarEastOutputFontName = attrib;
 
 				imageSize = new SizeF();
-				attrib = chartIterator.Current.GetAttribute("Width", string.Empty);
+				attrib = chartIterator.Current.GetAttribute("width", string.Empty);
 				if (attrib != string.Empty)
 					imageSize.Width = XmlConvert.ToSingle(attrib);
 
-				attrib = chartIterator.Current.GetAttribute("Height", string.Empty);
+				attrib = chartIterator.Current.GetAttribute("height", string.Empty);
 				if (attrib != string.Empty)
 					imageSize.Height = XmlConvert.ToSingle(attrib);
 
@@ -116,11 +116,11 @@ namespace ChartFactory
 				this.chart.InitializeChartData();
 
 				savedSize = new SizeF();
-				value = chartIterator.Current.GetAttribute("Width", string.Empty);
+				value = chartIterator.Current.GetAttribute("width", string.Empty);
 				if (value != string.Empty)
 					savedSize.Width = XmlConvert.ToSingle(value);
 
-				value = chartIterator.Current.GetAttribute("Height", string.Empty);
+				value = chartIterator.Current.GetAttribute("height", string.Empty);
 				if (value != string.Empty)
 					savedSize.Height = XmlConvert.ToSingle(value);
 
@@ -136,7 +136,7 @@ namespace ChartFactory
 			if (this.chart is BubbleChartPolicy)
 				(this.chart as BubbleChartPolicy).ReferenceBubble.AdjustReferenceBubleSize(this.chart.Size.Height);
 
-			attrib = chartIterator.Current.GetAttribute("CreatedVersion", string.Empty);
+			attrib = chartIterator.Current.GetAttribute("createdversion", string.Empty);
 			if (attrib != string.Empty)
 				this.chart.CreatedVersion = attrib;
 
@@ -149,14 +149,14 @@ namespace ChartFactory
 				ChartPolicy.ChartStyle = FormatChartStyleEnum.MultiColor;
 			else
 			{
-				attrib = chartIterator.Current.GetAttribute("ChartStyle", string.Empty);
+				attrib = chartIterator.Current.GetAttribute("chartstyle", string.Empty);
 				if (attrib != string.Empty)
 					ChartPolicy.ChartStyle = (FormatChartStyleEnum)Enum.Parse(typeof(FormatChartStyleEnum), attrib);
 				else
 					ChartPolicy.ChartStyle = ChartPolicy.DefaultChartStyle;
 			}
 
-			attrib = chartIterator.Current.GetAttribute("PatternAlgorithm", string.Empty);
+			attrib = chartIterator.Current.GetAttribute("patternalgorithm", string.Empty);
 			if (attrib != string.Empty)
 			{
 				this.chart.PatternAlgorithm = (PatternAlgorithmEnum)Enum.Parse(typeof(PatternAlgorithmEnum), attrib);
@@ -166,26 +166,26 @@ namespace ChartFactory
 				this.chart.PatternAlgorithm = Settings.Current.PatternAlgorithm;
 			}
 
-			attrib = chartIterator.Current.GetAttribute("PaletteName", string.Empty);
+			attrib = chartIterator.Current.GetAttribute("palettename", string.Empty);
 			if (attrib != string.Empty)
 				this.chart.PaletteName = attrib;
 
-			attrib = chartIterator.Current.GetAttribute("BackgroundTransparency", string.Empty);
+			attrib = chartIterator.Current.GetAttribute("backgroundtransparency", string.Empty);
 			if (attrib != string.Empty)
 				this.chart.BackgroundTransparency = XmlConvert.ToDouble(attrib);
 
-			attrib = chartIterator.Current.GetAttribute("UseBackgroundColor", string.Empty);
+			attrib = chartIterator.Current.GetAttribute("usebackgroundcolor", string.Empty);
 			if (attrib != string.Empty)
 				this.chart.UseBackgroundColor = XmlConvert.ToBoolean(attrib);
 
-            this.chart.DefaultFontName = chartIterator.Current.Get("DefaultFontName", Settings.Current.OutputFontName);
-			this.chart.FontIsCustom = chartIterator.Current.Get("FontIsCustom", false);
-			this.chart.RotateAndFlipAsianCharacters = chartIterator.Current.Get("RotateAndFlipAsian", Settings.Current.RotateAndFlipEnabled);
+            this.chart.DefaultFontName = chartIterator.Current.Get("defaultfontname", Settings.Current.OutputFontName);
+			this.chart.FontIsCustom = chartIterator.Current.Get("fontiscustom", false);
+			this.chart.RotateAndFlipAsianCharacters = chartIterator.Current.Get("rotateandflipasiancharacters", Settings.Current.RotateAndFlipEnabled);
 			this.chart.EnableAsianFont = chartIterator.Current.Get("FarEastFont", Settings.Current.FarEastFontDefined);
-			this.chart.AsianFontIsCustom = chartIterator.Current.Get("AsianFontIsCustom", false);
-			this.chart.DefaultAsianFontName = chartIterator.Current.Get("DefaultAsianFontName", Settings.Current.FarEastOutputFontName);
+			this.chart.AsianFontIsCustom = chartIterator.Current.Get("asianfontiscustom", false);
+			this.chart.DefaultAsianFontName = chartIterator.Current.Get("defaultasianfontname", Settings.Current.FarEastOutputFontName);
 
-			value = chartIterator.Current.GetAttribute("OutputFormat", string.Empty);
+			value = chartIterator.Current.GetAttribute("outputformat", string.Empty);
 			if (value != string.Empty)
 				this.chart.OutputFormat = value;
 			else
@@ -200,8 +200,8 @@ namespace ChartFactory
 			if (this.chart is ILinearYAxis ||
 				this.chart is ILinearY2Axis)
 			{
-				this.chart.FormatOuterTicLabelsOnly = NodeExt.Get<bool>(chartIterator, "FormatOuterTicLabelsOnly", Settings.Current.FeaturesList.FormatOuterTicLabelsOnly);
-				this.chart.VerticalAxisTitleOrientation = NodeExt.Get<OrientationEnum>(chartIterator, "VerticalAxisTitleOrientation", Settings.Current.VerticalAxisTitleOrientation);
+				this.chart.FormatOuterTicLabelsOnly = NodeExt.Get<bool>(chartIterator, "formatoutertics", Settings.Current.FeaturesList.FormatOuterTicLabelsOnly);
+				this.chart.VerticalAxisTitleOrientation = NodeExt.Get<OrientationEnum>(chartIterator, "verticaltitleorientation", Settings.Current.VerticalAxisTitleOrientation);
 			}
 
 			if (this.chart is BarChartPolicy)
@@ -209,9 +209,9 @@ namespace ChartFactory
 			if (this.chart is BubbleChartPolicy)
 				(this.chart as BubbleChartPolicy).DrawBubbleBorder = NodeExt.Get<bool>(chartIterator, "DrawBubbleBorder", true);
 
-			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceName", string.Empty);
+			excelSourceName = chartIterator.Current.GetAttribute("name", string.Empty);
 			this.chart.ExcelDataSourceName = excelSourceName;
-			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceRange", string.Empty);
+			excelSourceName = chartIterator.Current.GetAttribute("range", string.Empty);
 			this.chart.ExcelDataSourceRange = excelSourceName;
 			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceRangeGUID", string.Empty);
 			this.chart.ExcelDataSourceRangeGUID = excelSourceName;
@@ -222,9 +222,9 @@ namespace ChartFactory
 				if (this.chart.ExcelDataSourceName != "" || this.chart.ExcelDataSourceRange != "")
 					this.chart.ExcelDataSourceRangeGUID = new Guid().ToString();
 			}
-			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceRangeTime", string.Empty);
+			excelSourceName = chartIterator.Current.GetAttribute("time", string.Empty);
 			this.chart.ExcelDataSourceRangeTime = excelSourceName;
-			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceRangeAddress", string.Empty);
+			excelSourceName = chartIterator.Current.GetAttribute("address", string.Empty);
 			this.chart.ExcelDataSourceRangeAddress = excelSourceName;
 			excelSourceName = chartIterator.Current.GetAttribute("ExcelDataSourceAutoUpdate", string.Empty);
 			// These flags are true only for the exact lowercase text "true". "True" or "1" read as
@@ -255,15 +255,15 @@ namespace ChartFactory
             // presentation-level number format can apply.
             bool isThousandSeparatorSetting = (presentationInfo != null && presentationInfo.XmlNumberFormat != null && presentationInfo.XmlNumberFormat.Contains("THOUSANDSEPARATOR"));
             bool isDecimalSeparatorSetting = false;
-            value = chartIterator.Current.GetAttribute("DecimalSeparator", string.Empty);
+            value = chartIterator.Current.GetAttribute("decimalseparator", string.Empty);
 
             if (value != string.Empty)
                isDecimalSeparatorSetting = true;
 
-            isCustomSettings = NodeExt.Get<bool>(chartIterator, "IsCustomSettings", false);
+            isCustomSettings = NodeExt.Get<bool>(chartIterator, "iscustomnumbersettings", false);
             this.chart.NumberFormatSettings.IsCustomSettings = isCustomSettings;
 
-			value = chartIterator.Current.GetAttribute("DecimalSeparator", string.Empty);
+			value = chartIterator.Current.GetAttribute("decimalseparator", string.Empty);
 			if (value != string.Empty)
 			{
                 // Inside this branch the attribute is present, so isDecimalSeparatorSetting is
@@ -290,7 +290,7 @@ namespace ChartFactory
 				this.chart.NumberFormatSettings.DecimalSeparator = NumberFormat.RegistryDecimalSeparator;
 			}
 
-			value = chartIterator.Current.GetAttribute("ThousandSeparator", string.Empty);
+			value = chartIterator.Current.GetAttribute("thousandseparator", string.Empty);
 			if (value != string.Empty)
 			{
                 // This is the same gate as for the decimal separator, and it is keyed on the
@@ -318,8 +318,8 @@ namespace ChartFactory
 			// the same rule: custom settings, or no thousand separator in the presentation format.
 			if (isCustomSettings || !isThousandSeparatorSetting)
 			{
-				NegativeNumberFormatStyleEnum negNumFormat = NodeExt.Get<NegativeNumberFormatStyleEnum>(chartIterator.Current, "NegativeNumberFormat", NumberFormat.NegativeNumberFormat);
-				bool useMinus = NodeExt.Get<bool>(chartIterator.Current, "UseMinus", false);
+				NegativeNumberFormatStyleEnum negNumFormat = NodeExt.Get<NegativeNumberFormatStyleEnum>(chartIterator.Current, "negativenumbers", NumberFormat.NegativeNumberFormat);
+				bool useMinus = NodeExt.Get<bool>(chartIterator.Current, "DropMinus", false);
 				// UseMinus wins over any saved NegativeNumberFormat value.
 				if (useMinus)
 					negNumFormat = NegativeNumberFormatStyleEnum.NoDash;
@@ -338,22 +338,22 @@ namespace ChartFactory
 			// Entries with an empty name are skipped, and when a name repeats, the first entry
 			// wins.
 			NumberFormat.CustomCurrencies = new NumberFormat.WizardCurrencies();
-			patternIterator = iterator.Select("*/currencymap");
+			patternIterator = iterator.Select("*/currency");
 			while (patternIterator.MoveNext())
 			{
 				currencyName = "";
-				value = patternIterator.Current.GetAttribute("CurrencyName", string.Empty);
+				value = patternIterator.Current.GetAttribute("text", string.Empty);
 				if (value == string.Empty)
 					continue;
 				currencyName = value;
 
 				useWinRegionalSymbols = false;
-				value = patternIterator.Current.GetAttribute("UseWinRegionalSymbols", string.Empty);
+				value = patternIterator.Current.GetAttribute("isbeforenumber", string.Empty);
 				if (value != string.Empty)
 					useWinRegionalSymbols = XmlConvert.ToBoolean(value);
 
 				decimalPlaces = 0;
-				value = patternIterator.Current.GetAttribute("DecimalPlaces", string.Empty);
+				value = patternIterator.Current.GetAttribute("spaces", string.Empty);
 				if (value != string.Empty)
 					decimalPlaces = XmlConvert.ToInt32(value);
 
@@ -363,22 +363,22 @@ namespace ChartFactory
 			}
 
 			NumberFormat.CustomUnits = new NumberFormat.WizardUnits();
-			patternIterator = iterator.Select("*/unitmap");
+			patternIterator = iterator.Select("*/unit");
 			while (patternIterator.MoveNext())
 			{
 				unitName = "";
-				value = patternIterator.Current.GetAttribute("DataUnitName", string.Empty);
+				value = patternIterator.Current.GetAttribute("text", string.Empty);
 				if (value == string.Empty)
 					continue;
 				unitName = value;
 
 				int unitMultiplier = 0;
-				value = patternIterator.Current.GetAttribute("UnitMultiplier", string.Empty);
+				value = patternIterator.Current.GetAttribute("spacesafter", string.Empty);
 				if (value != string.Empty)
 					unitMultiplier = XmlConvert.ToInt32(value);
 
 				decimalPlaces = 0;
-				value = patternIterator.Current.GetAttribute("DecimalPlaces", string.Empty);
+				value = patternIterator.Current.GetAttribute("spacesbefore", string.Empty);
 				if (value != string.Empty)
 					decimalPlaces = XmlConvert.ToInt32(value);
 
@@ -389,20 +389,20 @@ namespace ChartFactory
 
 			ImportSheetControlSettings(iterator);
 			ReadChartLayout(this.chart.ChartLayout, iterator);
-			// This assumes a labels element exists. chartIterator.Current then refers to it, and
-			// the zone inset read below uses that same node.
-			chartIterator = iterator.Select("*/labels");
+			// The fit-test values are attributes of the chart element. chartIterator.Current then
+			// refers to it, and the zone inset read below uses that same node.
+			chartIterator = iterator.Select("chart");
 			chartIterator.MoveNext();
 
 			XMLAttributesReader atrReader = new XMLAttributesReader(chartIterator.Current);
 			// Each label fit setting keeps the policy's current value when its attribute is
 			// absent.
-			this.chart.LabelsLocked = atrReader.Get("Locked", this.chart.LabelsLocked);
-			this.chart.FitTestMaximumFontSize = atrReader.Get("MaxFontSize", this.chart.FitTestMaximumFontSize);
-			this.chart.FitTestMinimumFontSize = atrReader.Get("MinFontSize", this.chart.FitTestMinimumFontSize);
-			this.chart.FitTestSmartPlaceMinimumFontSize = atrReader.Get("SmartPlaceMinFontSize", this.chart.FitTestSmartPlaceMinimumFontSize);
-			this.chart.MaximumFontPoint = atrReader.Get("MaxFontPoint", this.chart.MaximumFontPoint);
-			patternIterator = iterator.Select("*/ms:history");
+			this.chart.LabelsLocked = atrReader.Get("locklabels", this.chart.LabelsLocked);
+			this.chart.FitTestMaximumFontSize = atrReader.Get("fittestmaximumfontsize", this.chart.FitTestMaximumFontSize);
+			this.chart.FitTestMinimumFontSize = atrReader.Get("fittestminimumfontsize", this.chart.FitTestMinimumFontSize);
+			this.chart.FitTestSmartPlaceMinimumFontSize = atrReader.Get("fittestsmartplaceminimumfontsize", this.chart.FitTestSmartPlaceMinimumFontSize);
+			this.chart.MaximumFontPoint = atrReader.Get("maximumfontpoint", this.chart.MaximumFontPoint);
+			patternIterator = iterator.Select("*/conversionhistory/history");
 			conversionHistory = new ArrayList();
 			while (patternIterator.MoveNext())
 			{
@@ -420,7 +420,7 @@ namespace ChartFactory
 			// refreshed, or when only borders are updated.
 			if (!this.RefreshTheme || Session.UpdateOnlyBorders)
 			{
-				this.LoadTheme(iterator.Select("*/labels/labelmanager"), true);
+				this.LoadTheme(iterator.Select("*/Theme"), true);
 				this.chart.ChartAppearance = Settings.Current.ChartAppearance.Clone();
 				this.chart.UpdateCustomColors();
 			}

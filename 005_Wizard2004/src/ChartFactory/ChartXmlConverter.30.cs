@@ -182,6 +182,7 @@ namespace ChartFactory
 		{
 			// An element with no children counts as no theme, and the current settings stay as
 			// they are.
+			nodes.MoveNext();
 			if (!nodes.Current.HasChildren) return false;
 			{
 				xTheme theme = new xTheme();

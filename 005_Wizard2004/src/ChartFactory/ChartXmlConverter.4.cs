@@ -16,12 +16,12 @@ namespace ChartFactory
 		{
 			XPathNodeIterator node;
 
-			node = nav.Select(String.Format("axes/{0}//numberformat", axis.Type()));
+			node = nav.Select(String.Format("*/*/PropsAxis[@AxisMode='{0}']", axis.Type()));
 			if (node.MoveNext())
 			{
-				// Only the first matching numberformat counts. When "symbolpower" is absent, the
-				// current scale power is kept.
-				axis.GlobalDataScalePow = node.Get<int>("symbolpower", axis.GlobalDataScalePow);
+				// Only the first matching axis element counts. When "ScaleDataScalePow" is absent,
+				// the current scale power is kept.
+				axis.GlobalDataScalePow = node.Get<int>("ScaleDataScalePow", axis.GlobalDataScalePow);
 			}
 		}
 
@@ -35,9 +35,8 @@ namespace ChartFactory
 			int culture;
 			string cultureName;
 
-			info = doc.CreateNavigator().Select("/chart3/info");
-			// The result of MoveNext is not checked, so the file must contain a /chart3/info
-			// element.
+			info = doc.CreateNavigator().Select("/chart");
+			// The result of MoveNext is not checked, so the file must contain a /chart element.
 			info.MoveNext();
 
 			presentationType = info.Current.GetAttribute("presentationtype", string.Empty);
@@ -50,7 +49,7 @@ namespace ChartFactory
 				pi.Office = "";
 			}
 
-			paper = info.Current.GetAttribute("paper", string.Empty);
+			paper = info.Current.GetAttribute("papersize", string.Empty);
 			// The language ID is the fallback culture. A culture name that fails to resolve is
 			// ignored and keeps this fallback.
 			culture = (int)pi.LLanguageID;
@@ -77,7 +76,7 @@ namespace ChartFactory
 			pi.BackgroundRGB, WizColor.GetIntensity(pi.BackgroundRGB).ToString(), pi.Width, pi.Height,
 			culture, string.Empty, pi.XmlNumberFormat);
 
-			creationTime = info.Current.GetAttribute("creationTime", string.Empty);
+			creationTime = info.Current.GetAttribute("datecreated", string.Empty);
 			if (creationTime != string.Empty)
 			{
 				// Timestamps must be in XML date format and are converted to local time. A
@@ -85,7 +84,7 @@ namespace ChartFactory
 				Session.Presentation.DateCreated = XmlConvert.ToDateTime(creationTime, XmlDateTimeSerializationMode.Local);
 			}
 
-			creationTime = info.Current.GetAttribute("lastModified", string.Empty);
+			creationTime = info.Current.GetAttribute("lastmodified", string.Empty);
 			if (creationTime != string.Empty)
 			{
 				Session.Presentation.DateModified = XmlConvert.ToDateTime(creationTime, XmlDateTimeSerializationMode.Local);
@@ -97,7 +96,7 @@ namespace ChartFactory
 				Session.Presentation.OutputFontName = creationTime;
 			}
 
-			creationTime = info.Current.GetAttribute("FarEastOutputFontName", string.Empty);
+			creationTime = info.Current.GetAttribute("fareastoutputfontname", string.Empty);
 			if (creationTime != string.Empty)
 			{
 				Session.Presentation.FarEastOutputFontName = creationTime;
@@ -323,7 +322,7 @@ namespace ChartFactory
 			string formatA1;
 			int refColor;
 
-			i0 = nav.Select("cellformatconditions/cellconditional");
+			i0 = nav.Select("chart/sheet/cellconditional");
 			if (!i0.MoveNext())
 			{
 				return;
@@ -350,7 +349,7 @@ namespace ChartFactory
 				}
 
 				formatA1 = String.Empty;
-				refStr = i.Current.GetAttribute("f2", String.Empty);
+				refStr = i.Current.GetAttribute("cf3d", String.Empty);
 				if (refStr != String.Empty)
 				{
 					formatA1 = refStr;
@@ -413,7 +412,7 @@ namespace ChartFactory
 			object vv;
 			int catn;
 
-			i = data.Select("sheet/cells/c");
+			i = data.Select("chart/sheet/cells");
 			// One row per "c" element, sized from the iterator's count before iterating; each "c"
 			// becomes one row of the result, and its "v" children become the columns.
 			catlist = new ArrayList[i.Count];
@@ -421,7 +420,7 @@ namespace ChartFactory
 			catcnt = 0;
 			while (i.MoveNext())
 			{
-				i2 = i.Current.SelectChildren("v", string.Empty);
+				i2 = i.Current.SelectChildren("c", string.Empty);
 				maxcol = Math.Max(maxcol, i2.Count);
 				col = new ArrayList();
 

@@ -73,15 +73,17 @@ namespace ChartFactory
         {
             if (color.Index < 0)
             {
-                xmlWriter.WriteAttributeString(StringTable.Get(97808), GetColor(color).ToArgb().ToString(StringTable.Get(97820)));
+                // The custom colour's attributes carry the colour's name in front, so two colours
+                // on one element write attributes of their own.
+                xmlWriter.WriteAttributeString(attributeName + StringTable.Get(97808), GetColor(color).ToArgb().ToString(StringTable.Get(97820)));
                 // Only indexes -1 and -2 also carry name and intensity, which the importer needs
                 // to rebuild them.
                 if (color.Index == -2 || color.Index == -1)
                 {
                     if (color.Name.StartsWith(StringTable.Get(97826)))
                         color.Name = StringTable.Get(97832);
-                    xmlWriter.WriteAttributeString(StringTable.Get(97844), color.Name);
-                    xmlWriter.WriteAttributeString(StringTable.Get(97866), GetColorIntensity(color).ToString());
+                    xmlWriter.WriteAttributeString(attributeName + StringTable.Get(97844), color.Name);
+                    xmlWriter.WriteAttributeString(attributeName + StringTable.Get(97866), GetColorIntensity(color).ToString());
                 }
                 return;
             }

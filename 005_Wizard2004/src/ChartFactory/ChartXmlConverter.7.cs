@@ -20,37 +20,37 @@ namespace ChartFactory {
             if (seriesNav == null) {
                 throw new ArgumentNullException("seriesNav", "");
             }
-            str = XPathHelper.GetAttribute(seriesNav, "Visible", string.Empty);
+            str = XPathHelper.GetAttribute(seriesNav, "visible", string.Empty);
             if (str != string.Empty) {
                 series.Visible = XmlConvert.ToBoolean(str);
             }
             // Visibility is read after Visible, so when both attributes exist Visibility wins.
-            str = seriesNav.GetAttribute("Visibility", string.Empty);
+            str = seriesNav.GetAttribute("visible", string.Empty);
             if (str != string.Empty) {
                 series.Visible = XmlConvert.ToBoolean(str);
             }
-            str = XPathHelper.GetAttribute(seriesNav, "Name", string.Empty);
+            str = XPathHelper.GetAttribute(seriesNav, "name", string.Empty);
             if (str != string.Empty) {
                 series.Name = str;
             }
-            str = seriesNav.GetAttribute("RowNum", string.Empty);
+            str = seriesNav.GetAttribute("row_index", string.Empty);
             if (str != string.Empty) {
                 series.RowIndex = XmlConvert.ToInt32(str);
             }
-            str = XPathHelper.GetAttribute(seriesNav, "DataConfiguration", string.Empty);
+            str = XPathHelper.GetAttribute(seriesNav, "data_table", string.Empty);
             // TotalLabel, AutoTotal and the number format are read only when DataConfiguration is
             // present. A TotalLabel without it is ignored.
             if (str != string.Empty) {
                 series.DataTableFormat = (DataTableFormatEnum)Enum.Parse(typeof(DataTableFormatEnum), str);
-                str = seriesNav.GetAttribute("TotalLabel", string.Empty);
+                str = seriesNav.GetAttribute("entry_total_str", string.Empty);
                 if (str != string.Empty) {
                     series.DataTableEntry.TotalText = str;
                 }
-                str = seriesNav.GetAttribute("AutoTotal", string.Empty);
+                str = seriesNav.GetAttribute("entry_total", string.Empty);
                 if (str != string.Empty) {
                     series.DataTableEntry.AutoTotal = XmlConvert.ToBoolean(str);
                 }
-                XPathNodeIterator iterator7 = seriesNav.Select("Label");
+                XPathNodeIterator iterator7 = seriesNav.Select("number_format");
                 IDataTable table = chart as IDataTable;
                 // The default format is chosen from the series' data-table format and the
                 // chart-wide data-table number format. A clone is assigned so that reading the
@@ -70,7 +70,7 @@ namespace ChartFactory {
                     }
                 }
             }
-            str = seriesNav.GetAttribute("Overlays", string.Empty);
+            str = seriesNav.GetAttribute("is_line", string.Empty);
             if ((str != string.Empty) && XmlConvert.ToBoolean(str)) {
                 ISeriesDisplay display = chart as ISeriesDisplay;
                 if (display != null) {
@@ -88,7 +88,7 @@ namespace ChartFactory {
                     series = (Series)chart.Series[series.RowIndex];
                 }
             }
-            str = seriesNav.GetAttribute("NetLine", string.Empty);
+            str = seriesNav.GetAttribute("is_net_line", string.Empty);
             if (!((str == string.Empty) || !XmlConvert.ToBoolean(str))) {
                 ISeriesAsNetLine line = chart as ISeriesAsNetLine;
                 if (line != null) {
@@ -99,7 +99,7 @@ namespace ChartFactory {
                     series = (Series)chart.Series[series.RowIndex];
                 }
             }
-            str = seriesNav.GetAttribute("Axis", string.Empty);
+            str = seriesNav.GetAttribute("axis_type", string.Empty);
             // Only the Y2 axis value moves the series. Any other valid AxisType leaves its axis as
             // it is, and an unknown name makes Enum.Parse throw.
             if (!((str == string.Empty) || (((AxisType)Enum.Parse(typeof(AxisType), str)) != AxisType.Y2Axis))) {
@@ -110,15 +110,15 @@ namespace ChartFactory {
             }
             ICustomStyle customStyle = series as ICustomStyle;
             if (customStyle != null) {
-                WizColor color = this.ReadColor(seriesNav, "SegmentColor");
+                WizColor color = this.ReadColor(seriesNav, "color");
                 if (color != null) {
                     customStyle.SetColor(color, true);
                 }
-                str = seriesNav.GetAttribute("Pattern", string.Empty);
+                str = seriesNav.GetAttribute("fill", string.Empty);
                 if (str != string.Empty) {
                     customStyle.SetPattern((PatternStyle)GetPatternByDisplayOrderUI(PatternStyle.WizardPatterns, XmlConvert.ToInt32(str)), true);
                 }
-                XPathNodeIterator iterator2 = seriesNav.SelectChildren("BorderStyle", string.Empty);
+                XPathNodeIterator iterator2 = seriesNav.SelectChildren("Border", string.Empty);
                 while (iterator2.MoveNext()) {
                     // Each BorderStyle child is applied to the same border in document order, so a
                     // later element overrides an earlier one. The chart's thick segment-border
@@ -128,11 +128,11 @@ namespace ChartFactory {
             }
             ISeriesLineStyle lineSeriesStyle = series as ISeriesLineStyle;
             if (lineSeriesStyle != null) {
-                WizColor color = this.ReadColor(seriesNav, "Color");
+                WizColor color = this.ReadColor(seriesNav, "line_color");
                 if (color != null) {
                     lineSeriesStyle.SeriesStyle.SetColor(color, true);
                 }
-                str = seriesNav.GetAttribute("LineStyle", string.Empty);
+                str = seriesNav.GetAttribute("line_dashed", string.Empty);
                 if (str != string.Empty) {
                     DashStyle dash1 = (DashStyle)Enum.Parse(typeof(DashStyle), str);
                     // SetLine takes both dash and width, so the current width is passed back to
@@ -147,41 +147,41 @@ namespace ChartFactory {
                     lineSeriesStyle.SeriesStyle.SetLine(lineSeriesStyle.SeriesStyle.LineDashStyle, XmlConvert.ToSingle(str), true);
                 }
                 else {
-                    str = XPathHelper.GetAttribute(seriesNav, "ShowMarkers", string.Empty);
+                    str = XPathHelper.GetAttribute(seriesNav, "line_width", string.Empty);
                     if (str != string.Empty) {
                         lineSeriesStyle.SeriesStyle.SetLine(lineSeriesStyle.SeriesStyle.LineDashStyle, Conv.HiMetricsToPixel(XmlConvert.ToSingle(str)), true);
                     }
                 }
                 // Setting Marker also resets the size to that marker's standard size. MarkerSize
                 // is applied afterwards so that an explicit size overrides it.
-                str = seriesNav.GetAttribute("Marker", string.Empty);
+                str = seriesNav.GetAttribute("marker_type", string.Empty);
                 if (str != string.Empty) {
                     MarkerStyleEnum marker = (MarkerStyleEnum)Enum.Parse(typeof(MarkerStyleEnum), str);
                     lineSeriesStyle.SeriesStyle.SetMarker(marker, MarkerStyle.GetStandardMarkerSize(marker), true);
                 }
-                str = seriesNav.GetAttribute("MarkerSize", string.Empty);
+                str = seriesNav.GetAttribute("marker_size", string.Empty);
                 if (str != string.Empty) {
                     lineSeriesStyle.SeriesStyle.SetMarker(lineSeriesStyle.SeriesStyle.MarkerType, XmlConvert.ToSingle(str), true);
                 }
-                str = seriesNav.GetAttribute("ShowLine", string.Empty);
+                str = seriesNav.GetAttribute("line_show", string.Empty);
                 if (str != string.Empty) {
                     lineSeriesStyle.SeriesStyle.ShowLine = XmlConvert.ToBoolean(str);
                 }
             }
             PieSeries series2 = series as PieSeries;
             if (series2 != null) {
-                str = seriesNav.GetAttribute("Highlight", string.Empty);
+                str = seriesNav.GetAttribute("is_explode", string.Empty);
                 if (str != string.Empty) {
                     series2.IsHighlighted = XmlConvert.ToBoolean(str);
                 }
             }
             DataPointSeries series3 = series as DataPointSeries;
             if (series3 != null) {
-                str = seriesNav.GetAttribute("LabelIncludeXValue", string.Empty);
+                str = seriesNav.GetAttribute("label_x_value", string.Empty);
                 if (str != string.Empty) {
                     series3.LabelIncludeXValue = Conv.GetBoolean(str);
                 }
-                str = seriesNav.GetAttribute("LabelIncludeYValue", string.Empty);
+                str = seriesNav.GetAttribute("label_y_value", string.Empty);
                 if (str != string.Empty) {
                     series3.LabelIncludeYValue = XmlConvert.ToBoolean(str);
                 }
@@ -192,7 +192,7 @@ namespace ChartFactory {
                     // Only a YAxis child whose TransitionType matches the chart's current Y-axis
                     // type is used. The deserialized axis replaces the chart's Y axis, so an area
                     // series changes the shared axis and not just its own data.
-                    XPathNodeIterator iterator3 = seriesNav.Select(string.Format("YAxis[@TransitionType='{0}']", yAxis.YAxis.Type()));
+                    XPathNodeIterator iterator3 = seriesNav.Select(string.Format("PropsAxis[@AxisMode='{0}']", yAxis.YAxis.Type()));
                     if (iterator3.MoveNext()) {
                         yAxis.YAxis = (LinearAxis)this.ApplyLegacyTemplateOnAxis(yAxis.YAxis, iterator3.Current);
                     }
@@ -200,19 +200,19 @@ namespace ChartFactory {
             }
             StackedBarSeries stackedBarSeries = series as StackedBarSeries;
             if (stackedBarSeries != null) {
-                str = seriesNav.GetAttribute("OutlierBubbles", string.Empty);
+                str = seriesNav.GetAttribute("is_sorting_include", string.Empty);
                 if (str != string.Empty) {
                     stackedBarSeries.IncludeInSort = XmlConvert.ToBoolean(str);
                 }
-                str = seriesNav.GetAttribute("Priority", string.Empty);
+                str = seriesNav.GetAttribute("is_sorting_positive", string.Empty);
                 if (str != string.Empty) {
                     stackedBarSeries.ExcludedFromSortPosition = XmlConvert.ToInt32(str);
                 }
-                str = seriesNav.GetAttribute("OtherSeries", string.Empty);
+                str = seriesNav.GetAttribute("is_outlier", string.Empty);
                 if (str != string.Empty) {
                     stackedBarSeries.IsOtherSeries = XmlConvert.ToBoolean(str);
                 }
-                str = seriesNav.GetAttribute("UseAsWidths", string.Empty);
+                str = seriesNav.GetAttribute("is_unit", string.Empty);
                 if (str != string.Empty) {
                     stackedBarSeries.UseAsBarWidths = XmlConvert.ToBoolean(str);
                 }
@@ -222,19 +222,19 @@ namespace ChartFactory {
                 // Bubble and stacked-bar series read the same OutlierBubbles and Priority
                 // attributes. For bubbles, Highlight sets Outlier, while for pie series it sets
                 // IsHighlighted.
-                str = seriesNav.GetAttribute("OutlierBubbles", string.Empty);
+                str = seriesNav.GetAttribute("is_sorting_include", string.Empty);
                 if (str != string.Empty) {
                     bubbleSeries.IncludeInSort = XmlConvert.ToBoolean(str);
                 }
-                str = seriesNav.GetAttribute("Priority", string.Empty);
+                str = seriesNav.GetAttribute("is_use_position_by_index", string.Empty);
                 if (str != string.Empty) {
                     bubbleSeries.ExcludedFromSortPosition = XmlConvert.ToInt32(str);
                 }
-                str = XPathHelper.GetAttribute(seriesNav, "Highlight", string.Empty);
+                str = XPathHelper.GetAttribute(seriesNav, "is_outlier", string.Empty);
                 if (str != string.Empty) {
                     bubbleSeries.Outlier = XmlConvert.ToBoolean(str);
                 }
-                str = seriesNav.GetAttribute("IncludeInNormativeBand", string.Empty);
+                str = seriesNav.GetAttribute("is_company", string.Empty);
                 if (str != string.Empty) {
                     bubbleSeries.IncludeInNormativeBand = Conv.GetBoolean(str);
                 }
@@ -335,20 +335,20 @@ namespace ChartFactory {
                 series.DataTableEntry.ValueEntries = valueEntries;
                 chart.LabelManager.CalculateLabels();
             }
-            XPathNodeIterator segmentIterator = seriesNav.SelectChildren("Segment", string.Empty);
+            XPathNodeIterator segmentIterator = seriesNav.SelectChildren("Bar", string.Empty);
             while (segmentIterator.MoveNext()) {
-                // The Priority attribute is the key into DisplaySegments for the segment being
+                // The Name attribute is the key into DisplaySegments for the segment being
                 // restored.
-                string segmentKey = segmentIterator.Current.GetAttribute("Priority", string.Empty);
+                string segmentKey = segmentIterator.Current.GetAttribute("Name", string.Empty);
                 this.LoadSegment((Segment)((OtherSeries)series).DisplaySegments[segmentKey], chart, segmentIterator.Current);
             }
             ISeriesLabel seriesLabel = series as ISeriesLabel;
             if (seriesLabel != null) {
                 // A Series_Label is preferred. When none exists, the first Segment_Label is used
                 // instead.
-                XPathNodeIterator labelIterator = seriesNav.Select(string.Format("Label[@Type='{0}']", LabelTypeEnum.Series_Label.ToString()));
+                XPathNodeIterator labelIterator = seriesNav.Select(string.Format("LabelStatus[@DisplayOrder='{0}']", LabelTypeEnum.Series_Label.ToString()));
                 if (labelIterator.Count == 0) {
-                    labelIterator = seriesNav.Select(string.Format("Label[@Type='{0}']", LabelTypeEnum.Segment_Label.ToString()));
+                    labelIterator = seriesNav.Select(string.Format("LabelStatus[@DisplayOrder='{0}']", LabelTypeEnum.Segment_Label.ToString()));
                 }
                 if (labelIterator.MoveNext()) {
                     // An empty series label gets its default text before the XML styling is
@@ -360,29 +360,29 @@ namespace ChartFactory {
                 }
             }
             // The method's result is whether any custom font attribute was applied.
-            return this.DeserializeSeriesFont(series, seriesNav.SelectChildren("Font", string.Empty));
+            return this.DeserializeSeriesFont(series, seriesNav.SelectChildren("font", string.Empty));
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool DeserializeSeriesFont(Series series, XPathNodeIterator iterator) {
             bool flag = false;
             if (iterator.MoveNext()) {
-                string attribute = iterator.Current.GetAttribute("WesternFont", string.Empty);
+                string attribute = iterator.Current.GetAttribute("font", string.Empty);
                 if (attribute != string.Empty) {
                     series.CustomFont.WesternFontName = attribute;
                     flag = true;
                 }
-                attribute = iterator.Current.GetAttribute("AsianFont", string.Empty);
+                attribute = iterator.Current.GetAttribute("font_cjk", string.Empty);
                 if (attribute != string.Empty) {
                     series.CustomFont.AsianFontName = attribute;
                     flag = true;
                 }
-                WizColor color = this.ReadColor(iterator.Current, "Color");
+                WizColor color = this.ReadColor(iterator.Current, "fore_color");
                 if (color != null) {
                     series.CustomFont.FontColor = color;
                     flag = true;
                 }
-                attribute = iterator.Current.GetAttribute("Style", string.Empty);
+                attribute = iterator.Current.GetAttribute("style", string.Empty);
                 if (attribute != string.Empty) {
                     // Style must be a FontStyle name, such as a comma-separated list of flags; any
                     // other value makes Enum.Parse throw.

@@ -109,9 +109,7 @@ namespace ChartFactory
 
             if (series is PieSeries)
             {
-                // System.Convert.ToString writes "True"/"False", while XmlConvert writes "true"/"false".
-                // Any reader of is_explode and is_outlier sees the capitalised form.
-                xmlWriter.WriteAttributeString("is_explode", System.Convert.ToString(((PieSeries)series).IsHighlighted));
+                xmlWriter.WriteAttributeString("is_explode", XmlConvert.ToString(((PieSeries)series).IsHighlighted));
             }
 
             DataPointSeries pointSeries = series as DataPointSeries;
@@ -127,9 +125,7 @@ namespace ChartFactory
                 StackedBarSeries wz_series = (StackedBarSeries)series;
                 xmlWriter.WriteAttributeString("is_sorting_include", XmlConvert.ToString(wz_series.IncludeInSort));
                 xmlWriter.WriteAttributeString("is_sorting_positive", XmlConvert.ToString(wz_series.ExcludedFromSortPosition));
-                // System.Convert.ToString is used here as well, so is_outlier is written capitalised for
-                // stacked bars but lowercase for bubbles at line 121.
-                xmlWriter.WriteAttributeString("is_outlier", System.Convert.ToString(wz_series.IsOtherSeries));
+                xmlWriter.WriteAttributeString("is_outlier", XmlConvert.ToString(wz_series.IsOtherSeries));
                 xmlWriter.WriteAttributeString("is_unit", XmlConvert.ToString(wz_series.UseAsBarWidths));
             }
             // 分布図専用

@@ -74,7 +74,7 @@ namespace ChartFactory
             // display order comes from the sort itself.
             if (chartPolicy is BarChartPolicy && (chartPolicy as BarChartPolicy).BarSortOrder == SortTypeEnum.Custom)
             {
-                sTagName = navigator.GetAttribute("BarOrder", string.Empty);
+                sTagName = navigator.GetAttribute("DisplayOrder", string.Empty);
                 if(sTagName != string.Empty) 
                     barChart.DisplayOrder=XmlConvert.ToInt32(sTagName);
             }
@@ -90,17 +90,17 @@ namespace ChartFactory
             {
 
 				//Load all the attributes from XML.	
-                sTagName = navigator.GetAttribute("IncludeLabel", string.Empty);
+                sTagName = navigator.GetAttribute("IncludeBarLabel", string.Empty);
                 // The data table block is read only when IncludeLabel is present, so older XML
                 // without it keeps the bar's current data table settings.
                 if (sTagName != string.Empty)
                 {
-                    dataPointBar.DataTableFormat = xar.Get("DataTableFormat", dataPointBar.DataTableFormat);
-                    dataPointBar.DataTableEntry.TotalText = xar.Get("TotalText", dataPointBar.DataTableEntry.TotalText);
-                    dataPointBar.DataTableEntry.AutoTotal = xar.Get("AutoTotal", dataPointBar.DataTableEntry.AutoTotal);
+                    dataPointBar.DataTableFormat = xar.Get("DataTable_Format", dataPointBar.DataTableFormat);
+                    dataPointBar.DataTableEntry.TotalText = xar.Get("DataTable_TotalText_Value", dataPointBar.DataTableEntry.TotalText);
+                    dataPointBar.DataTableEntry.AutoTotal = xar.Get("DataTable_TotalText_Auto", dataPointBar.DataTableEntry.AutoTotal);
 
                     //read the number format of the data table
-                    xpn = navigator.Select("NumberFormat");
+                    xpn = navigator.Select("DataTable_NumberFormat");
                     // This assumes a policy holding a DataPointBar implements IDataTable;
                     // otherwise the cast gives null and the next line throws.
                     IDataTable dataTablePolicy = chartPolicy as IDataTable;
@@ -122,7 +122,7 @@ namespace ChartFactory
                     }
 
                     //iterate through all the Text in XML.
-                    dataTableValues = navigator.SelectChildren("DataTable", string.Empty);
+                    dataTableValues = navigator.SelectChildren("LabelStatus", string.Empty);
                     // The loop below re-keys entries in this list in place, so the later copy into
                     // ValueEntries sees the values as updated from the XML.
                     dtDisplayOrder = dataPointBar.DTSegmentList;
@@ -132,7 +132,7 @@ namespace ChartFactory
                         if (dataTableValues.Current == null)
                             continue;
 
-                        sTagName = dataTableValues.Current.GetAttribute("Order", string.Empty);
+                        sTagName = dataTableValues.Current.GetAttribute("DisplayOrder", string.Empty);
                         if (sTagName == string.Empty)
                             continue;
 
@@ -249,9 +249,9 @@ namespace ChartFactory
                 }
 
                 //Read the DataBar's Label
-                dataPointBar.IncludeBarLabel = xar.Get("IncludeLabel", dataPointBar.IncludeBarLabel);
+                dataPointBar.IncludeBarLabel = xar.Get("IncludeBarLabel", dataPointBar.IncludeBarLabel);
 
-                xpn = navigator.Select(string.Format("Label[@Type='{0}']", LabelTypeEnum.Bar_Label.ToString()));
+                xpn = navigator.Select(string.Format("LabelStatus[@DisplayOrder='{0}']", LabelTypeEnum.Bar_Label.ToString()));
                 if (xpn.MoveNext())
                     InitializeGenericLabelFromXPath(dataPointBar.Label, xpn.Current);                
             }
@@ -260,17 +260,17 @@ namespace ChartFactory
             clusterbar = barChart as ClusterBar;
             if (clusterbar != null) //Read the Cluster Bar Attributes:
             {
-                sTagName = navigator.GetAttribute("IsPlaceholder", string.Empty);
+                sTagName = navigator.GetAttribute("IsPlaceholderBar", string.Empty);
                 if (sTagName != string.Empty)
                     clusterbar.IsPlaceholderBar = XmlConvert.ToBoolean(sTagName);
 
-                sTagName = navigator.GetAttribute("IsIncludeInSort", string.Empty);
+                sTagName = navigator.GetAttribute("IncludeInSort", string.Empty);
                 if (sTagName != string.Empty)
                     clusterbar.IncludeInSort = XmlConvert.ToBoolean(sTagName);
 
                 // Evaluate with string() yields an empty string when the attribute is missing,
                 // matching the GetAttribute checks around it.
-                sTagName = (string)navigator.Evaluate("string(@ExcludePosition)");
+                sTagName = (string)navigator.Evaluate("string(@ExcludedFromSortPosition)");
                 if (sTagName != string.Empty)
                     clusterbar.ExcludedFromSortPosition = XmlConvert.ToInt32(sTagName);
 
@@ -278,7 +278,7 @@ namespace ChartFactory
                 if (sTagName != string.Empty)
                     clusterbar.Width = XmlConvert.ToDouble(sTagName);
 
-                sTagName = navigator.GetAttribute("ShowSegmentLabel", String.Empty);
+                sTagName = navigator.GetAttribute("ShowBarSegmentLabels", String.Empty);
                 if (sTagName != String.Empty)
                     clusterbar.ShowBarSegmentLabels = XmlConvert.ToBoolean(sTagName);
 
@@ -291,7 +291,7 @@ namespace ChartFactory
                 if (customStyle != null)
                 {
                     //BackgroundColor
-                    WizColor background = ReadColor(navigator, "BackgroundColor");
+                    WizColor background = ReadColor(navigator, "Col");
                     if (background != null)
                     {
                         // The colour is applied only when the XML gives one, so a missing
@@ -299,7 +299,7 @@ namespace ChartFactory
                         customStyle.SetColor(background, true);
                     }
 
-                    sTagName = navigator.GetAttribute("PatternIndex", string.Empty);
+                    sTagName = navigator.GetAttribute("Pat", string.Empty);
                     if (sTagName != string.Empty)
                         customStyle.SetPattern(PatternStyle.WizardPatterns.GetByDisplayOrderUI(XmlConvert.ToInt32(sTagName)), true);
                 }
@@ -309,13 +309,13 @@ namespace ChartFactory
             sb = barChart as StackedBar;
             if (sb != null) //Read the StackedBar's two Labels
             {
-                // A total label with Subtype Bar_Label is the positive total; Subtype
-                // Bar_Total_Label below is the negative total.
-                xpn = navigator.Select(string.Format("Label[@Type='{0}' and @Subtype='{1}']", LabelTypeEnum.Bar_Total_Label.ToString(), LabelTypeEnum.Bar_Label.ToString()));
+                // The PosLabelTotal label is the positive total; NegLabelTotal below is the negative
+                // total.
+                xpn = navigator.Select(string.Format("LabelStatus[@DisplayOrder='PosLabelTotal.{0}']", LabelTypeEnum.Bar_Total_Label.ToString()));
                 if (xpn.MoveNext())
                     InitializeGenericLabelFromXPath(sb.LabelTotal, xpn.Current);
 
-                xpn = navigator.Select(string.Format("Label[@Type='{0}' and @Subtype='{1}']", LabelTypeEnum.Bar_Total_Label.ToString(), LabelTypeEnum.Bar_Total_Label.ToString()));
+                xpn = navigator.Select(string.Format("LabelStatus[@DisplayOrder='NegLabelTotal.{0}']", LabelTypeEnum.Bar_Total_Label.ToString()));
                 if (xpn.MoveNext())
                     InitializeGenericLabelFromXPath(sb.LabelNegTotal, xpn.Current);
             }
@@ -324,24 +324,21 @@ namespace ChartFactory
             cbar = barChart as CascadeBar;
             if (cbar != null )
             {
-                sTagName = navigator.GetAttribute("IsTotal", string.Empty);
+                sTagName = navigator.GetAttribute("IsTotalCascadeBar", string.Empty);
                 if (sTagName != string.Empty)
                     cbar.IsTotalCascadeBar = XmlConvert.ToBoolean(sTagName);
 
-                sTagName = navigator.GetAttribute("DisplayCascadeLabel", string.Empty);
+                sTagName = navigator.GetAttribute("RemovePreviousBar", string.Empty);
 
-                // The DisplayCascadeLabel attribute sets RemovePreviousBar; the attribute and
-                // property names differ, so keep both names when changing either side.
                 if (sTagName != string.Empty)
                     cbar.RemovePreviousBar = XmlConvert.ToBoolean(sTagName);
 
-                sTagName = navigator.GetAttribute("PreviousBarIndex", string.Empty);
+                sTagName = navigator.GetAttribute("PreviousBarColumnIndex", string.Empty);
 
                 if (sTagName != string.Empty)
                 {
-                    // PreviousBarIndex holds a display order, not a list index; the link is made
-                    // to the first bar whose DisplayOrder matches, and no link is set if none
-                    // matches.
+                    // The link is made to the first bar whose DisplayOrder matches the stored index,
+                    // and no link is set if none matches.
                     int order = XmlConvert.ToInt32(sTagName);
                     // This relies on the other bars' DisplayOrder already being restored, so the
                     // order in which bars are read affects which bar is found.

@@ -392,7 +392,7 @@ namespace ChartFactory
         {
             // Each reader returns without change when its section is missing, so only the values
             // present in the XML overwrite the current ones.
-            this.FontsFromXml(themeNode.Select("Fonts"));
+            this.FontsFromXml(themeNode.Select("Font"));
             this.PaletteFromXml(themeNode.Select("Palette"));
             this.ColorsFromXml(themeNode.Select("Colors"));
             this.SettingsFromXml(themeNode.Select("Settings"));
@@ -553,25 +553,25 @@ namespace ChartFactory
                 return;
             // Every read below falls back to the current value when its element is missing, so the
             // groups and lists read here must already be non-null.
-            this.BarsAndBubbles.BW = this.ReadColorList(colorsNode.Current.Select("BarColorsEmphasis"), this.BarsAndBubbles.BW);
-            this.BarsAndBubbles.Color = this.ReadColorList(colorsNode.Current.Select("BarColorsRegular"), this.BarsAndBubbles.Color);
-            this.BarsAndBubbles.NoShading = this.ReadColor(colorsNode.Current.Select("BarColorsDark"), this.BarsAndBubbles.NoShading);
+            this.BarsAndBubbles.BW = this.ReadColorList(colorsNode.Current.Select("BarsAndBubbles/BW"), this.BarsAndBubbles.BW);
+            this.BarsAndBubbles.Color = this.ReadColorList(colorsNode.Current.Select("BarsAndBubbles/Color"), this.BarsAndBubbles.Color);
+            this.BarsAndBubbles.NoShading = this.ReadColor(colorsNode.Current.Select("BarsAndBubbles/entry[1]"), this.BarsAndBubbles.NoShading);
             // The fallback is NoShading, which was possibly just read on the line above. When the
             // light element is missing, BubblesNoShading becomes the bar NoShading, not its own
             // earlier value.
-            this.BarsAndBubbles.BubblesNoShading = this.ReadColor(colorsNode.Current.Select("BarColorsLight"), this.BarsAndBubbles.NoShading);
-            this.DataSetMarkers.BW = this.ReadColorList(colorsNode.Current.Select("DataSetColorSaturation/BW"), this.DataSetMarkers.BW);
-            this.DataSetMarkers.Color = this.ReadColorList(colorsNode.Current.Select("DataSetColorSaturation/Color"), this.DataSetMarkers.Color);
-            this.DataSetMarkers.NoShading = this.ReadColor(colorsNode.Current.Select("NoShadingLevel/Shade1"), this.DataSetMarkers.NoShading);
-            this.LinesStyleOn.BW = this.ReadColorList(colorsNode.Current.Select("ColorLinesEmphasis"), this.LinesStyleOn.BW);
-            this.LinesStyleOn.Color = this.ReadColorList(colorsNode.Current.Select("ColorLinesRegular"), this.LinesStyleOn.Color);
-            this.LinesStyleOn.NoShading = this.ReadColor(colorsNode.Current.Select("ColorLinesNoShadingLevels"), this.LinesStyleOn.NoShading);
-            this.LinesStyleOff.BW = this.ReadColorList(colorsNode.Current.Select("LineColorsEmphasis"), this.LinesStyleOff.BW);
-            this.LinesStyleOff.Color = this.ReadColorList(colorsNode.Current.Select("LineColorsRegular"), this.LinesStyleOff.Color);
-            this.LinesStyleOff.NoShading = this.ReadColor(colorsNode.Current.Select("LineColorsLight"), this.LinesStyleOff.NoShading);
-            this.Gantt = this.ReadColorList(colorsNode.Current.Select("gantt/color"), this.Gantt);
-            XPathNodeIterator xpathNodeIterator = colorsNode.Current.Select("Lines");
-            // When a Lines element is present, ChartLines is replaced from it, and the separate
+            this.BarsAndBubbles.BubblesNoShading = this.ReadColor(colorsNode.Current.Select("BarsAndBubbles/entry[2]"), this.BarsAndBubbles.NoShading);
+            this.DataSetMarkers.BW = this.ReadColorList(colorsNode.Current.Select("DataSetMarkers/BW"), this.DataSetMarkers.BW);
+            this.DataSetMarkers.Color = this.ReadColorList(colorsNode.Current.Select("DataSetMarkers/Color"), this.DataSetMarkers.Color);
+            this.DataSetMarkers.NoShading = this.ReadColor(colorsNode.Current.Select("DataSetMarkers/entry"), this.DataSetMarkers.NoShading);
+            this.LinesStyleOn.BW = this.ReadColorList(colorsNode.Current.Select("LineStyles/LinesStyleOn/BW"), this.LinesStyleOn.BW);
+            this.LinesStyleOn.Color = this.ReadColorList(colorsNode.Current.Select("LineStyles/LinesStyleOn/Color"), this.LinesStyleOn.Color);
+            this.LinesStyleOn.NoShading = this.ReadColor(colorsNode.Current.Select("LineStyles/LinesStyleOn/entry"), this.LinesStyleOn.NoShading);
+            this.LinesStyleOff.BW = this.ReadColorList(colorsNode.Current.Select("LineStyles/LinesStyleOff/BW"), this.LinesStyleOff.BW);
+            this.LinesStyleOff.Color = this.ReadColorList(colorsNode.Current.Select("LineStyles/LinesStyleOff/Color"), this.LinesStyleOff.Color);
+            this.LinesStyleOff.NoShading = this.ReadColor(colorsNode.Current.Select("LineStyles/LinesStyleOff/entry"), this.LinesStyleOff.NoShading);
+            this.Gantt = this.ReadColorList(colorsNode.Current.Select("Gantt"), this.Gantt);
+            XPathNodeIterator xpathNodeIterator = colorsNode.Current.Select("ChartLines");
+            // When a ChartLines element is present, ChartLines is replaced from it, and the separate
             // line-colour properties and the Gantt border are left untouched.
             if (xpathNodeIterator.Count > 0)
             {
@@ -579,16 +579,16 @@ namespace ChartFactory
             }
             else
             {
-                // Without a Lines element, ChartLines is built from the separate elements below.
+                // Without a ChartLines element, ChartLines is built from the separate elements below.
                 // ChartLines and Gantt must be non-null here, because they are written into by
                 // key.
-                this.NetLineColor = this.ReadColor(colorsNode.Current.Select("DataLineColor"), this.NetLineColor);
+                this.NetLineColor = this.ReadColor(colorsNode.Current.Select("NetLineColor"), this.NetLineColor);
                 this.ChartLines["DataLine"] = this.NetLineColor;
                 this.SegmentBorderColor = this.ReadColor(colorsNode.Current.Select("SegmentBorderColor"), this.SegmentBorderColor);
                 this.ChartLines["SegmentBorderColor"] = this.SegmentBorderColor;
                 // A missing element here falls back to Wizard2004.WizColor.FieldColor.Name rather
                 // than to the current value.
-                this.AxesLinesColor = this.ReadColor(colorsNode.Current.Select("XYAxesColor"), Wizard2004.WizColor.FieldColor.Name);
+                this.AxesLinesColor = this.ReadColor(colorsNode.Current.Select("AxesLinesColor"), Wizard2004.WizColor.FieldColor.Name);
                 // One axes colour is copied to all of these line keys.
                 this.ChartLines["BenchmarkLine"] = this.AxesLinesColor;
                 this.ChartLines["NetLine"] = this.AxesLinesColor;
@@ -610,7 +610,7 @@ namespace ChartFactory
                 this.ChartLines["ProjectionCenterlineTop"] = this.AdornmentLinesColor;
                 this.ChartLines["DynamicCentererLine"] = this.AdornmentLinesColor;
                 this.ChartLines["Median"] = this.AdornmentLinesColor;
-                this.ChartBorderColor = this.ReadColor(colorsNode.Current.Select("Border/Color"), this.ChartBorderColor);
+                this.ChartBorderColor = this.ReadColor(colorsNode.Current.Select("BorderDummy"), this.ChartBorderColor);
                 // The Gantt border colour is set only when Gantt has no such key yet, so a value
                 // already in Gantt wins over the border colour.
                 if (!this.Gantt.ContainsKey(SYROREL.GanttColorsEnum.BorderAndLines.ToString()))
@@ -618,7 +618,7 @@ namespace ChartFactory
                 this.ChartLines["ChartBorder"] = this.ChartBorderColor;
             }
             // The bubble background is read in both branches.
-            this.BubblesScattersBackgroundColor = this.ReadColor(colorsNode.Current.Select("Bubbles/Color"), this.BubblesScattersBackgroundColor);
+            this.BubblesScattersBackgroundColor = this.ReadColor(colorsNode.Current.Select("Bubbles"), this.BubblesScattersBackgroundColor);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -813,8 +813,8 @@ namespace ChartFactory
             public void FromXML(XPathNavigator node)
             {
                 // A missing or unparsable value reads as true, so both settings default to shown.
-                this.ShowOfficeCode = this.ReadBool(node, "ChartSettings/ShowOfficeCode", true);
-                this.ShowFileName = this.ReadBool(node, "ChartSettings/ShowFileName", true);
+                this.ShowOfficeCode = this.ReadBool(node, "ShowOfficeCode", true);
+                this.ShowFileName = this.ReadBool(node, "ShowFileName", true);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

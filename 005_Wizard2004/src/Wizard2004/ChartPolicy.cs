@@ -215,6 +215,9 @@ namespace Wizard2004
 			this.ColoringMode = Settings.Current.ColoringMode;
 
 			this.ChartAppearance = new ChartAppearance();
+			this.NumberFormatSettings = NumberFormat.NumberFormatSettings;
+			this.DefaultSegmentBorderColor = GetDefaultBorderColor();
+			this.segmentBorderColor = this.DefaultSegmentBorderColor;
 			// The label factory holds a single chart reference, so building a chart makes it the
 			// target of labels created afterwards.
 			LabelFactory.ChartPolicy = this;

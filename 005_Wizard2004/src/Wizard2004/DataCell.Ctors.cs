@@ -15,7 +15,8 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A cell at the given place holding the formula text and the value.
+        /// A cell at the given place holding the formula text and the value, with no reading order
+        /// of its own (-5002, as the sheets give a cell without one).
         /// </summary>
         public DataCell(int rowIndex, int columnIndex, string formula, object value)
         {
@@ -24,6 +25,7 @@ namespace Wizard2004
             this.formula = formula;
             this.val = value;
             this.formatConditions = new FormatConditions();
+            this.readingOrder = -5002;
         }
     }
 }

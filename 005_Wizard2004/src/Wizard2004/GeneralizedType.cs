@@ -58,7 +58,7 @@ namespace Wizard2004
         Unknown = None,
         Priravio = Marimekko,
         BarMekko = BarPriravio,
-        Mekko = Marimekko,
+        Mekko = BarPriravio,
         KG_MARIMEKKO = Marimekko,
         StackedBar = Stacked,
         _100PctStacked = Stacked100,
