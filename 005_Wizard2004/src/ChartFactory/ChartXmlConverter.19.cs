@@ -340,7 +340,7 @@ namespace ChartFactory
 			ScatterChartPolicy scatterPolicy = bb_scatChart as ScatterChartPolicy ;
 			if ( scatterPolicy != null )
 			{
-				iter = navigator.Select( "ScatterSettings" ) ;
+				iter = navigator.Select( "*/*[regressionPolicy]" ) ;
 				iter.MoveNext() ;
 
 				if ( iter.Current != null )

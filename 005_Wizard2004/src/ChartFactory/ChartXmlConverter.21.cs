@@ -125,9 +125,9 @@ namespace ChartFactory
                 ReadFormatProperties(vertLine.NumberFormat, pathIter.Current);
             vertLine.SetLabelText();
 
-            // Only the label whose labelType is Reference_Bubble_Label is applied. This matches
-            // the type name passed to WriteLabel on save.
-            pathIter = node.Select(string.Format("labels/label[@labelType='{0}']", LabelTypeEnum.Reference_Bubble_Label));
+            // Only the label written as Reference_Bubble_Label is applied. This matches the type
+            // name passed to ExportLabel on save.
+            pathIter = node.Select(string.Format("LabelStatus[@DisplayOrder='{0}']", LabelTypeEnum.Reference_Bubble_Label));
             if (pathIter.MoveNext())
             {
                 InitializeGenericLabelFromXPath(vertLine.Label, pathIter.Current);

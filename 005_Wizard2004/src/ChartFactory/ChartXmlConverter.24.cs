@@ -33,8 +33,8 @@ namespace ChartFactory
 			for (int a = 0; a < task.Resources.Length; a ++)
 			{
 				Resource r = task.Resources[a];
-				// Resource labels are written as "Resource_Label0", "Resource_Label1" and so on,
-				// while TasksFromXml looks for "Prep_Label" and "Serv_Label".
+				// Resource labels are written as "Resource_Label0", "Resource_Label1" and so on;
+				// TasksFromXml reads the first two.
 				ExportLabel("Resource_Label" + a.ToString(), r.Label);
 			}
 			for (int x = 0; x < task.Occurrences.Values.Count; ++x)
@@ -67,19 +67,19 @@ namespace ChartFactory
 			task = (WizTask)gc.Tasks[index];
 			task.ShadingColor = ColorStylesFromXml(htPath, task.ShadingColor);
 
-			XPathNodeIterator labels = htPath.Select("label[@type='" + LabelTypeEnum.Task_Label + "']");
+			XPathNodeIterator labels = htPath.Select("LabelStatus[@DisplayOrder='" + LabelTypeEnum.Task_Label + "']");
 			if (labels.MoveNext())
 				InitializeGenericLabelFromXPath(task.TaskLabel, labels.Current);
 
-			XPathNodeIterator labels1 = htPath.Select("label[@type='Prep_Label']");
+			XPathNodeIterator labels1 = htPath.Select("LabelStatus[@DisplayOrder='Resource_Label0']");
 			if (labels1.MoveNext())
 			{
 				// Reading these labels assumes the task has at least one resource, and at least
-				// two for the "Serv_Label" below.
+				// two for the "Resource_Label1" below.
 				InitializeGenericLabelFromXPath(task.Resources[0].Label
 					, labels1.Current);
 			}
-			XPathNodeIterator labels2 = htPath.Select("label[@type='Serv_Label']");
+			XPathNodeIterator labels2 = htPath.Select("LabelStatus[@DisplayOrder='Resource_Label1']");
 
 			if (labels2.MoveNext())
 				InitializeGenericLabelFromXPath(task.Resources[1].Label, labels2.Current);
@@ -88,7 +88,7 @@ namespace ChartFactory
 			while (occurrences.MoveNext())
 				OccurrenceFromXml((XPathNavigator)occurrences.Current, task);
 
-			XPathNodeIterator milestones = htPath.Select("milestone");
+			XPathNodeIterator milestones = htPath.Select("Milestone");
 			while (milestones.MoveNext())
 				ImportMilestoneOccurrence(milestones.Current, task);
 
@@ -128,7 +128,7 @@ namespace ChartFactory
 				// period; nothing here clears an earlier one.
 				if (att.ValueIsTrue("custom_shading"))
 					gc.CustomShadingPeriod = occ;
-				XPathNodeIterator labels = htPath.Select( "label[@type='"+LabelTypeEnum.Time_Period_Label+"']");
+				XPathNodeIterator labels = htPath.Select( "LabelStatus[@DisplayOrder='"+LabelTypeEnum.Time_Period_Label+"']");
 				if (labels.MoveNext())
 					InitializeGenericLabelFromXPath(occ.Label, labels.Current);
 			}

@@ -55,7 +55,7 @@ namespace ChartFactory
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ImportLabel(XPathNavigator xml, IWizLabel label, LabelTypeEnum ele)
         {
-            foreach (XPathNavigator node in xml.Select(String.Format("{0}/LabelsSlide", ele.ToString())))
+            foreach (XPathNavigator node in xml.Select(String.Format("LabelStatus[@DisplayOrder='{0}']", ele.ToString())))
                 InitializeGenericLabelFromXPath(label, node);
         }
 
