@@ -66,8 +66,9 @@ namespace Wizard.Excel.Tests
                 XlShapeModel shape = sheet.ShapeList.List.Single();
                 Assert.True(editor.IsFormOpened() && editor.PriravioForm.Visible);
                 Assert.Same(shape, editor.ChartShape);
-                Assert.IsType<MarimekkoChartPolicy>(Session.ChartPolicy);
-                Assert.Equal(GeneralizedType.Marimekko.ToString(), session.Ribbon.getCurrentChartTypeName(ExcelSession.Control("wmf_changeChartType")));
+                // The selector's first type: clustered bars.
+                Assert.IsType<TwoYClusterBarLineChartPolicy>(Session.ChartPolicy);
+                Assert.Equal(GeneralizedType.Twoy.ToString(), session.Ribbon.getCurrentChartTypeName(ExcelSession.Control("wmf_changeChartType")));
             } finally {
                 session.CloseEditor();
             }

@@ -124,14 +124,14 @@ namespace Wizard.Tests
         }
 
         /// <summary>C01: editing a chart shape that holds no chart yet asks for a type; the editor window opens on a new chart
-        /// (the selector's types all give the factory's default, a Marimekko) with the data sheet open for its data.</summary>
+        /// of the type picked (a column chart is the factory's cluster bar chart) with the data sheet open for its data.</summary>
         [Fact]
         public void CreatesANewChartFromScratchByPickingAType()
         {
             using (var editor = new Editor(session)) {
                 Assert.Equal(ChartSubTypeEnum.stbCol, editor.Picked);
                 Assert.True(editor.Form.Visible);
-                Assert.IsType<MarimekkoChartPolicy>(editor.Chart);
+                Assert.IsType<TwoYClusterBarLineChartPolicy>(editor.Chart);
                 Assert.Same(editor.Chart, editor.Form.ChartDisplay.ChartPolicy);
                 Assert.True(PaneShown("Data Editor"));
             }

@@ -313,7 +313,7 @@ namespace Wizard.Tests
         }
 
         // P30: the "Edit Chart" tab drives the chart open in the editor: here a chart without data, which the editor opens as
-        // a new chart of the type chosen in its selector; the axes layout toggles turn the chart horizontal and back, and
+        // a new chart of the type chosen in its selector; the axes layout toggles turn the chart vertical and back, and
         // closing the editor puts the chart back on the slide as a tagged picture in the shape's place.
         [Fact]
         public void EditChartTabDrivesTheOpenChart()
@@ -327,14 +327,14 @@ namespace Wizard.Tests
                     f => ((Button)f.AcceptButton ?? Dialogs.All(f).OfType<Button>().Single(b => b.Name == "buttonOK")).PerformClick());
                 Assert.Equal(new[] { "Wizard2004.ChartSelectorForm" }, shown.Select(n => "Wizard2004." + n));
                 Assert.True(editor.IsFormOpened());
-                var policy = (Wizard2004.ChartPolicy)Wizard2004.Session.ChartPolicy;
-                Assert.Equal(Wizard2004.GeneralizedType.Marimekko, policy.GeneralizedType);
-                Assert.Equal(Wizard2004.ChartOrientation.Vertical, policy.ChartOrientation);
-
-                Slides.Run(() => Ribbon.PriravioChartRibbonCommandsToggle(new HostRibbonControl("wmf_AxesLayoutHorizontal", "AxesLayoutHorizontal", null), true));
+                // The selector's first type: clustered bars, laid out horizontally.
+                Assert.IsType<Wizard2004.TwoYClusterBarLineChartPolicy>(Wizard2004.Session.ChartPolicy);
                 Assert.Equal(Wizard2004.ChartOrientation.Horizontal, Wizard2004.Session.ChartPolicy.ChartOrientation);
+
                 Slides.Run(() => Ribbon.PriravioChartRibbonCommandsToggle(new HostRibbonControl("wmf_AxesLayoutVertical", "AxesLayoutVertical", null), true));
                 Assert.Equal(Wizard2004.ChartOrientation.Vertical, Wizard2004.Session.ChartPolicy.ChartOrientation);
+                Slides.Run(() => Ribbon.PriravioChartRibbonCommandsToggle(new HostRibbonControl("wmf_AxesLayoutHorizontal", "AxesLayoutHorizontal", null), true));
+                Assert.Equal(Wizard2004.ChartOrientation.Horizontal, Wizard2004.Session.ChartPolicy.ChartOrientation);
 
                 Slides.Run(() => Ribbon.PriravioChartRibbonCommands(new HostRibbonControl("wmf_closeEditView", "CloseChartEditor", null)));
                 Assert.False(editor.IsFormOpened());

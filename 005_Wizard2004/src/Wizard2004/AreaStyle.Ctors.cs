@@ -14,17 +14,24 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(AreaStyle));
         }
 
+        /// <summary>
+        /// A style with the default segment border (see below).
+        /// </summary>
         public AreaStyle()
+            : this(1.0f)
         {
         }
 
         /// <summary>
-        /// A style with the default segment border, its lines borderWidth wide.
+        /// A style with the default segment border, its lines borderWidth wide, filled solid in the
+        /// no-shading colour until a chart style gives it its colour and pattern (both automatic).
         /// </summary>
         public AreaStyle(float borderWidth)
         {
             border = new WizBorder(WizBorderType.SegmentBorder, borderWidth);
             autoBorder = new WizBorder(WizBorderType.SegmentBorder, borderWidth);
+            color = autoColor = WizColor.NoShadingColor;
+            pattern = autoPattern = PatternStyle.WizardPatterns.GetSolidWizPattern();
         }
     }
 }

@@ -6,11 +6,20 @@ namespace Wizard2004
     {
         /// <summary>
         /// A new chart: no series or segments yet, the segment number formats (the percentage
-        /// ones showing percentages), the default axis line style and a legend with its default
-        /// settings.
+        /// ones showing percentages), the default axis line style, a legend with its default
+        /// settings, the settings' default chart style, and the default segment labels (the new
+        /// chart defaults of the chart factory) shown as the chart type shows them by default.
         /// </summary>
         protected BarBubbleScatterChartPolicy()
         {
+            chartStyle = Settings.Current.DefaultChartStyle;
+            segmentLabelsFormat = DefaultSegmentLabelsFormat;
+            showLabelValues = ChartPolicyFactory.DefaultShowLabelValues;
+            showLabelSeriesText = ChartPolicyFactory.DefaultShowLabelSeriesText;
+            showLabelValuePart = ChartPolicyFactory.DefaultShowLabelValuePart;
+            showLabelPercentPart = ChartPolicyFactory.DefaultShowLabelPercentPart;
+            showLineSegmentValues = ChartPolicyFactory.DefaultShowLineSegmentValues;
+            SetDefaultLabelDisplay();
             series = new SortedList();
             segments = new SortedList();
             seriesDisplayOrder = new ArrayList();

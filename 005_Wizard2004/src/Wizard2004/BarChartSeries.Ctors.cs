@@ -4,7 +4,10 @@ using System.Drawing;
 
 namespace Wizard2004
 {
-    public partial class BarChartSeries
+    /// <summary>
+    /// A bar series is a legend item: its name, and its style drawn as the legend key.
+    /// </summary>
+    public partial class BarChartSeries : ILegendItemStyle
     {
         /// <summary>
         /// A copy of the given one (its fields, sharing their values).
@@ -19,9 +22,14 @@ namespace Wizard2004
         {
         }
 
+        /// <summary>
+        /// A series of the given row with the default segment border (its colour and pattern are
+        /// given by the chart's colour update).
+        /// </summary>
         public BarChartSeries(string name, int rowIndex)
             : base(name, rowIndex)
         {
+            style = new AreaStyle(1.0f);
         }
     }
 }

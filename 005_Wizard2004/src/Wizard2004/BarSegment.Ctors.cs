@@ -14,8 +14,16 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(BarSegment));
         }
 
+        /// <summary>
+        /// A segment with the default border (its colour and pattern are the series'), its label
+        /// centred in it and no connection points yet.
+        /// </summary>
         public BarSegment()
         {
+            style = new AreaStyle(1.0f);
+            connectionPoints = new ArrayList();
+            DefaultContentAlignment = ContentAlignment.MiddleCenter;
+            DefaultTextAlignment = TextAlignment.Center;
         }
 
         public BarSegment(int rowIndex, int columnIndex, string text, double val)

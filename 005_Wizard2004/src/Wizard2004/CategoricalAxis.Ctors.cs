@@ -12,7 +12,8 @@ namespace Wizard2004
 
         /// <summary>
         /// A visible category axis of the dimension, with or without tick marks, its categories in
-        /// reversed order or not, with its default title label.
+        /// reversed order or not, with its default title label; one bar per category and computed
+        /// bar gaps, no gaps or placeholders inserted yet.
         /// </summary>
         public CategoricalAxis(DimensionEnum dimension, bool allowShowTickMarks, bool isReversed)
         {
@@ -22,6 +23,10 @@ namespace Wizard2004
             this.type = AxisType.XAxis;
             this.visible = true;
             this.label = DefaultAxisLabel();
+            this.clusterByCount = 1;
+            this.barGapType = BarWidthTypeEnum.Computed;
+            this.barGaps = new ArrayList();
+            this.gapsPlaceholders = new System.Collections.Generic.List<int>();
         }
 
         /// <summary>

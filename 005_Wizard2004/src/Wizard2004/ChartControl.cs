@@ -230,7 +230,9 @@ namespace Wizard2004
             GraphicsState state = e.Graphics.Save();
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
             e.Graphics.TranslateTransform(offSetX, offSetY);
-            e.Graphics.ScaleTransform(Scale, Scale);
+            // The chart draws into pixels itself (WizDrawingUtilities turns its units into pixels
+            // on a display graphics), so only the zoom is applied here.
+            e.Graphics.ScaleTransform((float)zoomPercentage, (float)zoomPercentage);
             chartPolicy.Draw(e.Graphics, Thumbnail);
             e.Graphics.Restore(state);
         }

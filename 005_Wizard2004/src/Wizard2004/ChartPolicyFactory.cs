@@ -450,12 +450,22 @@ namespace Wizard2004
 				case ChartSubTypeEnum.BarPriravio:
 					return new BarMekkoChartPolicy();
 				case ChartSubTypeEnum.Marimekko:
+				case ChartSubTypeEnum.stbMachx:
 					return new MarimekkoChartPolicy();
 				case ChartSubTypeEnum.Area:
+				case ChartSubTypeEnum.stbArea:
+				case ChartSubTypeEnum.stbArea3d:
                     return new AreaChartPolicy();
                 case ChartSubTypeEnum.HundredPctArea:
 					return new HundredPctAreaChartPolicy();
 				case ChartSubTypeEnum.Pie:
+				case ChartSubTypeEnum.stbPie:
+				case ChartSubTypeEnum.stbPie3d:
+				case ChartSubTypeEnum.stbPie2d:
+				case ChartSubTypeEnum.stbDoubleRing:
+				case ChartSubTypeEnum.stbPieOfPie:
+				case ChartSubTypeEnum.stbDoughnut:
+				case ChartSubTypeEnum.stbDoughnut3d:
 					return new PieChartPolicy();
 				case ChartSubTypeEnum.ClusterBar:
 					return new CascadeBarChartPolicy();
@@ -468,8 +478,12 @@ namespace Wizard2004
 				case ChartSubTypeEnum.TwoYOverlaidBar:
 				case ChartSubTypeEnum.TwoYBarLine:
 				case ChartSubTypeEnum.TwoYStackedColumn:
+				case ChartSubTypeEnum.stbColumnLineComboDual:
+				case ChartSubTypeEnum.stbCol2dStacked:
+				case ChartSubTypeEnum.stbCol3dStacked:
 					return new TwoYStackedBarLineChartPolicy();      
 				case ChartSubTypeEnum.TwoYStackedBar:
+				case ChartSubTypeEnum.stbBar2dStack:
 					return new TwoYStackedBarLineChartPolicy()
 					{
 						ChartOrientation = ChartOrientation.Horizontal,
@@ -479,13 +493,18 @@ namespace Wizard2004
 					return new HundredPctStackedBarChartPolicy();
 				case ChartSubTypeEnum.Line:
 				case ChartSubTypeEnum.TwoYLine:
+				case ChartSubTypeEnum.stbLine:
+				case ChartSubTypeEnum.stbLine2dStacked:
 					return new TwoYLineChartPolicy();
 				case ChartSubTypeEnum.TwoYOverlaidBarLine:
 				case ChartSubTypeEnum.TwoYClusteredColumn:
 				case ChartSubTypeEnum.ClosedColumnLine:
 				case ChartSubTypeEnum.TwoYClusterBarLine:
+				case ChartSubTypeEnum.stbCol:
+				case ChartSubTypeEnum.stbCol3d:
 					return new TwoYClusterBarLineChartPolicy();
 				case ChartSubTypeEnum.TwoYClusteredBar:
+				case ChartSubTypeEnum.stbBar2d:
 					return new TwoYClusterBarLineChartPolicy()
 					{
 						ChartOrientation = ChartOrientation.Horizontal,
@@ -501,6 +520,10 @@ namespace Wizard2004
 				case ChartSubTypeEnum.XLogYLinearBubble:
 					return new XYBubbleChartPolicy() { XisLog = true };
 				case ChartSubTypeEnum.XLinearYLinearBubble:
+				case ChartSubTypeEnum.stbBubble:
+				case ChartSubTypeEnum.stbBubble3d:
+				case ChartSubTypeEnum.stbBubbleShaded:
+				case ChartSubTypeEnum.stbBubble3dShaded:
 					return new XYBubbleChartPolicy();
 				case ChartSubTypeEnum.XLogYLogBubble:
 					return new XYBubbleChartPolicy() { XisLog = true, YisLog = true };
@@ -508,6 +531,13 @@ namespace Wizard2004
 					return new XYBubbleChartPolicy() { YisLog = true };
 
 				case ChartSubTypeEnum.Scatter:
+				case ChartSubTypeEnum.stbXyScatter:
+				case ChartSubTypeEnum.stbXySmoothLine:
+				case ChartSubTypeEnum.stbXyLine:
+				case ChartSubTypeEnum.stbXyScatterFilled:
+				case ChartSubTypeEnum.stbXySmoothScatterFilled:
+				case ChartSubTypeEnum.stbXySmoothLineFilled:
+				case ChartSubTypeEnum.stbXyLineMarerd:
 					return new ScatterChartPolicy();
 				case ChartSubTypeEnum.XLogScatter:
 					return new ScatterChartPolicy() { XisLog = true };

@@ -32,10 +32,17 @@ namespace Wizard2004
         {
         }
 
+        /// <summary>
+        /// A bar of the given column with the default border, included in the sort, showing its
+        /// segment labels, with no comparison lines attached yet.
+        /// </summary>
         public ClusterBar(string name, int columnIndex, bool horizontal)
             : base(name, columnIndex, horizontal)
         {
             style = new AreaStyle(1.0f);
+            includeInSort = true;
+            showBarSegmentLabels = true;
+            attachedBarComparisonLines = new ArrayList();
         }
     }
 }

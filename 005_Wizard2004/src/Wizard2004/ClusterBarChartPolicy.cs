@@ -24,8 +24,16 @@ namespace Wizard2004
                                                   ICustomSeriesBorder, ICustomSegmentStyle, ISupportAutomaticAnnotation, IHideShowBars,
                                                   IBarChartPolicy
     {
+        /// <summary>
+        /// A new chart: its default axes, its total number formats and no bars drawn yet.
+        /// </summary>
         protected ClusterBarChartPolicy()
         {
+            barTotalsNumberFormat = new NumberFormat();
+            barTotalsY2NumberFormat = new NumberFormat();
+            yAxis = DefaultYAxis();
+            xAxis = DefaultXAxis();
+            barsDrawOrder = new ArrayList();
         }
 
         /// <summary>

@@ -18,10 +18,15 @@ namespace Wizard2004
         {
         }
 
+        /// <summary>
+        /// A bar of the given column with its default bar label and its data table entry.
+        /// </summary>
         public DataPointBar(string name, int columnIndex, bool horizontal)
             : base(name, columnIndex)
         {
             this.horizontal = horizontal;
+            label = DefaultBarLabel();
+            dataTableEntry = new DataTableBar(this);
         }
     }
 }

@@ -14,8 +14,12 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(DataPointSegment));
         }
 
+        /// <summary>
+        /// A segment with its default label.
+        /// </summary>
         public DataPointSegment()
         {
+            label = DefaultSegmentLabel();
         }
 
         public DataPointSegment(int rowIndex, int columnIndex, string text, double val)

@@ -26,7 +26,8 @@ public abstract class DataTableEntry : ICloneable, ISerializable, ILabelParent, 
     }
 
     /// <summary>
-    /// A new entry of the given bar or series: default header and total labels, no values yet.
+    /// A new entry of the given bar or series: default header and total labels, no total text
+    /// and no values yet.
     /// </summary>
     protected DataTableEntry(IDataTableEntryParent parent)
     {
@@ -34,6 +35,8 @@ public abstract class DataTableEntry : ICloneable, ISerializable, ILabelParent, 
         headerLabel = DefaultLabel();
         totalLabel = DefaultLabel();
         autoTotalLabel = DefaultLabel();
+        totalText = "";
+        autoTotalText = "";
         valueEntries = new SortedList();
         numberFormat = GetDefaultNumberFormat(parent.DataTableFormat);
         fontSize = (int)WizLabel.DefaultFontSize;

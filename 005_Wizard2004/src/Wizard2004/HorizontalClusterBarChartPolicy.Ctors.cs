@@ -6,8 +6,13 @@ namespace Wizard2004
 {
     public partial class HorizontalClusterBarChartPolicy
     {
+        /// <summary>
+        /// A new chart with the default axes of horizontal bars.
+        /// </summary>
         public HorizontalClusterBarChartPolicy()
         {
+            yAxis = DefaultYAxis();
+            xAxis = DefaultXAxis();
         }
 
         /// <summary>

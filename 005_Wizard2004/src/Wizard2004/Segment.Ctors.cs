@@ -28,7 +28,8 @@ namespace Wizard2004
             this.rowIndex = rowIndex;
             this.columnIndex = columnIndex;
             this.text = text;
-            this.numericalValue = val;
+            // Through the property: a data point segment's stacked value starts as its value.
+            this.Value = val;
         }
 
         /// <summary>

@@ -24,13 +24,14 @@ namespace Wizard2004
 	public class Series : ICloneable, ISerializable, ISeries, INamedRange, IDataTableEntryParent, ICellData
 	{
 		/// <summary>
-		/// A visible series of the given row, included in totals.
+		/// A visible series of the given row, included in totals, with no custom font.
 		/// </summary>
 		public Series(string name, int rowIndex)
 			: this()
 		{
 			this.name = name;
 			this.rowIndex = rowIndex;
+			this.customFont = new DefaultFontWithAttributes();
 		}
 
 		#region Object information related members

@@ -8,16 +8,21 @@ namespace Wizard2004
 	[Serializable]
     public class StackedBar : ClusterBar, IStackedBar
 	{
+    	/// <summary>
+    	/// A bar with its default total labels (positive and negative).
+    	/// </summary>
     	public StackedBar(string name, int columnIndex, bool horizontal)
     		: base(name, columnIndex, horizontal)
     	{
+    		labelTotal = DefaultTotalLabel();
+    		labelNegTotal = DefaultNegativeTotalLabel();
     	}
 
     	/// <summary>
     	/// A bar that shows the given "other" series.
     	/// </summary>
     	public StackedBar(string name, int columnIndex, OtherSeries other, bool horizontal)
-    		: base(name, columnIndex, horizontal)
+    		: this(name, columnIndex, horizontal)
     	{
     		this.otherSeries = other;
     	}

@@ -14,8 +14,12 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(TwoYClusterBarLineChartPolicy));
         }
 
+        /// <summary>
+        /// A new chart with no line series shown yet.
+        /// </summary>
         public TwoYClusterBarLineChartPolicy()
         {
+            lineSeriesForDisplay = new ArrayList();
         }
     }
 }

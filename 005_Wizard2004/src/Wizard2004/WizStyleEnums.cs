@@ -152,13 +152,11 @@ namespace Wizard2004
 		Table,
 		GraphAndTable,
 		CAGR,
-		None,
 		ChartAndTableData,
 		ChartAndTableText,
 		Chart,
 		ChartAndData,
 		TableData,
-		Hidden,
 		NotInDataTable,
 		Data,
 		CagrTableData,
@@ -166,7 +164,6 @@ namespace Wizard2004
 		InChartAndDataTable,
 		Subtotal,
 		NoDataTable,
-		ChartOnly,
 		ShowOnlyLabel,
 		ShowValueAndLabel,
 		DataSourceOnly,
@@ -185,6 +182,10 @@ namespace Wizard2004
 		DataTableOnly,
 		Value,
 		combined_data_and_chart,
+		// The chart only, not in the data table (the default of series and bars).
+		None = Graph,
+		ChartOnly = Graph,
+		Hidden = Graph,
 		HIDDEN = Hidden
 	}
 

@@ -236,7 +236,7 @@ namespace Wizard2004
         private bool GetIsNewLegends() { return GetIsTrue(settingsKeyPath, "IsNewLegends", true); }
         private string GetDefaultLegendPosition() { return GetSetting<string>(settingsKeyPath, "DefaultLegendPosition", LegendDefaultPositionEnum.Top.ToString()); }
         private bool GetAxisBreakResizeMode() { return GetIsTrue(settingsKeyPath, "AxisBreakResizeMode", false); }
-        private float GetMaxChartSize() { return GetSetting<float>(settingsKeyPath, "MaxChartSize", 0f); }
+        private float GetMaxChartSize() { return GetSetting<float>(settingsKeyPath, "MaxChartSize", ChartPolicy.DefaultHeight); }
         private int GetForcedUILanguage() { return GetSetting<int>(settingsKeyPath, "ForcedUILanguage", 0); }
         private bool GetShowOutlierCoordinates() { return GetIsTrue(settingsKeyPath, "ShowOutlierCoordinates", false); }
         private int GetMaxNumberOfCustomUnitsOrCurrencies() { return GetSetting<int>(settingsKeyPath, "MaxNumberOfCustomUnitsOrCurrencies", 10); }
