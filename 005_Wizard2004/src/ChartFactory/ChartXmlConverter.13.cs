@@ -196,11 +196,11 @@ namespace ChartFactory
 			{
 				// Select into the child Format Number Tag.
 
-				it = it.Current.Select(XmlTag.NUMBER_FORMAT_WORKSHEET);
+				it = it.Current.Select(XmlTag.GROWTH_VALUE_FORMAT_NUMBER);
 				it.MoveNext();
 
-				// isnull stays true when the value element is missing or has no worksheet number
-				// format child.
+				// isnull stays true when the value element is missing or has no number format
+				// child.
 				isnull = (it.Count == 0) ? true : false;
 
 				// Now do a check to see if the Child FormatNumber Exists.
@@ -229,7 +229,7 @@ namespace ChartFactory
 				{
 					// Select into Format Number.
 
-					it = it.Current.Select(XmlTag.NUMBER_FORMAT_WORKSHEET);
+					it = it.Current.Select(XmlTag.GROWTH_PERCENT_FORMAT_NUMBER);
 					it.MoveNext();
 
 					if (it.Current != null)
@@ -520,7 +520,7 @@ namespace ChartFactory
 					gl.PercentNumberFormatFollowsDefaults = XmlConvert.ToBoolean(att);
 					if (gl.PercentNumberFormatFollowsDefaults == false)
 					{
-						XPathNodeIterator percentFormat = percentNode.Current.Select(XmlTag.NUMBER_FORMAT_WORKSHEET);
+						XPathNodeIterator percentFormat = percentNode.Current.Select("GrowthLinePercentFormat");
 						if (percentFormat.MoveNext() && percentFormat.Current != null)
 						{
 							ReadFormatProperties(gl.PercentNumberFormat, percentFormat.Current);
@@ -541,7 +541,7 @@ namespace ChartFactory
 				gl.NumberFormatFollowsDefaults = XmlConvert.ToBoolean(att);
 				if (gl.NumberFormatFollowsDefaults == false)
 				{
-					XPathNodeIterator valueFormat = node.Select(XmlTag.NUMBER_FORMAT_WORKSHEET);
+					XPathNodeIterator valueFormat = node.Select("GrowthLineValueFormat");
 					if (valueFormat.MoveNext() && valueFormat.Current != null)
 					{
 						ReadFormatProperties(gl.ValueNumberFormat, valueFormat.Current);

@@ -5,7 +5,6 @@ namespace ChartFactory
     /// </summary>
     public static class XmlTag
     {
-        public const string NUMBER_FORMAT_WORKSHEET = "NUMBER_FORMAT_WORKSHEET";
         public const string GROWTH_VALUE_FORMAT_NUMBER = "GROWTH_VALUE_FORMAT_NUMBER";
         public const string GROWTH_PERCENT_FORMAT_NUMBER = "GROWTH_PERCENT_FORMAT_NUMBER";
         public const string COLOR = "COLOR";

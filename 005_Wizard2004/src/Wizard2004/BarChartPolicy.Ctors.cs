@@ -6,7 +6,8 @@ namespace Wizard2004
     {
         /// <summary>
         /// A new chart: the label manager of bar charts, its number formats (the percentage ones
-        /// showing percentages) and no segment links or net lines yet.
+        /// showing percentages), no segment links or net lines yet, and the segment links' line
+        /// style of the chart lines.
         /// </summary>
         protected BarChartPolicy()
         {
@@ -24,6 +25,7 @@ namespace Wizard2004
             dataTableNumberFormat = new NumberFormat();
             segmentLinks = new ArrayList();
             netLineSeries = new ArrayList();
+            segmentLinkLineStyle = DefaultSegmentLinkStyle();
         }
     }
 }

@@ -12,13 +12,14 @@ namespace Wizard2004
 
         /// <summary>
         /// A visible value axis of the dimension, a 100% axis or a plain one, of the axis type;
-        /// no grid lines until its scale is calculated, no axis breaks, default grid and
-        /// axis-break line styles and its default title label.
+        /// no grid lines until its scale is calculated, no axis breaks or average lines, default
+        /// grid and axis-break line styles and its default title label.
         /// </summary>
         public LinearAxis(DimensionEnum dimension, bool isHundredPercent, AxisType type)
         {
             this.gridLines = new ArrayList();
             this.axisBreaks = new AxisBreaksCollection();
+            this.averageLines = new ArrayList();
             this.gridLinesStyle = new WizLineStyle();
             this.axisBreakStyle = new WizLineStyle();
             this.dimension = dimension;

@@ -58,12 +58,10 @@ namespace Wizard2004
                 case GeneralizedType.Stacked:
                 case GeneralizedType.Stacked100:
                 case GeneralizedType.ClusterBar:
-                case GeneralizedType.Cascade:
                 case GeneralizedType.Waterfall:
                 case GeneralizedType.BarLine:
                 case GeneralizedType.TwoYClusterBarLine:
                 case GeneralizedType.ClusterBarLine:
-                case GeneralizedType.Twoy:
                 case GeneralizedType.Bar:
                 case GeneralizedType.BarSimple:
                 case GeneralizedType.HorizontalBarChart:
@@ -71,7 +69,6 @@ namespace Wizard2004
                 case GeneralizedType.Area:
                 case GeneralizedType.HundredPctArea:
                     return "Area";
-                case GeneralizedType.XY:
                 case GeneralizedType.Bubble:
                 case GeneralizedType.XYBubble:
                 case GeneralizedType.GrowthGrowth:

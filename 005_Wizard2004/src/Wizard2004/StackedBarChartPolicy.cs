@@ -17,11 +17,12 @@ namespace Wizard2004
     public abstract class StackedBarChartPolicy : BarChartPolicy, IBarGaps, IBarTotals, IStackedBars, ICustomSeriesPattern, IPlaceHolderBars, IStackedClusterBarGaps, ILinearYAxis, ISegmentValues, ISeriesSorting, IFormatBars, ICategoricalXAxis, IFormatAxes, ICustomSeriesStyle, IAxisBreak, ISupportAutomaticAnnotation, ISegmentLinks, ISeriesComparisonLines, IVerticalLines, IAverageLines, ICustomSeriesBorder, ICustomSegmentStyle, ISeriesChart, IHideShowBars, IBarChartPolicy, IDataTable
     {
         /// <summary>
-        /// A new chart: its default axes, its bar totals number format and no bars drawn yet.
+        /// A new chart: its default axes, its bar totals number formats and no bars drawn yet.
         /// </summary>
         protected StackedBarChartPolicy()
         {
             barTotalsNumberFormat = new NumberFormat();
+            barTotalsY2NumberFormat = new NumberFormat();
             yAxis = DefaultYAxis();
             xAxis = DefaultXAxis();
             barsDrawOrder = new ArrayList();
