@@ -396,10 +396,8 @@ namespace ChartFactory
 
 				if ( reader.Read( "FontFamily", out label ) )
 				{
-					// Despite its name, IsCJKVFamilyChanged is overwritten with
-					// FontFamilyIsModified, replacing the value set by the CJKV block above.
-					legend.IsCJKVFamilyChanged = reader.Get( "FontFamilyIsModified", false );
-					if ( legend.FontFamily != label || legend.IsCJKVFamilyChanged )
+					legend.IsNonCJKVFamilyChanged = reader.Get( "FontFamilyIsModified", false );
+					if ( legend.FontFamily != label || legend.IsNonCJKVFamilyChanged )
 						legend.FontFamily = label;
 				}
 

@@ -5,12 +5,13 @@ namespace Wizard2004
     public partial class BarBubbleScatterChartPolicy
     {
         /// <summary>
-        /// Gives the chart a fresh legend with its default settings, a new-style legend when the
-        /// settings ask for new legends.
+        /// Gives the chart a legend (a new one if it has none; the items of its series are kept)
+        /// with its default settings, a new-style legend when the settings ask for new legends.
         /// </summary>
         public void InitializeLegend()
         {
-            legend = new Legend();
+            if (legend == null)
+                legend = new Legend();
             legend.newLegend = Settings.Current.IsNewLegends;
             legend.Restore();
         }

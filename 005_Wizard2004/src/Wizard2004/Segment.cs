@@ -373,7 +373,7 @@ namespace Wizard2004
          get
          {
             StringBuilder builder = new StringBuilder();
-            (builder.Append(rowIndex)).Append(@"rUkdaKJu03nfDgiEJfK");
+            (builder.Append(rowIndex)).Append(@"_Mm05IlKJu03nfDgiEJfK");
             builder.Append(columnIndex);
             return builder.ToString();
          }

@@ -381,6 +381,13 @@ namespace Wizard2004
 	        get => series.Values;
 	    }
 
+	    // The series as the editor's menus read them (CP, by reflection).
+	    protected ArrayList SeriesCollection
+	    {
+	        [MethodImpl(MethodImplOptions.NoInlining)]
+	        get => new ArrayList(series.Values);
+	    }
+
 	    public ICollection SeriesToDisplay
 	    {
 	        [MethodImpl(MethodImplOptions.NoInlining)]
