@@ -219,18 +219,19 @@ namespace Wizard2004
                 {
                     bool ifSerialized = false;
                     long dateSerialized = 0;
-                    // Three stored layouts are told apart: XML starting with the "<chart4.4>"
-                    // marker, XML ending in "</chartdata>" followed by an 8-byte trailer, and
-                    // anything else, which goes to the binary path.
+                    // Three stored layouts are told apart: XML starting with its declaration (the
+                    // chart XML as the editor keeps it in the shape's tags), XML ending in
+                    // "</chartdata>" followed by an 8-byte trailer, and anything else, which goes
+                    // to the binary path.
                     using (MemoryStream xmlStream = new MemoryStream(serializedChart,
                         0x00, serializedChart.Length))
                     {
                         StreamReader reader = new StreamReader(xmlStream);
                         char[] buffer = new char[11];
-                        // Reads 11 chars but compares against a 10-char marker, so the 11th
-                        // character must be a NUL for the match to succeed.
+                        // The first 11 characters are compared with the start of the XML
+                        // declaration, as GetChartDataFromOleObject does.
                         reader.Read(buffer, 0x00, 11);
-                        if (new String(buffer).Equals("<chart4.4>"))
+                        if (new String(buffer).Equals("<?xml versi"))
                         {
                             xmlStream.Position = 0;
                             ifSerialized = true;

@@ -1,8 +1,10 @@
 namespace Wizard2004
 {
     /// <summary>
-    /// Chart sub-types. Charts store the member's name. The order counts: code tests ranges
-    /// (VerticalBar_BarComparison to HorizontalBar_SegmentComparison are the comparison
+    /// Chart sub-types. Chart XML stores the member's number, and these numbers are read as
+    /// such: 35 is the Gantt chart the Gantt editor opens, 29 and 34 the old Gantt charts it
+    /// refuses, 2 and 30 the cascades (MSGrapInfo.IsCascadeChart). The order counts: code tests
+    /// ranges (VerticalBar_BarComparison to HorizontalBar_SegmentComparison are the comparison
     /// sub-types whose second axis is not convertible). Other spellings of one sub-type are
     /// aliases at the end.
     /// </summary>
@@ -10,6 +12,11 @@ namespace Wizard2004
     {
         NA,
         Unknown,
+        StackedCascadeBarChart = 2,
+        AbsoluteGantt = 29,
+        CascadeBarChart = 30,
+        RelativeGantt = 34,
+        Gantt = 35,
         VerticalBar_Cluster,
         VerticalBar_Stacked,
         VerticalBar_100Percent_Stacked,
@@ -48,7 +55,6 @@ namespace Wizard2004
         BarStacked,
         StackedBar,
         Marimekko,
-        Gantt,
         BarClusteredOnPlotted,
         HorizontalBarClusteredOnPlotted,
         BarClustered,
@@ -119,8 +125,6 @@ namespace Wizard2004
         ProcessControlChart,
         StepChart,
         Normal,
-        StackedCascadeBarChart,
-        CascadeBarChart,
         BarPriravio,
         Area,
         Pie,
@@ -145,7 +149,6 @@ namespace Wizard2004
         XLogYLogBubble,
         XLogYLogScatter,
         StockHL,
-        RelativeGantt,
         ClusterBarLine,
         CascadeBarHorizontal,
         ClusterBarHorizontal,
@@ -274,8 +277,7 @@ namespace Wizard2004
 
         GANTT = Gantt,
         Bar_Gantt = Gantt,
-        AbsoluteGantt = Gantt,
-        AbsoluteGanttChart = Gantt,
+        AbsoluteGanttChart = AbsoluteGantt,
         RelativeGanttChart = RelativeGantt,
         PIE = Pie,
         AREA = Area,

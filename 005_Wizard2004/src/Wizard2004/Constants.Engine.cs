@@ -118,15 +118,16 @@ namespace Wizard2004
         public const string sMkXmlNodeLegendTextColor = "LegendTextColor";
         public const string sPointSeparator = ",";
 
-        // Stages the chart start reports, performance-monitor watches, and the chart XML's chart
-        // element and sub-type attribute (as ChartXmlConverter writes them).
+        // Stages the chart start reports, performance-monitor watches, and the chart XML's top
+        // element and chart-type attribute (as GanttChartXmlConverter writes them; the editor
+        // looks for ChartType="35").
         public const string WIZARD_STAGE_PREPARE_AND_LINK2_DATA = "Preparing and linking the data";
         public const string WIZARD_STAGE_RECALCULATE = "Recalculating";
         public const string WIZARD_STAGE_STOP_EVENT_COMPLETE = "Complete";
         public const string PerformanceSR_WIZARD_INIT_CHART = "InitChart";
         public const string PerformanceSR_WIZARD_INIT_CHART_DATA = "InitChartData";
-        public const string XPATH_LM_CHART = "/chart";
-        public const string TAG_CHARTTYPE = "chartsubtype";
+        public const string XPATH_LM_CHART = "/*";
+        public const string TAG_CHARTTYPE = "ChartType";
 
         // A start failure whose message names the runtime: the text shown and the runtime's
         // installer under the installation folder.

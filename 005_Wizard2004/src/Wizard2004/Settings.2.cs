@@ -221,6 +221,9 @@ namespace Wizard2004
             this.linesRegistryDrawOrders.Add(RegistryDrawOrderEnum.LinesColor_StyleOn, LinesRegistryDrawOrder(RegistryDrawOrderEnum.LinesColor_StyleOn));
             this.linesRegistryDrawOrders.Add(RegistryDrawOrderEnum.LinesNoShading_StyleOff, LinesRegistryDrawOrder(RegistryDrawOrderEnum.LinesNoShading_StyleOff));
             this.linesRegistryDrawOrders.Add(RegistryDrawOrderEnum.LinesNoShading_StyleOn, LinesRegistryDrawOrder(RegistryDrawOrderEnum.LinesNoShading_StyleOn));
+            // Where no shading applies, bars, bubbles and data sets are black, as the preference
+            // manager's colour page sets them when none is named (_ucColorsAndDrawOrders6).
+            WizColor.NoShadingColor = WizColor.BubblesNoShadingColor = WizColor.DataSetsNoShadingColor = WizColor.WizardColors.GetByName("E2A395F06AD011D2BF43080020BE9EFF");
 
             //------------
             // Markers
@@ -313,8 +316,8 @@ namespace Wizard2004
             rdo.Patterns = new SortedList();
             // GetByName reads the static palette, so the palette must already be assigned. The
             // SortedList keys are strings, and a duplicate key throws ArgumentException.
-            rdo.Colors.Add("3", WizColor.WizardColors.GetByName("MedBlue"));
-            rdo.Colors.Add("4", WizColor.WizardColors.GetByName("DarkRed"));
+            rdo.Colors.Add("3", WizColor.WizardColors.GetByName("37D14CC6D9AD11D496BB00008646CADC"));
+            rdo.Colors.Add("4", WizColor.WizardColors.GetByName("3F8445284CBD11D48B7E0008C73EBA06"));
             //register patterns 
             rdo.Patterns.Add("3", new PatternStyle("Solid"));
             return rdo;
@@ -332,8 +335,8 @@ namespace Wizard2004
             rdo.Colors = new SortedList();
             // Colors are stored under string keys "3" and "4". These keys match the shapes and
             // lines draw orders, so the same slot gets the same color across all three.
-            rdo.Colors.Add("3", WizColor.WizardColors.GetByName("MedBlue"));
-            rdo.Colors.Add("4", WizColor.WizardColors.GetByName("DarkRed"));
+            rdo.Colors.Add("3", WizColor.WizardColors.GetByName("37D14CC6D9AD11D496BB00008646CADC"));
+            rdo.Colors.Add("4", WizColor.WizardColors.GetByName("3F8445284CBD11D48B7E0008C73EBA06"));
             //register markers 
             rdo.Markers = new SortedList();
             // Marker slot "3" holds an X and slot "4" holds an open diamond. The lines draw order
@@ -355,8 +358,8 @@ namespace Wizard2004
             rdo.Colors = new SortedList();
             // The line draw order uses the same color keys "3" and "4" as the shapes and markers,
             // so a series slot keeps one color whichever draw order is in use.
-            rdo.Colors.Add("3", WizColor.WizardColors.GetByName("MedBlue"));
-            rdo.Colors.Add("4", WizColor.WizardColors.GetByName("DarkRed"));
+            rdo.Colors.Add("3", WizColor.WizardColors.GetByName("37D14CC6D9AD11D496BB00008646CADC"));
+            rdo.Colors.Add("4", WizColor.WizardColors.GetByName("3F8445284CBD11D48B7E0008C73EBA06"));
 
             rdo.Markers = new SortedList();
             rdo.Markers.Add("3", new MarkerStyle(MarkerStyleEnum.X));
