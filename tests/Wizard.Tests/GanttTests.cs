@@ -1,8 +1,11 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
+using System.Xml;
 using NewGantt;
 using NewGantt.WinUI;
 using OfficeHost;
@@ -355,6 +358,83 @@ namespace Wizard.Tests
                 Assert.Contains(Wizard2004.Resources.Legacy_Gantt_Not_Supported, text);
                 Assert.Null(session.AddIn.chartEditor.PriravioForm);
             } finally { Slides.Clear(slide); }
+        }
+
+        /// <summary>
+        /// G01-G06: a Gantt chart inserted on a slide (its XML in a chart shape's tags, as the insert gallery puts a sample's, then
+        /// CreateChart), opened with Edit, edited (tasks, bar, milestone, weeks row, month format) and closed becomes a PNG of the
+        /// drawn chart with its XML in the tags; Edit opens that XML again in the Gantt editor. The XML carries the chart's identity,
+        /// size and theme, not its tasks or layout (no [Serialize] members on the chart; README).
+        /// </summary>
+        [Fact]
+        public void ClosingTheEditorSavesAPictureAndXmlThatOpenAgain()
+        {
+            PptSlide slide = Slides.Current(session);
+            var editor = session.AddIn.chartEditor;
+            var ribbon = session.AddIn.wizRibbon;
+            var enforced = typeof(Settings).GetField("enforcedChartSizeSameAsShape", BindingFlags.Instance | BindingFlags.NonPublic);
+            try {
+                // The chart takes its shape's size (the settings tree that gives the default chart size is empty here, and opening
+                // a chart reloads the settings, so the ribbon's toggle would not last).
+                Settings.Current.EnforcedChartSizeSameAsShape = true;
+                Guid guid;
+                var sample = new MemoryStream();
+                using (var g = new GanttEditor(session))
+                using (var w = XmlWriter.Create(sample, new XmlWriterSettings { Encoding = new UTF8Encoding(false) })) {
+                    guid = g.Chart.GUID;
+                    GanttChartXmlConverter.WriteChart(g.Chart, w);
+                }
+                PPT.Shape chart = Slides.AddChart(slide, 100, 100, 400, 300);
+                chart.Tags.Add("PriravioXML1", Encoding.UTF8.GetString(sample.ToArray()));
+                editor.CreateChart(chart, false).Select();
+
+                Action<string> click = tag => ribbon.PriravioChartRibbonCommands(new HostRibbonControl("wmf_gantt", tag, null));
+                Action edit = () => {
+                    Assert.Empty(Slides.Run(() => ribbon.StartEditingPriravioChart(new HostRibbonControl("emf_copendEditView", null, null))));
+                    // The chart loads on a background worker; the editor is complete once it is the session's window.
+                    for (int i = 0; i < 500 && SessionUI.MainWindow != editor.PriravioForm; i++) { Slides.Pump(); System.Threading.Thread.Sleep(10); }
+                    Assert.IsType<GanttForm>(SessionUI.MainWindow);
+                };
+                edit();
+                var gantt = (AbsoluteGantChartPolicy_New)Session.GanttChartPolicy;
+                Assert.Equal(guid, gantt.GUID);
+                Slides.Run(() => {
+                    click("ResetMargins");
+                    gantt.SelectSingleObject(gantt.TasksListArea.TasksRoot.SubTasks[0]);
+                    click("Insert.InsertTaskAfter");
+                    click("Insert.InsertTaskAfter");
+                    click("Ribbon.AddTimeline.Bar");
+                    gantt.SelectSingleObject(gantt.TasksListArea.TasksRoot.SubTasks[0]);
+                    click("Ribbon.AddMilestone");
+                    ribbon.PriravioChartRibbonCommandsToggle(new HostRibbonControl("wmf_gantt", "ShowWeeks", null), true);
+                    ribbon.SetTimelineFormat(new HostRibbonControl("wmf_TimelineFormat", "months", null), "", 0);
+                });
+                Assert.Equal(3, gantt.TasksListArea.TasksRoot.SubTasks.Count);
+                Assert.True(gantt.TimelinesHeader[IntervalType.Weeks].Visible);
+
+                SizeF size = gantt.Size;
+                Slides.Run(() => ribbon.PriravioChartRibbonCommands(new HostRibbonControl("wmf_closeEditView", "CloseChartEditor", null)));
+                Assert.False(editor.IsFormOpened());
+                var saved = (PptShape)slide.Shapes.Cast<PPT.Shape>().Single();
+                Assert.Equal(".png", saved.Picture.Extension);
+                using (var picture = (Bitmap)PptPicture.Load(saved.Picture.Bytes)) {
+                    var colours = Enumerable.Range(0, picture.Width / 4).SelectMany(x => Enumerable.Range(0, picture.Height / 4).Select(y => picture.GetPixel(x * 4, y * 4))).Distinct();
+                    Assert.True(colours.Count() > 2);
+                }
+                string xml = SecurityLibrary.Utility.DeryptMessage(saved.Tags["PriravioXML1"]);
+                Assert.Contains("ChartType=\"35\"", xml);
+
+                saved.Select();
+                edit();
+                gantt = (AbsoluteGantChartPolicy_New)Session.GanttChartPolicy;
+                Assert.Equal(guid, gantt.GUID);
+                Assert.Equal(size, gantt.SavedSize);
+                Slides.Run(() => ribbon.PriravioChartRibbonCommands(new HostRibbonControl("wmf_closeEditView", "CloseChartEditor", null)));
+            } finally {
+                if (editor.IsFormOpened()) Slides.Run(() => ribbon.PriravioChartRibbonCommands(new HostRibbonControl("wmf_closeEditView", "CloseChartEditor", null)));
+                Slides.Clear(slide);
+                enforced.SetValue(Settings.Current, null);
+            }
         }
 
         /// <summary>G06: the selected bar shows its start and end dates, then nothing.</summary>

@@ -2069,6 +2069,8 @@ namespace WizardAddin
                   PpShapeFormat ppSHapeFormat = PpShapeFormat.ppShapeFormatEMF;
                   if (outputFormat.ToLower() == "wmf" || outputFormat.ToLower() == "powerpoint")
                         ppSHapeFormat = PpShapeFormat.ppShapeFormatWMF;
+                  else if (outputFormat.ToLower() == "png")
+                        ppSHapeFormat = PpShapeFormat.ppShapeFormatPNG;
                   // The z-order is read before the new shape is added, so the replacement can be
                   // moved back into the same stacking slot.
                   int zPos = oldShape.ZOrderPosition;
@@ -2512,6 +2514,8 @@ namespace WizardAddin
                   string tempPath = System.IO.Path.GetTempPath();
                   if (ppSHapeFormat == PpShapeFormat.ppShapeFormatWMF)
                         return System.IO.Path.Combine(tempPath, "newPriravioChart.wmf");
+                  else if (ppSHapeFormat == PpShapeFormat.ppShapeFormatPNG)
+                        return System.IO.Path.Combine(tempPath, "newPriravioChart.png");
                   else
                         return System.IO.Path.Combine(tempPath, "newPriravioChart.emf");
 

@@ -17,6 +17,6 @@ namespace ChartFactory
         public const string xColor_SubLineColorBWName = "xColor_SubLineColorBWName";
         public const string xColor_SubLineStyleBWName = "xColor_SubLineStyleBWName";
         public const string xColor_SubLineWidthBW = "xColor_SubLineWidthBW";
-        public const string xColor = "xColor";
+        public const string xColor = "color";
     }
 }

@@ -5,6 +5,7 @@ namespace Wizard2004
     /// </summary>
     public enum DefaultOutputFormat
     {
-        Image
+        Image,
+        Png
     }
 }

@@ -220,7 +220,7 @@ namespace Wizard2004
         private bool GetEnableApplyPMandRunFitTest() { return GetIsTrue(settingsKeyPath, "EnableApplyPMandRunFitTest", false); }
         private CheckingFrequency GetLegacyEditorWarningFrequency() { return GetSetting<CheckingFrequency>(settingsKeyPath, "LegacyEditorWarningFrequency", CheckingFrequency.None); }
         private string GetChartImageFileName() { return GetSetting<string>(settingsKeyPath, "ChartImageFileName", string.Empty); }
-        private string GetDefaultOutputFormat() { return GetSetting<string>(settingsKeyPath, "DefaultOutputFormat", Wizard2004.DefaultOutputFormat.Image.ToString().ToUpperInvariant()); }
+        private string GetDefaultOutputFormat() { return GetSetting<string>(settingsKeyPath, "DefaultOutputFormat", Wizard2004.DefaultOutputFormat.Png.ToString().ToUpperInvariant()); }
         private bool GetUseOldFitTestRules() { return GetIsTrue(settingsKeyPath, "UseOldFitTestRules", false); }
         private bool GetUnGroupImage() { return GetIsTrue(settingsKeyPath, "UnGroupImage", false); }
         private string GetWebLink() { return GetSetting<string>(settingsKeyPath, "WebLink", string.Empty); }

@@ -93,9 +93,10 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// Picks a renderer. Outside an AppDomain whose name contains "vsto", the Priravio5 path is
-        /// always used. Inside it, an output format containing "dual" uses the dual path; otherwise
-        /// a single metafile of the configured type is written.
+        /// Picks a renderer. An output format containing "png" gives a PNG picture. Otherwise,
+        /// outside an AppDomain whose name contains "vsto", the Priravio5 path is always used.
+        /// Inside it, an output format containing "dual" uses the dual path; otherwise a single
+        /// metafile of the configured type is written.
         /// </summary>
         private static void DrawToMetafile(System.IO.MemoryStream metafile)
         {
@@ -103,6 +104,11 @@ namespace Wizard2004
             // checks it during Draw sees metafile output.
             Session.DrawingToEmfMetafile = true;
 
+            if (chartPolicy.OutputFormat.ToLower().IndexOf("png") >= 0)
+            {
+                DrawToPng(metafile);
+                return;
+            }
             if(!AppDomain.CurrentDomain.FriendlyName.ToLower().Contains("vsto"))
             {
                 DrawToPriravio5Metafile(metafile);
@@ -250,6 +256,32 @@ namespace Wizard2004
                 Session.DrawingToEmfMetafile = false;
                 graphics.Dispose();
 
+            }
+        }
+
+        /// <summary>
+        /// Draws the chart into a bitmap of its size in pixels and writes it as PNG. The bitmap's
+        /// Graphics is left in Display units, where WizDrawingUtilities converts the chart's
+        /// HiMetric coordinates and fonts to pixels itself: a page scale (0.01 mm, as the metafile
+        /// paths use) is ignored by libgdiplus.
+        /// </summary>
+        private static void DrawToPng(System.IO.MemoryStream png)
+        {
+            SizeF size = chartPolicy.Size;
+            using (Bitmap bitmap = new Bitmap((int)Conv.HiMetricsToPixel(size.Width), (int)Conv.HiMetricsToPixel(size.Height)))
+            {
+                Graphics graphics = Graphics.FromImage(bitmap);
+                graphics.PageUnit = GraphicsUnit.Display;
+                try
+                {
+                    chartPolicy.Draw(graphics, false);
+                }
+                finally
+                {
+                    Session.DrawingToEmfMetafile = false;
+                    graphics.Dispose();
+                }
+                bitmap.Save(png, ImageFormat.Png);
             }
         }
 

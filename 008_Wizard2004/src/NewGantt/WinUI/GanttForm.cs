@@ -422,7 +422,10 @@ namespace NewGantt.WinUI
 				MemoryStream mem = new MemoryStream();
 				MetafileData.SaveMetafileData(chartPolicy, out metafileSize, out metafileData);
 
-				GanttChartXmlConverter.WriteChart(chartPolicy, mem);
+				// A chart that cannot be written as XML is not saved: the shape keeps its picture
+				// and XML.
+				if (!GanttChartXmlConverter.WriteChart(chartPolicy, mem))
+					return false;
 				xmlData = mem.ToArray();
 				xmlDataSize = mem.Length;
 
