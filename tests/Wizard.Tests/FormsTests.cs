@@ -12,7 +12,6 @@ namespace Wizard.Tests
     {
         const string NoChart = "edits a chart: its LineStyleComboBox takes the field colours that opening a chart sets "
             + "(Session.InitNewChartInfoFromPPT), and no chart opens before the settings palette ships";
-        const string MonoSort = "Mono's BindingSource.Sort throws for the designer's unsortable typeof(CultureInfo) list";
 
         // Classes that cannot be constructed here, each with its reason.
         static readonly Dictionary<string, string> Skip = new Dictionary<string, string> {
@@ -28,10 +27,6 @@ namespace Wizard.Tests
             ["Wizard2004.TaskPane.Segment.TaskPaneContainer"] = NoChart,
             ["Wizard2004.TaskPane.BarsSeries.FormatBarsSeries"] = NoChart,
             ["Wizard2004.TaskPane.AdornmentLines.LineAppearance"] = NoChart,
-            ["NewGantt.WinUI.ucDateFormatView"] = MonoSort,
-            ["NewGantt.WinUI.ucMisc"] = MonoSort,
-            ["NewGantt.WinUI.ucPM"] = MonoSort,
-            ["Wizard2004.TaskPane.Chart._FormatGanttChart"] = MonoSort,
         };
 
         [Fact]

@@ -437,6 +437,19 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>G06: the Gantt chart's format pane opens on the chart, its Misc page showing the chart's date culture; the Gantt
+        /// preference page opens.</summary>
+        [Fact]
+        public void OpensTheGanttSettingsPages()
+        {
+            using (var g = new GanttEditor(session))
+            using (var pane = new Wizard2004.TaskPane.Chart._FormatGanttChart())
+            using (new ucPM()) {
+                Assert.True(pane.SetChartPolicy(g.Chart, TaskPaneEnum.FORMAT_GANTT_CHART));
+                Assert.Equal(g.Chart.StyleController.CultureID, Dialogs.All(pane).OfType<ucDateFormatView>().Single().CultureID);
+            }
+        }
+
         /// <summary>G06: the selected bar shows its start and end dates, then nothing.</summary>
         [Fact]
         public void SetsTheTextTheSelectedTimelineShows()

@@ -21,9 +21,14 @@ namespace DevExpress.XtraEditors
         {
             ComboBox c = new ComboBox { IntegralHeight = false };
             c.SelectedIndexChanged += (s, e) => {
-                if (updatingDisplay == 0 && c.SelectedIndex >= 0)
-                    if (!SetEditValue(string.IsNullOrEmpty(Properties.ValueMember) ? c.SelectedItem : c.SelectedValue, true))
+                if (updatingDisplay == 0 && c.SelectedIndex >= 0) {
+                    // Only the user chooses a row: the row the list shows when its data changes is not a choice, and
+                    // EditValue stays as it was.
+                    if (!c.ContainsFocus && !c.DroppedDown)
                         RefreshDisplay();
+                    else if (!SetEditValue(string.IsNullOrEmpty(Properties.ValueMember) ? c.SelectedItem : c.SelectedValue, true))
+                        RefreshDisplay();
+                }
             };
             return c;
         }

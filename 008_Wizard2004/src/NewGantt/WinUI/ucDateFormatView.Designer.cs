@@ -81,7 +81,8 @@ namespace NewGantt.WinUI
             // sourceCultures
             // 
             this.sourceCultures.DataSource = typeof(System.Globalization.CultureInfo);
-            this.sourceCultures.Sort = "EnglishName";
+            // No Sort: the cultures come sorted by EnglishName (CultureInfoExt.GetCultures). .NET skips a sort
+            // on this list, which cannot sort; Mono's BindingSource throws.
             // 
             // uxFormat
             // 
