@@ -102,6 +102,13 @@ namespace Wizard.Tests
                     session.AddIn.chartEditor.ChartForm.CleanAndClose();
                     session.AddIn.chartEditor.CleanEditorAndSelectShape();
                 }
+                else if (SessionUI.SpreadSheet != null) {
+                    // A cancelled type selector leaves the new chart's data sheet behind (OpenChart's failure path does not
+                    // close it), following palette changes with no chart and no window: its Dispose detaches it from the
+                    // palette first, then fails on the missing window.
+                    try { SessionUI.SpreadSheet.Dispose(); } catch (NullReferenceException) { }
+                    SessionUI.SpreadSheet = null;
+                }
                 Slides.Pump();
             } finally {
                 timer.Dispose();

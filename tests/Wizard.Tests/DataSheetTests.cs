@@ -137,6 +137,8 @@ namespace Wizard.Tests
         public void Dispose()
         {
             Session.UndoStackChanged -= Recorded;
+            // MainAddIn.CloseDataEditorPane: the sheet's manager is disposed with its pane.
+            SessionUI.SpreadSheet.Dispose();
             SessionUI.SpreadSheet = null;
             Pane.Close();
             Pane.Dispose();
