@@ -16,13 +16,20 @@ namespace Wizard2004
 
         /// <summary>
         /// The field colour is an instance from the start: its setter copies into it. The line
-        /// styles and the Gantt appearances are there for the settings to load into.
+        /// styles and the Gantt appearances are there for the settings to load into. Where no
+        /// settings or theme name them, the no-shading colours are black (the preference
+        /// manager's default) and the bubble and scatter background light gray (the theme
+        /// reader's).
         /// </summary>
         public ChartAppearance()
         {
             _FieldColor = new WizColor();
             _ChartLines = new ChartLines();
             _Gantt = new NewGantt.ChartAppearances((NewGantt.StyleController)null);
+            _NoShadingColor = new WizColor("Black", ColorIntensityEnum.Dark, 0, 0, 0);
+            _BubblesNoShadingColor = new WizColor("Black", ColorIntensityEnum.Dark, 0, 0, 0);
+            _DataSetsNoShadingColor = new WizColor("Black", ColorIntensityEnum.Dark, 0, 0, 0);
+            _BubbleScatterChartBackgroundColor = new WizColor("Light Gray", ColorIntensityEnum.Light, 221, 221, 221);
         }
 
         /// <summary>

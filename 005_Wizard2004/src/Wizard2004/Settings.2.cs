@@ -221,9 +221,6 @@ namespace Wizard2004
             this.linesRegistryDrawOrders.Add(RegistryDrawOrderEnum.LinesColor_StyleOn, LinesRegistryDrawOrder(RegistryDrawOrderEnum.LinesColor_StyleOn));
             this.linesRegistryDrawOrders.Add(RegistryDrawOrderEnum.LinesNoShading_StyleOff, LinesRegistryDrawOrder(RegistryDrawOrderEnum.LinesNoShading_StyleOff));
             this.linesRegistryDrawOrders.Add(RegistryDrawOrderEnum.LinesNoShading_StyleOn, LinesRegistryDrawOrder(RegistryDrawOrderEnum.LinesNoShading_StyleOn));
-            // Where no shading applies, bars, bubbles and data sets are black, as the preference
-            // manager's colour page sets them when none is named (_ucColorsAndDrawOrders6).
-            WizColor.NoShadingColor = WizColor.BubblesNoShadingColor = WizColor.DataSetsNoShadingColor = WizColor.WizardColors.GetByName("E2A395F06AD011D2BF43080020BE9EFF");
 
             //------------
             // Markers
