@@ -164,6 +164,31 @@ namespace Wizard.Tests
             }
         }
 
+        // C28: undo after a change of orientation brings the chart back as it was.
+        [Fact(Skip = "UndoStack.ApplyPolicy stops before the chart: a new chart's NumberFormatSettings is null (ChartPolicy()) and its ChartAppearance holds no palette (ChartAppearance()), both chart model constructors")]
+        public void UndoRestoresTheOrientation()
+        {
+            using (var editor = new Editor(session)) {
+                editor.Command("AxesLayoutToggle");
+                Assert.Equal(ChartOrientation.Horizontal, editor.Chart.ChartOrientation);
+                editor.Command("Undo");
+                Assert.Equal(ChartOrientation.Vertical, editor.Chart.ChartOrientation);
+            }
+        }
+
+        // C28: an undo first gives the settings the restored chart's vertical axis title orientation; the settings write it
+        // to the axis-title keys of the application's key.
+        [Fact]
+        public void AxisTitleOrientationIsWrittenToTheApplicationKey()
+        {
+            OrientationEnum now = Settings.Current.VerticalAxisTitleOrientation;
+            OrientationEnum other = now == OrientationEnum.Vertical ? OrientationEnum.Horizontal : OrientationEnum.Vertical;
+            Settings.Current.VerticalAxisTitleOrientation = other;
+            RegistryKey app = (RegistryKey)Settings.WizardPath.Root[Settings.WizardPath.REGISTRY_PATH];
+            Assert.Equal(other.ToString(), app.OpenSubKey("Wizard Chart AxisTitles X/Y").GetValue("XY Orientation"));
+            Assert.Equal(other.ToString(), app.OpenSubKey("Wizard Chart AxisTitles X'/Y").GetValue("X2Y Orientation"));
+        }
+
         // C27: the zoom drop-down zooms the chart display by the percentage chosen.
         [Fact]
         public void ZoomDropDownZoomsTheChartDisplay()

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -118,6 +120,32 @@ namespace Wizard.Tests
             Action<Form> read = f => { texts.Add(Message(f)); Dialogs.Cancel(f); };
             Slides.Run(job, read, read, read);
             return texts;
+        }
+
+        // P02: 1, 2 or 4 default charts go into the master's body placeholder (side by side or in a grid, 20 points apart),
+        // each a chart group holding the installation's chart picture; the chart of each is then read or asked for (the
+        // chart type selector, cancelled here).
+        [Theory]
+        [InlineData("btn1Chart", "0", 1)]
+        [InlineData("btn2Chart", "2", 2)]
+        [InlineData("btn4Chart", "4", 4)]
+        public void InsertsDefaultChartsIntoTheBodyPlaceholder(string id, string tag, int count)
+        {
+            PptSlide slide = Slides.Current(session);
+            PPT.Shape body = Presentation.SlideMaster.Shapes.Placeholders.Cast<PPT.Shape>().Single(s => s.PlaceholderFormat.Type == PPT.PpPlaceholderType.ppPlaceholderBody);
+            float w = count == 1 ? body.Width : body.Width / 2 - 10, h = count < 4 ? body.Height : body.Height / 2 - 10;
+            float right = body.Left + body.Width / 2 + 10, lower = body.Top + body.Height / 2 + 10;
+            var expected = new[] { new PointF(body.Left, body.Top), new PointF(right, body.Top), new PointF(body.Left, lower), new PointF(right, lower) }
+                .Take(count).Select(p => string.Join(",", new[] { p.X, p.Y, w, h }.Select(v => v.ToString("0.##", CultureInfo.InvariantCulture))));
+            try {
+                // The ribbon of an activated add-in reads the sample charts' list when it loads.
+                Ribbon.getSamplesFileInformation();
+                Slides.Run(() => Ribbon.InsertPriravioTagShape(new HostRibbonControl(id, tag, null)));
+                List<PptShape> charts = slide.Shapes.Cast<PptShape>().Where(s => s.Tags["Priravio"] == "PriravioChart").ToList();
+                List<PptShape> pictures = charts.Select(c => c.GroupItems.Cast<PptShape>().Single(s => s.Name == c.Tags["PriravioShape"])).ToList();
+                Assert.All(pictures, p => Assert.Equal(MsoShapeType.msoPicture, p.Type));
+                Assert.Equal(expected, pictures.Select(p => string.Join(",", new[] { p.Left, p.Top, p.Width, p.Height }.Select(v => v.ToString("0.##", CultureInfo.InvariantCulture)))));
+            } finally { Slides.Clear(slide); }
         }
 
         // P07: the confirmation names what is re-rendered (colours or borders only); declined, nothing more happens.

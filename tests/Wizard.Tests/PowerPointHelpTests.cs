@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Microsoft.Office.Core;
 using OfficeHost;
 using OfficeStandIn.PowerPoint;
@@ -73,6 +75,30 @@ namespace Wizard.Tests
             Assert.Equal("To: " + Settings.Current.PriravioExpertEmail, lines[0]);
             Assert.Equal("Subject: " + Resources.label_AskExpertBtn, lines[1]);
             File.Delete(mail);
+        }
+
+        // P27: E-mail support writes a mail to the support address of the settings, with the body the installed mail template
+        // gives an unregistered copy (no licence here) and the program's diagnostics files attached.
+        [Fact]
+        public void EmailSupportWritesAMailWithTheTemplateBodyAndTheDiagnostics()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "OfficeStandIn-mail");
+            Directory.CreateDirectory(dir);
+            var old = new HashSet<string>(Directory.GetFiles(dir, "mail-*"));
+            string body = XDocument.Load(Path.Combine(Settings.Current.InstallationPath, "EmailPriravio.xml")).Root.Element("Unregistered").Element("Body").Value;
+            try {
+                Dialogs.Drive(() => Ribbon.EmailMGSupport(new HostRibbonControl("emailMGSupport", null, null)));
+                // The mail, beside the copies of its attachments (mail-<time>-<file name>).
+                string mail = Directory.GetFiles(dir, "mail-*.txt").Except(old).Single(f => Regex.IsMatch(Path.GetFileName(f), @"^mail-[\d-]+\.txt$"));
+                string[] lines = File.ReadAllLines(mail);
+                Assert.Equal("To: " + Settings.Current.PriravioSupportEmail, lines[0]);
+                Assert.EndsWith("@example.com", Settings.Current.PriravioSupportEmail);
+                Assert.Equal("Subject: Support Inquiry", lines[1]);
+                Assert.Contains(lines, l => l.StartsWith("Attachment: " + Path.Combine(Settings.Current.CustomDataPath, "WizardDiagnostics.txt") + " (copy: "));
+                Assert.Equal(body, lines.Last());
+            } finally {
+                foreach (string f in Directory.GetFiles(dir, "mail-*").Except(old)) File.Delete(f);
+            }
         }
 
         // P28: with no licence the About box says the licence has expired and shows neither an expiry date nor a serial.

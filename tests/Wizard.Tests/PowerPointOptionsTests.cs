@@ -1,7 +1,14 @@
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using DevExpress.XtraEditors;
+using Microsoft.Office.Core;
 using OfficeHost;
+using OfficeStandIn.PowerPoint;
 using Wizard2004;
 using Xunit;
 
@@ -26,6 +33,62 @@ namespace Wizard.Tests
             Assert.Equal(dark ? "LIGHT" : "DARK", tags["BACKGROUNDINTENSITY"]);
             Assert.Equal(dark ? "16777215" : "0", tags["BACKGROUNDCOLOR"]);
             Assert.Equal(!dark, ribbon.IsBackIntencityPressed(control));
+        }
+
+        // P22: the theme colour gallery offers the colours of the default theme (the one Palettes\UIThemes.xml names, of the
+        // program's themes); a colour picked fills the selected shape, its text set white on a dark colour.
+        [Fact]
+        public void ThemeColourGalleryFillsTheSelectedShape()
+        {
+            var ribbon = session.AddIn.wizRibbon;
+            var gallery = new HostRibbonControl("galleryStandardColors", null, null);
+            string theme = Settings.Current.Themes.DefaultThemeFilePath;
+            Assert.Equal(Settings.Current.MGFiles.ApplicationPalettesFolder, Path.GetDirectoryName(theme));
+            List<string> palette = XDocument.Load(theme).Root.Element("Palette").Elements("color").Select(c => (string)c.Attribute("xColor_Name")).ToList();
+            int count = (int)ribbon.getColorCount(gallery);
+            Assert.Equal(palette, Enumerable.Range(0, count).Select(i => ribbon.getColorName(gallery, i)));
+
+            PptSlide slide = Slides.Current(session);
+            var shape = (PptShape)slide.Shapes.AddShape(MsoAutoShapeType.msoShapeRectangle, 100, 100, 200, 100);
+            try {
+                shape.TextFrame.TextRange.Text = "text";
+                shape.Select();
+                ribbon.ApplyCydafenColor(gallery, "", palette.IndexOf("Dark Blue"));
+                Slides.Pump();
+                Assert.Equal(0x602000, shape.Fill.ForeColor.RGB);
+                Assert.Equal(0xFFFFFF, shape.TextFrame.TextRange.Font.Color.RGB);
+                Assert.Equal(Resources.Fill_Color, ((PptPresentation)session.PowerPoint.ActivePresentation).UndoText);
+            } finally { shape.Delete(); }
+        }
+
+        // P25: the preference manager opens on the settings (its template, the shipped settings, the user's file); a default
+        // changed there is saved to the user's settings file and read back from it.
+        [Fact]
+        public void PreferenceManagerSavesAChangedDefaultAndReadsItBack()
+        {
+            string file = Settings.Current.MGFiles.UserMGSettingsFile;
+            string old = File.Exists(file) ? File.ReadAllText(file) : null;
+            var before = new WritableSettings();
+            before.Load(true, null);
+            bool? shown = null;
+            try {
+                List<string> dialogs = Slides.Run(() => session.AddIn.wizRibbon.PrefMan(new HostRibbonControl("PrefManBtn", null, null)), f => {
+                    var useEmptyNames = (CheckEdit)Dialogs.Find(f, "chbUseEmptyNames");
+                    shown = useEmptyNames.Checked;
+                    useEmptyNames.Checked = !useEmptyNames.Checked;
+                    Dialogs.All(f).OfType<Button>().Single(b => b.Text == Resources.OK).PerformClick();
+                });
+                Assert.Equal(new[] { "PManager" }, dialogs);
+                Assert.Equal(before.UseEmptyNames, shown);
+                var after = new WritableSettings();
+                after.Load(true, null);
+                Assert.Equal(!before.UseEmptyNames, after.UseEmptyNames);
+                XElement features = XDocument.Load(file).Descendants("AppStyles").Single().Element("Feature_x0020_Configuration");
+                Assert.Equal(!before.UseEmptyNames, bool.Parse((string)features.Attribute("Use_x0020_Empty_x0020_Names")));
+            } finally {
+                if (old == null) File.Delete(file); else File.WriteAllText(file, old);
+                Session.ReloadDefaults();
+            }
         }
 
         // P24: the two option toggles set the settings the chart save reads (chart size follows the shape; charts saved as

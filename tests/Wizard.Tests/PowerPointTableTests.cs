@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Office.Core;
@@ -240,6 +243,28 @@ namespace Wizard.Tests
                 Assert.Equal(Wizard2004.Settings.Current.InstallationPath + @"\Symbol\Oval 142.emf",
                     ((PptBullet)table.Table.Cell(r, 2).Shape.TextFrame.TextRange.ParagraphFormat.Bullet).PictureFile);
             Assert.Equal(Wizard2004.Resources.Insert_Harvey_Ball, UndoText);
+        }
+
+        // P21: a symbol chosen for an empty cell is put there: its picture (the installation's Symbol\<name>.emf, a picture
+        // this machine reads) as the centred paragraph's bullet, in front of a space, at the chosen size.
+        [Fact]
+        public void HarveyBallPutsTheSymbolIntoAnEmptyCell()
+        {
+            PptShape table = Table(2, 2);
+            PPT.TextRange text = table.Table.Cell(2, 2).Shape.TextFrame.TextRange;
+            text.Text = "";
+            ((PptCell)table.Table.Cell(2, 2)).Select();
+            Click(c => Ribbon.SetHarveyBallSize(c, true), "HarveyBallSize", "Large");
+            Click(c => Ribbon.InsertHarveyBall(c, "Freeform_93", 0), "HarveyBalls");
+            var bullet = (PptBullet)text.ParagraphFormat.Bullet;
+            string symbol = Wizard2004.Settings.Current.InstallationPath + @"\Symbol\Freeform 93.emf";
+            Assert.Equal(PPT.PpBulletType.ppBulletPicture, bullet.Type);
+            Assert.Equal(symbol, bullet.PictureFile);
+            using (Image picture = Image.FromStream(new MemoryStream(File.ReadAllBytes(symbol))))
+                Assert.IsType<Metafile>(picture);
+            Assert.Equal(" ", text.Text);
+            Assert.Equal(PPT.PpParagraphAlignment.ppAlignCenter, text.ParagraphFormat.Alignment);
+            Assert.Equal(24f, text.Font.Size);
         }
     }
 }

@@ -44,6 +44,19 @@ namespace Wizard2004
             AddDefault(set, MarginTypeEnum.ResourceColumn, 0);
             AddDefault(set, MarginTypeEnum.ResourceOneColumn, 0);
             AddDefault(set, MarginTypeEnum.ResourceTwoColumn, 0);
+            // The margins the settings and the preference manager name (Margin's names), in the
+            // order the preference manager requires of them.
+            AddDefault(set, Margin.MARGIN_TOP_OUTER, 0.02 * scale);
+            AddDefault(set, Margin.MARGIN_TOP_INNER, 0.1 * scale);
+            AddDefault(set, Margin.MARGIN_BOTTOM_INNER, 0.8 * scale);
+            AddDefault(set, Margin.MARGIN_BOTTOM_AXIS_TITLE, 0.88 * scale);
+            AddDefault(set, Margin.MARGIN_BOTTOM_OUTER, 0.95 * scale);
+            AddDefault(set, Margin.MARGIN_LEFT_OUTER, 0.03 * scale);
+            AddDefault(set, Margin.MARGIN_LEFT_INNER, 0.08 * scale);
+            AddDefault(set, Margin.MARGIN_HALF_CHART_LEFT_INNER, 0.12 * scale);
+            AddDefault(set, Margin.MARGIN_RIGHT_INNER, 0.8 * scale);
+            AddDefault(set, Margin.MARGIN_RIGHT_AXIS_TITLE, 0.9 * scale);
+            AddDefault(set, Margin.MARGIN_RIGHT_OUTER, 0.97 * scale);
             return set;
         }
 

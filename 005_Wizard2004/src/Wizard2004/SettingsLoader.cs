@@ -114,7 +114,12 @@ namespace Wizard2004
             {
                 RegistryKey appSettings = root[@"Software\Knowledge Management\Slide Wizard"] as RegistryKey;
 
-                XElement appSettingsNode = XDocument.Load(filePath).Element("priravio-settings").Element("priravio-app-defaults").Element("defaults");
+                // The shipped settings file is the tree Load reads (top element Software), which
+                // holds the application's key itself; the other files wrap it in priravio-settings.
+                XDocument document = XDocument.Load(filePath);
+                XElement appSettingsNode = document.Root.Name == "Software"
+                    ? document.Root.Element(XmlConvert.EncodeName("Knowledge Management")).Element(XmlConvert.EncodeName("Slide Wizard"))
+                    : document.Element("priravio-settings").Element("priravio-app-defaults").Element("defaults");
                 appSettings.Load(appSettingsNode, onlyExisting);
             }
         }

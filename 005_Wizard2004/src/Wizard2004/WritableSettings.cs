@@ -44,7 +44,10 @@ namespace Wizard2004
         private readonly System.Collections.Generic.Dictionary<MarginType, double> ganttMargins =
             new Dictionary<MarginType, double>();
 
-        private ChartLines chartLines;
+        /// <summary>
+        /// The line styles Load reads into and UpdateData writes from (ChartLinesController).
+        /// </summary>
+        private ChartLines chartLines = new ChartLines();
 
         private MarginsLayoutEnum defaultMarginsLayout;
         private FormatChartStyleEnum defaultChartStyle;
@@ -2106,12 +2109,11 @@ namespace Wizard2004
             // "Top", "Right" or "Left" when set through YAxisTitleOrientation.
             root[@"AxisFontVerticalAlignment"] = YAxisTitleLocation;
 
-            // axis title properties
-            var MultiSeriesAxisTitleReg = root[@"MultiSeriesAxisTitle"] as RegistryKey;
-            var MultiSeriesDataTableAxisTitleReg = root[@"MultiSeriesDataTableAxisTitle"] as RegistryKey;
+            // axis title properties (keys of the styles)
+            var MultiSeriesAxisTitleReg = root[AppStylesRootKey + @"\MultiSeriesAxisTitle"] as RegistryKey;
+            var MultiSeriesDataTableAxisTitleReg = root[AppStylesRootKey + @"\MultiSeriesDataTableAxisTitle"] as RegistryKey;
             // The orientation passed here is derived from YAxisTitleLocation, so it reflects the
-            // location string just saved. Either axis-title key may be null if absent from the
-            // tree.
+            // location string just saved.
             XmlFileSettings.SetAxisTitle(MultiSeriesAxisTitleReg, MultiSeriesDataTableAxisTitleReg, YAxisTitleOrientation);
 
             // registry settings

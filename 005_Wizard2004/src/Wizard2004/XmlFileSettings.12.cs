@@ -33,9 +33,9 @@ namespace Wizard2004
 				// value never opens or rewrites the registry keys.
 				if (VerticalAxisTitleOrientation != value)
 				{
-					// Handle Vertical Orientation Setting
-					RegistryKey xyAxisKey = Root.OpenSubKey("Wizard Chart AxisTitles X/Y", true);
-					RegistryKey x2yAxisKey = Root.OpenSubKey("Wizard Chart AxisTitles X'/Y", true);
+					// Handle Vertical Orientation Setting (the axis-title keys of the application's key)
+					RegistryKey xyAxisKey = Root.OpenSubKey(settingsKeyPath + @"\Wizard Chart AxisTitles X/Y", true);
+					RegistryKey x2yAxisKey = Root.OpenSubKey(settingsKeyPath + @"\Wizard Chart AxisTitles X'/Y", true);
 					SetAxisTitle(xyAxisKey, x2yAxisKey, value);
 
 					// Reloaded after the write so the getter reflects what is now stored in the

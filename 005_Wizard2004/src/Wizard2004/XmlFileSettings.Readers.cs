@@ -45,7 +45,9 @@ namespace Wizard2004
 
         static XmlFileSettings()
         {
-            settingsKeyPath = "Settings";
+            // The application's key of the settings tree (WizardPath.REGISTRY_PATH): the global
+            // options are values of this key.
+            settingsKeyPath = WizardPath.REGISTRY_PATH_BIT64;
         }
 
         private string InstalledFileName()
@@ -219,13 +221,13 @@ namespace Wizard2004
         private bool GetEnableLegacyEditor() { return GetIsTrue(settingsKeyPath, "EnableLegacyEditor", false); }
         private bool GetEnableApplyPMandRunFitTest() { return GetIsTrue(settingsKeyPath, "EnableApplyPMandRunFitTest", false); }
         private CheckingFrequency GetLegacyEditorWarningFrequency() { return GetSetting<CheckingFrequency>(settingsKeyPath, "LegacyEditorWarningFrequency", CheckingFrequency.None); }
-        private string GetChartImageFileName() { return GetSetting<string>(settingsKeyPath, "ChartImageFileName", string.Empty); }
+        private string GetChartImageFileName() { return GetSetting<string>(settingsKeyPath + CHART_CREATOR_SECTION, CHART_IMAGE_FILENAME_KEY, string.Empty); }
         private string GetDefaultOutputFormat() { return GetSetting<string>(settingsKeyPath, "DefaultOutputFormat", Wizard2004.DefaultOutputFormat.Image.ToString().ToUpperInvariant()); }
         private bool GetUseOldFitTestRules() { return GetIsTrue(settingsKeyPath, "UseOldFitTestRules", false); }
         private bool GetUnGroupImage() { return GetIsTrue(settingsKeyPath, "UnGroupImage", false); }
-        private string GetWebLink() { return GetSetting<string>(settingsKeyPath, "WebLink", string.Empty); }
-        private string GetExpertEmail() { return GetSetting<string>(settingsKeyPath, "ExpertEmail", string.Empty); }
-        private string GetSupportEmail() { return GetSetting<string>(settingsKeyPath, "SupportEmail", string.Empty); }
+        private string GetWebLink() { return GetSetting<string>(settingsKeyPath, LINK_PRIRAVIO_GRAPHICS, string.Empty); }
+        private string GetExpertEmail() { return GetSetting<string>(settingsKeyPath, PRIRAVIO_EXPERT_EMAIL, string.Empty); }
+        private string GetSupportEmail() { return GetSetting<string>(settingsKeyPath, PRIRAVIO_SUPPORT_EMAIL, string.Empty); }
         private string GetQuickAccessToolbarLayout() { return GetSetting<string>(settingsKeyPath, "QuickAccessToolbarLayout", string.Empty); }
         private bool GetPreloadIsOn() { return GetIsTrue(settingsKeyPath, "PreloadIsOn", false); }
         private bool GetDeserializationModeIsBinary() { return GetIsTrue(settingsKeyPath, "DeserializationModeIsBinary", false); }
