@@ -5,7 +5,6 @@ namespace Wizard2004
     /// </summary>
     public enum DefaultOutputFormat
     {
-        Image,
-        Png
+        Image
     }
 }
