@@ -15,11 +15,13 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// Restores the fields this class declares from the serialized values.
+        /// A chart read back: its axes.
         /// </summary>
         protected AreaChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
         {
-            FieldCopy.Restore(this, typeof(AreaChartPolicy), info);
+            xAxis = (CategoricalAxis)info.GetValue("xAxis", typeof(CategoricalAxis));
+            yAxis = (LinearAxis)info.GetValue("yAxis", typeof(LinearAxis));
         }
 
         public AreaChartPolicy()

@@ -30,5 +30,16 @@ namespace Wizard2004
             this.visible = other.Visible;
             this.namedRange = other.NamedRange;
         }
+
+        /// <summary>
+        /// A series read back: its label and axis.
+        /// </summary>
+        protected AreaSeries(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            label = (IWizLabel)info.GetValue("Label", typeof(IWizLabel));
+            label.Parent = this;
+            axis = (LinearAxis)info.GetValue("Axis", typeof(LinearAxis));
+        }
     }
 }

@@ -26,5 +26,21 @@ namespace Wizard2004
             border = new WizBorder(WizBorderType.SegmentBorder, borderWidth);
             autoBorder = new WizBorder(WizBorderType.SegmentBorder, borderWidth);
         }
+
+        /// <summary>
+        /// A style read back as a new one, with its colour and pattern when they were set by
+        /// hand and its border (the automatic ones are given again by the chart).
+        /// </summary>
+        protected AreaStyle(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : this()
+        {
+            isColorCustom = info.GetBoolean("isColorCustom");
+            if (isColorCustom)
+                color = (WizColor)info.GetValue("color", typeof(WizColor));
+            isPatternCustom = info.GetBoolean("isPatternCustom");
+            if (isPatternCustom)
+                pattern = (PatternStyle)info.GetValue("pattern", typeof(PatternStyle));
+            border = (WizBorder)info.GetValue("Border", typeof(WizBorder));
+        }
     }
 }

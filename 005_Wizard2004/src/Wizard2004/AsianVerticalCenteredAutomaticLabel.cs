@@ -46,6 +46,17 @@ namespace Wizard2004
 
         private AsianVerticalCenteredAutomaticLabel() { }
 
+        /// <summary>
+        /// A label read back: its alignment, drawing area, fonts and display strings.
+        /// </summary>
+        private AsianVerticalCenteredAutomaticLabel(SerializationInfo info, StreamingContext context)
+        {
+            alignment = (ContentAlignment)info.GetValue("Alignment", typeof(ContentAlignment));
+            Deserialize(info, context);
+            isMovable = true;
+            labelFitter = new HorizLeftVertCenter(this);
+        }
+
         public AsianVerticalCenteredAutomaticLabel(string text, WizColor color, string nonCJKVFamily, string cjkvFamily, float fontSizeInPoints, FontStyle style,
                                                    RectangleF homeRect, ContentAlignment alignment, TextAlignment textAlignment, bool visible)
             : base(homeRect, 0, textAlignment, visible)

@@ -22,6 +22,11 @@ namespace Wizard2004
 		{
 		}
 
+		protected AsianVerticalDisplayString(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+			: base(info, context)
+		{
+		}
+
 		public override object Clone()
 		{
 			return new AsianVerticalDisplayString((WesternDisplayString)base.Clone(), null);

@@ -43,6 +43,18 @@ namespace Wizard2004
         }
 
         /// <summary>
+        /// A label read back: its fonts, place and display strings.
+        /// </summary>
+        private AsianVerticalManualLabel(SerializationInfo info, StreamingContext context)
+        {
+            nonCJKVFamily = info.GetString("NonCJKVFamily");
+            cjkvFamily = info.GetString("CJKVFamily");
+            Deserialize(info, context);
+            isMovable = true;
+            labelFitter = new ManualHorizLeftVertCenter(this);
+        }
+
+        /// <summary>
         /// A manual vertical Asian label in place of the given one.
         /// </summary>
         public AsianVerticalManualLabel(Label label)

@@ -47,6 +47,18 @@ namespace Wizard2004
 
 
         private AsianVerticalPlacedAutomaticLabel(){}
+
+        /// <summary>
+        /// A label read back: its alignment, position, drawing area, fonts and display strings.
+        /// </summary>
+        private AsianVerticalPlacedAutomaticLabel(SerializationInfo info, StreamingContext context)
+        {
+            alignment = (PlacedLabelAlignment)info.GetValue("Alignment", typeof(PlacedLabelAlignment));
+            position = (PointF)info.GetValue("Position", typeof(PointF));
+            Deserialize(info, context);
+            isMovable = true;
+            labelFitter = new HorizLeftVertCenter(this);
+        }
         /// <summary>
         /// Create a clone of this Chart Object
         /// which may then be edited independently of the original.

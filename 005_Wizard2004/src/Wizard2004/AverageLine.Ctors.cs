@@ -22,5 +22,22 @@ namespace Wizard2004
         {
             Initialize(calculate ? chart : null);
         }
+
+        /// <summary>
+        /// An average line read back, shown: its value, dash style, its colour when not the
+        /// default one (by its place in the wizard's colours), label, axis and title.
+        /// </summary>
+        protected AverageLine(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            Style = new WizLineStyle();
+            numericalValue = info.GetDouble("Value");
+            Style.Style.Value = LineStyle.WizardLines.GetByDisplayOrderUI(info.GetInt32("LineStyle")).DashStyle;
+            if (info.GetBoolean("isColorDefault"))
+                Style.SetColor(WizColor.WizardColors.GetByDisplayOrderUI(info.GetInt32("Color")), false);
+            valueLabel = (IWizLabel)info.GetValue("ValueLabel", typeof(IWizLabel));
+            yAxis = (DimensionEnum)info.GetValue("YAxis", typeof(DimensionEnum));
+            title = info.GetString("Title");
+            visible = true;
+        }
     }
 }

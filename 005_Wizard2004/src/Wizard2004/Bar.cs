@@ -75,6 +75,18 @@ namespace Wizard2004
             this.SegmentSort = b.SegmentSort;
 		}
 
+		/// <summary>
+		/// A bar read back: its name, column index and visibility, with no segments yet.
+		/// </summary>
+		protected Bar(SerializationInfo info, StreamingContext content)
+		{
+			this.segmentList = new SortedList();
+			this.visibleSegments = new ArrayList();
+			this.name = info.GetString(Resources.name);
+			this.columnIndex = info.GetInt32(Resources.ColIndex);
+			this.visible = info.GetBoolean(Resources.visible);
+		}
+
 		#endregion
 
 		#region ISerializable

@@ -21,5 +21,23 @@ namespace Wizard2004
             defaultAxisLineStyle = new WizLineStyle();
             InitializeLegend();
         }
+
+        /// <summary>
+        /// A chart read back: its series, segments and legend are not kept with it, so they start
+        /// as a new chart's do and are built again from its data.
+        /// </summary>
+        protected BarBubbleScatterChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            series = new SortedList();
+            segments = new SortedList();
+            seriesDisplayOrder = new ArrayList();
+            segmentNumberFormat = new NumberFormat();
+            segmentPercentFormat = new NumberFormat(true);
+            SegmentY2NumberFormat = new NumberFormat();
+            SegmentY2PercentFormat = new NumberFormat(true);
+            defaultAxisLineStyle = new WizLineStyle();
+            InitializeLegend();
+        }
     }
 }

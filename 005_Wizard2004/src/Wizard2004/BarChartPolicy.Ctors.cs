@@ -25,5 +25,33 @@ namespace Wizard2004
             segmentLinks = new ArrayList();
             netLineSeries = new ArrayList();
         }
+
+        /// <summary>
+        /// A chart read back: its bars, segment links and data table settings; the label manager
+        /// and the number formats it does not keep are a new chart's.
+        /// </summary>
+        protected BarChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            labelManager = new BarChartLabelManager(this);
+            growthLinesNumberFormat = new NumberFormat();
+            growthLinesPctNumberFormat = new NumberFormat(true);
+            bcLinesNumberFormat = new NumberFormat();
+            bcLinesPctNumberFormat = new NumberFormat(true);
+            segCompLinesNumberFormat = new NumberFormat();
+            segCompLinesPctNumberFormat = new NumberFormat(true);
+            netLineFormat = new NumberFormat();
+            netLineY2Format = new NumberFormat();
+            lineSeriesNumberFormat = new NumberFormat();
+            lineSeriesY2NumberFormat = new NumberFormat();
+            netLineSeries = new ArrayList();
+            bars = (SortedList)info.GetValue("bars", typeof(SortedList));
+            segmentLinks = (ArrayList)info.GetValue("segmentLinks", typeof(ArrayList));
+            fixedWidthDataTable = info.GetBoolean("fixedWidthDataTable");
+            fixedHeightDataTable = info.GetBoolean("fixedHeightDataTable");
+            DataRowsOrderIsReverse = info.GetBoolean("DataRowsOrderIsReverse");
+            DisplayOtherSeriesFirst = info.GetBoolean("DisplayOtherSeriesFirst");
+            DataTableNumberFormat = (NumberFormat)info.GetValue("DataTableNumberFormat", typeof(NumberFormat));
+        }
     }
 }

@@ -23,5 +23,14 @@ namespace Wizard2004
             : base(name, rowIndex)
         {
         }
+
+        /// <summary>
+        /// A series read back: its style.
+        /// </summary>
+        protected BarChartSeries(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            style = (AreaStyle)info.GetValue("礂砊穸礜砊礛礎穐砊礆礎礐礌", typeof(AreaStyle));
+        }
     }
 }

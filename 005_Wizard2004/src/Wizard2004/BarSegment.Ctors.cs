@@ -32,5 +32,15 @@ namespace Wizard2004
         {
             InitCell(other);
         }
+
+        /// <summary>
+        /// A segment read back: its style and whether it is in the "other" series.
+        /// </summary>
+        protected BarSegment(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            style = (AreaStyle)info.GetValue("Style", typeof(AreaStyle));
+            isInOther = info.GetBoolean("IS_IN_OTHER");
+        }
     }
 }

@@ -13,5 +13,13 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(Bubble));
         }
+
+        /// <summary>
+        /// A bubble read back: its style.
+        /// </summary>
+        protected Bubble(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            style = (AreaStyle)info.GetValue("style", typeof(AreaStyle));
+        }
     }
 }

@@ -24,11 +24,12 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// Restores the fields this class declares from the serialized values.
+        /// A chart read back: its reference bubble.
         /// </summary>
         protected BubbleChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
         {
-            FieldCopy.Restore(this, typeof(BubbleChartPolicy), info);
+            referenceBubble = (ReferenceBubble)info.GetValue(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(275196), typeof(ReferenceBubble));
         }
 
         protected ReferenceBubble referenceBubble;

@@ -22,5 +22,17 @@ namespace Wizard2004
             : base(name, rowIndex)
         {
         }
+
+        /// <summary>
+        /// A series read back: its bubble, whether it is an outlier and whether it is included in
+        /// the normative band.
+        /// </summary>
+        protected BubbleSeries(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            bubble = (Bubble)info.GetValue(Strings.Bubble, typeof(Bubble));
+            outlier = info.GetBoolean(Strings.Outlier);
+            includeInNormativeBand = info.GetBoolean(Strings.IncludeInNormativeBand);
+        }
     }
 }

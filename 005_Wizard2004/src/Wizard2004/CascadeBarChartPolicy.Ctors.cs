@@ -15,11 +15,13 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// Restores the fields this class declares from the serialized values.
+        /// A chart read back: its comparison lines and net line values.
         /// </summary>
         protected CascadeBarChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
         {
-            FieldCopy.Restore(this, typeof(CascadeBarChartPolicy), info);
+            showComparisonLines = info.GetBoolean("ShowComparisonLines");
+            includeNetLineValues = info.GetBoolean("includeNetLineValues");
         }
     }
 }

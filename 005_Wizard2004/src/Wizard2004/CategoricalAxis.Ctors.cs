@@ -31,5 +31,19 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, axis, typeof(CategoricalAxis));
         }
+
+        /// <summary>
+        /// An axis read back: its bar gaps, tick marks, clustering and vertical lines.
+        /// </summary>
+        protected CategoricalAxis(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            this.barGapType = (BarWidthTypeEnum)info.GetValue("BarGapType", typeof(BarWidthTypeEnum));
+            this.barGapWidthPercent = info.GetSingle("BarGapWidthPercent");
+            this.allowShowTickMarks = info.GetBoolean("AllowShowTickMarks");
+            this.clusterByCount = info.GetInt32("ClusterBy");
+            this.showEveryNthTickmark = info.GetBoolean("ShowEveryNthTickmark");
+            this.verticalLines = (ArrayList)info.GetValue("VerticalLines", typeof(ArrayList));
+        }
     }
 }

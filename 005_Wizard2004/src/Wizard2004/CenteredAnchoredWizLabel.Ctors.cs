@@ -29,5 +29,27 @@ namespace Wizard2004
             this.rotationPoint = rotationPoint;
             CreateNewCenteredAnchoredWizLabelFromFactory(text, true);
         }
+
+        /// <summary>
+        /// A label read back: its rotation alignment, colour, alignment and word wrap (read by the
+        /// label's helpers), and its label, or a new one made by the label factory with the type's
+        /// defaults when only its visibility was kept.
+        /// </summary>
+        protected CenteredAnchoredWizLabel(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            this.rotationAlignment = (PlacedLabelAlignment)info.GetValue("RotationAlignment", typeof(PlacedLabelAlignment));
+            GetWizColor(info);
+            GetWordWrap(info);
+            GetLabelAlignment(info);
+            try
+            {
+                label = (Label)info.GetValue("label", typeof(Label));
+            }
+            catch (System.Runtime.Serialization.SerializationException)
+            {
+                CreateNewCenteredAnchoredWizLabelFromFactory(string.Empty, info.GetBoolean("visible"));
+            }
+        }
     }
 }

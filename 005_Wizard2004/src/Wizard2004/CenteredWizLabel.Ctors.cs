@@ -36,5 +36,26 @@ namespace Wizard2004
             this._text = text;
             CreateNewCenteredWizLabelFromFactory(text, true);
         }
+
+        /// <summary>
+        /// A label read back: its colour, alignment and word wrap (read by the label's helpers),
+        /// and its label, or a new one made by the label factory with the type's defaults when
+        /// only its visibility was kept.
+        /// </summary>
+        protected CenteredWizLabel(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            GetWizColor(info);
+            GetWordWrap(info);
+            GetLabelAlignment(info);
+            try
+            {
+                label = (Label)info.GetValue("label", typeof(Label));
+            }
+            catch (System.Runtime.Serialization.SerializationException)
+            {
+                CreateNewCenteredWizLabelFromFactory(string.Empty, info.GetBoolean("visible"));
+            }
+        }
     }
 }

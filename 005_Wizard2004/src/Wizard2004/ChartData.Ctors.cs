@@ -23,6 +23,14 @@ namespace Wizard2004
         }
 
         /// <summary>
+        /// The grid read back.
+        /// </summary>
+        protected ChartData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            data = (DataCell[,])info.GetValue("data", typeof(DataCell[,]));
+        }
+
+        /// <summary>
         /// The first maxRow rows and maxColumn columns of a sheet's values, one cell per non-null
         /// value.
         /// </summary>

@@ -34,5 +34,31 @@ namespace Wizard2004
             rightOuterLine = new ResizeLine(ResizeLineEnum.RightDataColumn, OrientationEnum.Vertical, 6, true);
             FillArray();
         }
+
+        /// <summary>
+        /// A layout read back: its margin lines at their saved places, the custom layout and data
+        /// table flags and the chart type it was laid out for.
+        /// </summary>
+        protected ChartLayout(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : this()
+        {
+            viewChartLayout = info.GetBoolean(ViewChartLayoutKey);
+            topInnerLine.PercentValue = info.GetDouble(TopInnerMarginKey);
+            leftInnerLine.PercentValue = info.GetDouble(LeftInnerMarginKey);
+            rightInnerLine.PercentValue = info.GetDouble(RightInnerMarginKey);
+            bottomInnerLine.PercentValue = info.GetDouble(BottomInnerMarginKey);
+            topOuterLine.PercentValue = info.GetDouble(TopOuterMarginKey);
+            leftOuterLine.PercentValue = info.GetDouble(LeftOuterMarginKey);
+            rightOuterLine.PercentValue = info.GetDouble(RightOuterMarginKey);
+            bottomOuterLine.PercentValue = info.GetDouble(BottomOuterMarginKey);
+            bottomAxisTitleLine.PercentValue = info.GetDouble(BottomTitleMarginKey);
+            customLayout = info.GetBoolean(CustomLayoutKey);
+            showVerticalDataTable = info.GetBoolean(ShowVerticalDataTableKey);
+            showHorizontalDataTable = info.GetBoolean(ShowHorizontalDataTableKey);
+            rightAxisTitleLine.PercentValue = info.GetDouble(RightTitleMarginKey);
+            chartType = (ChartSubTypeEnum)info.GetValue(ChartTypeKey, typeof(ChartSubTypeEnum));
+            leftResourceLine.PercentValue = info.GetDouble(LeftResourceMarginKey);
+            bottomLegendLine.PercentValue = info.GetDouble(BottomLegendMarginKey);
+        }
     }
 }

@@ -246,6 +246,44 @@ namespace Wizard2004
 			selectedSegments = new ArrayList();
 		}
 
+		/// <summary>
+		/// A chart read back: its Excel source, fit test parameters, style, fonts, layout, number
+		/// separators, data, conversion history and the version it was created with.
+		/// </summary>
+		protected ChartPolicy( SerializationInfo info, StreamingContext context )
+			: this()
+		{
+			excelDataSourceName = info.GetString( "excelDataSourceName" );
+			excelDataSourceRange = info.GetString( "excelDataSourceRange" );
+			fitTestFontSizeDecrement = info.GetInt32( "fitTestFontSizeDecrement" );
+			fitTestFontSizeSpread = info.GetInt32( "fitTestFontSizeSpread" );
+			fitTestMaximumFontSize = info.GetInt32( "fitTestMaximumFontSize" );
+			fitTestMinimumFontSize = info.GetInt32( "fitTestMinimumFontSize" );
+			fitTestQuotient = info.GetDouble( "fitTestQuotient" );
+			fitTestSmartPlaceMinimumFontSize = info.GetInt32( "fitTestSmartPlaceMinimumFontSize" );
+			maximumFontPoint = info.GetInt32( "maximumFontPoint" );
+			chartStyle = (FormatChartStyleEnum) info.GetValue( "chartStyle", typeof( FormatChartStyleEnum ) );
+			backgroundTransparency = info.GetDouble( "backgroundTransparency" );
+			defaultAsianFontName = info.GetString( "defaultAsianFontName" );
+			defaultFontName = info.GetString( "defaultFontName" );
+			labelsLocked = info.GetBoolean( "labelsLocked" );
+			chartLayout = (ChartLayout) info.GetValue( "chartLayout", typeof( ChartLayout ) );
+			NumberFormat.CustomDecimalSeparator = info.GetBoolean( "numberFormatCustomDecimalSeparator" );
+			NumberFormat.CustomThousandSeparator = info.GetBoolean( "numberFormatCustomThousandSeparator" );
+			if( NumberFormat.CustomDecimalSeparator )
+			{
+				NumberFormat.DecimalSeparator = info.GetString( "numberFormatDecimalSeparator" );
+			}
+			if( NumberFormat.CustomThousandSeparator )
+			{
+				NumberFormat.ThousandSeparator = info.GetString( "numberFormatThousandSeparator" );
+			}
+			customFitTestParameters = info.GetBoolean( "customFitTestParameters" );
+			chartDataArray = (ChartData) info.GetValue( "chartData", typeof( ChartData ) );
+			conversionHistory = (ArrayList) info.GetValue( "conversionHistory", typeof( ArrayList ) );
+			createdVersion = info.GetString( "createdVersion" );
+		}
+
 		#endregion Constructors
 
 		[MethodImpl( MethodImplOptions.NoInlining )]

@@ -37,5 +37,20 @@ namespace Wizard2004
         {
             style = new AreaStyle(1.0f);
         }
+
+        /// <summary>
+        /// A bar read back with the default border and no segments shown yet: its width, whether
+        /// it is a placeholder, is included in the sort and shows its segment labels.
+        /// </summary>
+        protected ClusterBar(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            style = new AreaStyle(1.0f);
+            barsSegmentsDisplayOrder = new ArrayList();
+            widthPct = info.GetDouble("WidthPct");
+            isPlaceholderBar = info.GetBoolean("IsPlaceholderBar");
+            includeInSort = info.GetBoolean("IncludeInSort");
+            showBarSegmentLabels = info.GetBoolean("ShowBarSegmentLabels");
+        }
     }
 }

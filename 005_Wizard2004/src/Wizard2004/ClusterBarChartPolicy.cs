@@ -36,6 +36,18 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, cp, cp.GetType());
         }
 
+        /// <summary>
+        /// A chart read back: its axes and bar totals.
+        /// </summary>
+        protected ClusterBarChartPolicy(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+            xAxis = (CategoricalAxis)info.GetValue(ChartKeys.XAxisKey, typeof(CategoricalAxis));
+            yAxis = (LinearAxis)info.GetValue(ChartKeys.YAxisKey, typeof(LinearAxis));
+            includeBarTotals = info.GetBoolean(ChartKeys.IncludeBarTotalsKey);
+            barTotalsNumberFormat = (NumberFormat)info.GetValue(ChartKeys.BarTotalsNumberFormatKey, typeof(NumberFormat));
+        }
+
         // private members
         protected bool includeBarTotals = true;
         protected NumberFormat barTotalsNumberFormat;

@@ -13,5 +13,16 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(ClusterBarLineChartPolicy));
         }
+
+        /// <summary>
+        /// A chart read back: its line styles, bar sort order and marker setting.
+        /// </summary>
+        protected ClusterBarLineChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            useLineStyles = info.GetBoolean("UseLineStyles");
+            BarSortOrder = (SortTypeEnum)info.GetValue("BarSortOrder", typeof(SortTypeEnum));
+            useMarkersOnly = info.GetBoolean("UseMarkersOnly");
+        }
     }
 }

@@ -28,5 +28,14 @@ namespace Wizard2004
                 this.horizontal = cbs.horizontal;
             labelTotal = DefaultTotalLabel();
         }
+
+        /// <summary>
+        /// A segment read back: its total label.
+        /// </summary>
+        protected ClusterBarSegment(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            labelTotal = (IWizLabel)info.GetValue("LABELTOTAL", typeof(IWizLabel));
+        }
     }
 }

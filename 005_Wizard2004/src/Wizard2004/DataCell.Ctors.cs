@@ -25,5 +25,22 @@ namespace Wizard2004
             this.val = value;
             this.formatConditions = new FormatConditions();
         }
+
+        /// <summary>
+        /// A cell read back: its value, formula, place, prefix, format, reading order, back colour
+        /// and format conditions.
+        /// </summary>
+        protected DataCell(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            val = info.GetValue("Value", typeof(object));
+            formula = info.GetString("Formula");
+            columnIndex = info.GetInt32("ColumnIndex");
+            rowIndex = info.GetInt32("RowIndex");
+            prefixChar = info.GetString("PrefixChar");
+            cellFormat = info.GetValue("CellFormat", typeof(object));
+            readingOrder = info.GetInt32("ReadingOrder");
+            BackColor = (WizColor)info.GetValue("BackColor", typeof(WizColor));
+            formatConditions = (FormatConditions)info.GetValue("CellFormatConditions", typeof(FormatConditions));
+        }
     }
 }

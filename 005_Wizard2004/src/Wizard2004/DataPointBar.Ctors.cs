@@ -23,5 +23,17 @@ namespace Wizard2004
         {
             this.horizontal = horizontal;
         }
+
+        /// <summary>
+        /// A bar read back: its data table format and entry, its bar label and whether it is shown.
+        /// </summary>
+        protected DataPointBar(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            this.dataTableFormat = (DataTableFormatEnum)info.GetValue("DataTableFormat", typeof(DataTableFormatEnum));
+            this.label = (IWizLabel)info.GetValue("Label", typeof(IWizLabel));
+            this.includeBarLabel = info.GetBoolean("IncludeBarLabel");
+            this.dataTableEntry = (DataTableBar)info.GetValue("DataTableEntry", typeof(DataTableBar));
+        }
     }
 }

@@ -32,5 +32,14 @@ namespace Wizard2004
         {
             InitCell(other);
         }
+
+        /// <summary>
+        /// A segment read back: its label.
+        /// </summary>
+        protected DataPointSegment(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            label = (IWizLabel)info.GetValue("DataPointSegment_Label", typeof(IWizLabel));
+        }
     }
 }

@@ -13,5 +13,14 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(DataTableBar));
         }
+
+        /// <summary>
+        /// An entry read back: its CAGR label.
+        /// </summary>
+        protected DataTableBar(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            cagrLabel = (IWizLabel)info.GetValue(cDataTableEntryCagrLabel, typeof(IWizLabel));
+        }
     }
 }

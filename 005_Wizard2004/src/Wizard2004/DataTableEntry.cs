@@ -18,11 +18,20 @@ public abstract class DataTableEntry : ICloneable, ISerializable, ILabelParent, 
     }
 
     /// <summary>
-    /// Restores the fields this class declares from the serialized values.
+    /// An entry read back: its header, total and automatic total labels, number format, value
+    /// entries, total text and whether its number format is custom and its total automatic.
     /// </summary>
     protected DataTableEntry(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
     {
-        FieldCopy.Restore(this, typeof(DataTableEntry), info);
+        headerLabel = (IWizLabel)info.GetValue("HeaderLabel", typeof(IWizLabel));
+        numberFormat = (NumberFormat)info.GetValue("NumberFormat", typeof(NumberFormat));
+        valueEntries = (SortedList)info.GetValue("ValueEntries", typeof(SortedList));
+        totalLabel = (IWizLabel)info.GetValue("TotalLabel", typeof(IWizLabel));
+        autoTotalLabel = (IWizLabel)info.GetValue("AutoTotalLabel", typeof(IWizLabel));
+        totalText = info.GetString("TotalText");
+        isCustomNumberFormat = info.GetBoolean("IsCustomNumberFormat");
+        autoTotal = info.GetBoolean("AutoTotal");
+        fontSize = (int)WizLabel.DefaultFontSize;
     }
 
     /// <summary>

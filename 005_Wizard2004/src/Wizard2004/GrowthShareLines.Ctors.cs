@@ -13,5 +13,14 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(GrowthShareLines));
         }
+
+        /// <summary>
+        /// Lines read back: the quadrant lines and the competitive line.
+        /// </summary>
+        protected GrowthShareLines(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            competitiveLine = (WizLine)info.GetValue(StringTable.Get(222512), typeof(WizLine));
+        }
     }
 }

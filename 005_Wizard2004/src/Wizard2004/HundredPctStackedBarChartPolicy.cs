@@ -112,6 +112,17 @@ namespace Wizard2004
         /// <param name="cp">100% stacked bar chart policy</param>
         protected HundredPctStackedBarChartPolicy(HundredPctStackedBarChartPolicy cp) : base(cp){}
 
+        /// <summary>
+        /// Deserializes the 100% stacked bar chart policy: its bar sort order and comparison lines
+        /// </summary>
+        /// <param name="info"></param>
+        /// <param name="content"></param>
+        protected HundredPctStackedBarChartPolicy(SerializationInfo info, StreamingContext content) : base(info, content)
+        {
+            BarSortOrder = (SortTypeEnum)info.GetValue(Resources.ky_ChartPolicy_1, typeof(SortTypeEnum));
+            showComparisonLines = info.GetBoolean(Resources.ky_ChartPolicy_7);
+        }
+
 		/// <summary>
 		/// Implementation of ISerializable, serializes 100% stacked bar chart policy
 		/// </summary>

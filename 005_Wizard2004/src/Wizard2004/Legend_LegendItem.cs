@@ -32,6 +32,24 @@ namespace Wizard2004
                 KEY_SIZE = new SizeF(KEY_WIDTH, KEY_HEIGHT);
                 mouseOffset = new PointF(0f, 0f);
             }
+
+
+            #region Documentation Tags
+            /// <summary>Legend.LegendItem read back: its key, label, display index, visibility,
+            /// place, fit test hiding, whether it was moved, and its size.</summary>
+            #endregion
+            private LegendItem(SerializationInfo info, StreamingContext content)
+                : this()
+            {
+                key = info.GetString(WizardResourceManager.String("serialKey"));
+                label = (IWizLabel)info.GetValue(WizardResourceManager.String("serialLabel"), typeof(IWizLabel));
+                displayIndex = info.GetInt32(WizardResourceManager.String("serialDisplayIndex"));
+                visible = info.GetBoolean(WizardResourceManager.String("serialVisible"));
+                location = (PointF)info.GetValue(WizardResourceManager.String("serialLocation"), typeof(PointF));
+                autoFitTestHide = info.GetBoolean(WizardResourceManager.String("serialAutoFitTestHide"));
+                moved = info.GetBoolean(WizardResourceManager.String("serialMoved"));
+                size = (SizeF)info.GetValue(WizardResourceManager.String("serialSize"), typeof(SizeF));
+            }
             #endregion
             #region ISerializable Members
 

@@ -17,5 +17,17 @@ namespace Wizard2004
         public LineChartPolicy()
         {
         }
+
+        /// <summary>
+        /// A chart read back: its line styles, axes and marker setting.
+        /// </summary>
+        protected LineChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            useLineStyles = info.GetBoolean(Serialization.LINE_CHART_USE_LINE_STYLES);
+            xAxis = (CategoricalAxis)info.GetValue(Serialization.XAXIS, typeof(CategoricalAxis));
+            yAxis = (LinearAxis)info.GetValue(Serialization.YAXIS, typeof(LinearAxis));
+            useMarkersOnly = info.GetBoolean("UseMarkersOnly");
+        }
     }
 }

@@ -26,5 +26,10 @@ namespace Wizard2004
             : base(other)
         {
         }
+
+        protected LineSegment(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+        }
     }
 }

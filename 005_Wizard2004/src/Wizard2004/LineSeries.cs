@@ -53,6 +53,18 @@ namespace Wizard2004 {
 		}
 
 
+		/// <summary>
+		/// A series read back: its label, axis and line style.
+		/// </summary>
+		protected LineSeries(SerializationInfo info, StreamingContext content)
+			: base(info, content)
+		{
+			label = (IWizLabel)info.GetValue("label", typeof(IWizLabel));
+			axis = (LinearAxis)info.GetValue("axis", typeof(LinearAxis));
+			seriesStyle = (SeriesLineStyle)info.GetValue("lineStyle", typeof(SeriesLineStyle));
+		}
+
+
 		protected SeriesLineStyle seriesStyle;
 		protected LinearAxis axis;             //the axis object for calculating values to pixels
 

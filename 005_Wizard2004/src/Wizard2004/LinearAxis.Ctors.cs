@@ -31,6 +31,34 @@ namespace Wizard2004
         }
 
         /// <summary>
+        /// An axis read back: its scale, number format and display, zero line, 100% setting,
+        /// average lines and tick labels; no grid lines until its scale is calculated, no axis
+        /// breaks, default grid and axis-break line styles.
+        /// </summary>
+        protected LinearAxis(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            this.gridLines = new ArrayList();
+            this.axisBreaks = new AxisBreaksCollection();
+            this.gridLinesStyle = new WizLineStyle();
+            this.axisBreakStyle = new WizLineStyle();
+            this.scaleMinValue = info.GetDouble("ScaleMinValue");
+            this.scaleMaxValue = info.GetDouble("ScaleMaxValue");
+            this.majorScaleInterval = info.GetDouble("MajorInterval");
+            this.minorScaleInterval = info.GetDouble("MinorInterval");
+            this.isScaleComputed = info.GetBoolean("isScaleComputed");
+            this.numberFormat = (NumberFormat)info.GetValue("NumberFormat", typeof(NumberFormat));
+            this.isScaleReversed = info.GetBoolean("isScaleReversed");
+            this.scaleNumberDisplay = (ScaleNumberDisplayEnum)info.GetValue("ScaleNumberDisplay", typeof(ScaleNumberDisplayEnum));
+            this.hasSeriesAssigned = info.GetBoolean("hasSeriesAssigned");
+            this.isZeroLineVisible = info.GetBoolean("isZeroLineVisible");
+            this.zeroLineStyle = (LineStyleEnum)info.GetValue("ZeroLineStyle", typeof(LineStyleEnum));
+            this.isHundredPercent = info.GetBoolean("IsHundredPercent");
+            this.averageLines = (ArrayList)info.GetValue("AverageLines", typeof(ArrayList));
+            this.enableTickLabels = info.GetBoolean("EnableTickLabels");
+        }
+
+        /// <summary>
         /// A copy of the axis (its settings, sharing its parts).
         /// </summary>
         public LinearAxis(LinearAxis axis)

@@ -27,5 +27,10 @@ namespace Wizard2004
             : base(axis)
         {
         }
+
+        protected LogAxis(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+        }
     }
 }

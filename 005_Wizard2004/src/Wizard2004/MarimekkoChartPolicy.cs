@@ -37,6 +37,12 @@ namespace Wizard2004
         {
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected MarimekkoChartPolicy(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        }
+
         public override GeneralizedType GeneralizedType
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

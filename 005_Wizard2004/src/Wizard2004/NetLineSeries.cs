@@ -40,6 +40,11 @@ namespace Wizard2004
 		{
 		}
 
+		/// <summary>Deserialization constructor for NetLineSeries.</summary>
+		protected NetLineSeries( SerializationInfo info, StreamingContext content ) : base( info, content )
+		{
+		}
+
 		/// <summary>Override to serialize child instances as needed.</summary>
 		/// <param name="info">The serialization info object.</param>
 		/// <param name="content">The serialization content.</param>

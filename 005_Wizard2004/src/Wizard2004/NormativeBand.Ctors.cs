@@ -13,5 +13,21 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(NormativeBand));
         }
+
+        /// <summary>
+        /// A band read back: whether it is fitted to the data, and when it is not, its slope,
+        /// intercept, width and visibility.
+        /// </summary>
+        protected NormativeBand(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            automatic = info.GetBoolean("automatic");
+            if (!automatic)
+            {
+                slope = info.GetDouble("slope");
+                intercept = info.GetDouble("intercept");
+                width = info.GetDouble("width");
+                visible = info.GetBoolean("visible");
+            }
+        }
     }
 }

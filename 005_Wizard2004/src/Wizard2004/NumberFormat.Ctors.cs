@@ -26,6 +26,23 @@ namespace Wizard2004
         }
 
         /// <summary>
+        /// A number format read back: its display settings, unit and currency.
+        /// </summary>
+        protected NumberFormat(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : this()
+        {
+            showAsPercentage = info.GetBoolean("ShowAsPercentage");
+            useAutoFormat = info.GetBoolean("UseAutoFormat");
+            useThousandSeparator = info.GetBoolean("UseThousandSeparator");
+            decimalPlaces = info.GetInt32("DecimalPlaces");
+            showBrackets = info.GetBoolean("ShowBrackets");
+            showSign = info.GetBoolean("ShowSign");
+            unit = (Unit)info.GetValue("Unit", typeof(Unit));
+            currency = (Currency)info.GetValue("Currency", typeof(Currency));
+            trimTrailingZeros = info.GetBoolean("TrimTrailingZeros");
+        }
+
+        /// <summary>
         /// A copy of the given one (its fields, sharing their values).
         /// </summary>
         public NumberFormat(NumberFormat other)
@@ -48,6 +65,16 @@ namespace Wizard2004
                 this.spacesAfter = spacesAfter;
                 this.text = text;
             }
+
+            /// <summary>
+            /// A unit read back.
+            /// </summary>
+            protected Unit(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            {
+                text = info.GetString("text");
+                spacesAfter = info.GetInt32("SpacesAfter");
+                spacesBefore = info.GetInt32("SpacesBefore");
+            }
         }
 
         public partial class Currency
@@ -64,6 +91,16 @@ namespace Wizard2004
                 this.isBeforeNumber = isBeforeNumber;
                 this.spaces = spaces;
                 this.text = text;
+            }
+
+            /// <summary>
+            /// A currency read back.
+            /// </summary>
+            protected Currency(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            {
+                text = info.GetString("Text");
+                isBeforeNumber = info.GetBoolean("IsBeforeNumber");
+                spaces = info.GetInt32("Spaces");
             }
         }
     }

@@ -24,5 +24,14 @@ namespace Wizard2004
             displaySegments = new System.Collections.SortedList();
             RefreshOtherSeriesForEachBar(bars);
         }
+
+        /// <summary>
+        /// The "other" series read back: its display segments.
+        /// </summary>
+        protected OtherSeries(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            displaySegments = (System.Collections.SortedList)info.GetValue(Resources.DisplaySegments, typeof(System.Collections.SortedList));
+        }
     }
 }

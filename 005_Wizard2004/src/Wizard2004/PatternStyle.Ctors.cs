@@ -25,5 +25,13 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(PatternStyle));
         }
+
+        /// <summary>
+        /// A pattern read back: the pattern of the wizard's list at its display position.
+        /// </summary>
+        protected PatternStyle(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : this(WizardPatterns.GetByDisplayOrderUI(info.GetInt32("displayOrderUI")))
+        {
+        }
     }
 }

@@ -21,5 +21,16 @@ namespace Wizard2004
         {
             labelManager = new PieChartLabelManager(this);
         }
+
+        /// <summary>
+        /// A chart read back, with the label manager of pie charts: its start angle (the diameter
+        /// follows the layout).
+        /// </summary>
+        protected PieChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            labelManager = new PieChartLabelManager(this);
+            startAngle = info.GetSingle("startAngle");
+        }
     }
 }

@@ -18,5 +18,15 @@ namespace Wizard2004
             : base(name, rowIndex)
         {
         }
+
+        /// <summary>
+        /// A series read back: whether it is highlighted, and its label.
+        /// </summary>
+        protected PieSeries(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            isHighlighted = info.GetBoolean("IsHighlighted");
+            label = (IWizLabel)info.GetValue("Label", typeof(IWizLabel));
+        }
     }
 }

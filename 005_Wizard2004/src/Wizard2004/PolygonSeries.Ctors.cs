@@ -18,5 +18,14 @@ namespace Wizard2004
             : base(name, rowIndex)
         {
         }
+
+        /// <summary>
+        /// A series read back: its label.
+        /// </summary>
+        protected PolygonSeries(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            label = (IWizLabel)info.GetValue("Label", typeof(IWizLabel));
+        }
     }
 }

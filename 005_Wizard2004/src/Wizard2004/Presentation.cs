@@ -125,6 +125,26 @@ namespace Wizard2004
 			dateCreated = dateModified = DateTime.Now;
 		}
 
+		/// <summary>
+		/// The presentation read back with a chart: its office, type, paper, background, language,
+		/// dates and output fonts (MergePresentation then fits it to the presentation the chart is
+		/// opened in).
+		/// </summary>
+		protected Presentation(SerializationInfo info, StreamingContext content)
+		{
+			aspectRatio = info.GetSingle(SerializationKeys.AspectRatio);
+			office = info.GetString(SerializationKeys.Office);
+			presentationType = info.GetString(SerializationKeys.PresType);
+			paperSize = info.GetString(SerializationKeys.PaperSize);
+			backgroundRGB = info.GetInt32(SerializationKeys.BackgroundRGB);
+			backgroundIntensity = (ColorIntensityEnum)info.GetValue(SerializationKeys.BackgroundIntensity, typeof(ColorIntensityEnum));
+			languageID = (Word.WdLanguageID)info.GetValue(SerializationKeys.LanguageID, typeof(Word.WdLanguageID));
+			dateCreated = info.GetDateTime(SerializationKeys.DateCreated);
+			dateModified = info.GetDateTime(SerializationKeys.DateModified);
+			farEastOutputFontName = info.GetString(SerializationKeys.FarEastOutputFontName);
+			outputFontName = info.GetString(SerializationKeys.OutputFontName);
+		}
+
 		#region Serialization
 
 		/// <summary>

@@ -17,5 +17,15 @@ namespace Wizard2004
         public QuadrantLines()
         {
         }
+
+        /// <summary>
+        /// Lines read back: the horizontal and vertical lines and their style.
+        /// </summary>
+        protected QuadrantLines(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            horizontalLine = (WizLine)info.GetValue("horizontalLine", typeof(WizLine));
+            verticalLine = (WizLine)info.GetValue("verticalLine", typeof(WizLine));
+            style = (WizLineStyle)info.GetValue("Style", typeof(WizLineStyle));
+        }
     }
 }

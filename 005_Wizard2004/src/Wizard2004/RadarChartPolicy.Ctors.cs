@@ -17,5 +17,14 @@ namespace Wizard2004
         public RadarChartPolicy()
         {
         }
+
+        /// <summary>
+        /// A chart read back: its axes.
+        /// </summary>
+        protected RadarChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            axes = (LinearAxis[])info.GetValue("axes", typeof(LinearAxis[]));
+        }
     }
 }

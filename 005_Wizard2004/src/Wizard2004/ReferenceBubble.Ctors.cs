@@ -13,5 +13,23 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(ReferenceBubble));
         }
+
+        /// <summary>
+        /// A reference bubble read back: its bubble, number format, title, visibility and label,
+        /// and its value when it is not computed from the data.
+        /// </summary>
+        protected ReferenceBubble(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            bubble = (Bubble)info.GetValue(nameof(bubble), typeof(Bubble));
+            automatic = info.GetBoolean(nameof(automatic));
+            numberFormat = (NumberFormat)info.GetValue(nameof(numberFormat), typeof(NumberFormat));
+            title = info.GetString(nameof(title));
+            visible = info.GetBoolean(nameof(visible));
+            label = (IWizLabel)info.GetValue(nameof(label), typeof(IWizLabel));
+            if (!automatic)
+            {
+                bubble.Value = info.GetDouble(nameof(Value));
+            }
+        }
     }
 }

@@ -17,5 +17,20 @@ namespace Wizard2004
         public RegressionLine()
         {
         }
+
+        /// <summary>
+        /// A line read back: its visibility, labels, style and labels' visibility (the fitted
+        /// values are calculated again).
+        /// </summary>
+        protected RegressionLine(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            visible = info.GetBoolean("Visible");
+            labelIntercept = (IWizLabel)info.GetValue("LabelIntercept", typeof(IWizLabel));
+            labelObs = (IWizLabel)info.GetValue("LabelObs", typeof(IWizLabel));
+            labelR2 = (IWizLabel)info.GetValue("LabelR2", typeof(IWizLabel));
+            labelSlope = (IWizLabel)info.GetValue("LabelSlope", typeof(IWizLabel));
+            style = (DataLineStyle)info.GetValue("style", typeof(DataLineStyle));
+            labelsVisible = info.GetBoolean("labelsVisible");
+        }
     }
 }

@@ -15,11 +15,17 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// Restores the fields this class declares from the serialized values.
+        /// A chart read back: its data sets and regression labels.
         /// </summary>
         protected ScatterChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
         {
-            FieldCopy.Restore(this, typeof(ScatterChartPolicy), info);
+            dataSets = (DataSets)info.GetValue("dataSets", typeof(DataSets));
+            includeInterceptLabel = info.GetBoolean("includeIL");
+            includeObsLabel = info.GetBoolean("includeOL");
+            includeR2Label = info.GetBoolean("includeRL");
+            includeSlopeLabel = info.GetBoolean("includeSL");
+            regressionNumberFormat = (NumberFormat)info.GetValue("regressionNumberFormat", typeof(NumberFormat));
         }
 
         public ScatterChartPolicy()

@@ -18,5 +18,14 @@ namespace Wizard2004
             : base(name, rowIndex)
         {
         }
+
+        /// <summary>
+        /// A series read back: its data set.
+        /// </summary>
+        protected ScatterSeries(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            dataSet = info.GetString(@"Rr0p4OZxXD53swJhr7X");
+        }
     }
 }

@@ -23,6 +23,18 @@ namespace Wizard2004
             InitCell(rowIndex, columnIndex, text, val);
         }
 
+        /// <summary>
+        /// A segment read back: its value, text, column and row.
+        /// </summary>
+        protected Segment(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : this()
+        {
+            this.numericalValue = info.GetDouble(@"68Omt6lo7PDLGsPrXr9");
+            this.text = info.GetString(@"27bmt8lo7PDLGsPrXr9");
+            this.columnIndex = info.GetInt32(@"X58nt8lo7PDLGsPrXr9");
+            this.rowIndex = info.GetInt32(@"IxMntclo7PDLGsPrXr9");
+        }
+
         protected void InitCell(int rowIndex, int columnIndex, string text, double val)
         {
             this.rowIndex = rowIndex;

@@ -25,5 +25,17 @@ namespace Wizard2004
             SegmentLinkStyle = style;
             visible = true;
         }
+
+        /// <summary>
+        /// A visible link read back, between its two points, in the default line style (its
+        /// style is not kept with it).
+        /// </summary>
+        protected SegmentLink(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : this(null, null, new WizLineStyle())
+        {
+            removedAutomaticLink = info.GetBoolean(nameof(removedAutomaticLink));
+            sourcePoint = (ConnectionPoint)info.GetValue(nameof(sourcePoint), typeof(ConnectionPoint));
+            destinationPoint = (ConnectionPoint)info.GetValue(nameof(destinationPoint), typeof(ConnectionPoint));
+        }
     }
 }

@@ -143,6 +143,23 @@ namespace Wizard2004
 		}
 
 		/// <summary>
+		/// A series read back, included in totals, with no segments yet: its name, visibility, data
+		/// table format and entry, and row.
+		/// </summary>
+		protected Series(SerializationInfo info, StreamingContext content)
+		{
+			includeInTotal = true;
+			this.visibleSegments = new ArrayList();
+			this.segmentList = new SortedList();
+			this.customSortOrder = -1;
+			this.name = info.GetString("Name");
+			this.visible = info.GetBoolean("Visible");
+			this.dataTableFormat = (DataTableFormatEnum)info.GetValue("MainWindowDataTableFormat", typeof(DataTableFormatEnum));
+			this.rowIndex = info.GetInt32("RowIndex");
+			this.dataTableEntry = (DataTableSeries)info.GetValue("DataTableEntry", typeof(DataTableSeries));
+		}
+
+		/// <summary>
 		/// ISerializable interface method.  This method is used when saving the file to disk.
 		/// </summary>
 		/// <param name="info"></param>

@@ -25,6 +25,11 @@ namespace Wizard2004
             showLine = other.showLine;
         }
 
+        protected SeriesLineStyle(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+        }
+
         /// <summary>
         /// The line's dash style and width.
         /// </summary>

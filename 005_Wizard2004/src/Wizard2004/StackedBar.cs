@@ -27,6 +27,16 @@ namespace Wizard2004
         }
 
         /// <summary>
+        /// A bar read back: its total labels (positive and negative).
+        /// </summary>
+        protected StackedBar(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+            labelTotal = (IWizLabel)info.GetValue("labelTotal", typeof(IWizLabel));
+            labelNegTotal = (IWizLabel)info.GetValue("labelNegTotal", typeof(IWizLabel));
+        }
+
+        /// <summary>
         /// A copy of the given one (its fields, sharing their values).
         /// </summary>
         public StackedBar(StackedBar other)

@@ -35,6 +35,20 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, cp, cp.GetType());
         }
 
+        /// <summary>
+        /// A chart read back: its bar totals, series sort order and axes; no bars drawn yet.
+        /// </summary>
+        protected StackedBarChartPolicy(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+            barsDrawOrder = new ArrayList();
+            includeBarTotals = info.GetBoolean("IncludeBarTotals");
+            barTotalsNumberFormat = (NumberFormat)info.GetValue("BarTotalsNumberFormat", typeof(NumberFormat));
+            seriesSortOrder = (SortTypeEnum)info.GetValue("SeriesSortOrder", typeof(SortTypeEnum));
+            xAxis = (CategoricalAxis)info.GetValue("XAxis", typeof(CategoricalAxis));
+            yAxis = (LinearAxis)info.GetValue("YAxis", typeof(LinearAxis));
+        }
+
         #region fields
 
         #region false backing

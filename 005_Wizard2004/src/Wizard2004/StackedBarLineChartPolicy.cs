@@ -17,6 +17,18 @@ namespace Wizard2004
 		    FieldCopy.CopyAll(this, other, typeof(StackedBarLineChartPolicy));
 		}
 
+		/// <summary>
+		/// A chart read back: its line styles, bar sort order, net line values and marker setting.
+		/// </summary>
+		protected StackedBarLineChartPolicy( SerializationInfo info, StreamingContext context )
+			: base( info, context )
+		{
+			useLineStyles = info.GetBoolean( StringTable.PropertyUseLineStyles );
+			BarSortOrder = (SortTypeEnum)info.GetValue( StringTable.ConstBarSortOrder, typeof( SortTypeEnum ) );
+			includeNetLineValues = info.GetBoolean( StringTable.ConstIncludeLineValues );
+			useMarkersOnly = info.GetBoolean( StringTable.PropertyUseMarkersOnly );
+		}
+
 		protected bool useLineStyles = false;
 		protected ArrayList lineSeriesForDisplay;
 		public new const SortTypeEnum DefaultBarSortOrder = SortTypeEnum.NoSort;

@@ -34,5 +34,18 @@ namespace Wizard2004
             this.visible = other.Visible;
             this.namedRange = other.NamedRange;
         }
+
+        /// <summary>
+        /// A series read back: whether it gives the bar widths, is included in the sort and is the
+        /// "other" series, and its axis.
+        /// </summary>
+        protected StackedBarSeries(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            useAsBarWidths = info.GetBoolean("useAsBarWidths");
+            includeInSort = info.GetBoolean("includeInSort");
+            isOtherSeries = info.GetBoolean("isOtherSeries");
+            axis = (LinearAxis)info.GetValue("axis", typeof(LinearAxis));
+        }
     }
 }

@@ -5,7 +5,7 @@ namespace Wizard2004
 	/// </summary>
 	public static class Strings
 	{
-		public const string Version = "Version";
+		public const string Version = "BubbleSeriesVersion";
 		public const string Bubble = "Bubble";
 		public const string Outlier = "Outlier";
 		public const string IncludeInNormativeBand = "IncludeInNormativeBand";

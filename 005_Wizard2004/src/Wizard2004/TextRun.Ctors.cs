@@ -25,5 +25,16 @@ namespace Wizard2004
             : this(color, new Font(fontFamily, emSize, fontStyle), str, fontFamily)
         {
         }
+
+        /// <summary>
+        /// A run read back: its text and colour, in a font of its family, size and style, and its
+        /// measured size.
+        /// </summary>
+        protected TextRun(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : this(info.GetString("str"), (WizColor)info.GetValue("color", typeof(WizColor)), info.GetString("fontFamily"),
+                   info.GetSingle("fontSize"), (FontStyle)info.GetValue("fontStyle", typeof(FontStyle)))
+        {
+            this.size = (SizeF)info.GetValue("size", typeof(SizeF));
+        }
     }
 }

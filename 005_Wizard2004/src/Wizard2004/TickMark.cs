@@ -45,6 +45,19 @@ namespace Wizard2004
 			
 			label = new CenteredWizLabel(LabelType(), this, numericValue.ToString(), WizColor.FieldColor, ContentAlignment.MiddleRight);
 		}
+
+        /// <summary>
+        /// A tick mark read back: its label, axis type, value and visibility.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected TickMark(SerializationInfo info, StreamingContext content)
+		{
+			tickMarkLength = FTickMarkLength;
+			visible = info.GetBoolean("visible");
+			label = (IWizLabel)info.GetValue("label", typeof(IWizLabel));
+			axisType = (AxisType)info.GetValue("axisType", typeof(AxisType));
+			numericValue = info.GetDouble("numericValue");
+		}
 		#endregion
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

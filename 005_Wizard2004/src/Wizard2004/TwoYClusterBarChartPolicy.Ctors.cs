@@ -17,5 +17,14 @@ namespace Wizard2004
         public TwoYClusterBarChartPolicy()
         {
         }
+
+        /// <summary>
+        /// A chart read back: its second Y axis.
+        /// </summary>
+        protected TwoYClusterBarChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            y2Axis = (LinearAxis)info.GetValue(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(273558), typeof(LinearAxis));
+        }
     }
 }

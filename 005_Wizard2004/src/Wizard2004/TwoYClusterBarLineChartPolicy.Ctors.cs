@@ -17,5 +17,15 @@ namespace Wizard2004
         public TwoYClusterBarLineChartPolicy()
         {
         }
+
+        /// <summary>
+        /// A chart read back: its line styles and marker setting.
+        /// </summary>
+        protected TwoYClusterBarLineChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            useLineStyles = info.GetBoolean(Prefixes.Serialization + "useLineStyles");
+            useMarkersOnly = info.GetBoolean(Prefixes.Serialization + "UseMarkersOnly");
+        }
     }
 }

@@ -17,5 +17,14 @@ namespace Wizard2004
         public TwoYLineChartPolicy()
         {
         }
+
+        /// <summary>
+        /// A chart read back: its second Y axis.
+        /// </summary>
+        protected TwoYLineChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            y2Axis = (LinearAxis)info.GetValue("1UbTkn8nsxR6EAMk2q", typeof(LinearAxis));
+        }
     }
 }

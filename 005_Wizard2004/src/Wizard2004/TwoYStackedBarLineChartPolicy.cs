@@ -27,6 +27,18 @@ namespace Wizard2004
 		    FieldCopy.CopyAll(this, other, typeof(TwoYStackedBarLineChartPolicy));
 		}
 
+		/// <summary>
+		/// A chart read back: its line styles, second Y axis, net line values and marker setting.
+		/// </summary>
+		protected TwoYStackedBarLineChartPolicy(SerializationInfo info, StreamingContext context)
+			: base(info, context)
+		{
+		    useLineStyles = info.GetBoolean("UseLineStyles");
+		    y2Axis = (LinearAxis)info.GetValue("Y2Axis", typeof(LinearAxis));
+		    includeNetLineValues = info.GetBoolean("includeNetLineValues");
+		    useMarkersOnly = info.GetBoolean("UseMarkersOnly");
+		}
+
 		private bool useLineStyles;
         private LinearAxis y2Axis;
         private ArrayList lineSeriesForDisplay;            // line series for display, no other series

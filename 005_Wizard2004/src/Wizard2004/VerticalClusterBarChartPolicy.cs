@@ -10,11 +10,12 @@ namespace Wizard2004
 		}
 
 		/// <summary>
-		/// Restores the fields this class declares from the serialized values.
+		/// A chart read back: its bar sort order.
 		/// </summary>
 		protected VerticalClusterBarChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+			: base(info, context)
 		{
-		    FieldCopy.Restore(this, typeof(VerticalClusterBarChartPolicy), info);
+		    BarSortOrder = (SortTypeEnum)info.GetValue(BarSortOrderLBL, typeof(SortTypeEnum));
 		}
 
         public const SortTypeEnum DefaultBarSortOrder = SortTypeEnum.NoSort;

@@ -13,11 +13,12 @@ namespace Wizard2004
 		}
 
 		/// <summary>
-		/// Restores the fields this class declares from the serialized values.
+		/// A chart read back: its net line values.
 		/// </summary>
 		protected VerticalStackedBarChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+			: base(info, context)
 		{
-		    FieldCopy.Restore(this, typeof(VerticalStackedBarChartPolicy), info);
+		    includeNetLineValues = info.GetBoolean("includeNetLineValues");
 		}
 
 		#region ctor

@@ -61,6 +61,18 @@ namespace Wizard2004
         {
         }
 
+        /// <summary>
+        /// A label read back: its alignment, drawing area, fonts and display strings.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private WesternCenteredAutomaticLabel(SerializationInfo info, StreamingContext context)
+        {
+            alignment = (ContentAlignment)info.GetValue(@"alignment", typeof(ContentAlignment));
+            Deserialize(info, context);
+            isMovable = true;
+            labelFitter = new HorizLeftVertCenter(this);
+        }
+
         public WesternCenteredAutomaticLabel(string text, WizColor color, string nonCJKVFamily, string cjkvFamily, float fontSizeInPoints, FontStyle style,
                                              RectangleF homeRect, ContentAlignment alignment, int rotation, TextAlignment textAlignment, bool visible)
             : base(homeRect, rotation, textAlignment, visible)

@@ -285,6 +285,13 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         public WesternDisplayString() : base() {}
 
+        // deserializer
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected WesternDisplayString(SerializationInfo info, StreamingContext context) : base()
+        {
+            base.Deserialize(info, context);
+        }
+
         // serializer
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void GetObjectData(SerializationInfo info, StreamingContext context)

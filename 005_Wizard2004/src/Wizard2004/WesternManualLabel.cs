@@ -59,6 +59,19 @@ namespace Wizard2004
         }
 
         /// <summary>
+        /// A label read back: its fonts, place and display strings.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private WesternManualLabel(SerializationInfo info, StreamingContext context)
+        {
+            nonCJKVFamily = info.GetString(@"nonCJKVFamily");
+            cjkvFamily = info.GetString(@"cjkvFamily");
+            Deserialize(info, context);
+            isMovable = true;
+            labelFitter = new ManualHorizLeftVertCenter(this);
+        }
+
+        /// <summary>
         /// A manual label in place of the given one (an automatic label or a vertical Asian one).
         /// </summary>
         public WesternManualLabel(Label label)

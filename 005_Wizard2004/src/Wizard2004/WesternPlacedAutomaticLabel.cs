@@ -24,6 +24,20 @@ namespace Wizard2004
             // Base fields are written after alignment and position.
             Serialize(info, context);
         }
+
+
+        /// <summary>
+        /// A label read back: its alignment, position, drawing area, fonts and display strings.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private WesternPlacedAutomaticLabel(SerializationInfo info, StreamingContext context)
+        {
+            alignment = (PlacedLabelAlignment)info.GetValue(@"alignment", typeof(PlacedLabelAlignment));
+            position = (PointF)info.GetValue(@"position", typeof(PointF));
+            Deserialize(info, context);
+            isMovable = true;
+            labelFitter = new HorizLeftVertCenter(this);
+        }
         #endregion
 
         /// <summary>

@@ -46,6 +46,24 @@ namespace Wizard2004
           FieldCopy.CopyAll(this, other, typeof(WizBulletLabel));
       }
 
+      /// <summary>
+      /// A bulleted label read back: its spacing, indentation, bullet and colour (read by the
+      /// label's helper), and its text label, or a new one made by the label factory with the
+      /// type's defaults when it was not kept.
+      /// </summary>
+      protected WizBulletLabel(SerializationInfo info, StreamingContext content)
+          : base(info, content)
+      {
+          spacing = info.GetSingle("spacing");
+          indentation = info.GetSingle("textIndentation");
+          GetWizColor(info);
+          Bullet = (Bullet)info.GetValue("bullet", typeof(Bullet));
+          if (info.GetBoolean("persistLabel"))
+              label = (Label)info.GetValue("label", typeof(Label));
+          else
+              label = CreateNewLabelFromFactory(string.Empty, true);
+      }
+
     private const int SPACE = 50;
 
     private float textIndentation;	//indentation for lines other than the 1st line 

@@ -21,6 +21,25 @@ namespace Wizard2004
         }
 
         /// <summary>
+        /// A colour read back: a custom colour from its value, a palette colour from the palette
+        /// entry at its display position.
+        /// </summary>
+        protected WizColor(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : this((Color?)null)
+        {
+            displayOrderUI = info.GetInt32("displayOrderUI");
+            if (info.GetBoolean("customColor"))
+            {
+                color = (Color)info.GetValue("color", typeof(Color));
+                intensity = WizColor.GetIntensity(color);
+            }
+            else
+            {
+                CopyFrom(WizardColors.GetByDisplayOrderUI(displayOrderUI));
+            }
+        }
+
+        /// <summary>
         /// A named custom colour from its ARGB value.
         /// </summary>
         public WizColor(string name, ColorIntensityEnum intensity, int argb)

@@ -142,6 +142,38 @@ namespace Wizard2004
 
         #region Serialize & deserialize
         [MethodImpl(MethodImplOptions.NoInlining)]
+        protected WizLabel()
+        {
+        }
+
+        /// <summary>
+        /// A label read back: its user-change flags, placement state, type and annotation
+        /// settings.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected WizLabel(SerializationInfo info, StreamingContext content)
+        {
+            placed = info.GetBoolean(ObfuscatedString.Get(242628));
+            resized = info.GetBoolean(ObfuscatedString.Get(242644));
+            fontStyleChanged = info.GetBoolean(ObfuscatedString.Get(242662));
+
+            colorChanged = info.GetBoolean(ObfuscatedString.Get(242698));
+            textChanged = info.GetBoolean(ObfuscatedString.Get(242726));
+
+            rotated = info.GetBoolean(ObfuscatedString.Get(242752));
+            inOther = info.GetBoolean(ObfuscatedString.Get(242770));
+            smartPlaced = info.GetBoolean(ObfuscatedString.Get(242788));
+            annotated = info.GetBoolean(ObfuscatedString.Get(242814));
+            labelType = (LabelTypeEnum)info.GetValue(ObfuscatedString.Get(242836), typeof(LabelTypeEnum));
+            elbow = info.GetSingle(ObfuscatedString.Get(242858));
+            showAnnotationLine = info.GetBoolean(ObfuscatedString.Get(242872));
+            annotationAnchorType = (AnnotationAnchorTypeEnum)info.GetValue(ObfuscatedString.Get(242912), typeof(AnnotationAnchorTypeEnum));
+            nonCJKVFamilyChanged = info.GetBoolean(ObfuscatedString.Get(242956));
+            cjkvFamilyChanged = info.GetBoolean(ObfuscatedString.Get(243000));
+            alignmentChanged = info.GetBoolean(ObfuscatedString.Get(243038));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual void GetObjectData(SerializationInfo info, StreamingContext content)
         {
             try

@@ -28,6 +28,15 @@ namespace Wizard2004
             visible = l.visible;
         }
 
+        /// <summary>
+        /// A line read back: its value and visibility.
+        /// </summary>
+        protected WizLine(SerializationInfo info, StreamingContext content)
+        {
+            numericValue = info.GetDouble("Hm/h7UpCrTm38VYSikHpx427XnJM5kev");
+            visible = info.GetBoolean("kv2Ys+KyO03NRswxV/nJUZ+faTywLQHr");
+        }
+
         # region Serializable
         /// <summary>
         /// The key strings must stay exactly as they are, or previously saved data will no longer

@@ -25,6 +25,27 @@ namespace Wizard2004
 		IXYChartPolicy,
 		ISeriesChart
 	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected XYChartPolicy()
+		{
+		}
+
+		/// <summary>
+		/// A chart read back: its axes, growth share lines, quadrant lines, normative band and
+		/// growth line.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected XYChartPolicy(SerializationInfo info, StreamingContext context)
+			: base(info, context)
+		{
+			this.yAxis = (LinearAxis)info.GetValue("YAxis", typeof(LinearAxis));
+			this.xAxis = (LinearAxis)info.GetValue("XAxis", typeof(LinearAxis));
+			this.growthShareLines = (GrowthShareLines)info.GetValue("GrowthShareLines", typeof(GrowthShareLines));
+			this.quadrantLines = (QuadrantLines)info.GetValue("QuadrantLines", typeof(QuadrantLines));
+			this.normativeBand = (NormativeBand)info.GetValue("NormativeBand", typeof(NormativeBand));
+			this.growthLine = (WizLine)info.GetValue("GrowthLine", typeof(WizLine));
+		}
+
 		#region Serialize support
 
 		/// <summary>

@@ -46,6 +46,11 @@ namespace Wizard2004
             // do nothing
         }
 
+        public XYBubbleChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext content)
+            : base(info, content)
+        {
+        }
+
         public override object Clone()
         {
             XYBubbleChartPolicy cp = new XYBubbleChartPolicy(this);

@@ -24,6 +24,12 @@ namespace Wizard2004
 		public CascadeBar(StackedBar bar) : base(bar) { }
 
 		public CascadeBar(string name, int colIndex, bool horizontal) : base (name, colIndex, horizontal) {}
+
+		// A cascade bar read back: whether it is the total bar.
+		protected CascadeBar(SerializationInfo info, StreamingContext content) : base(info, content)
+		{
+			this.isTotalCascadeBar = info.GetBoolean("isTotalCascadeBar");
+		}
 		#region ISerializable Members
 
 		public new void GetObjectData (SerializationInfo info, StreamingContext content)

@@ -14,5 +14,16 @@ namespace Wizard2004
             : base(name, rowIndex)
         {
         }
+
+        /// <summary>
+        /// A series read back: its label and whether the label shows the X and Y values.
+        /// </summary>
+        protected DataPointSeries(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            label = (IWizLabel)info.GetValue("LABEL", typeof(IWizLabel));
+            labelIncludeXValue = info.GetBoolean("LABELINCLUDEXVALUE");
+            labelIncludeYValue = info.GetBoolean("LABELINCLUDEYVALUE");
+        }
     }
 }
