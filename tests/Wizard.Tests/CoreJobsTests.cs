@@ -156,9 +156,10 @@ namespace Wizard.Tests
             Result(new object[] { changed, Appended(log, logLength), Settings.Current.LogLevel.ToString() });
         }
 
-        // C46: a headless job (here C35 on a legacy chart, which stops where the converted chart is read back: the chart
-        // model's classes have no deserialization constructors) writes the diagnostics log, ChartWizard.log in the user data
-        // folder, at the level the settings give (Warning: no other is set here): its errors, not its information.
+        // C46: a headless job (here C35 on a legacy chart, which stops once the converted chart, a Marimekko, is read back:
+        // LoadExistingChart's chart-type check accepts none of the chart policies' types) writes the diagnostics log,
+        // ChartWizard.log in the user data folder, at the level the settings give (Warning: no other is set here): its
+        // errors, not its information.
         [Fact]
         public void LogIsWrittenAtTheLevelSet()
         {
@@ -166,7 +167,7 @@ namespace Wizard.Tests
             string written = (string)r[1];
             Assert.False((bool)r[0]);
             Assert.Equal("Warning", r[2]);
-            Assert.Contains("Exception while running the ChartWizard.", written);
+            Assert.Contains("Invalid chart type: MARIMEKKO", written);
             Assert.DoesNotContain("Loading older version input data", written);
             Assert.DoesNotContain("=========Start of Session=========", written);
         }

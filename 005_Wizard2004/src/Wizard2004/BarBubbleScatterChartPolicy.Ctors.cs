@@ -32,12 +32,19 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A chart read back: its series, segments and legend are not kept with it, so they start
-        /// as a new chart's do and are built again from its data.
+        /// A chart read back: its segment labels, series, segments and legend are not kept with
+        /// it, so they start as a new chart's do and are built again from its data.
         /// </summary>
         protected BarBubbleScatterChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
+            segmentLabelsFormat = DefaultSegmentLabelsFormat;
+            showLabelValues = ChartPolicyFactory.DefaultShowLabelValues;
+            showLabelSeriesText = ChartPolicyFactory.DefaultShowLabelSeriesText;
+            showLabelValuePart = ChartPolicyFactory.DefaultShowLabelValuePart;
+            showLabelPercentPart = ChartPolicyFactory.DefaultShowLabelPercentPart;
+            showLineSegmentValues = ChartPolicyFactory.DefaultShowLineSegmentValues;
+            SetDefaultLabelDisplay();
             series = new SortedList();
             segments = new SortedList();
             seriesDisplayOrder = new ArrayList();

@@ -42,11 +42,15 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A segment read back: its style and whether it is in the "other" series.
+        /// A segment read back, its label centred in it and no connection points yet: its style and
+        /// whether it is in the "other" series.
         /// </summary>
         protected BarSegment(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
+            connectionPoints = new ArrayList();
+            DefaultContentAlignment = ContentAlignment.MiddleCenter;
+            DefaultTextAlignment = TextAlignment.Center;
             style = (AreaStyle)info.GetValue("Style", typeof(AreaStyle));
             isInOther = info.GetBoolean("IS_IN_OTHER");
         }

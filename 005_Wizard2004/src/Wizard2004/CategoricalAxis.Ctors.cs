@@ -38,11 +38,14 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// An axis read back: its bar gaps, tick marks, clustering and vertical lines.
+        /// An axis read back: its bar gaps, tick marks, clustering and vertical lines; no gaps or
+        /// placeholders inserted yet.
         /// </summary>
         protected CategoricalAxis(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
+            this.barGaps = new ArrayList();
+            this.gapsPlaceholders = new System.Collections.Generic.List<int>();
             this.barGapType = (BarWidthTypeEnum)info.GetValue("BarGapType", typeof(BarWidthTypeEnum));
             this.barGapWidthPercent = info.GetSingle("BarGapWidthPercent");
             this.allowShowTickMarks = info.GetBoolean("AllowShowTickMarks");

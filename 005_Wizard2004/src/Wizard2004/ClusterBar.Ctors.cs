@@ -46,14 +46,16 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A bar read back with the default border and no segments shown yet: its width, whether
-        /// it is a placeholder, is included in the sort and shows its segment labels.
+        /// A bar read back with the default border, no segments shown and no comparison lines
+        /// attached yet: its width, whether it is a placeholder, is included in the sort and shows
+        /// its segment labels.
         /// </summary>
         protected ClusterBar(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
             style = new AreaStyle(1.0f);
             barsSegmentsDisplayOrder = new ArrayList();
+            attachedBarComparisonLines = new ArrayList();
             widthPct = info.GetDouble("WidthPct");
             isPlaceholderBar = info.GetBoolean("IsPlaceholderBar");
             includeInSort = info.GetBoolean("IncludeInSort");

@@ -45,11 +45,13 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A chart read back: its axes and bar totals.
+        /// A chart read back: its axes and bar totals; no bars drawn yet.
         /// </summary>
         protected ClusterBarChartPolicy(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            barTotalsY2NumberFormat = new NumberFormat();
+            barsDrawOrder = new ArrayList();
             xAxis = (CategoricalAxis)info.GetValue(ChartKeys.XAxisKey, typeof(CategoricalAxis));
             yAxis = (LinearAxis)info.GetValue(ChartKeys.YAxisKey, typeof(LinearAxis));
             includeBarTotals = info.GetBoolean(ChartKeys.IncludeBarTotalsKey);

@@ -31,6 +31,7 @@ public abstract class DataTableEntry : ICloneable, ISerializable, ILabelParent, 
         totalText = info.GetString("TotalText");
         isCustomNumberFormat = info.GetBoolean("IsCustomNumberFormat");
         autoTotal = info.GetBoolean("AutoTotal");
+        autoTotalText = "";
         fontSize = (int)WizLabel.DefaultFontSize;
     }
 

@@ -144,12 +144,13 @@ namespace Wizard2004
 		}
 
 		/// <summary>
-		/// A series read back, included in totals, with no segments yet: its name, visibility, data
-		/// table format and entry, and row.
+		/// A series read back, included in totals, with no segments and no custom font yet: its
+		/// name, visibility, data table format and entry, and row.
 		/// </summary>
 		protected Series(SerializationInfo info, StreamingContext content)
 		{
 			includeInTotal = true;
+			this.customFont = new DefaultFontWithAttributes();
 			this.visibleSegments = new ArrayList();
 			this.segmentList = new SortedList();
 			this.customSortOrder = -1;

@@ -23,11 +23,12 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A chart read back: its line styles and marker setting.
+        /// A chart read back, with no line series shown yet: its line styles and marker setting.
         /// </summary>
         protected TwoYClusterBarLineChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
+            lineSeriesForDisplay = new ArrayList();
             useLineStyles = info.GetBoolean(Prefixes.Serialization + "useLineStyles");
             useMarkersOnly = info.GetBoolean(Prefixes.Serialization + "UseMarkersOnly");
         }
