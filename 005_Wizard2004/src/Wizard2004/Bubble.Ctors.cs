@@ -15,10 +15,11 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A bubble read back: its style.
+        /// A visible bubble read back: its style.
         /// </summary>
         protected Bubble(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
         {
+            visible = true;
             style = (AreaStyle)info.GetValue("style", typeof(AreaStyle));
         }
     }

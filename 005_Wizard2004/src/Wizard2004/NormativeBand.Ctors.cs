@@ -15,11 +15,13 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A band read back: whether it is fitted to the data, and when it is not, its slope,
-        /// intercept, width and visibility.
+        /// A band read back, its two lines shown when it is: whether it is fitted to the data, and
+        /// when it is not, its slope, intercept, width and visibility.
         /// </summary>
         protected NormativeBand(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
         {
+            line1 = new WizLine(true);
+            line2 = new WizLine(true);
             automatic = info.GetBoolean("automatic");
             if (!automatic)
             {

@@ -31,13 +31,15 @@ namespace Wizard2004
 		}
 
 		/// <summary>
-		/// A chart read back: its axes, growth share lines, quadrant lines, normative band and
-		/// growth line.
+		/// A chart read back, no series to draw yet and no data sets: its axes, growth share
+		/// lines, quadrant lines, normative band and growth line.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected XYChartPolicy(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{
+			this.seriesDrawOrder = new ArrayList();
+			this.dataSets = new DataSets();
 			this.yAxis = (LinearAxis)info.GetValue("YAxis", typeof(LinearAxis));
 			this.xAxis = (LinearAxis)info.GetValue("XAxis", typeof(LinearAxis));
 			this.growthShareLines = (GrowthShareLines)info.GetValue("GrowthShareLines", typeof(GrowthShareLines));
