@@ -6,11 +6,45 @@ namespace Wizard2004
     {
         /// <summary>
         /// A new chart: no series or segments yet, the segment number formats (the percentage
-        /// ones showing percentages), the default axis line style and a legend with its default
-        /// settings.
+        /// ones showing percentages), the default axis line style, a legend with its default
+        /// settings, the settings' default chart style, and the default segment labels (the new
+        /// chart defaults of the chart factory) shown as the chart type shows them by default.
         /// </summary>
         protected BarBubbleScatterChartPolicy()
         {
+            chartStyle = Settings.Current.DefaultChartStyle;
+            segmentLabelsFormat = DefaultSegmentLabelsFormat;
+            showLabelValues = ChartPolicyFactory.DefaultShowLabelValues;
+            showLabelSeriesText = ChartPolicyFactory.DefaultShowLabelSeriesText;
+            showLabelValuePart = ChartPolicyFactory.DefaultShowLabelValuePart;
+            showLabelPercentPart = ChartPolicyFactory.DefaultShowLabelPercentPart;
+            showLineSegmentValues = ChartPolicyFactory.DefaultShowLineSegmentValues;
+            SetDefaultLabelDisplay();
+            series = new SortedList();
+            segments = new SortedList();
+            seriesDisplayOrder = new ArrayList();
+            segmentNumberFormat = new NumberFormat();
+            segmentPercentFormat = new NumberFormat(true);
+            SegmentY2NumberFormat = new NumberFormat();
+            SegmentY2PercentFormat = new NumberFormat(true);
+            defaultAxisLineStyle = new WizLineStyle();
+            InitializeLegend();
+        }
+
+        /// <summary>
+        /// A chart read back: its segment labels, series, segments and legend are not kept with
+        /// it, so they start as a new chart's do and are built again from its data.
+        /// </summary>
+        protected BarBubbleScatterChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            segmentLabelsFormat = DefaultSegmentLabelsFormat;
+            showLabelValues = ChartPolicyFactory.DefaultShowLabelValues;
+            showLabelSeriesText = ChartPolicyFactory.DefaultShowLabelSeriesText;
+            showLabelValuePart = ChartPolicyFactory.DefaultShowLabelValuePart;
+            showLabelPercentPart = ChartPolicyFactory.DefaultShowLabelPercentPart;
+            showLineSegmentValues = ChartPolicyFactory.DefaultShowLineSegmentValues;
+            SetDefaultLabelDisplay();
             series = new SortedList();
             segments = new SortedList();
             seriesDisplayOrder = new ArrayList();

@@ -14,8 +14,16 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(BarSegment));
         }
 
+        /// <summary>
+        /// A segment with the default border (its colour and pattern are the series'), its label
+        /// centred in it and no connection points yet.
+        /// </summary>
         public BarSegment()
         {
+            style = new AreaStyle(1.0f);
+            connectionPoints = new ArrayList();
+            DefaultContentAlignment = ContentAlignment.MiddleCenter;
+            DefaultTextAlignment = TextAlignment.Center;
         }
 
         public BarSegment(int rowIndex, int columnIndex, string text, double val)
@@ -31,6 +39,20 @@ namespace Wizard2004
             : this()
         {
             InitCell(other);
+        }
+
+        /// <summary>
+        /// A segment read back, its label centred in it and no connection points yet: its style and
+        /// whether it is in the "other" series.
+        /// </summary>
+        protected BarSegment(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            connectionPoints = new ArrayList();
+            DefaultContentAlignment = ContentAlignment.MiddleCenter;
+            DefaultTextAlignment = TextAlignment.Center;
+            style = (AreaStyle)info.GetValue("Style", typeof(AreaStyle));
+            isInOther = info.GetBoolean("IS_IN_OTHER");
         }
     }
 }

@@ -24,8 +24,16 @@ namespace Wizard2004
                                                   ICustomSeriesBorder, ICustomSegmentStyle, ISupportAutomaticAnnotation, IHideShowBars,
                                                   IBarChartPolicy
     {
+        /// <summary>
+        /// A new chart: its default axes, its total number formats and no bars drawn yet.
+        /// </summary>
         protected ClusterBarChartPolicy()
         {
+            barTotalsNumberFormat = new NumberFormat();
+            barTotalsY2NumberFormat = new NumberFormat();
+            yAxis = DefaultYAxis();
+            xAxis = DefaultXAxis();
+            barsDrawOrder = new ArrayList();
         }
 
         /// <summary>
@@ -34,6 +42,20 @@ namespace Wizard2004
         protected ClusterBarChartPolicy(ClusterBarChartPolicy cp)
         {
             FieldCopy.CopyAll(this, cp, cp.GetType());
+        }
+
+        /// <summary>
+        /// A chart read back: its axes and bar totals; no bars drawn yet.
+        /// </summary>
+        protected ClusterBarChartPolicy(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+            barTotalsY2NumberFormat = new NumberFormat();
+            barsDrawOrder = new ArrayList();
+            xAxis = (CategoricalAxis)info.GetValue(ChartKeys.XAxisKey, typeof(CategoricalAxis));
+            yAxis = (LinearAxis)info.GetValue(ChartKeys.YAxisKey, typeof(LinearAxis));
+            includeBarTotals = info.GetBoolean(ChartKeys.IncludeBarTotalsKey);
+            barTotalsNumberFormat = (NumberFormat)info.GetValue(ChartKeys.BarTotalsNumberFormatKey, typeof(NumberFormat));
         }
 
         // private members

@@ -14,8 +14,12 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(DataPointSegment));
         }
 
+        /// <summary>
+        /// A segment with its default label.
+        /// </summary>
         public DataPointSegment()
         {
+            label = DefaultSegmentLabel();
         }
 
         public DataPointSegment(int rowIndex, int columnIndex, string text, double val)
@@ -31,6 +35,15 @@ namespace Wizard2004
             : this()
         {
             InitCell(other);
+        }
+
+        /// <summary>
+        /// A segment read back: its label.
+        /// </summary>
+        protected DataPointSegment(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            label = (IWizLabel)info.GetValue("DataPointSegment_Label", typeof(IWizLabel));
         }
     }
 }

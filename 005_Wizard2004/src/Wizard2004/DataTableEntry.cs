@@ -18,15 +18,26 @@ public abstract class DataTableEntry : ICloneable, ISerializable, ILabelParent, 
     }
 
     /// <summary>
-    /// Restores the fields this class declares from the serialized values.
+    /// An entry read back: its header, total and automatic total labels, number format, value
+    /// entries, total text and whether its number format is custom and its total automatic.
     /// </summary>
     protected DataTableEntry(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
     {
-        FieldCopy.Restore(this, typeof(DataTableEntry), info);
+        headerLabel = (IWizLabel)info.GetValue("HeaderLabel", typeof(IWizLabel));
+        numberFormat = (NumberFormat)info.GetValue("NumberFormat", typeof(NumberFormat));
+        valueEntries = (SortedList)info.GetValue("ValueEntries", typeof(SortedList));
+        totalLabel = (IWizLabel)info.GetValue("TotalLabel", typeof(IWizLabel));
+        autoTotalLabel = (IWizLabel)info.GetValue("AutoTotalLabel", typeof(IWizLabel));
+        totalText = info.GetString("TotalText");
+        isCustomNumberFormat = info.GetBoolean("IsCustomNumberFormat");
+        autoTotal = info.GetBoolean("AutoTotal");
+        autoTotalText = "";
+        fontSize = (int)WizLabel.DefaultFontSize;
     }
 
     /// <summary>
-    /// A new entry of the given bar or series: default header and total labels, no values yet.
+    /// A new entry of the given bar or series: default header and total labels, no total text
+    /// and no values yet.
     /// </summary>
     protected DataTableEntry(IDataTableEntryParent parent)
     {
@@ -34,6 +45,8 @@ public abstract class DataTableEntry : ICloneable, ISerializable, ILabelParent, 
         headerLabel = DefaultLabel();
         totalLabel = DefaultLabel();
         autoTotalLabel = DefaultLabel();
+        totalText = "";
+        autoTotalText = "";
         valueEntries = new SortedList();
         numberFormat = GetDefaultNumberFormat(parent.DataTableFormat);
         fontSize = (int)WizLabel.DefaultFontSize;

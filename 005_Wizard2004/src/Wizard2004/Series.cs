@@ -24,13 +24,14 @@ namespace Wizard2004
 	public class Series : ICloneable, ISerializable, ISeries, INamedRange, IDataTableEntryParent, ICellData
 	{
 		/// <summary>
-		/// A visible series of the given row, included in totals.
+		/// A visible series of the given row, included in totals, with no custom font.
 		/// </summary>
 		public Series(string name, int rowIndex)
 			: this()
 		{
 			this.name = name;
 			this.rowIndex = rowIndex;
+			this.customFont = new DefaultFontWithAttributes();
 		}
 
 		#region Object information related members
@@ -140,6 +141,24 @@ namespace Wizard2004
 			this.customSortOrder = -1;
             dataTableEntry = new DataTableSeries(this);
 			segmentList = new SortedList();
+		}
+
+		/// <summary>
+		/// A series read back, included in totals, with no segments and no custom font yet: its
+		/// name, visibility, data table format and entry, and row.
+		/// </summary>
+		protected Series(SerializationInfo info, StreamingContext content)
+		{
+			includeInTotal = true;
+			this.customFont = new DefaultFontWithAttributes();
+			this.visibleSegments = new ArrayList();
+			this.segmentList = new SortedList();
+			this.customSortOrder = -1;
+			this.name = info.GetString("Name");
+			this.visible = info.GetBoolean("Visible");
+			this.dataTableFormat = (DataTableFormatEnum)info.GetValue("MainWindowDataTableFormat", typeof(DataTableFormatEnum));
+			this.rowIndex = info.GetInt32("RowIndex");
+			this.dataTableEntry = (DataTableSeries)info.GetValue("DataTableEntry", typeof(DataTableSeries));
 		}
 
 		/// <summary>
