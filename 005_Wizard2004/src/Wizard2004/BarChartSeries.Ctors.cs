@@ -31,5 +31,14 @@ namespace Wizard2004
         {
             style = new AreaStyle(1.0f);
         }
+
+        /// <summary>
+        /// A series read back: its style.
+        /// </summary>
+        protected BarChartSeries(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            style = (AreaStyle)info.GetValue("礂砊穸礜砊礛礎穐砊礆礎礐礌", typeof(AreaStyle));
+        }
     }
 }

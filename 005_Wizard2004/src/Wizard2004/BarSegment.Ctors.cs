@@ -40,5 +40,19 @@ namespace Wizard2004
         {
             InitCell(other);
         }
+
+        /// <summary>
+        /// A segment read back, its label centred in it and no connection points yet: its style and
+        /// whether it is in the "other" series.
+        /// </summary>
+        protected BarSegment(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            connectionPoints = new ArrayList();
+            DefaultContentAlignment = ContentAlignment.MiddleCenter;
+            DefaultTextAlignment = TextAlignment.Center;
+            style = (AreaStyle)info.GetValue("Style", typeof(AreaStyle));
+            isInOther = info.GetBoolean("IS_IN_OTHER");
+        }
     }
 }

@@ -13,5 +13,14 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(Bubble));
         }
+
+        /// <summary>
+        /// A visible bubble read back: its style.
+        /// </summary>
+        protected Bubble(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            visible = true;
+            style = (AreaStyle)info.GetValue("style", typeof(AreaStyle));
+        }
     }
 }

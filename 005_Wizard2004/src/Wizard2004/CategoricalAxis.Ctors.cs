@@ -36,5 +36,22 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, axis, typeof(CategoricalAxis));
         }
+
+        /// <summary>
+        /// An axis read back: its bar gaps, tick marks, clustering and vertical lines; no gaps or
+        /// placeholders inserted yet.
+        /// </summary>
+        protected CategoricalAxis(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            this.barGaps = new ArrayList();
+            this.gapsPlaceholders = new System.Collections.Generic.List<int>();
+            this.barGapType = (BarWidthTypeEnum)info.GetValue("BarGapType", typeof(BarWidthTypeEnum));
+            this.barGapWidthPercent = info.GetSingle("BarGapWidthPercent");
+            this.allowShowTickMarks = info.GetBoolean("AllowShowTickMarks");
+            this.clusterByCount = info.GetInt32("ClusterBy");
+            this.showEveryNthTickmark = info.GetBoolean("ShowEveryNthTickmark");
+            this.verticalLines = (ArrayList)info.GetValue("VerticalLines", typeof(ArrayList));
+        }
     }
 }

@@ -44,5 +44,22 @@ namespace Wizard2004
             showBarSegmentLabels = true;
             attachedBarComparisonLines = new ArrayList();
         }
+
+        /// <summary>
+        /// A bar read back with the default border, no segments shown and no comparison lines
+        /// attached yet: its width, whether it is a placeholder, is included in the sort and shows
+        /// its segment labels.
+        /// </summary>
+        protected ClusterBar(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            style = new AreaStyle(1.0f);
+            barsSegmentsDisplayOrder = new ArrayList();
+            attachedBarComparisonLines = new ArrayList();
+            widthPct = info.GetDouble("WidthPct");
+            isPlaceholderBar = info.GetBoolean("IsPlaceholderBar");
+            includeInSort = info.GetBoolean("IncludeInSort");
+            showBarSegmentLabels = info.GetBoolean("ShowBarSegmentLabels");
+        }
     }
 }

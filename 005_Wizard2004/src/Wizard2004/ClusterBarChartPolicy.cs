@@ -44,6 +44,20 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, cp, cp.GetType());
         }
 
+        /// <summary>
+        /// A chart read back: its axes and bar totals; no bars drawn yet.
+        /// </summary>
+        protected ClusterBarChartPolicy(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+            barTotalsY2NumberFormat = new NumberFormat();
+            barsDrawOrder = new ArrayList();
+            xAxis = (CategoricalAxis)info.GetValue(ChartKeys.XAxisKey, typeof(CategoricalAxis));
+            yAxis = (LinearAxis)info.GetValue(ChartKeys.YAxisKey, typeof(LinearAxis));
+            includeBarTotals = info.GetBoolean(ChartKeys.IncludeBarTotalsKey);
+            barTotalsNumberFormat = (NumberFormat)info.GetValue(ChartKeys.BarTotalsNumberFormatKey, typeof(NumberFormat));
+        }
+
         // private members
         protected bool includeBarTotals = true;
         protected NumberFormat barTotalsNumberFormat;

@@ -28,5 +28,17 @@ namespace Wizard2004
             label = DefaultBarLabel();
             dataTableEntry = new DataTableBar(this);
         }
+
+        /// <summary>
+        /// A bar read back: its data table format and entry, its bar label and whether it is shown.
+        /// </summary>
+        protected DataPointBar(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            this.dataTableFormat = (DataTableFormatEnum)info.GetValue("DataTableFormat", typeof(DataTableFormatEnum));
+            this.label = (IWizLabel)info.GetValue("Label", typeof(IWizLabel));
+            this.includeBarLabel = info.GetBoolean("IncludeBarLabel");
+            this.dataTableEntry = (DataTableBar)info.GetValue("DataTableEntry", typeof(DataTableBar));
+        }
     }
 }

@@ -21,5 +21,16 @@ namespace Wizard2004
         {
             lineSeriesForDisplay = new ArrayList();
         }
+
+        /// <summary>
+        /// A chart read back, with no line series shown yet: its line styles and marker setting.
+        /// </summary>
+        protected TwoYClusterBarLineChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+            lineSeriesForDisplay = new ArrayList();
+            useLineStyles = info.GetBoolean(Prefixes.Serialization + "useLineStyles");
+            useMarkersOnly = info.GetBoolean(Prefixes.Serialization + "UseMarkersOnly");
+        }
     }
 }
