@@ -25,7 +25,7 @@ namespace ChartFactory
             // in text such as labels.
             xmlWriter.WriteAttributeString("xml", "space", null, "preserve");
             xmlWriter.WriteAttributeString("engineversion", System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
-            xmlWriter.WriteAttributeString("charttype", XmlConvert.ToString((int)chart.ChartType));
+            xmlWriter.WriteAttributeString("ChartType", XmlConvert.ToString((int)chart.ChartType));
             if (chart.GeneralizedType != GeneralizedType.None)
                 xmlWriter.WriteAttributeString("generalizedtype", chart.GeneralizedType.ToString());
             xmlWriter.WriteAttributeString("orientation", chart.ChartOrientation.ToString());

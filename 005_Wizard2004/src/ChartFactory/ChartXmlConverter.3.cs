@@ -39,7 +39,7 @@ namespace ChartFactory
 
 			// Enum.Parse throws if chartsubtype is missing or not a member name, and the load
 			// fails before any policy is created.
-			ChartSubTypeEnum chartSubType = (ChartSubTypeEnum)Enum.Parse(typeof(ChartSubTypeEnum), chartIterator.Current.GetAttribute("charttype", string.Empty));
+			ChartSubTypeEnum chartSubType = (ChartSubTypeEnum)Enum.Parse(typeof(ChartSubTypeEnum), chartIterator.Current.GetAttribute("ChartType", string.Empty));
 
 			// These subtypes cannot be rebuilt here. ChartPolicy is cleared first so no partial
 			// chart is left behind after the throw.

@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Xml.Linq;
+using Wizard2004;
+using Xunit;
+
+namespace Wizard.Tests
+{
+    /// <summary>
+    /// A new chart of each family, edited as a person would (a series colour, a segment label's text, the legend shown,
+    /// the value axis in thousands), written as the program keeps a chart (ChartXmlConverter.WriteChart: the XML, then its
+    /// start offset), taken back by InitChart as the editor opens a chart shape, and written again.
+    /// </summary>
+    [Collection("PowerPoint")]
+    public class ChartXmlTests
+    {
+        public ChartXmlTests(PowerPointSession session) { }
+
+        // The families the engine builds whole (area, line, pie, stacked bar-line, bubble and scatter charts do not yet
+        // get through UpdateChartObjects).
+        public static IEnumerable<object[]> Families = new[] {
+            nameof(GeneralizedType.BarPriravio), nameof(GeneralizedType.Marimekko), nameof(GeneralizedType.ClusterBar),
+            nameof(GeneralizedType.PctStackedBar), nameof(GeneralizedType.TwoYClusterBarLine),
+        }.Select(t => new object[] { t });
+
+        static readonly object[,] Grid = {
+            { null, "2021", "2022", "2023" },
+            { "North", 10.0, 20.0, 30.0 },
+            { "South", 5.0, 15.0, 25.0 },
+            { "East", 8.0, 4.0, 12.0 },
+        };
+
+        /// <summary>The session of a presentation with a chart shape of 10000 x 7000.</summary>
+        static void NewSession()
+        {
+            SessionUI.InitializeSession();
+            // Charts take their shape's size (the settings' option), so the chart read has the size the chart had.
+            Settings.Current.EnforcedChartSizeSameAsShape = true;
+            Session.InitNewChartInfoFromPPT("", "BOARDWHITE", "LETTER", 0xFFFFFF, "LIGHT", 10000, 7000, 1033, "test.pptx*");
+            // The chart lines a session has once it has loaded a theme or a chart: the settings here name no line
+            // colours, and the settings' own were made before the palette (a segment border outside the palette is
+            // not written, and comes back as the theme's).
+            Settings.Current.ChartAppearance.ChartLines = new ChartLines();
+        }
+
+        /// <summary>A new chart of the family filled with the grid, as the editor fills one.</summary>
+        static ChartPolicy NewChart(GeneralizedType type)
+        {
+            var chart = (ChartPolicy)ChartPolicyFactory.CreateNewChart(type);
+            chart.Size = Session.Presentation.CalculateChartSize(10000, 7000);
+            chart.InitializeChartData();
+            var cells = new DataCell[Grid.GetLength(0), Grid.GetLength(1)];
+            for (int r = 0; r < cells.GetLength(0); r++)
+                for (int c = 0; c < cells.GetLength(1); c++) cells[r, c] = new DataCell(r, c, string.Empty, Grid[r, c]);
+            chart.ChartDataArray.Data = cells;
+            chart.UpdateChartObjects();
+            chart.RecalculateChart();
+            return chart;
+        }
+
+        /// <summary>What a person changes before the chart is saved: the chart's font (one installed here: a font that
+        /// is not is drawn in a substitute, which marks an edited label's font changed), the first series' colour, the
+        /// legend shown, the value axis in thousands, the first segment's label text.</summary>
+        static void Edit(ChartPolicy chart, WizColor color)
+        {
+            chart.DefaultFontName = "DejaVu Sans";
+            var colors = chart as ICustomSeriesColor;
+            if (colors != null) colors.SetCustomSeriesColor(1, color);
+            var legend = chart as ILegend;
+            if (legend != null)
+                legend.HideShowLegend(true);
+            var axis = chart as ILinearYAxis;
+            if (axis != null && axis.YAxis != null) axis.YAxis.GlobalDataScalePow = 3;
+            chart.UpdateChartObjects();
+            chart.RecalculateChart();
+            var segment = ((BarBubbleScatterChartPolicy)chart).Segments.Values.OfType<DataPointSegment>().FirstOrDefault();
+            if (segment != null)
+                segment.Label.SetText("ten", true);
+        }
+
+        /// <summary>The chart's bytes as a save keeps them.</summary>
+        static byte[] Write(ChartPolicy chart)
+        {
+            var stream = new MemoryStream();
+            Assert.True(ChartFactory.ChartXmlConverter.WriteChart(chart, stream));
+            return stream.ToArray();
+        }
+
+        /// <summary>The chart InitChart makes of the bytes, as the editor opens a chart shape of 10000 x 7000.</summary>
+        static ChartPolicy Read(byte[] data)
+        {
+            var init = new InitChart(data, 7000, 10000, "", "BOARDWHITE", 0xFFFFFF, "LIGHT", "LETTER", "16.0", 1033, "test.pptx*", Thread.CurrentThread.CurrentUICulture);
+            init.Start();
+            return (ChartPolicy)init.result.chartPolicy;
+        }
+
+        static string Text(byte[] data) { return new StreamReader(new MemoryStream(data, 0, data.Length - 8)).ReadToEnd(); }
+
+        /// <summary>The XML but for the times of the save and the parts under hidden names (h + number): their elements'
+        /// attributes and the attributes named so.</summary>
+        static string Comparable(byte[] data)
+        {
+            XElement root = XElement.Parse(Text(data));
+            var hidden = new Regex("^h[0-9]+");
+            foreach (XElement e in root.DescendantsAndSelf().Where(e => hidden.IsMatch(e.Name.LocalName)))
+                e.RemoveAttributes();
+            foreach (XAttribute a in root.DescendantsAndSelf().SelectMany(e => e.Attributes()).Where(a => hidden.IsMatch(a.Name.LocalName)).ToList())
+                a.Remove();
+            foreach (string time in new[] { "datecreated", "lastmodified", "lastmodifiedutc" })
+                root.SetAttributeValue(time, null);
+            return root.ToString();
+        }
+
+        /// <summary>The palette's colours by name (a theme keeps one colour of a name: the built-in palette's four
+        /// grays share theirs).</summary>
+        static string[] Palette()
+        {
+            return WizColor.WizardColors.SortedItemList.GroupBy(c => c.Name).Select(g => g.Last())
+                .Select(c => c.Name + " " + c.Color.ToArgb() + " " + c.DisplayOrderUI).ToArray();
+        }
+
+        static string[] SeriesColors(ChartPolicy chart)
+        {
+            return ((BarBubbleScatterChartPolicy)chart).Series.Values.OfType<ICustomStyle>().Select(s => s.Style.Color == null ? "" : s.Style.Color.Name + " " + s.Style.IsColorCustom).ToArray();
+        }
+
+        static object[] Values(ChartPolicy chart)
+        {
+            var data = chart.ChartDataArray;
+            return Enumerable.Range(0, data.RowCount).SelectMany(r => Enumerable.Range(0, data.ColumnCount).Select(c => data[r, c] == null ? null : data[r, c].Value)).ToArray();
+        }
+
+        // C30, C32, C33: a chart written, opened again and written again.
+        [Theory]
+        [MemberData(nameof(Families))]
+        public void ChartIsWrittenAndReadBack(string family)
+        {
+            var type = (GeneralizedType)Enum.Parse(typeof(GeneralizedType), family);
+            try {
+                NewSession();
+                ChartPolicy chart = NewChart(type);
+                WizColor color = WizColor.WizardColors.GetByDisplayOrderUI(7);
+                Edit(chart, color);
+                string[] palette = Palette();
+                string[] seriesColors = SeriesColors(chart);
+                byte[] first = Write(chart);
+
+                ChartPolicy read = Read(first);
+                Assert.NotNull(read);
+                Assert.Equal(chart.GetType(), read.GetType());
+                Assert.Equal(chart.GeneralizedType, read.GeneralizedType);
+                Assert.Equal(chart.Size, read.SavedSize);
+                Assert.Equal(new SizeF(10000, 7000), read.Size);
+                Assert.Equal(Values(chart), Values(read));
+                Assert.Equal(palette, Palette());
+                Assert.Equal(seriesColors, SeriesColors(read));
+                if (chart is ICustomSeriesColor)
+                    Assert.Equal(color.Name, ((ICustomStyle)((BarBubbleScatterChartPolicy)read).Series[1]).Style.Color.Name);
+                if (chart is ILegend) {
+                    Legend legend = ((ILegend)read).Legend;
+                    Assert.True(legend.Visible);
+                    Assert.Equal(((ILegend)chart).Legend.GetLegendItems().Count, legend.GetLegendItems().Count);
+                }
+                var written = ((BarBubbleScatterChartPolicy)chart).Segments.Values.OfType<DataPointSegment>().FirstOrDefault();
+                if (written != null)
+                    Assert.Equal("ten", ((DataPointSegment)((BarBubbleScatterChartPolicy)read).Segments[written.Key]).Label.Text);
+                if (chart is ILinearYAxis && ((ILinearYAxis)chart).YAxis != null)
+                    Assert.Equal(3, ((ILinearYAxis)read).YAxis.GlobalDataScalePow);
+
+                byte[] second = Write(read);
+                Assert.Equal(Comparable(first), Comparable(second));
+            } finally {
+                typeof(Settings).GetField("enforcedChartSizeSameAsShape", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Settings.Current, null);
+            }
+        }
+    }
+}
