@@ -22,8 +22,16 @@ namespace Wizard2004
             FieldCopy.Restore(this, typeof(AreaChartPolicy), info);
         }
 
+        /// <summary>
+        /// A new chart: its default axes, a second Y axis with no series yet and no line series
+        /// shown yet.
+        /// </summary>
         public AreaChartPolicy()
         {
+            yAxis = DefaultYAxis();
+            xAxis = DefaultXAxis();
+            y2Axis = new LinearAxis(DimensionEnum.Y2, false, AxisType.Y2Axis);
+            lineSeriesForDisplay = new ArrayList();
         }
     }
 }

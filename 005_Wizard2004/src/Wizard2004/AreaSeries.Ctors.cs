@@ -14,10 +14,14 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(AreaSeries));
         }
 
+        /// <summary>
+        /// An area series of the given row drawn against the axis, with its default label.
+        /// </summary>
         public AreaSeries(string name, int rowIndex, LinearAxis axis)
             : base(name, rowIndex)
         {
             this.axis = axis;
+            this.label = DefaultSeriesLabel();
         }
 
         /// <summary>

@@ -33,6 +33,15 @@ namespace Wizard2004
         protected System.Collections.SortedList series;
 
         /// <summary>
+        /// Every series of the chart, in the order of the series list. The chart menus (CP) read
+        /// it by reflection, as a non-public instance property, to check all series at once.
+        /// </summary>
+        protected ArrayList SeriesCollection
+        {
+            get { return series == null ? new ArrayList() : new ArrayList(series.Values); }
+        }
+
+        /// <summary>
         /// For sophisticated label displays, here are segment ref's keyed by string value, used to resolve source sheet
         /// and sheet reference
         /// </summary>

@@ -6,10 +6,16 @@ namespace Wizard2004
     {
         /// <summary>
         /// A new chart: the label manager of bar charts, its number formats (the percentage ones
-        /// showing percentages) and no segment links or net lines yet.
+        /// showing percentages), no segment links or net lines yet, the segment borders and the
+        /// segment link line of the chart lines' defaults (as resetting the chart lines sets
+        /// them), and its bars in data order (the bar charts' default bar sort order).
         /// </summary>
         protected BarChartPolicy()
         {
+            segmentBorderWidth = Settings.Current.ChartAppearance.ChartLines.SegmentBorder.Width;
+            drawSegmentBorders = (WizBorder.defaultBorderStyle == -1) == false;
+            segmentLinkLineStyle = DefaultSegmentLinkStyle();
+            barSorting = SortTypeEnum.NoSort;
             labelManager = new BarChartLabelManager(this);
             growthLinesNumberFormat = new NumberFormat();
             growthLinesPctNumberFormat = new NumberFormat(true);

@@ -15,12 +15,16 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A new chart: bar widths computed from the data, its default axes, its total number
-        /// formats, the default grand total label and no bars drawn yet.
+        /// A new chart: bar widths computed from the data, bar totals and the grand total shown,
+        /// series in data order, its default axes, its total number formats, the default grand
+        /// total label and no bars drawn yet.
         /// </summary>
         public BarMekkoChartPolicy()
         {
             barWidthType = DefaultBarWidthType;
+            includeBarTotals = DefaultIncludeBarTotals;
+            includeGrandTotal = DefaultIncludeGrandTotal;
+            seriesSortOrder = DefaultSeriesSortOrder;
             grandTotalNumberFormat = new NumberFormat();
             barTotalsNumberFormat = new NumberFormat();
             barTotalsY2NumberFormat = new NumberFormat();

@@ -7,6 +7,15 @@ namespace Wizard2004
     public partial class Bubble
     {
         /// <summary>
+        /// A visible bubble whose style has borders of the given width.
+        /// </summary>
+        public Bubble(float borderWidth)
+        {
+            style = new AreaStyle(borderWidth);
+            visible = true;
+        }
+
+        /// <summary>
         /// A copy of the given one (its fields, sharing their values).
         /// </summary>
         public Bubble(Bubble other)

@@ -19,8 +19,18 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(BubbleChartPolicy));
         }
 
+        /// <summary>
+        /// A new bubble chart: the label manager of bubble charts (from XYChartPolicy), its
+        /// reference bubble, series drawn in row order (no sort), and bubble borders at the
+        /// settings' segment border width, drawn unless the default border style is none (-1),
+        /// as a new bar chart's segment borders are.
+        /// </summary>
         public BubbleChartPolicy()
         {
+            referenceBubble = new ReferenceBubble();
+            seriesSortOrder = SortTypeEnum.NoSort;
+            bubbleBorderWidth = Settings.Current.ChartAppearance.ChartLines.SegmentBorder.Width;
+            drawBubbleBorder = (WizBorder.defaultBorderStyle == -1) == false;
         }
 
         /// <summary>

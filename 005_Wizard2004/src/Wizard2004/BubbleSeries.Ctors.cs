@@ -15,12 +15,15 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A bubble series of the given row. The border width is applied by the chart policy once the
-        /// bubble exists (SetBorderWidth).
+        /// A bubble series of the given row: its bubble with borders of the given width, included in
+        /// the normative band and in the sort.
         /// </summary>
         public BubbleSeries(string name, int rowIndex, float borderWidth)
             : base(name, rowIndex)
         {
+            bubble = new Bubble(borderWidth);
+            includeInNormativeBand = true;
+            includeInSort = true;
         }
     }
 }

@@ -11,15 +11,16 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A visible category axis of the dimension, with or without tick marks, its categories in
-        /// reversed order or not, with its default title label; one bar per category and computed
+        /// A visible category axis of the dimension, with or without tick marks, showing a tick mark
+        /// only where its category label is shown or at every category (the line and area charts'
+        /// axes do the former), with its default title label; one bar per category and computed
         /// bar gaps, no gaps or placeholders inserted yet.
         /// </summary>
-        public CategoricalAxis(DimensionEnum dimension, bool allowShowTickMarks, bool isReversed)
+        public CategoricalAxis(DimensionEnum dimension, bool allowShowTickMarks, bool showEveryNthTickmark)
         {
             this.dimension = dimension;
             this.allowShowTickMarks = allowShowTickMarks;
-            this._isReversed = isReversed;
+            this.showEveryNthTickmark = showEveryNthTickmark;
             this.type = AxisType.XAxis;
             this.visible = true;
             this.label = DefaultAxisLabel();

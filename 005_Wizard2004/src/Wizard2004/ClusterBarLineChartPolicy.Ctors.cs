@@ -7,6 +7,15 @@ namespace Wizard2004
     public partial class ClusterBarLineChartPolicy
     {
         /// <summary>
+        /// A new chart with no line series shown yet.
+        /// </summary>
+        public ClusterBarLineChartPolicy()
+        {
+            useLineStyles = DefaultUseLineStyles;
+            lineSeriesForDisplay = new ArrayList();
+        }
+
+        /// <summary>
         /// A copy of the given one (its fields, sharing their values).
         /// </summary>
         public ClusterBarLineChartPolicy(ClusterBarLineChartPolicy other)

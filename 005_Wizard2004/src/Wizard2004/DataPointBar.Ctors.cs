@@ -4,7 +4,10 @@ using System.Drawing;
 
 namespace Wizard2004
 {
-    public partial class DataPointBar
+    /// <summary>
+    /// A data point bar gives the value axis its plot range (GetMinMaxPlotValue).
+    /// </summary>
+    public partial class DataPointBar : IBarPlotData
     {
         /// <summary>
         /// A copy of the given one (its fields, sharing their values).

@@ -32,6 +32,10 @@ namespace Wizard2004
       // New collections start with LeftToRightSort, which leaves connection points in row order
       // because CalculateConnectionLines only re-sorts for LeftToRight.
       ConnectionType = DataSetLineEnum.LeftToRightSort;
+      // A new collection holds no sets yet (and none in spreadsheet order); Refresh builds them
+      // from the series.
+      dataSetList = new SortedList();
+      SortDataSets();
     }
 
     /// <summary>
@@ -198,8 +202,8 @@ namespace Wizard2004
     }
 
     /// <summary>
-    /// Data sets ordered by their lowest row index, rebuilt by SortDataSets. It is null until
-    /// SortDataSets first runs.
+    /// Data sets ordered by their lowest row index, rebuilt by SortDataSets (which a new
+    /// collection runs on its empty list).
     /// </summary>
     protected DataSet[] orderedList;
 
@@ -464,6 +468,9 @@ namespace Wizard2004
         seriesList = new SortedList();
         regressionLine = new RegressionLine();
         regressionLine.LineStyleInfo.SetToAutoStyle();
+        // The automatic font (no names, no colour) that ResetDataSets gives every set; the set
+        // passes it on to its new series.
+        font = new DefaultFontWithAttributes((string)null, (string)null, FontStyle.Regular, (WizColor)null);
       }
 
       /// <summary>

@@ -12,8 +12,12 @@ namespace Wizard2004
     //       in columns BC: growth differential log(A/B) relationship
     public class GrowthGrowthBubbleChartPolicy : XYLinearBubbleChartPolicy, IGrowthGrowth
     {
+        /// <summary>
+        /// A new growth-growth chart, with its growth line (equal growth on both axes) shown.
+        /// </summary>
         public GrowthGrowthBubbleChartPolicy()
         {
+            GrowthLine = new WizLine(true);
         }
 
         #region constructors

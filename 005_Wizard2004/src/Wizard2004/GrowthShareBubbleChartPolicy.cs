@@ -12,8 +12,14 @@ namespace Wizard2004
     //       in columns B_Cvs A_C: pure share effect  
     public class GrowthShareBubbleChartPolicy : XLogBubbleChartPolicy, IGrowthShare
     {
+        /// <summary>
+        /// A new growth-share chart: log X axis (from the base), its growth, share and competitive
+        /// lines, and the growth-share axes and line values (GrowthShareDefaultAxesSettings).
+        /// </summary>
         public GrowthShareBubbleChartPolicy()
         {
+            GrowthShareLines = new GrowthShareLines();
+            GrowthShareDefaultAxesSettings();
         }
 
         #region constructors

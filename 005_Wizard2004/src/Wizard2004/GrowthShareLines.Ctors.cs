@@ -13,5 +13,16 @@ namespace Wizard2004
         {
             FieldCopy.CopyAll(this, other, typeof(GrowthShareLines));
         }
+
+        /// <summary>
+        /// New growth-share lines: the growth (horizontal), share (vertical) and competitive lines
+        /// are all shown, in the growth-share line style; the chart puts them at its default values.
+        /// </summary>
+        public GrowthShareLines()
+        {
+            horizontalLine = new WizLine(true);
+            verticalLine = new WizLine(true);
+            competitiveLine = new WizLine(true);
+        }
     }
 }

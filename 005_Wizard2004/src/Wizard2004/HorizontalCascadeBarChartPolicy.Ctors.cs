@@ -6,8 +6,13 @@ namespace Wizard2004
 {
     public partial class HorizontalCascadeBarChartPolicy
     {
+        /// <summary>
+        /// A new chart with the default axes of horizontal bars.
+        /// </summary>
         public HorizontalCascadeBarChartPolicy()
         {
+            yAxis = DefaultYAxis();
+            xAxis = DefaultXAxis();
         }
 
         /// <summary>

@@ -6,8 +6,13 @@ namespace Wizard2004
 {
     public partial class HorizontalStackedBarChartPolicy
     {
+        /// <summary>
+        /// A new chart with the default axes of horizontal bars.
+        /// </summary>
         public HorizontalStackedBarChartPolicy()
         {
+            yAxis = DefaultYAxis();
+            xAxis = DefaultXAxis();
         }
 
         /// <summary>

@@ -11,8 +11,12 @@ namespace Wizard2004
 	[Serializable]
 	public class HundredPctAreaChartPolicy : AreaChartPolicy, ISupportAutomaticAnnotation
 	{
+		/// <summary>
+		/// A new chart with its 100% Y axis.
+		/// </summary>
 		public HundredPctAreaChartPolicy()
 		{
+			yAxis = DefaultYAxis();
 		}
 
 		/// <summary>

@@ -12,8 +12,12 @@ namespace Wizard2004
 	[Serializable]
 	public class HundredPctStackedBarChartPolicy : StackedBarChartPolicy, ISupportAutomaticAnnotation, ISegmentComparisonLines, IChartAxesLayout, IHideShowBars, IOtherSeries, IBarSorting
 	{
+		/// <summary>
+		/// A new chart with its 100% Y axis.
+		/// </summary>
 		public HundredPctStackedBarChartPolicy()
 		{
+			yAxis = DefaultYAxis();
 		}
 
 		/// <summary>

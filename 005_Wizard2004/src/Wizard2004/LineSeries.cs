@@ -30,13 +30,16 @@ namespace Wizard2004 {
 		}
 
 		/// <summary>
-		/// A series drawn against the given axis. The markers-only choice is the chart's, kept by the
-		/// chart policy.
+		/// A series drawn against the given axis with its default style and label; with markers
+		/// only (the chart's choice) its line is not shown.
 		/// </summary>
 		public LineSeries(string name, int rowIndex, LinearAxis axis, bool useMarkersOnly)
 			: base(name, rowIndex)
 		{
 			this.axis = axis;
+			this.seriesStyle = new SeriesLineStyle();
+			this.seriesStyle.ShowLine = !useMarkersOnly;
+			this.label = DefaultSeriesLabel();
 		}
 
 		public LineSeries()

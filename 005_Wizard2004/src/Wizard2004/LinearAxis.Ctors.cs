@@ -12,8 +12,10 @@ namespace Wizard2004
 
         /// <summary>
         /// A visible value axis of the dimension, a 100% axis or a plain one, of the axis type;
-        /// no grid lines until its scale is calculated, no axis breaks, default grid and
-        /// axis-break line styles and its default title label.
+        /// no grid lines until its scale is calculated, no axis breaks and no average lines,
+        /// default grid and axis-break line styles and its default title label; its tick labels
+        /// are shown, its scale (computed from the data) starts at the class's default scale, and
+        /// its zero line is placed (and shown where the scale crosses zero) when it is laid out.
         /// </summary>
         public LinearAxis(DimensionEnum dimension, bool isHundredPercent, AxisType type)
         {
@@ -28,6 +30,12 @@ namespace Wizard2004
             this.isScaleComputed = true;
             this.numberFormat = new NumberFormat(isHundredPercent);
             this.label = DefaultAxisLabel();
+            this.averageLines = new ArrayList();
+            this.zeroLine = new WizLine(false);
+            this.enableTickLabels = true;
+            this.scaleMinValue = DefaultScaleMin;
+            this.scaleMaxValue = DefaultScaleMax;
+            this.majorScaleInterval = DefaultTickInterval;
         }
 
         /// <summary>

@@ -9,6 +9,10 @@ namespace Wizard2004
         public LogAxis(DimensionEnum dimension, bool isHundredPercent, AxisType type)
             : base(dimension, isHundredPercent, type)
         {
+            // The log axis's own number format and default scale (1 to 2).
+            this.numberFormat = DefaultNumberFormat();
+            this.scaleMinValue = DefaultScaleMin;
+            this.scaleMaxValue = DefaultScaleMax;
         }
 
         public LogAxis()

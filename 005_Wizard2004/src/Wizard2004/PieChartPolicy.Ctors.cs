@@ -7,19 +7,25 @@ namespace Wizard2004
     public partial class PieChartPolicy
     {
         /// <summary>
-        /// A copy of the given one (its fields, sharing their values).
+        /// A copy of the given one (its fields, sharing their values), but with its own label
+        /// manager, pointed at the copy, as a chart's copy has (ChartPolicy's copy constructor):
+        /// a pie chart releases its label manager when it is finalized, so a shared one would
+        /// lose its chart once a discarded copy is collected.
         /// </summary>
         public PieChartPolicy(PieChartPolicy other)
         {
             FieldCopy.CopyAll(this, other, typeof(PieChartPolicy));
+            labelManager = (ILabelManager)other.labelManager.Clone();
+            labelManager.ChartPolicy = this;
         }
 
         /// <summary>
-        /// A new chart, with the label manager of pie charts.
+        /// A new chart, with the label manager of pie charts and its legend in reversed data order.
         /// </summary>
         public PieChartPolicy()
         {
             labelManager = new PieChartLabelManager(this);
+            legend.LegendItemOrder = DefaultLegendItemOrder;
         }
     }
 }

@@ -14,9 +14,13 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(PieSeries));
         }
 
+        /// <summary>
+        /// A slice series of the given row with its default label.
+        /// </summary>
         public PieSeries(string name, int rowIndex)
             : base(name, rowIndex)
         {
+            label = DefaultSeriesLabel();
         }
     }
 }

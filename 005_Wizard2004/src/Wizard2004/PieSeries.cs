@@ -570,8 +570,8 @@ namespace Wizard2004
 		public ISegment GetSegment(int barColumn)
 		{
 			StringBuilder sb = new StringBuilder();
-			// Segment keys take the form row#column, as "3#1".
-			sb.Append(this.rowIndex).Append("#").Append(barColumn);
+			// Segment keys take the form row_column, as "3_1".
+			sb.Append(this.rowIndex).Append("_").Append(barColumn);
 			while(this.segmentList.ContainsKey(sb.ToString()))
 			{
                 ISegment Seg = (ISegment)segmentList[sb.ToString()];

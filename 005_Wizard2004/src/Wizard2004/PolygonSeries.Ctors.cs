@@ -14,9 +14,13 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(PolygonSeries));
         }
 
+        /// <summary>
+        /// A polygon series of the given row with its default label.
+        /// </summary>
         public PolygonSeries(string name, int rowIndex)
             : base(name, rowIndex)
         {
+            label = DefaultSeriesLabel();
         }
     }
 }

@@ -14,8 +14,16 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(QuadrantLines));
         }
 
+        /// <summary>
+        /// New quadrant lines: a horizontal and a vertical line, both hidden at zero until the user
+        /// shows them, drawn in the default style (GetDefaultStyle, the settings' line style for
+        /// these lines).
+        /// </summary>
         public QuadrantLines()
         {
+            horizontalLine = new WizLine(false);
+            verticalLine = new WizLine(false);
+            style = GetDefaultStyle();
         }
     }
 }

@@ -13,8 +13,12 @@ namespace Wizard2004
     //       in columns: "B-A, C-A" Normalized over ratios# 
     public class ROSROAvsRMSBubbleChartPolicy : XLogBubbleChartPolicy, INormativeBand
     {
+        /// <summary>
+        /// A new chart with its normative band, fitted to the data.
+        /// </summary>
         public ROSROAvsRMSBubbleChartPolicy()
         {
+            NormativeBand = new NormativeBand();
         }
 
         #region constructors

@@ -14,8 +14,14 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(RadarChartPolicy));
         }
 
+        /// <summary>
+        /// A new chart with room for its spokes (made as the bars need them) and its legend in
+        /// reversed data order.
+        /// </summary>
         public RadarChartPolicy()
         {
+            axes = new LinearAxis[AxisMaxCount];
+            legend.LegendItemOrder = DefaultLegendItemOrder;
         }
     }
 }

@@ -14,8 +14,22 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(RegressionLine));
         }
 
+        /// <summary>
+        /// A new regression line, hidden (DefaultVisibility) with its labels shown once it is
+        /// (DefaultLabelsVisibility): the slope, intercept, observations and R2 labels are
+        /// DefaultLabel()s, its style follows the data set's (the owner sets it to auto), and its
+        /// line is placed when the chart is calculated.
+        /// </summary>
         public RegressionLine()
         {
+            visible = DefaultVisibility;
+            labelsVisible = DefaultLabelsVisibility;
+            labelSlope = DefaultLabel();
+            labelIntercept = DefaultLabel();
+            labelObs = DefaultLabel();
+            labelR2 = DefaultLabel();
+            style = new DataLineStyle();
+            line = new WizLine(true);
         }
     }
 }

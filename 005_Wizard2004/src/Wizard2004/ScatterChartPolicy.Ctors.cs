@@ -22,8 +22,14 @@ namespace Wizard2004
             FieldCopy.Restore(this, typeof(ScatterChartPolicy), info);
         }
 
+        /// <summary>
+        /// A new scatter chart: hidden quadrant lines and the factory's regression-line number
+        /// format (the one the chart reader starts from).
+        /// </summary>
         public ScatterChartPolicy()
         {
+            QuadrantLines = new QuadrantLines();
+            regressionNumberFormat = ChartFactory.ChartComponentFactory.RegressionLinesValuesNumberFormat;
         }
     }
 }

@@ -14,9 +14,13 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(ScatterSeries));
         }
 
+        /// <summary>
+        /// A point series of the given row with its marker style.
+        /// </summary>
         public ScatterSeries(string name, int rowIndex)
             : base(name, rowIndex)
         {
+            marker = new DataMarkerStyle();
         }
     }
 }

@@ -217,7 +217,7 @@ namespace Wizard2004
       public static string CreateSegmentKey(int rowIndex, int columnIndex)
       {
          StringBuilder builder = new StringBuilder();
-         (builder.Append(rowIndex)).Append(@"_Mm05IlKJu03nfDgiEJfK");
+         (builder.Append(rowIndex)).Append(@"_");
          builder.Append(columnIndex);
          return builder.ToString();
       }
@@ -373,7 +373,7 @@ namespace Wizard2004
          get
          {
             StringBuilder builder = new StringBuilder();
-            (builder.Append(rowIndex)).Append(@"rUkdaKJu03nfDgiEJfK");
+            (builder.Append(rowIndex)).Append(@"_");
             builder.Append(columnIndex);
             return builder.ToString();
          }

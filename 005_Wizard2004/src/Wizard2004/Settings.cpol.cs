@@ -93,7 +93,8 @@ namespace Wizard2004
         /// Colour and pattern of each of the given number of shapes (bars, areas, bubbles), key 0
         /// to seriesCount - 1. The colours are taken in turn; without a pattern algorithm every
         /// shape has the first pattern, otherwise the next pattern starts each time the colours
-        /// run out.
+        /// run out. Without shading every shape has the no-shading colour, as every data set's
+        /// marker has the data sets' one (SetDataSetMarkerOrder).
         /// </summary>
         public SortedList SetShapeDrawOrder(ChartAppearance appearance, int seriesCount, FormatChartStyleEnum chartStyle, PatternAlgorithmEnum patternAlgorithm)
         {
@@ -106,7 +107,7 @@ namespace Wizard2004
             for (int i = 0; i < seriesCount; i++)
             {
                 DrawOrder order = new DrawOrder();
-                order.Color = (WizColor)colors[i % colors.Count];
+                order.Color = chartStyle == FormatChartStyleEnum.NoShading ? WizColor.NoShadingColor : (WizColor)colors[i % colors.Count];
                 order.Pattern = (PatternStyle)patterns[patternAlgorithm == PatternAlgorithmEnum.NoPattern ? 0 : (i / colors.Count) % patterns.Count];
                 sortedList.Add(i, order);
             }
@@ -117,10 +118,13 @@ namespace Wizard2004
         /// Colour, line and marker of each of the given number of line series, key 0 to
         /// seriesCount - 1. The colours are taken in turn; the next line style and marker start
         /// each time the colours run out. Every line has the chart's line width; without markers
-        /// the lines have none.
+        /// the lines have none. Without shading every line has the no-shading colour (the lines
+        /// then differ by style and marker), as every shape has (SetShapeDrawOrder).
         /// </summary>
         private SortedList GetLineDrawOrders(int seriesCount, LinesRegistryDrawOrder drawOrder, bool useMarkers, ChartLineStyle chartLineStyle)
         {
+            bool noShading = drawOrder == linesRegistryDrawOrders[RegistryDrawOrderEnum.LinesNoShading_StyleOff]
+                || drawOrder == linesRegistryDrawOrders[RegistryDrawOrderEnum.LinesNoShading_StyleOn];
             SortedList sortedList = new SortedList();
             IList colors = drawOrder.Colors.GetValueList();
             IList lines = drawOrder.Lines.GetValueList();
@@ -134,7 +138,7 @@ namespace Wizard2004
                     DashStyle = lines.Count > 0 ? ((LineStyle)lines[round % lines.Count]).DashStyle : chartLineStyle.DashStyle
                 };
                 MarkerStyle marker = useMarkers && markers.Count > 0 ? (MarkerStyle)markers[round % markers.Count] : new MarkerStyle(MarkerStyleEnum.None);
-                sortedList.Add(i, new LineDrawOrder((WizColor)colors[i % colors.Count], lineStyle, marker));
+                sortedList.Add(i, new LineDrawOrder(noShading ? WizColor.NoShadingColor : (WizColor)colors[i % colors.Count], lineStyle, marker));
             }
             return sortedList;
         }

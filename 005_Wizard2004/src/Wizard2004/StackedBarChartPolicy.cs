@@ -21,6 +21,9 @@ namespace Wizard2004
         /// </summary>
         protected StackedBarChartPolicy()
         {
+            includeBarTotals = DefaultIncludeBarTotals;
+            seriesSortOrder = DefaultSeriesSortOrder;
+            showComparisonLines = DefaultShowComparisonLines;
             barTotalsNumberFormat = new NumberFormat();
             yAxis = DefaultYAxis();
             xAxis = DefaultXAxis();

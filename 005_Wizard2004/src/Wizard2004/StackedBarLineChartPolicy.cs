@@ -17,6 +17,14 @@ namespace Wizard2004
 		    FieldCopy.CopyAll(this, other, typeof(StackedBarLineChartPolicy));
 		}
 
+		/// <summary>
+		/// A new chart with no line series shown yet.
+		/// </summary>
+		public StackedBarLineChartPolicy()
+		{
+			lineSeriesForDisplay = new ArrayList();
+		}
+
 		protected bool useLineStyles = false;
 		protected ArrayList lineSeriesForDisplay;
 		public new const SortTypeEnum DefaultBarSortOrder = SortTypeEnum.NoSort;

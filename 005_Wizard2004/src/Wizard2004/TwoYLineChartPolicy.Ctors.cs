@@ -14,8 +14,12 @@ namespace Wizard2004
             FieldCopy.CopyAll(this, other, typeof(TwoYLineChartPolicy));
         }
 
+        /// <summary>
+        /// A new chart with its default second Y axis.
+        /// </summary>
         public TwoYLineChartPolicy()
         {
+            y2Axis = DefaultY2Axis();
         }
     }
 }

@@ -15,8 +15,16 @@ namespace Wizard2004
 		IBarSorting, ISupportAutomaticAnnotation, IFormatAxes, ILineChart, 
 		ISegmentValues, ILinearY2Axis, IOtherSeries, IGrowthLines, IFitTestParameters
 	{
+		/// <summary>
+		/// A new chart: its second Y axis, no line series shown yet, and its legend in the order of
+		/// the first bar.
+		/// </summary>
 		public TwoYStackedBarLineChartPolicy()
 		{
+			useLineStyles = DefaultUseLineStyles;
+			y2Axis = DefaultY2Axis();
+			lineSeriesForDisplay = new ArrayList();
+			legend.LegendItemOrder = DefaultLegendItemOrder;
 		}
 
 		/// <summary>

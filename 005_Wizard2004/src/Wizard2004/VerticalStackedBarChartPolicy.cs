@@ -8,8 +8,12 @@ namespace Wizard2004
 	[Serializable]	
 	public class VerticalStackedBarChartPolicy : HundredPctStackedBarChartPolicy, IHideShowBars, IBarChartPolicy, ISeriesAsNetLine, IBarComparisonLines, IGrowthLines, ISupportAutomaticAnnotation
 	{
+		/// <summary>
+		/// A new chart with its own (not 100%) Y axis.
+		/// </summary>
 		public VerticalStackedBarChartPolicy()
 		{
+			yAxis = DefaultYAxis();
 		}
 
 		/// <summary>

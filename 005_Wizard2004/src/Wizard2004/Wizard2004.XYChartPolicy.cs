@@ -101,6 +101,25 @@ namespace Wizard2004
 
 		#endregion
 
+		#region Constructors
+
+		/// <summary>
+		/// A new X-Y chart: the label manager of X-Y charts (the bubble one, which also serves
+		/// scatter charts), linear X and Y axes from DefaultXAxis and DefaultYAxis, no series to
+		/// draw yet and no data sets. Quadrant, growth-share and growth lines and the normative
+		/// band are made by the chart types that have them.
+		/// </summary>
+		protected XYChartPolicy()
+		{
+			this.labelManager = new BubbleChartLabelManager(this);
+			this.yAxis = DefaultYAxis();
+			this.xAxis = DefaultXAxis();
+			this.seriesDrawOrder = new ArrayList();
+			this.dataSets = new DataSets();
+		}
+
+		#endregion
+
 		#region Instance Variables
 
 		/// <summary> 

@@ -11,8 +11,12 @@ namespace Wizard2004
 	[Serializable]
 	public class XLogBubbleChartPolicy : BubbleChartPolicy
 	{
+		/// <summary>
+		/// A new bubble chart whose X axis is logarithmic (Y stays linear).
+		/// </summary>
 		public XLogBubbleChartPolicy()
 		{
+			XisLog = true;
 		}
 
 

@@ -11,8 +11,12 @@ namespace Wizard2004
     //       with 2 qudrant lines
     public class XYBubbleChartPolicy : BubbleChartPolicy, IQuadrantLines
     {
+        /// <summary>
+        /// A new XY bubble chart, with hidden quadrant lines.
+        /// </summary>
         public XYBubbleChartPolicy()
         {
+            QuadrantLines = new QuadrantLines();
         }
 
         #region constructors

@@ -10,9 +10,13 @@ namespace Wizard2004
         {
         }
 
+        /// <summary>
+        /// A point series of the given row with its default label.
+        /// </summary>
         protected DataPointSeries(string name, int rowIndex)
             : base(name, rowIndex)
         {
+            label = DefaultLabel();
         }
     }
 }

@@ -1,0 +1,176 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using Wizard2004;
+using Xunit;
+
+namespace Wizard.Tests
+{
+    /// <summary>
+    /// New charts are built whole: for every sub-type the chart selector offers, the editor opens on a new chart of that
+    /// type, is given a grid of three rows by three columns through the add-in's COM API (as Editor does), and the chart
+    /// then has one series per data row, its segments with their labels (or, for pies and X-Y charts, series with
+    /// labels), the axes of its type, one legend item per row, and the editor shows a picture of more than one colour.
+    /// The data sheet's check of the data is run after the grid, as after an edit in the sheet (see Build).
+    /// </summary>
+    [Collection("PowerPoint")]
+    public class ChartEngineTests
+    {
+        readonly PowerPointSession session;
+
+        public ChartEngineTests(PowerPointSession session) { this.session = session; }
+
+        const int Rows = 3, Columns = 3;
+
+        /// <summary>Bars, columns, stacks, lines, areas, combos and Mekkos: bar charts of data-point segments on a
+        /// category (or Mekko) layout. (The surface sub-types have no chart of their own and are made as the factory's
+        /// default, a Marimekko.)</summary>
+        public static IEnumerable<object[]> BarFamily()
+        {
+            return new[] {
+                new object[] { ChartSubTypeEnum.stbCol, typeof(TwoYClusterBarLineChartPolicy) },
+                new object[] { ChartSubTypeEnum.stbCol3d, typeof(TwoYClusterBarLineChartPolicy) },
+                new object[] { ChartSubTypeEnum.stbBar2d, typeof(TwoYClusterBarLineChartPolicy) },
+                new object[] { ChartSubTypeEnum.stbCol2dStacked, typeof(TwoYStackedBarLineChartPolicy) },
+                new object[] { ChartSubTypeEnum.stbCol3dStacked, typeof(TwoYStackedBarLineChartPolicy) },
+                new object[] { ChartSubTypeEnum.stbBar2dStack, typeof(TwoYStackedBarLineChartPolicy) },
+                new object[] { ChartSubTypeEnum.stbColumnLineComboDual, typeof(TwoYStackedBarLineChartPolicy) },
+                new object[] { ChartSubTypeEnum.stbLine, typeof(TwoYLineChartPolicy) },
+                new object[] { ChartSubTypeEnum.stbLine2dStacked, typeof(TwoYLineChartPolicy) },
+                new object[] { ChartSubTypeEnum.stbArea, typeof(AreaChartPolicy) },
+                new object[] { ChartSubTypeEnum.stbArea3d, typeof(AreaChartPolicy) },
+                new object[] { ChartSubTypeEnum.stbMachx, typeof(MarimekkoChartPolicy) },
+                new object[] { ChartSubTypeEnum.stbSurface3dColoredSurface, typeof(MarimekkoChartPolicy) },
+                new object[] { ChartSubTypeEnum.stbSurface3dLineChart, typeof(MarimekkoChartPolicy) },
+            };
+        }
+
+        /// <summary>Pies and doughnuts: one labelled slice (series) per row.</summary>
+        public static IEnumerable<object[]> PieFamily()
+        {
+            return new[] {
+                ChartSubTypeEnum.stbPie, ChartSubTypeEnum.stbPie3d, ChartSubTypeEnum.stbPie2d, ChartSubTypeEnum.stbDoubleRing,
+                ChartSubTypeEnum.stbPieOfPie, ChartSubTypeEnum.stbDoughnut, ChartSubTypeEnum.stbDoughnut3d,
+            }.Select(t => new object[] { t, typeof(PieChartPolicy) });
+        }
+
+        /// <summary>Scatter and bubble charts: one labelled point or bubble (series) per row on linear X and Y axes.</summary>
+        public static IEnumerable<object[]> XYFamily()
+        {
+            return new[] {
+                ChartSubTypeEnum.stbXyScatter, ChartSubTypeEnum.stbXySmoothLine, ChartSubTypeEnum.stbXyLine,
+                ChartSubTypeEnum.stbXyScatterFilled, ChartSubTypeEnum.stbXySmoothScatterFilled,
+                ChartSubTypeEnum.stbXySmoothLineFilled, ChartSubTypeEnum.stbXyLineMarerd,
+            }.Select(t => new object[] { t, typeof(ScatterChartPolicy) }).Concat(new[] {
+                ChartSubTypeEnum.stbBubble, ChartSubTypeEnum.stbBubble3d, ChartSubTypeEnum.stbBubbleShaded,
+                ChartSubTypeEnum.stbBubble3dShaded,
+            }.Select(t => new object[] { t, typeof(XYBubbleChartPolicy) }));
+        }
+
+        /// <summary>The three families together are every sub-type the chart selector offers.</summary>
+        [Fact]
+        public void TheFamiliesCoverEverySubTypeTheSelectorOffers()
+        {
+            var offered = ChartType.CreateChartTypes().Values.Cast<ChartClass>()
+                .SelectMany(c => c.ClassTypes.Values.Cast<ChartType>())
+                .SelectMany(t => t.ClassSubTypes.Keys.Cast<ChartSubTypeEnum>())
+                .OrderBy(t => t.ToString()).ToList();
+            var tested = BarFamily().Concat(PieFamily()).Concat(XYFamily()).Select(o => (ChartSubTypeEnum)o[0])
+                .OrderBy(t => t.ToString()).ToList();
+            Assert.Equal(offered, tested);
+        }
+
+        [Theory]
+        [MemberData(nameof(BarFamily))]
+        public void ABarChartIsBuiltWhole(ChartSubTypeEnum pick, Type type)
+        {
+            Build(pick, type, chart => {
+                Assert.Equal(Rows, Series(chart).Count);
+                ICollection segments = Segments(chart);
+                Assert.Equal(Rows * Columns, segments.Count);
+                Assert.All(segments.Cast<object>(), s => Assert.NotNull(((DataPointSegment)s).Label));
+                Assert.Equal(Columns, ((BarChartPolicy)chart).Bars.Count);
+                Assert.NotNull(((ILinearYAxis)chart).YAxis);
+                if (!(chart is MarimekkoChartPolicy))
+                    Assert.NotNull(((ICategoricalXAxis)chart).XAxis);
+            });
+        }
+
+        [Theory]
+        [MemberData(nameof(PieFamily))]
+        public void APieChartIsBuiltWhole(ChartSubTypeEnum pick, Type type)
+        {
+            Build(pick, type, chart => {
+                Assert.Equal(Rows, Series(chart).Count);
+                Assert.All(Series(chart).Cast<object>(), s => Assert.NotNull(((PieSeries)s).Label));
+                Assert.Equal(Rows * Columns, Segments(chart).Count);
+            });
+        }
+
+        [Theory]
+        [MemberData(nameof(XYFamily))]
+        public void AnXYChartIsBuiltWhole(ChartSubTypeEnum pick, Type type)
+        {
+            Build(pick, type, chart => {
+                Assert.Equal(Rows, Series(chart).Count);
+                Assert.All(Series(chart).Cast<object>(), s => Assert.NotNull(((DataPointSeries)s).Label));
+                Assert.NotNull(((XYChartPolicy)chart).XAxis);
+                Assert.NotNull(((XYChartPolicy)chart).YAxis);
+            });
+        }
+
+        /// <summary>Opens the editor on a new chart of the sub-type, checks it is a chart of the type the factory makes
+        /// for that pick, gives it the grid, checks the chart's own parts, then that every row has a legend item and that
+        /// the editor's picture of the chart is not blank.</summary>
+        void Build(ChartSubTypeEnum pick, Type type, Action<IChartPolicy> parts)
+        {
+            using (var editor = new Editor(session, pick))
+                Check(editor, pick, type, parts);
+        }
+
+        static void Check(Editor editor, ChartSubTypeEnum pick, Type type, Action<IChartPolicy> parts)
+        {
+            Assert.Equal(pick, editor.Picked);
+            Assert.IsType(type, editor.Chart);
+            editor.Data(Editor.Grid);
+            // The data sheet checks the data after each edit; an area chart draws nothing until the data has passed
+            // that check (it has no negative values), and the COM API's data does not go through it.
+            Session.SpreadSheet.ValidateData(false);
+            IChartPolicy chart = editor.Chart;
+            parts(chart);
+            Assert.Equal(Rows, ((BarBubbleScatterChartPolicy)chart).Legend.GetLegendItems().Count);
+            Assert.True(Colours(editor) > 1, "the editor shows a blank picture of the chart");
+            Assert.True(editor.Shown.Count == 0, "dialogs shown: " + string.Join(" | ", editor.Shown));
+        }
+
+        static ICollection Series(IChartPolicy chart) { return Field<SortedList>(chart, "series").Values; }
+
+        static ICollection Segments(IChartPolicy chart) { return Field<SortedList>(chart, "segments").Values; }
+
+        static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType) {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary>The number of colours in the editor's chart display as drawn (every other pixel).</summary>
+        static int Colours(Editor editor)
+        {
+            var display = editor.Form.ChartDisplay;
+            using (var bmp = new Bitmap(display.Width, display.Height)) {
+                display.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+                var colours = new HashSet<int>();
+                for (int x = 0; x < bmp.Width; x += 2)
+                    for (int y = 0; y < bmp.Height; y += 2)
+                        colours.Add(bmp.GetPixel(x, y).ToArgb());
+                return colours.Count;
+            }
+        }
+    }
+}
