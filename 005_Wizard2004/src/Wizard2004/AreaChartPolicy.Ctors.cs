@@ -24,8 +24,16 @@ namespace Wizard2004
             yAxis = (LinearAxis)info.GetValue("yAxis", typeof(LinearAxis));
         }
 
+        /// <summary>
+        /// A new chart: its default axes, a second Y axis with no series yet and no line series
+        /// shown yet.
+        /// </summary>
         public AreaChartPolicy()
         {
+            yAxis = DefaultYAxis();
+            xAxis = DefaultXAxis();
+            y2Axis = new LinearAxis(DimensionEnum.Y2, false, AxisType.Y2Axis);
+            lineSeriesForDisplay = new ArrayList();
         }
     }
 }
