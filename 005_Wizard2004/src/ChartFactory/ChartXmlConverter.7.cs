@@ -175,17 +175,6 @@ namespace ChartFactory {
                     series2.IsHighlighted = XmlConvert.ToBoolean(str);
                 }
             }
-            DataPointSeries series3 = series as DataPointSeries;
-            if (series3 != null) {
-                str = seriesNav.GetAttribute("label_x_value", string.Empty);
-                if (str != string.Empty) {
-                    series3.LabelIncludeXValue = Conv.GetBoolean(str);
-                }
-                str = seriesNav.GetAttribute("label_y_value", string.Empty);
-                if (str != string.Empty) {
-                    series3.LabelIncludeYValue = XmlConvert.ToBoolean(str);
-                }
-            }
             if (series is AreaSeries) {
                 ILinearYAxis yAxis = chart as ILinearYAxis;
                 if (yAxis != null) {
@@ -237,6 +226,18 @@ namespace ChartFactory {
                 str = seriesNav.GetAttribute("is_company", string.Empty);
                 if (str != string.Empty) {
                     bubbleSeries.IncludeInNormativeBand = Conv.GetBoolean(str);
+                }
+            }
+            // Read after a bubble's outlier flag, which sets both label flags.
+            DataPointSeries series3 = series as DataPointSeries;
+            if (series3 != null) {
+                str = seriesNav.GetAttribute("label_x_value", string.Empty);
+                if (str != string.Empty) {
+                    series3.LabelIncludeXValue = Conv.GetBoolean(str);
+                }
+                str = seriesNav.GetAttribute("label_y_value", string.Empty);
+                if (str != string.Empty) {
+                    series3.LabelIncludeYValue = XmlConvert.ToBoolean(str);
                 }
             }
             ScatterSeries scatterSeries = series as ScatterSeries;

@@ -163,7 +163,6 @@ namespace Wizard2004
 		Both,
 		InChartAndDataTable,
 		Subtotal,
-		NoDataTable,
 		ShowOnlyLabel,
 		ShowValueAndLabel,
 		DataSourceOnly,
@@ -184,6 +183,7 @@ namespace Wizard2004
 		combined_data_and_chart,
 		// The chart only, not in the data table (the default of series and bars).
 		None = Graph,
+		NoDataTable = Graph,
 		ChartOnly = Graph,
 		Hidden = Graph,
 		HIDDEN = Hidden
