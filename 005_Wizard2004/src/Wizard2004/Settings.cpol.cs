@@ -55,10 +55,8 @@ namespace Wizard2004
                 case GeneralizedType.Marimekko:
                 case GeneralizedType.BarPriravio:
                 case GeneralizedType.ObpMekko:
-                case GeneralizedType.Stacked:
                 case GeneralizedType.Stacked100:
                 case GeneralizedType.ClusterBar:
-                case GeneralizedType.Cascade:
                 case GeneralizedType.Waterfall:
                 case GeneralizedType.BarLine:
                 case GeneralizedType.TwoYClusterBarLine:
@@ -72,7 +70,6 @@ namespace Wizard2004
                 case GeneralizedType.HundredPctArea:
                     return "Area";
                 case GeneralizedType.XY:
-                case GeneralizedType.Bubble:
                 case GeneralizedType.XYBubble:
                 case GeneralizedType.GrowthGrowth:
                 case GeneralizedType.GrowthShare:

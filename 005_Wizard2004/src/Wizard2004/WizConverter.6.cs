@@ -34,9 +34,14 @@ namespace Wizard2004
 			InitConversionTable();
 		}
 
+		/// <summary>
+		/// The key of the conversion's links as the lookup reads it: the table's key where the pair is
+		/// registered in this order, else "A:B", which the lookup turns into the reversed pair's key.
+		/// </summary>
 		private string GetTemplatePath(Type sourceType, Type targetType)
 		{
-			return MergeTypes(sourceType, targetType);
+			string key = MergeTypes(sourceType, targetType);
+			return Hashmap.ContainsKey(key) ? key : sourceType + ":" + targetType;
 		}
 
 		/// <summary>

@@ -226,7 +226,6 @@ namespace Wizard2004
 		DIM_VALUEY2,
 		NONE,
 		Y2Axis,
-		Y2H,
 		Depth,
 		Value,
 		Undefined,
@@ -239,7 +238,9 @@ namespace Wizard2004
 		Axis2,
 		Y1,
 		SecondYAxis,
-		None = NONE
+		None = NONE,
+		// The second value axis of a horizontal chart, across the top.
+		Y2H = X2
 	}
 
 	public enum DrawLabelTypeEnum

@@ -395,6 +395,7 @@ namespace Wizard2004
 				MainFormBase.IsVisible(chartPolicy is ILinearYAxis || chartPolicy is ILinearY2Axis);
 			menuVerticalLineInsert.Visibility = MainFormBase.IsVisible((chartPolicy is IVerticalLines) && (chartPolicy as IVerticalLines).VerticalLinesAvailable);
 			gddChartColorStyle.Gallery.ItemClick += gddChartColorStyle_ItemClick;
+			gddChartTypes.Gallery.ItemClick -= gddChartType_ItemClick;
 			gddChartTypes.Gallery.ItemClick += gddChartType_ItemClick;
 			ribbon.Manager.QueryShowPopupMenu += baseForm.Manager_QueryShowPopupMenu;
 			ribbon.Manager.QueryShowPopupMenu += Manager_QueryShowPopupMenu;
