@@ -61,7 +61,6 @@ namespace Wizard2004
                 case GeneralizedType.BarLine:
                 case GeneralizedType.TwoYClusterBarLine:
                 case GeneralizedType.ClusterBarLine:
-                case GeneralizedType.Twoy:
                 case GeneralizedType.Bar:
                 case GeneralizedType.BarSimple:
                 case GeneralizedType.HorizontalBarChart:
@@ -69,7 +68,6 @@ namespace Wizard2004
                 case GeneralizedType.Area:
                 case GeneralizedType.HundredPctArea:
                     return "Area";
-                case GeneralizedType.XY:
                 case GeneralizedType.XYBubble:
                 case GeneralizedType.GrowthGrowth:
                 case GeneralizedType.GrowthShare:

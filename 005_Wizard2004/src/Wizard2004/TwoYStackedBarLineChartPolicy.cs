@@ -36,7 +36,7 @@ namespace Wizard2004
 
 		public override GeneralizedType GeneralizedType
 		{
-			get{ return GeneralizedType.Line;}
+			get{ return GeneralizedType.BarLine;}
 		}
 
 		/// <summary>
