@@ -345,7 +345,8 @@ namespace Wizard2004
                 }
             }
 
-            if (chart is ILinearXAxis)
+            // A Mekko chart has both X axis interfaces; the one it does not use is null.
+            if ((chart is ILinearXAxis) && ((ILinearXAxis)chart).XAxis != null)
             {
                 // Bubble charts list only the reference bubble label, and only while it is
                 // visible; every other chart with a linear X axis lists its X axis labels and, if
