@@ -55,7 +55,6 @@ namespace Wizard2004
                 case GeneralizedType.Marimekko:
                 case GeneralizedType.BarPriravio:
                 case GeneralizedType.ObpMekko:
-                case GeneralizedType.Stacked:
                 case GeneralizedType.Stacked100:
                 case GeneralizedType.ClusterBar:
                 case GeneralizedType.Waterfall:
@@ -69,7 +68,6 @@ namespace Wizard2004
                 case GeneralizedType.Area:
                 case GeneralizedType.HundredPctArea:
                     return "Area";
-                case GeneralizedType.Bubble:
                 case GeneralizedType.XYBubble:
                 case GeneralizedType.GrowthGrowth:
                 case GeneralizedType.GrowthShare:
