@@ -22,11 +22,12 @@ namespace Wizard.Tests
     {
         public ChartXmlTests(PowerPointSession session) { }
 
-        // The families the engine builds whole (area, line, pie, stacked bar-line, bubble and scatter charts do not yet
-        // get through UpdateChartObjects).
         public static IEnumerable<object[]> Families = new[] {
-            nameof(GeneralizedType.BarPriravio), nameof(GeneralizedType.Marimekko), nameof(GeneralizedType.ClusterBar),
-            nameof(GeneralizedType.PctStackedBar), nameof(GeneralizedType.TwoYClusterBarLine),
+            nameof(GeneralizedType.BarPriravio), nameof(GeneralizedType.Marimekko), nameof(GeneralizedType.Area),
+            nameof(GeneralizedType.HundredPctArea), nameof(GeneralizedType.Pie), nameof(GeneralizedType.ClusterBar),
+            nameof(GeneralizedType.BarLine), nameof(GeneralizedType.PctStackedBar), nameof(GeneralizedType.Line),
+            nameof(GeneralizedType.TwoYClusterBarLine), nameof(GeneralizedType.XYBubble), nameof(GeneralizedType.GrowthGrowthBubble),
+            nameof(GeneralizedType.GrowthShareBubble), nameof(GeneralizedType.RosRoavsRmsBubble), nameof(GeneralizedType.Scatter),
         }.Select(t => new object[] { t });
 
         static readonly object[,] Grid = {
@@ -49,10 +50,12 @@ namespace Wizard.Tests
             Settings.Current.ChartAppearance.ChartLines = new ChartLines();
         }
 
-        /// <summary>A new chart of the family filled with the grid, as the editor fills one.</summary>
+        /// <summary>A new chart of the family in the chosen font, filled with the grid, as the editor fills one.</summary>
         static ChartPolicy NewChart(GeneralizedType type)
         {
             var chart = (ChartPolicy)ChartPolicyFactory.CreateNewChart(type);
+            // A font installed here (a label's font that is not is drawn in a substitute, which marks it changed).
+            chart.DefaultFontName = "DejaVu Sans";
             chart.Size = Session.Presentation.CalculateChartSize(10000, 7000);
             chart.InitializeChartData();
             var cells = new DataCell[Grid.GetLength(0), Grid.GetLength(1)];
@@ -64,12 +67,10 @@ namespace Wizard.Tests
             return chart;
         }
 
-        /// <summary>What a person changes before the chart is saved: the chart's font (one installed here: a font that
-        /// is not is drawn in a substitute, which marks an edited label's font changed), the first series' colour, the
-        /// legend shown, the value axis in thousands, the first segment's label text.</summary>
+        /// <summary>What a person changes before the chart is saved: the first series' colour, the legend shown, the
+        /// value axis in thousands, the first shown segment label's text.</summary>
         static void Edit(ChartPolicy chart, WizColor color)
         {
-            chart.DefaultFontName = "DejaVu Sans";
             var colors = chart as ICustomSeriesColor;
             if (colors != null) colors.SetCustomSeriesColor(1, color);
             var legend = chart as ILegend;
@@ -79,7 +80,7 @@ namespace Wizard.Tests
             if (axis != null && axis.YAxis != null) axis.YAxis.GlobalDataScalePow = 3;
             chart.UpdateChartObjects();
             chart.RecalculateChart();
-            var segment = ((BarBubbleScatterChartPolicy)chart).Segments.Values.OfType<DataPointSegment>().FirstOrDefault();
+            var segment = ((BarBubbleScatterChartPolicy)chart).Segments.Values.OfType<DataPointSegment>().FirstOrDefault(s => s.Label.Visible);
             if (segment != null)
                 segment.Label.SetText("ten", true);
         }
@@ -125,9 +126,19 @@ namespace Wizard.Tests
                 .Select(c => c.Name + " " + c.Color.ToArgb() + " " + c.DisplayOrderUI).ToArray();
         }
 
+        /// <summary>A series' colour (a line series' is its line's) and whether it is a custom one.</summary>
+        static string SeriesColor(object series)
+        {
+            var shape = series as ICustomStyle;
+            var line = series as ISeriesLineStyle;
+            WizColor color = shape != null ? shape.Style.Color : line != null ? line.SeriesStyle.Color : null;
+            bool custom = shape != null ? shape.Style.IsColorCustom : line != null && line.SeriesStyle.IsColorCustom;
+            return color == null ? "" : color.Name + " " + custom;
+        }
+
         static string[] SeriesColors(ChartPolicy chart)
         {
-            return ((BarBubbleScatterChartPolicy)chart).Series.Values.OfType<ICustomStyle>().Select(s => s.Style.Color == null ? "" : s.Style.Color.Name + " " + s.Style.IsColorCustom).ToArray();
+            return ((BarBubbleScatterChartPolicy)chart).Series.Values.Cast<object>().Select(SeriesColor).ToArray();
         }
 
         static object[] Values(ChartPolicy chart)
@@ -160,14 +171,14 @@ namespace Wizard.Tests
                 Assert.Equal(Values(chart), Values(read));
                 Assert.Equal(palette, Palette());
                 Assert.Equal(seriesColors, SeriesColors(read));
-                if (chart is ICustomSeriesColor)
-                    Assert.Equal(color.Name, ((ICustomStyle)((BarBubbleScatterChartPolicy)read).Series[1]).Style.Color.Name);
+                if (seriesColors[0] != "")
+                    Assert.Equal(color.Name + " True", SeriesColor(((BarBubbleScatterChartPolicy)read).Series[1]));
                 if (chart is ILegend) {
                     Legend legend = ((ILegend)read).Legend;
                     Assert.True(legend.Visible);
                     Assert.Equal(((ILegend)chart).Legend.GetLegendItems().Count, legend.GetLegendItems().Count);
                 }
-                var written = ((BarBubbleScatterChartPolicy)chart).Segments.Values.OfType<DataPointSegment>().FirstOrDefault();
+                var written = ((BarBubbleScatterChartPolicy)chart).Segments.Values.OfType<DataPointSegment>().FirstOrDefault(s => s.Label.Visible);
                 if (written != null)
                     Assert.Equal("ten", ((DataPointSegment)((BarBubbleScatterChartPolicy)read).Segments[written.Key]).Label.Text);
                 if (chart is ILinearYAxis && ((ILinearYAxis)chart).YAxis != null)
