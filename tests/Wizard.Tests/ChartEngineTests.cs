@@ -122,6 +122,24 @@ namespace Wizard.Tests
             });
         }
 
+        /// <summary>An average line put on a new column chart has the chart's average line appearance and a label with its
+        /// value, which lies on the Y axis's scale (a chart that does not calculate an average puts it midway).</summary>
+        [Fact]
+        public void AnAverageLineGoesOnANewChart()
+        {
+            using (var editor = new Editor(session, ChartSubTypeEnum.stbCol)) {
+                editor.Data(Editor.Grid);
+                var chart = (BarBubbleScatterChartPolicy)editor.Chart;
+                chart.InsertAverageLine(DimensionEnum.Y);
+                AverageLine line = Assert.IsType<AverageLine>(Assert.Single(((ILinearYAxis)chart).YAxis.AverageLines));
+                Assert.NotNull(line.Style);
+                LinearAxis axis = ((ILinearYAxis)chart).YAxis;
+                Assert.InRange(line.Value, axis.ScaleMinValue, axis.ScaleMaxValue);
+                Assert.False(string.IsNullOrEmpty(line.Label.Text));
+                Assert.True(Colours(editor) > 1);
+            }
+        }
+
         /// <summary>Opens the editor on a new chart of the sub-type, checks it is a chart of the type the factory makes
         /// for that pick, gives it the grid, checks the chart's own parts, then that every row has a legend item and that
         /// the editor's picture of the chart is not blank.</summary>

@@ -15,11 +15,15 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// An average line of the chart: calculate sets its style and value from the chart now;
-        /// otherwise it gets the default style and its settings are read in afterwards.
+        /// An average line of the chart, on its Y axis until the caller puts it on another, with
+        /// the chart's average line appearance and the axis's number format (DefaultLineAppearance,
+        /// as the other adornment lines start): calculate sets its style and value from the chart
+        /// now; otherwise it gets the default style and its settings are read in afterwards.
         /// </summary>
         public AverageLine(IChartPolicy chart, bool calculate)
         {
+            yAxis = DimensionEnum.Y;
+            DefaultLineAppearance(chart);
             Initialize(calculate ? chart : null);
         }
     }
