@@ -38,7 +38,7 @@ namespace Wizard2004
         /// </summary>
         protected ArrayList SeriesCollection
         {
-            get { return series == null ? new ArrayList() : new ArrayList(series.Values); }
+            get { return new ArrayList(series.Values); }
         }
 
         /// <summary>

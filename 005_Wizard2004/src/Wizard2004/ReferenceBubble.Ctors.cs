@@ -17,8 +17,8 @@ namespace Wizard2004
         /// <summary>
         /// A new reference bubble with the class's defaults: value DefaultValue, automatic, shown
         /// with its border, the default number format, no title, a centred label, the settings'
-        /// reference-bubble border (as the chart reader sets it) and, once a presentation is open,
-        /// the size, colour and pattern of SetBubbleDefaults.
+        /// reference-bubble border (as the chart reader sets it) and the presentation's size, colour
+        /// and pattern (SetBubbleDefaults).
         /// </summary>
         public ReferenceBubble()
         {
@@ -31,10 +31,7 @@ namespace Wizard2004
             numberFormat = DefaultNumberFormat;
             title = "";
             label = new CenteredWizLabel(LabelTypeEnum.Reference_Bubble_Label, this, "", WizColor.FieldColor, ContentAlignment.MiddleCenter);
-            if (Session.Presentation != null)
-            {
-                SetBubbleDefaults();
-            }
+            SetBubbleDefaults();
         }
     }
 }
