@@ -28,8 +28,14 @@ namespace Wizard2004
             regressionNumberFormat = (NumberFormat)info.GetValue("regressionNumberFormat", typeof(NumberFormat));
         }
 
+        /// <summary>
+        /// A new scatter chart: hidden quadrant lines and the factory's regression-line number
+        /// format (the one the chart reader starts from).
+        /// </summary>
         public ScatterChartPolicy()
         {
+            QuadrantLines = new QuadrantLines();
+            regressionNumberFormat = ChartFactory.ChartComponentFactory.RegressionLinesValuesNumberFormat;
         }
     }
 }

@@ -29,6 +29,14 @@ namespace Wizard2004
 			useMarkersOnly = info.GetBoolean( StringTable.PropertyUseMarkersOnly );
 		}
 
+		/// <summary>
+		/// A new chart with no line series shown yet.
+		/// </summary>
+		public StackedBarLineChartPolicy()
+		{
+			lineSeriesForDisplay = new ArrayList();
+		}
+
 		protected bool useLineStyles = false;
 		protected ArrayList lineSeriesForDisplay;
 		public new const SortTypeEnum DefaultBarSortOrder = SortTypeEnum.NoSort;
