@@ -371,6 +371,8 @@ def designer_class(c, files, sizes):
                 children.setdefault(parent, [])
                 if ch not in children[parent]:
                     children[parent].append(ch)
+    # containers the code fills at run time (the controls it adds there are no fields): docked to fill their parent
+    hosts = {p for p, ks in children.items() if types.get(p, '') in CONTAINERS and not any(k in types for k in ks)}
     # table cells: Controls.Add(control, column, row) and the spans set on the table
     cells, spans = collections.defaultdict(dict), {}
     for m in re.finditer(r'(?:this\.)?(\w+)\.Controls\.Add\(\s*(?:this\.)?(\w+)\s*,\s*(\d+)\s*,\s*(\d+)\s*\)', text):
@@ -425,7 +427,9 @@ def designer_class(c, files, sizes):
             s = size_of(k)
             if k in applied.values() or ('this.' + k) in applied.values():
                 key = next((n for n, tgt in applied.items() if tgt in ('this.' + k, k)), None)
-                if key and kk not in DOCKED and kk not in PAGES:
+                if key and k in hosts and (k, 'Dock') not in explicit:
+                    ent.add(key + '.Dock', 'System.Windows.Forms.DockStyle, System.Windows.Forms', 'Fill')
+                elif key and kk not in DOCKED and kk not in PAGES:
                     if kind not in FLOWS and (k, 'Location') not in explicit:
                         ent.add(key + '.Location', 'System.Drawing.Point, System.Drawing', '%d, %d' % (0 if kind in PAGES and False else 4, y))
                     if s and (k, 'Size') not in explicit and (k, 'Dock') not in explicit:

@@ -145,6 +145,20 @@ namespace Wizard2004
                         return false;
                     ((IVerticalLines)chartPolicy).RestoreVerticalLines(true);
                     break;
+                case WIZARD_RESOURCE_MANAGER.WIZARD_TOP:
+                case WIZARD_RESOURCE_MANAGER.WIZARD_LEFT:
+                case WIZARD_RESOURCE_MANAGER.WIZARD_LEFT1:
+                case WIZARD_RESOURCE_MANAGER.WIZARD_BOTTOM:
+                case WIZARD_RESOURCE_MANAGER.WIZARD_RIGHT:
+                case WIZARD_RESOURCE_MANAGER.WIZARD_RIGHT1:
+                case WIZARD_RESOURCE_MANAGER.WIZARD_RIGHT2:
+                case WIZARD_RESOURCE_MANAGER.WIZARD_RIGHT3:
+                case WIZARD_RESOURCE_MANAGER.WIZARD_CAGR:
+                    SetLegendPosition(menuItemName);
+                    return true;
+                case MenuItems.LEGEND_RESET:
+                    ResetLegendPosition();
+                    return true;
                 default:
                     return false;
             }

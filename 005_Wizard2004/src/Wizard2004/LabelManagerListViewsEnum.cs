@@ -15,9 +15,9 @@ namespace Wizard2004
         SmartPlaced,
         Hidden,
         Current,
-        List1,
-        List2,
-        List3,
-        List4
+        List1 = ListView1,
+        List2 = ListView2,
+        List3 = ListView3,
+        List4 = ListView4
     }
 }

@@ -5,14 +5,14 @@ namespace Wizard2004
     /// </summary>
     public static class WIZARD_RESOURCE_MANAGER
     {
-        public const string WIZARD_TOP = "WIZARD_TOP";
-        public const string WIZARD_LEFT = "WIZARD_LEFT";
-        public const string WIZARD_LEFT1 = "WIZARD_LEFT1";
-        public const string WIZARD_BOTTOM = "WIZARD_BOTTOM";
-        public const string WIZARD_RIGHT = "WIZARD_RIGHT";
-        public const string WIZARD_RIGHT1 = "WIZARD_RIGHT1";
-        public const string WIZARD_RIGHT2 = "WIZARD_RIGHT2";
-        public const string WIZARD_RIGHT3 = "WIZARD_RIGHT3";
-        public const string WIZARD_CAGR = "WIZARD_CAGR";
+        public const string WIZARD_TOP = MenuItems.LEGEND_TOP;
+        public const string WIZARD_LEFT = MenuItems.LEGEND_LEFT;
+        public const string WIZARD_LEFT1 = MenuItems.LEGEND_LOWER_LEFT;
+        public const string WIZARD_BOTTOM = MenuItems.LEGEND_BOTTOM;
+        public const string WIZARD_RIGHT = MenuItems.LEGEND_RIGHT;
+        public const string WIZARD_RIGHT1 = MenuItems.LEGEND_LOWER_RIGHT;
+        public const string WIZARD_RIGHT2 = MenuItems.LEGEND_SPREAD_RIGHT;
+        public const string WIZARD_RIGHT3 = MenuItems.LEGEND_UPPER_RIGHT;
+        public const string WIZARD_CAGR = MenuItems.LEGEND_ALIGN_TO_CAGR;
     }
 }

@@ -51,8 +51,8 @@ namespace Wizard2004
 			{
 				RefreshPriravioAddInRibbon();
 			}
-			// The task pane stays open only for operations whose name contains "move", compared
-			// without regard to case.
+			// The visible task panes are refreshed with the changed chart, except after operations
+			// whose name contains "move", compared without regard to case.
 			if (!Session.UndoStack.UndoOp.ToString().ToLower().Contains("move"))
 			{
 				OnShowTaskPane(TaskPaneEnum.Close);
