@@ -15,7 +15,13 @@ namespace DevExpress.XtraTab
 
         public XtraTabPage this[int index] { get { return pages[index]; } }
 
-        public XtraTabPage Add(XtraTabPage page) { Insert(pages.Count, page); return page; }
+        /// <summary>Adds the page at the end; a page the collection holds already stays where it is.</summary>
+        public XtraTabPage Add(XtraTabPage page)
+        {
+            if (!pages.Contains(page))
+                Insert(pages.Count, page);
+            return page;
+        }
 
         public void AddRange(XtraTabPage[] range)
         {

@@ -559,7 +559,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 lastRow = row;
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, row));
             }
-            if (column != lastColumn) {
+            // The focused column stays while the grid has no cell to focus (its rows cleared).
+            if (column != lastColumn && column != null) {
                 lastColumn = column;
                 FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(column));
             }
