@@ -6,7 +6,7 @@ namespace Wizard2004
     {
         /// <summary>
         /// A new chart: the label manager of bar charts, its number formats (the percentage ones
-        /// showing percentages), the segment links' line style and no segment links or net lines yet.
+        /// showing percentages) and no segment links or net lines yet.
         /// </summary>
         protected BarChartPolicy()
         {
@@ -23,7 +23,6 @@ namespace Wizard2004
             lineSeriesY2NumberFormat = new NumberFormat();
             dataTableNumberFormat = new NumberFormat();
             segmentLinks = new ArrayList();
-            segmentLinkLineStyle = new WizLineStyle();
             netLineSeries = new ArrayList();
         }
     }
