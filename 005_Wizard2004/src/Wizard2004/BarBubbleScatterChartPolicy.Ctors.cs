@@ -7,7 +7,7 @@ namespace Wizard2004
         /// <summary>
         /// A new chart: no series or segments yet, the segment number formats (the percentage
         /// ones showing percentages), the default axis line style, a legend with its default
-        /// settings, the default segment border colour, the settings' default chart style, and the default segment labels (the new
+        /// settings, the settings' default chart style, and the default segment labels (the new
         /// chart defaults of the chart factory) shown as the chart type shows them by default.
         /// </summary>
         protected BarBubbleScatterChartPolicy()
@@ -28,8 +28,6 @@ namespace Wizard2004
             SegmentY2NumberFormat = new NumberFormat();
             SegmentY2PercentFormat = new NumberFormat(true);
             defaultAxisLineStyle = new WizLineStyle();
-            DefaultSegmentBorderColor = GetDefaultBorderColor();
-            SegmentBorderColor = DefaultSegmentBorderColor;
             InitializeLegend();
         }
     }
