@@ -19,7 +19,10 @@ namespace Wizard2004
         /// styles and the Gantt appearances are there for the settings to load into. Where no
         /// settings or theme name them, the no-shading colours are black (the preference
         /// manager's default) and the bubble and scatter background light gray (the theme
-        /// reader's).
+        /// reader's); the pattern background is white (the patterns' own default), the black and
+        /// white background and the edit box white, the selection handles black, the normative
+        /// band's path light gray, and Transparent the transparent colour. CopyFrom (undo) copies
+        /// each of them.
         /// </summary>
         public ChartAppearance()
         {
@@ -30,6 +33,12 @@ namespace Wizard2004
             _BubblesNoShadingColor = new WizColor("Black", ColorIntensityEnum.Dark, 0, 0, 0);
             _DataSetsNoShadingColor = new WizColor("Black", ColorIntensityEnum.Dark, 0, 0, 0);
             _BubbleScatterChartBackgroundColor = new WizColor("Light Gray", ColorIntensityEnum.Light, 221, 221, 221);
+            _PatternBackgroundColor = new WizColor("Background", ColorIntensityEnum.Light, 255, 255, 255);
+            _BWConvBackground = new WizColor("White", ColorIntensityEnum.Light, 255, 255, 255);
+            _WizardEditBoxBackgroundColor = new WizColor("White", ColorIntensityEnum.Light, 255, 255, 255);
+            _SelectedObjectColor = new WizColor("Black", ColorIntensityEnum.Dark, 0, 0, 0);
+            _NormativeBandPathColor = new WizColor("Light Gray", ColorIntensityEnum.Light, 221, 221, 221);
+            _Transparent = new WizColor((Color?)null);
         }
 
         /// <summary>

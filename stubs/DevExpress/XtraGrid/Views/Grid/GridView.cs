@@ -26,7 +26,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         const int Invalid = GridControl.InvalidRowHandle;
         readonly Dictionary<GridColumn, DataGridViewColumn> shown = new Dictionary<GridColumn, DataGridViewColumn>();
         readonly Dictionary<RepositoryItem, BaseEdit> displayEditors = new Dictionary<RepositoryItem, BaseEdit>();
-        int lastRow = Invalid, lastRowCount, updateCount;
+        int lastRow = Invalid, lastRowCount, updateCount, refreshing;
         GridColumn lastColumn;
         BaseEdit activeEditor;
         int editRow = Invalid;
@@ -166,13 +166,21 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         #region data
 
-        /// <summary>Reads the rows again from the data source.</summary>
+        /// <summary>Reads the rows again from the data source; the selected rows stay selected, with no SelectionChanged.</summary>
         public void RefreshData()
         {
             if (Grid == null || Grid.DataSource == null)
                 return;
             var manager = Grid.BindingContext?[Grid.DataSource, Grid.DataMember] as CurrencyManager;
-            manager?.Refresh();
+            int[] selected = GetSelectedRows();
+            refreshing++;
+            try {
+                manager?.Refresh();
+                foreach (int row in selected)
+                    if (IsValid(row))
+                        Grid.Rows[row].Selected = true;
+            }
+            finally { refreshing--; }
             Grid.Invalidate();
         }
 
@@ -568,6 +576,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         void Grid_SelectionChanged(object sender, EventArgs e)
         {
+            if (refreshing > 0)
+                return;
             SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, Invalid));
         }
 
