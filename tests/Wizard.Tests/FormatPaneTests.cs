@@ -1,0 +1,316 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using Wizard2004;
+using Wizard2004.TaskPane.Chart;
+using Xunit;
+
+namespace Wizard.Tests
+{
+    /// <summary>
+    /// The formatting panes of the chart open in the editor (C15-C20, C23): each opens from the host's Edit Chart tab and
+    /// from the editor's menus, on the page its name says, and a change made in it reaches the chart. The Format Chart,
+    /// Axes, Numbers and Legend commands open their pane only while Shift is held (the editor's ShowTaskPane asks for it),
+    /// so these tests hold Shift as a person does.
+    /// </summary>
+    [Collection("PowerPoint")]
+    public class FormatPaneTests
+    {
+        readonly PowerPointSession session;
+
+        public FormatPaneTests(PowerPointSession session)
+        {
+            this.session = session;
+            session.AddIn.CloseAllTaskPanes(null);
+        }
+
+        /// <summary>The pane shown whose control is a T.</summary>
+        T Pane<T>() where T : Control
+        {
+            return session.AddIn.CustomTaskPanes.Cast<Microsoft.Office.Tools.CustomTaskPane>().Where(p => p.Visible).Select(p => p.Control).OfType<T>().FirstOrDefault();
+        }
+
+        /// <summary>The page the Format pane shows; it fills the pane's page area.</summary>
+        Control Page()
+        {
+            _Format format = Pane<_Format>();
+            Assert.NotNull(format);
+            var panel = (Control)typeof(_Format).GetField("panel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(format);
+            Control page = panel.Controls.Cast<Control>().Single(c => c.Visible);
+            Assert.Equal(panel.ClientRectangle, page.Bounds);
+            Assert.Equal(format.ClientSize.Width, panel.Width);
+            return page;
+        }
+
+        /// <summary>Holds Shift down while the action runs (the keyboard state the program reads).</summary>
+        static void WithShift(Action action)
+        {
+            Type x11 = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+            object keyboard = x11.GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var keys = (byte[])keyboard.GetType().GetField("key_state_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(keyboard);
+            keys[(int)Keys.ShiftKey] = 0x80;
+            try { action(); } finally { keys[(int)Keys.ShiftKey] = 0; }
+        }
+
+        /// <summary>Opens one of the editor's context menus and clicks its item, as a right click on the chart does.</summary>
+        static void Menu(Editor editor, string menu, string item)
+        {
+            var popup = (PopupMenuBase)typeof(ChartFormBBS).GetField(menu, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(editor.Form);
+            popup.ShowPopup(editor.Form.PointToScreen(new Point(50, 50)));
+            var strip = (ContextMenuStrip)typeof(PopupMenuBase).GetField("strip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(popup);
+            strip.Items.Cast<ToolStripItem>().Single(i => i.Tag is BarItemLink && ((BarItemLink)i.Tag).Item.Name == item).PerformClick();
+            Slides.Pump();
+        }
+
+        /// <summary>The whole chart as it draws itself now (the editor's display shows the part that fits it).</summary>
+        static string Picture(Editor editor)
+        {
+            using (var bmp = new Bitmap(1600, 1200))
+            using (Graphics g = Graphics.FromImage(bmp)) {
+                g.Clear(Color.White);
+                editor.Chart.Draw(g, false);
+                BitmapData data = bmp.LockBits(new Rectangle(Point.Empty, bmp.Size), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+                var pixels = new int[data.Width * data.Height];
+                Marshal.Copy(data.Scan0, pixels, 0, pixels.Length);
+                bmp.UnlockBits(data);
+                Assert.True(pixels.Distinct().Count() > 1, "the chart draws nothing");
+                var bytes = new byte[pixels.Length * 4];
+                Buffer.BlockCopy(pixels, 0, bytes, 0, bytes.Length);
+                return Convert.ToBase64String(System.Security.Cryptography.MD5.Create().ComputeHash(bytes));
+            }
+        }
+
+        /// <summary>Types a value into an editor (on its tab page, brought to the front first) and presses Enter.</summary>
+        static void Type(BaseEdit edit, string text)
+        {
+            Reveal(edit);
+            edit.Focus();
+            Dialogs.All(edit).OfType<TextBox>().Single().Text = text;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(edit, new object[] { new KeyEventArgs(Keys.Enter) });
+            Slides.Pump();
+        }
+
+        static T Find<T>(Control parent, string name) where T : Control
+        {
+            return Dialogs.All(parent).OfType<T>().Single(c => c.Name == name);
+        }
+
+        /// <summary>Brings the tab pages holding the control to the front, as a person clicks their tabs.</summary>
+        static void Reveal(Control control)
+        {
+            for (Control c = control; c != null; c = c.Parent) {
+                var tab = c as DevExpress.XtraTab.XtraTabPage;
+                if (tab != null)
+                    ((DevExpress.XtraTab.XtraTabControl)tab.Parent).SelectedTabPage = tab;
+            }
+            Assert.True(control.Visible && control.Enabled);
+        }
+
+        /// <summary>The selected tab of a page's tab control.</summary>
+        static string Tab(Control page)
+        {
+            return Dialogs.All(page).OfType<DevExpress.XtraTab.XtraTabControl>().First().SelectedTabPage.Name;
+        }
+
+        /// <summary>C15, C23: the chart pane opens from the chart's menu and from the tab (Format Chart, Format Numbers) on
+        /// its chart page, at the pane's full size.</summary>
+        [Theory]
+        [InlineData(ChartSubTypeEnum.stbCol)]
+        [InlineData(ChartSubTypeEnum.stbPie)]
+        [InlineData(ChartSubTypeEnum.stbBubble)]
+        public void ChartPaneOpensFromTheMenuAndTheTab(ChartSubTypeEnum type)
+        {
+            using (var editor = new Editor(session, type)) {
+                editor.Data(Editor.Grid);
+                WithShift(() => Menu(editor, "pMenuChart", "menuFormatChart"));
+                Assert.IsType<_FormatChart>(Page());
+                session.AddIn.CloseAllTaskPanes(null);
+                Assert.Null(Pane<_Format>());
+
+                WithShift(() => editor.Command("FormatChart"));
+                Assert.IsType<_FormatChart>(Page());
+                session.AddIn.CloseAllTaskPanes(null);
+                WithShift(() => editor.Command("FormatNumbers"));
+                Assert.IsType<_FormatChart>(Page());
+                session.AddIn.CloseAllTaskPanes(null);
+            }
+        }
+
+        /// <summary>C17: the axes pane opens from the axis menu and from the tab; a maximum typed for the value axis makes
+        /// its scale manual and is drawn; Hide Ticks hides the axis's ticks (an undo step each).</summary>
+        [Theory]
+        [InlineData(ChartSubTypeEnum.stbCol)]
+        [InlineData(ChartSubTypeEnum.stbBubble)]
+        public void AxesPaneSetsTheScale(ChartSubTypeEnum type)
+        {
+            using (var editor = new Editor(session, type)) {
+                editor.Data(Editor.Grid);
+                WithShift(() => Menu(editor, "pMenuAxis", "menuFormatAxes"));
+                Assert.IsType<Wizard2004.TaskPane.Axes._FormatAxes>(Page());
+                session.AddIn.CloseAllTaskPanes(null);
+
+                WithShift(() => editor.Command("FormatAxes"));
+                var axis = Dialogs.All(Assert.IsType<Wizard2004.TaskPane.Axes._FormatAxes>(Page())).OfType<Wizard2004.TaskPane.Axes.LinearAxisControl>().First();
+                LinearAxis yAxis = ((ILinearYAxis)editor.Chart).YAxis;
+                string before = Picture(editor);
+                double max = yAxis.ScaleMaxValue;
+                Assert.True(yAxis.IsScaleComputed);
+                Type(Find<SpinEdit>(axis, "textBoxMax"), (max * 2).ToString());
+                Assert.False(yAxis.IsScaleComputed);
+                Assert.Equal(max * 2, yAxis.ScaleMaxValue);
+                Assert.Equal(UndoOperationEnum.FormatAxes, Session.UndoStack.UndoOp);
+                string scaled = Picture(editor);
+                Assert.NotEqual(before, scaled);
+
+                CheckEdit hideTicks = Find<CheckEdit>(axis, "checkBoxHideTicks");
+                Reveal(hideTicks);
+                hideTicks.Toggle();
+                Slides.Pump();
+                Assert.True(yAxis.AreTickMarksHidden);
+                Assert.Equal(UndoOperationEnum.FormatAxes, Session.UndoStack.UndoOp);
+                session.AddIn.CloseAllTaskPanes(null);
+            }
+        }
+
+        /// <summary>C18: Format Bars opens the bars and series pane on its bars page; a gap typed there is the chart's
+        /// and is drawn.</summary>
+        [Fact]
+        public void BarsPageSetsTheGap()
+        {
+            using (var editor = new Editor(session)) {
+                editor.Data(Editor.Grid);
+                editor.Command("FormatBars");
+                var pane = Pane<Wizard2004.TaskPane.BarsSeries.FormatBarsSeries>();
+                Assert.NotNull(pane);
+                Assert.Equal("tabBars", Tab(pane));
+                var gaps = (IBarGaps)editor.Chart;
+                string before = Picture(editor);
+                Type(Find<SpinEdit>(pane, "numericUpDownGapWidth"), "250");
+                Assert.Equal(BarWidthTypeEnum.Percentage, gaps.BarGapType);
+                Assert.Equal(2.5f, gaps.BarGapValue);
+                Assert.NotEqual(before, Picture(editor));
+                session.AddIn.CloseAllTaskPanes(null);
+            }
+        }
+
+        /// <summary>C18: Format Series opens the bars and series pane on its series page; a palette colour clicked there
+        /// colours the series selected in its list (drawn in the colour chart styles; the new chart's no-shading style
+        /// draws series in black).</summary>
+        [Theory]
+        [InlineData(ChartSubTypeEnum.stbCol)]
+        [InlineData(ChartSubTypeEnum.stbPie)]
+        [InlineData(ChartSubTypeEnum.stbBubble)]
+        public void SeriesPageSetsASeriesColour(ChartSubTypeEnum type)
+        {
+            using (var editor = new Editor(session, type)) {
+                editor.Data(Editor.Grid);
+                editor.Command("FormatSeries");
+                var pane = Pane<Wizard2004.TaskPane.BarsSeries.FormatBarsSeries>();
+                Assert.NotNull(pane);
+                var style = Dialogs.All(pane).OfType<Wizard2004.TaskPane.Series.SeriesStyleControl>().Single();
+                Reveal(style);
+                var colours = ((ISeriesChart)editor.Chart).SeriesList.Cast<ICustomStyle>().Select(c => c.Style.Color.Color.ToArgb()).ToList();
+                xPanel swatch = Dialogs.All(style).OfType<xPanel>().First(p => p.WizColor != null && !colours.Contains(p.WizColor.Color.ToArgb()));
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(swatch, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0) });
+                Slides.Pump();
+                var coloured = ((ISeriesChart)editor.Chart).SeriesList.Cast<ICustomStyle>().Single(c => c.Style.IsColorCustom);
+                Assert.Equal(swatch.WizColor.Color.ToArgb(), coloured.Style.Color.Color.ToArgb());
+                Assert.Equal(UndoOperationEnum.SeriesBarsChange, Session.UndoStack.UndoOp);
+                session.AddIn.CloseAllTaskPanes(null);
+            }
+        }
+
+        /// <summary>C19: the legend shows an item per series; its pane opens from the legend's menu and from the tab (its
+        /// border is set there), and the legend menu's positions and reset place it (an undo step each).</summary>
+        [Theory]
+        [InlineData(ChartSubTypeEnum.stbCol)]
+        [InlineData(ChartSubTypeEnum.stbPie)]
+        [InlineData(ChartSubTypeEnum.stbBubble)]
+        public void LegendPaneAndMenuPlaceTheLegend(ChartSubTypeEnum type)
+        {
+            using (var editor = new Editor(session, type)) {
+                editor.Data(Editor.Grid);
+                Legend legend = ((ILegend)editor.Chart).Legend;
+                if (!legend.Visible)
+                    editor.Command("ShowHideLegend");
+                Assert.True(legend.Visible);
+                Assert.Equal(((ISeriesChart)editor.Chart).SeriesList.Count, legend.GetAllLabels(false).Count);
+
+                WithShift(() => Menu(editor, "pMenuLegend", "menuFormatLegendPopup"));
+                Assert.IsType<Wizard2004.TaskPane.Legend.FormatLegend>(Page());
+                session.AddIn.CloseAllTaskPanes(null);
+                WithShift(() => editor.Command("FormatLegend"));
+                Control page = Assert.IsType<Wizard2004.TaskPane.Legend.FormatLegend>(Page());
+                CheckEdit border = Find<CheckEdit>(page, "checkBorder");
+                bool hadBorder = legend.HasBorder;
+                Reveal(border);
+                border.Toggle();
+                Slides.Pump();
+                Assert.NotEqual(hadBorder, legend.HasBorder);
+                session.AddIn.CloseAllTaskPanes(null);
+
+                var positions = new[] {
+                    new { Item = "menuLegendBottom", Position = LegendDefaultPositionEnum.Bottom },
+                    new { Item = "menuLegendLowerLeft", Position = LegendDefaultPositionEnum.Left },
+                    new { Item = "menuLegendUpperRight", Position = LegendDefaultPositionEnum.Right1 },
+                    new { Item = "menuLegendSpreadRight", Position = LegendDefaultPositionEnum.Right2 },
+                    new { Item = "menuLegendLowerRight", Position = LegendDefaultPositionEnum.Right },
+                    new { Item = "menuLegendTop", Position = LegendDefaultPositionEnum.Top },
+                };
+                foreach (var p in positions) {
+                    Menu(editor, "pMenuLegend", p.Item);
+                    Assert.Equal(p.Position, legend.DefaultPosition);
+                    Assert.Equal(UndoOperationEnum.Reset_Legend, Session.UndoStack.UndoOp);
+                }
+                Menu(editor, "pMenuLegend", "menuLegendLowerLeft");
+                Menu(editor, "pMenuLegend", "menuLegendReset");
+                Assert.Equal((LegendDefaultPositionEnum)Enum.Parse(typeof(LegendDefaultPositionEnum), Settings.Current.DefaultLegendPoisition), legend.DefaultPosition);
+            }
+        }
+
+        /// <summary>C20: the label manager lists the chart's labels: its first list holds the series' and the categories'
+        /// labels.</summary>
+        [Fact]
+        public void LabelManagerListsTheChartsLabels()
+        {
+            using (var editor = new Editor(session)) {
+                editor.Data(Editor.Grid);
+                editor.Command("OpenLabelManager");
+                LabelManagerCtrl2 manager = Pane<LabelManagerCtrl2>();
+                Assert.NotNull(manager);
+                var all = Find<Wizard2004.Controls.LabelsView>(manager, "labelsView");
+                var texts = all.Items.Cast<ListViewItem>().SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>()).Select(i => i.Text).ToList();
+                foreach (string name in new[] { "North", "South", "East", "2021", "2022", "2023" })
+                    Assert.Contains(name, texts);
+                Assert.Equal(all.Items.Count, all.AllLabels.Length);
+                session.AddIn.CloseAllTaskPanes(null);
+            }
+        }
+
+        /// <summary>C16: Insert Average Line on the tab adds a selected average line to the value axis, which is drawn; the
+        /// line's menu opens the Format pane on its average line page.</summary>
+        [Fact]
+        public void AverageLineIsInsertedAndFormatted()
+        {
+            using (var editor = new Editor(session)) {
+                editor.Data(Editor.Grid);
+                string before = Picture(editor);
+                editor.Command("InsertAverageLine");
+                AverageLine line = Assert.Single(((ILinearYAxis)editor.Chart).YAxis.AverageLines.Cast<AverageLine>());
+                Assert.Same(line, ((IAverageLines)editor.Chart).selectedAverageLine);
+                Assert.NotEqual(before, Picture(editor));
+
+                Menu(editor, "pMenuAverageLine", "menuEditAverageLine");
+                Assert.IsType<Wizard2004.TaskPane._FormatAdornmentLinesContainer>(Page());
+                session.AddIn.CloseAllTaskPanes(null);
+            }
+        }
+    }
+}
