@@ -238,10 +238,10 @@ namespace Wizard2004
                         }
                         else if ((!Settings.Current.DeserializationModeIsBinary))
                         {
-                            string xmlEnd = "</chartdata>";
+                            string xmlEnd = "</chart>";
                             StreamReader readEnd = new StreamReader(xmlStream, Encoding.UTF8);
                             // Steps back past the 8-byte trailer plus the closing tag. With
-                            // "</chartdata>" (12 chars) that is 20 bytes from the end, assuming
+                            // "</chart>" (8 chars) that is 16 bytes from the end, assuming
                             // single-byte characters.
                             xmlStream.Seek(-(xmlEnd.Length + 0x08), System.IO.SeekOrigin.End);
 

@@ -55,7 +55,7 @@ namespace ChartFactory
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ImportLabel(XPathNavigator xml, IWizLabel label, LabelTypeEnum ele)
         {
-            foreach (XPathNavigator node in xml.Select(String.Format("{0}/LabelsSlide", ele.ToString())))
+            foreach (XPathNavigator node in xml.Select(String.Format("LabelStatus[@DisplayOrder='{0}']", ele.ToString())))
                 InitializeGenericLabelFromXPath(label, node);
         }
 
@@ -194,13 +194,13 @@ namespace ChartFactory
             fontAts = Localization.GetLocalizedFontName(nodeReader.Get("FontFamilyAnsiName", fontAts));
             fontSiz = nodeReader.Get("SizeInPoints", fontSiz);
 
-            if (nodeReader.ValueIsTrue("IsBold"))
+            if (nodeReader.ValueIsTrue("DefaultIsBold"))
                 fStyle |= FontStyle.Bold;
-            if (nodeReader.ValueIsTrue("IsItalic"))
+            if (nodeReader.ValueIsTrue("DefaultIsItalic"))
                 fStyle |= FontStyle.Italic;
-            if (nodeReader.ValueIsTrue("IsUnderlined"))
+            if (nodeReader.ValueIsTrue("DefaultIsUnderlined"))
                 fStyle |= FontStyle.Underline;
-            if (nodeReader.ValueIsTrue("IsStrikeout"))
+            if (nodeReader.ValueIsTrue("DefaultIsStrikeout"))
                 fStyle |= FontStyle.Strikeout;
             string txt;
             int numBlanksToMake = 0;
