@@ -30,7 +30,6 @@ namespace Wizard2004
             dataTableNumberFormat = new NumberFormat();
             segmentLinks = new ArrayList();
             netLineSeries = new ArrayList();
-            segmentLinkLineStyle = DefaultSegmentLinkStyle();
         }
 
         /// <summary>
