@@ -1410,7 +1410,7 @@ namespace WizardAddin
                   string strOutputData = Encoding.UTF8.GetString(outputData);
 
                   int start_data = strOutputData.LastIndexOf("<?");
-                  int end_data = strOutputData.LastIndexOf("</PriravioChart>") + "</PriravioChart>".Length;
+                  int end_data = strOutputData.LastIndexOf("</chart>") + "</chart>".Length;
                   string chartData = strOutputData.Substring(start_data, end_data - start_data);
                   byteChartData = Encoding.UTF8.GetBytes(chartData);
                   return chartData;

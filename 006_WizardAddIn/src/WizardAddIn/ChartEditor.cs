@@ -1945,11 +1945,11 @@ namespace WizardAddin
         {
             string str = System.Text.Encoding.UTF8.GetString(outputData);
             int i = str.LastIndexOf("<?");
-            // Takes everything from the last "<?" to the end of the last closing PriravioChart tag,
+            // Takes everything from the last "<?" to the end of the last closing chart tag,
             // so any bytes written before the XML declaration (such as a byte-order mark) are
             // dropped. If either marker is missing, Substring throws; callers that wrap this in
             // try/catch treat that as a failed save.
-            int j = str.LastIndexOf("</PriravioChart>") + "</PriravioChart>".Length;
+            int j = str.LastIndexOf("</chart>") + "</chart>".Length;
             string chartinfo = str.Substring(i, j - i);
             // Side effect: byteChartData is replaced with the trimmed XML, so a following
             // OpenChart on the same editor reloads exactly what was just saved.
