@@ -26,11 +26,34 @@ namespace OfficeHost {
         public string Attr(string name) { return (string)Xml.Attribute(name); }
     }
 
+    /// <summary>A ribbon group's controls, top to bottom in columns no taller than the group: as wide as the columns of its shown
+    /// controls (Mono's panel sizes itself as one column, and a group box round a docked panel keeps its first size).</summary>
+    public class GroupFlow : FlowLayoutPanel {
+        readonly HashSet<Control> hidden = new HashSet<Control>();
+        public static void Show(Control c, bool shown) {
+            var flow = c.Parent as GroupFlow;
+            if (flow != null) { if (shown) flow.hidden.Remove(c); else flow.hidden.Add(c); }
+            c.Visible = shown;
+        }
+        public override Size GetPreferredSize(Size proposedSize) {
+            int limit = MaximumSize.Height - Padding.Vertical, width = 0, column = 0, height = 0, tallest = 0;
+            foreach (Control c in Controls) {
+                if (hidden.Contains(c)) continue;
+                Size s = c.AutoSize ? c.GetPreferredSize(Size.Empty) : c.Size;
+                if (height > 0 && height + s.Height + c.Margin.Vertical > limit) { width += column; column = 0; height = 0; }
+                height += s.Height + c.Margin.Vertical;
+                column = Math.Max(column, s.Width + c.Margin.Horizontal);
+                tallest = Math.Max(tallest, height);
+            }
+            return new Size(width + column + Padding.Horizontal, Math.Min(tallest, limit) + Padding.Vertical);
+        }
+    }
+
     public class RibbonHost : IRibbonUI {
         readonly object ext;
         readonly Func<object> context;
         public readonly List<RibbonItem> Items = new List<RibbonItem>();
-        public readonly TabControl Tabs = new TabControl { Dock = DockStyle.Top, Height = 118 };
+        public readonly TabControl Tabs = new TabControl { Dock = DockStyle.Top, Height = 128 };
         string loadImage;
         public Action<string, Exception> Failed = (what, e) => Console.Error.WriteLine("ribbon callback " + what + " failed: " + e);
 
@@ -64,7 +87,7 @@ namespace OfficeHost {
                 AddItem(tab, "tab", page);
                 foreach (XElement group in tab.Elements(ns + "group")) {
                     var box = new GroupBox { Text = Label(group) ?? "", AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(3, 14, 3, 3) };
-                    var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, FlowDirection = FlowDirection.TopDown, WrapContents = true, MaximumSize = new Size(2000, 76) };
+                    var flow = new GroupFlow { Location = new Point(box.Padding.Left, box.Padding.Top), AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, FlowDirection = FlowDirection.TopDown, WrapContents = true, MaximumSize = new Size(2000, 76) };
                     box.Controls.Add(flow);
                     AddItem(group, "group", box);
                     foreach (XElement c in group.Elements()) Build(c, flow);
@@ -218,7 +241,7 @@ namespace OfficeHost {
             if (item.Kind == "tab") ((TabPage)item.View).Text = label ?? item.Id;
             else if (item.Kind == "group") ((GroupBox)item.View).Text = label ?? "";
             else if (!(item.View is TextBox)) item.View.Text = (label ?? item.Id) + (item.Kind == "menu" || item.Kind == "gallery" || item.Kind == "dropDown" || item.Kind == "dynamicMenu" ? " ▾" : "");
-            if (item.Kind != "tab") item.View.Visible = Flag(Get(item, "visible", "getVisible"), true);
+            if (item.Kind != "tab") GroupFlow.Show(item.View, Flag(Get(item, "visible", "getVisible"), true));
             item.View.Enabled = Flag(Get(item, "enabled", "getEnabled"), true);
             var cb = item.View as CheckBox;
             if (cb != null) cb.Checked = Flag(Get(item, "pressed", "getPressed"), false);
