@@ -16,7 +16,7 @@ using OfficeStandIn.Tools;
 
 namespace OfficeHost {
     /// <summary>
-    /// OfficeHost powerpoint|excel [--addin path.dll] [--save file] [control ids, id=itemId, id#index, select:name ...]
+    /// OfficeHost powerpoint|excel [--addin path.dll] [--save file] [control ids, id=itemId, id#index, select:name, msgraph:name ...]
     /// Without commands it shows the window; with commands it runs them in order, saves the document (default
     /// OfficeHost-result.xml) and exits, 0 when every command ran.
     /// </summary>
@@ -24,7 +24,7 @@ namespace OfficeHost {
         [STAThread]
         public static int Main(string[] args) {
             if (args.Length == 0 || (args[0] != "powerpoint" && args[0] != "excel")) {
-                Console.Error.WriteLine("usage: OfficeHost powerpoint|excel [--addin path.dll] [--save file] [control ids | id=itemId | id#index | select:name ...]");
+                Console.Error.WriteLine("usage: OfficeHost powerpoint|excel [--addin path.dll] [--save file] [control ids | id=itemId | id#index | select:name | msgraph:name ...]");
                 return 2;
             }
             // Libraries the add-in's folder lacks come from this program's folder.
@@ -215,6 +215,7 @@ namespace OfficeHost {
                 Console.WriteLine("run " + c);
                 try {
                     if (c.StartsWith("select:")) Select(c.Substring(7));
+                    else if (c.StartsWith("msgraph:")) AddGraph(c.Substring(8));
                     else if (ribbon != null) ribbon.Run(c);
                     else throw new InvalidOperationException("The add-in has no ribbon");
                 } catch (Exception ex) { failures++; Console.Error.WriteLine(c + " failed: " + ex); }
@@ -239,6 +240,15 @@ namespace OfficeHost {
                 XlShapeModel s = sheet.ShapeList.List.FirstOrDefault(x => x.Name == name);
                 if (s != null) s.Select(true); else sheet.Range[name].Select();
             }
+        }
+
+        /// <summary>msgraph:name puts a new MS Graph chart of that name in the middle of the current slide, as a presentation that holds one has it.</summary>
+        void AddGraph(string name) {
+            if (pptApp == null) throw new InvalidOperationException("MS Graph charts are embedded in presentations");
+            PptSlide slide = ((PptWindow)pptApp.ActiveWindow).CurrentSlide;
+            var pres = (PptPresentation)pptApp.ActivePresentation;
+            var size = new SizeF(480, 288);
+            ((PptShapes)slide.Shapes).AddOLEObject((pres.SlideWidth - size.Width) / 2, (pres.SlideHeight - size.Height) / 2, size.Width, size.Height, "MSGraph.Chart.8").Name = name;
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e) {

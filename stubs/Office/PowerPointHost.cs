@@ -424,6 +424,7 @@ namespace OfficeStandIn.PowerPoint {
                 case MsoShapeType.msoFreeform: return "Freeform";
                 case MsoShapeType.msoTable: return "Table";
                 case MsoShapeType.msoGroup: return "Group";
+                case MsoShapeType.msoEmbeddedOLEObject: return "Object";
             }
             return a == MsoAutoShapeType.msoShapeOval ? "Oval" : a == MsoAutoShapeType.msoShapeChevron ? "Chevron" : "Rectangle";
         }
@@ -484,6 +485,14 @@ namespace OfficeStandIn.PowerPoint {
             PptShape s = AddNamed(MsoShapeType.msoTable, MsoAutoShapeType.msoShapeMixed, Left, Top, Width, Height);
             s.table = new PptTable(s, NumRows, NumColumns);
             s.fill.visible = MsoTriState.msoFalse; s.line.visible = MsoTriState.msoFalse;
+            return s;
+        }
+        /// <summary>A new embedded object of the program that ClassName names, as that program starts one; MS Graph is the one served here.</summary>
+        public Shape AddOLEObject(float Left, float Top, float Width, float Height, string ClassName) {
+            if (!ClassName.StartsWith("MSGraph.Chart", StringComparison.Ordinal)) throw new System.Runtime.InteropServices.COMException("The server application, source file, or item cannot be found.");
+            PptShape s = AddNamed(MsoShapeType.msoEmbeddedOLEObject, MsoAutoShapeType.msoShapeMixed, Left, Top, Width, Height);
+            s.ole = new PptOLEFormat(ClassName, OfficeStandIn.Graph.GraphChart.New());
+            s.fill.visible = MsoTriState.msoFalse;
             return s;
         }
         public FreeformBuilder BuildFreeform(MsoEditingType EditingType, float X1, float Y1) { return new PptFreeformBuilder(this, X1, Y1); }
@@ -547,6 +556,14 @@ namespace OfficeStandIn.PowerPoint {
         }
     }
 
+    /// <summary>The OLE object of an embedded shape: the id of the program that serves it, and the object it serves.</summary>
+    public class PptOLEFormat : OLEFormat {
+        internal PptOLEFormat(string progId, object obj) { ProgID = progId; Object = obj; }
+        public string ProgID { get; }
+        public object Object { get; }
+        public void DoVerb(int Index = 0) { throw new System.Runtime.InteropServices.COMException("The stand-in opens no program for an embedded object."); }
+    }
+
     public class PptPicture {
         public readonly byte[] Bytes;
         public readonly string Extension;
@@ -593,6 +610,7 @@ namespace OfficeStandIn.PowerPoint {
         internal PptShapes children;
         internal PptTable table;
         internal PptPicture picture;
+        internal PptOLEFormat ole;
         internal List<PointF> points;
         internal bool curve;
         internal PpPlaceholderType? placeholder;
@@ -661,7 +679,12 @@ namespace OfficeStandIn.PowerPoint {
                 return children;
             }
         }
-        public OLEFormat OLEFormat { get { throw new System.Runtime.InteropServices.COMException("This member can only be accessed for an OLE object."); } }
+        public OLEFormat OLEFormat {
+            get {
+                if (ole == null) throw new System.Runtime.InteropServices.COMException("This member can only be accessed for an OLE object.");
+                return ole;
+            }
+        }
         public PlaceholderFormat PlaceholderFormat {
             get {
                 if (placeholder == null) throw new System.Runtime.InteropServices.COMException("This shape is not a placeholder.");
@@ -1347,6 +1370,12 @@ namespace OfficeStandIn.PowerPoint {
                 File.WriteAllBytes(pic, s.picture.Bytes);
                 w.WriteStartElement("picture"); w.WriteAttributeString("file", Path.GetFileName(picDir) + "/" + Path.GetFileName(pic)); w.WriteEndElement();
             }
+            if (s.ole != null) {
+                w.WriteStartElement("oleObject");
+                w.WriteAttributeString("progId", s.ole.ProgID);
+                ((OfficeStandIn.Graph.GraphChart)s.ole.Object).WriteTo(w);
+                w.WriteEndElement();
+            }
             if (s.table != null) {
                 w.WriteStartElement("table");
                 w.WriteAttributeString("rows", s.table.cells.Count.ToString(CultureInfo.InvariantCulture));
@@ -1400,6 +1429,8 @@ namespace OfficeStandIn.PowerPoint {
             if (text != null) s.Frame.Replace(0, 0, text.InnerText.Replace('\n', '\r'));
             XmlElement pic = e["picture"];
             if (pic != null) { string f = Path.Combine(dir, pic.GetAttribute("file")); s.picture = new PptPicture(File.ReadAllBytes(f), Path.GetExtension(f)); }
+            XmlElement ole = e["oleObject"];
+            if (ole != null) s.ole = new PptOLEFormat(ole.GetAttribute("progId"), OfficeStandIn.Graph.GraphChart.ReadFrom(ole));
             XmlElement table = e["table"];
             if (table != null) {
                 s.table = new PptTable(s, (int)Num(table, "rows", 1), (int)Num(table, "columns", 1));
