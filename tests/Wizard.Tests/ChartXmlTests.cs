@@ -14,8 +14,8 @@ namespace Wizard.Tests
 {
     /// <summary>
     /// A new chart of each family, edited as a person would (a series colour, a segment label's text, the legend shown,
-    /// the value axis in thousands), written as the program keeps a chart (ChartXmlConverter.WriteChart: the XML, then its
-    /// start offset), taken back by InitChart as the editor opens a chart shape, and written again.
+    /// the value axis in thousands), written as the program keeps a chart (ChartXmlConverter.WriteChart: the XML, in the
+    /// settings' xml serialization mode), taken back by InitChart as the editor opens a chart shape, and written again.
     /// </summary>
     [Collection("PowerPoint")]
     public class ChartXmlTests
@@ -101,13 +101,11 @@ namespace Wizard.Tests
             return (ChartPolicy)init.result.chartPolicy;
         }
 
-        static string Text(byte[] data) { return new StreamReader(new MemoryStream(data, 0, data.Length - 8)).ReadToEnd(); }
-
         /// <summary>The XML but for the times of the save and the parts under hidden names (h + number): their elements'
         /// attributes and the attributes named so.</summary>
         static string Comparable(byte[] data)
         {
-            XElement root = XElement.Parse(Text(data));
+            XElement root = XElement.Parse(new StreamReader(new MemoryStream(data)).ReadToEnd());
             var hidden = new Regex("^h[0-9]+");
             foreach (XElement e in root.DescendantsAndSelf().Where(e => hidden.IsMatch(e.Name.LocalName)))
                 e.RemoveAttributes();
