@@ -938,10 +938,6 @@ namespace App.ExcelBridge
 
 		public void SaveColumnWidths()
 		{
-			// A sheet opened for a chart that never came (the chart type was not picked) has no
-			// chart to keep its widths in.
-			if (chartPolicy == null)
-				return;
 			chartPolicy.SheetControlColumnWidths = GetColumnWidths();
 			chartPolicy.SheetControlRowHeights = GetRowHeights();
 		}
