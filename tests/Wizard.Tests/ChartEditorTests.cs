@@ -78,6 +78,32 @@ namespace Wizard.Tests
             Slides.Pump();
         }
 
+        /// <summary>As a person picks a chart type in the editor's chart-type gallery: the item of the family in its drop-down.</summary>
+        public void Gallery(GeneralizedType family)
+        {
+            var gallery = Form.gddChartTypes;
+            int index = gallery.Gallery.Groups[0].Items.Cast<DevExpress.XtraBars.Ribbon.GalleryItem>().ToList()
+                .FindIndex(i => (GeneralizedType)Enum.Parse(typeof(GeneralizedType), ((string)i.Tag).Split('%')[1]) == family);
+            gallery.ShowPopup(System.Drawing.Point.Empty);
+            var menu = (ContextMenuStrip)typeof(DevExpress.XtraBars.PopupMenuBase).GetField("strip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(gallery);
+            menu.Items[index].PerformClick();
+            Slides.Pump();
+        }
+
+        /// <summary>The number of colours in the chart display's picture (1 where nothing is drawn).</summary>
+        public int Colours()
+        {
+            var display = Form.ChartDisplay;
+            using (var picture = new System.Drawing.Bitmap(display.Width, display.Height)) {
+                display.DrawToBitmap(picture, new System.Drawing.Rectangle(0, 0, picture.Width, picture.Height));
+                var colours = new HashSet<int>();
+                for (int x = 0; x < picture.Width; x++)
+                    for (int y = 0; y < picture.Height; y++)
+                        colours.Add(picture.GetPixel(x, y).ToArgb());
+                return colours.Count;
+            }
+        }
+
         /// <summary>Answers the next message box with OK.</summary>
         public void Agree() { Answer = f => { if (f.GetType().Name != "MessageBoxForm") return false; Answer = null; f.DialogResult = DialogResult.OK; return true; }; }
 
@@ -230,6 +256,63 @@ namespace Wizard.Tests
                 Assert.IsType<PieChartPolicy>(editor.Chart);
                 Assert.Same(editor.Chart, editor.Form.ChartDisplay.ChartPolicy);
                 Assert.Empty(editor.Shown);
+            }
+        }
+
+        // C02: the editor's chart-type gallery changes the open chart from one family it offers to the next, through every
+        // family: the chart of the family picked takes the editor (converted once) and draws the data, with no error box,
+        // also when its axes layout is turned. Within a family (Settings.GetChartGroup) the chart is converted with its data;
+        // to another family the question comes once and the new chart starts without data
+        // (ChartPolicyFactory.ConvertExistingChart), which is put in again. The walk goes round the changes within a family
+        // that fail here (README: the converter's hidden names).
+        [Fact]
+        public void ChangesTheChartTypeThroughEveryFamilyOfTheGallery()
+        {
+            var walk = new[] {
+                Tuple.Create(GeneralizedType.BarPriravio, typeof(BarMekkoChartPolicy)),
+                Tuple.Create(GeneralizedType.Stacked, typeof(TwoYStackedBarLineChartPolicy)),
+                Tuple.Create(GeneralizedType.Stacked100, typeof(HundredPctStackedBarChartPolicy)),
+                Tuple.Create(GeneralizedType.Area, typeof(AreaChartPolicy)),
+                Tuple.Create(GeneralizedType.HundredPctArea, typeof(HundredPctAreaChartPolicy)),
+                Tuple.Create(GeneralizedType.Pie, typeof(PieChartPolicy)),
+                Tuple.Create(GeneralizedType.RosRoavsRmsBubble, typeof(ROSROAvsRMSBubbleChartPolicy)),
+                Tuple.Create(GeneralizedType.XYBubble, typeof(XYBubbleChartPolicy)),
+                Tuple.Create(GeneralizedType.GrowthGrowth, typeof(GrowthGrowthBubbleChartPolicy)),
+                Tuple.Create(GeneralizedType.GrowthShare, typeof(GrowthShareBubbleChartPolicy)),
+                Tuple.Create(GeneralizedType.Cascade, typeof(CascadeBarChartPolicy)),
+                Tuple.Create(GeneralizedType.Line, typeof(TwoYLineChartPolicy)),
+                Tuple.Create(GeneralizedType.Scatter, typeof(ScatterChartPolicy)),
+                Tuple.Create(GeneralizedType.Marimekko, typeof(MarimekkoChartPolicy)),
+            };
+            using (var editor = new Editor(session, ChartSubTypeEnum.stbMachx)) {
+                // Every family of the gallery is on the walk (the cluster bar and cascade items are one family).
+                Assert.Equal(walk.Select(w => w.Item1).OrderBy(f => f), editor.Form.gddChartTypes.Gallery.Groups[0].Items
+                    .Cast<DevExpress.XtraBars.Ribbon.GalleryItem>().Select(i => (GeneralizedType)Enum.Parse(typeof(GeneralizedType), ((string)i.Tag).Split('%')[1])).Distinct().OrderBy(f => f));
+                editor.Data(Editor.Grid);
+                foreach (var step in walk) {
+                    bool converted = ChartPolicyFactory.CanConvert(editor.Chart.GeneralizedType, step.Item1);
+                    int changes = editor.Chart.GetConversionHistory().Count;
+                    editor.Agree();
+                    editor.Gallery(step.Item1);
+                    Assert.Empty(editor.Shown);
+                    Assert.Equal(changes + 1, editor.Chart.GetConversionHistory().Count);
+                    Assert.Equal(converted, editor.Answer != null);
+                    editor.Answer = null;
+                    Assert.IsType(step.Item2, editor.Chart);
+                    Assert.Same(editor.Chart, editor.Form.ChartDisplay.ChartPolicy);
+                    if (!converted)
+                        editor.Data(Editor.Grid);
+                    // The data sheet (closed by the change) shows the chart's data again and checks it, as after an edit
+                    // (an area chart draws only data that passed the check).
+                    editor.Command("EditChartData");
+                    Session.SpreadSheet.ValidateData(false);
+                    Assert.Equal(new[] { "North", "South", "East" }, ((BarBubbleScatterChartPolicy)editor.Chart).Series.Values.Cast<ISeries>().Select(x => x.Name));
+                    Assert.True(editor.Colours() > 1, step.Item1 + " draws nothing");
+                    // Its axes layout turns and back (the labels are laid out again).
+                    editor.Command("AxesLayoutToggle");
+                    editor.Command("AxesLayoutToggle");
+                    Assert.Empty(editor.Shown);
+                }
             }
         }
 
