@@ -197,8 +197,9 @@ namespace Wizard.Tests
             }
         }
 
-        // C28: undo after a change of orientation brings the chart back as it was.
-        [Fact(Skip = "UndoStack.ApplyPolicy stops before the chart: a new chart's NumberFormatSettings is null (ChartPolicy()) and its ChartAppearance holds no palette (ChartAppearance()), both chart model constructors")]
+        // C28: undo after a change of orientation brings the chart back as it was (a new chart, with no data yet), and redo
+        // brings the change back.
+        [Fact]
         public void UndoRestoresTheOrientation()
         {
             using (var editor = new Editor(session)) {
@@ -206,6 +207,8 @@ namespace Wizard.Tests
                 Assert.Equal(ChartOrientation.Horizontal, editor.Chart.ChartOrientation);
                 editor.Command("Undo");
                 Assert.Equal(ChartOrientation.Vertical, editor.Chart.ChartOrientation);
+                editor.Command("Redo");
+                Assert.Equal(ChartOrientation.Horizontal, editor.Chart.ChartOrientation);
             }
         }
 

@@ -144,7 +144,8 @@ namespace Wizard.Tests
         }
 
         /// <summary>C17: the axes pane opens from the axis menu and from the tab; a maximum typed for the value axis makes
-        /// its scale manual and is drawn; Hide Ticks hides the axis's ticks (an undo step each).</summary>
+        /// its scale manual and is drawn; Hide Ticks hides the axis's ticks (an undo step each); Undo gives back the ticks and keeps
+        /// the maximum.</summary>
         [Theory]
         [InlineData(ChartSubTypeEnum.stbCol)]
         [InlineData(ChartSubTypeEnum.stbBubble)]
@@ -176,6 +177,11 @@ namespace Wizard.Tests
                 Assert.True(yAxis.AreTickMarksHidden);
                 Assert.Equal(UndoOperationEnum.FormatAxes, Session.UndoStack.UndoOp);
                 session.AddIn.CloseAllTaskPanes(null);
+                // Undo takes the data back from the data sheet, which the COM API's data does not reach until it is shown.
+                editor.Command("EditChartData");
+                editor.Command("Undo");
+                Assert.False(((ILinearYAxis)editor.Chart).YAxis.AreTickMarksHidden);
+                Assert.Equal(max * 2, ((ILinearYAxis)editor.Chart).YAxis.ScaleMaxValue);
             }
         }
 
@@ -202,7 +208,7 @@ namespace Wizard.Tests
 
         /// <summary>C18: Format Series opens the bars and series pane on its series page; a palette colour clicked there
         /// colours the series selected in its list (drawn in the colour chart styles; the new chart's no-shading style
-        /// draws series in black).</summary>
+        /// draws series in black); Undo gives back the colours it had, Redo the colour.</summary>
         [Theory]
         [InlineData(ChartSubTypeEnum.stbCol)]
         [InlineData(ChartSubTypeEnum.stbPie)]
@@ -224,6 +230,13 @@ namespace Wizard.Tests
                 Assert.Equal(swatch.WizColor.Color.ToArgb(), coloured.Style.Color.Color.ToArgb());
                 Assert.Equal(UndoOperationEnum.SeriesBarsChange, Session.UndoStack.UndoOp);
                 session.AddIn.CloseAllTaskPanes(null);
+                // Undo takes the data back from the data sheet, which the COM API's data does not reach until it is shown.
+                editor.Command("EditChartData");
+                editor.Command("Undo");
+                Assert.Equal(colours, ((ISeriesChart)editor.Chart).SeriesList.Cast<ICustomStyle>().Select(c => c.Style.Color.Color.ToArgb()));
+                editor.Command("Redo");
+                coloured = ((ISeriesChart)editor.Chart).SeriesList.Cast<ICustomStyle>().Single(c => c.Style.IsColorCustom);
+                Assert.Equal(swatch.WizColor.Color.ToArgb(), coloured.Style.Color.Color.ToArgb());
             }
         }
 

@@ -12,7 +12,7 @@ namespace Wizard2004
     public abstract class BubbleChartPolicy : XYChartPolicy, IHideShowSeries, Wizard2004.ICustomSeriesColor, Wizard2004.ISeriesChart, Wizard2004.IBubbleChart, Wizard2004.IXYChartPolicy, Wizard2004.ISegmentValues, Wizard2004.ISeriesSorting, Wizard2004.ICustomSeriesBorder, Wizard2004.ICustomSeriesStyle, Wizard2004.ICustomSeriesPattern
     {
         /// <summary>
-        /// A copy of the given one (its fields, sharing their values).
+        /// A copy of the given one (its fields).
         /// </summary>
         public BubbleChartPolicy(BubbleChartPolicy other)
         {

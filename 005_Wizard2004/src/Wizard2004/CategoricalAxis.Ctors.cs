@@ -31,7 +31,7 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A copy of the axis (its settings, sharing its parts).
+        /// A copy of the axis (its settings and parts).
         /// </summary>
         public CategoricalAxis(CategoricalAxis axis)
         {

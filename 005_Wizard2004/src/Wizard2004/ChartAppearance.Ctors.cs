@@ -7,7 +7,7 @@ namespace Wizard2004
     public partial class ChartAppearance
     {
         /// <summary>
-        /// A copy of the given one (its fields, sharing their values).
+        /// A copy of the given one (its fields).
         /// </summary>
         public ChartAppearance(ChartAppearance other)
         {
@@ -22,7 +22,9 @@ namespace Wizard2004
         /// reader's); the pattern background is white (the patterns' own default), the black and
         /// white background and the edit box white, the selection handles black, the normative
         /// band's path light gray, and Transparent the transparent colour. CopyFrom (undo) copies
-        /// each of them.
+        /// each of them. Once there are settings, an appearance (a new chart's) starts as a copy of
+        /// theirs, with its palette, draw orders and colours, as a chart read or recoloured takes
+        /// it: the editor's first undo entry holds it, and an undo gives it back to the settings.
         /// </summary>
         public ChartAppearance()
         {
@@ -39,6 +41,8 @@ namespace Wizard2004
             _SelectedObjectColor = new WizColor("Black", ColorIntensityEnum.Dark, 0, 0, 0);
             _NormativeBandPathColor = new WizColor("Light Gray", ColorIntensityEnum.Light, 221, 221, 221);
             _Transparent = new WizColor((Color?)null);
+            if (Settings.Current != null)
+                FieldCopy.CopyAll(this, Settings.Current.ChartAppearance, typeof(ChartAppearance));
         }
 
         /// <summary>

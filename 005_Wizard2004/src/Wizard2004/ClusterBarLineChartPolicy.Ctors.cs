@@ -16,7 +16,7 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A copy of the given one (its fields, sharing their values).
+        /// A copy of the given one (its fields).
         /// </summary>
         public ClusterBarLineChartPolicy(ClusterBarLineChartPolicy other)
         {

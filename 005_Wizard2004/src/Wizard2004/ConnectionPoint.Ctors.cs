@@ -24,7 +24,7 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A copy of the given one (its fields, sharing their values).
+        /// A copy of the given one (its fields).
         /// </summary>
         public ConnectionPoint(ConnectionPoint other)
         {

@@ -10,7 +10,7 @@ namespace Wizard2004
     public partial class DataPointBar : IBarPlotData
     {
         /// <summary>
-        /// A copy of the given one (its fields, sharing their values).
+        /// A copy of the given one (its fields).
         /// </summary>
         public DataPointBar(DataPointBar other)
         {

@@ -3,7 +3,7 @@ namespace Wizard2004
     public partial class DataSets
     {
         /// <summary>
-        /// A copy of the given one (its fields, sharing their values).
+        /// A copy of the given one (its fields).
         /// </summary>
         public DataSets(DataSets other)
         {
@@ -13,7 +13,7 @@ namespace Wizard2004
         public partial class DataSet
         {
             /// <summary>
-            /// A copy of the given one (its fields, sharing their values).
+            /// A copy of the given one (its fields).
             /// </summary>
             public DataSet(DataSet other)
             {

@@ -67,7 +67,7 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A copy of the axis (its settings, sharing its parts).
+        /// A copy of the axis (its settings and parts).
         /// </summary>
         public LinearAxis(LinearAxis axis)
         {

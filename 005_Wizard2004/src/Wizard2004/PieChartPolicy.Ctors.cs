@@ -7,7 +7,7 @@ namespace Wizard2004
     public partial class PieChartPolicy
     {
         /// <summary>
-        /// A copy of the given one (its fields, sharing their values), but with its own label
+        /// A copy of the given one (its fields), but with its own label
         /// manager, pointed at the copy, as a chart's copy has (ChartPolicy's copy constructor):
         /// a pie chart releases its label manager when it is finalized, so a shared one would
         /// lose its chart once a discarded copy is collected.

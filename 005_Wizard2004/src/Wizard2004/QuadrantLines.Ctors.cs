@@ -7,7 +7,7 @@ namespace Wizard2004
     public partial class QuadrantLines
     {
         /// <summary>
-        /// A copy of the given one (its fields, sharing their values).
+        /// A copy of the given one (its fields).
         /// </summary>
         public QuadrantLines(QuadrantLines other)
         {

@@ -14,7 +14,7 @@ namespace Wizard2004
     public partial class SegmentComparisonLine : BarComparisonLine
     {
         /// <summary>
-        /// A copy of the given one (its fields, sharing their values).
+        /// A copy of the given one (its fields).
         /// </summary>
         public SegmentComparisonLine(SegmentComparisonLine other)
         {

@@ -32,7 +32,7 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A copy of the given chart (its fields, sharing their values).
+        /// A copy of the given chart (its fields).
         /// </summary>
         protected StackedBarChartPolicy(StackedBarChartPolicy cp)
         {

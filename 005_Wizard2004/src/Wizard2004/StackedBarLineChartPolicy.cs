@@ -10,7 +10,7 @@ namespace Wizard2004
 	public class StackedBarLineChartPolicy : StackedBarChartPolicy, IHideShowBars, ILineChart, ISegmentValues, IOtherSeries, IBarSorting, IBarChartPolicy, IStackedBars, IGrowthLines, IBarComparisonLines, ISegmentComparisonLines, ISeriesAsNetLine, ISeriesDisplay, ISupportAutomaticAnnotation
 	{
 		/// <summary>
-		/// A copy of the given one (its fields, sharing their values).
+		/// A copy of the given one (its fields).
 		/// </summary>
 		public StackedBarLineChartPolicy(StackedBarLineChartPolicy other)
 		{

@@ -3,7 +3,7 @@ namespace Wizard2004
     public partial class TickMark
     {
         /// <summary>
-        /// A copy of the given one (its fields, sharing their values).
+        /// A copy of the given one (its fields).
         /// </summary>
         public TickMark(TickMark other)
         {

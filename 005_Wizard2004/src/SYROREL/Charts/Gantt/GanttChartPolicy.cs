@@ -49,8 +49,7 @@ namespace SYROREL.Charts.Gantt
 		}
 
 		/// <summary>
-		/// A copy of the given chart: the base chart's copy plus the fields this class declares,
-		/// sharing their values.
+		/// A copy of the given chart: the base chart's copy plus the fields this class declares.
 		/// </summary>
 		protected GanttChartPolicy(GanttChartPolicy other)
 			: base(other)
