@@ -38,16 +38,16 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A copy that owns what it holds, as a chart serialized and read back does (the chart
-        /// copy constructors started with that): each object of the program, collection and array
-        /// that the source reaches is copied once, so what the source's parts share their copies
-        /// share, and what points back to the source points to the target. Framework values
-        /// (strings, fonts, culture data), delegates and controls are shared, but a GraphicsPath is
-        /// cloned: its owner disposes it (a pie series when finalized). A copy of one part of a
-        /// chart shares the other parts it links to (the chart, its label manager, series,
-        /// segments, bars, axes, legend and labels), as a label copied for the fit test keeps its
-        /// parent; a copy of a chart copies them all, but not another chart, and gets a label
-        /// manager of its own pointed at it, as ChartPolicy's copy constructor gives it (the
+        /// A copy that owns what it holds, as the chart's own copy helpers make one (ChartPolicy's
+        /// copy constructor, CloneSeries, CloneSegments, CloneBars): each object of the program,
+        /// collection and array that the source reaches is copied once, so what the source's parts
+        /// share their copies share, and what points back to the source points to the target.
+        /// Framework values (strings, fonts, culture data), delegates and controls are shared, but
+        /// a GraphicsPath is cloned: its owner disposes it (a pie series when finalized). A copy of
+        /// one part of a chart shares the other parts it links to (the chart, its label manager,
+        /// series, segments, bars, axes, legend and labels), as a label copied for the fit test
+        /// keeps its parent; a copy of a chart copies them all, but not another chart, and gets a
+        /// label manager of its own pointed at it, as ChartPolicy's copy constructor gives it (the
         /// manager holds the chart's subscription to the session's label events, and a pie chart
         /// releases it when finalized).
         /// </summary>
