@@ -94,7 +94,7 @@ namespace Wizard.Tests
         }
 
         /// <summary>The chart InitChart makes of the bytes, as the editor opens a chart shape of 10000 x 7000.</summary>
-        static ChartPolicy Read(byte[] data)
+        internal static ChartPolicy Read(byte[] data)
         {
             var init = new InitChart(data, 7000, 10000, "", "BOARDWHITE", 0xFFFFFF, "LIGHT", "LETTER", "16.0", 1033, "test.pptx*", Thread.CurrentThread.CurrentUICulture);
             init.Start();
@@ -139,7 +139,7 @@ namespace Wizard.Tests
             return ((BarBubbleScatterChartPolicy)chart).Series.Values.Cast<object>().Select(SeriesColor).ToArray();
         }
 
-        static object[] Values(ChartPolicy chart)
+        internal static object[] Values(ChartPolicy chart)
         {
             var data = chart.ChartDataArray;
             return Enumerable.Range(0, data.RowCount).SelectMany(r => Enumerable.Range(0, data.ColumnCount).Select(c => data[r, c] == null ? null : data[r, c].Value)).ToArray();

@@ -1,8 +1,13 @@
 using System;
 using System.Linq;
+using System.Text;
+using Microsoft.Office.Core;
 using OfficeHost;
+using OfficeStandIn.Graph;
 using OfficeStandIn.PowerPoint;
+using Wizard2004;
 using Xunit;
+using MSGraph = Microsoft.Office.Interop.Graph;
 
 namespace Wizard.Tests
 {
@@ -13,17 +18,25 @@ namespace Wizard.Tests
 
         public PowerPointMsGraphTests(PowerPointSession session) { this.session = session; }
 
-        /// <summary>The place (rounded to points) of the slide's chart shape, null when it has none.</summary>
-        static int[] ChartPlace(PptSlide slide)
+        /// <summary>What the slide holds: "graph" for an MS Graph chart, "other" for any other shape, and for a chart shape its
+        /// place (rounded to points) and each series' kind and axis as its chart XML is read back (InitChart, as the editor
+        /// opens it), whose data must be the Graph's data sheet.</summary>
+        static string[] Contents(PptSlide slide, object[] sheet)
         {
-            PptShape chart = slide.Shapes.Cast<PptShape>().SingleOrDefault(s => s.Tags["Priravio"] == "PriravioChart");
-            return chart == null ? null : new[] { chart.Left, chart.Top, chart.Width, chart.Height }.Select(v => (int)Math.Round(v)).ToArray();
+            return slide.Shapes.Cast<PptShape>().Select(s => {
+                if (s.Type == MsoShapeType.msoEmbeddedOLEObject) return "graph";
+                if (s.Tags["Priravio"] != "PriravioChart") return "other";
+                ChartPolicy chart = ChartXmlTests.Read(Encoding.UTF8.GetBytes(SecurityLibrary.Utility.DeryptMessage(s.Tags["PriravioXML1"])));
+                Assert.Equal(sheet, ChartXmlTests.Values(chart));
+                return string.Join(" ", new[] { s.Left, s.Top, s.Width, s.Height }.Select(v => Math.Round(v)))
+                    + string.Concat(((BarBubbleScatterChartPolicy)chart).Series.Values.Cast<ISeries>().Select(x => (x is LineSeries ? " line " : " bar ") + ((ISeriesAxis)x).Axis.Dimension));
+            }).ToArray();
         }
 
-        // P05: MS Graph charts (Graph's new chart: a data sheet of three series by four quarters) are imported from the selected
-        // shape, the slide shown, or every slide: each is read (series, types, axes, legend, data sheet) and a chart of the
-        // program is built in its place. The import stops when the new chart is saved into its shape (README: no chart XML is
-        // written in PowerPoint here), so the Graph charts stay beside their new chart shapes.
+        // P05: MS Graph charts (Graph's new chart: a data sheet of three series by four quarters, plotted by rows; on the
+        // slide shown its North series made a line on the secondary axis) are imported from the selected shape, the slide
+        // shown, or every slide: each is replaced, in its place, by a chart of the program with its data, series and axes,
+        // kept in the shape's chart XML; importing a slide also deletes its shapes with a thinkcell tag.
         [Theory]
         [InlineData("MSGraphSelected", "selected")]
         [InlineData("MSGraphSlide", "slide")]
@@ -33,11 +46,21 @@ namespace Wizard.Tests
             PptSlide slide = Slides.Current(session);
             PptSlide second = ((PptSlides)session.PowerPoint.ActivePresentation.Slides).Add();
             try {
-                ((PptShapes)slide.Shapes).AddOLEObject(100, 80, 480, 288, "MSGraph.Chart.8").Select();
+                slide.Shapes.AddShape(MsoAutoShapeType.msoShapeRectangle, 600, 20, 50, 50).Tags.Add("thinkcell", "1");
+                var graph = ((PptShapes)slide.Shapes).AddOLEObject(100, 80, 480, 288, "MSGraph.Chart.8");
+                var chart = (GraphChart)graph.OLEFormat.Object;
+                var north = (GraphSeries)chart.SeriesCollection(3);
+                north.ChartType = (MSGraph.XlChartType)4; // xlLine
+                north.AxisGroup = MSGraph.XlAxisGroup.xlSecondary;
+                var cells = ((GraphApplication)chart.Application).DataSheet.Cells;
+                object[] sheet = Enumerable.Range(1, 4).SelectMany(r => Enumerable.Range(1, 5).Select(c => ((GraphRange)cells[r, c]).Value)).ToArray();
                 ((PptShapes)second.Shapes).AddOLEObject(60, 60, 300, 200, "MSGraph.Chart.8");
+                graph.Select();
+
                 Slides.Run(() => session.AddIn.wizRibbon.MsGraphToPriravioGraphics(new HostRibbonControl(button, mode, null)));
-                Assert.Equal(new[] { 100, 80, 480, 288 }, ChartPlace(slide));
-                Assert.Equal(mode == "presentation" ? new[] { 60, 60, 300, 200 } : null, ChartPlace(second));
+                string imported = "100 80 480 288 bar Y bar Y line Y2";
+                Assert.Equal(mode == "selected" ? new[] { "other", imported } : new[] { imported }, Contents(slide, sheet));
+                Assert.Equal(new[] { mode == "presentation" ? "60 60 300 200 bar Y bar Y bar Y" : "graph" }, Contents(second, sheet));
             } finally {
                 Slides.Clear(slide);
                 second.Delete();

@@ -235,7 +235,7 @@ namespace Wizard2004
 		Y2AxisLogarithmic,
 		Square,
 		Two,
-		Y2Dimension,
+		Y2Dimension = Y2,
 		Axis2,
 		Y1,
 		SecondYAxis,
