@@ -33,12 +33,12 @@ namespace Wizard.Tests
             { "West", 1.0, 3.0, 2.0 },
         };
 
-        public DataSheet(string id)
+        public DataSheet(string id, GeneralizedType type = GeneralizedType.BarPriravio)
         {
             var data = Sample;
             SessionUI.InitializeSession();
             Session.InitNewChartInfoFromPPT("", "", "LETTER", 0xFFFFFF, "LIGHT", 10000, 7000, 1033, "test.pptx*");
-            Chart = (ChartPolicy)ChartPolicyFactory.CreateNewChart(GeneralizedType.BarPriravio);
+            Chart = (ChartPolicy)ChartPolicyFactory.CreateNewChart(type);
             Chart.Size = new SizeF(10000, 7000);
             Chart.InitializeChartData();
             var cells = new DataCell[data.GetLength(0), data.GetLength(1)];
@@ -298,6 +298,20 @@ namespace Wizard.Tests
                 sheet.Command("OnTransposeChartClicked");
                 Assert.Equal(new[] { "2020", "North", "121" }, new[] { sheet.Text(0, 1), sheet.Text(1, 0), sheet.Text(1, 2) });
                 Assert.False(sheet.Chart.TransposeData);
+            }
+        }
+
+        /// <summary>C11: the selected row's series is plotted on the second Y axis of a line chart, and back on the first.</summary>
+        [Fact]
+        public void PlotsTheSelectedSeriesOnTheSecondAxis()
+        {
+            using (var sheet = new DataSheet("SG", GeneralizedType.Line)) {
+                sheet.Select(2, 0, 2, 3);
+                Func<DimensionEnum> axis = () => ((ISeriesAxis)((ISeriesChart)sheet.Chart).SeriesList.Cast<ISeries>().Single(s => s.RowIndex == 2)).Axis.Dimension;
+                sheet.Command("TogglePlotOn2YAxis");
+                Assert.Equal(DimensionEnum.Y2, axis());
+                sheet.Command("TogglePlotOn2YAxis");
+                Assert.Equal(DimensionEnum.Y, axis());
             }
         }
 
