@@ -28,6 +28,7 @@ namespace Wizard.Tests
                 if (s.Tags["Priravio"] != "PriravioChart") return "other";
                 ChartPolicy chart = ChartXmlTests.Read(Encoding.UTF8.GetBytes(SecurityLibrary.Utility.DeryptMessage(s.Tags["PriravioXML1"])));
                 Assert.Equal(sheet, ChartXmlTests.Values(chart));
+                Assert.Equal("RTFVERSION", s.Tags["PriravioChartImage"]);
                 return string.Join(" ", new[] { s.Left, s.Top, s.Width, s.Height }.Select(v => Math.Round(v)))
                     + string.Concat(((BarBubbleScatterChartPolicy)chart).Series.Values.Cast<ISeries>().Select(x => (x is LineSeries ? " line " : " bar ") + (((ISeriesAxis)x).Axis.Dimension == DimensionEnum.Y2 ? "Y2" : "Y")));
             }).ToArray();

@@ -231,7 +231,7 @@ namespace Wizard2004
         private string GetQuickAccessToolbarLayout() { return GetSetting<string>(settingsKeyPath, "QuickAccessToolbarLayout", string.Empty); }
         private bool GetPreloadIsOn() { return GetIsTrue(settingsKeyPath, "PreloadIsOn", false); }
         private bool GetDeserializationModeIsBinary() { return GetIsTrue(settingsKeyPath, "DeserializationModeIsBinary", false); }
-        private string GetSavePresentationMethod() { return GetSetting<string>(settingsKeyPath, "SaveChartMethod", string.Empty); }
+        private string GetSavePresentationMethod() { return GetSaveChartMethodDefault(); }
         private bool GetSaveChartDataInAlternativeText() { return GetIsTrue(settingsKeyPath, "SaveChartDataInAlternativeText", false); }
         private bool GetChartSizeSameAsShape() { return GetIsTrue(settingsKeyPath, "ChartSizeSameAsShape", false); }
         private bool GetIsSizeCalculated() { return GetIsTrue(settingsKeyPath, "IsSizeCalculated", false); }
