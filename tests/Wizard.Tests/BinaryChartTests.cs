@@ -24,23 +24,32 @@ namespace Wizard.Tests
             { "West", 1.0, 3.0, 2.0 },
         };
 
-        static string[] SeriesNames(IChartPolicy chart)
+        /// <summary>Each series' name and its segments' values, by name.</summary>
+        static string[] SeriesValues(IChartPolicy chart)
         {
-            return ((BarBubbleScatterChartPolicy)chart).Series.Values.Cast<ISeries>().Select(s => s.Name).OrderBy(n => n).ToArray();
+            return ((BarBubbleScatterChartPolicy)chart).Series.Values.Cast<ISeries>().OrderBy(s => s.Name)
+                .Select(s => s.Name + "=" + string.Join(",", s.SegmentList.Values.Cast<ISegment>().Select(g => g.Value))).ToArray();
         }
 
         // C34: a chart of each family, made from a data grid as the legacy converter makes one (ChartPolicyWorkshop: the
         // factory's chart, its data, its objects) and serialized by SerializeChartData, is read back as LoadExistingChart reads
         // it (the saved chart binder, the session, the chart): the same kind of chart with its type, data, Excel source and
-        // the presentation it was made in; its series are built again from the data it kept (UpdateChartObjects).
-        // LoadExistingChart itself then refuses every chart: its chart-type check accepts only the type catalogue's
-        // sub-types (ChartTypes.cs), which no chart policy's ChartType is.
+        // the presentation it was made in; its series are built again from the data it kept (UpdateChartObjects), with the
+        // names and values of the series written. LoadExistingChart itself then refuses every chart: its chart-type check
+        // accepts only the type catalogue's sub-types (ChartTypes.cs), which no chart policy's ChartType is. Bubble charts are
+        // not read back (see the README).
         [Theory]
         [InlineData(GeneralizedType.BarPriravio)]
         [InlineData(GeneralizedType.Marimekko)]
+        [InlineData(GeneralizedType.Area)]
+        [InlineData(GeneralizedType.HundredPctArea)]
+        [InlineData(GeneralizedType.Pie)]
         [InlineData(GeneralizedType.ClusterBar)]
+        [InlineData(GeneralizedType.BarLine)]
         [InlineData(GeneralizedType.PctStackedBar)]
+        [InlineData(GeneralizedType.Line)]
         [InlineData(GeneralizedType.TwoYClusterBarLine)]
+        [InlineData(GeneralizedType.Scatter)]
         public void ChartKeptInTheBinaryFormIsReadBack(GeneralizedType family)
         {
             SessionUI.InitializeSession();
@@ -67,7 +76,8 @@ namespace Wizard.Tests
             Assert.Equal(chart.GetDataArray(), back.GetDataArray());
             Assert.Equal("book.xlsx", back.ExcelDataSourceName);
             back.UpdateChartObjects();
-            Assert.Equal(new[] { "North", "South", "West" }, SeriesNames(back));
+            Assert.Equal(new[] { "North", "South", "West" }, SeriesValues(back).Select(v => v.Split('=')[0]));
+            Assert.Equal(SeriesValues(chart), SeriesValues(back));
         }
     }
 }

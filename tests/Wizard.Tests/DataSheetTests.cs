@@ -187,6 +187,26 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>C03: the chart follows the sheet: a row typed under the data becomes a series of the chart with the values
+        /// typed, and a changed value moves its segment (UpdateChartObjectsFromSpreadSheet rebuilds the chart's series).</summary>
+        [Theory]
+        [InlineData("SG")]
+        [InlineData("DX")]
+        public void ARowTypedIntoTheSheetBecomesASeries(string id)
+        {
+            using (var sheet = new DataSheet(id)) {
+                sheet.Type(4, 0, "East");
+                sheet.Type(4, 1, "7");
+                sheet.Type(4, 2, "8");
+                sheet.Type(1, 3, "50");
+                var series = ((BarBubbleScatterChartPolicy)sheet.Chart).Series.Values.Cast<ISeries>()
+                    .ToDictionary(s => s.Name, s => s.SegmentList.Values.Cast<ISegment>().Select(g => g.Value).ToArray());
+                Assert.Equal(new[] { "East", "North", "South", "West" }, series.Keys.OrderBy(n => n));
+                Assert.Equal(new[] { 7.0, 8.0 }, series["East"]);
+                Assert.Equal(new[] { 100.0, 121.0, 50.0 }, series["North"]);
+            }
+        }
+
         /// <summary>C05: copy a block of cells and paste it elsewhere; the chart's data takes the pasted cells.</summary>
         [Theory]
         [InlineData("SG", "CopyCommandClick", "PasteCommandClick")]

@@ -421,7 +421,7 @@ namespace Wizard2004
             }
             // This runs on every call, including the nested or failed cases above, so the chart
             // objects always match whatever chartDataArray holds now.
-            this.InitializeChartData();
+            this.UpdateChartObjects();
         }
         /// <summary>
         /// Excel data source range.

@@ -474,7 +474,7 @@ namespace Wizard2004
       }
 
       /// <summary>
-      /// Keys must match GetObjectData. The area style, font and series are not read here.
+      /// Keys must match GetObjectData. The area style, font and series are not read here; the set starts with no series.
       /// </summary>
       protected DataSet( SerializationInfo info, StreamingContext content )
       {
@@ -489,6 +489,7 @@ namespace Wizard2004
           }
           showConnectionLine = info.GetBoolean( "ShowConnectionLine" );
           regressionLine = (RegressionLine) info.GetValue( "RegressionLine", typeof(RegressionLine) );
+          seriesList = new SortedList();
         }
         catch ( SerializationException e )
         {

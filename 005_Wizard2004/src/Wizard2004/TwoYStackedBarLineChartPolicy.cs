@@ -36,7 +36,7 @@ namespace Wizard2004
 		}
 
 		/// <summary>
-		/// A chart read back: its line styles, second Y axis, net line values and marker setting.
+		/// A chart read back: its line styles, second Y axis, net line values and marker setting; no line series shown yet.
 		/// </summary>
 		protected TwoYStackedBarLineChartPolicy(SerializationInfo info, StreamingContext context)
 			: base(info, context)
@@ -45,6 +45,7 @@ namespace Wizard2004
 		    y2Axis = (LinearAxis)info.GetValue("Y2Axis", typeof(LinearAxis));
 		    includeNetLineValues = info.GetBoolean("includeNetLineValues");
 		    useMarkersOnly = info.GetBoolean("UseMarkersOnly");
+		    lineSeriesForDisplay = new ArrayList();
 		}
 
 		private bool useLineStyles;
