@@ -5,13 +5,13 @@ namespace Wizard2004
 {
     /// <summary>
     /// Default user message service: message boxes, none in SilentMode (warnings none in
-    /// WarningSilentMode either).
+    /// WarningSilentMode either). The modes are RuntimeUserMessage's, which the program sets.
     /// </summary>
     public class SysDisplayMessage : ISysMessage
     {
-        public bool SilentMode { get; set; }
+        public bool SilentMode { get { return RuntimeUserMessage.SilentMode; } set { RuntimeUserMessage.SilentMode = value; } }
 
-        public bool WarningSilentMode { get; set; }
+        public bool WarningSilentMode { get { return RuntimeUserMessage.WarningSilentMode; } set { RuntimeUserMessage.WarningSilentMode = value; } }
 
         private static string Caption(string caption)
         {
