@@ -121,5 +121,155 @@ namespace Wizard.Tests
                 Slides.Clear(slide);
             }
         }
+
+        /// <summary>A sample chart inserted by its gallery id, the editor closed: the chart shape it leaves.</summary>
+        PPT.Shape Insert(string id)
+        {
+            Click(id);
+            Close();
+            return Slides.Current(session).Shapes.Cast<PPT.Shape>().Last();
+        }
+
+        /// <summary>The chart XML a chart shape holds (the saved tag is encrypted).</summary>
+        static string Xml(PPT.Shape shape)
+        {
+            return SecurityLibrary.Utility.DeryptMessage(shape.Tags["PriravioXML1"]);
+        }
+
+        /// <summary>The Y axis scale of the chart a shape holds, as the add-in reads it back from the shape's XML.</summary>
+        double ScaleMax(PPT.Shape shape) { return ((ILinearYAxis)session.AddIn.chartEditor.GetChart(shape)).YAxis.ScaleMaxValue; }
+
+        // P08: refresh draws the selected chart again from its XML: a new picture in its place with the same chart.
+        [Fact]
+        public void RefreshDrawsTheSelectedChartAgain()
+        {
+            PptSlide slide = Slides.Current(session);
+            try {
+                PPT.Shape chart = Insert("5.01");
+                string name = chart.Name;
+                var place = new[] { chart.Left, chart.Top, chart.Width, chart.Height };
+                chart.Select();
+                Assert.Empty(Slides.Run(() => Ribbon.UpdateChartFromPPT(new HostRibbonControl("emf_updateChart", "", null))));
+                PPT.Shape refreshed = slide.Shapes.Cast<PPT.Shape>().Single();
+                Assert.NotEqual(name, refreshed.Name);
+                Assert.Equal(place, new[] { refreshed.Left, refreshed.Top, refreshed.Width, refreshed.Height });
+                Assert.Contains("ChartType=\"184\"", Xml(refreshed));
+                Assert.True(Colours(refreshed) > 2, "the lines are not drawn");
+            } finally { Slides.Clear(slide); }
+        }
+
+        // P07: update all charts (the question answered Continue) draws every chart of the presentation again.
+        [Fact]
+        public void UpdateAllChartsDrawsEveryChartAgain()
+        {
+            PptSlide slide = Slides.Current(session);
+            try {
+                var before = new[] { Insert("2.04"), Insert("5.01") }.Select(s => s.Name).ToList();
+                Assert.Equal(new[] { "frmUpdateExcel", "frmUpdateExcel" }, Slides.Run(() => Ribbon.UpdateAllCharts(new HostRibbonControl("UpdateAllCharts", null, null)),
+                    f => ((WizardAddin.frmUpdateExcel)f).btnOK.PerformClick()));
+                var after = slide.Shapes.Cast<PPT.Shape>().ToList();
+                Assert.Equal(2, after.Count);
+                Assert.Empty(after.Select(s => s.Name).Intersect(before));
+                Assert.Equal(new[] { "ChartType=\"30\"", "ChartType=\"184\"" }, after.Select(s => Xml(s).Contains("ChartType=\"30\"") ? "ChartType=\"30\"" : Xml(s).Contains("ChartType=\"184\"") ? "ChartType=\"184\"" : "?"));
+            } finally { Slides.Clear(slide); }
+        }
+
+        // P15: same scale: the second selected chart is drawn again with the first one's Y axis scale, fixed.
+        [Fact]
+        public void SameScaleGivesTheSecondChartTheFirstOnesScale()
+        {
+            PptSlide slide = Slides.Current(session);
+            try {
+                PPT.Shape stacked = Insert("2.01"), cluster = Insert("2.04");
+                string name = cluster.Name;
+                Assert.NotEqual(ScaleMax(stacked), ScaleMax(cluster));
+                stacked.Select(Microsoft.Office.Core.MsoTriState.msoTrue);
+                cluster.Select(Microsoft.Office.Core.MsoTriState.msoFalse);
+                Assert.Empty(Slides.Run(() => Ribbon.SetScale(new HostRibbonControl("SetScale", null, null))));
+                PPT.Shape scaled = slide.Shapes.Cast<PPT.Shape>().Last();
+                Assert.NotEqual(name, scaled.Name);
+                // The scale is fixed in the chart's XML (read back, the axis is found under hidden names and computes its
+                // own scale again: README).
+                XElement axis = XElement.Parse(Xml(scaled)).Descendants("PropsAxis").First(a => (string)a.Attribute("AxisMode") == "YAxis");
+                Assert.Equal("false", (string)axis.Attribute("AreScaleValuesComputed"));
+                Assert.Equal(ScaleMax(stacked), (double)axis.Attribute("ScaleMaxValue"));
+            } finally { Slides.Clear(slide); }
+        }
+
+        // P18: export to Excel writes each chart's data to a sheet of the workbook chosen.
+        [Fact]
+        public void ExportWritesEachChartsDataToASheet()
+        {
+            PptSlide slide = Slides.Current(session);
+            string target = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            try {
+                Insert("2.04");
+                Insert("4.03");
+                Assert.Equal(new[] { "DialogForm", "MessageBoxForm" }, Dialogs.Drive(() => Ribbon.ExportToExcel(new HostRibbonControl("ExportToExcel", null, null)), f => {
+                    Dialogs.All(f).OfType<System.Windows.Forms.ComboBox>().Single(c => c.GetType() == typeof(System.Windows.Forms.ComboBox) && c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown).Text = target;
+                    Dialogs.All(f).OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Save").PerformClick();
+                }));
+                using (var stream = File.OpenRead(target)) {
+                    var book = new NPOI.XSSF.UserModel.XSSFWorkbook(stream);
+                    Assert.Equal(2, book.NumberOfSheets);
+                    for (int i = 0; i < 2; i++) {
+                        Assert.Equal("North", book.GetSheetAt(i).GetRow(1).GetCell(0).StringCellValue);
+                        Assert.Equal(10.0, book.GetSheetAt(i).GetRow(1).GetCell(1).NumericCellValue);
+                    }
+                }
+            } finally {
+                Slides.Clear(slide);
+                File.Delete(target);
+            }
+        }
+
+        // X01: the add-in's COM utilities put the chart of an XML file at a shape's place.
+        [Fact]
+        public void CreatesAChartFromAnXmlFileAtAShapesPlace()
+        {
+            PptSlide slide = Slides.Current(session);
+            try {
+                PPT.Shape place = slide.Shapes.AddShape(Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, 10, 20, 300, 200);
+                new WizardAddin.AddInUtilities().InsertPriravioChart(place, Samples()["4.03"].Single());
+                PPT.Shape chart = slide.Shapes.Cast<PPT.Shape>().Last();
+                Assert.Equal("PriravioChart", chart.Tags["Priravio"]);
+                Assert.Equal(new[] { 10f, 20f, 300f, 200f }, new[] { chart.Left, chart.Top, chart.Width, chart.Height });
+                Assert.IsType<PieChartPolicy>(session.AddIn.chartEditor.GetChart(chart));
+                Assert.True(Colours(chart) > 2);
+            } finally { Slides.Clear(slide); }
+        }
+
+        /// <summary>A command of the editor's chart menu, as its item's click runs it.</summary>
+        void EditorMenu(string item)
+        {
+            typeof(ChartFormBBS).GetMethod(item + "_ItemClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(session.AddIn.chartEditor.PriravioForm, new object[] { null, null });
+            Slides.Pump();
+        }
+
+        // C31: copy from the editor closes it and puts the chart on the clipboard; cut also takes it off the slide.
+        [Fact]
+        public void CopyAndCutFromTheEditorPutTheChartOnTheClipboard()
+        {
+            PptSlide slide = Slides.Current(session);
+            try {
+                Click("2.04");
+                EditorMenu("menuCopyChart");
+                Assert.False(session.AddIn.chartEditor.IsFormOpened());
+                PPT.Shape chart = slide.Shapes.Cast<PPT.Shape>().Single();
+                Assert.Same(chart, PptShape.Clipboard);
+
+                chart.Select();
+                Assert.Empty(Slides.Run(() => Ribbon.StartEditingPriravioChart(new HostRibbonControl("emf_copendEditView", null, null))));
+                WaitForEditor();
+                EditorMenu("menuCutChart");
+                Assert.False(session.AddIn.chartEditor.IsFormOpened());
+                Assert.Equal(0, slide.Shapes.Count);
+                Assert.Contains("ChartType=\"30\"", Xml(PptShape.Clipboard));
+            } finally {
+                Close();
+                Slides.Clear(slide);
+            }
+        }
     }
 }
