@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -13,7 +14,8 @@ namespace SampleCharts
     /// Writes the sample charts of the insert gallery (tabPriravio.xml, tags n.mm) as the add-ins read them from
     /// &lt;InstallationPath&gt;/SampleCharts: for each id a new chart of its type, filled with one small grid, as
     /// ChartXmlConverter.WriteChart (the Gantt: GanttChartXmlConverter.WriteChart) writes it ("id-label.xml"), its picture
-    /// as the engine draws it in the settings' output format ("id-label.png"), and description.xml with each id's label.
+    /// as the add-in draws a chart from its XML, in the settings' output format ("id-label.png"), and description.xml with
+    /// each id's label.
     /// The ids and labels are the add-in's gallery pictures (Properties/Resources: _n_mm_Label, "_" read as a space and
     /// "pct" as "%"); a group's split button (n.0) inserts the group's first chart.
     /// Run by hand from the top of the tree (the chart is drawn with WinForms, so under Xvfb here):
@@ -92,10 +94,11 @@ namespace SampleCharts
             Directory.CreateDirectory(target);
             foreach (string old in Directory.GetFiles(target)) File.Delete(old);
             var description = new XElement("xml");
-            foreach (var id in labels.Keys.Where(Types.ContainsKey)) {
+            // Every chart is written before any is drawn: reading a chart back (Draw) changes the session's presentation.
+            var written = labels.Keys.Where(Types.ContainsKey).ToDictionary(id => id, id => Write(NewChart(Types[id], width, height)));
+            foreach (var id in written.Keys) {
                 var ids = id.EndsWith(".01") ? new[] { id.Substring(0, id.Length - 2) + "0", id } : new[] { id };
-                IChartPolicyBase chart = NewChart(Types[id], width, height);
-                byte[] xml = Write(chart), picture = Draw(chart);
+                byte[] xml = written[id], picture = Draw(xml, width, height);
                 foreach (string each in ids) {
                     string name = each + "-" + labels[id];
                     File.WriteAllBytes(Path.Combine(target, name + ".xml"), xml);
@@ -147,11 +150,18 @@ namespace SampleCharts
             return stream.ToArray();
         }
 
-        static byte[] Draw(IChartPolicyBase chart)
+        /// <summary>The chart's picture as the add-in draws a chart from its XML (ChartEditor.UpdateChart: InitChart reads it,
+        /// SaveUpdate.UpdateChart draws it in the settings' output format).</summary>
+        static byte[] Draw(byte[] xml, float width, float height)
         {
-            long length;
-            byte[] picture;
-            if (!chart.SaveMetafileData(out length, out picture)) throw new InvalidOperationException("the chart was not drawn: " + chart.GetType().Name);
+            var read = new InitChart(xml, height, width, "", "", 0xFFFFFF, "LIGHT", "LETTER", "16.0", 1033, "SampleCharts*", CultureInfo.CurrentUICulture);
+            read.Start();
+            IChartPolicyBase chart = read.result.Chart;
+            long dataLength, pictureLength;
+            byte[] data, picture;
+            SaveChartAsXMLDelegate writer = chart is NewGantt.AbsoluteGantChartPolicy_New ? new SaveChartAsXMLDelegate(GanttChartXmlConverter.WriteChart) : ChartFactory.ChartXmlConverter.WriteChart;
+            if (!SaveUpdate.UpdateChart(chart, out dataLength, out data, out pictureLength, out picture, writer))
+                throw new InvalidOperationException("the chart was not drawn: " + chart.GetType().Name);
             return picture;
         }
     }
