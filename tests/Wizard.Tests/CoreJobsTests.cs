@@ -156,6 +156,37 @@ namespace Wizard.Tests
             Result(new object[] { changed, Appended(log, logLength), Settings.Current.LogLevel.ToString() });
         }
 
+        static void ChangeSampleChartToBlackAndWhite()
+        {
+            Settings.LoadingLocation = AppDomain.CurrentDomain.BaseDirectory;
+            SessionUI.InitializeSession();
+            string sample = Directory.GetFiles(Path.Combine(Settings.Current.InstallationPath, "SampleCharts"), "4.03-*.xml").Single();
+            bool changed = false;
+            byte[] xml = null, picture = null;
+            Dialogs.Drive(() => {
+                long l1, l2;
+                var a = ChartArguments;
+                changed = ChartWizard.ChangeColor(Encoding.UTF8.GetBytes(File.ReadAllText(sample)), (long)a[0], (long)a[1], (string)a[2], (string)a[3], (int)a[4],
+                    (string)a[5], (string)a[6], (string)a[7], (long)a[8], (string)a[9], out l1, out xml, out l2, out picture);
+            });
+            Result(new object[] { changed, xml, picture });
+        }
+
+        // C35: a sample chart's XML turned black and white by the headless entry (its caller's settings loaded, as the add-in
+        // loads them from its folder): the chart comes back as XML with a picture in greys only.
+        [Fact]
+        public void ChangesASampleChartToBlackAndWhite()
+        {
+            var r = (object[])InDomain(ChangeSampleChartToBlackAndWhite);
+            Assert.True((bool)r[0]);
+            Assert.Contains("ChartType=\"173\"", Encoding.UTF8.GetString((byte[])r[1]));
+            using (var picture = new System.Drawing.Bitmap(new MemoryStream((byte[])r[2]))) {
+                var colours = Enumerable.Range(0, picture.Width / 4).SelectMany(x => Enumerable.Range(0, picture.Height / 4).Select(y => picture.GetPixel(x * 4, y * 4))).Distinct().ToList();
+                Assert.True(colours.Count > 1);
+                Assert.All(colours, c => Assert.True(c.R == c.G && c.G == c.B, c.ToString()));
+            }
+        }
+
         // C46: a headless job (here C35 on a legacy chart, which stops once the converted chart, a Marimekko, is read back:
         // LoadExistingChart's chart-type check accepts none of the chart policies' types) writes the diagnostics log,
         // ChartWizard.log in the user data folder, at the level the settings give (Warning: no other is set here): its
