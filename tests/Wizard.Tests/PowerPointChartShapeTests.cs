@@ -123,8 +123,8 @@ namespace Wizard.Tests
         }
 
         // P02: 1, 2 or 4 default charts go into the master's body placeholder (side by side or in a grid, 20 points apart),
-        // each a chart group holding the installation's chart picture; the chart of each is then read or asked for (the
-        // chart type selector, cancelled here).
+        // each the gallery's default sample chart (1.0) drawn in its place (the box of its group, whose frame is 0.1 point larger
+        // on each side).
         [Theory]
         [InlineData("btn1Chart", "0", 1)]
         [InlineData("btn2Chart", "2", 2)]
@@ -136,15 +136,15 @@ namespace Wizard.Tests
             float w = count == 1 ? body.Width : body.Width / 2 - 10, h = count < 4 ? body.Height : body.Height / 2 - 10;
             float right = body.Left + body.Width / 2 + 10, lower = body.Top + body.Height / 2 + 10;
             var expected = new[] { new PointF(body.Left, body.Top), new PointF(right, body.Top), new PointF(body.Left, lower), new PointF(right, lower) }
-                .Take(count).Select(p => string.Join(",", new[] { p.X, p.Y, w, h }.Select(v => v.ToString("0.##", CultureInfo.InvariantCulture))));
+                .Take(count).Select(p => string.Join(",", new[] { p.X - 0.1f, p.Y - 0.1f, w + 0.2f, h + 0.2f }.Select(v => v.ToString("0.##", CultureInfo.InvariantCulture))));
             try {
                 // The ribbon of an activated add-in reads the sample charts' list when it loads.
                 Ribbon.getSamplesFileInformation();
                 Slides.Run(() => Ribbon.InsertPriravioTagShape(new HostRibbonControl(id, tag, null)));
                 List<PptShape> charts = slide.Shapes.Cast<PptShape>().Where(s => s.Tags["Priravio"] == "PriravioChart").ToList();
-                List<PptShape> pictures = charts.Select(c => c.GroupItems.Cast<PptShape>().Single(s => s.Name == c.Tags["PriravioShape"])).ToList();
-                Assert.All(pictures, p => Assert.Equal(MsoShapeType.msoPicture, p.Type));
-                Assert.Equal(expected, pictures.Select(p => string.Join(",", new[] { p.Left, p.Top, p.Width, p.Height }.Select(v => v.ToString("0.##", CultureInfo.InvariantCulture)))));
+                Assert.All(charts, c => Assert.Equal(MsoShapeType.msoPicture, c.Type));
+                Assert.All(charts, c => Assert.Contains("ChartType=\"73\"", SecurityLibrary.Utility.DeryptMessage(c.Tags["PriravioXML1"])));
+                Assert.Equal(expected, charts.Select(p => string.Join(",", new[] { p.Left, p.Top, p.Width, p.Height }.Select(v => v.ToString("0.##", CultureInfo.InvariantCulture)))));
             } finally { Slides.Clear(slide); }
         }
 
