@@ -2623,7 +2623,7 @@ namespace WizardAddin
             
             int z = oldShape.ZOrderPosition;
             Microsoft.Office.Interop.Excel.Shape newSh = null;
-            newSh = CreateImageShape(oldShape, metafilebytes, metafilelength, slide);
+            newSh = CreateImageShape(oldShape, metafilebytes, metafilelength, slide, outputFormat);
             // In FILL mode, when the old shape is already a rectangle it is refilled in place; no
             // new shape is made and no z-order has to be restored.
             if (newSh != oldShape)
@@ -2846,10 +2846,10 @@ namespace WizardAddin
                 return true;
             }
         }
-        public static Microsoft.Office.Interop.Excel.Shape CreateImageShape(Microsoft.Office.Interop.Excel.Shape oldShape, byte[] metafilebytes, long metafilelength, Microsoft.Office.Interop.Excel.Worksheet sl)
+        public static Microsoft.Office.Interop.Excel.Shape CreateImageShape(Microsoft.Office.Interop.Excel.Shape oldShape, byte[] metafilebytes, long metafilelength, Microsoft.Office.Interop.Excel.Worksheet sl, string outputFormat)
         {
             checkMetafile(metafilebytes, null);
-            string imageFileName = getImageFileName();
+            string imageFileName = getImageFileName(outputFormat);
             // Always writes to the same fixed temp file name, so each save overwrites the last
             // picture written.
             System.IO.FileStream fs2 = new System.IO.FileStream(imageFileName, FileMode.Create);
@@ -2932,8 +2932,10 @@ namespace WizardAddin
             return pic;
         }
 
-        private static string getImageFileName()
+        private static string getImageFileName(string outputFormat)
         {
+            if (outputFormat.ToLower() == "png")
+                return Path.Combine(Path.GetTempPath(), "newPriravioChart.png");
             return Path.Combine(Path.GetTempPath(), "newPriravioChart.emf");
         }
 
@@ -3153,10 +3155,7 @@ namespace WizardAddin
                                 return false;
                             }
                             Wizard2004.DataCell[,] arr = Wizard2004.Session.ChartPolicy.ChartDataArray.Data;
-                            // rows is the last row index, not the count, so the bottom row of
-                            // chart data is not written to the sheet. cols is the full column
-                            // count.
-                            int rows = arr.GetUpperBound(0), cols = arr.GetUpperBound(1) + 1;
+                            int rows = arr.GetUpperBound(0) + 1, cols = arr.GetUpperBound(1) + 1;
                             string startRange = r1.get_Address(Missing.Value, Missing.Value, XlReferenceStyle.xlA1, Missing.Value, Missing.Value).Split(':')[0].Replace("$", "");
 
                             r = (Microsoft.Office.Interop.Excel.Range)originaSheet.get_Range(startRange, Type.Missing);
