@@ -1,5 +1,11 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using System.Threading;
+using System.Xml.Linq;
 using OfficeStandIn.Excel;
+using WizardAddin;
 using Wizard2004;
 using Xunit;
 
@@ -51,6 +57,103 @@ namespace Wizard.Excel.Tests
             var name = (XlName)book.Names.Item("zzMG_Chart1");
             Assert.Equal("=Sheet1!$A$1:$D$4", name.RefersTo);
             Assert.Equal("zzMG_Chart1", WizardAddin.PriravioRange.GetNameFromComment(name.Comment));
+        }
+
+        /// <summary>The grid of a chart's XML as the writer keeps it (sheet, a cells element a row), and of the open chart.</summary>
+        static string[][] XmlGrid(XlShapeModel shape)
+        {
+            return XDocument.Parse(ChartEditor.getChartDataFromShape(shape)).Descendants("sheet").Single().Elements("cells")
+                .Select(r => r.Elements("c").Select(c => c.Value).ToArray()).ToArray();
+        }
+
+        static string[][] OpenGrid()
+        {
+            var data = Session.ChartPolicy.ChartDataArray;
+            return Enumerable.Range(0, data.RowCount).Select(r => Enumerable.Range(0, data.ColumnCount)
+                .Select(c => data[r, c] == null || data[r, c].Value == null ? "" : data[r, c].Value.ToString()).ToArray()).ToArray();
+        }
+
+        static readonly string[][] TableText = { new[] { "", "2019", "2020", "2021" }, new[] { "North", "1", "2", "3" }, new[] { "South", "3", "4", "5" }, new[] { "East", "5", "6", "7" } };
+
+        /// <summary>E01 → E07 → E08: the selected cells inserted as a sample chart become a chart in the sheet, linked to
+        /// them by a new name, opened in the editor with their values; closed, the shape holds the PNG picture and the XML
+        /// with those values. A cell of the range changed with the add-in on updates the chart in the shape, and the chart
+        /// opened again shows the new values.</summary>
+        [Fact]
+        public void AChartMadeFromTheSelectedCellsFollowsThemAndOpensWithTheirValues()
+        {
+            XlWorkbook book = session.NewBook(Table);
+            XlWorksheet sheet = ExcelSession.Sheet(book);
+            var editor = session.AddIn.chartEditor;
+            session.Ribbon.setChartDestination(ExcelSession.Control("ChartDestination"), "DestinationExcel", 0);
+            // The samples the full ribbon loads as it is built (behind the licence check).
+            session.Ribbon.getSamplesFileInformation();
+            sheet.get_Range("A1:D4").Select();
+            try {
+                Assert.Empty(session.Declined(() => session.Ribbon.InsertPriravioTagShapeWithData(ExcelSession.Control("InsertPriravioWithData_2.04", "2.04"))));
+                Assert.True(editor.IsFormOpened());
+                Assert.Equal("=Sheet1!$A$1:$D$4", ((XlName)book.Names.Item("zzMG_Chart1")).RefersTo);
+                Assert.Equal("zzMG_Chart1", ((IChartPolicyBase)Session.ChartPolicy).ExcelDataSourceRange);
+                Assert.Equal(TableText, OpenGrid());
+            } finally {
+                session.CloseEditor();
+            }
+            XlShapeModel shape = sheet.ShapeList.List.Single();
+            Assert.Equal(".png", shape.Picture.Extension);
+            Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, shape.Picture.Bytes.Take(4));
+            Assert.Equal("zzMG_Chart1", ChartEditor.getExcelDataFromShape(shape).ExcelRangeName);
+            Assert.Equal(TableText, XmlGrid(shape));
+
+            Thread.Sleep(3100); // the range's stamp moves only for a change more than three seconds after it
+            session.Switch(true);
+            try {
+                session.Declined(() => sheet.get_Range("C3").Value2 = 40);
+            } finally {
+                session.Switch(false);
+            }
+            shape = sheet.ShapeList.List.Single();
+            Assert.Equal("40", XmlGrid(shape)[2][2]);
+
+            shape.Select();
+            try {
+                Assert.Empty(session.Declined(() => session.Ribbon.StartEditingPriravioChart(ExcelSession.Control("emf_copendEditView"))));
+                Assert.True(editor.IsFormOpened());
+                Assert.Equal("40", OpenGrid()[2][2]);
+                Assert.Equal(TableText[1], OpenGrid()[1]);
+            } finally {
+                session.CloseEditor();
+            }
+        }
+
+        /// <summary>E08 rule: a chart in the sheet with data of its own and no linked cells (a sample's XML here) asks on opening
+        /// for the cell to put its data; given F8, its whole grid is written from there, linked to the chart by a new name,
+        /// and the editor opens again on the linked chart.</summary>
+        [Fact]
+        public void AnUnlinkedChartOpenedPutsItsWholeGridAtTheCellGiven()
+        {
+            XlWorkbook book = session.NewBook(Table);
+            XlWorksheet sheet = ExcelSession.Sheet(book);
+            string sample = Directory.GetFiles(Path.Combine(Settings.Current.InstallationPath, "ExcelSampleCharts"), "2.04-*.xml").Single();
+            var shape = (XlShapeModel)sheet.Shapes.AddShape(Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle, 40, 30, 300, 200);
+            ChartEditor.CreatePriravioChartPictureShape(shape, File.ReadAllText(sample), new ExcelData("", "", "", ""));
+            string[][] grid = XmlGrid(shape);
+            shape.Select();
+            try {
+                var declined = session.Answering<Form>(() => session.Ribbon.StartEditingPriravioChart(ExcelSession.Control("emf_copendEditView")), f => {
+                    Assert.Equal(Resources.Chart_Data, f.Text);
+                    f.Controls.OfType<TextBox>().Single().Text = "F8";
+                    f.AcceptButton.PerformClick();
+                });
+                Assert.Empty(declined);
+                Assert.True(session.AddIn.chartEditor.IsFormOpened());
+                Assert.Equal("=Sheet1!$F$8:$I$11", ((XlName)book.Names.Item("zzMG_Chart1")).RefersTo);
+                var cells = (object[,])sheet.get_Range("F8:I11").Value2;
+                Assert.Equal(grid, Enumerable.Range(1, 4).Select(r => Enumerable.Range(1, 4).Select(c => Convert.ToString(cells[r, c])).ToArray()));
+                Assert.Equal(grid, OpenGrid());
+                Assert.Equal("zzMG_Chart1", ((IChartPolicyBase)Session.ChartPolicy).ExcelDataSourceRange);
+            } finally {
+                session.CloseEditor();
+            }
         }
 
         /// <summary>E08: the edit button on a chart shape of the sheet opens the editor over it with its chart; closing the

@@ -2430,6 +2430,7 @@ namespace WizardAddin
             chartForm = null;
             Wizard2004.Session.GanttChartPolicy = null;
             Wizard2004.Session.ChartPolicy = null;
+            Wizard2004.SessionUI.MainWindow = null;
         }
 
         public void GetChartLocationOnScreeen(ref int Top, ref int Left, ref int Width, ref int Height)
