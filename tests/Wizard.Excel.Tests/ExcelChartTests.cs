@@ -1,8 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using System.Threading;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using OfficeStandIn.Excel;
 using WizardAddin;
@@ -22,8 +23,8 @@ namespace Wizard.Excel.Tests
         static readonly object[,] Table = { { "", "2019", "2020", "2021" }, { "North", 1, 2, 3 }, { "South", 3, 4, 5 }, { "East", 5, 6, 7 } };
 
         /// <summary>E01 rule: the insert gallery takes a selection of at least two rows and two columns (four columns for the
-        /// bubble group 6, any size for group 7, several areas always), under 3000 rows and 500 columns; otherwise it warns
-        /// and makes nothing.</summary>
+        /// bubble group 6, any size for group 7, several areas always), under 3000 rows and 500 columns, and makes the sample's
+        /// chart from it; otherwise it warns and makes nothing.</summary>
         [Theory]
         [InlineData("A1:D1", "1.01", true)]
         [InlineData("A1:A4", "2.03", true)]
@@ -38,11 +39,17 @@ namespace Wizard.Excel.Tests
         {
             XlWorkbook book = session.NewBook(Table);
             session.Ribbon.setChartDestination(ExcelSession.Control("ChartDestination"), "DestinationExcel", 0);
+            session.Ribbon.getSamplesFileInformation();
             ExcelSession.Sheet(book).get_Range(selection).Select();
-            var declined = session.Declined(() => session.Ribbon.InsertPriravioTagShapeWithData(ExcelSession.Control("InsertPriravioWithData_" + tag, tag)));
+            List<string> declined;
+            try {
+                declined = session.Declined(() => session.Ribbon.InsertPriravioTagShapeWithData(ExcelSession.Control("InsertPriravioWithData_" + tag, tag)));
+            } finally {
+                session.CloseEditor();
+            }
             Assert.Equal(warns ? new[] { Wizard2004.Resources.Priravio_Graphics } : new string[0], declined);
-            Assert.Equal(0, book.Names.Count);
-            Assert.Empty(ExcelSession.Sheet(book).ShapeList.List);
+            Assert.Equal(warns ? 0 : 1, book.Names.Count);
+            Assert.Equal(warns ? 0 : 1, ExcelSession.Sheet(book).ShapeList.Count);
         }
 
         /// <summary>E02: a chart in PowerPoint from Excel's side (COM CreateChartInPowerPoint): the cells become a linked range,

@@ -7,6 +7,8 @@ using Xunit;
 
 namespace Wizard.Excel.Tests
 {
+    // In the Excel collection, so the add-in's session is started first (the settings this process reads are the add-in's).
+    [Collection("Excel")]
     public class ExcelStartTests
     {
         /// <summary>
