@@ -239,6 +239,39 @@ namespace Wizard.Tests
             } finally { Slides.Clear(slide); }
         }
 
+        // C38: the full editor opened from the editor (its warning agreed) shows the legacy wizard form on the chart; its
+        // Save & Close reaches the wizard's command handler by the item's name and closes it, and the editor has the
+        // chart again, read anew with its data (the wizard's result is not taken: README).
+        [Fact]
+        public void TheFullEditorOpenedFromTheEditorGivesTheChartBack()
+        {
+            PptSlide slide = Slides.Current(session);
+            try {
+                Click("2.04");
+                IChartPolicy before = Session.ChartPolicy;
+                MainForm wizard = null;
+                IChartPolicy shown = null;
+                Action<System.Windows.Forms.Form> answer = f => {
+                    wizard = f as MainForm;
+                    if (wizard == null) { f.DialogResult = System.Windows.Forms.DialogResult.OK; return; }
+                    shown = wizard.ChartPolicy;
+                    var helper = (MainFormBase)typeof(MainForm).GetField("mbase", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(wizard);
+                    helper.ItemClick(wizard.menuSaveClose, new DevExpress.XtraBars.ItemClickEventArgs(wizard.menuSaveClose, null));
+                };
+                Assert.Contains("MainForm", Slides.Run(() => Ribbon.PriravioChartRibbonCommands(new HostRibbonControl("btnChartCommand", "OpenFullEditor", null)), answer, answer));
+                Assert.Same(before, shown);
+                Assert.Equal(WizardResultEnum.Save, wizard.FormResult);
+                Assert.True(wizard.IsDisposed);
+                Assert.NotSame(before, Session.ChartPolicy);
+                Assert.IsType<CascadeBarChartPolicy>(Session.ChartPolicy);
+                Assert.Same(Session.ChartPolicy, ((ChartFormBBS)session.AddIn.chartEditor.PriravioForm).ChartDisplay.ChartPolicy);
+                Assert.Equal(10.0, Convert.ToDouble(Session.ChartPolicy.ChartDataArray[1, 1].Value));
+            } finally {
+                Close();
+                Slides.Clear(slide);
+            }
+        }
+
         /// <summary>A command of the editor's chart menu, as its item's click runs it.</summary>
         void EditorMenu(string item)
         {

@@ -1,6 +1,8 @@
 namespace Wizard2004
 {
 	using System;
+	using System.Collections.Generic;
+	using System.Linq;
 	using System.Reflection;
 	using System.Windows.Forms;
 	using DevExpress.XtraBars;
@@ -35,19 +37,40 @@ namespace Wizard2004
 		public PopupMenu pMenuBarSegmentComparison;
 
 		/// <summary>
-		/// The form's designer layout is not part of the code: the designer's components are made
-		/// (each declared field of a component type), without their layout.
+		/// The form's designer layout is not part of the code: each declared field of a component type is made under
+		/// its own name, the bar items are the ribbon's and the popup menus on the ribbon, the ribbon and the chart display
+		/// (docked to fill) are on the form, and its Load is handled. The helper's references to the form's items (as
+		/// MainFormBase.InitBarButtonItems takes the editor's) are the form's items of their names, else items of their own.
 		/// </summary>
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			foreach (FieldInfo field in typeof(MainForm).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+			List<object> made = new List<object>();
+			foreach (object owner in new object[] { this, this.mbase })
 			{
-				Type type = field.FieldType;
-				if (field.GetValue(this) != null || type.IsAbstract || !typeof(System.ComponentModel.Component).IsAssignableFrom(type) || typeof(Form).IsAssignableFrom(type) || type.GetConstructor(Type.EmptyTypes) == null)
+				if (owner == null)
 					continue;
-				field.SetValue(this, Activator.CreateInstance(type));
+				foreach (FieldInfo field in owner.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					Type type = field.FieldType;
+					if (field.GetValue(owner) != null || type.IsAbstract || !typeof(System.ComponentModel.Component).IsAssignableFrom(type) || typeof(Form).IsAssignableFrom(type) || type.GetConstructor(Type.EmptyTypes) == null)
+						continue;
+					FieldInfo mine = owner == this ? null : typeof(MainForm).GetField(field.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+					object component = mine != null && type.IsAssignableFrom(mine.FieldType) ? mine.GetValue(this) : Activator.CreateInstance(type);
+					field.SetValue(owner, component);
+					PropertyInfo name = type.GetProperty("Name", typeof(string));
+					if (name != null && name.CanWrite)
+						name.SetValue(component, field.Name);
+					made.Add(component);
+				}
 			}
+			this.ribbon.Items.AddRange(made.OfType<BarItem>().ToArray());
+			foreach (PopupMenu menu in made.OfType<PopupMenu>())
+				menu.Ribbon = this.ribbon;
+			this.chartDisplay.Dock = DockStyle.Fill;
+			this.Controls.Add(this.chartDisplay);
+			this.Controls.Add(this.ribbon);
+			this.Load += new EventHandler(this.MainForm_Load);
 		}
 
 		private IChartPolicy GetChartPolicy()
