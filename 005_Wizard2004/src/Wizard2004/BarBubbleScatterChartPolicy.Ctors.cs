@@ -13,22 +13,7 @@ namespace Wizard2004
         protected BarBubbleScatterChartPolicy()
         {
             chartStyle = Settings.Current.DefaultChartStyle;
-            segmentLabelsFormat = DefaultSegmentLabelsFormat;
-            showLabelValues = ChartPolicyFactory.DefaultShowLabelValues;
-            showLabelSeriesText = ChartPolicyFactory.DefaultShowLabelSeriesText;
-            showLabelValuePart = ChartPolicyFactory.DefaultShowLabelValuePart;
-            showLabelPercentPart = ChartPolicyFactory.DefaultShowLabelPercentPart;
-            showLineSegmentValues = ChartPolicyFactory.DefaultShowLineSegmentValues;
-            SetDefaultLabelDisplay();
-            series = new SortedList();
-            segments = new SortedList();
-            seriesDisplayOrder = new ArrayList();
-            segmentNumberFormat = new NumberFormat();
-            segmentPercentFormat = new NumberFormat(true);
-            SegmentY2NumberFormat = new NumberFormat();
-            SegmentY2PercentFormat = new NumberFormat(true);
-            defaultAxisLineStyle = new WizLineStyle();
-            InitializeLegend();
+            StartNewParts();
         }
 
         /// <summary>
@@ -37,6 +22,16 @@ namespace Wizard2004
         /// </summary>
         protected BarBubbleScatterChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
+        {
+            StartNewParts();
+        }
+
+        /// <summary>
+        /// The parts a new chart and a chart read back both start with: the default segment labels
+        /// shown as the chart type shows them, no series or segments yet, new number formats, the
+        /// axis line style and the legend.
+        /// </summary>
+        private void StartNewParts()
         {
             segmentLabelsFormat = DefaultSegmentLabelsFormat;
             showLabelValues = ChartPolicyFactory.DefaultShowLabelValues;

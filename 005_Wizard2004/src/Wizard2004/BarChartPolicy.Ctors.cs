@@ -16,20 +16,9 @@ namespace Wizard2004
             drawSegmentBorders = (WizBorder.defaultBorderStyle == -1) == false;
             segmentLinkLineStyle = DefaultSegmentLinkStyle();
             barSorting = SortTypeEnum.NoSort;
-            labelManager = new BarChartLabelManager(this);
-            growthLinesNumberFormat = new NumberFormat();
-            growthLinesPctNumberFormat = new NumberFormat(true);
-            bcLinesNumberFormat = new NumberFormat();
-            bcLinesPctNumberFormat = new NumberFormat(true);
-            segCompLinesNumberFormat = new NumberFormat();
-            segCompLinesPctNumberFormat = new NumberFormat(true);
-            netLineFormat = new NumberFormat();
-            netLineY2Format = new NumberFormat();
-            lineSeriesNumberFormat = new NumberFormat();
-            lineSeriesY2NumberFormat = new NumberFormat();
+            StartUnkeptParts();
             dataTableNumberFormat = new NumberFormat();
             segmentLinks = new ArrayList();
-            netLineSeries = new ArrayList();
         }
 
         /// <summary>
@@ -38,6 +27,23 @@ namespace Wizard2004
         /// </summary>
         protected BarChartPolicy(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
+        {
+            StartUnkeptParts();
+            bars = (SortedList)info.GetValue("bars", typeof(SortedList));
+            segmentLinks = (ArrayList)info.GetValue("segmentLinks", typeof(ArrayList));
+            fixedWidthDataTable = info.GetBoolean("fixedWidthDataTable");
+            fixedHeightDataTable = info.GetBoolean("fixedHeightDataTable");
+            DataRowsOrderIsReverse = info.GetBoolean("DataRowsOrderIsReverse");
+            DisplayOtherSeriesFirst = info.GetBoolean("DisplayOtherSeriesFirst");
+            DataTableNumberFormat = (NumberFormat)info.GetValue("DataTableNumberFormat", typeof(NumberFormat));
+        }
+
+        /// <summary>
+        /// What a chart does not keep when it is read back, and a new chart starts with: the label
+        /// manager of bar charts, the lines' number formats (the percentage ones showing
+        /// percentages) and no net lines yet.
+        /// </summary>
+        private void StartUnkeptParts()
         {
             labelManager = new BarChartLabelManager(this);
             growthLinesNumberFormat = new NumberFormat();
@@ -51,13 +57,6 @@ namespace Wizard2004
             lineSeriesNumberFormat = new NumberFormat();
             lineSeriesY2NumberFormat = new NumberFormat();
             netLineSeries = new ArrayList();
-            bars = (SortedList)info.GetValue("bars", typeof(SortedList));
-            segmentLinks = (ArrayList)info.GetValue("segmentLinks", typeof(ArrayList));
-            fixedWidthDataTable = info.GetBoolean("fixedWidthDataTable");
-            fixedHeightDataTable = info.GetBoolean("fixedHeightDataTable");
-            DataRowsOrderIsReverse = info.GetBoolean("DataRowsOrderIsReverse");
-            DisplayOtherSeriesFirst = info.GetBoolean("DisplayOtherSeriesFirst");
-            DataTableNumberFormat = (NumberFormat)info.GetValue("DataTableNumberFormat", typeof(NumberFormat));
         }
     }
 }
