@@ -241,25 +241,30 @@ namespace Wizard.Tests
 
         // C38: the full editor opened from the editor (its warning agreed) shows the legacy wizard form on the chart; its
         // Save & Close reaches the wizard's command handler by the item's name and closes it, and the editor has the
-        // chart again, read anew with its data (the wizard's result is not taken: README).
+        // chart again, read anew with its data (the wizard's result is not taken: README). Word does not start here, as on
+        // a user's first start, when the language list is made: the wizard opens all the same, its spell check off.
         [Fact]
         public void TheFullEditorOpenedFromTheEditorGivesTheChartBack()
         {
             PptSlide slide = Slides.Current(session);
             try {
                 Click("2.04");
+                Assert.False(SpellChecker.InitSpellCheck());
                 IChartPolicy before = Session.ChartPolicy;
                 MainForm wizard = null;
                 IChartPolicy shown = null;
+                bool spellCheck = true;
                 Action<System.Windows.Forms.Form> answer = f => {
                     wizard = f as MainForm;
                     if (wizard == null) { f.DialogResult = System.Windows.Forms.DialogResult.OK; return; }
                     shown = wizard.ChartPolicy;
+                    spellCheck = wizard.menuSpellCheck.Enabled;
                     var helper = (MainFormBase)typeof(MainForm).GetField("mbase", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(wizard);
                     helper.ItemClick(wizard.menuSaveClose, new DevExpress.XtraBars.ItemClickEventArgs(wizard.menuSaveClose, null));
                 };
                 Assert.Contains("MainForm", Slides.Run(() => Ribbon.PriravioChartRibbonCommands(new HostRibbonControl("btnChartCommand", "OpenFullEditor", null)), answer, answer));
                 Assert.Same(before, shown);
+                Assert.False(spellCheck);
                 Assert.Equal(WizardResultEnum.Save, wizard.FormResult);
                 Assert.True(wizard.IsDisposed);
                 Assert.NotSame(before, Session.ChartPolicy);

@@ -41,6 +41,7 @@ namespace Wizard2004
 		/// its own name, the bar items are the ribbon's and the popup menus on the ribbon, the ribbon and the chart display
 		/// (docked to fill) are on the form, and its Load is handled. The helper's references to the form's items (as
 		/// MainFormBase.InitBarButtonItems takes the editor's) are the form's items of their names, else items of their own.
+		/// The spell check item has its tip, as the editor's (Init adds the cause to it where Word did not start).
 		/// </summary>
 		private void InitializeComponent()
 		{
@@ -67,6 +68,7 @@ namespace Wizard2004
 			this.ribbon.Items.AddRange(made.OfType<BarItem>().ToArray());
 			foreach (PopupMenu menu in made.OfType<PopupMenu>())
 				menu.Ribbon = this.ribbon;
+			this.menuSpellCheck.SuperTip = new DevExpress.Utils.SuperToolTip { Items = { new DevExpress.Utils.ToolTipItem { Text = Wizard2004.Properties.Resources.Check_Spelling } } };
 			this.chartDisplay.Dock = DockStyle.Fill;
 			this.Controls.Add(this.chartDisplay);
 			this.Controls.Add(this.ribbon);
