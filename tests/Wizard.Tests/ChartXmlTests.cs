@@ -188,5 +188,25 @@ namespace Wizard.Tests
                 typeof(Settings).GetField("enforcedChartSizeSameAsShape", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Settings.Current, null);
             }
         }
+
+        // C30: a chart line given a colour (a segment link's, as the link colour menu sets it) is written and read back.
+        [Fact]
+        public void ALineColourIsWrittenAndReadBack()
+        {
+            try {
+                NewSession();
+                var chart = (StackedBarChartPolicy)NewChart(GeneralizedType.BarLine);
+                chart.LinkSegmentTop(1, 1, 1, 2, true);
+                WizColor color = WizColor.WizardColors.GetByDisplayOrderUI(7);
+                chart.SegmentLinks.Cast<SegmentLink>().Single().SegmentLinkStyle.Color.Value = color;
+
+                var read = (StackedBarChartPolicy)Read(Write(chart));
+                WizLineStyle style = read.SegmentLinks.Cast<SegmentLink>().Single().SegmentLinkStyle;
+                Assert.False(style.Color.IsDefault);
+                Assert.Equal(color.Name, style.Color.Value.Name);
+            } finally {
+                typeof(Settings).GetField("enforcedChartSizeSameAsShape", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Settings.Current, null);
+            }
+        }
     }
 }

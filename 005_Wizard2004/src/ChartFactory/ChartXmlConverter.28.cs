@@ -198,7 +198,7 @@ namespace ChartFactory
 			// as optional.
 			if (!lineStyle.Color.IsDefault)
 			{
-				this.WriteColor(lineStyle.Color.Value, "0OF5dC1UFhbgU83");
+				this.WriteColor(lineStyle.Color.Value, Constants.sMkXmlNodeItemColor);
 			}
 			ws.WriteAttributeString("xgYdceTIfjCHsFcAl2S", XmlConvert.ToString(lineStyle.Style.IsDefault));
 			// The style is written as its integer enum value, so renumbering LineStyle values

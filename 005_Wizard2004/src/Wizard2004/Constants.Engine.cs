@@ -112,7 +112,7 @@ namespace Wizard2004
         public const string sMkXmlAttr4LegendsVAlign = "LegendItemsVAlignment";
         public const string sMkXmlAttr4TrendLineWidth = "v9Yvbr8Rgrfzt30IVnu";
         public const string sMkXmlAttr4userDefinedBorderStyle = "xgYdceTIfjCHsFcAl2S";
-        public const string sMkXmlNodeItemColor = "0OF5dC1UFhbgU83";
+        public const string sMkXmlNodeItemColor = "h0OF5dC1UFhbgU83";
         public const string sMkXmlNodeLegend = "Legend";
         public const string sMkXmlNodeLegendItem = "LegendItem";
         public const string sMkXmlNodeLegendTextColor = "Color";
