@@ -269,19 +269,23 @@ namespace Wizard.Tests
             }
         }
 
-        // C02: the editor's chart-type gallery changes the open chart from one family it offers to the next, through every
-        // family: the chart of the family picked takes the editor (converted once) and draws the data, with no error box,
-        // also when its axes layout is turned. Within a family (Settings.GetChartGroup) the chart is converted with its data;
-        // to another family the question comes once and the new chart starts without data
-        // (ChartPolicyFactory.ConvertExistingChart), which is put in again. The walk goes round the changes within a family
-        // that fail here (README: the converter's hidden names).
-        [Fact]
-        public void ChangesTheChartTypeThroughEveryFamilyOfTheGallery()
+        // C02: the editor's chart-type gallery changes the open chart (a Mekko or a column chart) from one family it offers to
+        // the next, through every family: the chart of the family picked takes the editor (converted once) and draws the
+        // data, with no error box, also when its axes layout is turned. Within a family (Settings.GetChartGroup) the chart is
+        // converted with its data, its bars made again as the new type's (cluster, stacked, cascade); to another family the
+        // question comes once and the new chart starts without data (ChartPolicyFactory.ConvertExistingChart), which is put
+        // in again.
+        [Theory]
+        [InlineData(ChartSubTypeEnum.stbMachx)]
+        [InlineData(ChartSubTypeEnum.stbCol)]
+        public void ChangesTheChartTypeThroughEveryFamilyOfTheGallery(ChartSubTypeEnum start)
         {
             var walk = new[] {
+                Tuple.Create(GeneralizedType.Stacked100, typeof(HundredPctStackedBarChartPolicy)),
+                Tuple.Create(GeneralizedType.Cascade, typeof(CascadeBarChartPolicy)),
+                Tuple.Create(GeneralizedType.Marimekko, typeof(MarimekkoChartPolicy)),
                 Tuple.Create(GeneralizedType.BarPriravio, typeof(BarMekkoChartPolicy)),
                 Tuple.Create(GeneralizedType.Stacked, typeof(TwoYStackedBarLineChartPolicy)),
-                Tuple.Create(GeneralizedType.Stacked100, typeof(HundredPctStackedBarChartPolicy)),
                 Tuple.Create(GeneralizedType.Area, typeof(AreaChartPolicy)),
                 Tuple.Create(GeneralizedType.HundredPctArea, typeof(HundredPctAreaChartPolicy)),
                 Tuple.Create(GeneralizedType.Pie, typeof(PieChartPolicy)),
@@ -289,12 +293,10 @@ namespace Wizard.Tests
                 Tuple.Create(GeneralizedType.XYBubble, typeof(XYBubbleChartPolicy)),
                 Tuple.Create(GeneralizedType.GrowthGrowth, typeof(GrowthGrowthBubbleChartPolicy)),
                 Tuple.Create(GeneralizedType.GrowthShare, typeof(GrowthShareBubbleChartPolicy)),
-                Tuple.Create(GeneralizedType.Cascade, typeof(CascadeBarChartPolicy)),
                 Tuple.Create(GeneralizedType.Line, typeof(TwoYLineChartPolicy)),
                 Tuple.Create(GeneralizedType.Scatter, typeof(ScatterChartPolicy)),
-                Tuple.Create(GeneralizedType.Marimekko, typeof(MarimekkoChartPolicy)),
             };
-            using (var editor = new Editor(session, ChartSubTypeEnum.stbMachx)) {
+            using (var editor = new Editor(session, start)) {
                 // Every family of the gallery is on the walk (the cluster bar and cascade items are one family).
                 Assert.Equal(walk.Select(w => w.Item1).OrderBy(f => f), editor.Form.gddChartTypes.Gallery.Groups[0].Items
                     .Cast<DevExpress.XtraBars.Ribbon.GalleryItem>().Select(i => (GeneralizedType)Enum.Parse(typeof(GeneralizedType), ((string)i.Tag).Split('%')[1])).Distinct().OrderBy(f => f));

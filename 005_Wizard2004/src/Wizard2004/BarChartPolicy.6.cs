@@ -358,6 +358,15 @@ namespace Wizard2004
         public override bool PostConversion(IChartPolicy originalChart, System.Collections.Generic.Dictionary<string, object> prm)
         {
             base.PostConversion(originalChart, prm);
+            // The converter hands on the original chart's bars: one of another kind than this
+            // chart makes is made again as UpdateBars makes a new bar.
+            SortedList ownBars = new SortedList();
+            foreach (IBar bar in bars.Values)
+            {
+                IBar ownBar = CreateBar(bar.Name, bar.ColumnIndex);
+                ownBars.Add(bar.ColumnIndex, ownBar.GetType() == bar.GetType() ? bar : ownBar);
+            }
+            bars = ownBars;
             if (originalChart is LineChartPolicy)
             {
                 ConvertAllLinesOnYtoBars();
