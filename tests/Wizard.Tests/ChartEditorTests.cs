@@ -328,6 +328,19 @@ namespace Wizard.Tests
             }
         }
 
+        // C26: after a change of chart type the colour-style gallery offers the black-and-white and no-shading styles (the
+        // settings here hold no black-and-white draw order).
+        [Fact]
+        public void ColourStyleGalleryOffersItsStylesAfterATypeChange()
+        {
+            using (var editor = new Editor(session)) {
+                editor.Gallery(GeneralizedType.Stacked);
+                var captions = editor.Form.gddChartColorStyle.Gallery.Groups[0].Items.Cast<DevExpress.XtraBars.Ribbon.GalleryItem>().Select(i => i.Caption).ToList();
+                Assert.Contains(Resources.Black_and_White, captions);
+                Assert.Contains(Resources.No_Shading, captions);
+            }
+        }
+
         // C02: declining the question keeps the chart as it was.
         [Fact]
         public void DecliningTheTypeChangeKeepsTheChart()

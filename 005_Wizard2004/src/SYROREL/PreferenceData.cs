@@ -342,6 +342,11 @@ namespace SYROREL
 				_drawOrderLines = new SortedList();
 			}
 
+			if (_drawOrderBW == null)
+			{
+				_drawOrderBW = new SortedList();
+			}
+
 			NoShadingColor = _dal.GetNoShadingColor();
 			NoShadingLinesColor = _dal.GetNoShadingLinesColor(_colors);
 			_ganttColors = _dal.GetGantColors();
