@@ -19,7 +19,7 @@ namespace Wizard.Excel.Tests
         static string[] Fields(string info) { return info.Split(new[] { "~~" }, StringSplitOptions.None); }
 
         /// <summary>E12: PowerPoint asks for a linked range by workbook, name and id: it gets the cells (values, formulas, number
-        /// formats), the range itself, and the range selected when it asks to show it.</summary>
+        /// formats) and the empty row a chart's grid ends in, the range itself, and the range selected when it asks to show it.</summary>
         [Fact]
         public void ServesALinkedRangesCellsToPowerPoint()
         {
@@ -33,7 +33,7 @@ namespace Wizard.Excel.Tests
 
             string excelData;
             Wizard2004.ChartData data = session.Api.GetMergeAreasIntoArray(book.Name, name.Name, guid, out excelData);
-            Assert.Equal(new[] { 4, 3 }, new[] { data.Data.GetLength(0), data.Data.GetLength(1) });
+            Assert.Equal(new[] { 5, 3 }, new[] { data.Data.GetLength(0), data.Data.GetLength(1) });
             Assert.Equal("North", data.Data[1, 0].Value);
             Assert.Equal(1.5, data.Data[1, 1].Value);
             Assert.Equal("0.0%", data.Data[1, 1].CellFormat);
@@ -52,7 +52,8 @@ namespace Wizard.Excel.Tests
             Assert.False(session.Api.SelectExcelRangeByName(book.Name, "NoSuchRange", Guid.NewGuid().ToString()));
         }
 
-        /// <summary>E12 rule: the areas of a linked range are merged into one table of the rows and columns they use, in sheet order.</summary>
+        /// <summary>E12 rule: the areas of a linked range are merged into one table of the rows and columns they use, in sheet order
+        /// (and an empty row after them).</summary>
         [Theory]
         [InlineData("A1:A4,C1:C4", 4, 2, "2020")]   // side by side: the column between is left out
         [InlineData("A1:C1,A4:C4", 2, 3, "East")]   // one under the other: the rows between are left out
@@ -62,7 +63,7 @@ namespace Wizard.Excel.Tests
             XlName name = session.Link(book, address);
             string excelData;
             Wizard2004.ChartData data = session.Api.GetMergeAreasIntoArray(book.Name, name.Name, "", out excelData);
-            Assert.Equal(new[] { rows, columns }, new[] { data.Data.GetLength(0), data.Data.GetLength(1) });
+            Assert.Equal(new[] { rows + 1, columns }, new[] { data.Data.GetLength(0), data.Data.GetLength(1) });
             Assert.Equal(corner, Convert.ToString(rows == 4 ? data.Data[0, columns - 1].Value : data.Data[rows - 1, 0].Value));
         }
 

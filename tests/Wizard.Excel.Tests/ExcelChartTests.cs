@@ -82,6 +82,9 @@ namespace Wizard.Excel.Tests
 
         static readonly string[][] TableText = { new[] { "", "2019", "2020", "2021" }, new[] { "North", "1", "2", "3" }, new[] { "South", "3", "4", "5" }, new[] { "East", "5", "6", "7" } };
 
+        /// <summary>The grid of a chart made from the cells: theirs and the empty row a chart's grid ends in.</summary>
+        static readonly string[][] ChartText = TableText.Concat(new[] { new[] { "", "", "", "" } }).ToArray();
+
         /// <summary>E01 → E07 → E08: the selected cells inserted as a sample chart become a chart in the sheet, linked to
         /// them by a new name, opened in the editor with their values; closed, the shape holds the PNG picture and the XML
         /// with those values. A cell of the range changed with the add-in on updates the chart in the shape, and the chart
@@ -101,7 +104,7 @@ namespace Wizard.Excel.Tests
                 Assert.True(editor.IsFormOpened());
                 Assert.Equal("=Sheet1!$A$1:$D$4", ((XlName)book.Names.Item("zzMG_Chart1")).RefersTo);
                 Assert.Equal("zzMG_Chart1", ((IChartPolicyBase)Session.ChartPolicy).ExcelDataSourceRange);
-                Assert.Equal(TableText, OpenGrid());
+                Assert.Equal(ChartText, OpenGrid());
             } finally {
                 session.CloseEditor();
             }
@@ -109,7 +112,7 @@ namespace Wizard.Excel.Tests
             Assert.Equal(".png", shape.Picture.Extension);
             Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, shape.Picture.Bytes.Take(4));
             Assert.Equal("zzMG_Chart1", ChartEditor.getExcelDataFromShape(shape).ExcelRangeName);
-            Assert.Equal(TableText, XmlGrid(shape));
+            Assert.Equal(ChartText, XmlGrid(shape));
 
             Thread.Sleep(3100); // the range's stamp moves only for a change more than three seconds after it
             session.Switch(true);
@@ -132,9 +135,30 @@ namespace Wizard.Excel.Tests
             }
         }
 
+        /// <summary>C12 on E09: Transpose on the editor's tab of the Excel ribbon makes the years of a chart made from the
+        /// selected cells its series; pressed again, it gives back the cells' grid, East's row too.</summary>
+        [Fact]
+        public void TransposingTwiceGivesTheChartBack()
+        {
+            XlWorksheet sheet = ExcelSession.Sheet(session.NewBook(Table));
+            session.Ribbon.setChartDestination(ExcelSession.Control("ChartDestination"), "DestinationExcel", 0);
+            session.Ribbon.getSamplesFileInformation();
+            sheet.get_Range("A1:D4").Select();
+            var transpose = ExcelSession.Control("wmf_TransposeChart", "TransposeChart");
+            try {
+                Assert.Empty(session.Declined(() => session.Ribbon.InsertPriravioTagShapeWithData(ExcelSession.Control("InsertPriravioWithData_2.04", "2.04"))));
+                session.Ribbon.PriravioChartRibbonCommands(transpose);
+                Assert.Equal(new[] { "", "North", "South", "East" }, OpenGrid()[0]);
+                session.Ribbon.PriravioChartRibbonCommands(transpose);
+                Assert.Equal(ChartText, OpenGrid());
+            } finally {
+                session.CloseEditor();
+            }
+        }
+
         /// <summary>E08 rule: a chart in the sheet with data of its own and no linked cells (a sample's XML here) asks on opening
-        /// for the cell to put its data; given F8, its whole grid is written from there, linked to the chart by a new name,
-        /// and the editor opens again on the linked chart.</summary>
+        /// for the cell to put its data; given F8, its whole grid (its empty last row too) is written from there, linked to the
+        /// chart by a new name, and the editor opens again on the linked chart.</summary>
         [Fact]
         public void AnUnlinkedChartOpenedPutsItsWholeGridAtTheCellGiven()
         {
@@ -153,10 +177,10 @@ namespace Wizard.Excel.Tests
                 });
                 Assert.Empty(declined);
                 Assert.True(session.AddIn.chartEditor.IsFormOpened());
-                Assert.Equal("=Sheet1!$F$8:$I$11", ((XlName)book.Names.Item("zzMG_Chart1")).RefersTo);
-                var cells = (object[,])sheet.get_Range("F8:I11").Value2;
-                Assert.Equal(grid, Enumerable.Range(1, 4).Select(r => Enumerable.Range(1, 4).Select(c => Convert.ToString(cells[r, c])).ToArray()));
-                Assert.Equal(grid, OpenGrid());
+                Assert.Equal("=Sheet1!$F$8:$I$12", ((XlName)book.Names.Item("zzMG_Chart1")).RefersTo);
+                var cells = (object[,])sheet.get_Range("F8:I12").Value2;
+                Assert.Equal(grid, Enumerable.Range(1, 5).Select(r => Enumerable.Range(1, 4).Select(c => Convert.ToString(cells[r, c])).ToArray()));
+                Assert.Equal(grid.Concat(new[] { new[] { "", "", "", "" } }), OpenGrid());
                 Assert.Equal("zzMG_Chart1", ((IChartPolicyBase)Session.ChartPolicy).ExcelDataSourceRange);
             } finally {
                 session.CloseEditor();

@@ -122,6 +122,39 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>The open chart's grid, a row a line of its values ("" for an empty cell).</summary>
+        static string[] Grid()
+        {
+            ChartData data = Session.ChartPolicy.ChartDataArray;
+            return Enumerable.Range(0, data.RowCount).Select(r => string.Join("|", Enumerable.Range(0, data.ColumnCount)
+                .Select(c => data[r, c] == null ? "" : Convert.ToString(data[r, c].Value)))).ToArray();
+        }
+
+        // C12: Transpose on the Edit Chart tab makes the inserted chart's years its series and its regions its bars; pressed
+        // again, it gives the chart back: the same grid, the series North, South and East.
+        [Fact]
+        public void TransposingTwiceGivesTheChartBack()
+        {
+            PptSlide slide = Slides.Current(session);
+            var transpose = new HostRibbonControl("wmf_TransposeChart", "TransposeChart", null);
+            Func<string[]> series = () => ((ISeriesChart)Session.ChartPolicy).SeriesList.Cast<ISeries>().Select(s => s.Name).ToArray();
+            try {
+                Click("2.04");
+                string[] grid = Grid();
+                Ribbon.PriravioChartRibbonCommands(transpose);
+                Slides.Pump();
+                Assert.Equal("|North|South|East", Grid()[0]);
+                Assert.Equal(new[] { "2021", "2022", "2023" }, series());
+                Ribbon.PriravioChartRibbonCommands(transpose);
+                Slides.Pump();
+                Assert.Equal(grid, Grid());
+                Assert.Equal(new[] { "North", "South", "East" }, series());
+            } finally {
+                Close();
+                Slides.Clear(slide);
+            }
+        }
+
         /// <summary>A sample chart inserted by its gallery id, the editor closed: the chart shape it leaves.</summary>
         PPT.Shape Insert(string id)
         {

@@ -188,7 +188,10 @@ namespace Wizard2004
 
 		/// <summary>
 		/// The cells of every area of the range in one table: the rows and columns any area uses,
-		/// in sheet order. Values, formulas, number formats and conditional formats are kept.
+		/// in sheet order, and an empty row after them, as a chart's grid ends (the editor's
+		/// DataChangedEvent takes a chart row more than these as a row added; Transpose,
+		/// TransposeChartDataArrayPlusOneRow, drops the last row). Values, formulas, number
+		/// formats and conditional formats are kept.
 		/// </summary>
 		public static ChartData MergeAreasIntoArray(Excel.Range range, object parent, bool transpose, bool fromAddIn)
 		{
@@ -201,7 +204,7 @@ namespace Wizard2004
 					columns.Add(area.Column + c);
 			}
 			List<int> rowList = new List<int>(rows), columnList = new List<int>(columns);
-			DataCell[,] cells = new DataCell[rowList.Count, columnList.Count];
+			DataCell[,] cells = new DataCell[rowList.Count + 1, columnList.Count];
 			foreach (Excel.Range area in range.Areas)
 			{
 				object[,] conditions = FillRangeConditions(area);
@@ -222,7 +225,7 @@ namespace Wizard2004
 			}
 			ChartData data = new ChartData();
 			data.Data = cells;
-			return transpose ? data.TransposeChartDataArray() : data;
+			return transpose ? data.TransposeChartDataArrayPlusOneRow() : data;
 		}
 
 		/// <summary>

@@ -133,9 +133,11 @@ namespace SampleCharts
             policy.Size = Session.Presentation.CalculateChartSize(width, height);
             policy.ChartStyle = Session.Presentation.GetChartStyle(policy.ChartStyle);
             policy.InitializeChartData();
-            var cells = new DataCell[Grid.GetLength(0), Grid.GetLength(1)];
-            for (int r = 0; r < cells.GetLength(0); r++)
-                for (int c = 0; c < cells.GetLength(1); c++) cells[r, c] = new DataCell(r, c, string.Empty, Grid[r, c]);
+            // The editor's data sheet reads one row past its cells (ChartSeriesEditor.GetActiveSheetUsedRange): a chart's grid
+            // ends in an empty row, as the Transpose command (TransposeChartDataArrayPlusOneRow) takes it.
+            var cells = new DataCell[Grid.GetLength(0) + 1, Grid.GetLength(1)];
+            for (int r = 0; r < Grid.GetLength(0); r++)
+                for (int c = 0; c < Grid.GetLength(1); c++) cells[r, c] = new DataCell(r, c, string.Empty, Grid[r, c]);
             policy.ChartDataArray.Data = cells;
             policy.UpdateChartObjects();
             policy.RecalculateChart();
