@@ -155,6 +155,36 @@ namespace Wizard.Tests
             }
         }
 
+        // C40: the Edit Chart tab's Auto Update toggle, called as the full ribbon's XML binds it, is enabled for the open
+        // chart once it is linked to a range, shows its automatic update and turns it off.
+        [Fact]
+        public void TheEditorsAutoUpdateToggleTurnsTheLinkedChartsUpdateOff()
+        {
+            PptSlide slide = Slides.Current(session);
+            string xml = (string)Ribbon.GetType().GetMethod("GetPriravioWizardRibbon", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(Ribbon, null);
+            XElement toggle = XElement.Parse(xml).Descendants().Single(e => (string)e.Attribute("id") == "wmf_ExcelAutoUpdate");
+            var control = new HostRibbonControl("wmf_ExcelAutoUpdate", (string)toggle.Attribute("tag"), null);
+            Func<string, object[], object> call = (callback, args) => Ribbon.GetType().GetMethod((string)toggle.Attribute(callback))
+                .Invoke(Ribbon, new object[] { control }.Concat(args).ToArray());
+            try {
+                Click("2.04");
+                var chart = (IChartPolicyBase)Session.ChartPolicy;
+                Assert.False((bool)call("getEnabled", new object[0]));
+                chart.ExcelDataSourceName = "book.xlsx";
+                chart.ExcelDataSourceRange = "zzMG_Chart1";
+                chart.ExcelDataSourceAutoUpdate = true;
+                Assert.True((bool)call("getEnabled", new object[0]));
+                Assert.True((bool)call("getPressed", new object[0]));
+                call("onAction", new object[] { false });
+                Slides.Pump();
+                Assert.False(chart.ExcelDataSourceAutoUpdate);
+                Assert.False((bool)call("getPressed", new object[0]));
+            } finally {
+                Close();
+                Slides.Clear(slide);
+            }
+        }
+
         /// <summary>A sample chart inserted by its gallery id, the editor closed: the chart shape it leaves.</summary>
         PPT.Shape Insert(string id)
         {
