@@ -122,6 +122,69 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>The open chart's grid, a row a line of its values ("" for an empty cell).</summary>
+        static string[] Grid()
+        {
+            ChartData data = Session.ChartPolicy.ChartDataArray;
+            return Enumerable.Range(0, data.RowCount).Select(r => string.Join("|", Enumerable.Range(0, data.ColumnCount)
+                .Select(c => data[r, c] == null ? "" : Convert.ToString(data[r, c].Value)))).ToArray();
+        }
+
+        // C12: Transpose on the Edit Chart tab makes the inserted chart's years its series and its regions its bars; pressed
+        // again, it gives the chart back: the same grid, the series North, South and East.
+        [Fact]
+        public void TransposingTwiceGivesTheChartBack()
+        {
+            PptSlide slide = Slides.Current(session);
+            var transpose = new HostRibbonControl("wmf_TransposeChart", "TransposeChart", null);
+            Func<string[]> series = () => ((ISeriesChart)Session.ChartPolicy).SeriesList.Cast<ISeries>().Select(s => s.Name).ToArray();
+            try {
+                Click("2.04");
+                string[] grid = Grid();
+                Ribbon.PriravioChartRibbonCommands(transpose);
+                Slides.Pump();
+                Assert.Equal("|North|South|East", Grid()[0]);
+                Assert.Equal(new[] { "2021", "2022", "2023" }, series());
+                Ribbon.PriravioChartRibbonCommands(transpose);
+                Slides.Pump();
+                Assert.Equal(grid, Grid());
+                Assert.Equal(new[] { "North", "South", "East" }, series());
+            } finally {
+                Close();
+                Slides.Clear(slide);
+            }
+        }
+
+        // C40: the Edit Chart tab's Auto Update toggle, called as the full ribbon's XML binds it, is enabled for the open
+        // chart once it is linked to a range, shows its automatic update and turns it off.
+        [Fact]
+        public void TheEditorsAutoUpdateToggleTurnsTheLinkedChartsUpdateOff()
+        {
+            PptSlide slide = Slides.Current(session);
+            string xml = (string)Ribbon.GetType().GetMethod("GetPriravioWizardRibbon", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(Ribbon, null);
+            XElement toggle = XElement.Parse(xml).Descendants().Single(e => (string)e.Attribute("id") == "wmf_ExcelAutoUpdate");
+            var control = new HostRibbonControl("wmf_ExcelAutoUpdate", (string)toggle.Attribute("tag"), null);
+            Func<string, object[], object> call = (callback, args) => Ribbon.GetType().GetMethod((string)toggle.Attribute(callback))
+                .Invoke(Ribbon, new object[] { control }.Concat(args).ToArray());
+            try {
+                Click("2.04");
+                var chart = (IChartPolicyBase)Session.ChartPolicy;
+                Assert.False((bool)call("getEnabled", new object[0]));
+                chart.ExcelDataSourceName = "book.xlsx";
+                chart.ExcelDataSourceRange = "zzMG_Chart1";
+                chart.ExcelDataSourceAutoUpdate = true;
+                Assert.True((bool)call("getEnabled", new object[0]));
+                Assert.True((bool)call("getPressed", new object[0]));
+                call("onAction", new object[] { false });
+                Slides.Pump();
+                Assert.False(chart.ExcelDataSourceAutoUpdate);
+                Assert.False((bool)call("getPressed", new object[0]));
+            } finally {
+                Close();
+                Slides.Clear(slide);
+            }
+        }
+
         /// <summary>A sample chart inserted by its gallery id, the editor closed: the chart shape it leaves.</summary>
         PPT.Shape Insert(string id)
         {
