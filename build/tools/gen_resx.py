@@ -7,7 +7,8 @@ and the EmbeddedResource list of each project. Run by hand from the repository r
 What goes in (the plainest working form; no original texts are known):
 - a ComponentResourceManager class: every GetObject("key") cast to a value type gets the type's neutral value;
   images a blank transparent PNG, image lists that many blank images; controls placed one under the other in their
-  parent; the Text/Caption of a control whose name reads as words gets those words. Keys the code hides
+  parent, but a sheet's grid of cells docked to fill and its formula bar on top, keyed by the placeholder where the
+  code hides the key; the Text/Caption of a control whose name reads as words gets those words. Keys the code hides
   (obfuscated names, or placeholders the string helpers give, "h" and a number) get no text.
 - a strongly-typed resource class (ResourceManager("Base", ...)): strings whose names read as words hold the words;
   images and icons are blank placeholders.
@@ -214,6 +215,7 @@ PAGES = {'TabPage', 'XtraTabPage'}
 FLOWS = {'FlowLayoutPanel', 'TableLayoutPanel'}
 DOCKED = {'ToolStrip', 'MenuStrip', 'StatusStrip', 'BarDockControl', 'StandaloneBarDockControl', 'RibbonControl',
           'RibbonStatusBar', 'Splitter', 'SplitterControl'}
+SHEETS = {'WorkbookView', 'SpreadsheetControl'}  # grids of cells
 BIG = {'MemoEdit', 'RichTextBox', 'ListBox', 'ListBoxControl', 'CheckedListBox', 'CheckedListBoxControl', 'TreeView',
        'ListView', 'DataGridView', 'GridControl', 'TreeList', 'PictureBox', 'PictureEdit', 'RadioGroup', 'WebBrowser',
        'ChartControl', 'DialogChartPreview', 'ImageListBoxControl', 'PropertyGrid'}
@@ -292,7 +294,8 @@ def cast_before(text, pos):
     return m.group(1) if m else None
 
 
-KEYCALL = r'\s*\(\s*(?:"([^"]*)"|([\w.]+\s*\(\s*(\d+)\s*\)))'
+KEY = r'\s*(?:"([^"]*)"|([\w.]+\s*\(\s*(\d+)\s*\)))'
+KEYCALL = r'\s*\(' + KEY
 
 
 def scan_manager(text, var, ent, imagelists):
@@ -349,12 +352,15 @@ def designer_class(c, files, sizes):
     imagelists = collections.Counter()
     for m in re.finditer(r'(?<![\w.])(?:this\.)?(\w+)\.Images\.SetKeyName\(\s*(0x[0-9a-fA-F]+|\d+)', text):
         imagelists[m.group(1)] = max(imagelists[m.group(1)], int(m.group(2), 16 if m.group(2).startswith('0x') else 10) + 1)
-    applied = collections.OrderedDict()
+    applied, placeholders = collections.OrderedDict(), collections.OrderedDict()  # readable keys; keys the code hides
     for f, var in files:
         t = read(f)
         scan_manager(t, var, ent, imagelists)
-        for m in re.finditer(r'\b%s\.ApplyResources\s*\(\s*(this(?:\.\w+)*|\w+)\s*,\s*"([^"]*)"\s*\)' % re.escape(var), t):
-            applied.setdefault(m.group(2), m.group(1))
+        for m in re.finditer(r'\b%s\.ApplyResources\s*\(\s*(this(?:\.\w+)*|\w+)\s*,%s\s*\)' % (re.escape(var), KEY), t):
+            if m.group(2) is not None:
+                applied.setdefault(m.group(2), m.group(1))
+            else:
+                placeholders.setdefault('h' + m.group(4), m.group(1))
     # explicit property sets in code win over resources
     explicit = set(re.findall(r'(?<![\w.])(?:this\.)?(\w+)\.(Location|Size|ClientSize|Dock|Text)\s*=', text))
     explicit |= {('$this', p) for p in re.findall(r'^\s*this\.(Location|Size|ClientSize|Text)\s*=', text, re.M)}
@@ -419,17 +425,28 @@ def designer_class(c, files, sizes):
         done[name] = sz
         return sz
 
+    def formula_bar(name):
+        """A formula bar, or the container holding one (beside the name box)."""
+        held = re.findall(r'(?<![\w.])(?:this\.)?%s(?:\.\w+)*\.Controls\.Add\(\s*(?:this\.)?(\w+)' % re.escape(name), text)
+        return any('FormulaBar' in types.get(n, '') for n in [name] + held)
+
     def place(parent):
         kind = types.get(parent, '')
         y = 20 if kind in ('GroupBox', 'GroupControl') else 4
         for k in children.get(parent, []):
             kk = types.get(k, '')
             s = size_of(k)
-            if k in applied.values() or ('this.' + k) in applied.values():
-                key = next((n for n, tgt in applied.items() if tgt in ('this.' + k, k)), None)
-                if key and k in hosts and (k, 'Dock') not in explicit:
+            key = next((n for n, tgt in applied.items() if tgt in ('this.' + k, k)), None)
+            any_key = key or next((n for n, tgt in placeholders.items() if tgt in ('this.' + k, k)), None)
+            if any_key and (kk in SHEETS or formula_bar(k)) and (k, 'Dock') not in explicit:
+                # a sheet's grid of cells fills the room its bars leave; its formula bar is a line on top
+                ent.add(any_key + '.Dock', 'System.Windows.Forms.DockStyle, System.Windows.Forms', 'Fill' if kk in SHEETS else 'Top')
+                if kk not in SHEETS:
+                    ent.add(any_key + '.Size', 'System.Drawing.Size, System.Drawing', '%d, 21' % (s[0] if s else 150))
+            elif key:
+                if k in hosts and (k, 'Dock') not in explicit:
                     ent.add(key + '.Dock', 'System.Windows.Forms.DockStyle, System.Windows.Forms', 'Fill')
-                elif key and kk not in DOCKED and kk not in PAGES:
+                elif kk not in DOCKED and kk not in PAGES:
                     if kind not in FLOWS and (k, 'Location') not in explicit:
                         ent.add(key + '.Location', 'System.Drawing.Point, System.Drawing', '%d, %d' % (0 if kind in PAGES and False else 4, y))
                     if s and (k, 'Size') not in explicit and (k, 'Dock') not in explicit:

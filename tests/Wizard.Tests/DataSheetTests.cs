@@ -187,6 +187,25 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>S26: what a person sees of the sheet: its grid fills the room its bars leave, none of them over it, and
+        /// shows every cell of the chart's grid.</summary>
+        [Theory]
+        [InlineData("SG")]
+        [InlineData("DX")]
+        public void TheSheetShowsTheChartsCells(string id)
+        {
+            using (var sheet = new DataSheet(id)) {
+                SheetGrid.GridControl grid = sheet.Grid;
+                foreach (Control bar in grid.Parent.Controls.Cast<Control>().Where(c => c != grid && c.Visible))
+                    Assert.False(bar.Bounds.IntersectsWith(grid.Bounds), bar.GetType().Name + " over the grid");
+                for (int r = 0; r < DataSheet.Sample.GetLength(0); r++)
+                    for (int c = 0; c < DataSheet.Sample.GetLength(1); c++) {
+                        Rectangle cell = grid.CellBounds(r, c);
+                        Assert.True(!cell.IsEmpty && grid.ClientRectangle.Contains(cell), "cell " + r + "," + c + " not shown");
+                    }
+            }
+        }
+
         /// <summary>C03: the chart follows the sheet: a row typed under the data becomes a series of the chart with the values
         /// typed, and a changed value moves its segment (UpdateChartObjectsFromSpreadSheet rebuilds the chart's series).</summary>
         [Theory]
