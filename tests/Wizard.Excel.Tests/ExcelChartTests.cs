@@ -132,6 +132,32 @@ namespace Wizard.Excel.Tests
             }
         }
 
+        /// <summary>E08: the Chart Data button of the open chart's tab opens the chart's cells: Excel asks for them, offering the
+        /// linked ones; the cells given become the chart's data, and the editor opens again on them.</summary>
+        [Fact]
+        public void TheChartDataButtonOffersTheChartsCellsAndTakesThoseGiven()
+        {
+            XlWorkbook book = session.NewBook(Table);
+            session.Ribbon.setChartDestination(ExcelSession.Control("ChartDestination"), "DestinationExcel", 0);
+            session.Ribbon.getSamplesFileInformation();
+            ExcelSession.Sheet(book).get_Range("A1:D4").Select();
+            string offered = null;
+            try {
+                Assert.Empty(session.Declined(() => session.Ribbon.InsertPriravioTagShapeWithData(ExcelSession.Control("InsertPriravioWithData_2.04", "2.04"))));
+                Assert.Empty(session.Answering<Form>(() => session.Press("wmf_openChartData"), f => {
+                    TextBox cells = f.Controls.OfType<TextBox>().Single();
+                    offered = f.Text + " " + cells.Text;
+                    cells.Text = "A1:C4";
+                    f.AcceptButton.PerformClick();
+                }));
+                Assert.Equal(Resources.Chart_Data + " $A$1:$D$4", offered);
+                Assert.True(session.AddIn.chartEditor.IsFormOpened());
+                Assert.Equal(TableText.Select(r => r.Take(3)), OpenGrid());
+            } finally {
+                session.CloseEditor();
+            }
+        }
+
         /// <summary>E08 rule: a chart in the sheet with data of its own and no linked cells (a sample's XML here) asks on opening
         /// for the cell to put its data; given F8, its whole grid is written from there, linked to the chart by a new name,
         /// and the editor opens again on the linked chart.</summary>

@@ -117,6 +117,21 @@ namespace Wizard.Excel.Tests
             return Answering<Wizard2004.ChartSelectorForm>(() => Ribbon.StartEditingPriravioChart(Control("emf_copendEditView")), f => Click(f, "buttonOK"));
         }
 
+        /// <summary>The control of that id on the full ribbon used as a person would: the host shows the ribbon XML the add-in gives
+        /// once licensed (the licence check keeps it from the host here) and calls the control's callback with its id and tag.</summary>
+        public void Press(string id)
+        {
+            var shown = (RibbonHost)typeof(HostForm).GetField("ribbon", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Host);
+            var full = new RibbonHost(Ribbon, () => Excel.ActiveWindow);
+            try {
+                full.Load((string)typeof(PriravioExcelRibbon).GetMethod("GetPriravioExcelRibbon", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Ribbon, null));
+                full.Run(id);
+            } finally {
+                Ribbon.Ribbon_Load(shown);
+                full.Tabs.Dispose();
+            }
+        }
+
         /// <summary>The editor's Close button on the ribbon (the chart is saved into its shape).</summary>
         public void CloseEditor()
         {
