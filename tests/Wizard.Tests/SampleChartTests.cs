@@ -155,17 +155,20 @@ namespace Wizard.Tests
             }
         }
 
-        // C40: the Edit Chart tab's Auto Update toggle, called as the full ribbon's XML binds it, is enabled for the open
-        // chart once it is linked to a range, shows its automatic update and turns it off.
+        // C40: the Edit Chart tab's link buttons and Auto Update toggle, called as the full ribbon's XML binds them, are
+        // enabled for the open chart once it is linked to a range; the toggle shows its automatic update and turns it off.
         [Fact]
-        public void TheEditorsAutoUpdateToggleTurnsTheLinkedChartsUpdateOff()
+        public void TheEditorsLinkButtonsServeALinkedChartAndAutoUpdateTurnsItsUpdateOff()
         {
             PptSlide slide = Slides.Current(session);
             string xml = (string)Ribbon.GetType().GetMethod("GetPriravioWizardRibbon", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(Ribbon, null);
-            XElement toggle = XElement.Parse(xml).Descendants().Single(e => (string)e.Attribute("id") == "wmf_ExcelAutoUpdate");
-            var control = new HostRibbonControl("wmf_ExcelAutoUpdate", (string)toggle.Attribute("tag"), null);
-            Func<string, object[], object> call = (callback, args) => Ribbon.GetType().GetMethod((string)toggle.Attribute(callback))
-                .Invoke(Ribbon, new object[] { control }.Concat(args).ToArray());
+            Func<string, string, object[], object> callOn = (id, callback, args) => {
+                XElement item = XElement.Parse(xml).Descendants().Single(e => (string)e.Attribute("id") == id);
+                var control = new HostRibbonControl(id, (string)item.Attribute("tag"), null);
+                return Ribbon.GetType().GetMethod((string)item.Attribute(callback)).Invoke(Ribbon, new object[] { control }.Concat(args).ToArray());
+            };
+            Func<string, object[], object> call = (callback, args) => callOn("wmf_ExcelAutoUpdate", callback, args);
+            string[] linkButtons = { "wmf_refreshLink", "wmf_openLinkedFile", "wmf_removeLink" };
             try {
                 Click("2.04");
                 var chart = (IChartPolicyBase)Session.ChartPolicy;
@@ -174,6 +177,7 @@ namespace Wizard.Tests
                 chart.ExcelDataSourceRange = "zzMG_Chart1";
                 chart.ExcelDataSourceAutoUpdate = true;
                 Assert.True((bool)call("getEnabled", new object[0]));
+                Assert.All(linkButtons, id => Assert.True((bool)callOn(id, "getEnabled", new object[0])));
                 Assert.True((bool)call("getPressed", new object[0]));
                 call("onAction", new object[] { false });
                 Slides.Pump();
