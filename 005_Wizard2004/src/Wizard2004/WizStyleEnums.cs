@@ -249,14 +249,14 @@ namespace Wizard2004
 	{
 		DrawAutomaticLabelsOnly = 0,
 		DrawManualLabelsOnly,
-		DrawAllLabels,
-		DrawAutoLabelsOnly,
-		DrawNonManualLabelsOnly,
-		DrawBoth,
-		DrawOnlyLabels,
-		DrawNotManualLabelsOnly,
-		DrawDataLabelsOnly,
-		DrawAnyLabels
+		DrawAllLabels = DrawAutomaticLabelsOnly,
+		DrawAutoLabelsOnly = DrawAutomaticLabelsOnly,
+		DrawNonManualLabelsOnly = DrawAutomaticLabelsOnly,
+		DrawBoth = DrawAutomaticLabelsOnly,
+		DrawOnlyLabels = DrawAutomaticLabelsOnly,
+		DrawNotManualLabelsOnly = DrawAutomaticLabelsOnly,
+		DrawDataLabelsOnly = DrawAutomaticLabelsOnly,
+		DrawAnyLabels = DrawAutomaticLabelsOnly
 	}
 
 	public enum ExcelRangeType
