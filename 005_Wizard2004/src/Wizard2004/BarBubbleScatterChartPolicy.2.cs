@@ -306,6 +306,7 @@ namespace Wizard2004
                 Session.CountFunctionUsage();
                 DebugControl.performanceMonitor.StartWatch("Setting up display series...");
                 GetSeriesForDisplay();
+                UpdateChartColorDisplay();
 
                 DebugControl.performanceMonitor.StopWatchAndLog("Setting up display series...");
                 DebugControl.performanceMonitor.StartWatch("CalculateChartPicture...");
