@@ -72,8 +72,8 @@ namespace Wizard2004
 	{
 		Solid = 0,
 		Hatch,
-		// No brush: the style has no pattern of its own.
-		None
+		// No pattern: the style fills solid.
+		None = Solid
 	}
 
 	/// <summary>
