@@ -331,7 +331,7 @@ namespace Wizard2004
 			if (!Visible) return;
 
             try {
-                if (includeBarLabel) {
+                if (IncludeBarLabel) {
                         // Only these two modes draw the label. Any other value of labelsToDraw
                         // draws nothing.
                         switch (labelsToDraw) {
