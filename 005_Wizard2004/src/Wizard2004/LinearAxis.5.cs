@@ -203,6 +203,7 @@ namespace Wizard2004
 			this.CalculateAxisScale ();			
 
 			SetNumberFormat ();
+			CreateTickMarks ();
 		}
 
 		public void CalculateLayout(RectangleF chartRect,int angle)
