@@ -14,7 +14,7 @@ namespace Wizard2004
         /// A visible category axis of the dimension, with or without tick marks, showing a tick mark
         /// only where its category label is shown or at every category (the line and area charts'
         /// axes do the former), with its default title label; one bar per category and computed
-        /// bar gaps, no gaps or placeholders inserted yet.
+        /// bar gaps, no gaps, placeholders or vertical lines inserted yet.
         /// </summary>
         public CategoricalAxis(DimensionEnum dimension, bool allowShowTickMarks, bool showEveryNthTickmark)
         {
@@ -28,6 +28,7 @@ namespace Wizard2004
             this.barGapType = BarWidthTypeEnum.Computed;
             this.barGaps = new ArrayList();
             this.gapsPlaceholders = new System.Collections.Generic.List<int>();
+            this.verticalLines = new ArrayList();
         }
 
         /// <summary>
