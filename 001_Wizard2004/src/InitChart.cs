@@ -150,6 +150,10 @@ namespace Wizard2004
                         if (cp != null)
                         {
                             cp.UpdateChartObjects();
+                            // The data is checked as the data sheet checks what is typed into it (an
+                            // area chart draws only data that passed).
+                            string message;
+                            cp.ValidateSpreadSheetData(out message);
                         }
 
                         if (!IsUserCancelled)
