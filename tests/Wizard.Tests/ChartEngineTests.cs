@@ -13,8 +13,7 @@ namespace Wizard.Tests
     /// New charts are built whole: for every sub-type the chart selector offers, the editor opens on a new chart of that
     /// type, is given a grid of three rows by three columns through the add-in's COM API (as Editor does), and the chart
     /// then has one series per data row, its segments with their labels (or, for pies and X-Y charts, series with
-    /// labels), the axes of its type, one legend item per row, and the editor shows a picture of more than one colour.
-    /// The data sheet's check of the data is run after the grid, as after an edit in the sheet (see Build).
+    /// labels), the axes of its type, one legend item per row, and the chart's picture shows its labels and lines.
     /// </summary>
     [Collection("PowerPoint")]
     public class ChartEngineTests
@@ -141,8 +140,8 @@ namespace Wizard.Tests
         }
 
         /// <summary>Opens the editor on a new chart of the sub-type, checks it is a chart of the type the factory makes
-        /// for that pick, gives it the grid, checks the chart's own parts, then that every row has a legend item and that
-        /// the editor's picture of the chart is not blank.</summary>
+        /// for that pick, gives it the grid, checks the chart's own parts, then that every row has a legend item, that
+        /// the editor's picture of the chart is not blank and that the chart's picture shows its labels and its lines.</summary>
         void Build(ChartSubTypeEnum pick, Type type, Action<IChartPolicy> parts)
         {
             using (var editor = new Editor(session, pick))
@@ -154,13 +153,12 @@ namespace Wizard.Tests
             Assert.Equal(pick, editor.Picked);
             Assert.IsType(type, editor.Chart);
             editor.Data(Editor.Grid);
-            // The data sheet checks the data after each edit; an area chart draws nothing until the data has passed
-            // that check (it has no negative values), and the COM API's data does not go through it.
-            Session.SpreadSheet.ValidateData(false);
             IChartPolicy chart = editor.Chart;
             parts(chart);
             Assert.Equal(Rows, ((BarBubbleScatterChartPolicy)chart).Legend.GetLegendItems().Count);
             Assert.True(Colours(editor) > 1, "the editor shows a blank picture of the chart");
+            using (Bitmap picture = Picture(chart))
+                ShowsLabelsAndLines(picture, chart, pick.ToString());
             Assert.True(editor.Shown.Count == 0, "dialogs shown: " + string.Join(" | ", editor.Shown));
         }
 
@@ -175,6 +173,74 @@ namespace Wizard.Tests
                 if (f != null) return (T)f.GetValue(o);
             }
             throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary>The chart's picture as the add-in draws a PNG picture of it (MetafileData: in display units, the
+        /// chart's points turned into pixels).</summary>
+        internal static Bitmap Picture(IChartPolicyBase chart)
+        {
+            var picture = new Bitmap((int)Conv.HiMetricsToPixel(chart.Size.Width), (int)Conv.HiMetricsToPixel(chart.Size.Height));
+            using (Graphics g = Graphics.FromImage(picture)) {
+                g.PageUnit = GraphicsUnit.Display;
+                chart.Draw(g, false);
+            }
+            return picture;
+        }
+
+        /// <summary>Checks that the picture shows the chart's data and axis labels (of each kind on it, one at least) and
+        /// its line series (in their colour along their paths).</summary>
+        internal static void ShowsLabelsAndLines(Bitmap picture, IChartPolicy chart, string what)
+        {
+            ILookup<LabelTypeEnum, bool> labels = LabelsDrawn(picture, chart);
+            Assert.NotEmpty(labels);
+            Assert.All(labels, kind => Assert.True(kind.Contains(true), what + ": " + kind.Key + " labels are not drawn"));
+            foreach (LineSeries line in Series(chart).OfType<LineSeries>())
+                Assert.True(OnPath(picture, line) > 0.9, what + ": " + line.Name + "'s line is not drawn");
+        }
+
+        /// <summary>The labels of a chart's data and axes: segment, category, series and tick mark labels.</summary>
+        static readonly LabelTypeEnum[] DataLabels = {
+            LabelTypeEnum.Segment_Label, LabelTypeEnum.Bar_Label, LabelTypeEnum.Series_Label,
+            LabelTypeEnum.X_Axis_Tick_Mark_Label, LabelTypeEnum.Y_Axis_Tick_Mark_Label, LabelTypeEnum.Y2_Axis_Tick_Mark_Label,
+        };
+
+        /// <summary>Whether the picture has the text of each of the chart's shown data and axis labels that could be seen
+        /// there (on the picture, not on ground of its own colour), by label type: a label is drawn where its box (its
+        /// place in pixels, its size as measured) differs from the chart drawn again with its labels hidden.</summary>
+        static ILookup<LabelTypeEnum, bool> LabelsDrawn(Bitmap picture, IChartPolicy chart)
+        {
+            chart.LabelManager.RefreshAllLabelsCollection();
+            var labels = ((ChartPolicy)chart).GetChartLabels().Where(l => DataLabels.Contains(l.LabelType) && l.Visible && l.IsPlaced && !string.IsNullOrEmpty(l.Text)).ToDictionary(l => l, l => {
+                PointF at = Conv.HimetricsToPixel(l.LabelRect.Location);
+                return Rectangle.Intersect(new Rectangle((int)at.X, (int)at.Y, (int)l.LabelRect.Width + 1, (int)l.LabelRect.Height + 1), new Rectangle(Point.Empty, picture.Size));
+            }).Where(l => !l.Value.IsEmpty).ToDictionary(l => l.Key, l => l.Value);
+            foreach (IWizLabel label in labels.Keys) label.Visible = false;
+            try {
+                using (Bitmap hidden = Picture(chart)) {
+                    Func<Rectangle, Func<int, int, bool>, bool> any = (box, test) => Enumerable.Range(box.X, box.Width).Any(x => Enumerable.Range(box.Y, box.Height).Any(y => test(x, y)));
+                    return labels.Where(l => any(l.Value, (x, y) => hidden.GetPixel(x, y).ToArgb() != l.Key.Color.Color.ToArgb()))
+                        .ToLookup(l => l.Key.LabelType, l => any(l.Value, (x, y) => picture.GetPixel(x, y) != hidden.GetPixel(x, y)));
+                }
+            } finally {
+                foreach (IWizLabel label in labels.Keys) label.Visible = true;
+                chart.RecalculateChart();
+            }
+        }
+
+        /// <summary>The share of the places along a line series' path (ten from each of its points to the next) where the
+        /// picture has the series' colour within a pixel.</summary>
+        static double OnPath(Bitmap picture, LineSeries line)
+        {
+            Color colour = line.SeriesStyle.Color.Color;
+            PointF[] points = line.Points.Select(p => Conv.HimetricsToPixel(p)).ToArray();
+            var places = Enumerable.Range(0, Math.Max(0, points.Length - 1)).SelectMany(i => Enumerable.Range(0, 10).Select(k =>
+                new PointF(points[i].X + (points[i + 1].X - points[i].X) * k / 10, points[i].Y + (points[i + 1].Y - points[i].Y) * k / 10))).ToList();
+            Func<int, int, bool> coloured = (x, y) => {
+                if (x < 0 || y < 0 || x >= picture.Width || y >= picture.Height) return false;
+                Color c = picture.GetPixel(x, y);
+                return c.A > 0 && Math.Abs(c.R - colour.R) + Math.Abs(c.G - colour.G) + Math.Abs(c.B - colour.B) < 96;
+            };
+            return places.Count(p => Enumerable.Range(-1, 3).Any(dx => Enumerable.Range(-1, 3).Any(dy => coloured((int)p.X + dx, (int)p.Y + dy)))) / (double)Math.Max(1, places.Count);
         }
 
         /// <summary>The number of colours in the editor's chart display as drawn (every other pixel).</summary>

@@ -62,7 +62,7 @@ namespace Wizard.Tests
         }
 
         // P01: a click on each gallery id puts the chart of its sample on the slide, a picture with the sample's XML in its
-        // tags, and opens the editor on that chart (the Gantt's in the Gantt editor).
+        // tags that shows the chart's labels and lines, and opens the editor on that chart (the Gantt's in the Gantt editor).
         [Fact]
         public void EachGalleryIdInsertsItsChartAndOpensTheEditor()
         {
@@ -81,6 +81,8 @@ namespace Wizard.Tests
                     else {
                         Assert.Equal((string)xml.Attribute("generalizedtype"), Session.ChartPolicy.GeneralizedType.ToString());
                         Assert.Equal("North", Session.ChartPolicy.ChartDataArray[1, 0].Value);
+                        using (var picture = (Bitmap)PptPicture.Load(((PptShape)chart).Picture.Bytes))
+                            ChartEngineTests.ShowsLabelsAndLines(picture, Session.ChartPolicy, sample.Key);
                     }
                 } finally {
                     Close();
@@ -116,6 +118,8 @@ namespace Wizard.Tests
                 WaitForEditor();
                 Assert.IsType<CascadeBarChartPolicy>(Session.ChartPolicy);
                 Assert.Equal(77.0, Convert.ToDouble(Session.ChartPolicy.ChartDataArray[1, 1].Value));
+                using (var picture = (Bitmap)PptPicture.Load(((PptShape)saved).Picture.Bytes))
+                    ChartEngineTests.ShowsLabelsAndLines(picture, Session.ChartPolicy, "2.04 edited");
             } finally {
                 Close();
                 Slides.Clear(slide);
@@ -154,7 +158,8 @@ namespace Wizard.Tests
                 Assert.NotEqual(name, refreshed.Name);
                 Assert.Equal(place, new[] { refreshed.Left, refreshed.Top, refreshed.Width, refreshed.Height });
                 Assert.Contains("ChartType=\"184\"", Xml(refreshed));
-                Assert.True(Colours(refreshed) > 2, "the lines are not drawn");
+                using (var picture = (Bitmap)PptPicture.Load(((PptShape)refreshed).Picture.Bytes))
+                    ChartEngineTests.ShowsLabelsAndLines(picture, (IChartPolicy)session.AddIn.chartEditor.GetChart(refreshed), "5.01 refreshed");
             } finally { Slides.Clear(slide); }
         }
 
