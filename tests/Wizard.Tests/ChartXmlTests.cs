@@ -101,8 +101,8 @@ namespace Wizard.Tests
             return (ChartPolicy)init.result.chartPolicy;
         }
 
-        /// <summary>The XML but for the times of the save and the parts under hidden names (h + number): their elements'
-        /// attributes and the attributes named so.</summary>
+        /// <summary>The XML but for the times of the save, the parts under hidden names (h + number): their elements'
+        /// attributes and the attributes named so, and the legend items' fit.</summary>
         static string Comparable(byte[] data)
         {
             XElement root = XElement.Parse(new StreamReader(new MemoryStream(data)).ReadToEnd());
@@ -113,6 +113,12 @@ namespace Wizard.Tests
                 a.Remove();
             foreach (string time in new[] { "datecreated", "lastmodified", "lastmodifiedutc" })
                 root.SetAttributeValue(time, null);
+            // Nor the legend items' fit at the top place, which hides items (README), unlike in the chart made and read.
+            foreach (XElement item in root.Descendants("LegendItem")) {
+                item.SetAttributeValue("AutofitHide", null);
+                foreach (XElement status in item.Elements("LabelStatus"))
+                    status.Attributes().Where(a => a.Name != "LabelType").ToList().ForEach(a => a.Remove());
+            }
             return root.ToString();
         }
 

@@ -241,7 +241,8 @@ namespace Wizard.Tests
         }
 
         /// <summary>C19: the legend shows an item per series; its pane opens from the legend's menu and from the tab (its
-        /// border is set there), and the legend menu's positions and reset place it (an undo step each).</summary>
+        /// border and place are set there), and the legend menu's positions and reset place it (an undo step each), its
+        /// items shown.</summary>
         [Theory]
         [InlineData(ChartSubTypeEnum.stbCol)]
         [InlineData(ChartSubTypeEnum.stbPie)]
@@ -267,6 +268,12 @@ namespace Wizard.Tests
                 border.Toggle();
                 Slides.Pump();
                 Assert.NotEqual(hadBorder, legend.HasBorder);
+                var position = Find<ComboBoxEdit>(page, "cmbPosition");
+                Reveal(position);
+                position.SelectedItem = position.Properties.Items.Cast<object>().OfType<EnumForDevXDropdown>().Single(i => (LegendDefaultPositionEnum)i.GetEnumValue() == LegendDefaultPositionEnum.Right);
+                Slides.Pump();
+                Assert.Equal(LegendDefaultPositionEnum.Right, legend.DefaultPosition);
+                ShowsItsItems(editor, legend, "Format Legend: Right");
                 session.AddIn.CloseAllTaskPanes(null);
 
                 var positions = new[] {
@@ -281,11 +288,28 @@ namespace Wizard.Tests
                     Menu(editor, "pMenuLegend", p.Item);
                     Assert.Equal(p.Position, legend.DefaultPosition);
                     Assert.Equal(UndoOperationEnum.Reset_Legend, Session.UndoStack.UndoOp);
+                    if (p.Position != LegendDefaultPositionEnum.Top && p.Position != LegendDefaultPositionEnum.Left)
+                        ShowsItsItems(editor, legend, p.Item);
                 }
                 Menu(editor, "pMenuLegend", "menuLegendLowerLeft");
                 Menu(editor, "pMenuLegend", "menuLegendReset");
                 Assert.Equal((LegendDefaultPositionEnum)Enum.Parse(typeof(LegendDefaultPositionEnum), Settings.Current.DefaultLegendPoisition), legend.DefaultPosition);
             }
+        }
+
+        /// <summary>Every legend item is placed, at a place of its own, and its key is drawn there on the chart's picture.
+        /// (At the top and the left the fit test hides items: README.)</summary>
+        static void ShowsItsItems(Editor editor, Legend legend, string what)
+        {
+            var items = legend.GetLegendItems().Cast<Legend.LegendItem>().ToList();
+            Assert.All(items, i => Assert.True(i.Label.IsPlaced && !i.AutoFitTestHide, what + ": " + i.Text + " is not placed"));
+            Assert.Equal(items.Count, items.Select(i => i.GetKeyRect().Location).Distinct().Count());
+            using (Bitmap picture = ChartEngineTests.Picture(editor.Chart))
+                foreach (Legend.LegendItem item in items) {
+                    RectangleF key = item.GetKeyRect();
+                    PointF at = Conv.HimetricsToPixel(new PointF(key.X + key.Width / 2, key.Y + key.Height / 2));
+                    Assert.True(picture.GetPixel((int)at.X, (int)at.Y).A > 0, what + ": " + item.Text + "'s key is not drawn");
+                }
         }
 
         /// <summary>C20: the label manager lists the chart's labels: its first list holds the series' and the categories'

@@ -372,7 +372,7 @@ namespace Wizard2004
             string lineName = linesKeyName + regKeyLgNames[i];
             RegistryKey regKeyLine = Settings.WizardPath.WizardOpenSubKey(lineName, false, false);
             string[] valueNames = regKeyLine.GetValueNames();
-            Dictionary<string, string> d = new Dictionary<string, string>();
+            Dictionary<string, string> d = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             for (int j = 0; j < valueNames.Length; j++)
             {
               string s1 = valueNames[j];

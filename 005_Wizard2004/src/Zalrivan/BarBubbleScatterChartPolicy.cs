@@ -185,9 +185,9 @@ namespace Wizard2004
             wedgeWP = GetObjectForLegend(key);
             int intDisplayIndex = (int)orderedSortedLegendItems[key];
 
-            // An existing legend item is matched by its text. Renaming a series therefore creates
-            // a new item instead of reusing the old one.
-            wedge = legend.GetLegendItem((string)wedgeWP.Name);
+            // An existing legend item is matched by its key, the series' key the legend list is
+            // kept under, so it keeps its place across recalculations.
+            wedge = legend.GetLegendItem((string)wedgeWP.ObjectKey);
 
             if (wedge != null)
             {
