@@ -195,6 +195,22 @@ namespace Wizard.Tests
             }
         }
 
+        // A segment link a person draws (Link Segment Top) is a manual link: written in its default style and read back as one.
+        [Fact]
+        public void ADrawnSegmentLinkIsWrittenAndReadBack()
+        {
+            try {
+                NewSession();
+                var chart = (StackedBarChartPolicy)NewChart(GeneralizedType.BarLine);
+                chart.LinkSegmentTop(1, 1, 1, 2, true);
+
+                var read = (StackedBarChartPolicy)Read(Write(chart));
+                Assert.True(read.SegmentLinks.Cast<SegmentLink>().Single().ManualLink);
+            } finally {
+                typeof(Settings).GetField("enforcedChartSizeSameAsShape", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Settings.Current, null);
+            }
+        }
+
         // C30: a chart line given a colour (a segment link's, as the link colour menu sets it) is written and read back.
         [Fact]
         public void ALineColourIsWrittenAndReadBack()

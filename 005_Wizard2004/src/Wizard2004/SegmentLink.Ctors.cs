@@ -15,8 +15,9 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// A visible link from the source point to the destination point drawn in (a copy of)
-        /// the given style.
+        /// A visible manual link from the source point to the destination point drawn in (a copy
+        /// of) the given style (the automatic links' makers mark theirs, and the chart XML writes
+        /// the mark of those alone).
         /// </summary>
         public SegmentLink(ConnectionPoint source, ConnectionPoint destination, WizLineStyle style)
         {
@@ -24,6 +25,7 @@ namespace Wizard2004
             destinationPoint = destination;
             SegmentLinkStyle = style;
             visible = true;
+            manualLink = true;
         }
 
         /// <summary>
