@@ -195,30 +195,17 @@ namespace Wizard.Tests
             }
         }
 
-        // A segment link a person draws (Link Segment Top) is a manual link: written in its default style and read back as one.
+        // C30: a segment link a person draws (Link Segment Top) is a manual link, written in its default style and read
+        // back as one; a chart line given a colour (the link's, as the link colour menu sets it) is written and read back.
         [Fact]
-        public void ADrawnSegmentLinkIsWrittenAndReadBack()
+        public void ADrawnLinkAndALineColourAreWrittenAndReadBack()
         {
             try {
                 NewSession();
                 var chart = (StackedBarChartPolicy)NewChart(GeneralizedType.BarLine);
                 chart.LinkSegmentTop(1, 1, 1, 2, true);
+                Assert.True(((StackedBarChartPolicy)Read(Write(chart))).SegmentLinks.Cast<SegmentLink>().Single().ManualLink);
 
-                var read = (StackedBarChartPolicy)Read(Write(chart));
-                Assert.True(read.SegmentLinks.Cast<SegmentLink>().Single().ManualLink);
-            } finally {
-                typeof(Settings).GetField("enforcedChartSizeSameAsShape", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Settings.Current, null);
-            }
-        }
-
-        // C30: a chart line given a colour (a segment link's, as the link colour menu sets it) is written and read back.
-        [Fact]
-        public void ALineColourIsWrittenAndReadBack()
-        {
-            try {
-                NewSession();
-                var chart = (StackedBarChartPolicy)NewChart(GeneralizedType.BarLine);
-                chart.LinkSegmentTop(1, 1, 1, 2, true);
                 WizColor color = WizColor.WizardColors.GetByDisplayOrderUI(7);
                 chart.SegmentLinks.Cast<SegmentLink>().Single().SegmentLinkStyle.Color.Value = color;
 
