@@ -195,6 +195,31 @@ namespace Wizard.Tests
             }
         }
 
+        // C32: a chart saved to a file (the full wizard's Save Chart XML) and loaded from it (its Load Chart XML, the
+        // editor's Import XML): a file stands alone, without a presentation; the chart comes back at the size it was
+        // written with, with its data, and is drawn with its labels and lines, with no error shown.
+        [Fact]
+        public void AChartFileIsLoaded()
+        {
+            NewSession();
+            ChartPolicy chart = NewChart(GeneralizedType.BarLine);
+            string file = Path.Combine(Path.GetTempPath(), "chart-" + Guid.NewGuid().ToString("N") + ".xml");
+            try {
+                ChartPolicyFactory.WriteChartToXml(chart, file);
+                ChartPolicy read = null;
+                Assert.Empty(Dialogs.Drive(() => read = (ChartPolicy)ChartPolicyFactory.LoadChartFromXml(file)));
+                Assert.NotNull(read);
+                Assert.Equal(chart.GetType(), read.GetType());
+                Assert.Equal(chart.Size, read.Size);
+                Assert.Equal(Values(chart), Values(read));
+                read.RecalculateChart();
+                using (Bitmap picture = ChartEngineTests.Picture(read))
+                    ChartEngineTests.ShowsLabelsAndLines(picture, read, "chart file");
+            } finally {
+                File.Delete(file);
+            }
+        }
+
         // C30: a segment link a person draws (Link Segment Top) is a manual link, written in its default style and read
         // back as one; a chart line given a colour (the link's, as the link colour menu sets it) is written and read back.
         [Fact]

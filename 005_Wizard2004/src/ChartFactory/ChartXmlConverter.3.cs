@@ -31,7 +31,9 @@ namespace ChartFactory
 			int decimalPlaces;
 			NumberFormat.Unit unit;
 
-            this.GetInfo(chartDocument, presentationInfo);
+            // A chart inside a presentation reads its presentation first; a standalone file has none.
+            if (presentationInfo != null)
+                this.GetInfo(chartDocument, presentationInfo);
 
             iterator = chartDocument.CreateNavigator();
 			chartIterator = iterator.Select("chart");
