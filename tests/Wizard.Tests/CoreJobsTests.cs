@@ -52,17 +52,24 @@ namespace Wizard.Tests
 
         static void Result(object value) { AppDomain.CurrentDomain.SetData("result", value); }
 
-        static object[,] GetLegacyGrid()
+        static object[,] GetGrid(Func<byte[]> chart)
         {
             SessionUI.InitializeSession(); // the session, as the add-ins start it before they ask for a chart's data
             object[,] grid = null;
+            byte[] input = chart();
             Dialogs.Drive(() => {
                 long l1, l2; byte[] b1, b2;
                 var a = ChartArguments;
-                grid = ChartWizard.GetDataAsArray(Encoding.ASCII.GetBytes(LegacySpec), (long)a[0], (long)a[1], (string)a[2], (string)a[3], (int)a[4],
+                grid = ChartWizard.GetDataAsArray(input, (long)a[0], (long)a[1], (string)a[2], (string)a[3], (int)a[4],
                     (string)a[5], (string)a[6], (string)a[7], (long)a[8], (string)a[9], out l1, out b1, out l2, out b2);
             });
             return grid;
+        }
+
+        static byte[] Sample(string id)
+        {
+            Settings.LoadingLocation = AppDomain.CurrentDomain.BaseDirectory;
+            return File.ReadAllBytes(Directory.GetFiles(Path.Combine(Settings.Current.InstallationPath, "SampleCharts"), id + "-*.xml").Single());
         }
 
         // C34 + C37: a legacy chart handed to the headless entry is converted (LegacyConverter: flat file -> a new chart
@@ -70,7 +77,7 @@ namespace Wizard.Tests
         [Fact]
         public void ReturnsTheDataGridOfALegacyChart()
         {
-            var grid = (object[,])InDomain(() => Result(GetLegacyGrid()));
+            var grid = (object[,])InDomain(() => Result(GetGrid(() => Encoding.ASCII.GetBytes(LegacySpec))));
             Assert.NotNull(grid);
             Assert.Equal(new[] { 4, 3 }, new[] { grid.GetLength(0), grid.GetLength(1) });
             Assert.Equal("2001", Convert.ToString(grid[0, 1]));
@@ -78,6 +85,20 @@ namespace Wizard.Tests
             Assert.Equal("North", Convert.ToString(grid[2, 0]));
             Assert.Equal("South", Convert.ToString(grid[3, 0]));
             Assert.Equal(new[] { 10.0, 20.0, 30.0, 40.0 }, new[] { grid[2, 1], grid[2, 2], grid[3, 1], grid[3, 2] }.Select(v => Convert.ToDouble(v)).ToArray());
+        }
+
+        // C37: a chart kept as XML (a sample chart, as the program writes one) gives the caller its data grid: the header
+        // row, the series rows and the empty last row.
+        [Fact]
+        public void ReturnsTheDataGridOfAChartKeptAsXml()
+        {
+            var grid = (object[,])InDomain(() => Result(GetGrid(() => Sample("4.03"))));
+            Assert.NotNull(grid);
+            Assert.Equal(new[] { 5, 4 }, new[] { grid.GetLength(0), grid.GetLength(1) });
+            Assert.Equal(new[] { "", "2021", "2022", "2023" }, Enumerable.Range(0, 4).Select(c => Convert.ToString(grid[0, c])).ToArray());
+            Assert.Equal(new[] { "North", "South", "East", "" }, Enumerable.Range(1, 4).Select(r => Convert.ToString(grid[r, 0])).ToArray());
+            Assert.Equal(new[] { 10.0, 20.0, 30.0, 5.0, 15.0, 25.0, 8.0, 4.0, 12.0 },
+                Enumerable.Range(1, 3).SelectMany(r => Enumerable.Range(1, 3).Select(c => Convert.ToDouble(grid[r, c]))).ToArray());
         }
 
         // C34 rules: the presentation a legacy file was made for. From 3.00 on the file names office, type and paper; older

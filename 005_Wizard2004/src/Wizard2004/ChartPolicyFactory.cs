@@ -313,8 +313,8 @@ namespace Wizard2004
 			using (MemoryStream memStream = new MemoryStream(inputData, 0, inputData.Length))
 			{
 				StreamReader reader = new StreamReader(memStream);
-				char[] sig = new char[11];
-				reader.Read(sig, 0, 11);
+				char[] sig = new char[13];
+				reader.Read(sig, 0, 13);
 				if (new string(sig) == "<?xml version") // 10.8.0: New Saving Scheme
 				{
 					memStream.Position = 0;
