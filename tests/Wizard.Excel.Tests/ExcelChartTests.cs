@@ -135,6 +135,55 @@ namespace Wizard.Excel.Tests
             }
         }
 
+        /// <summary>Runs ChartWizard.ExcelUpdate on the chart XML under "chart", as PowerPoint's side calls it (its settings loaded
+        /// from its folder); leaves whether it updated and the chart's XML it gave.</summary>
+        static void UpdateFromExcel()
+        {
+            Settings.LoadingLocation = AppDomain.CurrentDomain.BaseDirectory;
+            long l1, l2; byte[] xml, picture;
+            bool updated = ChartWizard.ExcelUpdate((byte[])AppDomain.CurrentDomain.GetData("chart"), 9287, 18256, "", "PowerPointX", 16777215, "Normal",
+                "US_LETTER_PAPER_8_1_2_BY_11_INCHS", "2003", 1033, "Linked.pptx", out l1, out xml, out l2, out picture);
+            AppDomain.CurrentDomain.SetData("updated", updated);
+            AppDomain.CurrentDomain.SetData("xml", xml);
+        }
+
+        /// <summary>C36: a chart made from the selected cells of a saved workbook; its cells changed and the workbook saved, the
+        /// update without UI (ChartWizard.ExcelUpdate, in an application domain of its own: it ends its session and the
+        /// application's loop) reads the workbook and gives the chart back with the new values.</summary>
+        [Fact]
+        public void UpdatingALinkedChartWithoutUIGivesItTheSavedWorkbooksValues()
+        {
+            XlWorkbook book = session.NewBook(Table);
+            XlWorksheet sheet = ExcelSession.Sheet(book);
+            string file = Path.Combine(Path.GetTempPath(), "linked-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            book.SaveAs(file);
+            session.Ribbon.setChartDestination(ExcelSession.Control("ChartDestination"), "DestinationExcel", 0);
+            session.Ribbon.getSamplesFileInformation();
+            sheet.get_Range("A1:D4").Select();
+            AppDomain domain = AppDomain.CreateDomain("excel-update", null, AppDomain.CurrentDomain.SetupInformation);
+            try {
+                try {
+                    Assert.Empty(session.Declined(() => session.Ribbon.InsertPriravioTagShapeWithData(ExcelSession.Control("InsertPriravioWithData_2.04", "2.04"))));
+                } finally {
+                    session.CloseEditor();
+                }
+                domain.SetData("chart", System.Text.Encoding.UTF8.GetBytes(ChartEditor.getChartDataFromShape(sheet.ShapeList.List.Single())));
+                sheet.get_Range("B2").Value2 = 99;
+                sheet.get_Range("D4").Value2 = 44;
+                book.Save();
+                domain.DoCallBack(UpdateFromExcel);
+                Assert.True((bool)domain.GetData("updated"));
+                string[][] grid = XDocument.Load(new MemoryStream((byte[])domain.GetData("xml"))).Descendants("sheet").Single()
+                    .Elements("cells").Select(r => r.Elements("c").Select(c => c.Value).ToArray()).ToArray();
+                Assert.Equal(new[] { "North", "99", "2", "3" }, grid[1]);
+                Assert.Equal(new[] { "East", "5", "6", "44" }, grid[3]);
+            } finally {
+                AppDomain.Unload(domain);
+                book.Close(false);
+                File.Delete(file);
+            }
+        }
+
         /// <summary>C12 on E09: Transpose on the editor's tab of the Excel ribbon makes the years of a chart made from the
         /// selected cells its series; pressed again, it gives back the cells' grid, East's row too.</summary>
         [Fact]

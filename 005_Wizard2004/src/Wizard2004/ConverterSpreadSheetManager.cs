@@ -301,16 +301,16 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// Returns null, not an empty dictionary; callers must check for null.
+        /// There is no sheet, so there are no column widths or row heights: empty, as a chart without any keeps them.
         /// </summary>
         public Dictionary<int, double> GetColumnWidths()
         {
-            return null;
+            return new Dictionary<int, double>();
         }
 
         public Dictionary<int, double> GetRowHeights()
         {
-            return null;
+            return new Dictionary<int, double>();
         }
 
         public void SaveColumnWidths()
