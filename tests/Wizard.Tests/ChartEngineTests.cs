@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using Wizard2004;
 using Xunit;
 
@@ -136,6 +137,32 @@ namespace Wizard.Tests
                 Assert.InRange(line.Value, axis.ScaleMinValue, axis.ScaleMaxValue);
                 Assert.False(string.IsNullOrEmpty(line.Label.Text));
                 Assert.True(Colours(editor) > 1);
+            }
+        }
+
+        /// <summary>A value axis maximum typed as the Format Axes pane sets it (a manual scale) gives the chart back: its
+        /// recalculation ends (it runs on a thread of its own, so a fit test that never ends fails the test), its ticks run
+        /// from 0 to that maximum at the axis's interval and its tick labels are drawn.</summary>
+        [Theory]
+        [InlineData(ChartSubTypeEnum.stbCol)]
+        [InlineData(ChartSubTypeEnum.stbLine)]
+        [InlineData(ChartSubTypeEnum.stbArea)]
+        public void AManualAxisMaximumGivesTheChartBack(ChartSubTypeEnum pick)
+        {
+            using (var editor = new Editor(session, pick)) {
+                editor.Data(new[,] { { "", "Q1", "Q2", "Q3", "Q4" }, { "Alpha", "12", "7.5", "30", "4" }, { "Beta", "3", "18", "9", "22" }, { "Gamma", "15", "6", "11", "27" } });
+                var chart = (ChartPolicy)editor.Chart;
+                LinearAxis axis = ((ILinearYAxis)chart).YAxis;
+                foreach (double max in new[] { 100.0, 300.0 }) {
+                    axis.IsScaleComputed = false;
+                    axis.ScaleMaxValue = max;
+                    var recalculation = new Thread(() => { chart.UpdateChartObjects(); chart.RecalculateChart(); }) { IsBackground = true };
+                    recalculation.Start();
+                    Assert.True(recalculation.Join(30000), pick + ": the recalculation with the axis maximum " + max + " does not end");
+                    Assert.Equal(Enumerable.Range(0, (int)(max / axis.MajorScaleInterval) + 1).Select(i => i * axis.MajorScaleInterval), axis.TickMarks.Select(t => t.Value));
+                    using (Bitmap picture = Picture(chart))
+                        Assert.Contains(true, LabelsDrawn(picture, chart)[LabelTypeEnum.Y_Axis_Tick_Mark_Label]);
+                }
             }
         }
 
