@@ -91,7 +91,10 @@ namespace Wizard.Tests
         }
 
         /// <summary>The number of colours in the chart display's picture (1 where nothing is drawn).</summary>
-        public int Colours()
+        public int Colours() { return Drawn().Count; }
+
+        /// <summary>The colours in the chart display's picture.</summary>
+        public HashSet<int> Drawn()
         {
             var display = Form.ChartDisplay;
             using (var picture = new System.Drawing.Bitmap(display.Width, display.Height)) {
@@ -100,7 +103,7 @@ namespace Wizard.Tests
                 for (int x = 0; x < picture.Width; x++)
                     for (int y = 0; y < picture.Height; y++)
                         colours.Add(picture.GetPixel(x, y).ToArgb());
-                return colours.Count;
+                return colours;
             }
         }
 
@@ -329,7 +332,9 @@ namespace Wizard.Tests
         }
 
         // C26: after a change of chart type the colour-style gallery offers the black-and-white and no-shading styles (the
-        // settings here hold no black-and-white draw order).
+        // settings here hold no black-and-white draw order) and the shipped palette; the palette chosen in the Edit Chart
+        // tab's gallery draws each series in a colour of its own (the default theme's draw order), and the gallery then
+        // offers the default palette; no shading draws them in one colour again.
         [Fact]
         public void ColourStyleGalleryOffersItsStylesAfterATypeChange()
         {
@@ -338,6 +343,32 @@ namespace Wizard.Tests
                 var captions = editor.Form.gddChartColorStyle.Gallery.Groups[0].Items.Cast<DevExpress.XtraBars.Ribbon.GalleryItem>().Select(i => i.Caption).ToList();
                 Assert.Contains(Resources.Black_and_White, captions);
                 Assert.Contains(Resources.No_Shading, captions);
+                Assert.Contains("Freshness", captions);
+                editor.Data(Editor.Grid);
+                var ribbon = session.AddIn.wizRibbon;
+                var gallery = new HostRibbonControl("wmf_chartStyle", null, null);
+                Func<List<int>> chosen = () => {
+                    var series = ((BarBubbleScatterChartPolicy)editor.Chart).Series.Values.Cast<ICustomStyle>().Select(x => x.Style.Color.Color.ToArgb()).ToList();
+                    Assert.Subset(editor.Drawn(), new HashSet<int>(series));
+                    return series;
+                };
+                Action<string> choose = id => {
+                    int index = Enumerable.Range(0, (int)ribbon.getChartSchemesCount(gallery)).Single(i => ribbon.getChartColorItemID(gallery, i) == id);
+                    ribbon.ChangeChartColor(gallery, id, index);
+                    Slides.Pump();
+                };
+                choose("ShadesPalettes%Freshness");
+                Assert.Equal(FormatChartStyleEnum.MultiColor, editor.Chart.ChartStyle);
+                Assert.Equal(3, chosen().Distinct().Count());
+                Assert.Equal("ShadesPalettes%Freshness", ribbon.getCurrentChartColor(gallery));
+                choose("ShadesPalettes%DefaultPalette");
+                Assert.Equal(3, chosen().Distinct().Count());
+                choose("ColorStyle%NoShading");
+                Assert.Equal(FormatChartStyleEnum.NoShading, editor.Chart.ChartStyle);
+                Assert.Single(chosen().Distinct());
+                choose("ColorStyle%BlackandWhite");
+                Assert.Equal(FormatChartStyleEnum.BlackAndWhite, editor.Chart.ChartStyle);
+                Assert.Equal("ColorStyle%BlackandWhite", ribbon.getCurrentChartColor(gallery));
             }
         }
 
