@@ -226,21 +226,21 @@ namespace Wizard2004
 		NoShading = 4,
 		BlackAndWhite = 3,
 		NoGradient = 5,
-		DefaultPalette,
 		ctdpStylePie,
 		ctdpStyleBar,
 		ctdpStyleStandard,
 		MonochromaticBlue,
-		ModeMono,
-		ModeMulticolor,
-		ShadesOfOneColor,
 		Color,
 		Default,
 		ColorByGroup,
-		MonoChromatic,
 		Multicolor = MultiColor,
+		DefaultPalette = MultiColor,
+		ModeMulticolor = MultiColor,
 		BW = BlackAndWhite,
-		None = NoShading
+		None = NoShading,
+		ModeMono = NoShading,
+		ShadesOfOneColor = NoShading,
+		MonoChromatic = NoShading
 	}
 	public enum FormatSeriesTabs
 	{
