@@ -47,7 +47,7 @@ namespace Wizard2004
                     // The theme is looked up by file name among the visible theme files. The path
                     // built from the installation folder on the line above is not used for
                     // loading.
-                    string themePath = Settings.Current.Themes.VisibleThemeFiles.Where(x => x.Name.Equals(_shadeName + ".xml")).Select(x => x.FullName).FirstOrDefault();
+                    string themePath = Settings.Current.Themes.VisibleThemeFiles.Where(x => x.Name.Equals(_shadeName + ".json")).Select(x => x.FullName).FirstOrDefault();
 
                     // If no visible theme file matches, the palette name has already been stored
                     // on the policy, but the colours stay as they were and the failure is only
