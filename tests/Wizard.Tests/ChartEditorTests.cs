@@ -333,8 +333,8 @@ namespace Wizard.Tests
 
         // C26: after a change of chart type the colour-style gallery offers the black-and-white and no-shading styles (the
         // settings here hold no black-and-white draw order) and the shipped palette; the palette chosen in the Edit Chart
-        // tab's gallery draws each series in a colour of its own (the default theme's draw order), and the gallery then
-        // offers the default palette; no shading draws them in one colour again.
+        // tab's gallery draws each series in a colour of its own (the default theme's draw order) and is checked there, and
+        // the gallery then offers the default palette; no shading draws them in one colour again.
         [Fact]
         public void ColourStyleGalleryOffersItsStylesAfterATypeChange()
         {
@@ -361,6 +361,7 @@ namespace Wizard.Tests
                 Assert.Equal(FormatChartStyleEnum.MultiColor, editor.Chart.ChartStyle);
                 Assert.Equal(3, chosen().Distinct().Count());
                 Assert.Equal("ShadesPalettes%Freshness", ribbon.getCurrentChartColor(gallery));
+                Assert.Equal(new[] { "Freshness" }, editor.Form.gddChartColorStyle.Gallery.Groups[0].Items.Cast<DevExpress.XtraBars.Ribbon.GalleryItem>().Where(i => i.Checked).Select(i => i.Caption));
                 choose("ShadesPalettes%DefaultPalette");
                 Assert.Equal(3, chosen().Distinct().Count());
                 choose("ColorStyle%NoShading");
