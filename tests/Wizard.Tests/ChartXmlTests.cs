@@ -20,7 +20,9 @@ namespace Wizard.Tests
     [Collection("PowerPoint")]
     public class ChartXmlTests
     {
-        public ChartXmlTests(PowerPointSession session) { }
+        readonly PowerPointSession session;
+
+        public ChartXmlTests(PowerPointSession session) { this.session = session; }
 
         public static IEnumerable<object[]> Families = new[] {
             nameof(GeneralizedType.BarPriravio), nameof(GeneralizedType.Marimekko), nameof(GeneralizedType.Area),
@@ -195,26 +197,35 @@ namespace Wizard.Tests
             }
         }
 
-        // C30: a segment link a person draws (Link Segment Top) is a manual link, written in its default style and read
-        // back as one; a chart line given a colour (the link's, as the link colour menu sets it) is written and read back.
+        // C30: a segment link a person draws (Link Segment Top) on a stacked column chart in the editor is a manual link,
+        // written in its default style and read back as one; selected and given a colour with the link colour menu (as its
+        // colour popup hands the colour to the controller), it is drawn in that colour, and written and read back with it.
         [Fact]
         public void ADrawnLinkAndALineColourAreWrittenAndReadBack()
         {
-            try {
-                NewSession();
-                var chart = (StackedBarChartPolicy)NewChart(GeneralizedType.BarLine);
+            using (var editor = new Editor(session, ChartSubTypeEnum.stbCol2dStacked)) {
+                editor.Data(Editor.Grid);
+                var chart = (StackedBarChartPolicy)editor.Chart;
                 chart.LinkSegmentTop(1, 1, 1, 2, true);
                 Assert.True(((StackedBarChartPolicy)Read(Write(chart))).SegmentLinks.Cast<SegmentLink>().Single().ManualLink);
 
                 WizColor color = WizColor.WizardColors.GetByDisplayOrderUI(7);
-                chart.SegmentLinks.Cast<SegmentLink>().Single().SegmentLinkStyle.Color.Value = color;
+                Func<int> coloured = () => {
+                    using (Bitmap picture = ChartEngineTests.Picture(chart))
+                        return Enumerable.Range(0, picture.Width).Sum(x => Enumerable.Range(0, picture.Height).Count(y => {
+                            Color c = picture.GetPixel(x, y);
+                            return Math.Abs(c.R - color.Color.R) + Math.Abs(c.G - color.Color.G) + Math.Abs(c.B - color.Color.B) < 96;
+                        }));
+                };
+                Assert.Equal(0, coloured());
+                chart.SegmentLinks.Cast<SegmentLink>().Single().Selected = true;
+                Assert.True(CP.Controller.Execute("menuSegmentLinkColor", color));
+                Assert.True(coloured() > 10);
 
                 var read = (StackedBarChartPolicy)Read(Write(chart));
                 WizLineStyle style = read.SegmentLinks.Cast<SegmentLink>().Single().SegmentLinkStyle;
                 Assert.False(style.Color.IsDefault);
                 Assert.Equal(color.Name, style.Color.Value.Name);
-            } finally {
-                typeof(Settings).GetField("enforcedChartSizeSameAsShape", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Settings.Current, null);
             }
         }
     }

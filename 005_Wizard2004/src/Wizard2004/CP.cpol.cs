@@ -114,6 +114,9 @@ namespace Wizard2004
                 case "menuRestoreSegmentLinkFormatting":
                     MenuResetSegmentLink(false);
                     return true;
+                case "menuSegmentLinkColor":
+                    MenuSetSegmentPropertiesColor(menuItemName, value);
+                    return true;
                 case "menuRemoveAllAverageLines":
                     if (!(chartPolicy is IAverageLines) || !((IAverageLines)chartPolicy).RemoveAverageLines(true))
                         return false;
