@@ -81,8 +81,12 @@ namespace Wizard.Tests
                     else {
                         Assert.Equal((string)xml.Attribute("generalizedtype"), Session.ChartPolicy.GeneralizedType.ToString());
                         Assert.Equal("North", Session.ChartPolicy.ChartDataArray[1, 0].Value);
-                        using (var picture = (Bitmap)PptPicture.Load(((PptShape)chart).Picture.Bytes))
+                        using (var picture = (Bitmap)PptPicture.Load(((PptShape)chart).Picture.Bytes)) {
                             ChartEngineTests.ShowsLabelsAndLines(picture, Session.ChartPolicy, sample.Key);
+                            // Its data points' labels lie on it (a grid outside a chart's fixed axes puts its bubbles off it).
+                            Assert.All(((ChartPolicy)Session.ChartPolicy).GetChartLabels().Where(l => l.Visible && (l.LabelType == LabelTypeEnum.Segment_Label || l.LabelType == LabelTypeEnum.Series_Label)),
+                                l => Assert.True(new Rectangle(Point.Empty, picture.Size).Contains(Point.Round(Conv.HimetricsToPixel(l.LabelRect.Location))), sample.Key + ": " + l.Text + " lies off the picture"));
+                        }
                     }
                 } finally {
                     Close();

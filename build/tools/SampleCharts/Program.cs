@@ -61,13 +61,23 @@ namespace SampleCharts
             { "7.01", () => new NewGantt.AbsoluteGantChartPolicy_New(Settings.Current) },
         };
 
-        /// <summary>The grid every sample chart holds (a new chart has none): three rows by three columns, as the engine's
-        /// tests give a new chart (a bubble chart reads the columns as X, Y and size).</summary>
+        /// <summary>The grid the sample charts hold (a new chart has none; the growth-share chart, below, has its own):
+        /// three rows by three columns, as the engine's tests give a new chart (a bubble chart reads the columns as X, Y and
+        /// size).</summary>
         static readonly object[,] Grid = {
             { null, "2021", "2022", "2023" },
             { "North", 10.0, 20.0, 30.0 },
             { "South", 5.0, 15.0, 25.0 },
             { "East", 8.0, 4.0, 12.0 },
+        };
+
+        /// <summary>The growth-share chart's grid: its axes are its own (relative share 0.1 to 10, growth 0 to 20 %), so its
+        /// bubbles take values inside them, one on each side of the share and growth lines.</summary>
+        static readonly object[,] GrowthShareGrid = {
+            { null, "2021", "2022", "2023" },
+            { "North", 4.0, 0.15, 30.0 },
+            { "South", 0.5, 0.05, 25.0 },
+            { "East", 2.0, 0.04, 12.0 },
         };
 
         static int Main(string[] args)
@@ -95,7 +105,7 @@ namespace SampleCharts
             foreach (string old in Directory.GetFiles(target)) File.Delete(old);
             var description = new XElement("xml");
             // Every chart is written before any is drawn: reading a chart back (Draw) changes the session's presentation.
-            var written = labels.Keys.Where(Types.ContainsKey).ToDictionary(id => id, id => Write(NewChart(Types[id], width, height)));
+            var written = labels.Keys.Where(Types.ContainsKey).ToDictionary(id => id, id => Write(NewChart(Types[id], id == "6.06" ? GrowthShareGrid : Grid, width, height)));
             foreach (var id in written.Keys) {
                 var ids = id.EndsWith(".01") ? new[] { id.Substring(0, id.Length - 2) + "0", id } : new[] { id };
                 byte[] xml = written[id], picture = Draw(xml, width, height);
@@ -113,7 +123,7 @@ namespace SampleCharts
 
         /// <summary>A new chart of the type at the shape's size, in the settings' output format, filled with the grid, as
         /// the editor fills one (the Gantt: its one new task, as GanttChartXmlConverter builds a chart for a slide).</summary>
-        static IChartPolicyBase NewChart(Func<IChartPolicyBase> type, float width, float height)
+        static IChartPolicyBase NewChart(Func<IChartPolicyBase> type, object[,] grid, float width, float height)
         {
             IChartPolicyBase chart = type();
             var gantt = chart as NewGantt.AbsoluteGantChartPolicy_New;
@@ -135,9 +145,9 @@ namespace SampleCharts
             policy.InitializeChartData();
             // The editor's data sheet reads one row past its cells (ChartSeriesEditor.GetActiveSheetUsedRange): a chart's grid
             // ends in an empty row, as the Transpose command (TransposeChartDataArrayPlusOneRow) takes it.
-            var cells = new DataCell[Grid.GetLength(0) + 1, Grid.GetLength(1)];
-            for (int r = 0; r < Grid.GetLength(0); r++)
-                for (int c = 0; c < Grid.GetLength(1); c++) cells[r, c] = new DataCell(r, c, string.Empty, Grid[r, c]);
+            var cells = new DataCell[grid.GetLength(0) + 1, grid.GetLength(1)];
+            for (int r = 0; r < grid.GetLength(0); r++)
+                for (int c = 0; c < grid.GetLength(1); c++) cells[r, c] = new DataCell(r, c, string.Empty, grid[r, c]);
             policy.ChartDataArray.Data = cells;
             policy.UpdateChartObjects();
             policy.RecalculateChart();
