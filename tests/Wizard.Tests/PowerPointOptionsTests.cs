@@ -91,6 +91,44 @@ namespace Wizard.Tests
             }
         }
 
+        // P25: a theme set as default on the preference manager's themes page is saved to the user's theme list and read
+        // back from it: the default theme is still the one chosen, and the colour-style gallery still offers the palette,
+        // whose colours (the default theme's draw order) draw each series in a colour of its own.
+        [Fact]
+        public void ThemesPageSavesTheDefaultThemeAndReadsItBack()
+        {
+            string settings = Settings.Current.MGFiles.UserMGSettingsFile;
+            string old = File.Exists(settings) ? File.ReadAllText(settings) : null;
+            string theme = Settings.Current.Themes.DefaultThemeFilePath;
+            try {
+                List<string> dialogs = Slides.Run(() => session.AddIn.wizRibbon.PrefMan(new HostRibbonControl("PrefManBtn", null, null)), f => {
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)Dialogs.Find(f, "gcThemes")).MainView;
+                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => (string)view.GetDataRow(i)["Name"] == Path.GetFileNameWithoutExtension(theme));
+                    ((SimpleButton)Dialogs.Find(f, "btnSetAsDefault")).PerformClick();
+                    Dialogs.All(f).OfType<Button>().Single(b => b.Text == Resources.OK).PerformClick();
+                });
+                Assert.Equal(new[] { "PManager" }, dialogs);
+                Assert.True(File.Exists(Settings.Current.MGFiles.UserPalettesListFile));
+                Assert.Equal(theme, Settings.Current.Themes.DefaultThemeFilePath);
+                using (var editor = new Editor(session)) {
+                    editor.Data(Editor.Grid);
+                    var ribbon = session.AddIn.wizRibbon;
+                    var gallery = new HostRibbonControl("wmf_chartStyle", null, null);
+                    ribbon.ChangeChartColor(gallery, "ShadesPalettes%Freshness", Enumerable.Range(0, (int)ribbon.getChartSchemesCount(gallery))
+                        .Single(i => ribbon.getChartColorItemID(gallery, i) == "ShadesPalettes%Freshness"));
+                    Slides.Pump();
+                    var series = ((BarBubbleScatterChartPolicy)editor.Chart).Series.Values.Cast<ICustomStyle>().Select(x => x.Style.Color.Color.ToArgb()).ToList();
+                    Assert.Equal(3, series.Distinct().Count());
+                    Assert.Subset(editor.Drawn(), new HashSet<int>(series));
+                }
+            } finally {
+                File.Delete(Settings.Current.MGFiles.UserPalettesListFile);
+                if (old == null) File.Delete(settings); else File.WriteAllText(settings, old);
+                Session.ReloadDefaults();
+                Settings.Current.Themes.Load();
+            }
+        }
+
         // P24: the two option toggles set the settings the chart save reads (chart size follows the shape; charts saved as
         // grouped shapes), and show them pressed.
         [Fact]

@@ -652,10 +652,11 @@ namespace SYROREL.Priravio5
                 settings.CheckCharacters = false;
 
                 writer = XmlWriter.Create(sw, settings);
-                writer.WriteStartElement("UIThemes");
+                writer.WriteStartElement("DefaultThemes");
                 writer.WriteAttributeString("xml", "space", null, "preserve");
                 writer.WriteAttributeString("Version",
                     System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+                writer.WriteStartElement("Files");
 
                 // The default theme is written first, then visible themes. The binding source
                 // keeps this sort after saving, replacing "GroupNo, Name".
@@ -664,23 +665,24 @@ namespace SYROREL.Priravio5
                 {
                     DsThemes.ThemesRow row = ((DataRowView)themesBindingSource[i]).Row as DsThemes.ThemesRow;
                     // The built-in theme is never listed. If it is the default, the file has no
-                    // Default attribute, and the next load adds it again.
+                    // default attribute, and the next load adds it again.
                     if(row.Name == DEFAULT_MULTICOLOR)
                         continue;
 
                     // Themes that are neither visible nor default are left out of the file.
                     if (row.Visible || row.Default)
                     {
-                        writer.WriteStartElement("UITheme");
+                        writer.WriteStartElement("File");
 
-                        writer.WriteAttributeString("Name", row.Name);
+                        writer.WriteAttributeString("id", row.Name);
                         if (row.Default)
-                            writer.WriteAttributeString("Default", "True");
+                            writer.WriteAttributeString("default", "true");
 
                         writer.WriteEndElement();
                     }
                 }
 
+                writer.WriteEndElement();
                 writer.WriteEndElement();
                 return true;
             }
