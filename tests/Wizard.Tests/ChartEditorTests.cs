@@ -107,6 +107,23 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>Picks an item of the Edit Chart tab's colour-style gallery by its id, as a person picks it there.</summary>
+        public void ChooseColourStyle(string id)
+        {
+            var ribbon = session.AddIn.wizRibbon;
+            var gallery = new HostRibbonControl("wmf_chartStyle", null, null);
+            ribbon.ChangeChartColor(gallery, id, Enumerable.Range(0, (int)ribbon.getChartSchemesCount(gallery)).Single(i => ribbon.getChartColorItemID(gallery, i) == id));
+            Slides.Pump();
+        }
+
+        /// <summary>The series' colours, each of them drawn in the chart display.</summary>
+        public List<int> SeriesColours()
+        {
+            var series = ((BarBubbleScatterChartPolicy)Chart).Series.Values.Cast<ICustomStyle>().Select(x => x.Style.Color.Color.ToArgb()).ToList();
+            Assert.Subset(Drawn(), new HashSet<int>(series));
+            return series;
+        }
+
         /// <summary>Answers the next message box with OK.</summary>
         public void Agree() { Answer = f => { if (f.GetType().Name != "MessageBoxForm") return false; Answer = null; f.DialogResult = DialogResult.OK; return true; }; }
 
@@ -347,27 +364,17 @@ namespace Wizard.Tests
                 editor.Data(Editor.Grid);
                 var ribbon = session.AddIn.wizRibbon;
                 var gallery = new HostRibbonControl("wmf_chartStyle", null, null);
-                Func<List<int>> chosen = () => {
-                    var series = ((BarBubbleScatterChartPolicy)editor.Chart).Series.Values.Cast<ICustomStyle>().Select(x => x.Style.Color.Color.ToArgb()).ToList();
-                    Assert.Subset(editor.Drawn(), new HashSet<int>(series));
-                    return series;
-                };
-                Action<string> choose = id => {
-                    int index = Enumerable.Range(0, (int)ribbon.getChartSchemesCount(gallery)).Single(i => ribbon.getChartColorItemID(gallery, i) == id);
-                    ribbon.ChangeChartColor(gallery, id, index);
-                    Slides.Pump();
-                };
-                choose("ShadesPalettes%Freshness");
+                editor.ChooseColourStyle("ShadesPalettes%Freshness");
                 Assert.Equal(FormatChartStyleEnum.MultiColor, editor.Chart.ChartStyle);
-                Assert.Equal(3, chosen().Distinct().Count());
+                Assert.Equal(3, editor.SeriesColours().Distinct().Count());
                 Assert.Equal("ShadesPalettes%Freshness", ribbon.getCurrentChartColor(gallery));
                 Assert.Equal(new[] { "Freshness" }, editor.Form.gddChartColorStyle.Gallery.Groups[0].Items.Cast<DevExpress.XtraBars.Ribbon.GalleryItem>().Where(i => i.Checked).Select(i => i.Caption));
-                choose("ShadesPalettes%DefaultPalette");
-                Assert.Equal(3, chosen().Distinct().Count());
-                choose("ColorStyle%NoShading");
+                editor.ChooseColourStyle("ShadesPalettes%DefaultPalette");
+                Assert.Equal(3, editor.SeriesColours().Distinct().Count());
+                editor.ChooseColourStyle("ColorStyle%NoShading");
                 Assert.Equal(FormatChartStyleEnum.NoShading, editor.Chart.ChartStyle);
-                Assert.Single(chosen().Distinct());
-                choose("ColorStyle%BlackandWhite");
+                Assert.Single(editor.SeriesColours().Distinct());
+                editor.ChooseColourStyle("ColorStyle%BlackandWhite");
                 Assert.Equal(FormatChartStyleEnum.BlackAndWhite, editor.Chart.ChartStyle);
                 Assert.Equal("ColorStyle%BlackandWhite", ribbon.getCurrentChartColor(gallery));
             }

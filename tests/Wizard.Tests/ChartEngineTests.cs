@@ -265,9 +265,15 @@ namespace Wizard.Tests
             Func<int, int, bool> coloured = (x, y) => {
                 if (x < 0 || y < 0 || x >= picture.Width || y >= picture.Height) return false;
                 Color c = picture.GetPixel(x, y);
-                return c.A > 0 && Math.Abs(c.R - colour.R) + Math.Abs(c.G - colour.G) + Math.Abs(c.B - colour.B) < 96;
+                return c.A > 0 && Near(c, colour);
             };
             return places.Count(p => Enumerable.Range(-1, 3).Any(dx => Enumerable.Range(-1, 3).Any(dy => coloured((int)p.X + dx, (int)p.Y + dy)))) / (double)Math.Max(1, places.Count);
+        }
+
+        /// <summary>Whether a pixel's colour is the given one, as drawn with smoothing (within 96 of it over R, G and B).</summary>
+        internal static bool Near(Color c, Color colour)
+        {
+            return Math.Abs(c.R - colour.R) + Math.Abs(c.G - colour.G) + Math.Abs(c.B - colour.B) < 96;
         }
 
         /// <summary>The number of colours in the editor's chart display as drawn (every other pixel).</summary>

@@ -237,10 +237,7 @@ namespace Wizard.Tests
                 WizColor color = WizColor.WizardColors.GetByDisplayOrderUI(7);
                 Func<int> coloured = () => {
                     using (Bitmap picture = ChartEngineTests.Picture(chart))
-                        return Enumerable.Range(0, picture.Width).Sum(x => Enumerable.Range(0, picture.Height).Count(y => {
-                            Color c = picture.GetPixel(x, y);
-                            return Math.Abs(c.R - color.Color.R) + Math.Abs(c.G - color.Color.G) + Math.Abs(c.B - color.Color.B) < 96;
-                        }));
+                        return Enumerable.Range(0, picture.Width).Sum(x => Enumerable.Range(0, picture.Height).Count(y => ChartEngineTests.Near(picture.GetPixel(x, y), color.Color)));
                 };
                 Assert.Equal(0, coloured());
                 chart.SegmentLinks.Cast<SegmentLink>().Single().Selected = true;

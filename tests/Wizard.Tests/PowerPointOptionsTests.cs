@@ -112,14 +112,8 @@ namespace Wizard.Tests
                 Assert.Equal(theme, Settings.Current.Themes.DefaultThemeFilePath);
                 using (var editor = new Editor(session)) {
                     editor.Data(Editor.Grid);
-                    var ribbon = session.AddIn.wizRibbon;
-                    var gallery = new HostRibbonControl("wmf_chartStyle", null, null);
-                    ribbon.ChangeChartColor(gallery, "ShadesPalettes%Freshness", Enumerable.Range(0, (int)ribbon.getChartSchemesCount(gallery))
-                        .Single(i => ribbon.getChartColorItemID(gallery, i) == "ShadesPalettes%Freshness"));
-                    Slides.Pump();
-                    var series = ((BarBubbleScatterChartPolicy)editor.Chart).Series.Values.Cast<ICustomStyle>().Select(x => x.Style.Color.Color.ToArgb()).ToList();
-                    Assert.Equal(3, series.Distinct().Count());
-                    Assert.Subset(editor.Drawn(), new HashSet<int>(series));
+                    editor.ChooseColourStyle("ShadesPalettes%Freshness");
+                    Assert.Equal(3, editor.SeriesColours().Distinct().Count());
                 }
             } finally {
                 File.Delete(Settings.Current.MGFiles.UserPalettesListFile);
