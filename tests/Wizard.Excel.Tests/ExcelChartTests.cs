@@ -135,6 +135,41 @@ namespace Wizard.Excel.Tests
             }
         }
 
+        /// <summary>The cells of a new book inserted in its sheet as the sample chart of the gallery id; the editor opens on it.</summary>
+        XlWorksheet InsertSample(string id)
+        {
+            XlWorksheet sheet = ExcelSession.Sheet(session.NewBook(Table));
+            session.Ribbon.setChartDestination(ExcelSession.Control("ChartDestination"), "DestinationExcel", 0);
+            session.Ribbon.getSamplesFileInformation();
+            sheet.get_Range("A1:D4").Select();
+            Assert.Empty(session.Declined(() => session.Ribbon.InsertPriravioTagShapeWithData(ExcelSession.Control("InsertPriravioWithData_" + id, id))));
+            return sheet;
+        }
+
+        /// <summary>C26 in Excel: the Line sample made from the cells takes the palette picked in the ribbon's colour-style
+        /// gallery, which then offers the chart's own palette (Default Palette); the picture left in the sheet draws its three
+        /// lines in three colours.</summary>
+        [Fact]
+        public void ALineChartTakesAPaletteFromTheColourStyleGallery()
+        {
+            XlWorksheet sheet = null;
+            List<System.Drawing.Color> colours;
+            try {
+                sheet = InsertSample("5.01");
+                session.Press("wmf_chartStyle=ShadesPalettes%Freshness");
+                var gallery = ExcelSession.Control("wmf_chartStyle");
+                Assert.Contains("ShadesPalettes%DefaultPalette", Enumerable.Range(0, (int)session.Ribbon.getChartSchemesCount(gallery)).Select(i => session.Ribbon.getChartColorItemID(gallery, i)));
+                colours = ((BarBubbleScatterChartPolicy)Session.ChartPolicy).Series.Values.Cast<LineSeries>().Select(l => l.SeriesStyle.Color.Color).ToList();
+            } finally {
+                session.CloseEditor();
+            }
+            Assert.Equal(3, colours.Distinct().Count());
+            using (var picture = new System.Drawing.Bitmap(new MemoryStream(sheet.ShapeList.List.Single().Picture.Bytes))) {
+                var drawn = new HashSet<System.Drawing.Color>(Enumerable.Range(0, picture.Width).SelectMany(x => Enumerable.Range(0, picture.Height).Select(y => picture.GetPixel(x, y))));
+                Assert.All(colours, c => Assert.Contains(drawn, d => Math.Abs(d.R - c.R) + Math.Abs(d.G - c.G) + Math.Abs(d.B - c.B) < 48));
+            }
+        }
+
         /// <summary>Runs ChartWizard.ExcelUpdate on the chart XML under "chart", as PowerPoint's side calls it (its settings loaded
         /// from its folder); leaves whether it updated and the chart's XML it gave.</summary>
         static void UpdateFromExcel()
@@ -189,13 +224,9 @@ namespace Wizard.Excel.Tests
         [Fact]
         public void TransposingTwiceGivesTheChartBack()
         {
-            XlWorksheet sheet = ExcelSession.Sheet(session.NewBook(Table));
-            session.Ribbon.setChartDestination(ExcelSession.Control("ChartDestination"), "DestinationExcel", 0);
-            session.Ribbon.getSamplesFileInformation();
-            sheet.get_Range("A1:D4").Select();
             var transpose = ExcelSession.Control("wmf_TransposeChart", "TransposeChart");
             try {
-                Assert.Empty(session.Declined(() => session.Ribbon.InsertPriravioTagShapeWithData(ExcelSession.Control("InsertPriravioWithData_2.04", "2.04"))));
+                InsertSample("2.04");
                 session.Ribbon.PriravioChartRibbonCommands(transpose);
                 Assert.Equal(new[] { "", "North", "South", "East" }, OpenGrid()[0]);
                 session.Ribbon.PriravioChartRibbonCommands(transpose);

@@ -108,7 +108,10 @@ namespace Wizard.Tests
         }
 
         /// <summary>Picks an item of the Edit Chart tab's colour-style gallery by its id, as a person picks it there.</summary>
-        public void ChooseColourStyle(string id)
+        public void ChooseColourStyle(string id) { ChooseColourStyle(session, id); }
+
+        /// <summary>Picks an item of the colour-style gallery of the chart open in the session's editor.</summary>
+        public static void ChooseColourStyle(PowerPointSession session, string id)
         {
             var ribbon = session.AddIn.wizRibbon;
             var gallery = new HostRibbonControl("wmf_chartStyle", null, null);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -213,6 +214,29 @@ namespace Wizard.Tests
 
         /// <summary>The Y axis scale of the chart a shape holds, as the add-in reads it back from the shape's XML.</summary>
         double ScaleMax(PPT.Shape shape) { return ((ILinearYAxis)session.AddIn.chartEditor.GetChart(shape)).YAxis.ScaleMaxValue; }
+
+        // C26 on a line chart: the Line sample opened with the colour-style gallery's list empty, as a session's first chart
+        // finds it, takes no shading (one colour) and the palette from the gallery; the picture left on the slide draws the
+        // palette's three lines in three colours.
+        [Fact]
+        public void ALineChartOpenedFirstTakesItsColoursFromTheColourStyleGallery()
+        {
+            PptSlide slide = Slides.Current(session);
+            try {
+                SessionUI.chartColorStyles.Clear();
+                Click("5.01");
+                Func<IChartPolicy, IEnumerable<Color>> colours = c => ((BarBubbleScatterChartPolicy)c).Series.Values.Cast<LineSeries>().Select(l => l.SeriesStyle.Color.Color);
+                Editor.ChooseColourStyle(session, "ColorStyle%NoShading");
+                Assert.Single(colours(Session.ChartPolicy).Distinct());
+                Editor.ChooseColourStyle(session, "ShadesPalettes%Freshness");
+                Close();
+                PPT.Shape chart = slide.Shapes.Cast<PPT.Shape>().Single();
+                var policy = (IChartPolicy)session.AddIn.chartEditor.GetChart(chart);
+                Assert.Equal(3, colours(policy).Distinct().Count());
+                using (var picture = (Bitmap)PptPicture.Load(((PptShape)chart).Picture.Bytes))
+                    ChartEngineTests.ShowsLabelsAndLines(picture, policy, "5.01 Freshness");
+            } finally { Slides.Clear(slide); }
+        }
 
         // P08: refresh draws the selected chart again from its XML: a new picture in its place with the same chart.
         [Fact]

@@ -16,9 +16,9 @@ namespace Wizard2004
         LinesNoShading_StyleOff,
         LinesNoShading_StyleOn,
         ShadesPalettes,
-        SecondaryLinesCustomColors,
-        SecondaryLinesSingleColor,
-        LineEnhLineDrawOrder,
-        LineDrawOrder
+        SecondaryLinesCustomColors = LinesNoShading_StyleOn,
+        SecondaryLinesSingleColor = LinesNoShading_StyleOff,
+        LineEnhLineDrawOrder = LinesNoShading_StyleOn,
+        LineDrawOrder = LinesNoShading_StyleOff
     }
 }
