@@ -85,6 +85,16 @@ namespace Wizard.Excel.Tests
         /// <summary>The grid of a chart made from the cells: theirs and the empty row a chart's grid ends in.</summary>
         static readonly string[][] ChartText = TableText.Concat(new[] { new[] { "", "", "", "" } }).ToArray();
 
+        /// <summary>The book's cells A1:D4 inserted in its sheet as the sample chart of the gallery id; the editor opens on it.</summary>
+        void InsertSample(XlWorkbook book, string id)
+        {
+            session.Ribbon.setChartDestination(ExcelSession.Control("ChartDestination"), "DestinationExcel", 0);
+            // The samples the full ribbon loads as it is built (behind the licence check).
+            session.Ribbon.getSamplesFileInformation();
+            ExcelSession.Sheet(book).get_Range("A1:D4").Select();
+            Assert.Empty(session.Declined(() => session.Ribbon.InsertPriravioTagShapeWithData(ExcelSession.Control("InsertPriravioWithData_" + id, id))));
+        }
+
         /// <summary>E01 → E07 → E08: the selected cells inserted as a sample chart become a chart in the sheet, linked to
         /// them by a new name, opened in the editor with their values; closed, the shape holds the PNG picture and the XML
         /// with those values. A cell of the range changed with the add-in on updates the chart in the shape, and the chart
@@ -95,12 +105,8 @@ namespace Wizard.Excel.Tests
             XlWorkbook book = session.NewBook(Table);
             XlWorksheet sheet = ExcelSession.Sheet(book);
             var editor = session.AddIn.chartEditor;
-            session.Ribbon.setChartDestination(ExcelSession.Control("ChartDestination"), "DestinationExcel", 0);
-            // The samples the full ribbon loads as it is built (behind the licence check).
-            session.Ribbon.getSamplesFileInformation();
-            sheet.get_Range("A1:D4").Select();
             try {
-                Assert.Empty(session.Declined(() => session.Ribbon.InsertPriravioTagShapeWithData(ExcelSession.Control("InsertPriravioWithData_2.04", "2.04"))));
+                InsertSample(book, "2.04");
                 Assert.True(editor.IsFormOpened());
                 Assert.Equal("=Sheet1!$A$1:$D$4", ((XlName)book.Names.Item("zzMG_Chart1")).RefersTo);
                 Assert.Equal("zzMG_Chart1", ((IChartPolicyBase)Session.ChartPolicy).ExcelDataSourceRange);
@@ -135,27 +141,16 @@ namespace Wizard.Excel.Tests
             }
         }
 
-        /// <summary>The cells of a new book inserted in its sheet as the sample chart of the gallery id; the editor opens on it.</summary>
-        XlWorksheet InsertSample(string id)
-        {
-            XlWorksheet sheet = ExcelSession.Sheet(session.NewBook(Table));
-            session.Ribbon.setChartDestination(ExcelSession.Control("ChartDestination"), "DestinationExcel", 0);
-            session.Ribbon.getSamplesFileInformation();
-            sheet.get_Range("A1:D4").Select();
-            Assert.Empty(session.Declined(() => session.Ribbon.InsertPriravioTagShapeWithData(ExcelSession.Control("InsertPriravioWithData_" + id, id))));
-            return sheet;
-        }
-
         /// <summary>C26 in Excel: the Line sample made from the cells takes the palette picked in the ribbon's colour-style
         /// gallery, which then offers the chart's own palette (Default Palette); the picture left in the sheet draws its three
         /// lines in three colours.</summary>
         [Fact]
         public void ALineChartTakesAPaletteFromTheColourStyleGallery()
         {
-            XlWorksheet sheet = null;
+            XlWorkbook book = session.NewBook(Table);
             List<System.Drawing.Color> colours;
             try {
-                sheet = InsertSample("5.01");
+                InsertSample(book, "5.01");
                 session.Press("wmf_chartStyle=ShadesPalettes%Freshness");
                 var gallery = ExcelSession.Control("wmf_chartStyle");
                 Assert.Contains("ShadesPalettes%DefaultPalette", Enumerable.Range(0, (int)session.Ribbon.getChartSchemesCount(gallery)).Select(i => session.Ribbon.getChartColorItemID(gallery, i)));
@@ -164,7 +159,7 @@ namespace Wizard.Excel.Tests
                 session.CloseEditor();
             }
             Assert.Equal(3, colours.Distinct().Count());
-            using (var picture = new System.Drawing.Bitmap(new MemoryStream(sheet.ShapeList.List.Single().Picture.Bytes))) {
+            using (var picture = new System.Drawing.Bitmap(new MemoryStream(ExcelSession.Sheet(book).ShapeList.List.Single().Picture.Bytes))) {
                 var drawn = new HashSet<System.Drawing.Color>(Enumerable.Range(0, picture.Width).SelectMany(x => Enumerable.Range(0, picture.Height).Select(y => picture.GetPixel(x, y))));
                 Assert.All(colours, c => Assert.Contains(drawn, d => Math.Abs(d.R - c.R) + Math.Abs(d.G - c.G) + Math.Abs(d.B - c.B) < 48));
             }
@@ -192,13 +187,10 @@ namespace Wizard.Excel.Tests
             XlWorksheet sheet = ExcelSession.Sheet(book);
             string file = Path.Combine(Path.GetTempPath(), "linked-" + Guid.NewGuid().ToString("N") + ".xlsx");
             book.SaveAs(file);
-            session.Ribbon.setChartDestination(ExcelSession.Control("ChartDestination"), "DestinationExcel", 0);
-            session.Ribbon.getSamplesFileInformation();
-            sheet.get_Range("A1:D4").Select();
             AppDomain domain = AppDomain.CreateDomain("excel-update", null, AppDomain.CurrentDomain.SetupInformation);
             try {
                 try {
-                    Assert.Empty(session.Declined(() => session.Ribbon.InsertPriravioTagShapeWithData(ExcelSession.Control("InsertPriravioWithData_2.04", "2.04"))));
+                    InsertSample(book, "2.04");
                 } finally {
                     session.CloseEditor();
                 }
@@ -224,9 +216,10 @@ namespace Wizard.Excel.Tests
         [Fact]
         public void TransposingTwiceGivesTheChartBack()
         {
+            XlWorkbook book = session.NewBook(Table);
             var transpose = ExcelSession.Control("wmf_TransposeChart", "TransposeChart");
             try {
-                InsertSample("2.04");
+                InsertSample(book, "2.04");
                 session.Ribbon.PriravioChartRibbonCommands(transpose);
                 Assert.Equal(new[] { "", "North", "South", "East" }, OpenGrid()[0]);
                 session.Ribbon.PriravioChartRibbonCommands(transpose);
@@ -242,12 +235,9 @@ namespace Wizard.Excel.Tests
         public void TheChartDataButtonOffersTheChartsCellsAndTakesThoseGiven()
         {
             XlWorkbook book = session.NewBook(Table);
-            session.Ribbon.setChartDestination(ExcelSession.Control("ChartDestination"), "DestinationExcel", 0);
-            session.Ribbon.getSamplesFileInformation();
-            ExcelSession.Sheet(book).get_Range("A1:D4").Select();
             string offered = null;
             try {
-                Assert.Empty(session.Declined(() => session.Ribbon.InsertPriravioTagShapeWithData(ExcelSession.Control("InsertPriravioWithData_2.04", "2.04"))));
+                InsertSample(book, "2.04");
                 Assert.Empty(session.Answering<Form>(() => session.Press("wmf_openChartData"), f => {
                     TextBox cells = f.Controls.OfType<TextBox>().Single();
                     offered = f.Text + " " + cells.Text;
