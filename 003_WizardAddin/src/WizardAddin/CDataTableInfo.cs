@@ -148,6 +148,7 @@ namespace WizardAddin
 
             Microsoft.Office.Interop.PowerPoint.Shape txtBox = null;
             string strShapeZed = string.Empty;
+            System.Collections.Generic.List<string> refittedNames = new System.Collections.Generic.List<string>();
             // When increase is true, the step is negative. Subtracting it below widens both cell
             // margins by 3.6 points. When increase is false, the margins narrow by 3.6 points
             // instead.
@@ -174,6 +175,7 @@ namespace WizardAddin
                             Microsoft.Office.Interop.PowerPoint.Shape gp = m_Table.Application.ActiveWindow.Selection.SlideRange.Shapes[strShapeZed];
                             gp.Left = txtBox.Left + (float)txtBox.TextFrame.MarginLeft;
                             gp.Width = txtBox.Width - (float)(txtBox.TextFrame.MarginLeft + txtBox.TextFrame.MarginRight);
+                            refittedNames.Add(gp.Name);
                         }
                         catch
                         {
@@ -189,7 +191,7 @@ namespace WizardAddin
                 {
                     // The name is a prefix match, so every "TextBox" shape of this table is
                     // caught, including TextBox1 and TextBox12.
-                    if (sh.Name.StartsWith(strShapeZed, StringComparison.Ordinal))
+                    if (sh.Name.StartsWith(strShapeZed, StringComparison.Ordinal) && !refittedNames.Contains(sh.Name))
                     {
                         // The shape changes width by twice the step and moves by one step, so its
                         // centre stays fixed. For example, with a step of −3.6, the width drops by
@@ -231,7 +233,7 @@ namespace WizardAddin
                     m_TableShape.Tags.Add("TableStyleIdTag", existingTableStyle.Id);
                 }
 
-                m_Table.ApplyStyle("2D5ABB26-0587-4C30-8999-92F81FD0307C", true);
+                m_Table.ApplyStyle("{2D5ABB26-0587-4C30-8999-92F81FD0307C}", true);
             }
             catch { }
             
