@@ -1710,11 +1710,9 @@ namespace WizardAddin
                               }
                               //Updating data only, retain headers
                               ChartData cData1 = new ChartData();
-                              // Sized as one header row plus the new rows, but
-                              // PredefinedHeaderRows rows are copied in and new data starts at row
-                              // 1. With two header rows, row 1 is overwritten and the last row's
-                              // index is one past the allocated size.
-                              cData1.Data = new DataCell[newData.RowCount + 1, cp.ChartDataArray.ColumnCount];
+                              // Sized as the PredefinedHeaderRows header rows plus the new rows.
+                              // The header rows are copied in and new data starts right after them.
+                              cData1.Data = new DataCell[newData.RowCount + cp.PredefinedHeaderRows, cp.ChartDataArray.ColumnCount];
                               for (int i = 0; i < cp.PredefinedHeaderRows; i++)
                               {
                                     for (int j = 0; j < cp.ChartDataArray.ColumnCount; j++)
@@ -1726,7 +1724,7 @@ namespace WizardAddin
                               for (int i = 0; i < newData.RowCount; i++)
                               {
                                     for (int j = 0; j < columntocopy; j++)
-                                          cData1[i + 1, j] = newData[i, j];
+                                          cData1[i + cp.PredefinedHeaderRows, j] = newData[i, j];
                               }
                               cp.ChartDataArray = cData1;
 

@@ -2256,10 +2256,10 @@ namespace WizardAddin
                     Wizard2004.Session.ChartPolicy.ChartDataArray = chartdata;
                 }
                 Wizard2004.ChartData newArray = new Wizard2004.ChartData();
-                // The new array has newData.RowCount + 1 rows, and new data starts at row 1. This
-                // lines up with the headers only when PredefinedHeaderRows is 1. Columns beyond
-                // the current column count are dropped.
-                newArray.Data = new Wizard2004.DataCell[newData.RowCount + 1, Wizard2004.Session.ChartPolicy.ChartDataArray.ColumnCount];
+                // The new array has the PredefinedHeaderRows header rows plus the new rows, and new
+                // data starts right after the headers. Columns beyond the current column count are
+                // dropped.
+                newArray.Data = new Wizard2004.DataCell[newData.RowCount + Wizard2004.Session.ChartPolicy.PredefinedHeaderRows, Wizard2004.Session.ChartPolicy.ChartDataArray.ColumnCount];
                 for (int i = 0; i < Wizard2004.Session.ChartPolicy.PredefinedHeaderRows; i++)
                     for (int j = 0; j < Wizard2004.Session.ChartPolicy.ChartDataArray.ColumnCount; j++)
                     {
@@ -2269,7 +2269,7 @@ namespace WizardAddin
                 for (int i = 0; i < newData.RowCount; i++)
                     for (int j = 0; j < ncols; j++)
                     {
-                        newArray[i + 1, j] = newData[i, j];
+                        newArray[i + Wizard2004.Session.ChartPolicy.PredefinedHeaderRows, j] = newData[i, j];
                     }
                 Wizard2004.Session.ChartPolicy.ChartDataArray = newArray;
             }
