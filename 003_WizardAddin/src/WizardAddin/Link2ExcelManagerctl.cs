@@ -32,8 +32,8 @@ namespace WizardAddin
         bool ignoreChangeSelection;
         DataTable items = new DataTable();
         /// <summary>
-        /// Keyed by range GUID. SortedDictionary.Add throws on a duplicate GUID, which aborts Fill
-        /// before any rows are rebuilt.
+        /// Keyed by range GUID. When several open workbooks report the same GUID, the last one
+        /// reported is kept.
         /// </summary>
         SortedDictionary<string, ExcelData> OpenedRanges = new SortedDictionary<string, ExcelData>();
         public Link2ExcelManagerctl()
@@ -111,7 +111,7 @@ namespace WizardAddin
                         if (s1.Length >= 5)
                         {
                             ExcelData en = new ExcelData(s1[0], s1[1], s1[2], s1[3], s1[4]);
-                            OpenedRanges.Add(en.ExcelRangeGUID, en);
+                            OpenedRanges[en.ExcelRangeGUID] = en;
 
 
                         }
