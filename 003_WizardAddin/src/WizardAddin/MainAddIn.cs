@@ -361,6 +361,8 @@ namespace WizardAddin
 			if (openingInProgress)
 				return;
 			openingInProgress = true;
+			try
+			{
 			Shape sel = (Shape)prms[0];
 			Slide cSlide = (Slide)prms[1];
 			OLEConversionEnum convRes = ChartEditor.OLEDataCanBeConverted(sel);
@@ -396,7 +398,11 @@ namespace WizardAddin
 
 			if (!chartEditor.IsFormOpened())
 				chartEditor.OpenChart(newSel, cSlide, false, false, false);   
-			openingInProgress = false;
+			}
+			finally
+			{
+				openingInProgress = false;
+			}
 		}
 
 		/// <summary>
@@ -408,6 +414,8 @@ namespace WizardAddin
 			if (openingInProgress)
 				return;
 			openingInProgress = true;
+			try
+			{
 			Shape sel = (Shape)prms[0];
 			Slide cSlide = (Slide)prms[1];
 			try
@@ -424,7 +432,11 @@ namespace WizardAddin
 				chartEditor.OpenChart(sel, cSlide, false, false, false);   
 				Wizard2004.DebugControl.performanceMonitor.StopWatchAndLog("OpenChart (EditChartDo)");
 			}
-			openingInProgress = false;
+			}
+			finally
+			{
+				openingInProgress = false;
+			}
 		}
 
 		/// <summary>
@@ -1541,8 +1553,10 @@ namespace WizardAddin
 				tp.TaskPaneID = Wizard2004.TaskPaneEnum.Excel;
 				tp.Size.Width = 730;
 				tp.Size.Height = 300;
-				int excelTop = (int)Globals.MainAddIn.Application.Top + 10;
-				int excelLeft = (int)Globals.MainAddIn.Application.Left + (int)Globals.MainAddIn.Application.Width - tp.Size.Width;
+				Win32.RECT hostRect;
+				Win32.GetWindowRect((IntPtr)Globals.MainAddIn.Application.HWND, out hostRect);
+				int excelTop = 10;
+				int excelLeft = hostRect.right - hostRect.left - tp.Size.Width;
 				tp.Location = new Point(excelLeft, excelTop);
 				tp.DockPosition = (int)MsoCTPDockPosition.msoCTPDockPositionFloating;
 				return tp;
@@ -2135,12 +2149,11 @@ namespace WizardAddin
 		}
 
 		/// <summary>
-		/// Looks up a visible pane by name plus the active window handle. Returns null when it is
+		/// Looks up a visible pane by name. Returns null when it is
 		/// missing or hidden.
 		/// </summary>
 		private CustomTaskPane GetPane(String name)
 		{
-			name += "_" + ap.ActiveWindow.HWND.ToString();
 			if (taskPanes.ContainsKey(name))
 			{
 				CustomTaskPane pane = taskPanes[name];

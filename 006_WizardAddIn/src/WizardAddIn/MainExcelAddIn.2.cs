@@ -69,6 +69,8 @@ namespace WizardAddin
                 return;
 
             openingInProgress = true;
+            try
+            {
             // prms must hold the shape, workbook, sheet and showInWindow flag at indexes 0 to 3;
             // index 4 is optional.
             Microsoft.Office.Interop.Excel.Shape shape = (Microsoft.Office.Interop.Excel.Shape)prms[0];
@@ -95,9 +97,11 @@ namespace WizardAddin
             {
                 chartEditor.OpenChart(shape, wbk, sheet, null, showInWindow, wasSelected, false);
             }
-            // Not reset inside a finally, so an exception thrown by OpenChart leaves the flag set
-            // and blocks later requests.
-            openingInProgress = false;
+            }
+            finally
+            {
+                openingInProgress = false;
+            }
         }
 
         #endregion
