@@ -653,6 +653,7 @@ namespace WizardAddin
             int topRow = 0;
             int leftCol = 0;
             List<CTableCellInfo> cellInfoList = GetSelectedCells(ref topRow, ref leftCol);
+            if (cellInfoList == null) return;
             string symbolName = string.Empty;
             // Underscores in the id become spaces to form the symbol file name under the
             // installation's Symbol folder.
@@ -749,7 +750,7 @@ namespace WizardAddin
             {
                 return;
             }
-            foreach (CDataTableInfo bd in GetSelectedTables())
+            foreach (CDataTableInfo bd in GetSelectedTables() ?? new List<CDataTableInfo>())
             {
                 bd.Refresh();
             }
@@ -777,7 +778,7 @@ namespace WizardAddin
             {
                 return;
             }
-            foreach (CDataTableInfo bd in GetSelectedTables())
+            foreach (CDataTableInfo bd in GetSelectedTables() ?? new List<CDataTableInfo>())
             {
                 bd.ChangeBarGapSize(true);
             }
@@ -800,7 +801,7 @@ namespace WizardAddin
             {
                 return;
             }
-            foreach (CDataTableInfo bd in GetSelectedTables())
+            foreach (CDataTableInfo bd in GetSelectedTables() ?? new List<CDataTableInfo>())
             {
                 bd.ChangeBarGapSize(false);
             }
@@ -824,7 +825,7 @@ namespace WizardAddin
             {
                 return;
             }
-            foreach (CDataTableInfo bd in GetSelectedTables())
+            foreach (CDataTableInfo bd in GetSelectedTables() ?? new List<CDataTableInfo>())
             {
                 bd.FirstColumnIsARowHeader = true;
             }
@@ -847,7 +848,7 @@ namespace WizardAddin
             {
                 return;
             }
-            foreach (CDataTableInfo bd in GetSelectedTables())
+            foreach (CDataTableInfo bd in GetSelectedTables() ?? new List<CDataTableInfo>())
             {
                 bd.FirstColumnIsARowHeader = false;
             }

@@ -165,9 +165,10 @@ namespace WizardAddin
             if (this.ppt.ActiveWindow.ViewType != PpViewType.ppViewSlide && this.ppt.ActiveWindow.ViewType != PpViewType.ppViewNormal) return;
             if (this.ppt.ActivePresentation.Slides.Count == 0) return;
 
-            // GetSelectedTables returns null when nothing is selected, which makes the foreach
-            // throw here.
+            // GetSelectedTables returns null when nothing is selected, in which case nothing is
+            // shaded.
             List<CDataTableInfo> lPPTable = GetSelectedTables();
+            if (lPPTable == null) return;
             foreach (CDataTableInfo pptTable in lPPTable)            
                 pptTable.AlterShade(true);
 
@@ -183,6 +184,7 @@ namespace WizardAddin
             if (this.ppt.ActiveWindow.ViewType != PpViewType.ppViewSlide && this.ppt.ActiveWindow.ViewType != PpViewType.ppViewNormal) return;
             if (this.ppt.ActivePresentation.Slides.Count == 0) return;
             List<CDataTableInfo> lPPTable = GetSelectedTables();
+            if (lPPTable == null) return;
             foreach (CDataTableInfo pptTable in lPPTable)
                 pptTable.AlterShade(false);
 
@@ -342,6 +344,7 @@ namespace WizardAddin
         private void SetDataTableHeader(HeaderRowTypeEnum input)
         {
             List<CDataTableInfo> lTable= GetSelectedTables();
+            if (lTable == null) return;
             foreach (CDataTableInfo pTable in lTable)            
             {
                 pTable.HeaderRowType = input;
