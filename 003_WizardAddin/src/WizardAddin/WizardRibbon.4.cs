@@ -539,7 +539,7 @@ namespace WizardAddin
                             maxI++;
                             excel.lblWait.Text = string.Format(Wizard2004.Resources.Updating_chart_0_on_slide_1_Pl, maxI.ToString(), num4.ToString());
                             excel.Refresh();
-                            // The session flag is set only around this call. It is cleared right
+                            // The session flag is set only around each UpdateChart call. It is cleared right
                             // after, and again in finally in case UpdateChart throws, so a later
                             // update cannot inherit borders-only mode.
                             Wizard2004.Session.UpdateOnlyBorders = updateOnlyBorders;
@@ -605,8 +605,10 @@ namespace WizardAddin
                                     converted = ChartEditor.TryConvertShape(shape, ref shape2);
                                     if (converted == OLEConversionEnum.SUCCESS)
                                     {
+                                        Wizard2004.Session.UpdateOnlyBorders = updateOnlyBorders;
                                         flag3 = this.MainAddIn.chartEditor.UpdateChart(shape2, 
                                                     ref newShape, false, true, false);
+                                        Wizard2004.Session.UpdateOnlyBorders = false;
                                     }
                                     else
                                     {
