@@ -830,7 +830,7 @@ namespace WizardAddin
                     try
                     {
                         tempfolder = tempfolder + "\\temp";
-                        tempfilename = tempfolder + "\\" + savedlg.FileName;
+                        tempfilename = tempfolder + "\\" + Path.GetFileName(tempfilename);
                         Directory.CreateDirectory(tempfolder);
                         isCreateTempFolder = true;
                     }
