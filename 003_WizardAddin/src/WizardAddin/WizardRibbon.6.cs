@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -37,16 +38,19 @@ namespace WizardAddin
                 foreach (Slide sl in ppt.Slides)
                 {
                     //all shapes
+                    List<Shape> charts = new List<Shape>();
                     foreach (Shape sh in sl.Shapes)
                     {
                         // Exact match only. Shapes tagged "UngroupedPriravioChart" are skipped, so
                         // running this twice does not convert them again.
                         if (sh.Tags["Priravio"] == "PriravioChart")
                         {
-                            OpenAndUngroupPriravioShape(sh, sl);
+                            charts.Add(sh);
 
                         }
                     }
+                    foreach (Shape sh in charts)
+                        OpenAndUngroupPriravioShape(sh, sl);
                 }
             }
             catch (Exception exc)
