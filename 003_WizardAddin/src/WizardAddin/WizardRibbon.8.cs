@@ -610,8 +610,8 @@ namespace WizardAddin
                 case "StyleMixed": return cpb is AbsoluteGantChartPolicy_New && (cpb as AbsoluteGantChartPolicy_New).TasksListArea.FirstBulletedLevel == 2;
                 case "StyleBoxes": return cpb is AbsoluteGantChartPolicy_New && (cpb as AbsoluteGantChartPolicy_New).TasksListArea.FirstBulletedLevel != 1 && (cpb as AbsoluteGantChartPolicy_New).TasksListArea.FirstBulletedLevel != 2;
                 case "HeaderNoColumns": return cpb is AbsoluteGantChartPolicy_New && (cpb as AbsoluteGantChartPolicy_New).TasksHeader.Style == TaskColumnHeaderStyle.NoneVisible;
-                case "HeaderOneColumn": return cpb is AbsoluteGantChartPolicy_New && (cpb as AbsoluteGantChartPolicy_New).TasksHeader.Style == TaskColumnHeaderStyle.AllVisible;
-                case "HeaderAllColumns": return cpb is AbsoluteGantChartPolicy_New && (cpb as AbsoluteGantChartPolicy_New).TasksHeader.Style == TaskColumnHeaderStyle.OnlyFirstVisible;
+                case "HeaderOneColumn": return cpb is AbsoluteGantChartPolicy_New && (cpb as AbsoluteGantChartPolicy_New).TasksHeader.Style == TaskColumnHeaderStyle.OnlyFirstVisible;
+                case "HeaderAllColumns": return cpb is AbsoluteGantChartPolicy_New && (cpb as AbsoluteGantChartPolicy_New).TasksHeader.Style == TaskColumnHeaderStyle.AllVisible;
                 case "ShowColumn1": return cpb is AbsoluteGantChartPolicy_New && (cpb as AbsoluteGantChartPolicy_New).ExtraColumn1Header.ColumnVisible;
                 case "ShowColumn2": return cpb is AbsoluteGantChartPolicy_New && (cpb as AbsoluteGantChartPolicy_New).ExtraColumn2Header.ColumnVisible;
                 case "ShowColumnsRight": return cpb is AbsoluteGantChartPolicy_New && (cpb as AbsoluteGantChartPolicy_New).Layout.ExtraColumnsOnTheRight;
