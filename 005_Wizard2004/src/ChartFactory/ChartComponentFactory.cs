@@ -377,9 +377,13 @@ namespace ChartFactory
                 case ChartSubTypeEnum.HorizontalBar_100Percent_Cluster:
                 case ChartSubTypeEnum.HorizontalBar_100Percent_Overlap:
                 case ChartSubTypeEnum.HorizontalBar_100Percent_Stacked:
-                    // These start on DimensionEnum.X, but DefaultAxis overwrites Dimension from
-                    // the orientation anyway.
-                    return new LinearAxis(DimensionEnum.X, false, AxisType.YAxis) { HasSeriesAssigned = true, Convertable = false };
+                    {
+                        // These start on DimensionEnum.X, but DefaultAxis overwrites Dimension from
+                        // the orientation anyway.
+                        LinearAxis val = new LinearAxis(DimensionEnum.X, false, AxisType.YAxis) { HasSeriesAssigned = true, Convertable = false };
+                        val.SetAxis100Percent();
+                        return val;
+                    }
 
                 // These are vertical charts by definition because they originate with Excel that only supports vertical orientation.
                 // We want to be able to convert them to horizontal orientation because we manually undo the swap that Excel does.
