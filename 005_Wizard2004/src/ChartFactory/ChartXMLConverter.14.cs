@@ -337,7 +337,7 @@ namespace ChartFactory
                         if (barComparisonLine.ValueNumberFormat.ShowAsPercentage)
                         {
                             barComparisonLine.PercentNumberFormat = (NumberFormat)barComparisonLine.ValueNumberFormat.Clone();
-                            barComparisonLine.ValueNumberFormat = (NumberFormat)((IBarComparisonLines)chartPolicy).BarComparisonLinesFormatNumber;
+                            barComparisonLine.ValueNumberFormat = (NumberFormat)((IBarComparisonLines)chartPolicy).BarComparisonLinesFormatNumber.Clone();
                             barComparisonLine.ShowPercentCalculation = true;
                             barComparisonLine.ShowNumberCalculation = false;
                         }

@@ -556,7 +556,7 @@ namespace ChartFactory
 						{
 							// On display convert to percent
 							gl.PercentNumberFormat = (NumberFormat)gl.ValueNumberFormat.Clone();
-							gl.ValueNumberFormat = ((IGrowthLines)cp).GrowthLinesFormatNumber;
+							gl.ValueNumberFormat = (NumberFormat)((IGrowthLines)cp).GrowthLinesFormatNumber.Clone();
 							gl.NumberFormatFollowsDefaults = true;
 							gl.ShowNumberCalculation = false;
 						}
