@@ -177,9 +177,9 @@ namespace ChartFactory
             ISegmentValues segmentValues = bb_scatChart as ISegmentValues;
             ISeriesAsNetLine seriesAsNetLine = bb_scatChart as ISeriesAsNetLine;
             ILineChart lineChart = bb_scatChart as ILineChart;
-            // The block is entered when the policy is any one of the three kinds. Each of them
-            // reads the label node that follows.
-            if (segmentValues != null || seriesAsNetLine != null || lineChart != null)
+            // The block is entered only when the policy has segment values, since every part of it
+            // uses them. The net-line and line-chart parts also read the label node that follows.
+            if (segmentValues != null)
             {
                 chartAreasIter = nav.Select(EncodedStrings.Get(117684));
                 // If the file has no such node, all label flags and formats keep their current
