@@ -119,7 +119,7 @@ namespace ChartFactory
 				}
 				else
 				{
-					isGridLinesVisible = false;
+					isGridLinesVisible = linearAxis.IsGridLinesVisible;
 				}
 				linearAxis.IsGridLinesVisible = isGridLinesVisible;
 				linearAxis.GridLinesStyle = WizDrawingExtensions.GetDarkColorSubstituteWizLineStyle(chart.ChartAppearance.ChartLines.GridLines);
