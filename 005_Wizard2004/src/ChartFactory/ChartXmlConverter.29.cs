@@ -38,9 +38,8 @@ namespace ChartFactory
             LinearAxis linearAxis = axis as LinearAxis;
             LinearAxis defaultLinearAxis = null;
 
-            // Average lines combined with a non-zero data scale power force a write, even when the
-            // axis otherwise matches its default.
-            if (linearAxis != null && linearAxis.AverageLines.Count > 0 && linearAxis.GlobalDataScalePow != 0)
+            // Average lines force a write, even when the axis otherwise matches its default.
+            if (linearAxis != null && linearAxis.AverageLines.Count > 0)
             {
                 valuesChanged = true;
             }
