@@ -408,7 +408,7 @@ namespace ChartFactory {
             if ((series2 == null) || !series2.IsOtherSeries) {
                 return;
             }
-            XPathNodeIterator iterator = seriesNav.SelectChildren("BorderArea", string.Empty);
+            XPathNodeIterator iterator = seriesNav.SelectChildren("Segment", string.Empty);
             while (iterator.MoveNext()) {
                 // As in DeserializeSeries, the Priority attribute is the key into DisplaySegments.
                 string attribute = iterator.Current.GetAttribute("Priority", string.Empty);
