@@ -220,10 +220,9 @@ namespace ChartFactory
                             if (desc.Label == null)
                                 desc.Label = principalValue.Label;
 
-                            // sTagName here still holds the last Order attribute read in the loop
-                            // above, not this entry's key.
-                            if (valueList.Contains(sTagName))
-                                valueList.Remove(sTagName);
+                            // The entry is removed under its own key and re-added below.
+                            if (valueList.Contains(desc.Key))
+                                valueList.Remove(desc.Key);
                         }
                         else if (principalValue.Label != null)
                         {
