@@ -296,9 +296,9 @@ namespace ChartFactory
         public float? GetFloat(string attributeName)
         {
             float value;
-            // float.TryParse uses the current culture, unlike the XmlConvert reads above, which
-            // are culture-invariant. Missing, empty or unparseable text gives null.
-            if (float.TryParse(navigator.GetAttribute(attributeName, string.Empty), out value))
+            // float.TryParse is given the invariant culture, matching the XmlConvert reads above.
+            // Missing, empty or unparseable text gives null.
+            if (float.TryParse(navigator.GetAttribute(attributeName, string.Empty), System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out value))
             {
                 return value;
             }

@@ -213,8 +213,8 @@ namespace Wizard2004
         public static float? GetFloat(this string val)
         {
             var v = 0f;
-            // Uses the current culture, unlike the XmlConvert parsing above.
-            if (float.TryParse(val, out v))
+            // Uses the invariant culture, matching the XmlConvert parsing above.
+            if (float.TryParse(val, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out v))
             {
                 return v;
             }
