@@ -375,7 +375,7 @@ namespace NewGantt
           else // In capture mode without headers.
           {
             WizDrawingUtilities.DrawLine(g, borderPen, Layout.DrawableArea.BottomLeft(), new PointF(Layout.DrawableArea.Left, TasksListArea.Rect.Top), false);       // Left Vertical Line
-            WizDrawingUtilities.DrawLine(g, borderPen, Layout.DrawableArea.BottomRight(), new PointF(TasksListArea.Rect.Right, Layout.DrawableArea.Top), false);     // Right Vertical Line
+            WizDrawingUtilities.DrawLine(g, borderPen, Layout.DrawableArea.BottomRight(), new PointF(Layout.DrawableArea.Right, Layout.DrawableArea.Top), false);     // Right Vertical Line
           }
 
           if (drawTimeSeparators)
