@@ -290,7 +290,9 @@ namespace NewGantt
                 Timeline tl = FirstSelectedObject as Timeline;
                 if (tl.Style == TimelineStyle.Line || tl.Style == TimelineStyle.Bracket) {
                     foreach (IHSelectable obj in ext2.GetUniqueObjects(SelectedObjects)) {
-                        (((obj as Timeline).Appearance) as TimelineAppearance).Line.DashStyle = dashStyle;
+                        if (obj is Timeline) {
+                            (((obj as Timeline).Appearance) as TimelineAppearance).Line.DashStyle = dashStyle;
+                        }
                     }
                 } else {
                     // The dash value is cast straight to BorderDashStyle, so both enums must share
