@@ -304,7 +304,9 @@ namespace NewGantt
 
         protected void ChangeBorderDashStyle(BorderDashStyle dashStyle) {
             foreach (IHSelectable obj in ext2.GetUniqueObjects(SelectedObjects)) {
-                (obj as IAppearance).Appearance.BorderDashStyle = dashStyle;
+                if (obj is IAppearance) {
+                    (obj as IAppearance).Appearance.BorderDashStyle = dashStyle;
+                }
             }
         }
 

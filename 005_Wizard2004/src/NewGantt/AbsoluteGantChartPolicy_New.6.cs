@@ -36,14 +36,15 @@ namespace NewGantt
         }
 
         /// <summary>
-        /// Every selected object is cast to IAppearance without a check, and a value that is not a
+        /// Selected objects that are not IAppearance are skipped, and a value that is not a
         /// WizColor is passed on as null.
         /// </summary>
         public void ChangeBorderColor(object c)
         {
             foreach (IHSelectable o in SelectedObjects.GetUniqueObjects())
             {
-                (o as IAppearance).Appearance.BorderColor = c as WizColor;
+                if (o is IAppearance)
+                    (o as IAppearance).Appearance.BorderColor = c as WizColor;
             }
         }
 
