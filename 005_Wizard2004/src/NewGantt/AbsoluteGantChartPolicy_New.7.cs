@@ -87,7 +87,7 @@ namespace NewGantt
 
             if (mButton == MGMouseButtons.Left)
             {
-                if (Layout != null)
+                if (Layout.CapturedLine != null)
                 {
                     // While a margin line is captured, the left-button drag moves that line and
                     // skips the object drag.
