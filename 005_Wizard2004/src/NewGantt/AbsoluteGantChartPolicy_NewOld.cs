@@ -80,10 +80,10 @@ namespace NewGantt
             {
                 int level = 3;  // Такого уровня задачи нет в проекте в принципе.
                 // Получаем самый низкий уровень объектов.
-                foreach (IHSelectable obj in SelectedObjects.GetUniqueObjects())
+                foreach (IHSelectable obj in SelectedObjects.GetUniqueObjects().Where(o => o is Task))
                 {
-                    // Unlike CanMoveSelectedTasksUpDown, this loop does not filter to Task, so a
-                    // non-task in the selection gives null here and the Level read throws.
+                    // Like CanMoveSelectedTasksUpDown, this loop filters to Task, so non-task
+                    // objects in the selection are skipped.
                     Task task = obj as Task;
                     if (task.Level < level)
                         level = task.Level;
