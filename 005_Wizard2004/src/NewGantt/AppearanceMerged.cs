@@ -393,7 +393,11 @@ namespace NewGantt
 			else if (obj is Task)
 				label = (obj as Task).WLabel;
 			else if (obj is IWizLabel)
+			{
 				label = obj as IWizLabel;
+				if (label.Parent is IAppearance)
+					appearance = (label.Parent as IAppearance).Appearance;
+			}
 			else if (obj is ILabel)
 				label = (obj as ILabel).WLabel;
 			
@@ -416,7 +420,12 @@ namespace NewGantt
 			// Label text settings are narrowed before the shape values, matching the order used in
 			// FirstMerge.
 			if (label != null)
-				NextMerge(label);
+			{
+				if (!labelMerged)
+					FirstMerge(label);
+				else
+					NextMerge(label);
+			}
 			
 			// Once the types differ the value stays null for the rest of the merge, since a null
 			// is never compared again.
@@ -712,9 +721,9 @@ namespace NewGantt
 			{
 				VerticalAlignmentAvailable = (label.Parent as ILabel).VerticalAlignmentAvailable;
 			}
-			// Unlike NextMerge, label.Color is not null-checked here, so a first label without a
-			// colour throws.
-			ForeColor = (Wizard2004.WizColor)label.Color.Clone();
+			// A first label without a colour leaves ForeColor null, as NextMerge does.
+			if (label.Color != null)
+				ForeColor = (Wizard2004.WizColor)label.Color.Clone();
 			IsForeColorCustom = label.IsColorChanged;
 			FontSize = label.FontSize;
 			FontSizeIsCustom = label.IsResized;
