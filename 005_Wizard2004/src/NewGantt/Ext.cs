@@ -66,14 +66,14 @@ namespace NewGantt
             // Stops at the first null element, not only at the end; anything after a null in the
             // sequence is skipped. An empty sequence runs no action.
             IEnumerator<T> enumerator = list.GetEnumerator();
-            enumerator.MoveNext();
-            while (enumerator.Current != null)
+            bool more = enumerator.MoveNext();
+            while (more && enumerator.Current != null)
             {
                 T t = enumerator.Current;
-                enumerator.MoveNext();
+                more = enumerator.MoveNext();
                 // The action runs on an element only when a non-null element follows it, so the
                 // last item is left out. For [a, b, c], the action runs on a and b.
-                if (enumerator.Current != null)
+                if (more && enumerator.Current != null)
                     action(t);
             }
         }
