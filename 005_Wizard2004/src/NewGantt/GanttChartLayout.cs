@@ -689,8 +689,13 @@ namespace NewGantt
         /// <returns></returns>
         public bool Equals(GanttChartLayout margins)
         {
-            // Only Top is compared.
-            return (Top == margins.Top);
+            // All line positions and the extra column settings are compared.
+            return (Top == margins.Top && Left == margins.Left && Bottom == margins.Bottom && Right == margins.Right
+                && HeaderBottom == margins.HeaderBottom && TaskColumnRight == margins.TaskColumnRight
+                && TaskLevel1 == margins.TaskLevel1 && TaskLevel2 == margins.TaskLevel2
+                && ExtraColumn1 == margins.ExtraColumn1 && ExtraColumn2 == margins.ExtraColumn2
+                && ExtraColumnsOnTheRight == margins.ExtraColumnsOnTheRight
+                && ExtraColumn1Visible == margins.ExtraColumn1Visible && ExtraColumn2Visible == margins.ExtraColumn2Visible);
         }
 
         /// <summary>
@@ -1263,7 +1268,7 @@ namespace NewGantt
         /// </summary>
         public double ColumnOnTheRightNewPosition(double dv, double val, MarginLine lineOnLeft, double diff)
         {
-            if (lineOnLeft.Value - dv <= TaskColumnRight + 0.01)
+            if (lineOnLeft.Value + dv <= TaskColumnRight + 0.01)
             {
                 val = TaskColumnRight + 0.01 + diff;
             }
