@@ -2081,8 +2081,14 @@ namespace NewGantt
         {
             List<IHSelectable> selectedLabels = new List<IHSelectable>(chartPolicy.SelectedObjects);
             chartPolicy.SelectedObjects.Clear();
+            selectedLabels.ForEach(obj => obj.Selected = false);
 
-            chartPolicy.GetLabelsForSpellCheck().ForEach(a => chartPolicy.SelectedObjects.Add((a.Parent is Task) || (a.Parent is ResourceTextCell) ? a.Parent as IHSelectable : (IHSelectable)a));
+            chartPolicy.GetLabelsForSpellCheck().ForEach(a =>
+            {
+                IHSelectable target = (a.Parent is Task) || (a.Parent is ResourceTextCell) ? a.Parent as IHSelectable : (IHSelectable)a;
+                if (!selectedLabels.Contains(target))
+                    chartPolicy.SelectedObjects.Add(target);
+            });
             chartPolicy.SelectedObjects.ForEach(obj => obj.Selected = true);
         }
         
