@@ -101,7 +101,7 @@ namespace NewGantt
                     if (!pi2.CanWrite) continue;
                     object val2 = pi2.GetValue(val, null);
                     if (val2 == null) continue;
-                    wr.WriteAttributeString(pi2.Name, val2.ToXMLString(pi.PropertyType));
+                    wr.WriteAttributeString(pi2.Name, val2.ToXMLString(pi2.PropertyType));
                 }
 
 
