@@ -26,8 +26,8 @@ namespace NewGantt
 		/// Date texts written into the label by the last update; UpdateText finds them in Text to
 		/// replace them in place, so they must match what the label really holds.
 		/// </summary>
-		protected string lastDateText1;
-		protected string lastDateText2;
+		protected string lastDateText1 = "";
+		protected string lastDateText2 = "";
 
 		[Serialize("TextToShow", TextToShow.None)]
 		protected TextToShow textToShow { get; set; }
@@ -147,6 +147,8 @@ namespace NewGantt
 				int i1 = -1, i2 = -1;
 				i1 = Text.IndexOf(lastDateText1);
 				i2 = Text.IndexOf(lastDateText2);
+				if (i1 >= 0 && i2 == i1)
+					i2 = Text.IndexOf(lastDateText2, i1 + lastDateText1.Length);
 				if (i1 >= 0 && i2 >= 0)
 				{
 					int i = 0, j = 0;
