@@ -315,9 +315,9 @@ namespace NewGantt
             // when the type was first used.
             FirstDayOfTheWeek = settings.UseSystemWeekFirstDay ? CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek : settings.WeekFirstDay;
             WeekendDays = new List<DayOfWeek>();
-            // Each entry must be a DayOfWeek name or number. An empty setting still splits into
-            // one empty entry, and Enum.Parse throws on it, as it does on any unknown name.
-            Ext.ForEach(settings.WeekendDays.Split(';'), a=>WeekendDays.Add((DayOfWeek)Enum.Parse(typeof(DayOfWeek), a)));
+            // Each entry must be a DayOfWeek name or number. Empty entries are skipped, and
+            // Enum.Parse throws on any unknown name.
+            Ext.ForEach(settings.WeekendDays.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries), a=>WeekendDays.Add((DayOfWeek)Enum.Parse(typeof(DayOfWeek), a)));
             CalculateWeekNumberingRule = settings.CalculateWeekNumberingRule;
             // A Sunday week start gives FirstDay. Any other start gives FirstFourDayWeek.
             if (CalculateWeekNumberingRule)
