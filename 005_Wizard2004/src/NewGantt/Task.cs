@@ -893,9 +893,9 @@ namespace NewGantt
         {
             if (SubTasks.Count == 0)
                 return n;
-            // ++n mutates the shared counter, so each later sibling starts one deeper than the one
-            // before it; the result depends on child order and not only on depth.
-            return SubTasks.Select((Func<Task, int>)(task => task.MaxLevelStartingFromTask(++n))).Max();
+            // Every child starts one level deeper than this task, so the result depends only on
+            // depth.
+            return SubTasks.Select((Func<Task, int>)(task => task.MaxLevelStartingFromTask(n + 1))).Max();
         }
 
 
@@ -1395,6 +1395,14 @@ namespace NewGantt
                 Task destinationTask = SubTasks[indexInCalledTask - 1];
                 task.RemoveFromParent();
                 destinationTask.SubTasks.Add(task);
+                // A box destination gains a child, so its rows move down to the moved task, or to
+                // that task's first child when the moved task is a box parent.
+                if (destinationTask.Style == TaskStyle.Box && destinationTask.TimelineRows.Count > 0)
+                {
+                    Task receiver = (task.Style == TaskStyle.Box && task.SubTasks.Count > 0) ? task.SubTasks[0] : task;
+                    receiver.TimelineRows.AddRange(destinationTask.TimelineRows);
+                    destinationTask.TimelineRows.Clear();
+                }
             }
         }
 
