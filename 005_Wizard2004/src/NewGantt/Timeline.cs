@@ -71,7 +71,7 @@ namespace NewGantt {
 				// A custom back colour is saved before the appearance is rebuilt from the new
 				// style, then put back, so switching style keeps the user's colour.
 				WizColor customBackColor = null;
-				if (this.Appearance.BackColorIsCustom)
+				if (this.Appearance != null && this.Appearance.BackColorIsCustom)
 					customBackColor = this.Appearance.BackColor; 
 				this.SetAppearanceStyle(this.AppearanceStyle);
 				if (this.WLabel.ContentAlignment == defaultLabelAlignment)
