@@ -313,9 +313,8 @@ namespace NewGantt
             {
                 foreach (TimelineRow row in this.TimelineRows)
                 {
-                    // Once the outer test passes, r.IntersectsWith(this.Rect) is true for every
-                    // row, so all rows are returned whenever r touches the area.
-                    if (r.IntersectsWith(this.Rect) || r.Contains(row.Rect) || row.Rect.Contains(r))
+                    // A row is returned when r intersects it, contains it or lies inside it.
+                    if (r.IntersectsWith(row.Rect) || r.Contains(row.Rect) || row.Rect.Contains(r))
                     {
                         trl.Add(row);
                     }
