@@ -46,12 +46,12 @@ namespace NewGantt
             if (format.Contains("%qF"))
             {
                 string bg = WizDictionary.Translate("st_Q_ord2bg", this.StyleController.CultureID);
-                formatResult = format.Replace("%qF", bg);
+                formatResult = format.Replace("%qF", bg).Replace("%Q", "{0}");
             }
             else if (format.Contains("%QF"))
             {
                 string bg = WizDictionary.Translate("st_Q_ord2Bg", this.StyleController.CultureID);
-                formatResult = format.Replace("%QF", bg);
+                formatResult = format.Replace("%QF", "{0}" + bg);
             }
             else if (format.Contains("%QN"))
             {
@@ -84,7 +84,7 @@ namespace NewGantt
                 formatResult = format.Replace("%Q", "{0}").Replace("%COQ", "{0}").Replace("%F", "{1:MMMM}").Replace("%J", "{1:MMM}").Replace("%K", "{1:MMMM}");
             }
 
-            return string.Format(formatResult, replacement, dt);
+            return string.Format(formatResult.Replace("%Y", "{1:yyyy}"), replacement, dt);
         }
 
         protected override DateTime GetID(DateTime dt)
