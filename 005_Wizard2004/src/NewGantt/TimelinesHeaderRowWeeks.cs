@@ -35,15 +35,18 @@ namespace NewGantt
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override string Format(DateTime dt, string format)
         {
-            // Formats starting "D+" or "WD" print the week number through String.Format, so the
-            // rest of the format must be a composite pattern such as "{0}".
-            bool weekNumber = format.StartsWith("D+") || format.StartsWith("WD");
+            // Formats starting "D+", "WD" or "WN" print the week number through String.Format, so
+            // the rest of the format must be a composite pattern such as "{0}"; "WN+" takes the
+            // number's own pattern.
+            bool weekNumber = format.StartsWith("D+") || format.StartsWith("WD") || format.StartsWith("WN");
+            if (format.StartsWith("WN+"))
+                format = "{0:" + format.Substring(3) + "}";
             if(format.Contains("WD"))
             {
-                // The translated text replaces "WD+", so the label opens with the localized word
-                // from the dictionary before the number.
+                // The translated text replaces "WD+" or "WD", so the label opens with the localized
+                // word from the dictionary before the number.
                 string wd = Wizard2004.WizDictionary.Translate("dddd", this.StyleController.CultureID);
-                format = format.Replace("WD+", wd);
+                format = format.Replace("WD+", wd).Replace("WD", wd + " {0}");
             }
             else  if(format.Contains("HW"))
             {
