@@ -47,7 +47,7 @@ namespace NewGantt
 
                     // If the parent is also selected it gets added on its own turn, so the label
                     // adds nothing here. Otherwise the parent takes the label's place.
-                    if (!foundItemInSelection)
+                    if (!foundItemInSelection && !uniqueObjects.Contains(parentObj))
                         uniqueObjects.Add(parentObj);
                 }
                 else
