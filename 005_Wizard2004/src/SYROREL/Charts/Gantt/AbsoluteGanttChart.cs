@@ -142,8 +142,8 @@ namespace SYROREL.Charts.Gantt
             for (int row = 1; row < chartDataArray.RowCount; row++)
             {
                 // Date data starts at column 6 in value/text pairs. The bound stops before the
-                // last two columns, so every column + 1 exists.
-                for (int column = 6; column < chartDataArray.Data.GetUpperBound(1)-1; column += 2)
+                // last column, so every column + 1 exists.
+                for (int column = 6; column < chartDataArray.Data.GetUpperBound(1); column += 2)
                 {
                     DataCell dc = chartDataArray[row, column];
                     DataCell dcText = chartDataArray[row, column + 1];
