@@ -471,7 +471,7 @@ namespace SYROREL.Charts.Gantt
 				// Occurrences sit in column pairs from OCCURRENCES_START_COL on: a start-date cell
 				// and the end-date cell to its right. With a start column of 6, the pairs are
 				// (6,7), (8,9) and so on. The row index of the task is used as the row to read.
-				for (cellFirstCol = OCCURRENCES_START_COL; cellFirstCol < chartDataArray.Data.GetUpperBound(1); cellFirstCol += 2)
+				for (cellFirstCol = OCCURRENCES_START_COL; cellFirstCol <= chartDataArray.Data.GetUpperBound(1); cellFirstCol += 2)
 				{
 					startDateString = null;
 					endDateString = null;
