@@ -82,19 +82,19 @@ namespace SYROREL.Charts.Gantt
 
 
 			// settings.
-			if (originalGantt.ShadingType == ShadingTypeEnum.Manual)
+			if (originalGantt != null && originalGantt.ShadingType == ShadingTypeEnum.Manual)
 			{
 				ShadingType = ShadingTypeEnum.None;
 			}
 
 			// level 1.
-			if (originalGantt.Level1.FriendFormatID != IDTimeHeadingEnum.Obsolete)
+			if (originalGantt != null && originalGantt.Level1.FriendFormatID != IDTimeHeadingEnum.Obsolete)
 			{
 				Level1 = Settings.Current.GetTimePeriodFormat(originalGantt.Level1.FriendFormatID);
 			}
 
 			// level 2.
-			if (originalGantt.Level2.FriendFormatID != IDTimeHeadingEnum.Obsolete)
+			if (originalGantt != null && originalGantt.Level2.FriendFormatID != IDTimeHeadingEnum.Obsolete)
 			{
 				Level2 = Settings.Current.GetTimePeriodFormat(originalGantt.Level2.FriendFormatID);
 			}
@@ -132,9 +132,8 @@ namespace SYROREL.Charts.Gantt
 			// Конвертация в относительные.
 			for (int r = 1; r < chartDataArray.RowCount; r++)
 			{
-				// The bound stops before the last two columns, so the final pair is converted only
-				// when the column count leaves room for it.
-				for (int c = 6; c < chartDataArray.Data.GetUpperBound(1) - 1; c += 2)
+				// The bound lets the final pair end at the last column, so every pair is converted.
+				for (int c = 6; c < chartDataArray.Data.GetUpperBound(1); c += 2)
 				{
 					DataCell cell = chartDataArray[r, c];
 					DataCell cell2 = chartDataArray[r, c + 1];
@@ -149,7 +148,7 @@ namespace SYROREL.Charts.Gantt
 				}
 			}
 
-			if (dateLine != null)
+			if (dateLine != null && originalGantt != null)
 			{
 				// Пересчет в относительное для DateLine.
 				long dtl = RelAbsConverter.ConvertAbsoluteToRelative(minDt, RelAbsConverter.GetClosestWorkingDay(new DateTime(originalGantt.DateLine.Date.Value), true));
@@ -169,7 +168,7 @@ namespace SYROREL.Charts.Gantt
 			}
 
 			// header.
-			if (originalGantt.Header.BackgroundColor != null)
+			if (originalGantt != null && originalGantt.Header.BackgroundColor != null)
 			{
 				header.BackgroundColor = new WizColor(originalGantt.Header.BackgroundColor);
 			}
