@@ -119,10 +119,10 @@ namespace SYROREL
         {
             try
             {
-                string p = Settings.WizardPath.REGISTRY_PATH;
-                RegistryKey r = Settings.WizardPath.WizardOpenSubKey(p, true, false);
-                // The colour is written on the main registry path, not under the SegmentBorder
-                // subkey that GetSegmentBorderColor reads.
+                string p = Settings.WizardPath.REGISTRY_PATH + @"\SegmentBorder";
+                RegistryKey r = Settings.WizardPath.WizardCreateSubKey(p, false);
+                // The colour is written under the SegmentBorder subkey that GetSegmentBorderColor
+                // reads.
                 r.SetValue("Color Name", colorName, RegistryValueKind.String);
                 r.Close();
                 return true;
