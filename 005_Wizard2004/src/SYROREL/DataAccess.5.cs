@@ -73,10 +73,8 @@ namespace SYROREL
 
 					if (val != "")
 					{
-						// SortedList.Add throws on a duplicate key, so a registry value named
-						// "223" makes the whole method return null instead of overriding the
-						// default.
-						dsNm.Add(TaskNms[j], val);
+						// A registry value named "223" overrides the seeded default.
+						dsNm[TaskNms[j]] = val;
 					}
 				}
 
@@ -135,12 +133,12 @@ namespace SYROREL
 
 				System.Xml.XPath.XPathNavigator Navigator = xmldoc.CreateNavigator();
 				Navigator.MoveToRoot();
-				System.Xml.XPath.XPathNodeIterator NodeIterator = Navigator.Select(sPath);
+				System.Xml.XPath.XPathNodeIterator NodeIterator = Navigator.Select(sPath, CreateWdNamespaceManager(Navigator));
 				// The product path must match exactly one Settings node; zero or several matches
 				// fall back to the Autocorrect group path.
 				if (NodeIterator.Count != 1)
 				{
-					NodeIterator = Navigator.Select(pathD);
+					NodeIterator = Navigator.Select(pathD, CreateWdNamespaceManager(Navigator));
 				}
 
 				System.Xml.XPath.XPathNodeIterator nodeF = NodeIterator.Clone();
@@ -152,9 +150,8 @@ namespace SYROREL
 					nodeD.MoveToFirstChild();
 					do
 					{
-						// Keys go through SortedList.Add, so a duplicate Key attribute, including
-						// "223", throws and the method returns null.
-						dsNm.Add(nodeD.GetAttribute("Key", ""), nodeD.GetAttribute("Value", ""));
+						// A Key attribute "223" overrides the seeded default.
+						dsNm[nodeD.GetAttribute("Key", "")] = nodeD.GetAttribute("Value", "");
 					} while (nodeD.MoveToNext());
 				}
 				//閉じる
@@ -379,7 +376,7 @@ namespace SYROREL
 
 				System.Xml.XPath.XPathNavigator Navigator = xmldoc.CreateNavigator();
 				Navigator.MoveToRoot();
-				System.Xml.XPath.XPathNodeIterator NodeIterator = Navigator.Select(sPath).Clone();
+				System.Xml.XPath.XPathNodeIterator NodeIterator = Navigator.Select(sPath, CreateWdNamespaceManager(Navigator)).Clone();
 				// Every match overwrites fontName, so the last InputFont node decides; no match
 				// gives an empty string, not null.
 				while (NodeIterator.MoveNext())
@@ -435,7 +432,7 @@ namespace SYROREL
 					sPath = "//wd:Section[wd:Id='body']/wd:OptionSetting/wd:Group[wd:Id='IME']/wd:InputFontFarEast";
 				}
 
-				System.Xml.XPath.XPathNodeIterator NodeIterator = xmldoc.CreateNavigator().Select(sPath);
+				System.Xml.XPath.XPathNodeIterator NodeIterator = xmldoc.CreateNavigator().Select(sPath, CreateWdNamespaceManager(xmldoc.CreateNavigator()));
 				// Unlike the input-font reader, only the first matching node is used.
 				if (NodeIterator.MoveNext())
 				{
@@ -456,6 +453,22 @@ namespace SYROREL
 
 
 		//ユーティリティ
+
+		private static System.Xml.XmlNamespaceManager CreateWdNamespaceManager(System.Xml.XPath.XPathNavigator navigator)
+		{
+			System.Xml.XmlNamespaceManager nsmgr = new System.Xml.XmlNamespaceManager(navigator.NameTable);
+			System.Xml.XPath.XPathNavigator root = navigator.Clone();
+			root.MoveToRoot();
+			if (root.MoveToChild(System.Xml.XPath.XPathNodeType.Element))
+			{
+				string uri = root.LookupNamespace("wd") ?? root.NamespaceURI;
+				if (!string.IsNullOrEmpty(uri))
+				{
+					nsmgr.AddNamespace("wd", uri);
+				}
+			}
+			return nsmgr;
+		}
 
 		private RegistryKey RegistryOpenOrCreateKey(string path)
 		{
