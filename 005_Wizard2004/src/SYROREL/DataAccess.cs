@@ -264,7 +264,7 @@ namespace SYROREL
                 //only go with the colors that are under "Global/Custom Colors"
                 nav.MoveToRoot();
 
-                data = nav.Select("//WizardSettings/Global/Custom Colors/WizardColors/WizardColor");
+                data = nav.Select("//WizardSettings/Global/*/WizardColors/WizardColor");
 
                 colors = new WizardColors(data.Count);
 
