@@ -91,11 +91,11 @@ namespace SYROREL
 				{
 					ov = "KOR";
 				}
-				else if (_defaultOffice == "Japan_J")
+				else if (_defaultOffice == Resources.Japan)
 				{
 					ov = "JPN";
 				}
-				else if (_defaultOffice == "Japan_E")
+				else if (_defaultOffice == Resources.Japan_English)
 				{
 					ov = "JPN-Transliteration";
 				}
