@@ -137,8 +137,8 @@ namespace Wizard2004
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                // True when the font's actual family name matches the requested one.
-                if (font.FontFamily.Name == fontFamily)
+                // True when the font's actual family name differs from the requested one.
+                if (font.FontFamily.Name != fontFamily)
                     return true;
                 return false;
 
