@@ -1114,9 +1114,9 @@ namespace Wizard2004
 
 		public void HideShowLineSegmentLabels(bool show)
 		{
-			for (int i = 0; i < seriesDisplayOrder.Count; i++)
+			for (int i = 0; i < lineSeriesForDisplay.Count; i++)
 			{
-				LineSeries lineSeries = seriesDisplayOrder[i] as LineSeries;
+				LineSeries lineSeries = lineSeriesForDisplay[i] as LineSeries;
 	
 				if (lineSeries != null)
 				{
