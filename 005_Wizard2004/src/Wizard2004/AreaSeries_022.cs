@@ -133,7 +133,7 @@ namespace Wizard2004
 
         public void SetLabelSelected(bool selected)
         {
-            label.Selected = true;
+            label.Selected = selected;
         }
 
         #endregion

@@ -163,7 +163,7 @@ namespace Wizard2004
 
         public void SetLabelSelected(bool selected)
         {
-            this.Label.Selected = true;
+            this.Label.Selected = selected;
         }
         
         public bool IsVisible()
