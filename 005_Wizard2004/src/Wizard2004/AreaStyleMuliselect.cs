@@ -170,8 +170,9 @@ namespace Wizard2004
                 (style.Border.Left.Style == this.Border.Top.Style) &&
                 (style.Border.Right.Style == this.Border.Top.Style))
             {
-                //the style was the same on all sides. Record it
-                borderStyle = this.Border.Top.Style;
+                //the style was the same on all sides. Record it unless an earlier merge found it mixed
+                if (borderStyle != DashStyle.Custom)
+                    borderStyle = this.Border.Top.Style;
             }
             else
             {
