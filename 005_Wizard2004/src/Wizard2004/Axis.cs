@@ -228,7 +228,9 @@ namespace Wizard2004 {
                         try {
                             // Every tick, major or minor, is drawn with the major tick mark
                             // position.
-                            tickMarks[i].Draw(g, majorTickMarkPosition, this.dimension, this.AxisPen, this.SwapSide);
+                            using (Pen pen = this.AxisPen) {
+                                tickMarks[i].Draw(g, majorTickMarkPosition, this.dimension, pen, this.SwapSide);
+                            }
                         }
                         catch (Exception error) {
                             WizDrawingUtilities.DrawingError(error);
@@ -480,7 +482,7 @@ namespace Wizard2004 {
             }
             if (tickMarks != null) {
                 foreach (TickMark tmrk in tickMarks) {
-                    if (tmrk.Label.IsSelectable && WizDrawingUtilities.HitTest(tmrk.Label, point)) {
+                    if (tmrk.Label != null && tmrk.Label.IsSelectable && WizDrawingUtilities.HitTest(tmrk.Label, point)) {
                         return tmrk.Label;
                     }
                 }
