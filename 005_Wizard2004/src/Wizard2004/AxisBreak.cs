@@ -482,7 +482,7 @@ namespace Wizard2004
 				{
 					if (Style == StyleEnum.Horizontal)
 					{
-						float axisPos = mAxis.Dimension != DimensionEnum.Y ? mAxis.StartPoint.Y : mAxis.StartPoint.X;
+						float axisPos = Ext2.IsXorX2(mAxis.Dimension) ? mAxis.StartPoint.Y : mAxis.StartPoint.X;
 						float startPos = mAxis.Dimension == DimensionEnum.X ? start.Pos + itemWidth : start.Pos;
 
 						if (Axis.Visible)
