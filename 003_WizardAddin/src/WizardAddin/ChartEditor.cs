@@ -1017,7 +1017,7 @@ namespace WizardAddin
                                     if ((cp is IScatterChart) || (cp is IBubbleChart))
                                     {
 
-                                          axes.SetAxisScaleLinearLog(chartInfo.XAxis.ScaleIsLogarithmic);  //Log/Linear?
+                                          axes.SetAxisScaleLinearLog(chartInfo.YAxis != null && chartInfo.YAxis.ScaleIsLogarithmic);  //Log/Linear?
 
                                           axes.SetAxisMaxValue(AxisType.XAxis, chartInfo.XAxis.MaxScale);
                                           axes.SetAxisMinValue(AxisType.XAxis, chartInfo.XAxis.MinScale);

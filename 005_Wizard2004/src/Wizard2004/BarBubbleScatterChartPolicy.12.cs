@@ -69,6 +69,7 @@ namespace Wizard2004
 				{
 					axis = new LinearAxis(axis as LinearAxis, ((axis as LinearAxis).NumberFormat).Clone() as NumberFormat);
 				}
+				(this as ILinearYAxis).YAxis = (LinearAxis)axis;
 			}
 		}
 

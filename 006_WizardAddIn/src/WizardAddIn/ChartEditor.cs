@@ -1553,7 +1553,7 @@ namespace WizardAddin
                     {
                         if (chartPolicy is Wizard2004.IScatterChart || chartPolicy is Wizard2004.IBubbleChart)
                         {
-                            ia.SetAxisScaleLinearLog(chartInfo.XAxis.ScaleIsLogarithmic);
+                            ia.SetAxisScaleLinearLog(chartInfo.YAxis != null && chartInfo.YAxis.ScaleIsLogarithmic);
                             ia.SetAxisMaxValue(Wizard2004.AxisType.XBottom, chartInfo.XAxis.MaxScale);
                             ia.SetAxisMinValue(Wizard2004.AxisType.XBottom, chartInfo.XAxis.MinScale);
                             ia.SetAxisMajorScaleInterval(Wizard2004.AxisType.XBottom, chartInfo.XAxis.MajorScaleInterval);
