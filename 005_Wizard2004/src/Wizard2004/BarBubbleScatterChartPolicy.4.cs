@@ -211,11 +211,11 @@ namespace Wizard2004
                     }
 
                     linearChartAxis.GridLinesStyle.SetDefaults(linearChartAxisSource.GridLinesStyle);
-                    if (!sourceAxis.AxisLineStyle.Width.IsDefault)
+                    if (!linearChartAxisSource.GridLinesStyle.Width.IsDefault)
                         linearChartAxis.GridLinesStyle.Width.Value = linearChartAxisSource.GridLinesStyle.Width.Value;
-                    if (!sourceAxis.AxisLineStyle.Color.IsDefault)
+                    if (!linearChartAxisSource.GridLinesStyle.Color.IsDefault)
                         linearChartAxis.GridLinesStyle.Color.Value = linearChartAxisSource.GridLinesStyle.Color.Value;
-                    if (!sourceAxis.AxisLineStyle.Style.IsDefault)
+                    if (!linearChartAxisSource.GridLinesStyle.Style.IsDefault)
                         linearChartAxis.GridLinesStyle.Style.Value = linearChartAxisSource.GridLinesStyle.Style.Value;
                 }
             }
