@@ -105,8 +105,8 @@ namespace Wizard2004
             if (this is ISegmentValues)
             {
                 ((UIToolItem)Shell.Window["both_labels"]).Checked = (showLabelSeriesText) && showLabelValues;
-                Shell.Window["only_text"].Checked = ((!showLabelSeriesText) && showLabelValues);
-                ((UIToolItem)Shell.Window["only_values"]).Checked = showLabelSeriesText && (!showLabelValues);
+                Shell.Window["only_text"].Checked = (showLabelSeriesText && (!showLabelValues));
+                ((UIToolItem)Shell.Window["only_values"]).Checked = (!showLabelSeriesText) && showLabelValues;
 
                 Shell.Window["toolbar_both_parts"].Checked = (showLabelValuePart) && (showLabelPercentPart);
                 Shell.Window["toolbar_only_part"].Checked = (!showLabelPercentPart) && (showLabelValuePart);
