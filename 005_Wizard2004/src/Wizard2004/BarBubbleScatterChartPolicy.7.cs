@@ -169,6 +169,25 @@ namespace Wizard2004
            seriesCount, chartStyle, patternAlgorithm);
         }
 
+        /*doc
+         * <summary>
+         * The draw orders for the style passed in, not the chart's stored style.
+         * </summary>
+         */
+        protected SortedList GetDrawOrders(int seriesCount, FormatChartStyleEnum chartStyle)
+        {
+            FormatChartStyleEnum storedChartStyle = this.chartStyle;
+            this.chartStyle = chartStyle;
+            try
+            {
+                return GetDrawOrders(seriesCount);
+            }
+            finally
+            {
+                this.chartStyle = storedChartStyle;
+            }
+        }
+
         /*doc <summary>
          * This method return the color from the spreadsheet.
          * </summary>
@@ -184,7 +203,7 @@ namespace Wizard2004
          */
         public virtual void UpdateSeriesStyleDisplay(ArrayList seriesList,  FormatChartStyleEnum chartStyle)
         {
-            SortedList drawOrderPerSeries = GetDrawOrders(seriesList.Count);
+            SortedList drawOrderPerSeries = GetDrawOrders(seriesList.Count, chartStyle);
             for (IEnumerator seriesArrayEnumerator = seriesList.GetEnumerator();
                 seriesArrayEnumerator.MoveNext();)
             {

@@ -41,7 +41,7 @@ namespace Wizard2004
             if (barsList == null || barsList.Count == 0 || !(barsList[0] is IBar))
                 return;
 
-            SortedList sortedAbsoluteValues = GetDrawOrders(barsList.Count);
+            SortedList sortedAbsoluteValues = GetDrawOrders(barsList.Count, chartStyle);
 
             foreach (IBar bar in barsList)
             {

@@ -329,7 +329,7 @@ namespace Wizard2004
 
             // One draw order is fetched per segment, and the segment's position in the list picks
             // it. Reordering the list therefore changes the colors.
-            SortedList drawOrders = GetDrawOrders(segmentsList.Count);
+            SortedList drawOrders = GetDrawOrders(segmentsList.Count, chartStyle);
             int i = 0;
 
             foreach (BarSegment seg in segmentsList)
