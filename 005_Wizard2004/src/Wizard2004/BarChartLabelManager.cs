@@ -1153,7 +1153,6 @@ namespace Wizard2004
                                 lineSegment.Label.Recalculate(
                                     new RectangleF(new PointF(lineSegment.Label.LabelRect.X, mdest.Bottom), new SizeF(lineSegment.Label.LabelRect.Width, 1)));
                             }
-                            placedLabels--;
                             lineSegment.Label.MakeUnplaced();
                         }
                     }
