@@ -43,9 +43,10 @@ namespace Wizard2004
 				}
 				else
 				{
-					// When every line is cleared and unlabelled, only RestoreAllBarComparisonLines
-					// is touched here. ClearAllLines keeps whatever state it had before.
-					Shell.Window.SetToolEnabled("RestoreAllBarComparisonLines", false);
+					// When every line is cleared and unlabelled, ClearAllLines is disabled and
+					// RestoreAllBarComparisonLines is enabled.
+					Shell.Window.SetToolEnabled("ClearAllLines", false);
+					Shell.Window.SetToolEnabled("RestoreAllBarComparisonLines", true);
 				}
 			}
 			else
