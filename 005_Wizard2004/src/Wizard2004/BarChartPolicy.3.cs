@@ -523,10 +523,10 @@ namespace Wizard2004
 				dataCells = new Wizard2004.DataCell[rowIdx + 1, colIdx + 1]; // Max index = # - 1
 				foreach (ICellData cd in this.series.Values)
 				{
-					// Series cells use AdjustRowIndex for the column argument while keeping their
+					// Series cells use AdjustRowIndex for the row argument while keeping their
 					// own column for placement in the grid.
-					dataCells[cd.RowIndex, cd.ColumnIndex] = new DataCell(cd.RowIndex,
-						this.AdjustRowIndex(cd), "", cd.Text);
+					dataCells[cd.RowIndex, cd.ColumnIndex] = new DataCell(this.AdjustRowIndex(cd),
+						cd.ColumnIndex, "", cd.Text);
 				}
 				foreach (ICellData cd in this.bars.Values)
 				{
