@@ -352,8 +352,8 @@ namespace Wizard2004
                 }
             }
 
-            // This reads barsDisplayOrder, which the caller only reassigns after this method
-            // returns.
+            // This reads barsDisplayOrder, so the new visible list is stored there first.
+            barsDisplayOrder = barsToDisplay;
             AssignBarDisplayOrders();
 
             return barsToDisplay;
