@@ -211,9 +211,10 @@ namespace Wizard2004
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override bool EqualsTo(object obj)
 		{
-			// If obj is not a BarChartPolicy, otherChartPolicy is null and the first field
-			// comparison throws.
+			// If obj is not a BarChartPolicy, otherChartPolicy is null and the policies are not equal.
 			BarChartPolicy otherChartPolicy = obj as BarChartPolicy;
+			if (otherChartPolicy == null)
+				return false;
 
 			using(EqLogger context = new EqLogger(typeof(BarChartPolicy)))
 			{
