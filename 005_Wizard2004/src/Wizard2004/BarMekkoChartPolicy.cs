@@ -424,13 +424,17 @@ namespace Wizard2004
 			// outline only when some segment is negative.
 			if (chartBorder.Top.Visible && topPath.PointCount > 0 && hasPositiveValues)
 				paths.AddPath(topPath, false);
-			// The right and left sides use the same pair of points, the last point of each path.
+			// The right side uses the last point of each path and the left side the first point.
 			if (chartBorder.Right.Visible && topPath.PointCount > 0 && bottomPath.PointCount > 0)
 				paths.AddLine(topPath.PathPoints[topPath.PathPoints.Length - 1],
 				              bottomPath.PathPoints[bottomPath.PathPoints.Length - 1]);
 			if (chartBorder.Left.Visible && topPath.PointCount > 0 && bottomPath.PointCount > 0)
-				paths.AddLine(topPath.PathPoints[topPath.PathPoints.Length - 1],
-				              bottomPath.PathPoints[bottomPath.PathPoints.Length - 1]);
+			{
+				// A figure of its own, or AddLine would join it to the right side's end point.
+				paths.StartFigure();
+				paths.AddLine(topPath.PathPoints[0],
+				              bottomPath.PathPoints[0]);
+			}
 			if (chartBorder.Bottom.Visible && bottomPath.PointCount > 0 && hasNegativeValues)
 				paths.AddPath(bottomPath, false);
 
@@ -1678,9 +1682,13 @@ namespace Wizard2004
                 if (barsDisplayOrder.Count > 0)
                 {
                     temp = (StackedBar[])barsDisplayOrder.ToArray(typeof(StackedBar));
-                    // Calling ColumnIndex on the result throws if no bar holds the break range.
-                    brk.BarColumnIndex=(GetXBreakBar(brk.Min, brk.Max, temp).ColumnIndex);
-                    result = true;
+                    // No bar is assigned if none holds the break range.
+                    StackedBar breakBar = GetXBreakBar(brk.Min, brk.Max, temp);
+                    if (breakBar != null)
+                    {
+                        brk.BarColumnIndex = breakBar.ColumnIndex;
+                        result = true;
+                    }
                 }
                 else
                 {
