@@ -320,9 +320,8 @@ namespace Wizard2004
                 regressionLabel.FitInRange(Convert.ToInt32(regressionLabel.FontSize));
                 // top advances by this label's height, so the next label starts directly below it.
                 top += regressionLabel.LabelRect.Height;
-                // The test adds the height a second time, so a label is unplaced once the next
-                // slot of the same height would cross the region bottom.
-                if ((top + regressionLabel.LabelRect.Height) > regionRect.Bottom)
+                // A label is unplaced once its bottom crosses the region bottom.
+                if (top > regionRect.Bottom)
                 {
                     regressionLabel.MakeUnplaced();                    
                 }
@@ -862,9 +861,16 @@ namespace Wizard2004
                     hiddenLabels.Add(bubbleChart.ReferenceBubbleLabel);
             }
             IRegressionLines regressionChart = chart as IRegressionLines;
-            // All regression labels are appended to the hidden list, visible ones included.
+            // Regression labels that are not visible are appended to the hidden list.
             if (regressionChart != null)
-                hiddenLabels.AddRange(regressionChart.GetAllRegressionLabels());
+            {
+                ArrayList visibleRegressionLabels = regressionChart.GetVisibleRegressionLabels();
+                foreach (object regressionLabel in regressionChart.GetAllRegressionLabels())
+                {
+                    if (!visibleRegressionLabels.Contains(regressionLabel))
+                        hiddenLabels.Add(regressionLabel);
+                }
+            }
             return hiddenLabels;
         }
         #endregion
