@@ -836,7 +836,7 @@ namespace Wizard2004
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool	isBubbleHasBorder()
 		{
-			bool retVal=bubble.Style.Border.IsNone();
+			bool retVal=!bubble.Style.Border.IsNone();
 			return retVal;
 		}
 
