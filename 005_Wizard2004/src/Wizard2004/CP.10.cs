@@ -202,8 +202,8 @@ namespace Wizard2004
       Shell.Window[MenuItemSwitch.SelbarOff.ToString()].Checked = false.Equals(a.AllBorderCustom);
       Shell.Window[MenuItemSwitch.SelSgmtBorderAll.ToString()].Checked = true.Equals(a.AllTopVisible);
       Shell.Window[MenuItemSwitch.SelSgmtBorderNone.ToString()].Checked = true.Equals(a.AllBottomVisible);
-      Shell.Window[MenuItemSwitch.SelSgmtBorderTLR.ToString()].Checked = true.Equals(a.AllLeftVisible);
-      Shell.Window[MenuItemSwitch.SelSgmtBorderTCB.ToString()].Checked = true.Equals(a.AllRightVisible);
+      Shell.Window[MenuItemSwitch.SelSgmtBorderTLR.ToString()].Checked = true.Equals(a.AllRightVisible);
+      Shell.Window[MenuItemSwitch.SelSgmtBorderTCB.ToString()].Checked = true.Equals(a.AllLeftVisible);
       {
         borderStyleUpdating = true;
         if (a.BorderStyleTheSame)
@@ -263,6 +263,13 @@ namespace Wizard2004
           selectedSegmentsStyle.Border.Left.Visible = allChecked.Value;
           selectedSegmentsStyle.Border.Right.Visible = allChecked.Value;
         }
+        else
+        {
+          selectedSegmentsStyle.Border.Top.Visible = Shell.Window[MenuItemSwitch.SelSgmtBorderAll.ToString()].Checked;
+          selectedSegmentsStyle.Border.Bottom.Visible = Shell.Window[MenuItemSwitch.SelSgmtBorderNone.ToString()].Checked;
+          selectedSegmentsStyle.Border.Left.Visible = Shell.Window[MenuItemSwitch.SelSgmtBorderTCB.ToString()].Checked;
+          selectedSegmentsStyle.Border.Right.Visible = Shell.Window[MenuItemSwitch.SelSgmtBorderTLR.ToString()].Checked;
+        }
         (chartPolicy as ICustomSeriesStyle).ApplyStyleToSelectedSeries(selectedSegmentsStyle, (ApplyStyleOptions.UseBorderColor | ApplyStyleOptions.UseBorder | ApplyStyleOptions.UseBorderStyle), true);
       }
       else
@@ -289,12 +296,12 @@ namespace Wizard2004
     {
       // When the menu item is checked, the border is reset to its defaults. Otherwise it is marked
       // custom.
-      if (Shell.Window[MenuItemSwitch.SelSgmtBorderAll.ToString()].Checked)
+      if (Shell.Window[MenuItemSwitch.CustomBorder.ToString()].Checked)
         selectedSegmentsStyle.Border.Reset();
       else
         selectedSegmentsStyle.Border.IsCustom = true;
       if (chartPolicy is BubbleChartPolicy)
-        (chartPolicy as ICustomSeriesStyle).ApplyStyleToSelectedSeries(selectedSegmentsStyle, (ApplyStyleOptions.UseBorderStyle), true);
+        (chartPolicy as ICustomSeriesStyle).ApplyStyleToSelectedSeries(selectedSegmentsStyle, (ApplyStyleOptions.UseBorderColor | ApplyStyleOptions.UseBorder | ApplyStyleOptions.UseBorderStyle), true);
       else
         (chartPolicy as ICustomSegmentStyle).ApplyStyleToSelectedSegments(selectedSegmentsStyle, ApplyStyleOptions.UseBorder);
     }
