@@ -241,8 +241,8 @@ namespace Wizard2004
             ((EngineToolbarManager)CP.Controller.GetLinksBarManager())[CP.Constants_Include_Sort].Checked = flag5;
             if (!flag5)
             {
-                // A negative position means excluded above. A positive position only switches
-                // enabled state. Zero changes neither item.
+                // A negative position means excluded above. A positive position means excluded
+                // below. Zero changes neither item.
                 if (num < 0)
                 {
                     Shell.Window[CP.Constants_Exclude_Above].Checked = true;
@@ -250,8 +250,8 @@ namespace Wizard2004
                 }
                 if (num > 0)
                 {
-                    CP.SetEnabled(Shell.Window[CP.Constants_Exclude_Above], false);
-                    CP.SetEnabled(Shell.Window[CP.Constants_Exclude_Below], true);
+                    Shell.Window[CP.Constants_Exclude_Above].Checked = false;
+                    Shell.Window[CP.Constants_Exclude_Below].Checked = true;
                 }
                 return;
             }
