@@ -305,10 +305,10 @@ namespace Wizard2004
                 // state is left as it is.
                 if (reset)
                     (Shell.Window.Tools[Resources.refResetBubbleStyleTool] as UIToolItem).Checked = true;
-                // The border itself is reset only while the invisible-border tool is checked;
+                // The border itself is reset only while the invisible-border tool is unchecked;
                 // otherwise this call changes the reset tool's check state and records an undo
                 // entry.
-                if ((Shell.Window.Tools[Resources.refBorderInvisibleTool] as UIToolItem).Checked)
+                if (!(Shell.Window.Tools[Resources.refBorderInvisibleTool] as UIToolItem).Checked)
                 {
                     Shell.Window[Resources.uniqueIDBubbleBorderStyle].Checked = false;
                     Shell.Window[Resources.uniqueIDBlackBorder].Checked = false;
@@ -366,8 +366,8 @@ namespace Wizard2004
                 // Re-applies the toolbar state for the bubble's current visibility, because
                 // setting a new dash style may change which border items should be checked or
                 // enabled.
+                // This call also records the single undo entry for the change.
                 ReferenceBubbleBorderVisible(selectedBubble.IsBorderVisible);
-                RecalculateAndPushIntoUndoStack(UndoOperationEnum.Reference_Bubble_Style_Changed);
             }
         }
 
