@@ -17,6 +17,8 @@ namespace Wizard2004
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetSelectedSgmtLineStyle()
 		{
+			if (!(this.ChartPolicy is ISegmentComparisonLines) || (this.ChartPolicy as ISegmentComparisonLines).SelectedSegmentComparisonLine == null)
+				return;
 			(this.ChartPolicy as ISegmentComparisonLines).SelectedSegmentComparisonLine.Style.Style.Value = (DashStyle)(int)Shell.Window["tlbxPname"].Value;
 			(this.ChartPolicy as ISegmentComparisonLines).SelectedSegmentComparisonLine.LineStatus = AdornmentLineStatus.Modified;
 
