@@ -61,6 +61,8 @@ namespace Wizard2004
 		public override bool EqualsTo(object obj)
 		{
 			CascadeBarChartPolicy tbcp =  obj as CascadeBarChartPolicy;
+			if (tbcp == null)
+				return false;
 			using (EqLogger EqualCheck = new EqLogger(typeof(CascadeBarChartPolicy)))
 			{
 				EqLogger.BaseResult = base.EqualsTo(obj);
