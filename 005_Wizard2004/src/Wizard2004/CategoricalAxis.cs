@@ -1047,7 +1047,7 @@ namespace Wizard2004
                 sb.Append(string.Format("{0}{1} {2}: {3}%", Environment.NewLine,
                     BarGapType == BarWidthTypeEnum.Computed ? Resources.Automatic : Resources.Manual, Resources.Bar_Gap, val.Value));
 
-                if (SelectedGapIndex != -1 && GapsPlaceholders[SelectedGapIndex]>0)
+                if (SelectedGapIndex != -1 && GapsPlaceholders.Count - 1 >= SelectedGapIndex && GapsPlaceholders[SelectedGapIndex]>0)
                 {
                     sb.Append(string.Format("{0}Gap Placeholders: {1} {2}", Environment.NewLine, GapsPlaceholders[SelectedGapIndex], GapsPlaceholders[SelectedGapIndex] > 1 ? Resources.Gaps : Resources.Gap));
                 }
