@@ -102,6 +102,8 @@ namespace Wizard2004
         {
           // This uses an "as" cast, so obj2 is null when obj is of another type.
           obj2 = (obj as CenteredAnchoredWizLabel);
+          if (obj2 == null)
+            return false;
           EqLogger.Log("rotationAlignment not equal", (object)RotationAlignment, (object)obj2.RotationAlignment);
           EqLogger.Log("color not equal", color, obj2.color);
           EqLogger.Log("wordWrap not equal", wordWrap, obj2.wordWrap);
