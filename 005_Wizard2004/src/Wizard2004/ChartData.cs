@@ -142,7 +142,7 @@ namespace Wizard2004
       int r;
       int c;
 
-      // Walks up column 0 from the bottom and stops at the first null cell. The try/catch hides
+      // Walks up column 0 from the bottom and stops at the first non-null cell. The try/catch hides
       // the out-of-range read on an empty grid.
       r = data.GetLength(0) - 1;
       c = 0;
@@ -154,7 +154,7 @@ namespace Wizard2004
         }
         catch { }
       }
-      while (r > 0 && cell != null);
+      while (r > 0 && cell == null);
 
       // Returns the RowIndex of the last cell read. If that cell is null, it falls back to the
       // highest row index.
@@ -180,7 +180,7 @@ namespace Wizard2004
         }
         catch { }
       }
-      while (c > 0 && cell != null);
+      while (c > 0 && cell == null);
 
       if (cell != null)
         return cell.ColumnIndex;
