@@ -953,7 +953,7 @@ namespace Wizard2004
 					if (chartType == ChartSubTypeEnum.GANTT || chartType == ChartSubTypeEnum.PSA)
 						return topOuterLine.PercentValue + (double) Settings.Current.ChartMargins.Gantt[MarginTypeEnum.HeaderTimescale].PercentValue / ChartSize.Height;
 					else
-						return Settings.Current.ChartMargins.BarsBubbles[MarginTypeEnum.BottomData].PercentValue;
+						return Settings.Current.ChartMargins.BarsBubbles[MarginTypeEnum.TopData].PercentValue;
 
 				case ResizeLineEnum.BottomChartArea:
 					return Settings.Current.ChartMargins.BarsBubbles[MarginTypeEnum.BottomSide].PercentValue;
@@ -1058,7 +1058,7 @@ namespace Wizard2004
 					#region LEFT MARGINS
 
 					if (ChartSize.Width > ChartSize.Height)
-						leftInnerLine.PercentValue = marginSizes[MarginTypeEnum.LeftSide].PercentValue;
+						leftInnerLine.PercentValue = marginSizes[MarginTypeEnum.LeftData].PercentValue;
 					else
 						leftInnerLine.PercentValue = marginSizes[MarginTypeEnum.ManyColumnData].PercentValue;
 
