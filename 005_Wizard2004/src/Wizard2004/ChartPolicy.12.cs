@@ -70,9 +70,9 @@ namespace Wizard2004
 
 		protected virtual void SetChartOrientation(ChartOrientation ChartOrientation)
 		{
-			if (this is ILinearYAxis iLinearYAxis)
+			if (this is ILinearYAxis iLinearYAxis && iLinearYAxis.YAxis != null)
 			{
-				// Unlike the X axis branches, YAxis is not null-checked here.
+				// As with the X axis branches, a missing YAxis is skipped here.
 				iLinearYAxis.YAxis.Dimension = ((ChartOrientation == ChartOrientation.Vertical) ? DimensionEnum.Y : DimensionEnum.X);
 			}
 			if (this is ILinearY2Axis iLinearY2Axis)
