@@ -61,10 +61,9 @@ namespace Wizard2004
                         this.LabelManager.SetDefaultAsianFontFamily( DefaultAsianFontName ) ;
                     }
                 }
-                // This runs unconditionally and overwrites the pair built above with the raw
-                // value. Because of that, an empty value clears the field and makes the getter
-                // fall back to Settings.
-                defaultAsianFontName = value ;
+                // An empty value clears the field and makes the getter fall back to Settings.
+                if( String.IsNullOrEmpty( value ) )
+                    defaultAsianFontName = value ;
             }
         }
 
