@@ -402,10 +402,10 @@ namespace Wizard2004
                         else
                             Shell.Window.SetContextMenuFor(legend, WizardMenuID.NewLegendItemsSelected);
                     }
-                    if (legend is Legend)
+                    else if (legend is Legend)
                         Shell.Window.SetContextMenuFor(legend as Legend, WizardMenuID.ActiveSelectedLegend);
                     else
-                        EngineToolbarManager.Instance.SetContextMenuFor(legend as Legend, WizardMenuID.EngineSelectedLegend);
+                        EngineToolbarManager.Instance.SetContextMenuFor(legend.Legend, WizardMenuID.EngineSelectedLegend);
                     return;
                 }
             }
