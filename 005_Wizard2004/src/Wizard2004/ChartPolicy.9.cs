@@ -112,11 +112,10 @@ namespace Wizard2004
 					}
 
 					ChartData tempData = new ChartData();
-					// The new grid has one header row plus the linked rows; only the first
+					// The new grid has the header rows plus the linked rows; only the first
 					// PredefinedHeaderRows rows are copied from the old data and the linked rows
-					// start at index 1, so with more than one header row the later header rows are
-					// overwritten by linked data.
-					tempData.Data = new DataCell[dataToUpdate.RowCount + 1, chartDataArray.ColumnCount];
+					// start right after them.
+					tempData.Data = new DataCell[dataToUpdate.RowCount + this.PredefinedHeaderRows, chartDataArray.ColumnCount];
 					for (int i1 = 0; i1 < this.PredefinedHeaderRows; i1++)
 						for (int j1 = 0; j1 < chartDataArray.ColumnCount; j1++)
 						{
@@ -130,7 +129,7 @@ namespace Wizard2004
 					for (int i = 0; i < dataToUpdate.RowCount; i++)
 						for (int j = 0; j < num2; j++)
 						{
-							tempData[i + 1, j] = dataToUpdate[i, j];
+							tempData[i + this.PredefinedHeaderRows, j] = dataToUpdate[i, j];
 						}					
                     
 					chartDataArray = tempData;
@@ -276,7 +275,7 @@ namespace Wizard2004
 								// A label wider than what is left of its annotation line after the
 								// shift is narrowed to end at the line's right edge.
 								if (labelRect.Right + moveRight > annoLine.Location.X + annoLine.Size.Width)
-									labelRect.Size = new SizeF(annoLine.Location.X + annoLine.Size.Width - actLabel.Location.X + moveRight, labelRect.Height);
+									labelRect.Size = new SizeF(annoLine.Location.X + annoLine.Size.Width - (actLabel.Location.X + moveRight), labelRect.Height);
 							}
 						}
 
@@ -518,8 +517,8 @@ namespace Wizard2004
 			// rotation degree
 			var rotDeg = Math.Atan(this.ChartRect.Width / this.ChartRect.Height); // rad
 			// Spacing between watermark lines is twice the text height times the sine of the
-			// angle.
-			var len = (long)(size.Height * Math.Sin(rotDeg) * 2);
+			// angle, and at least one unit.
+			var len = Math.Max(1L, (long)(size.Height * Math.Sin(rotDeg) * 2));
 
 			// length of chart diagonal, stretched by the rotation
 			double h = Math.Pow(this.ChartRect.Height, 2) + Math.Pow(this.ChartRect.Width, 2);
@@ -570,12 +569,13 @@ namespace Wizard2004
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private bool RepositionLabel(IWizLabel label, PointF location)
 		{
-			bool repostioned = true;
+			bool repostioned = false;
 			// A label whose target location is not valid inside the chart rectangle stays where it
 			// is.
 			if (Wizard2004.LabelManager.ValidLabelLocation(location, label, chartLayout.ChartRect))
 			{
 				label.Reposition(location);
+				repostioned = true;
 				// After the move the label color is updated for the new position.
 				var p = WizLabel.CreateColorLocationPoint(label.HomeRect);
 				UpdateLabelColorAtLocation(p, label);
