@@ -125,14 +125,13 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool EqualsTo(object obj)
         {
-            // Fields are only compared when both bars are placeholders; otherwise the result comes
-            // from whatever EqLogger already holds. A non-ClusterBar argument makes cb null, which
-            // throws when this bar is a placeholder.
+            // Fields are compared whenever the argument is a ClusterBar; any other argument is not
+            // equal.
             using (new EqLogger(typeof (ClusterBar)))
             {
                 ClusterBar cb = obj as ClusterBar;
 
-                if (this.isPlaceholderBar && cb.isPlaceholderBar)
+                if (cb != null)
                 {
                     EqLogger.BaseResult = base.EqualsTo(obj);
 
@@ -143,7 +142,7 @@ namespace Wizard2004
                     EqLogger.Log("style", this.style, cb.style);
                 }
             }
-            return EqLogger.LastResult;
+            return (obj as ClusterBar) != null && EqLogger.LastResult;
         }
 
         /// <summary>
@@ -1720,6 +1719,7 @@ namespace Wizard2004
 					}
 					float height = sgmt.Size.Height;
 					IBarSegment tSgmt = sgmt;
+					sgmt.OutOfRange = false;
 					// UpdateSegmentScale works on a copy of the reference so that it can clip loc
 					// and size. Only its OutOfRange result is copied back, and the clipped loc and
 					// size are then applied below.
