@@ -23,7 +23,6 @@ namespace Wizard2004
 		public override void GetObjectData(SerializationInfo info, StreamingContext content) {
 			try {
 				base.GetObjectData(info, content);
-				info.AddValue("UseLineStyles", 0);
 				info.AddValue("UseLineStyles", useLineStyles);
 				info.AddValue("BarSortOrder", BarSortOrder);
 				info.AddValue("UseMarkersOnly", UseMarkersOnly);
@@ -35,9 +34,11 @@ namespace Wizard2004
 
 		public override bool EqualsTo(object obj) {
 			using (new EqLogger(typeof(ClusterBarLineChartPolicy))) {
+				ClusterBarLineChartPolicy e = obj as ClusterBarLineChartPolicy;
+				if (e == null)
+					return false;
 				EqLogger.BaseResult = base.EqualsTo(obj);
 
-				ClusterBarLineChartPolicy e = obj as ClusterBarLineChartPolicy;
 				EqLogger.Log("UseLineStyles", useLineStyles, e.useLineStyles);
 				EqLogger.Log("BarSortOrder", BarSortOrder, e.BarSortOrder);
 				EqLogger.Log("UseMarkersOnly", UseMarkersOnly, e.UseMarkersOnly);
