@@ -94,11 +94,11 @@ namespace Wizard2004
         private int columnCount = -1;
 
         /// <summary>
-        /// Nothing shown ever sets the first row and column, so they stay -1 and the counts are
+        /// Nothing shown ever sets the first row and column, so they stay 0 and the counts are
         /// measured from there.
         /// </summary>
-        private int firstRow = -1;
-        private int firstColumn = -1;
+        private int firstRow = 0;
+        private int firstColumn = 0;
 
         /// <summary>
         /// This is a bool determining whether or not the spreadsheet might be
@@ -196,8 +196,8 @@ namespace Wizard2004
         {
             get 
             {
-                // With firstRow left at -1, lastRow 4 gives 4 - (-1) + 1 = 6, and the default
-                // lastRow of -1 gives 1.
+                // With firstRow left at 0, lastRow 4 gives 4 - 0 + 1 = 5, and the default
+                // lastRow of -1 gives 0.
                 rowCount = lastRow - firstRow + 1;
                 return rowCount; 
             }
@@ -210,8 +210,8 @@ namespace Wizard2004
         {
             get 
             {
-                // Same rule as RowCount: lastColumn 2 with firstColumn -1 gives 4, and the
-                // defaults give 1.
+                // Same rule as RowCount: lastColumn 2 with firstColumn 0 gives 3, and the
+                // defaults give 0.
                 columnCount = lastColumn - firstColumn + 1 ; 
                 return columnCount; 
             }
@@ -338,7 +338,7 @@ namespace Wizard2004
         {
             GetDataRange(out lastRow, out lastColumn);
             modified = false;
-            // The top and left values always come back as -1, because the first row and column are
+            // The top and left values always come back as 0, because the first row and column are
             // never set.
             top = firstRow;
             bottom = lastRow;
