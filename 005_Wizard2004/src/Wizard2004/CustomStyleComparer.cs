@@ -36,13 +36,10 @@ namespace Wizard2004
 		/// <since>v9.4.0.0</since>
 		public int Compare(object obj1, object obj2)
 		{
-			// Any segment with custom data sorts first. When both have it, the result is -1
-			// whichever order they come in, so ties between custom segments follow no consistent
-			// order.
-			if (((IBarSegment)obj1).HasCustomData)
-				return -1;
-			if (((IBarSegment)obj2).HasCustomData)
-				return 1;
+			// Any segment with custom data sorts first. When both have it, they are ordered
+			// like any other pair.
+			if (((IBarSegment)obj1).HasCustomData != ((IBarSegment)obj2).HasCustomData)
+				return ((IBarSegment)obj1).HasCustomData ? -1 : 1;
 
 			Segment segment1, segment2;
 			segment1 = obj1 as Segment;
