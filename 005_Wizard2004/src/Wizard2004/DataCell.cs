@@ -344,7 +344,7 @@ namespace Wizard2004
 						// the thread culture.
 						if (!date && fs.StartsWith("[x-excel:") && !fs.StartsWith("[x-excel:fmt:"))
 						{
-							ci = new CultureInfo(Convert.ToInt32(string.Concat("0x", fs.Substring(3, second_sep - 3)), 16));
+							ci = new CultureInfo(Convert.ToInt32(string.Concat("0x", fs.Substring(9, second_sep - 9)), 16));
 						}
 						else
 						{
@@ -366,7 +366,7 @@ namespace Wizard2004
 						}
 						else
 						{
-							if (plain)
+							if (plain || fs == "xl/m/d/yy/;xl/h:mm AM/PM/;xl/")
 							{
 								f = fs;
 
@@ -383,12 +383,12 @@ namespace Wizard2004
 							{
 								f = fs;
 								// With both separators present, the cut at '|' happens first and
-								// the cut after ';' is then applied to that shorter string.
+								// the cut after ';' is then applied only if ';' lies within that shorter string.
 								if (first_sep >= 0)
 								{
 									f = f.Substring(0, first_sep);
 								}
-								if (second_sep >= 0)
+								if (second_sep >= 0 && second_sep < f.Length)
 								{
 									f = f.Substring(second_sep + 1);
 								}
