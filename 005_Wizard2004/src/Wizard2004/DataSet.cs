@@ -564,8 +564,8 @@ namespace Wizard2004
         {
           return true;
         }
-        // CustomFont is dereferenced without a null test here.
-        if (CustomFont.IsSet())
+        // CustomFont may be null, so it is tested before use.
+        if (CustomFont != null && CustomFont.IsSet())
         {
           return true;
         }
