@@ -92,12 +92,13 @@ namespace Wizard2004
         #region EqualsTo
         public override bool EqualsTo(object obj)
         {
+            if (!(obj is DataTableBar) || !base.EqualsTo(obj))
+                return false;
             using (EqLogger t1 = new EqLogger(typeof(DataTableBar)))
             {
                 DataTableBar dtr = obj as DataTableBar;
-                // dtr is null when obj is not a DataTableBar, and it is dereferenced here with no
-                // check. Only the CAGR label is compared, and the result is read from EqLogger
-                // after the logger is disposed.
+                // The base fields are compared above; here the CAGR label is compared, and the
+                // result is read from EqLogger after the logger is disposed.
                 EqLogger.Log(cDataTableEntryCagrLabel,
                         this.cagrLabel, dtr.cagrLabel);
             }
