@@ -190,6 +190,13 @@ namespace Wizard2004
 				System.Collections.SortedList s1 = v1 as System.Collections.SortedList;
 				System.Collections.SortedList s2 = v2 as System.Collections.SortedList;
 				// v2 is expected to be a SortedList too; a different type makes s2 null here.
+				if (s2 == null)
+				{
+					Shell.Logger.LogError("EqLogger", nest + "=>" + propertyName + " != SortedList. v2: " + (v2 == null ? "<NULL>" : v2.GetType().Name) + ".");
+					isEqual = false;
+					++counter;
+					return false;
+				}
 				if (s1.Count != s2.Count)
 				{
 					Shell.Logger.LogError("EqLogger", nest + "=>" + propertyName + " != SortedList Count. Count: " + s1.Count.ToString() + " versus: " + s2.Count.ToString() + ".");
@@ -236,7 +243,7 @@ namespace Wizard2004
 			}
 			else
 			{
-				if (v1 is System.Collections.IEnumerable)
+				if (v1 is System.Collections.IEnumerable && v2 != null)
 				{
 					System.Collections.IEnumerator ie1 = (v1 as System.Collections.IEnumerable).GetEnumerator();
 					System.Collections.IEnumerator ie2 = (v2 as System.Collections.IEnumerable).GetEnumerator();
