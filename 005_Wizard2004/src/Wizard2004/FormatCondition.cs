@@ -63,7 +63,7 @@ namespace Wizard2004
         if (fm.Operator == this.conditionalOperator)
           if (fm.Formula1 == this.Formula1)
             if (fm.Formula2 == this.Formula2)
-              return fm.Color.Equals(color);
+              return fm.Color == null ? color == null : fm.Color.Equals(color);
       return false;
     }
 
