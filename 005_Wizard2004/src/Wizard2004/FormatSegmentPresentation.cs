@@ -414,9 +414,9 @@ namespace Wizard2004
 
         public void BarColorIsAutoApply(bool isAuto)
         {
-            // Unlike the other bar appliers, this one checks the first series style rather than
-            // the bar multiselect.
-            if (styleFirstCore is ICustomStyle)
+            // Unlike the other bar appliers, this one checks the first series style, besides the
+            // policy and the bar multiselect.
+            if (styleFirstCore is ICustomStyle && chartPolicy is BarChartPolicy && styleMultiselectBarCore != null)
             {
                 styleMultiselectBarCore.IsColorCustom = !isAuto;
                 if (isAuto) styleMultiselectBarCore.SetAutoColor();
@@ -451,21 +451,21 @@ namespace Wizard2004
 
                 // The type of the first selected entry decides the cast for every entry. The
                 // policy's selection is assumed to hold one kind only.
-                if (allSegmentsCore[0] is DataPointSeries)
+                if (allSegmentsCore.Count > 0 && allSegmentsCore[0] is DataPointSeries)
                 {
                     foreach (DataPointSeries modelSeries in allSegmentsCore)
                     {
                         selectedLabelsCore.Add(modelSeries.Label);
                     }
                 }
-                else if (allSegmentsCore[0] is PieSeries)
+                else if (allSegmentsCore.Count > 0 && allSegmentsCore[0] is PieSeries)
                 {
                     foreach (PieSeries series in allSegmentsCore)
                     {
                         selectedLabelsCore.Add(series.Label);
                     }
                 }
-                else if (allSegmentsCore[0] is AreaSeries)
+                else if (allSegmentsCore.Count > 0 && allSegmentsCore[0] is AreaSeries)
                 {
                     foreach (AreaSeries series in allSegmentsCore)
                     {
@@ -493,15 +493,15 @@ namespace Wizard2004
         {
             styleMultiselectSegmentCore.SetColor(color, true);
 
-            // Bubble segments are styled through the series interface with the policy's current
-            // selection. The non-bubble path uses the collected segments instead.
+            // Bubble segments are styled through the series interface. Both paths use the
+            // collected segments.
             if (!(chartPolicy is BubbleChartPolicy))
             {
                 ((ICustomSegmentStyle)chartPolicy).ApplyStyleToSegments(allSegmentsCore, styleMultiselectSegmentCore, ApplyStyleOptions.UseColor);
             }
             else
             {
-                ((ICustomSeriesStyle)chartPolicy).ApplyStyleToSeries(chartPolicy.SelectedSegments, styleMultiselectSegmentCore, ApplyStyleOptions.UseColor, false);
+                ((ICustomSeriesStyle)chartPolicy).ApplyStyleToSeries(allSegmentsCore, styleMultiselectSegmentCore, ApplyStyleOptions.UseColor, false);
             }
 
             OnModelChanged(null);
