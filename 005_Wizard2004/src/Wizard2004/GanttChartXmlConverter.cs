@@ -294,7 +294,7 @@ namespace Wizard2004
             // The global currency list is replaced, not merged. Currencies from earlier charts are
             // lost.
             NumberFormat.CustomCurrencies = new NumberFormat.WizardCurrencies();
-            xpni = nav.Select("//NumberFormatResource/NumberFormatItem");
+            xpni = nav.Select("//NumberFormatResource/NumberFormatItem | //" + XMLFileFieldName.ConvertData + "/" + XMLFileFieldName.NumberFormatItem);
             while (xpni.MoveNext())
             {
                 currencyString = "";
