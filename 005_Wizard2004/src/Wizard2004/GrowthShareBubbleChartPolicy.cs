@@ -124,12 +124,11 @@ namespace Wizard2004
             }
         }
         /// <summary>
-        /// Despite its name, this sets the horizontal line, the same one GrowthLineValue writes,
-        /// not the vertical share line.
+        /// Sets the vertical share line, the same one ShareLineValue writes.
         /// </summary>
         public void SetShareLine(double val)
         {
-            GrowthShareLines.HorizontalLine.Value = val;
+            GrowthShareLines.VerticalLine.Value = val;
         }
         #endregion
 
