@@ -38,8 +38,12 @@ public partial class GrowthShareLines : QuadrantLines, ISerializable
 		{
 			EqLogger.BaseResult = base.EqualsTo(obj);
 			GrowthShareLines growthShareLines = obj as GrowthShareLines;
-			// growthShareLines is null when obj is not a GrowthShareLines, so this line then
-			// throws before the logger is disposed.
+			// growthShareLines is null when obj is not a GrowthShareLines, so the objects are
+			// then reported as not equal.
+			if (growthShareLines == null)
+			{
+				return false;
+			}
 			EqLogger.Log(StringTable.Get(222546), competitiveLine, growthShareLines.competitiveLine);
 		}
 		return EqLogger.LastResult;

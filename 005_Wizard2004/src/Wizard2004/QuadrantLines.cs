@@ -36,6 +36,8 @@ namespace Wizard2004
 			using( new EqLogger( typeof( QuadrantLines ) ) )
 			{
 				QuadrantLines b = obj as QuadrantLines;
+				if( b == null )
+					return false;
 
 				EqLogger.Log( "horizontalLine", this.horizontalLine, b.horizontalLine );
 				EqLogger.Log( "verticalLine", this.verticalLine, b.verticalLine );
