@@ -72,6 +72,13 @@ namespace Wizard2004
                         {
                             ((TextRun)running.logicalTextRuns[lastBreak]).RevertFromNewLine();
                         }
+                        else if(lastBreak != -1)
+                        {
+                            TextRun lastBreakRun = (TextRun)running.logicalTextRuns[lastBreak];
+                            lastBreakRun.RevertFromNewLine();
+                            if(lineWidth + lastBreakRun.size.Width + wordWidth > maxWidth)
+                                lastBreakRun.MakeNewLine();
+                        }
                         afterNewLine = true;
                         lastBreak = -1;
                         wordWidth = 0f;
