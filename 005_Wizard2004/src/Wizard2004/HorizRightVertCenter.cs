@@ -71,11 +71,10 @@ namespace Wizard2004
 				{
 					// Each try starts from a fresh copy of the original text so only one break is
 					// active at a time.
-					label.currentDisplayString = label.originalDisplayString.Clone() as DisplayString;
+					label.currentDisplayString = displayString = label.originalDisplayString.Clone() as DisplayString;
 
 					newlnInfo = (InsertNewLineInfo)nixa[i];
-					// displayString still points to the object read before the loop, not the fresh
-					// clone just assigned.
+					// displayString points to the fresh clone just assigned.
 					displayString[newlnInfo.CharPosInDisplayString].MakeNewLine();
 
 					label.CalculateLabelPosition(g);
@@ -84,7 +83,7 @@ namespace Wizard2004
 						return true;
 				}
 
-				label.currentDisplayString = label.originalDisplayString.Clone() as DisplayString;
+				label.currentDisplayString = displayString = label.originalDisplayString.Clone() as DisplayString;
 
 				// Second pass adds breaks cumulatively from the last blank backwards until the
 				// label fits.
@@ -102,7 +101,7 @@ namespace Wizard2004
 				}
 			}
 
-			label.currentDisplayString = label.originalDisplayString.Clone() as DisplayString;
+			label.currentDisplayString = displayString = label.originalDisplayString.Clone() as DisplayString;
 			lastChangeableTextRun = displayString.RunsLength-1;
 			// Last resort: split words at ever earlier characters, moving to the previous run once
 			// a run is exhausted; false when none is left.
