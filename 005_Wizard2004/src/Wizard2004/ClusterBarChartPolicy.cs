@@ -913,7 +913,7 @@ namespace Wizard2004
                 ClusterBar bar = (ClusterBar)barsDisplayOrder[j];
                 // The horizontal layout sizes the bar by its visible segments, while the vertical
                 // layout counts the segments in display order.
-                bar.Size = new SizeF(xAxis.Length, bar.VisibleBarSegmentsCount * segmentHeight);
+                bar.Size = new SizeF(yAxis.Length, bar.VisibleBarSegmentsCount * segmentHeight);
                 float barTop = xAxis.GetBarTopLocation(j, bar.Size.Height);
                 // Horizontal bars start at the y axis zero point, not at the axis start.
                 bar.Location = new PointF(yAxis.ZeroZeroPoint.X, barTop);

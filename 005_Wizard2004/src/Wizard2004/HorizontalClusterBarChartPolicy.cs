@@ -153,7 +153,7 @@ namespace Wizard2004
 				ClusterBar b = (ClusterBar) this.barsDisplayOrder[i];
 				// The height is the visible segment count times the segment width, so a cluster of
 				// 3 visible segments at 10 units each is 30 units tall.
-				b.Size = new SizeF(this.xAxis.Length, b.VisibleBarSegmentsCount * segmentWidth);
+				b.Size = new SizeF(this.yAxis.Length, b.VisibleBarSegmentsCount * segmentWidth);
 				// The top is computed from the bar's own height, so clusters with fewer visible
 				// segments still sit centred on their category slot.
 				float topY = this.xAxis.GetBarTopLocation(i, b.Size.Height);
