@@ -158,10 +158,11 @@ namespace Wizard2004
 		{
 			using (new EqLogger(typeof(HundredPctStackedBarChartPolicy)))
 			{
-				EqLogger.BaseResult = base.EqualsTo(obj);
-				// A null or different-type argument leaves cmp null, and the next line then
-				// dereferences it.
+				// A null or different-type argument leaves cmp null, and is never equal.
 				HundredPctStackedBarChartPolicy cmp = obj as HundredPctStackedBarChartPolicy;
+				if (cmp == null)
+					return false;
+				EqLogger.BaseResult = base.EqualsTo(obj);
 				// Sort order and comparison lines count toward equality as well as the base
 				// settings.
 				EqLogger.Log(Resources.ky_ChartPolicy_3, BarSortOrder, cmp.BarSortOrder);
