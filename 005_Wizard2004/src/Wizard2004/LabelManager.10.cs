@@ -77,7 +77,7 @@ namespace Wizard2004
                     CalculateTickMarkLabels(chartPolicy, linearY2Axis.Y2Axis);
                     linearY2Axis.Y2Axis.UpdateAxisLabelSettings(chartPolicy);
 
-                    if(!linearYAxis.YAxis.Label.IsAsianVerticalLabel)
+                    if(!linearY2Axis.Y2Axis.Label.IsAsianVerticalLabel)
                         linearY2Axis.Y2Axis.Label.Rotate(linearY2Axis.Y2Axis.AxisLabelRotation, chartPolicy, false);
 
                     CalculateAverageLineLabels(chartPolicy, linearY2Axis.Y2Axis);
@@ -362,7 +362,7 @@ namespace Wizard2004
 				    }
 			    }
 
-		        if(this is ILinearY2Axis)
+		        if(chart is ILinearY2Axis)
 		        {
 			        LinearAxis linearY2Axis = ((ILinearY2Axis) chart).Y2Axis;
 			        if(linearY2Axis != null)
