@@ -716,7 +716,7 @@ namespace Wizard2004
                     ///<summary>
                     ///Try placing the entries in a decreasing number of wrapped columns
                     ///</summary>
-                    maxWrapCount = tableEntries.Count - 1;
+                    maxWrapCount = tableEntries.Count;
                     while (maxWrapCount > 0)
                     {
                         LayoutWrappedColumns(orientation, tableEntries, maxWrapCount);
