@@ -88,7 +88,7 @@ namespace Wizard2004
                 if (label.IsSelectable)
                     ++selectableCount;
 
-                canAutoAnnotate = LabelManager.CanAnnotateAutomatically(chart, label);
+                canAutoAnnotate |= LabelManager.CanAnnotateAutomatically(chart, label);
                 // A label counts as placed unless it is Hidden, In_Other or Unplaced. This drives
                 // the margin toggle and the "ita" tool.
                 if (!(label.Status == LabelStatusEnum.Hidden || label.Status == LabelStatusEnum.In_Other || label.Status == LabelStatusEnum.Unplaced))
@@ -165,8 +165,8 @@ namespace Wizard2004
             // Checked only when something is placed and no unlocked label is hidden. An empty list
             // leaves it unchecked.
             Shell.Window["ita"].Checked = hasPlacedLabels && !hasHiddenLabels;
-            // Shown only if the chart supports automatic annotation. It is enabled from the
-            // per-label result alone.
+            // Shown only if the chart supports automatic annotation. It is enabled when any
+            // visible label qualifies.
             Shell.Window.SetToolVisibleEnable("mi_a", supportsAutoAnnotation & canAutoAnnotate, canAutoAnnotate);
             // Annotated labels count as unplaced here, so either status shows this tool.
             Shell.Window.SetToolVisibleEnable("mit", hasUnplacedLabels, hasUnplacedLabels);
