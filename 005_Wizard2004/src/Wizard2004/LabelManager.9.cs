@@ -96,7 +96,7 @@ namespace Wizard2004
 							fitCount++;
 							if (!label.FitInRange(fontPointMax, fontPointMin, fontPointDecrement))
 							{
-								label.SmartPlace(fontPointMax, fontPointMin);
+								label.SmartPlace(fontPointMax, fontPointSmartPlaceMin);
 							}
 							rc = true;
 						}
