@@ -495,8 +495,12 @@ namespace Wizard2004
                     bool dummyBool, dummyIsTransparent;
                     TextAlignment dummyTextAlignment;
                     // Both family fields are loaded together from the label defaults the first
-                    // time either one is read. The other out values are thrown away.
-                    LabelFactory.GetLabelDefaults(LabelTypeEnum.Legend_Item_Label, out dummyIsTransparent, out this.cJKVFontFamily, out this.fontFamily, out dummyInt, out dummyTextAlignment, out dummyBool);
+                    // time either one is read, but a non-CJKV family the caller set is kept. The
+                    // other out values are thrown away.
+                    string defaultFontFamily;
+                    LabelFactory.GetLabelDefaults(LabelTypeEnum.Legend_Item_Label, out dummyIsTransparent, out this.cJKVFontFamily, out defaultFontFamily, out dummyInt, out dummyTextAlignment, out dummyBool);
+                    if (!this.isNonCJKVFamilyChanged)
+                        this.fontFamily = defaultFontFamily;
                 }
                 return this.cJKVFontFamily;
             }
@@ -516,13 +520,16 @@ namespace Wizard2004
             {
                 // The check is on the CJKV family even for the non-CJKV getter, because both are
                 // filled in by the same call. If a caller has set FontFamily but CJKVFontFamily is
-                // still null, the defaults call replaces the value that was set.
+                // still null, the value that was set is kept.
                 if (this.cJKVFontFamily == null)
                 {
                     int dummyInt;
                     bool dummyBool, dummyIsTransparent;
                     TextAlignment dummyTextAlignment;
-                    LabelFactory.GetLabelDefaults(LabelTypeEnum.Legend_Item_Label, out dummyIsTransparent, out this.cJKVFontFamily, out this.fontFamily, out dummyInt, out dummyTextAlignment, out dummyBool);
+                    string defaultFontFamily;
+                    LabelFactory.GetLabelDefaults(LabelTypeEnum.Legend_Item_Label, out dummyIsTransparent, out this.cJKVFontFamily, out defaultFontFamily, out dummyInt, out dummyTextAlignment, out dummyBool);
+                    if (!this.isNonCJKVFamilyChanged)
+                        this.fontFamily = defaultFontFamily;
                 }
                 return this.fontFamily;
             }
