@@ -838,6 +838,11 @@ namespace Wizard2004
 			// returns ends the caller's loop, which tests for a value >= 0.
 			if ((vMax - vTest < dimScale))
 			{
+				if (direction > 0 && vMin < vMax)
+				{
+					vMin = vMax;
+					return vMax;
+				}
 				return -1;
 			}
 			// Returns the midpoint rounded to the 0.1 grid. With vMin 0 and vMax 19, the midpoint
@@ -934,10 +939,13 @@ namespace Wizard2004
 						// A fit that needed a wider cell is reported as TooNarrow, but only when
 						// nothing worse was recorded. In Matrix mode this makes DoFit try fewer
 						// columns.
-						if (LegendBoxIsFit && result == LegendFitResultDetail.AllFit)
+						if (LegendBoxIsFit)
 						{
-							result = LegendFitResultDetail.TooNarrow;
 							this.currentLegend.AutoFitTestHide = false;
+							if (result == LegendFitResultDetail.AllFit)
+							{
+								result = LegendFitResultDetail.TooNarrow;
+							}
 						}
 					}
 					// Reached only when widening failed. The height factor is searched with the
@@ -968,10 +976,13 @@ namespace Wizard2004
 						}
 						// TooShort makes the Matrix loop in DoFit stop reducing columns and refit
 						// once, without stopping early.
-						if (LegendBoxIsFit && result == LegendFitResultDetail.AllFit)
+						if (LegendBoxIsFit)
 						{
-							result = LegendFitResultDetail.TooShort;
 							LegendFitter.SetAutoFitTestHide(this.currentLegend, false);
+							if (result == LegendFitResultDetail.AllFit)
+							{
+								result = LegendFitResultDetail.TooShort;
+							}
 						}
 					}
 				}
