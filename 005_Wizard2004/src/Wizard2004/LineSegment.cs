@@ -63,12 +63,17 @@ namespace Wizard2004
             Graphics g = Session.MetafileGraphics.Graphics;
             GraphicsPath path = new GraphicsPath();
             path.AddLines(this.points);
+            float width = p.Width;
             if (!ExU.IsEmpty(path))
             {
                 // Pen width is converted to HiMetric units to match the metafile graphics used for
                 // the hit test.
-                p.Width = Conv.ToHiMetrics(p.Width);
-                path.Widen(p);
+                width = Conv.ToHiMetrics(p.Width);
+                using (Pen wide = (Pen)p.Clone())
+                {
+                    wide.Width = width;
+                    path.Widen(wide);
+                }
             }
             if (path.IsVisible(point, g))
                 return true;
@@ -78,7 +83,7 @@ namespace Wizard2004
             // the result is a miss.
             using (Pen other = WizardPens.HitTestPen)
             {
-                if (other.Width > p.Width)
+                if (other.Width > width)
                 {
                     return path.IsOutlineVisible(point, other, g);
                 }
