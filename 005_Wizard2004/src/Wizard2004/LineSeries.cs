@@ -308,7 +308,7 @@ namespace Wizard2004 {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetLabelSelected(bool selected) {
-			label.Selected = true;
+			label.Selected = selected;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
