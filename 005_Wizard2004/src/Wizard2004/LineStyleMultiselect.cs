@@ -185,18 +185,21 @@ namespace Wizard2004
             if (this.dashStyle != null && !this.dashStyle.Equals(style.Style))
                 this.dashStyle = null;
 
-            // If either width is null, this width is kept. For example, 2 and 3 give null, but 2
-            // and null give 2.
-            if (this.width != null && style.width != null && this.width.Value != style.Width.Value)
+            // If the other width is null, this width is blanked too. For example, 2 and 3 give
+            // null, and 2 and null give null.
+            if (this.width != null && this.width != style.width)
                 this.width = null;
 
-            // The other style's Color never returns null, so a blank color there is compared as
-            // FieldColor.
-            if (this.color != null && !this.color.Equals(style.Color))
+            // The other style's color field is compared directly, so a blank color there blanks
+            // this one too.
+            if (this.color != null && !this.color.Equals(style.color))
                 this.color = null;
 
-            if (this.isColorCustom != null && style.isColorCustom != null && this.isColorCustom.Value != style.isColorCustom.Value)
+            if (this.isColorCustom != null && this.isColorCustom != style.isColorCustom)
                 this.isColorCustom = null;
+
+            if (this.isStyleCustom != null && this.isStyleCustom != style.isStyleCustom)
+                this.isStyleCustom = null;
         }
 
         /// <summary>
