@@ -462,7 +462,7 @@ namespace Wizard2004
                 if (Dimension == DimensionEnum.X || Dimension == DimensionEnum.X2)
                     return (pos - ab.MaxLocation) / scaleFactor + ab.Max;
                 else
-                    return (ab.MinLocation - pos) / scaleFactor + ab.Max;
+                    return (ab.MaxLocation - pos) / scaleFactor + ab.Max;
             }
             else
             {
