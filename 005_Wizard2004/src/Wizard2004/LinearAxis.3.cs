@@ -400,7 +400,7 @@ namespace Wizard2004
 			{
 				double biggestHole = 0;
 				double biggestHoleStart = 0;
-				for (int i = start; i < end - 1; ++i)
+				for (int i = start; i < end; ++i)
 				{
 					// The strict < keeps the first of several equal gaps.
 					if (biggestHole < (values[i + 1] - values[i]))
