@@ -102,10 +102,9 @@ namespace Wizard2004
 
 			valueMax = durMax = 0;
 
-			// Pick the widest gap between neighbouring values. The last pair before max is not
-			// considered. For values 0, 5, 6, 40 with min 0 and max 3, the gaps 5 and 1 are
-			// checked and the break becomes 0..5.
-			for (int i = min; i < max - 1; i++)
+			// Pick the widest gap between neighbouring values up to max. For values 0, 5, 6, 40
+			// with min 0 and max 3, the gaps 5, 1 and 34 are checked and the break becomes 6..40.
+			for (int i = min; i < max; i++)
 			{
 				double dur;
 
@@ -185,16 +184,16 @@ namespace Wizard2004
 
 						value = segment.StackedValue;
 
+						// Read before the bounds are updated, so each segment is compared against
+						// the stack level below it in its own bar.
+						maxMin = ((ClusterBar)segment.Bar).GetStackedValueMaxMin(segment.Series);
+
 						double maxMin2 = maxMin;
 
 						// Narrow the range to lie between the series' previous stack top and its
 						// current value, so the break stays inside that one series.
 						if (value < scaleMax) scaleMax = value;
 						if (maxMin2 > scaleMin) scaleMin = maxMin2;
-
-						// Read after the bounds are updated, so each segment is compared against
-						// the stack level left by the segment before it.
-						maxMin = ((ClusterBar)segment.Bar).GetStackedValueMaxMin(segment.Series);
 					}
 
 					if (scaleMax > scaleMin)
