@@ -544,6 +544,12 @@ namespace Wizard2004
 					this.plusminusDivision++;
 			}
 
+			if(this.majorScaleInterval==0)
+			{
+				this.plusDivision = 0;
+				this.minusDivision = 0;
+				return;
+			}
 			this.plusDivision = 1;
 			this.minusDivision = 1;
 			if(scaleMinValue<0)
