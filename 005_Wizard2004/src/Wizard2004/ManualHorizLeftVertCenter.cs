@@ -55,9 +55,9 @@ namespace Wizard2004
             {
                 for(i=0; i<nixa.Count; i++)
                 {
-                    // Each single-break attempt restarts from the original text; running keeps the
-                    // object read before the loop.
-                    label.currentDisplayString = (DisplayString)(label.originalDisplayString.Clone());
+                    // Each single-break attempt restarts from the original text; running follows
+                    // the fresh copy.
+                    label.currentDisplayString = running = (DisplayString)(label.originalDisplayString.Clone());
                     newlnInfo = (InsertNewLineInfo)nixa[i];
                     running[newlnInfo.CharPosInDisplayString].MakeNewLine();
                     // Manual labels are checked against their original area and are not
@@ -66,7 +66,7 @@ namespace Wizard2004
                         return true;
                 }
 
-                label.currentDisplayString = (DisplayString)(label.originalDisplayString.Clone());
+                label.currentDisplayString = running = (DisplayString)(label.originalDisplayString.Clone());
                 // Breaks accumulate from the last blank backwards until the text fits.
                 for(i=nixa.Count-1; i>=0; i--)
                 {
@@ -81,7 +81,7 @@ namespace Wizard2004
                 }
             }
 
-            label.currentDisplayString = (DisplayString)(label.originalDisplayString.Clone());
+            label.currentDisplayString = running = (DisplayString)(label.originalDisplayString.Clone());
             lastChangeableTextRun = running.RunsLength-1;
             // Splits each run at ever earlier characters, stepping back through runs; fails only
             // after the first run is exhausted.
