@@ -226,9 +226,8 @@ namespace Wizard2004
 		{
 			currentDisplayString.CalculateLinesAndMeasureString(g, stringAlignment);
 			SizeF stringSize = currentDisplayString.StringSize;
-			// The anchor passes through the Graphics transform first, so a non-identity transform
-			// moves the label on each call.
-			Matrix transform = g.Transform;
+			// The anchor is used as stored, so repeated calls leave the label in place.
+			Matrix transform = new Matrix();
 			PointF[] array = new PointF[1];
 			array[0] = boundaryPoints[0];
 			PointF[] pts = array;
@@ -241,7 +240,7 @@ namespace Wizard2004
 			array3[1] = new PointF(homeRect.Left, homeRect.Bottom);
 			array3[2] = new PointF(homeRect.Right, homeRect.Bottom);
 			array3[3] = new PointF(homeRect.Right, homeRect.Top);
-			// The pivot is the transformed upper-left corner.
+			// The pivot is the upper-left corner.
 			if (rotation != 0)
 			{
 				Matrix matrix = new Matrix();
