@@ -93,7 +93,7 @@ namespace Wizard2004
                         }
                     case MARGIN_LEFT_OUTER:
                         {
-                            return Resources.Right;
+                            return name;
                         }
                     case MARGIN_RESOURCE:
                         {
