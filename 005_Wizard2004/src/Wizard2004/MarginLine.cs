@@ -237,6 +237,7 @@ namespace Wizard2004
                 }
             }
 
+            if (!Capture)
             using (Pen p = WizardPens.ResizeLinePen)
             {
                 WizDrawingUtilities.DrawLine(g, p, start, end, true);
