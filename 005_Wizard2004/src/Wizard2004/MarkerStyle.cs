@@ -360,8 +360,8 @@ namespace Wizard2004
 
 					// next part is an upside-down triangle.
 					path.AddPolygon (new PointF[]{new PointF(location.X, location.Y-delta/2),
-						new PointF(rect.Left, location.Y+delta/2), 
-						new PointF(rect.Right, location.Y+delta/2)});
+						new PointF(rect.Right, location.Y+delta/2), 
+						new PointF(rect.Left, location.Y+delta/2)});
 					// Winding fill makes the area where the two triangles overlap stay filled;
 					// with the default alternate mode it would be left empty.
 					path.FillMode = FillMode.Winding;

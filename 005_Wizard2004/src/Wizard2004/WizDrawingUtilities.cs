@@ -1748,7 +1748,7 @@ namespace Wizard2004
 							pointFArray[i] = path.PathPoints[i];
 							pointFArray[i] = Conv.HimetricsToPixel(pointFArray[i]);
 						}
-						using (GraphicsPath graphicsPath = new GraphicsPath(pointFArray, path.PathTypes))
+						using (GraphicsPath graphicsPath = new GraphicsPath(pointFArray, path.PathTypes, path.FillMode))
 						{
 							g.FillPath(brush, graphicsPath);
 						}
