@@ -128,7 +128,7 @@ namespace Wizard2004
             }
 
             // The loop reuses the default printer's settings object, so each pass overwrites its
-            // PrinterName; the default-printer check further down reads doc.PrinterSettings again.
+            // PrinterName; the default-printer check further down takes new settings.
             foreach (string Printer in PrinterSettings.InstalledPrinters)
             {
                 {
@@ -160,7 +160,7 @@ namespace Wizard2004
                 return graphics;
             }
             //try the default printer
-            ps = doc.PrinterSettings;
+            ps = doc.PrinterSettings = new PrinterSettings();
             // If the loop finds no match, the default printer is tried as a last real device.
             if (ps.IsDefaultPrinter)
             {
