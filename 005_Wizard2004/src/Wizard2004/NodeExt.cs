@@ -239,9 +239,9 @@ namespace Wizard2004
 
         public static bool IsFalse(this string val)
         {
-            // Anything that is not a recognised boolean counts as false, so IsFalse and IsTrue can
-            // disagree on empty text.
-            return Get(val, true);
+            // Anything that is not a recognised boolean counts as not false, so IsFalse and IsTrue
+            // can both be false on empty text.
+            return !Get(val, true);
         }
 
         public static bool ValueIsTrue(this XPathNavigator node, string attributeName)
@@ -251,7 +251,7 @@ namespace Wizard2004
 
         public static bool ValueIsFalse(this XPathNavigator node, string attributeName)
         {
-            return Get(node, attributeName, true);
+            return !Get(node, attributeName, true);
         }
     }
 }
