@@ -132,6 +132,8 @@ namespace Wizard2004
 			double lx;
 			double ly;
 			double count = 0;
+			double firstlx = 0;
+			bool varied = false;
 
 			foreach( BubbleSeries line in visibleSeries )
 			{
@@ -147,13 +149,16 @@ namespace Wizard2004
 				y += ly;
 				sumsq += Math.Pow( ly, 2 );
 				sumlogxy += lx * ly;
+				if ( count == 0 )
+					firstlx = lx;
+				else if ( lx != firstlx )
+					varied = true;
 				count++;
 			}
 
-			// This is count times the sum of squared logs against the squared sum. It is zero when
-			// every participating log x is the same, for example x = 10 and 10 give 2*2 - 2^2 = 0,
-			// which would divide by zero in the slope.
-			if( count * sumlogx == Math.Pow( sum, 2) )
+			// The variance of log x is zero when every participating log x is the same, for
+			// example x = 10 and 10, which would divide by zero in the slope.
+			if( !varied )
 			{
 				visible = false;
 				return;
