@@ -221,7 +221,7 @@ namespace Wizard2004
 				// The literal "*Nothing*" stands for an empty separator, so an empty value can
 				// still be stored and compared.
 				if(registryThousandSeparator == ("*Nothing*"))
-					registryThousandSeparator = "*Nothing*";
+					registryThousandSeparator = "";
 				return registryThousandSeparator;
 				}
 			set{ 
@@ -929,7 +929,7 @@ namespace Wizard2004
 				if(isBeforeNumber)
 				{
 					info.CurrencySymbol = this.Text;
-					formatted = val.ToString("n", info);
+					formatted = val.ToString("c", info);
 					formatted += unit.FormattedUnitString(false);
 				}
 				else
@@ -1223,7 +1223,7 @@ namespace Wizard2004
 					// unit text.
 					formattedString.Append(newVal.ToString("0.".PadRight(formatInfo.NumberDecimalDigits+2,'#'), formatInfo));
 					if(showSign)
-						formattedString.Append(" ");
+						formattedString.Append("%");
 					if(showBrackets)
 					    formattedString.Append(')');
 				}
