@@ -99,8 +99,8 @@ namespace Wizard2004
         /// </summary>
 		public static void DrawSelectionGhostPoints(Graphics g, PointF[] points)
 		{
-			// Zero size means every ellipse is drawn as a degenerate rect at the point itself.
-			SizeF size=new SizeF(0, 0);
+			// Each circle uses the same size as the point trackers.
+			SizeF size=new SizeF(pointOffset, pointOffset);
 
 			// The brush comes from a property that allocates a new one, so it is released in the
 			// finally block.
@@ -467,7 +467,7 @@ namespace Wizard2004
 					}
 					else
 					{
-						return new RectangleF(new PointF(point1.X - offset.Width, point1.Y - offset.Height), new SizeF(offset.Height, offset.Width));
+						return new RectangleF(new PointF(point1.X - offset.Width, point1.Y - offset.Height), new SizeF(offset.Width, Math.Abs(point2.Y-point1.Y)));
 					}
 				}
 
