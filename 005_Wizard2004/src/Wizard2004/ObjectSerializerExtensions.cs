@@ -136,9 +136,9 @@ namespace Wizard2004
                 }
                 else
                 {
-                    // ChangeType uses the current culture, unlike the invariant formatting used
+                    // ChangeType uses the invariant culture, matching the invariant formatting used
                     // when writing.
-                    oResult = Convert.ChangeType(str, type);
+                    oResult = Convert.ChangeType(str, type, System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 return oResult;
