@@ -40,6 +40,8 @@ namespace Wizard2004
 			{
 				EqLogger.BaseResult = base.EqualsTo(obj);
 				OtherSeries otherSeries = obj as OtherSeries;
+				if (otherSeries == null)
+					return false;
 				EqLogger.Log(Resources.DisplaySegments, displaySegments, otherSeries.displaySegments);
 				return EqLogger.LastResult;
 			}
