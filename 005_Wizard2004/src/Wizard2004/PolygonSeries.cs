@@ -241,9 +241,9 @@ namespace Wizard2004
             }
 
             // AddLines joins the points with straight lines without closing the figure; the fill
-            // closes it implicitly. With no placeable segments the array is empty and AddLines
-            // throws.
-            shape.AddLines((PointF[])pathPoints.ToArray(typeof(PointF)));
+            // closes it implicitly. With no placeable segments the shape is left empty.
+            if (pathPoints.Count > 0)
+                shape.AddLines((PointF[])pathPoints.ToArray(typeof(PointF)));
         }
 		#endregion
 		#region Drawing
