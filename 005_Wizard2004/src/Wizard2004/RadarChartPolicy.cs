@@ -229,13 +229,14 @@ namespace Wizard2004
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void DrawChartObjects(Graphics g)
         {
+            ArrayList drawOrder;
             if (linesDrawOrder.Count > 0)
             {
-                _ = linesDrawOrder;
+                drawOrder = linesDrawOrder;
             }
             else
             {
-                _ = seriesDisplayOrder;
+                drawOrder = seriesDisplayOrder;
             }
 
             try
@@ -246,6 +247,11 @@ namespace Wizard2004
                 for (i = 0; i < axes.Length; i++)
                 {
                     axes[i].Draw(g);
+                }
+
+                foreach (PolygonSeries line in drawOrder)
+                {
+                    line.Draw(g);
                 }
             }
             catch (Exception ex)
