@@ -71,13 +71,18 @@ namespace Wizard2004
 		}
 
 		/// <summary>
-		/// Rectangles are keyed by their hash code. A rectangle whose hash code is already present
-		/// is not added, so adding the same rectangle twice has no effect.
+		/// Rectangles are keyed by their hash code, or the next free key when that one is taken.
+		/// An equal rectangle already present is not added, so adding the same rectangle twice has no effect.
 		/// </summary>
 		public void addRect(RectangleF r)
 		{
-			if (!rectangles.ContainsKey(r.GetHashCode()))
-				rectangles.Add(r.GetHashCode(), r);
+			if (!rectangles.ContainsValue(r))
+			{
+				int key = r.GetHashCode();
+				while (rectangles.ContainsKey(key))
+					key++;
+				rectangles.Add(key, r);
+			}
 		}
 
 		/// <summary>
