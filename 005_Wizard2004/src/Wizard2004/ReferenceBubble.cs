@@ -430,7 +430,7 @@ namespace Wizard2004
                 int shift = Convert.ToInt32(Math.Floor(Math.Log10(dAbs)));
 			
                 // calculate power of ten
-                int powTen = 1;
+                double powTen = 1;
                 for (int i = 1; i <= Math.Abs(shift); i++)
                     powTen *= 10;  
 
@@ -652,7 +652,7 @@ namespace Wizard2004
                 StringBuilder sb = new StringBuilder();
                 sb.Append(numberFormat.FormattedString(Value, true));
                 // The title goes on its own line under the value; an empty title adds no line.
-                if (!title.Equals(""))
+                if (!string.IsNullOrEmpty(title))
                     sb.Append("\n").Append(title);
 
                 label.Text = sb.ToString();
