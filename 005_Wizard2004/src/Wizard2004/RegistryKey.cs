@@ -126,9 +126,9 @@ namespace Wizard2004
 			set {
 				var path = new List<string> (key);
 				var k = key [0];
-				// A path segment equal to the marker name addresses the empty-named (default)
-				// entry, both here and in Get.
-				if (k == MarkerKey)
+				// A path segment equal to the marker name or DEFAULT addresses the empty-named
+				// (default) entry, both here and in Get.
+				if (k == MarkerKey || k == DEFAULT)
 					k = "";
 				path.RemoveAt (0);
 				if (path.Count == 0) {
@@ -165,7 +165,7 @@ namespace Wizard2004
 			if (key.Length == 0)
 				return null;
 			var k = key[0];
-			if (k == MarkerKey)
+			if (k == MarkerKey || k == DEFAULT)
 				k = "";
 			if (!Nodes.ContainsKey ((Str)k))
 				return null;
