@@ -583,7 +583,7 @@ namespace Wizard2004
 			
 			LabelSlopeText = String.Format("{0}: ", Resources.Slope);
 			
-			LabelR2Text = String.Format("{0} = {1}", Resources.R, "0.00");
+			LabelR2Text = String.Format("{0} = ", Resources.R);
 			
 			LabelObsText = String.Format("# {0}: ", Resources._of_Objs);
 		}
