@@ -100,11 +100,15 @@ namespace Wizard2004
             ScatterChartPolicy chart = default(ScatterChartPolicy);
             using (EqLogger log = new EqLogger(typeof(ScatterChartPolicy)))
             {
-                // The base comparison runs first, and the fields of this class are then logged
-                // against it. The "as" cast gives null when obj is not a ScatterChartPolicy, and
-                // the next line then dereferences that null.
-                EqLogger.BaseResult = base.EqualsTo(obj);
+                // The "as" cast gives null when obj is not a ScatterChartPolicy, and the objects
+                // are then not equal. Otherwise the base comparison runs first, and the fields of
+                // this class are then logged against it.
                 chart = obj as ScatterChartPolicy;
+                if (chart == null)
+                {
+                    return false;
+                }
+                EqLogger.BaseResult = base.EqualsTo(obj);
                 EqLogger.Log("dataSets", this.dataSets, chart.dataSets);
                 EqLogger.Log("includeIL", this.includeInterceptLabel, chart.includeInterceptLabel);
                 EqLogger.Log("includeOL", this.includeObsLabel, chart.includeObsLabel);
@@ -122,8 +126,9 @@ namespace Wizard2004
         public void HideShowRegressionLine()
         {
             // GetSelectedDataSet returns null when nothing is selected, so this method expects a
-            // selection to exist. Despite its name, it always hides the line.
-            GetSelectedDataSet().ShowRegressionLine = false;
+            // selection to exist. It toggles whether the line is shown.
+            IDataSet selectedDataSet = GetSelectedDataSet();
+            selectedDataSet.ShowRegressionLine = !selectedDataSet.ShowRegressionLine;
             RecalculateChart();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -1048,30 +1053,30 @@ namespace Wizard2004
             {
                 foreach (IDataSet ds in dataSetsList)
                 {
-                    // An auto option applies to the first data set and then returns at once, so
-                    // the remaining selected sets are left unchanged. The auto options are checked
+                    // An auto option is applied to each data set, which then moves on to the next
+                    // selected set. The auto options are checked
                     // in order of priority, and the first one found wins.
                     if ((opt & ApplyStyleOptions.ApplyAutoStyle) == ApplyStyleOptions.ApplyAutoStyle)
                     {
 		ds.SeriesStyle.SetAutoColor();
                         ds.SeriesStyle.SetAutoLine();
                         ds.SeriesStyle.SetAutoMarker();
-			return;
+			continue;
                     }
                     else if ((opt & ApplyStyleOptions.ApplyAutoColor) == ApplyStyleOptions.ApplyAutoColor)
                     {
                         ds.SeriesStyle.SetAutoColor();
-                        return;
+                        continue;
                     }
                     else if ((opt & ApplyStyleOptions.ApplyLineAutoStyle) == ApplyStyleOptions.ApplyLineAutoStyle)
                     {
                         ds.SeriesStyle.SetAutoLine();
-                        return;
+                        continue;
                     }
                     else if ((opt & ApplyStyleOptions.ApplyMarkerAutoStyle) == ApplyStyleOptions.ApplyMarkerAutoStyle)
                     {
                         ds.SeriesStyle.SetAutoMarker();
-                        return;
+                        continue;
                     }
                     else
                     {
