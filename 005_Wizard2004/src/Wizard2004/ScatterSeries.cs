@@ -47,8 +47,10 @@ namespace Wizard2004
                 EqLogger.BaseResult = base.EqualsTo(obj);
                 ss = obj as ScatterSeries;
 
-                // The cast can yield null when obj is not a ScatterSeries, and the field access on
-                // it would then throw.
+                // The cast yields null when obj is not a ScatterSeries, and such an object is
+                // never equal.
+                if (ss == null)
+                    return false;
                 EqLogger.Log(@"wrpoZWZxXz53swJhr7X", this.dataSet, ss.dataSet);
 
                 return EqLogger.LastResult;
