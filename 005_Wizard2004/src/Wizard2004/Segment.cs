@@ -441,8 +441,8 @@ namespace Wizard2004
             ISegment first = (ISegment)obj1;
             ISegment second = (ISegment)obj2;
             result = first.Value.CompareTo(second.Value);
-            // Descending order just flips the sign of the ascending result. sortOrder is never
-            // assigned here, so it keeps the enum's default value.
+            // Descending order just flips the sign of the ascending result. sortOrder keeps the
+            // enum's default value unless it is passed to the constructor.
             if (sortOrder == MGSortOrder.Descending)
                result *= -1;
             return result;
