@@ -1138,10 +1138,10 @@ namespace Wizard2004
 
                 case AdornmentLineActions.ChangeStartBar:
                 case AdornmentLineActions.ChangeEndBar:
-                    // Only one of the two bar-ghost flags is set, matching which handle is being
-                    // dragged; CalculateValue reads these flags.
-                    inStartBarGhostMoveMode = moveAction == AdornmentLineActions.ChangeStartBar;
-                    inEndBarGhostMoveMode = moveAction == AdornmentLineActions.ChangeEndBar;
+                    // Both bar-ghost flags are cleared on drop, before the line is rebuilt;
+                    // CalculateValue reads these flags.
+                    inStartBarGhostMoveMode = false;
+                    inEndBarGhostMoveMode = false;
                     if (lineCanBeDrawn)
                     {
                         // First the ends are retargeted under the pointer, and then the line is
