@@ -583,8 +583,6 @@ namespace Wizard2004
                         if (!overlapRect.IsEmpty)
                             dPoint.Label.Recalculate(new RectangleF(new PointF(dPoint.Label.LabelRect.X, overlapRect.Bottom), new SizeF(dPoint.Label.LabelRect.Width, 1)));
 
-                        nChartLabelsInRange--;
-
                         dPoint.Label.MakeUnplaced();
                     }
                 }
