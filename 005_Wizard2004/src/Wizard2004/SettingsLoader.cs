@@ -124,6 +124,14 @@ namespace Wizard2004
             }
         }
 
+        private static XDocument LoadWithoutCharacterChecks(string filePath)
+        {
+            XmlReaderSettings rs = new XmlReaderSettings();
+            rs.CheckCharacters = false;
+            using (XmlReader xr = XmlReader.Create(filePath, rs))
+                return XDocument.Load(xr);
+        }
+
         /// <summary>
         /// After merging, this copies older flat chart-line values into their newer keys under
         /// Chart\Lines. Each step only runs when the old value parses as a number and is above
@@ -138,7 +146,7 @@ namespace Wizard2004
                 try
                 {
                     RegistryKey appSettings = root[@"Software\Knowledge Management\Slide Wizard"] as RegistryKey;
-                    XElement appSettingsNode = XDocument.Load(filePath).Element("priravio-settings").Element("priravio-app-defaults").Element("defaults");
+                    XElement appSettingsNode = LoadWithoutCharacterChecks(filePath).Element("priravio-settings").Element("priravio-app-defaults").Element("defaults");
                     appSettings.Load(appSettingsNode, onlyExisting);
 
                     chart = root[@"Software\Knowledge Management\Slide Wizard\AppDefaults\Chart"] as RegistryKey;
@@ -196,7 +204,7 @@ namespace Wizard2004
                     // section, so a newer file's own value is never overwritten.
                     if (float.TryParse(chart["Area/Interior/LineThickness_Nohighlight"]?.ToString(), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out val) && val > 0)
                     {
-                        if (!(appSettingsNode != null && appSettingsNode.Element("Chart")?.Element("Lines") != null))
+                        if (!(appSettingsNode != null && appSettingsNode.Element("AppDefaults")?.Element("Chart")?.Element("Lines") != null))
                         {
                             // it did not exist before, so arguably we could just add it.  Just add it.
                             chart["DataPointMarkerLineThickness"] = XmlConvert.ToString(val);
