@@ -245,7 +245,7 @@ namespace Wizard2004
                 // cleared, so nothing survives in either collection.
                 if(SegmentLinks.Count > 0)
                 {
-                    foreach (SegmentLink sl in SegmentLinks)
+                    foreach (SegmentLink sl in new ArrayList(SegmentLinks))
                     {
                         segmentLinks.Remove(sl);
                     }
