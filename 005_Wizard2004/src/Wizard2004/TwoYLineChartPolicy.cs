@@ -65,8 +65,12 @@ namespace Wizard2004
             TwoYLineChartPolicy rightChart = null;
             using (EqLogger log = new EqLogger(typeof(TwoYLineChartPolicy)))
             {
-                EqLogger.BaseResult = base.EqualsTo(obj);
                 rightChart = obj as TwoYLineChartPolicy;
+                if (rightChart == null)
+                {
+                    return false;
+                }
+                EqLogger.BaseResult = base.EqualsTo(obj);
                 // The two charts are equal only if the base comparison and the Y2 axes both match.
                 EqLogger.Log("y2Axis", y2Axis, rightChart.y2Axis);
 
