@@ -147,6 +147,8 @@ namespace Wizard2004
             // Equals compares the same fields as EqualsTo; a null or different type gives a null
             // other here too.
             TwoYStackedBarLineChartPolicy other = obj as TwoYStackedBarLineChartPolicy;
+            if (other == null)
+                return false;
             using (new EqLogger(typeof(TwoYStackedBarLineChartPolicy)))
             {
 				EqLogger.BaseResult = base.EqualsTo(obj);
