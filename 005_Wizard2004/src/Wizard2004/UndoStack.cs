@@ -123,8 +123,9 @@ namespace Wizard2004
                 {
                     throw new ArgumentException(Resources.undo);
                 }
-                // A merged edit replaces the stored chart in place, so the entry count and redo
-                // entries are left as they are.
+                // A merged edit replaces the stored chart in place and drops the redo entries
+                // after it.
+                RemoveAfterCurrent();
                 current.Chart = cloneable.Clone();
                 Session.RaiseUndoStackChanged(sender);
             }
