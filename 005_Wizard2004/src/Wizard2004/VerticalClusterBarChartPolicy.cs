@@ -61,6 +61,8 @@ namespace Wizard2004
 		public override bool EqualsTo(Object obj)
 		{
             var cp = obj as VerticalClusterBarChartPolicy;
+            if (cp == null)
+                return false;
 			using (EqLogger log = new EqLogger(typeof(VerticalClusterBarChartPolicy)))
 			{
 				EqLogger.BaseResult = base.EqualsTo(obj);
