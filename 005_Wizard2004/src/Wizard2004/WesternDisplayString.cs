@@ -445,6 +445,12 @@ namespace Wizard2004
                         // mouse hits. This clone has to happen before the loop below changes the
                         // entries.
                         lineCharsW.Add(currentLine, Ex.Clone(charPositionList));
+                        if (charPositionList.Count == 0)
+                        {
+                            // An empty line gets one zero-width entry ending at the line start,
+                            // so the up/down lookup finds the caret's x on that line.
+                            ((List<CharPos>)lineCharsW[currentLine]).Add(new CharPos('\n', stringIndex - 1, ul.X, ul.X, false, currentTextRun.Font));
+                        }
                         for (int i = 0; i < charPositionList.Count - 1; i++)
                         {
                             CharPos charPos = charPositionList[i];
@@ -1219,6 +1225,7 @@ namespace Wizard2004
                 copy.logicalTextRuns.Add((TextRun)this[i].Clone());
             }
             copy.lines = (Lines)lines.Clone();
+            copy.paragraphDirection = paragraphDirection;
             // The display runs are rebuilt from the copy's own cloned runs rather than shared with
             // the original.
             copy.displayTextRuns = copy.GetDisplayTextRuns();
