@@ -120,6 +120,7 @@ namespace Wizard2004
             // source.
             acl.labelFitter = new HorizLeftVertCenter(acl);
             acl.isMovable = this.isMovable;
+            acl.opaque = this.opaque;
             return acl;
         }
 

@@ -91,6 +91,7 @@ namespace Wizard2004
             // this is a placed label.
             apl.labelFitter = new HorizLeftVertCenter(apl);
             apl.isMovable = this.isMovable;
+            apl.opaque = this.opaque;
             return apl;
         }
     }

@@ -130,6 +130,7 @@ namespace Wizard2004
             // The fitter is built for the clone itself and is not copied from the source label.
             aux.labelFitter = new HorizLeftVertCenter(aux);
             aux.isMovable = this.isMovable;
+            aux.opaque = this.opaque;
             return aux;
         }
     }

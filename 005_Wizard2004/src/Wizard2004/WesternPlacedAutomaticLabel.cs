@@ -142,6 +142,7 @@ namespace Wizard2004
             // fitter.
             aux.labelFitter = new HorizLeftVertCenter(aux);
             aux.isMovable = this.isMovable;
+            aux.opaque = this.opaque;
             return aux;
 
         }
