@@ -20,7 +20,7 @@ namespace Wizard2004
 
 	public enum CDIS
 	{
-		CDIS_SELECTED	= 0x0201,
+		CDIS_SELECTED	= 0x0001,
 		CDIS_DEFAULT	= 0x0200
 	}
 
