@@ -300,8 +300,8 @@ namespace Wizard2004
       tLab.SetPosition(g, new PointF(HomeRect.X + indentation, HomeRect.Y));
       labelBullet.Draw(g, true);
 
-      // Here the gap after the bullet is spacing, while SmartPlace and Draw use textIndentation.
-      bpos = labelBullet.UpperRight.X + spacing;
+      // The gap after the bullet is textIndentation, as in SmartPlace and Draw.
+      bpos = labelBullet.UpperRight.X + textIndentation;
 
       tLab = label as AutomaticLabel;
 
@@ -454,15 +454,16 @@ namespace Wizard2004
     [MethodImpl(MethodImplOptions.NoInlining)]
     public override void Restore()
     {
+      bool movable = label.IsMovable;
       Reset();
 
       if (!isVisibilityLocked)
         label.Visible = true;
 
-      // The text label is rebuilt from factory defaults and inherits movability from the bullet
-      // label, since Reset may have changed the old one.
+      // The text label is rebuilt from factory defaults and keeps the movability it had before
+      // Reset, since Reset may have changed the old one.
       label = CreateNewLabelFromFactory(_text, label.Visible);
-      label.IsMovable = labelBullet.IsMovable;
+      label.IsMovable = movable;
 
       base.Restore();
     }
