@@ -635,9 +635,9 @@ using System.Runtime.CompilerServices;
 		}
 
 		public override int GetHashCode() {
-			// Must stay consistent with Equals. Objects that are equal by name share the name
-			// hash.
-			return name.GetHashCode();
+			// Must stay consistent with Equals. Equals may match by name or by ARGB value, so
+			// every instance shares one hash.
+			return 0;
 		}
 
 		/// <summary>
@@ -672,8 +672,14 @@ using System.Runtime.CompilerServices;
 			// The substitutes repeat every 20 positions, so display position 23 gets the same set
 			// as position 3. A negative position leaves a negative remainder, no case matches, and
 			// nothing is changed. The fields are used directly rather than through the defaulting
-			// getters, so all four sub objects must already be set. Only their Name values are
-			// replaced.
+			// getters, so all four sub objects must already be set. The three sub colours, the
+			// line style and the pattern are replaced by copies first, then only their Name values
+			// are replaced.
+			subBackgroundColorBW = (WizColor) subBackgroundColorBW.Clone();
+			subForegroundColorBW = (WizColor) subForegroundColorBW.Clone();
+			subLineColorBW = (WizColor) subLineColorBW.Clone();
+			subLineStyleBW = (LineStyle) subLineStyleBW.Clone();
+			subPatternBW = (PatternStyle) subPatternBW.Clone();
 			switch (displayOrderUI % 20) {
 				case 0:
 					subBackgroundColorBW.Name = Wizard2004.Resources.Text.DarkGreyBW;
