@@ -49,11 +49,15 @@ namespace Wizard2004
 						PropertyInfo tpi=targetType.GetProperty(spi.Name,BindingFlags.Public | BindingFlags.Instance);
 						// GetInterface is called with ignoreCase true, so the IList interface name
 						// is matched without regard to case.
-						if(spi.PropertyType.GetInterface("System.Collections.IList", true)!=null)
+						if(spi.PropertyType.GetInterface("System.Collections.IList", true)!=null || spi.PropertyType.GetInterface("System.Collections.IDictionary", true)!=null)
 						{
 							IEnumerable sourceEnumerable=(IEnumerable)spi.GetValue(source,null);
+							if(tpi==null)
+							{
+								if(bDebug) Shell.Logger.LogInfo("Property not in Target", "Property "+spi.Name+" not found in "+ targetType.Name);
+							}
 							// A null source collection produces no error entries at all.
-							if(sourceEnumerable!=null)
+							else if(sourceEnumerable!=null)
 							{
 								Type sourceIListType=spi.PropertyType.GetInterface("System.Collections.IList", true);
 								Type sourceIDictionaryType=spi.PropertyType.GetInterface("System.Collections.IDictionary", true);
@@ -123,7 +127,7 @@ namespace Wizard2004
 									CompareValues( ref errorList, spi.GetValue(source,null), tpi.GetValue(target,null),spi.GetValue(source,null).GetType(),tpi.GetValue(target,null).GetType(),path+"."+spi.Name);
 								}
 							}
-							// Every IList property ends here, so the later branches never see it,
+							// Every IList or IDictionary property ends here, so the later branches never see it,
 							// even when its value is null.
 							continue;
 						} //end of IEnumerable
