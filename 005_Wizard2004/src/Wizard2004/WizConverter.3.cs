@@ -100,7 +100,7 @@ namespace Wizard2004
 										if (collInterface != null) 
 										{
 											// Items are appended to the list the target already
-											// holds; the target property is never reassigned here.
+											// holds; only an array source is assigned as a new array.
 											IList targetList = ( IList )targetPI.GetValue( target, null );
 											// Fixed-size lists cannot grow, so an array source
 											// falls through to item conversion instead.
@@ -121,9 +121,9 @@ namespace Wizard2004
 											{
 												// workaround: set array
 												IList sourceArray = ( IList )pi.GetValue( source, null );
-												// The converted array is filled but never assigned
+												// The converted array is filled and then assigned
 												// to the target.
-												object[] targetArray = new object[ sourceArray.Count ];
+												Array targetArray = Array.CreateInstance(targetPI.PropertyType.IsArray ? targetPI.PropertyType.GetElementType() : typeof(object), sourceArray.Count);
 												for (int i = 0; i < sourceArray.Count; i++) 
 												{
 													object o = sourceArray[i];
@@ -133,6 +133,8 @@ namespace Wizard2004
 													if (oTrans != null)
 														targetArray.SetValue(oTrans, i);
 												}
+												if (targetPI.GetSetMethod() != null)
+													targetPI.SetValue(target, targetArray, null);
 											}
 										} 
 										else if (clsInterface != null) 
@@ -172,9 +174,9 @@ namespace Wizard2004
 								{
 									// workaround: property is array
 									IList sourceArray = ( IList )pi.GetValue( source, null );
-									// The converted array is filled but never assigned to the
+									// The converted array is filled and then assigned to the
 									// target.
-									object[] targetArray = new object[ sourceArray.Count ];
+									Array targetArray = Array.CreateInstance(targetPI != null && targetPI.PropertyType.IsArray ? targetPI.PropertyType.GetElementType() : typeof(object), sourceArray.Count);
 									for (int i = 0; i < sourceArray.Count; i++) 
 									{
 										object o = sourceArray[i];
@@ -182,6 +184,8 @@ namespace Wizard2004
 										if (oTrans != null)
 											targetArray.SetValue(oTrans, i);
 									}
+									if (targetPI != null && targetPI.GetSetMethod() != null)
+										targetPI.SetValue(target, targetArray, null);
 								} 
 								else if (targetPI != null) 
 								{
