@@ -282,7 +282,7 @@ namespace Wizard2004
 				}
 				case RectPointEnum.MiddleCenter:
 				{
-					empty.X = targetPt.X + (rect.Right - rect.Left) / 2f;
+					empty.X = targetPt.X - (rect.Right - rect.Left) / 2f;
 					empty.Y = targetPt.Y - (rect.Bottom - rect.Top) / 2f;
 					break;
 				}
@@ -330,7 +330,7 @@ namespace Wizard2004
 				}
 				case RectPointEnum.MiddleCenter:
 				{
-					empty.X = targetPt.X + (rect.Right - rect.Left) / 2f;
+					empty.X = targetPt.X - (rect.Right - rect.Left) / 2f;
 					empty.Y = targetPt.Y - (rect.Bottom - rect.Top) / 2f;
 					break;
 				}
@@ -1364,10 +1364,6 @@ namespace Wizard2004
 				// with isHimetrics true, so the width already converted above is not converted
 				// twice.
 				rectangle = new Rectangle((int)rect.X, (int)rect.Y, (int)rect.Width, (int)rect.Height);
-				if (WizDrawingUtilities._drawToPP)
-				{
-					WizDrawingUtilities.PPDrawRectangle3(p, rectangle);
-				}
 				WizDrawingUtilities.DrawRectangle(g, p, rectangle, true);
 			}
 			else
