@@ -659,8 +659,8 @@ namespace Wizard2004
                 // follows.
                 info.AddValue("Version", 2);
                 // Only each level's FormatID is stored, not the whole format object.
-                info.AddValue("level1", level1.FormatID);
-                info.AddValue("level2", level2.FormatID);
+                info.AddValue("level1", level1 == null ? null : (object) level1.FormatID);
+                info.AddValue("level2", level2 == null ? null : (object) level2.FormatID);
                 info.AddValue("dateFormat", dateFormat);
                 info.AddValue("level1TimePeriods", level1TimePeriods);
                 info.AddValue("level2TimePeriods", level2TimePeriods);
