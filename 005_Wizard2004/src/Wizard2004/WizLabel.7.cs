@@ -126,6 +126,8 @@ namespace Wizard2004
 
 			// Work around new attribute name while still allowing old attribute name
 			string charColorStr = navigator.GetAttribute(colorDisplayOrderAttributeName, string.Empty);
+			if (charColorStr == string.Empty)
+				charColorStr = navigator.GetAttribute(XMLStrings.DISPLAYORDER, string.Empty);
 			// The display order attribute takes precedence over every other colour attribute.
 			if (charColorStr != string.Empty)
 			{
@@ -134,11 +136,11 @@ namespace Wizard2004
 				return WizColor.WizardColors.GetByDisplayOrderUI(XmlConvert.ToInt32(charColorStr));
 			}
 
-			charColorStr = navigator.GetAttribute(XMLStrings.COLORNAME, string.Empty);
+			charColorStr = navigator.GetAttribute(XMLStrings.COLORARGB, string.Empty);
 
 			if (charColorStr == string.Empty)
 			{
-				// if display order attribute is missing, and color name is missing
+				// if display order attribute is missing, and ARGB value is missing
 				// we must return null
 				return null;
 			}
@@ -146,9 +148,9 @@ namespace Wizard2004
 			int argb;
 			try
 			{
-				// The value is parsed as hexadecimal. A value that is not valid hex makes the
-				// method return null.
-				argb = Int32.Parse(charColorStr, NumberStyles.AllowHexSpecifier);
+				// The value is parsed as a signed decimal integer. A value that is not a valid
+				// integer makes the method return null.
+				argb = Int32.Parse(charColorStr, NumberStyles.Integer, CultureInfo.InvariantCulture);
 			}
 			catch
 			{
