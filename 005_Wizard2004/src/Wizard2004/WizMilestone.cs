@@ -363,12 +363,13 @@ namespace Wizard2004
 		}
 		public void TogleLabelVisibility(GanttLabelDisplayEnum labelDisplay)
 		{
-		    // Suppresses label-change notifications while both labels are updated. On the ShowNone
-		    // path it returns without clearing this flag.
+		    // Suppresses label-change notifications while both labels are updated. The ShowNone
+		    // path clears this flag before it returns.
 		    Session.IgnoreOnLabelsChanged = true;
 		    if(labelDisplay ==GanttLabelDisplayEnum.ShowNone)
 		    {
 			   this.startDateLabel.Visible = this.customLabel.Visible = false;
+			   Session.IgnoreOnLabelsChanged = false;
 			   return;
 		    }
 
@@ -412,10 +413,11 @@ namespace Wizard2004
 			Session.IgnoreOnLabelsChanged = true;
 
 			// ShowAll and ShowNone override changedFlags and set both labels outright. Both
-			// branches return before the suppression flag is cleared.
+			// branches clear the suppression flag before they return.
 			if (labelsDisplayMask == GanttLabelDisplayEnum.ShowAll)
 			{
 			    this.startDateLabel.Visible = this.customLabel.Visible = true;
+			    Session.IgnoreOnLabelsChanged = false;
 			    return;
 			}
 
@@ -423,6 +425,7 @@ namespace Wizard2004
 			if (labelsDisplayMask == GanttLabelDisplayEnum.ShowNone)
 			{
 			    this.startDateLabel.Visible = this.customLabel.Visible = false;
+			    Session.IgnoreOnLabelsChanged = false;
 			    return;
 			}
 			else 
@@ -437,8 +440,8 @@ namespace Wizard2004
 
 			if ((changedFlags & GanttLabelDisplayEnum.ShowMilestoneFreeForm) == GanttLabelDisplayEnum.ShowMilestoneFreeForm)
 			{
-				visible = ((labelsDisplayMask & GanttLabelDisplayEnum.ShowMilestoneFreeForm) != 0);
-				customLabel.Visible = visible;
+				bool showCustom = ((labelsDisplayMask & GanttLabelDisplayEnum.ShowMilestoneFreeForm) != 0);
+				customLabel.Visible = showCustom;
 			}
 			}
 			Session.IgnoreOnLabelsChanged = false;
