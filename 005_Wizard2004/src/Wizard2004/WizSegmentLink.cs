@@ -44,7 +44,7 @@ namespace Wizard2004
 		{
 			try
 			{
-                info.AddValue(nameof(removedAutomaticLink), 0);
+                info.AddValue(nameof(removedAutomaticLink), removedAutomaticLink ? 1 : 0);
 				info.AddValue(nameof(sourcePoint), sourcePoint);
 				info.AddValue(nameof(destinationPoint), destinationPoint);
 			}
