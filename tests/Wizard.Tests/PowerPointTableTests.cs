@@ -189,6 +189,23 @@ namespace Wizard.Tests
             }
         }
 
+        // P20: after a step the header text boxes sit inside their cells' new margins.
+        [Theory]
+        [InlineData(1, 0, 10.8f)]
+        [InlineData(0, 1, 3.6f)]
+        public void TextBoxGapsFitTheHeaderBoxesToTheNewMargins(int increases, int decreases, float margin)
+        {
+            PptShape table = Table(2, 2);
+            Click(Ribbon.SetDTHeader, "SetDTHeader", "TextBoxHeader");
+            for (int i = 0; i < increases; i++) Click(Ribbon.IncreaseTextBoxGaps, "IncreaseTextBoxGaps");
+            for (int i = 0; i < decreases; i++) Click(Ribbon.DecreaseTextBoxGaps, "DecreaseTextBoxGaps");
+            foreach (PptShape box in HeaderShapes(table)) {
+                PPT.Shape cell = table.Table.Cell(1, box.Name.EndsWith("1") ? 1 : 2).Shape;
+                Assert.Equal(cell.Left + margin, box.Left, 3);
+                Assert.Equal(cell.Width - 2 * margin, box.Width, 3);
+            }
+        }
+
         // P20: Refresh fits the header shapes to the columns again after the columns changed.
         [Fact]
         public void RefreshHeaderFitsTheHeaderShapesToTheColumns()
