@@ -314,6 +314,19 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>G05: of the task column buttons, the one chosen reads back as pressed.</summary>
+        [Theory]
+        [InlineData("HeaderOneColumn")]
+        [InlineData("HeaderAllColumns")]
+        public void TheChosenTaskColumnButtonReadsAsPressed(string chosen)
+        {
+            using (var g = new GanttEditor(session)) {
+                g.Toggle(chosen, true);
+                foreach (string tag in new[] { "HeaderNoColumns", "HeaderOneColumn", "HeaderAllColumns" })
+                    Assert.True(g.Pressed(tag) == (tag == chosen), tag);
+            }
+        }
+
         /// <summary>G06: the ribbon's font size sets the task list, time line and header sizes; the selected task's label grows by a point.</summary>
         [Fact]
         public void SetsTheFontSizes()
