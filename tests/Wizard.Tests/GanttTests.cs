@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
+using System.Xml.XPath;
 using NewGantt;
 using NewGantt.WinUI;
 using OfficeHost;
@@ -447,6 +448,32 @@ namespace Wizard.Tests
                 if (editor.IsFormOpened()) Slides.Run(() => ribbon.PriravioChartRibbonCommands(new HostRibbonControl("wmf_closeEditView", "CloseChartEditor", null)));
                 Slides.Clear(slide);
                 enforced.SetValue(Settings.Current, null);
+            }
+        }
+
+        /// <summary>G01-G06: a currency of the number formats (the list a Gantt chart's XML carries, as NumberFormatItem elements of
+        /// its chart element) is written with the chart and is in the list again once the chart is read back.</summary>
+        [Fact]
+        public void ACurrencyIsWrittenWithTheChartAndReadBack()
+        {
+            NumberFormat.WizardCurrencies currencies = NumberFormat.CustomCurrencies;
+            try {
+                var xml = new MemoryStream();
+                using (var g = new GanttEditor(session))
+                using (var w = XmlWriter.Create(xml, new XmlWriterSettings { Encoding = new UTF8Encoding(false) })) {
+                    NumberFormat.CustomCurrencies = new NumberFormat.WizardCurrencies();
+                    NumberFormat.CustomCurrencies.AddCurrency(new NumberFormat.Currency(true, 1, "CHF"));
+                    GanttChartXmlConverter.WriteChart(g.Chart, w);
+                }
+                NumberFormat.CustomCurrencies = new NumberFormat.WizardCurrencies();
+                xml.Position = 0;
+                Assert.NotNull(GanttChartXmlConverter.ReadChart(new XPathDocument(xml), null, null, false, null));
+                Assert.True(NumberFormat.CustomCurrencies.ContainsKey("CHF"));
+                NumberFormat.Currency read = NumberFormat.CustomCurrencies.GetCurrency("CHF");
+                Assert.True(read.IsBeforeNumber);
+                Assert.Equal(1, read.Spaces);
+            } finally {
+                NumberFormat.CustomCurrencies = currencies;
             }
         }
 
