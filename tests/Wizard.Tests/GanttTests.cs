@@ -283,6 +283,21 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>G04: the quarter and week rows in their default formats show each cell's quarter with its year, and its week number.</summary>
+        [Fact]
+        public void ShowsTheQuarterAndWeekNumbersInTheDefaultFormats()
+        {
+            using (var g = new GanttEditor(session)) {
+                g.Toggle("ShowQuarters", true);
+                g.Toggle("ShowWeeks", true);
+                TimelinesHeaderRow quarters = g.Chart.TimelinesHeader[IntervalType.Quarters], weeks = g.Chart.TimelinesHeader[IntervalType.Weeks];
+                DateCell quarter = quarters.Cells[0], week = weeks.Cells[0];
+                Assert.StartsWith(((quarter.Value.Month - 1) / 3 + 1).ToString(), quarter.Text);
+                Assert.EndsWith(" " + quarter.Value.Year, quarter.Text);
+                Assert.Matches(@" ([1-9]|[1-4][0-9]|5[0-3])$", week.Text);
+            }
+        }
+
         /// <summary>G05: the task list style, the task columns and the extra columns from the ribbon, read back as pressed.</summary>
         [Fact]
         public void SetsTheTaskListLayout()
