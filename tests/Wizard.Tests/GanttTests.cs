@@ -204,6 +204,28 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>G03: the selected bar of the laid-out chart (ApplyTheme), dragged with the left mouse button three days to the right,
+        /// starts and ends three days later.</summary>
+        [Fact]
+        public void DraggingTheSelectedBarMovesItsDates()
+        {
+            using (var g = new GanttEditor(session)) {
+                g.Click("ApplyTheme");
+                g.Chart.SelectSingleObject(g.FirstTask);
+                g.Click("Ribbon.AddTimeline.Bar");
+                Timeline bar = (Timeline)g.Chart.FirstSelectedObject;
+                DateTime start = bar.StartDate, end = bar.EndDate;
+                PointF from = new PointF(bar.Rect.Left + bar.Rect.Width / 2, bar.Rect.Top + bar.Rect.Height / 2);
+                PointF to = new PointF(from.X + 3 * g.Chart.TimelinesHeader.DayLength, from.Y);
+                IHSelectable clicked = null;
+                g.Chart.MouseDown(from, MGMouseButtons.Left, ref clicked);
+                g.Chart.MouseMove(to, MGMouseButtons.Left, 0);
+                g.Chart.MouseUp(to, MGMouseButtons.Left, false);
+                Assert.Equal(start.AddDays(3), bar.StartDate);
+                Assert.Equal(end.AddDays(3), bar.EndDate);
+            }
+        }
+
         /// <summary>G03: the selected timeline is converted to another kind; a process block and a date line can be added.</summary>
         [Theory]
         [InlineData("Timeline.ConvertToBracket", TimelineStyle.Bracket)]
