@@ -166,6 +166,23 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>A new stacked column chart's segment labels showing their percent part only (as the label menu's Percent
+        /// Only sets them) give each segment's share of its bar with the percent sign, where the percent format shows the
+        /// sign (as the label format pane's percent sign box sets it).</summary>
+        [Fact]
+        public void PercentLabelsShowThePercentSign()
+        {
+            using (var editor = new Editor(session, ChartSubTypeEnum.stbCol2dStacked)) {
+                editor.Data(Editor.Grid);
+                var chart = (ISegmentValues)editor.Chart;
+                chart.SegmentPercentFormat.ShowSign = true;
+                chart.ChangeSegmentLabelDisplay(false, true);
+                chart.ChangeSegmentLabelPartsDisplay(false, true, false);
+                ((ChartPolicy)editor.Chart).RecalculateChart();
+                Assert.All(Segments(editor.Chart).Cast<DataPointSegment>(), s => Assert.EndsWith("%", s.Label.Text));
+            }
+        }
+
         /// <summary>Opens the editor on a new chart of the sub-type, checks it is a chart of the type the factory makes
         /// for that pick, gives it the grid, checks the chart's own parts, then that every row has a legend item, that
         /// the editor's picture of the chart is not blank and that the chart's picture shows its labels and its lines.</summary>
