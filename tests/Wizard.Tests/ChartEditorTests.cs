@@ -235,6 +235,23 @@ namespace Wizard.Tests
             }
         }
 
+        // C28: a pie's start angle set again after an undo went back to the step of its first start angle (the edits of the
+        // angle are one step) is the chart's last step: redo then brings back no older step over it.
+        [Fact]
+        public void RedoKeepsTheStartAngleSetAfterAnUndo()
+        {
+            using (var editor = new Editor(session, ChartSubTypeEnum.stbPie)) {
+                editor.Data(Editor.Grid);
+                CP.Controller.SetStartAngleValue(90);
+                editor.ChooseColourStyle("ColorStyle%BlackandWhite");
+                editor.Command("Undo");
+                Assert.Equal(90, ((IPieChart)editor.Chart).StartAngle);
+                CP.Controller.SetStartAngleValue(180);
+                editor.Command("Redo");
+                Assert.Equal(180, ((IPieChart)editor.Chart).StartAngle);
+            }
+        }
+
         // C28: an undo first gives the settings the restored chart's vertical axis title orientation; the settings write it
         // to the axis-title keys of the application's key.
         [Fact]
