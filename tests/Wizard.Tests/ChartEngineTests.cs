@@ -183,6 +183,38 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>A Marimekko's chart border (as the Format Chart dialog's border page stores it) on its left and right
+        /// sides outlines the left edge of its first bar and the right edge of its last one, and draws nothing across the
+        /// bars: the picture with the border differs from the one without it along both edges (at nine places of the ten
+        /// on each) and not in the middle of the diagonal from the right edge's bottom to the left edge's top.</summary>
+        [Fact]
+        public void AMekkoBorderOutlinesItsLeftAndRightEdges()
+        {
+            using (var editor = new Editor(session, ChartSubTypeEnum.stbMachx)) {
+                editor.Data(Editor.Grid);
+                var chart = (BarMekkoChartPolicy)editor.Chart;
+                var border = new WizBorder(WizBorderType.MariMekkoChartBorder, 1f) { Style = System.Drawing.Drawing2D.DashStyle.Solid, Color = new WizColor(Color.Red) };
+                chart.ChartBorder = border;
+                border.Top.Visible = border.Bottom.Visible = border.Left.Visible = border.Right.Visible = false;
+                using (Bitmap without = Picture(chart)) {
+                    border.Left.Visible = border.Right.Visible = true;
+                    using (Bitmap with = Picture(chart)) {
+                        Func<IBar, IEnumerable<RectangleF>> boxes = bar => ((ClusterBar)bar).VisibleBarSegments.Cast<BarSegment>().Select(s => new RectangleF(s.Location, s.Size));
+                        List<IBar> bars = chart.BarsDisplayOrder.Cast<IBar>().Where(b => boxes(b).Any()).ToList();
+                        RectangleF first = boxes(bars.First()).Aggregate(RectangleF.Union), last = boxes(bars.Last()).Aggregate(RectangleF.Union);
+                        PointF topLeft = Conv.HimetricsToPixel(new PointF(first.Left, first.Top)), bottomLeft = Conv.HimetricsToPixel(new PointF(first.Left, first.Bottom));
+                        PointF topRight = Conv.HimetricsToPixel(new PointF(last.Right, last.Top)), bottomRight = Conv.HimetricsToPixel(new PointF(last.Right, last.Bottom));
+                        Func<int, int, bool> differs = (x, y) => Enumerable.Range(-1, 3).Any(dx => Enumerable.Range(-1, 3).Any(dy =>
+                            with.GetPixel(x + dx, y + dy) != without.GetPixel(x + dx, y + dy)));
+                        Func<PointF, PointF, int> drawn = (a, b) => Enumerable.Range(1, 10).Count(k => differs((int)a.X, (int)(a.Y + (b.Y - a.Y) * k / 11)));
+                        Assert.True(drawn(topLeft, bottomLeft) >= 9, "the left edge is not outlined");
+                        Assert.True(drawn(topRight, bottomRight) >= 9, "the right edge is not outlined");
+                        Assert.False(differs((int)((topLeft.X + bottomRight.X) / 2), (int)((topLeft.Y + bottomRight.Y) / 2)), "a line is drawn across the bars");
+                    }
+                }
+            }
+        }
+
         /// <summary>Opens the editor on a new chart of the sub-type, checks it is a chart of the type the factory makes
         /// for that pick, gives it the grid, checks the chart's own parts, then that every row has a legend item, that
         /// the editor's picture of the chart is not blank and that the chart's picture shows its labels and its lines.</summary>
