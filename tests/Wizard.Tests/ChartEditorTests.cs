@@ -368,6 +368,33 @@ namespace Wizard.Tests
             }
         }
 
+        // C02: a horizontal cascade chart whose categories are reversed (as the Axes Layout pane sets them) and which has a
+        // segment link drawn on it (Link Segment Top) changes to a stacked chart in the gallery: the stacked chart takes the
+        // editor, without the cascade's links, and no error box comes.
+        [Fact]
+        public void AReversedCascadeWithALinkChangesToAStackedChart()
+        {
+            using (var editor = new Editor(session, ChartSubTypeEnum.stbCol)) {
+                editor.Data(Editor.Grid);
+                editor.Agree();
+                editor.Gallery(GeneralizedType.Cascade);
+                editor.Answer = null;
+                var cascade = Assert.IsType<CascadeBarChartPolicy>(editor.Chart);
+                Assert.True(CP.Controller.Execute("menuChartAxesOrientationHorizontal"));
+                cascade.CategoricalIsReverse = true;
+                cascade.LinkSegmentTop(1, 1, 1, 2, true);
+                Assert.NotEmpty(cascade.SegmentLinks);
+
+                editor.Agree();
+                editor.Gallery(GeneralizedType.Stacked);
+                editor.Answer = null;
+                var stacked = Assert.IsType<TwoYStackedBarLineChartPolicy>(editor.Chart);
+                Assert.Same(editor.Chart, editor.Form.ChartDisplay.ChartPolicy);
+                Assert.Empty(stacked.SegmentLinks);
+                Assert.Empty(editor.Shown);
+            }
+        }
+
         // C26: after a change of chart type the colour-style gallery offers the black-and-white and no-shading styles (the
         // settings here hold no black-and-white draw order) and the shipped palette; the palette chosen in the Edit Chart
         // tab's gallery draws each series in a colour of its own (the default theme's draw order) and is checked there, and
