@@ -140,6 +140,25 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>A segment label a person has moved keeps the width of its place: a text too long for it is wrapped
+        /// there at its blanks, onto more lines.</summary>
+        [Fact]
+        public void AMovedLabelWrapsItsTextInItsWidth()
+        {
+            using (var editor = new Editor(session, ChartSubTypeEnum.stbCol)) {
+                editor.Data(Editor.Grid);
+                var chart = (BarBubbleScatterChartPolicy)editor.Chart;
+                var label = (WizLabel)chart.Segments.Values.OfType<DataPointSegment>().First(s => s.Label.Visible).Label;
+                label.WordWrap = true;
+                label.SetText("one two three four five six seven eight nine ten", false);
+                label.Move(new PointF(label.LabelRect.X + 100, label.LabelRect.Y + 100));
+                Assert.True(label.IsManualLabel);
+                label.FitInRange(10);
+                Assert.True(((DisplayString)label.CurrentDisplayString).GetLineCount() > 1, "the moved label is not wrapped");
+                Assert.True(label.LabelRect.Width <= label.HomeRect.Width, "the moved label is wider than its place");
+            }
+        }
+
         /// <summary>A value axis maximum typed as the Format Axes pane sets it (a manual scale) gives the chart back: its
         /// recalculation ends (it runs on a thread of its own, so a fit test that never ends fails the test), its ticks run
         /// from 0 to that maximum at the axis's interval and its tick labels are drawn.</summary>
