@@ -234,6 +234,20 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>A new wide column chart's plot starts at the settings' left data margin, right of the left title
+        /// margin, so the value axis and its title have room left of the plot.</summary>
+        [Fact]
+        public void ANewWideChartsPlotStartsAtTheLeftDataMargin()
+        {
+            using (var editor = new Editor(session, ChartSubTypeEnum.stbCol)) {
+                editor.Data(Editor.Grid);
+                ChartLayout layout = ((ChartPolicy)editor.Chart).ChartLayout;
+                Assert.True(layout.ChartSize.Width > layout.ChartSize.Height);
+                Assert.Equal(Settings.Current.ChartMargins.BarsBubbles[MarginTypeEnum.LeftData].PercentValue, layout.LeftInnerMarginPct);
+                Assert.True(layout.LeftInnerMarginPct > Settings.Current.ChartMargins.BarsBubbles[MarginTypeEnum.LeftSide].PercentValue);
+            }
+        }
+
         /// <summary>Opens the editor on a new chart of the sub-type, checks it is a chart of the type the factory makes
         /// for that pick, gives it the grid, checks the chart's own parts, then that every row has a legend item, that
         /// the editor's picture of the chart is not blank and that the chart's picture shows its labels and its lines.</summary>
