@@ -248,6 +248,22 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>A regression line shown with its labels on a scatter chart's data set labels its R squared with the
+        /// fit's value (four points near a line: 0.98).</summary>
+        [Fact]
+        public void ARegressionLineLabelsItsRSquared()
+        {
+            using (var editor = new Editor(session, ChartSubTypeEnum.stbXyScatter)) {
+                editor.Data(new[,] { { "", "X", "Y", "Set" }, { "North", "1", "2", "7" }, { "South", "2", "4.5", "7" }, { "East", "3", "5.5", "7" }, { "West", "4", "8", "7" } });
+                var chart = (ScatterChartPolicy)editor.Chart;
+                DataSets.DataSet set = Assert.Single(((IDataSets)chart).DataSets.Cast<DataSets.DataSet>());
+                chart.SetRegressionLine(set.Name, true, true);
+                chart.RecalculateChart();
+                Assert.True(set.RegressionLabelR2.Visible);
+                Assert.Equal(Resources.R + " = " + 0.98.ToString("0.00"), set.RegressionLabelR2.Text);
+            }
+        }
+
         /// <summary>Opens the editor on a new chart of the sub-type, checks it is a chart of the type the factory makes
         /// for that pick, gives it the grid, checks the chart's own parts, then that every row has a legend item, that
         /// the editor's picture of the chart is not blank and that the chart's picture shows its labels and its lines.</summary>
