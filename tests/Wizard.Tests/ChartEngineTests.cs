@@ -159,6 +159,31 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>A line series given star markers shows each star filled in its colour, its middle too (the two
+        /// triangles of a star fill as one): above the point, off the level line through it, the picture has the
+        /// series' colour.</summary>
+        [Fact]
+        public void AStarMarkerIsDrawnFilled()
+        {
+            using (var editor = new Editor(session, ChartSubTypeEnum.stbLine)) {
+                editor.Data(new[,] { { "", "Q1", "Q2", "Q3" }, { "Alpha", "10", "10", "10" }, { "Beta", "2", "4", "3" } });
+                var chart = (ChartPolicy)editor.Chart;
+                LineSeries line = Series(chart).OfType<LineSeries>().Single(s => s.Name == "Alpha");
+                line.SeriesStyle.SetMarker(MarkerStyleEnum.Star, 300);
+                chart.RecalculateChart();
+                using (Bitmap picture = Picture(chart)) {
+                    Color colour = line.SeriesStyle.Color.Color;
+                    // The star's triangles are 600 wide and (600 * sqrt 3 / 2) high; a quarter of that above the
+                    // point lies inside both.
+                    float above = Conv.HiMetricsToPixel((float)(600 * Math.Sqrt(3) / 8));
+                    foreach (PointF point in line.Points.Select(p => Conv.HimetricsToPixel(p))) {
+                        Color c = picture.GetPixel((int)point.X, (int)(point.Y - above));
+                        Assert.True(c.A > 0 && Near(c, colour), "the star at " + point + " has a hole");
+                    }
+                }
+            }
+        }
+
         /// <summary>A value axis maximum typed as the Format Axes pane sets it (a manual scale) gives the chart back: its
         /// recalculation ends (it runs on a thread of its own, so a fit test that never ends fails the test), its ticks run
         /// from 0 to that maximum at the axis's interval and its tick labels are drawn.</summary>
