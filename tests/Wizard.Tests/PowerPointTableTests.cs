@@ -168,7 +168,7 @@ namespace Wizard.Tests
         }
 
         // P20: each step widens or narrows the cells' side margins by 3.6 points (never below 0), the header text boxes
-        // staying centred over their cells; a table whose header is its own row is left as it is.
+        // staying centred over their cells and inside their new margins; a table whose header is its own row is left as it is.
         [Theory]
         [InlineData("TextBoxHeader", 1, 0, 10.8f)]
         [InlineData("TextBoxHeader", 0, 3, 0f)]
@@ -186,21 +186,6 @@ namespace Wizard.Tests
             foreach (PptShape box in HeaderShapes(table)) {
                 PPT.Shape cell = table.Table.Cell(1, box.Name.EndsWith("1") ? 1 : 2).Shape;
                 Assert.Equal(cell.Left + cell.Width / 2, box.Left + box.Width / 2, 3);
-            }
-        }
-
-        // P20: after a step the header text boxes sit inside their cells' new margins.
-        [Theory]
-        [InlineData(1, 0, 10.8f)]
-        [InlineData(0, 1, 3.6f)]
-        public void TextBoxGapsFitTheHeaderBoxesToTheNewMargins(int increases, int decreases, float margin)
-        {
-            PptShape table = Table(2, 2);
-            Click(Ribbon.SetDTHeader, "SetDTHeader", "TextBoxHeader");
-            for (int i = 0; i < increases; i++) Click(Ribbon.IncreaseTextBoxGaps, "IncreaseTextBoxGaps");
-            for (int i = 0; i < decreases; i++) Click(Ribbon.DecreaseTextBoxGaps, "DecreaseTextBoxGaps");
-            foreach (PptShape box in HeaderShapes(table)) {
-                PPT.Shape cell = table.Table.Cell(1, box.Name.EndsWith("1") ? 1 : 2).Shape;
                 Assert.Equal(cell.Left + margin, box.Left, 3);
                 Assert.Equal(cell.Width - 2 * margin, box.Width, 3);
             }
