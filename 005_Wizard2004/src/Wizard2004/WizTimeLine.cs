@@ -426,6 +426,8 @@ namespace Wizard2004
         public override bool EqualsTo(object obj)
         {
             WizTimeLine val = (obj as WizTimeLine);
+            if (val == null)
+                return false;
             EqLogger logger = new EqLogger(typeof(WizTimeLine));
             try
             {
