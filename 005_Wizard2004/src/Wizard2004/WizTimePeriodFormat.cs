@@ -49,13 +49,12 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// Uses reference hashing, so two instances equal by formatID can hash differently; keys in
-        /// hash collections will not match by formatID.
+        /// Hashes by formatID, so instances equal by formatID hash alike.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return formatID.GetHashCode();
         }
 
         /// <summary>
