@@ -15,13 +15,15 @@ namespace Wizard2004
 		GetValueDelegate getDefaultValue;
 
 		/// <summary>
-		/// The default comes from the delegate, which this class never calls, so defaultValue stays
-		/// at default(T).
+		/// The default comes from the delegate, which is called here to set defaultValue and the
+		/// current value.
 		/// </summary>
 		public WizValue(GetValueDelegate getDefaultValueDelegate) 
 		{
 			isDefault = true;
 			getDefaultValue = getDefaultValueDelegate;
+			defaultValue = getDefaultValue();
+			_value = defaultValue;
 		}
 		
 		public WizValue(T defVal) 
