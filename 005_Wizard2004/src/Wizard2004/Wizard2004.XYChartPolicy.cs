@@ -1699,13 +1699,15 @@ namespace Wizard2004
 			double xMax = xAxis.ScaleMaxValue;
 			double yAtMin;
 			double yAtMax;
+			double yLineMin = CalculateYOnLine(xMin, slope, intercept);
+			double yLineMax = CalculateYOnLine(xMax, slope, intercept);
 			CalculateLine(xMin, slope, intercept, out xMin, out yAtMin);
 			CalculateLine(xMax, slope, intercept, out xMax, out yAtMax);
 			if (slope >= 0)
 			{
 				// With a rising line, the line is hidden when even its left end is above the scale
 				// or its right end is below it. A falling line checks the mirror case.
-				if (yAtMin > yAxis.ScaleMaxValue || yAtMax < yAxis.ScaleMinValue)
+				if (yLineMin > yAxis.ScaleMaxValue || yLineMax < yAxis.ScaleMinValue)
 				{
 					line.Visible = false;
 					return;
@@ -1713,7 +1715,7 @@ namespace Wizard2004
 			}
 			else
 			{
-				if (yAtMin < yAxis.ScaleMinValue || yAtMax > yAxis.ScaleMaxValue)
+				if (yLineMin < yAxis.ScaleMinValue || yLineMax > yAxis.ScaleMaxValue)
 				{
 					line.Visible = false;
 					return;
