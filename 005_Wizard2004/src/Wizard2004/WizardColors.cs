@@ -155,7 +155,7 @@ namespace Wizard2004
                 return color1.Color.GetBrightness().CompareTo(color2.Color.GetBrightness());
             });
             if (colors.Count > 1)
-                return colors[Count - 2];
+                return colors[colors.Count - 1];
 
             return colors.LastOrDefault();
         }
@@ -169,7 +169,7 @@ namespace Wizard2004
                 return color1.Color.GetBrightness().CompareTo(color2.Color.GetBrightness());
             });
             if (colors.Count > 1)
-                return colors[2];
+                return colors[0];
 
             return colors.FirstOrDefault();
         }
