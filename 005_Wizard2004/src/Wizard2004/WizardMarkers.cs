@@ -77,7 +77,7 @@ namespace Wizard2004
                 } // end foreach
 
             // Returns a clone, so changes made by the caller do not reach the palette entry.
-            return (MarkerStyle)result.Clone();
+            return result == null ? null : (MarkerStyle)result.Clone();
             } // end GetMarkerStyleByEnum
 
         /// <summary>
