@@ -69,14 +69,22 @@ namespace Wizard2004
 
             s = val.ToString();
 
+            string exponent = "";
+            int exponentIndex = s.IndexOf('E');
+            if (exponentIndex > -1)
+            {
+                exponent = s.Substring(exponentIndex);
+                s = s.Substring(0, exponentIndex);
+            }
+
             int separatorIndex = s.LastIndexOf(decimalSeparator);
             // Uses the current culture separator because val.ToString() formats with the current
             // culture.
             if (separatorIndex > -1)
                 if (separatorIndex + roundingBits + decimalSeparator.Length < s.Length)
-                    return s.Substring(startIndex: 0, length: separatorIndex + roundingBits + decimalSeparator.Length);
+                    return s.Substring(startIndex: 0, length: separatorIndex + roundingBits + decimalSeparator.Length) + exponent;
 
-            return s;
+            return s + exponent;
         }
     }
 }
