@@ -22,8 +22,8 @@ namespace Wizard2004
         protected ArrayList list;
 
         /// <summary>
-        /// Built from list on the first read of SortedItems and reused after that, not rebuilt on
-        /// each access.
+        /// Built from list on the first read of SortedItems and again whenever the item count has
+        /// changed; reused otherwise, not rebuilt on each access.
         /// </summary>
         private IPaletteItem[] sortedArray;
 
@@ -168,6 +168,8 @@ namespace Wizard2004
         {
             int arrayIndex;
 
+            if (SortedItems.Length == 0) return null;
+
             // A number beyond the item count wraps by remainder. For example, with 5 items and 7
             // requested, DivRem(5, 7) leaves 5, giving array index 4.
             if (displayOrderUI > SortedItems.Length)
@@ -191,7 +193,7 @@ namespace Wizard2004
             {
             get
                 {
-                if (sortedArray == null)
+                if (sortedArray == null || sortedArray.Length != list.Count)
                     {
                     // Sorted through each item's IComparable implementation. Items of mixed types
                     // must be comparable with one another.
