@@ -2017,13 +2017,16 @@ namespace Wizard2004
 
                 // val starts as the attribute's default and is passed by ref to TryConvert. When
                 // the stored value is missing or cannot be converted to the property type, the
-                // loop continues and the property is not set at all.
+                // attribute's default is assigned instead.
                 object val = setting.GetDefaultValue();
-                // Only a stored value that converts cleanly reaches SetValue. A missing value and
-                // an unconvertible one are treated the same way: both leave the property as it
-                // was.
+                // A missing value and an unconvertible one are treated the same way: both set the
+                // property to the attribute's default, converted to the property type.
                 if (null == valueFromRoot || !valueFromRoot.ToString().TryConvert(prop.PropertyType, ref val))
-                    continue;
+                {
+                    val = setting.GetDefaultValue();
+                    if (val != null && !prop.PropertyType.IsInstanceOfType(val))
+                        val = Convert.ChangeType(val, prop.PropertyType, CultureInfo.InvariantCulture);
+                }
 
                 prop.SetValue(this, val, null);
             }
@@ -2160,13 +2163,13 @@ namespace Wizard2004
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private double GetMargin(string subpath, double defaultMargin) { return Get<double>(@"Gantt Chart\" + subpath, "Gantt Chart", defaultMargin); }
+        private double GetMargin(string subpath, double defaultMargin) { return Get<double>(subpath == "Top" || subpath == "Bottom" || subpath == "Left" || subpath == "Right" ? @"GanttChart\Margins" : "TaskColumnMargins", subpath, defaultMargin); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveMargins()
         {
-            // These paths differ from the ones GetMargin reads, so values saved here are not the
-            // ones UpdateGanttMargins loads back.
+            // These paths match the ones GetMargin reads, so values saved here are the ones
+            // UpdateGanttMargins loads back.
             ChartElements[@"GanttChart\Margins\Top"] = GanttMargins[MarginType.Top];
             ChartElements[@"GanttChart\Margins\Bottom"] = GanttMargins[MarginType.Bottom];
             ChartElements[@"GanttChart\Margins\Left"] = GanttMargins[MarginType.Left];
