@@ -292,9 +292,11 @@ namespace Wizard2004
         }
         finally
         {
-          // regKey is closed without a null check, so a missing key makes Close throw in the
-          // finally block.
-          regKey.Close();
+          // regKey is only closed when the key was opened, so a missing key yields null.
+          if (regKey != null)
+          {
+            regKey.Close();
+          }
         }
       }
 
@@ -338,7 +340,10 @@ namespace Wizard2004
         }
         finally
         {
-          regKey.Close();
+          if (regKey != null)
+          {
+            regKey.Close();
+          }
         }
       }
       return null;
