@@ -48,8 +48,12 @@ namespace Wizard2004
 
             key = Settings.WizardPath.WizardOpenSubKey(path, false, false);
 
-            // The key is not checked for null, so a missing path throws here instead of returning
-            // null.
+            // A missing path is logged and the caller gets null.
+            if (key == null)
+            {
+                LogRegistryError("File fitTestParameters.cs - Missing Registry Key for ", path);
+                return null;
+            }
             valueNames = key.GetValueNames();
             for (index = 0; index <= valueNames.GetUpperBound(0); index++)
             {
