@@ -21,7 +21,12 @@ namespace Wizard2004
 		public CascadeBar() : base() {}
 
 		// Copy constructor for cascade bars
-		public CascadeBar(StackedBar bar) : base(bar) { }
+		public CascadeBar(StackedBar bar) : base(bar)
+		{
+			CascadeBar cascadeBar = bar as CascadeBar;
+			if (cascadeBar != null)
+				this.isTotalCascadeBar = cascadeBar.isTotalCascadeBar;
+		}
 
 		public CascadeBar(string name, int colIndex, bool horizontal) : base (name, colIndex, horizontal) {}
 
@@ -55,8 +60,10 @@ namespace Wizard2004
 			{
 				EqLogger.BaseResult = base.EqualsTo(obj);
 
-				// If obj is not a CascadeBar, bar is null and the next line throws.
+				// If obj is not a CascadeBar, bar is null and the bars are not equal.
 				CascadeBar bar = obj as CascadeBar;
+				if (bar == null)
+					return false;
 
 				EqLogger.Log("IsTotalCascadeBar", this.isTotalCascadeBar, bar.isTotalCascadeBar);
 			}
