@@ -1584,7 +1584,7 @@ namespace WizardAddin
                               // Clone the InitChart object and initialize the chart.  This is needed because
                               // we do not actually want the InitChart opject to be finished - UI completion is pending
                               byteChartData = new byte[outputDataLength];
-                              outputData.CopyTo(byteChartData, 0);
+                              Array.Copy(outputData, byteChartData, outputDataLength);
                               InitChart initChart = new InitChart(byteChartData, HHeight, HWidth, Session.Presentation.Office,
                                                                                               string.Empty, GetPresentationBackgroundColor(),
                                                                                               GetPresentationBackgroundIntensity(), PRES_PAPERSIZE_LETTER,

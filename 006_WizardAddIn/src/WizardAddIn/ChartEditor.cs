@@ -2122,7 +2122,7 @@ namespace WizardAddin
                     // Only the first byteCount bytes of outputData are kept; the buffer may be
                     // longer.
                     byteChartData = new byte[byteCount];
-                    outputData.CopyTo(byteChartData, 0);
+                    Array.Copy(outputData, byteChartData, byteCount);
                     InitChart initChart = new InitChart(byteChartData, (float)ChartHeight,
                                                             (float)ChartWidth,
                                                             Wizard2004.Session.Presentation.Office,
@@ -2425,6 +2425,7 @@ namespace WizardAddin
             Cursor.Current = Cursors.Default;
             ParentShape = null;
             ParentSlide = null;
+            ParentSheet = null;
             ChartShape = null;
             ParentWindow = null;
             chartForm = null;
@@ -3101,7 +3102,11 @@ namespace WizardAddin
                     CloseRangeBorder();
                     reAssociateData = false;
                     // WB may still be null when the range was found through the open-workbook
-                    // loop, so Equals throws and the catch returns false.
+                    // loop; it is then taken from the range's worksheet.
+                    if (WB == null)
+                    {
+                        WB = (Microsoft.Office.Interop.Excel.Workbook)mr.Rng.Worksheet.Parent;
+                    }
                     if (WB.Equals(SlideWB))
                     {
                         if (!originaSheet.Equals(mr.Rng.Worksheet))
