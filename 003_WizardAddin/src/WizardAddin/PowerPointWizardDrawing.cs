@@ -705,7 +705,8 @@ namespace WizardAddin
         {
             DebugControl.performanceMonitor.ResumeWatch("Drawing Regions");
             PointF[] pts2 = ClipPolyLine(pts);
-            // The clipped points are used directly, including when clipping left none.
+            // An empty list of clipped points adds no shape.
+            if (pts2.Length == 0) { return; }
             Microsoft.Office.Interop.PowerPoint.Shape sh = CreatePolyLineFromPoins(pts2, false);
             SetRectangleShape(sh, brush);
             nPaths++;
@@ -879,6 +880,8 @@ namespace WizardAddin
                     Logger.LogInfo("MARKER!!!", "What can I Do");
                 }
             }
+            if (ppShape == null && fb != null)
+                ppShape = fb.ConvertToShape();
             return ppShape;
         }
 

@@ -615,8 +615,10 @@ namespace WizardAddin
 			// This watch is never started in StartExcelDrawing.
 			DebugControl.performanceMonitor.ResumeWatch("Drawing Regions");
 
-			// The clipped points are used even when the list is empty.
+			// An empty list of clipped points adds no shape.
 			PointF[] pts_new = ClipPolyLine(pts);
+			if (pts_new.Length == 0)
+				return;
 			Shape sh = CreatePolyLineFromPoins(pts_new, false);
 			SetRectangleShape(sh, brush);
 
@@ -778,6 +780,9 @@ namespace WizardAddin
 					Logger.LogInfo("MARKER!!!", "What can I Do");
 				}
 			}
+
+			if (shape == null && freeFormBuilder != null)
+				shape = freeFormBuilder.ConvertToShape();
 
 			return shape;
 		}
