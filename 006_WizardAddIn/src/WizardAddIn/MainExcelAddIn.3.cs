@@ -172,7 +172,7 @@ namespace WizardAddin
         private void Application_WorkbookBeforeClose(Workbook Wb, ref bool Cancel)
         {
             if (passiveMode) return;
-            if (chartEditor.IsFormOpened())
+            if ((chartEditor != null) && chartEditor.IsFormOpened())
             {
                 SaveAnClose();
             }
@@ -189,7 +189,7 @@ namespace WizardAddin
 
         private void Application_WorkbookBeforeSave(Workbook Wb, bool SaveAsUI, ref bool Cancel)
         {
-            if (chartEditor.IsFormOpened())
+            if ((chartEditor != null) && chartEditor.IsFormOpened())
                 SaveAnClose();
 
             // Make sure we have the ranges and names still intact in the workbook.
@@ -269,7 +269,7 @@ namespace WizardAddin
             // Iterate through every shape on every sheet to update only the charts with changed ranges.
             foreach (Workbook wb1 in apEx.Workbooks)
             {
-                foreach (Worksheet sheet1 in wb1.Sheets)
+                foreach (Worksheet sheet1 in wb1.Sheets.OfType<Worksheet>())
                 {
                     // Sheets at or above the configured shape limit are skipped completely, so
                     // their charts are not refreshed even when their ranges changed.
@@ -361,11 +361,9 @@ namespace WizardAddin
                                 jmax += 1;
                             }
                         }
-                        // The count of non-"VALUES" data fields is multiplied by the total number
-                        // of data fields; for example, 2 real fields out of 3 gives 6, and that
-                        // many columns minus one are cut from the right to drop the row grand
-                        // total.
-                        jmax = jmax * (myTable.get_DataFields().Count);
+                        // The count of non-"VALUES" data fields is the width of the row grand
+                        // total, and that many columns minus one are cut from the right to drop
+                        // the row grand total.
                         rx = rx.Resize[rx.Rows.Count, rx.Columns.Count + 1 - jmax];
                     }
                 }
