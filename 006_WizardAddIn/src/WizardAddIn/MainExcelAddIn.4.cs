@@ -172,7 +172,7 @@ namespace  WizardAddin
                 if (inItemsAdded)
                     updateTimerList(listToUpdate, null);
 
-                if (logic != null)
+                else if (logic != null)
                     logic.ExcelUpdateRangeNames(listToUpdate);
             }
 
