@@ -988,9 +988,10 @@ namespace WizardAddin
 
         private CustomTaskPane GetPane(string name)
         {
-            // GetPane keys carry the Excel window handle, so these lookups find only panes
-            // registered under that suffixed name, and only visible ones.
-            name = name + "_" + apEx.Hwnd.ToString();
+            // Panes are looked up under the plain enum name first, then under the name suffixed
+            // with the Excel window handle; only visible ones are returned.
+            if (!taskPanes.ContainsKey(name))
+                name = name + "_" + apEx.Hwnd.ToString();
             if (taskPanes.ContainsKey(name))
             {
                 CustomTaskPane cpt = taskPanes[name];
