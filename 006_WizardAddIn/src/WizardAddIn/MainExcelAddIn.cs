@@ -251,8 +251,8 @@ namespace WizardAddin
             pp.x = p.X;
             pp.y = p.Y;
             // Shape bounds are compared in screen coordinates, so the click is converted from the
-            // client area of the application window before testing.
-            Wizard2004.Win32.ClientToScreen((IntPtr)apEx.Hwnd, ref pp);
+            // client area of the subclassed sheet window before testing.
+            Wizard2004.Win32.ClientToScreen(SubclassedSheetWindowclassHwnd, ref pp);
             p = new Point(pp.x, pp.y);
 
             int l, t, w, h;
