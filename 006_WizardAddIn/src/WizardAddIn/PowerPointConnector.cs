@@ -35,7 +35,7 @@ namespace WizardAddin
             try
             {
                 fTestingPPT = true;
-                var testApp = (Microsoft.Office.Interop.PowerPoint.Application)Marshal.GetActiveObject("Powerpoint.Application");
+                var testApp = ap ?? (Microsoft.Office.Interop.PowerPoint.Application)Marshal.GetActiveObject("Powerpoint.Application");
                 var t = testApp.Presentations.Count;
                 var y = testApp.COMAddIns.Count;
                 fTestingPPT = false;
