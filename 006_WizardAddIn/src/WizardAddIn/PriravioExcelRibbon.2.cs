@@ -63,7 +63,7 @@ namespace WizardAddin
                 Microsoft.Office.Interop.Excel.Shape oShape = null;
 
                 Worksheet xlSheet = null;
-                if (NamedSource== "PivotTable")
+                if (NamedSource != null && NamedSource.StartsWith("Pivot_"))
                 {
                     xlSheet = (Microsoft.Office.Interop.Excel.Worksheet)xlBook.Worksheets.Add();
                     xlSheet.Activate();
