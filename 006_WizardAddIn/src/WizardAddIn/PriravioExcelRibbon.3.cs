@@ -315,7 +315,7 @@ namespace WizardAddin
 
             Excel.Application xlApp = Globals.MainExcelAddIn.apEx;
             Excel.Workbooks workbooks = xlApp.Workbooks;
-            Excel.Worksheet activeSheet = (Excel.Worksheet)xlApp.ActiveSheet;
+            Excel.Worksheet activeSheet = xlApp.ActiveSheet as Excel.Worksheet;
 
             // If the sample is already open, matched case-insensitively with or without the .xlsx
             // extension, its first window is activated instead of opening a second copy.
@@ -333,9 +333,19 @@ namespace WizardAddin
             {
                 // A zero-sized hidden textbox is added to the active sheet and deleted at once,
                 // before the workbook is opened.
-                Excel.Shape textBox = activeSheet.Shapes.AddTextbox(Office.MsoTextOrientation.msoTextOrientationHorizontal, 0, 0, 0, 0);
-                textBox.Visible = Office.MsoTriState.msoFalse;
-                textBox.Delete();
+                if (activeSheet != null)
+                {
+                    try
+                    {
+                        Excel.Shape textBox = activeSheet.Shapes.AddTextbox(Office.MsoTextOrientation.msoTextOrientationHorizontal, 0, 0, 0, 0);
+                        textBox.Visible = Office.MsoTriState.msoFalse;
+                        textBox.Delete();
+                    }
+                    catch (Exception exShape)
+                    {
+                        Debugging.Logger.LogError("Error preparing active sheet", exShape);
+                    }
+                }
 
                 string sampleName = Path.Combine(Wizard2004.Settings.Current.DocsPath, targetName);
 
