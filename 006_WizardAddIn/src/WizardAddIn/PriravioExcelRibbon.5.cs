@@ -103,9 +103,11 @@ namespace WizardAddin
             if (Globals.MainExcelAddIn.chartEditor.PriravioForm == null || !Globals.MainExcelAddIn.chartEditor.PriravioForm.Visible)
                 return;
 
-            // The "as" cast returns null for any non-Gantt chart. The dereference below then
-            // throws, and nothing here catches it.
+            // The "as" cast returns null for any non-Gantt chart, and then the size is not
+            // applied.
             NewGantt.AbsoluteGantChartPolicy_New chart = Session.Chart as NewGantt.AbsoluteGantChartPolicy_New;
+            if (chart == null)
+                return;
             int fontSize;
             // Sizes are stored as text. An entry that does not parse as an integer is skipped
             // without a change or an undo entry.
@@ -127,6 +129,8 @@ namespace WizardAddin
                 return;
 
             NewGantt.AbsoluteGantChartPolicy_New chart = Session.Chart as NewGantt.AbsoluteGantChartPolicy_New;
+            if (chart == null)
+                return;
 
             // The tag chooses which timeline interval header to change, and the index selects from
             // that interval's available formats. An unknown tag changes nothing, but a
