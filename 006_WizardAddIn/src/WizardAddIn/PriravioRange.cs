@@ -414,7 +414,7 @@ namespace WizardAddin
 
       // An empty original comment is passed, so any user text that preceded the marker in the old
       // comment is not carried over.
-      string newComment = createComment("", name, RangeGuid, location, updatedTime);
+      string newComment = createComment("", name, RangeGuid, location, updatedTime, namedSource);
       // The comment is only written when it differs, avoiding a needless change event on the name.
       if (newComment != oldComment)
       {
