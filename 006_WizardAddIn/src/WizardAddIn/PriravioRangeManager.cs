@@ -413,8 +413,8 @@ namespace WizardAddin
 
                                                                           // Only list objects on the active sheet are
                                                                           // searched, whatever sheet the caller passed.
-                                                                          wsh = Globals.MainExcelAddIn.apEx.ActiveSheet;
-                                                                          foreach (Microsoft.Office.Interop.Excel.ListObject lo in wsh.ListObjects)
+                                                                          Microsoft.Office.Interop.Excel.Worksheet actwsh = Globals.MainExcelAddIn.apEx.ActiveSheet;
+                                                                          foreach (Microsoft.Office.Interop.Excel.ListObject lo in actwsh.ListObjects)
                                                                           {
                                                                                 if (lo.Name == lostr)
                                                                                 {
@@ -424,8 +424,8 @@ namespace WizardAddin
                                                                                       // RefersTo may hold the sheet name with or without
                                                                                       // quotes. Both forms count as unchanged, so a quoted
                                                                                       // sheet name does not cause a relink on every tick.
-                                                                                      string lastref = "=" + wsh.Name + "!" + addr;
-                                                                                      string currref = "='" + wsh.Name + "'!" + addr;
+                                                                                      string lastref = "=" + actwsh.Name + "!" + addr;
+                                                                                      string currref = "='" + actwsh.Name + "'!" + addr;
 
                                                                                       if (mr.NameObject.RefersTo != lastref && mr.NameObject.RefersTo != currref)
                                                                                       {
@@ -434,7 +434,7 @@ namespace WizardAddin
                                                                                             // "~MGGRH" marker. When it is not found, or found at
                                                                                             // index 0, the name is left unchanged.
                                                                                             int indexMGUID = comment.IndexOf("~MGGRH");
-                                                                                            int indexLocationLabel = comment.IndexOf("Location", indexMGUID);
+                                                                                            int indexLocationLabel = indexMGUID < 0 ? -1 : comment.IndexOf("Location", indexMGUID);
 
                                                                                             if (indexLocationLabel > 0)
                                                                                             {
@@ -460,7 +460,7 @@ namespace WizardAddin
                                                                                 }
                                                                           }
 
-                                                                          PriravioExcelRibbon.ForceReleaseComObject(wsh, false);
+                                                                          PriravioExcelRibbon.ForceReleaseComObject(actwsh, false);
                                                                           if (normalcheck)
                                                                           {
                                                                                 continue;
