@@ -80,14 +80,15 @@ namespace WizardAddin
             if (mrange != null)
             {
               rangeInfo = mrange.ToLongString();
+              didOpen = false;
               return mrange.Rng;
             }
           }
         }
         finally
         {
-          // Only a workbook opened here is closed, and it is closed without saving. Workbooks the
-          // user already had open stay open.
+          // Only a workbook opened here is closed, and it is closed without saving, unless its
+          // range is returned. Workbooks the user already had open stay open.
           if (didOpen)
             wb.Close(false, Type.Missing, Type.Missing);
           Wizard2004.SessionUI.ForceReleaseComObject(wb);
@@ -371,6 +372,7 @@ namespace WizardAddin
     private PriravioRange findPriravioRange(string fileName, string rangeName, string rangeGuid)
     {
         Microsoft.Office.Interop.Excel.Workbooks wbs = null;
+        bool wasPassive = Globals.MainExcelAddIn.passiveMode;
         try
         {
             SetPassiveMode(true);
@@ -423,7 +425,7 @@ namespace WizardAddin
         finally
         {
             Wizard2004.SessionUI.ForceReleaseComObject(wbs);
-            SetPassiveMode(false);
+            SetPassiveMode(wasPassive);
         }
         return null;
     }
