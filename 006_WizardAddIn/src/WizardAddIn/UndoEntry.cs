@@ -24,7 +24,7 @@ namespace WizardAddin
 
         public static void ExecuteMethod(InvokeCommandDelegateRecalculate method, Microsoft.Office.Interop.Excel.Shape shape)
         {
-            Globals.MainExcelAddIn.txtCtl.BeginInvoke((CommandExecutorDelegate)Caller, new object[] { method, shape });
+            Globals.MainExcelAddIn.txtCtl.BeginInvoke(method, new object[] { shape });
         }
 
         public static void ExecuteMethod(InvokeCommandDelegateNoParams method)
