@@ -138,7 +138,7 @@ namespace WizardAddin
 
 				SetPriravioChartSelectedFlag();
 
-				if (chartEditor.IsFormOpened() == false)
+				if (chartEditor == null || chartEditor.IsFormOpened() == false)
 				{
 					// When the sheet has MaxExcelShapesPerWorkSheet shapes or more, the scan is
 					// skipped and chartShape stays null, so the tick goes on to the range-change
