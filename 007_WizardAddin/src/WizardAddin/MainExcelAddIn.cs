@@ -75,7 +75,7 @@ namespace WizardAddin
 
             foreach (Excel.Workbook book in apEx.Workbooks)
             {
-                foreach (Excel.Worksheet sheet in book.Sheets)
+                foreach (Excel.Worksheet sheet in book.Worksheets)
                 {
                     // Sheets at or above the configured shape limit are skipped entirely, so their
                     // charts are not redrawn.
