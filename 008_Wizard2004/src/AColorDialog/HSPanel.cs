@@ -145,9 +145,11 @@ namespace AColorDialog
 	/// </summary>
 	private RGBHSL.HSL PosToHSL(Point p)
 	{
-	    // This is the inverse of the HSL setter, and L is always 0. The result is not clamped, so
-	    // a point outside the grid gives H or S outside 0..1.
-	    return new RGBHSL.HSL((double)p.X / maxX, 1 - (double)p.Y / maxY, 0);
+	    // This is the inverse of the HSL setter, and L is always 0. H and S are clamped to 0..1,
+	    // so a point outside the grid maps to the nearest edge.
+	    double h = Math.Max(0d, Math.Min(1d, (double)p.X / maxX));
+	    double s = Math.Max(0d, Math.Min(1d, 1 - (double)p.Y / maxY));
+	    return new RGBHSL.HSL(h, s, 0);
 	}
 
 	protected override void OnPaint(PaintEventArgs e)
