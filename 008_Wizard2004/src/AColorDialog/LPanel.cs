@@ -100,9 +100,13 @@ namespace AColorDialog
 	private void TrackPosition(MouseEventArgs e)
 	{
 	    int y = e.Y;
+	    if (y > Height - 5)
+		y = Height - 5;
+	    if (y < 4)
+		y = 4;
 
 	    SetMarkerPos(y);
-	    // y is not clamped here, so L can leave 0..1 while the marker stays clamped. With Height
+	    // y is clamped like the marker, so L stays within 0..1. With Height
 	    // 150, y = 4 gives 1 and y = 145 gives 0.
 	    hs.L = 1 - (double)(y - 4) / (Height - 4 - 5);
 
