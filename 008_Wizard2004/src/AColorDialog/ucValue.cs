@@ -164,8 +164,9 @@ namespace AColorDialog
             {
                 int result;
                 int.TryParse(ctrl.Text, out result);
+                if (result < 0) result = 0;
                 // A value over 255 snaps to 255 and selects the text so the next digits replace
-                // it. Unparsable text counts as 0.
+                // it. Unparsable or negative text counts as 0.
                 if (result > 255)
                 {
                     ctrl.SelectedIndex = 0;
@@ -192,11 +193,11 @@ namespace AColorDialog
 
         private int GetValue(DomainUpDown u)
         {
-            // An empty field reads as 255, values over 255 clamp to 255, and unparsable text reads
+            // An empty field reads as 0, values over 255 clamp to 255, and unparsable text reads
             // as 0.
             if (u.Text == "")
             {
-                return 255;
+                return 0;
             }
             else
             {
