@@ -133,6 +133,8 @@ namespace AColorDialogPM
         private RGBHSL.HSL PosToHSL(Point p)
         {
             // Lightness is always 0 here; only hue and saturation come from the position.
+            p.X = Math.Max(0, Math.Min(p.X, maxX));
+            p.Y = Math.Max(0, Math.Min(p.Y, maxY));
             return new RGBHSL.HSL(
                 (double)p.X / maxX,
                 1.0 - (double)p.Y / maxY,
