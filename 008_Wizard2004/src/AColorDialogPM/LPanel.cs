@@ -96,7 +96,7 @@ namespace AColorDialogPM
 
         private void TrackPosition(MouseEventArgs e)
         {
-            int y = e.Y;
+            int y = Math.Max(4, Math.Min(e.Y, this.Height - 5));
             SetMarkerPos(y);
             
             // Inverse of the mapping in SetHSL: y 4 gives 1, and y Height-5 gives 0.
