@@ -400,11 +400,11 @@ namespace NewGantt.WinUI
         }
         public float LogicToClientX(float clientX)
         {
-            return clientX * (pageToDevice - zoomOffsetX) * (zoomLevels[currentZoomLevel] * scaleFactor);
+            return (clientX * (zoomLevels[currentZoomLevel] * scaleFactor) + zoomOffsetX) * pageToDevice;
         }
         public float LogicToClientY(float clientY)
         {
-            return clientY * (pageToDevice - zoomOffsetY) * (zoomLevels[currentZoomLevel] * scaleFactor);
+            return (clientY * (zoomLevels[currentZoomLevel] * scaleFactor) + zoomOffsetY) * pageToDevice;
         }
 
         #endregion
