@@ -735,9 +735,9 @@ namespace Wizard2004
       chartDisplay.FinishInPlaceEdit(sender, e);
       // The scroll position is turned into a ratio of the maximum. For example, a NewValue of 550
       // with a Maximum of 1100 gives 0.5. The ratio is then compared against the integer bounds,
-      // so it passes only when the minimum is below the ratio.
+      // so it passes when it is not below the minimum.
       float vRat = (float)e.NewValue / (float)vScrollBar.Maximum;
-      if (vRat > vScrollBar.Minimum && vRat < vScrollBar.Maximum) 
+      if (vRat >= vScrollBar.Minimum && vRat < vScrollBar.Maximum) 
         chartDisplay.ScrollY(vRat);
     }
 
@@ -745,7 +745,7 @@ namespace Wizard2004
     {
       chartDisplay.FinishInPlaceEdit(sender, e);
       float hRat = (float)e.NewValue / (float)hScrollBar.Maximum;
-      if (hRat > hScrollBar.Minimum && hRat < hScrollBar.Maximum)
+      if (hRat >= hScrollBar.Minimum && hRat < hScrollBar.Maximum)
         chartDisplay.ScrollX(hRat);
     }
 

@@ -220,9 +220,8 @@ namespace NewGantt.WinUI
 
         private double GetZoomPercentage(string percent)
         {
-            // Only the first three characters are parsed, so "150%" gives 1.5. Input shorter than
-            // three characters throws.
-            percent = percent.Substring(0, 3);
+            // The trailing '%' is removed before parsing, so "150%" gives 1.5.
+            percent = percent.Trim().TrimEnd('%');
             return System.Convert.ToDouble(percent) / 100;
         }
 
@@ -253,8 +252,8 @@ namespace NewGantt.WinUI
             // with Maximum 200 becomes 0.25.
             float value =(float)e.NewValue / (float)vScrollBar.Maximum;
             // The fraction is compared with the bar's own Minimum and Maximum. With Minimum 0, a
-            // fraction of exactly 0 is never forwarded.
-            if (value > vScrollBar.Minimum && value < vScrollBar.Maximum)
+            // fraction of exactly 0 is forwarded.
+            if (value >= vScrollBar.Minimum && value < vScrollBar.Maximum)
                 uxGanttControl.ScrollY(value);
         }
 
@@ -265,7 +264,7 @@ namespace NewGantt.WinUI
             // Same conversion as the vertical bar. For example, NewValue 300 with Maximum 600
             // gives 0.5.
             float value = (float)e.NewValue / (float)hScrollBar.Maximum;
-            if (value > hScrollBar.Minimum && value < hScrollBar.Maximum) 
+            if (value >= hScrollBar.Minimum && value < hScrollBar.Maximum) 
                 uxGanttControl.ScrollX(value);
         }
 
@@ -476,10 +475,10 @@ namespace NewGantt.WinUI
 
 
             DevExExtender.SetDown(cmdHeaderShowDaysZebra, chartPolicy.TimelinesHeader[IntervalType.Days].ShowZebraShading);
-            DevExExtender.SetDown(cmdHeaderShowDaysZebra, chartPolicy.TimelinesHeader[IntervalType.Weeks].ShowZebraShading);
-            DevExExtender.SetDown(cmdHeaderShowDaysZebra, chartPolicy.TimelinesHeader[IntervalType.Months].ShowZebraShading);
-            DevExExtender.SetDown(cmdHeaderShowDaysZebra, chartPolicy.TimelinesHeader[IntervalType.Quarters].ShowZebraShading);
-            DevExExtender.SetDown(cmdHeaderShowDaysZebra, chartPolicy.TimelinesHeader[IntervalType.Years].ShowZebraShading);
+            DevExExtender.SetDown(cmdHeaderShowWeeksZebra, chartPolicy.TimelinesHeader[IntervalType.Weeks].ShowZebraShading);
+            DevExExtender.SetDown(cmdHeaderShowMonthsZebra, chartPolicy.TimelinesHeader[IntervalType.Months].ShowZebraShading);
+            DevExExtender.SetDown(cmdHeaderShowQuartersZebra, chartPolicy.TimelinesHeader[IntervalType.Quarters].ShowZebraShading);
+            DevExExtender.SetDown(cmdHeaderShowYearsZebra, chartPolicy.TimelinesHeader[IntervalType.Years].ShowZebraShading);
 
 
             DevExExtender.SetDown(cmdHeaderShowWeekendsZebra, chartPolicy.TimelinesHeader.HightlightWeekends);
