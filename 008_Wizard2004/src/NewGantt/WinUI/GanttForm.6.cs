@@ -206,7 +206,7 @@ namespace NewGantt.WinUI
 				int fontPlus = 0;
 				// An empty or non-numeric size leaves the font size unchanged; for example, "12"
 				// becomes "13". No bounds are applied.
-				if (!"".Equals(cmbFontSize.EditValue) && int.TryParse(cmbFontSize.EditValue.ToString(), out fontPlus))
+				if (!"".Equals(cmbFontSize.EditValue) && int.TryParse(Convert.ToString(cmbFontSize.EditValue), out fontPlus))
 				{
 					fontPlus++;
 					Wizard2004.DevExExtender.SetEditValue(cmbFontSize, fontPlus.ToString());
@@ -214,7 +214,7 @@ namespace NewGantt.WinUI
 				break;
 				case "menuDecreaseFont":	
 				int fontMinus = 0;
-				if (!"".Equals(cmbFontSize.EditValue) && int.TryParse(cmbFontSize.EditValue.ToString(), out fontMinus))
+				if (!"".Equals(cmbFontSize.EditValue) && int.TryParse(Convert.ToString(cmbFontSize.EditValue), out fontMinus))
 				{
 					fontMinus--;
 					Wizard2004.DevExExtender.SetEditValue(cmbFontSize, fontMinus.ToString());
