@@ -334,6 +334,7 @@ namespace NewGantt.WinUI
 					sz += 2;
 			}
 			rcmbFontSize.DropDownRows = rcmbFontSize.Items.Count > 20 ? 20 : rcmbFontSize.Items.Count;
+			rcmbFontSize.EndUpdate();
 		}
 
 		void InitializeFormats(string[] formats)
