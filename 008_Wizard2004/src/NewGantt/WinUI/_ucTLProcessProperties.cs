@@ -310,6 +310,10 @@ namespace NewGantt.WinUI
                 OnValueChanged();
                 return;
             }
+            if (defaultAppearance != null)
+            {
+                return;
+            }
             foreach (var i in selectedObjects)
             {
                 (i.Appearance as TimelineAppearance).StartTip = uxStartTip.Checked; 
@@ -328,6 +332,10 @@ namespace NewGantt.WinUI
             {
                 TLAppearance.EndTip = uxEndTip.Checked;
                 OnValueChanged();
+                return;
+            }
+            if (defaultAppearance != null)
+            {
                 return;
             }
             foreach (var i in selectedObjects)
@@ -352,6 +360,10 @@ namespace NewGantt.WinUI
             {
                 TLAppearance.Height = newValue;
                 OnValueChanged();
+                return;
+            }
+            if (defaultAppearance != null)
+            {
                 return;
             }
             foreach (var i in selectedObjects)
