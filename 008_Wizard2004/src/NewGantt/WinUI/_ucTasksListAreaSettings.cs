@@ -198,6 +198,7 @@ namespace NewGantt.WinUI
       if (init) return;
       init = true;
       appearances.Task.BorderColor = uxUnderline.Color;
+      appearances.Task.IsBorderColorCustom = true;
       uxUnderlineAuto.Checked = false;
       init = false;
       OnChanged();
