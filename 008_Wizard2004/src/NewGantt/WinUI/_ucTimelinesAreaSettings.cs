@@ -526,7 +526,13 @@ namespace NewGantt.WinUI
 
             if (f.ShowDialog() == DialogResult.OK)
             {
+                init = true;
                 chartPolicy.TimelinesHeader.Range = f.DateRange;
+                chartPolicy.TimelinesHeader.DateRangeIsManual = true;
+                uxAutoDateRange.EditValue = true;
+                uxStartDate.EditValue = chartPolicy.TimelinesHeader.Range.StartDate;
+                uxEndDate.EditValue = chartPolicy.TimelinesHeader.Range.EndDate;
+                init = false;
                 OnChanged();
             }
         }

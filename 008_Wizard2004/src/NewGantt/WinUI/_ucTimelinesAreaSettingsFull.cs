@@ -565,7 +565,13 @@ namespace NewGantt.WinUI
             // On Cancel, the range is left unchanged and no change is reported.
             if (frm.ShowDialog() == DialogResult.OK)
             {
+                init = true;
                 chartPolicy.TimelinesHeader.Range = frm.DateRange;
+                chartPolicy.TimelinesHeader.DateRangeIsManual = true;
+                uxAutoDateRange.EditValue = true;
+                uxStartDate.EditValue = chartPolicy.TimelinesHeader.Range.StartDate;
+                uxEndDate.EditValue = chartPolicy.TimelinesHeader.Range.EndDate;
+                init = false;
                 OnChanged();
             }
         }
