@@ -159,6 +159,7 @@ namespace NewGantt.WinUI
 			}
 
 			chartPolicy.UpdateTimelineLablesText();
+			chartPolicy.RecalculateChart();
 			Wizard2004.Session.UndoStack.Add(chartPolicy, UndoOperationEnum.aLayoutPropertiesChanged, null);
 		}
 
