@@ -75,7 +75,15 @@ namespace NewGantt.WinUI
                 uxFontFamily.SelectedIndex = 0;
 
             int x = 0, y = 0;
+            var oldButtons = new Control[buttonsPanel.Controls.Count];
+            buttonsPanel.Controls.CopyTo(oldButtons, 0);
             buttonsPanel.Controls.Clear();
+            foreach (var old in oldButtons)
+            {
+                var oldFont = old.Font;
+                old.Dispose();
+                oldFont.Dispose();
+            }
             buttonsPanel.SuspendLayout();
             xtraScrollableControl1.AutoScroll = false;
             int h = buttonsPanel.MinimumSize.Height;
