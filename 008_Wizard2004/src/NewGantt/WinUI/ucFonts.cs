@@ -69,8 +69,10 @@ namespace NewGantt.WinUI
             {
                 // One chosen size is applied to the tasks list, the timeline area and the header
                 // together.
+                int fontSize;
+                if (!int.TryParse(Convert.ToString(uxFontSize.EditValue), out fontSize))
+                    return;
                 styleController.FontSizetIsCustom = true;
-                int fontSize = (int)uxFontSize.EditValue;
                 styleController.TasksListFontSize = styleController.TimelinesAreaFontSize = fontSize;
                 styleController.HeaderFontSize = fontSize;
                 OnChanged();
