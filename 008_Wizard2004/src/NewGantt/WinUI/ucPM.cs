@@ -730,6 +730,7 @@ namespace NewGantt.WinUI
             this.initializing = true;
             CultureInfo oldCulture = (CultureInfo)this.lastSelectedCulture?.Clone();
             this.lastSelectedCulture = CultureInfo.GetCultureInfo((int)uxCulture.EditValue);
+            this.lastSelectedDateFormat = uxFormat.EditValue as string ?? this.lastSelectedDateFormat;
             
             //correct date format
             if (oldCulture != null)
