@@ -237,6 +237,7 @@ namespace NewGantt.WinUI
         /// </summary>
         private void uxProcessToAlt_Click(object sender, EventArgs e)
         {
+            SaveAltData();
             data.ProcessAltBorderStyle = (BorderDashStyle)((int)uxDefault.uxProcessBorder.EditValue - 1);
             data.ProcessAltBorderWidth = (float)Math.Round((decimal)uxDefault.uxProcessBorderWidth.EditValue, 2);
             data.ProcessAltShowStartTip = (bool)uxDefault.uxProcessStartTip.EditValue;
@@ -255,6 +256,7 @@ namespace NewGantt.WinUI
         /// </summary>
         private void uxBarToAlt_Click(object sender, EventArgs e)
         {
+            SaveAltData();
             data.BarAltHeight = (float)Math.Round((decimal)uxDefault.uxBarHeight.EditValue / 100, 2);
             data.BarAltBorderStyle = (BorderDashStyle)((int)uxDefault.uxBarBorder.EditValue - 1);
             data.BarAltBorderWidth = (float)Math.Round((decimal)uxDefault.uxBarBorderWidth.EditValue, 2);
@@ -269,6 +271,7 @@ namespace NewGantt.WinUI
         /// </summary>
         private void uxLineToAlt_Click(object sender, EventArgs e)
         {
+            SaveAltData();
             data.LineAltDashStyle = (DashStyle)uxDefault.uxLineDashStyle.EditValue;
             data.LineAltStartMarker = (MarkerStyleEnum)uxDefault.uxLineStartMarker.EditValue;
             data.LineAltEndMarker = (MarkerStyleEnum)uxDefault.uxLineEndMarker.EditValue;
@@ -283,6 +286,7 @@ namespace NewGantt.WinUI
         /// </summary>
         private void uxBracketToAlt_Click(object sender, EventArgs e)
         {
+            SaveAltData();
             data.BracketAltDashStyle = (DashStyle)uxDefault.uxBracketLineStyle.EditValue;
             data.BracketAltLineWidth = (float)(decimal)uxDefault.uxBracketLineWidth.EditValue;
             data.BracketAltMarkerSize = (float)(decimal)uxDefault.uxBracketMarkerSize.EditValue;
@@ -295,6 +299,7 @@ namespace NewGantt.WinUI
         /// </summary>
         private void uxMilestoneToAlt_Click(object sender, EventArgs e)
         {
+            SaveAltData();
             data.MilestoneAltMarkerSize = (float)(decimal)uxDefault.uxMilestoneMarkerSize.EditValue;
             data.MilestoneAltMarker = (MarkerStyleEnum)uxDefault.uxMilestoneMarkerStyle.EditValue;
             LoadAltData();
@@ -306,6 +311,7 @@ namespace NewGantt.WinUI
         /// </summary>
         private void uxDatelineToAlt_Click(object sender, EventArgs e)
         {
+            SaveAltData();
             data.DatelineAltDashStyle = (DashStyle)uxDefault.uxDatelineLineStyle.EditValue;
             data.DatelineAltWidth = (float)(decimal)uxDefault.uxDatelineLineWidth.EditValue;
             data.DatelineAltTopMarker = (MarkerStyleEnum)uxDefault.uxDatelineTopMarker.EditValue;
@@ -320,6 +326,7 @@ namespace NewGantt.WinUI
         /// </summary>
         private void uxDateShadingToAlt_Click(object sender, EventArgs e)
         {
+            SaveAltData();
             data.DateshadingAltBorderStyle = (BorderDashStyle)((int)uxDefault.uxDateShadingBorderStyle.EditValue - 1);
             data.DateshadingAltBorderWidth = (float)(decimal)uxDefault.uxDateShadingBorderWidth.EditValue;
             data.DateshadingAltShowOnFront = (bool)uxDefault.uxDateShadingOnTheFront.EditValue;
