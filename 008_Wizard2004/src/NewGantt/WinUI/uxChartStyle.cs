@@ -101,18 +101,22 @@ namespace NewGantt.WinUI
 			} else if (sender == uxHeader)
 			{
                 appearances.Header.BackColor = uxHeader.Color;
+				appearances.Header.BackColorIsCustom = true;
 				uxHeaderAuto.Checked = false;
 			} else if (sender == uxTask)
 			{
                 appearances.Task.BackColor = uxTask.Color;
+				appearances.Task.BackColorIsCustom = true;
 				uxTaskAuto.Checked = false;
 			} else if (sender == uxBorder)
 			{
                 appearances.Chart.BorderColor = uxBorder.Color;
+				appearances.Chart.IsBorderColorCustom = true;
 				uxBorderAuto.Checked = false;
 			} else if (sender == uxTaskUnderline)
 			{
                 appearances.Task.BorderColor = uxTaskUnderline.Color;
+				appearances.Task.IsBorderColorCustom = true;
 				uxTaskUnderlineAuto.Checked = false;
 			}
 			initializing = false;
@@ -179,6 +183,7 @@ namespace NewGantt.WinUI
 			// The editor yields a decimal from 0.1 to 20 in steps of 0.25, as set up in the
 			// designer; for example 1.25m becomes 1.25f.
 			appearances.ChartLinesWidth = (float)uxBorderWidth.Value;
+			appearances.Chart.IsBorderWidthCustom = true;
 			uxBorderWidthAuto.Checked = false;
 			initializing = false;
 			OnValueChanged();
