@@ -9,7 +9,7 @@ namespace SYROREL.Priravio5
     public class ThemesList
     {
         private DsThemes m_dsThemes;
-        private Dictionary<string, string> m_dicWrongThemesFiles;
+        private Dictionary<string, string> m_dicWrongThemesFiles = new Dictionary<string, string>();
 
         public static string PALETTES_STANDARD_FOLDER = "Palettes Standard";
         public static string PALETTES_PREINSTALLED_CUSTOM_FOLDER = "Palettes Preinstalled Custom";
