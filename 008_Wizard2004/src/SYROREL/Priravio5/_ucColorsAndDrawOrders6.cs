@@ -173,6 +173,10 @@ namespace SYROREL.Priravio5
 
         private void btnEdit_Click(object sender, System.EventArgs e)
         {
+            if (this.lstColors.SelectedValue == null)
+            {
+                return;
+            }
             string text = this.lstColors.SelectedValue.ToString();
             ColorEditWithName colorEditWithName = new ColorEditWithName(currentData.Colors, text);
             if (colorEditWithName.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -195,7 +199,7 @@ namespace SYROREL.Priravio5
         }
         private void btnDelete_Click(object sender, System.EventArgs e)
         {
-            if (this.lstColors.SelectedValue.ToString().Length <= 0)
+            if (this.lstColors.SelectedValue == null || this.lstColors.SelectedValue.ToString().Length <= 0)
             {
                 System.Windows.Forms.MessageBox.Show(Wizard2004.Properties.Resources.Please_select_a_Color_from_the, Wizard2004.Properties.Resources.Error, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
