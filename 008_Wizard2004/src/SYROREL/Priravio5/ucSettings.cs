@@ -1019,7 +1019,7 @@ namespace SYROREL.Priravio5
 					// An absent ShowYAxisUnit counts as "Top Only", so outer-label-only formatting
 					// is on.
 					string valy = iter.Get("ShowYAxisUnit", "Top Only").ToLower();
-					d.FormatOuterTicLabelsOnly = "top only".Equals(valy);
+					d.FormatOuterTicLabelsOnly = "top only".Equals(valy) || "true".Equals(valy);
 				}
 
 				iter = node.Select("PriravioGraphicsSettings/Margins");
@@ -1097,6 +1097,10 @@ namespace SYROREL.Priravio5
 					return "Top";
 				case "vertical":
 					return "Side";
+				case "right":
+					return "Right";
+				case "left":
+					return "Left";
 			}
 			return "Top";
 		}
@@ -1119,6 +1123,10 @@ namespace SYROREL.Priravio5
 				case "parentheses":
 					return NegativeNumberFormatStyleEnum.Parentheses;
 			}
+			// SaveSettingsToFile writes the enum name.
+			NegativeNumberFormatStyleEnum nf;
+			if (Enum.TryParse(v, true, out nf))
+				return nf;
 			return NegativeNumberFormatStyleEnum.DashBefore;
 		}
 
