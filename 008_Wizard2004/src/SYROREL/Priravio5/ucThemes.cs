@@ -591,6 +591,7 @@ namespace SYROREL.Priravio5
             {
                 themesList.Clear();
                 errors.Clear();
+                dsThemes.Themes.Clear();
 
                 Wizard2004.Settings.Current.Themes.Load();
 
