@@ -127,7 +127,7 @@ namespace SYROREL.Utils.Debugging
                 fullName += typeNames[level];
 
             // process special objects
-            if (v1 is SortedList)
+            if (v1 is SortedList && v2 != null)
             {
                 SortedList list1 = v1 as SortedList;
                 SortedList list2 = v2 as SortedList;
@@ -171,7 +171,7 @@ namespace SYROREL.Utils.Debugging
                     return false;
                 }
             }
-            else if (v1 is IEnumerable)
+            else if (v1 is IEnumerable && v2 != null)
             {
                 // Both sequences are walked once to count them and then Reset, so the enumerators
                 // must support Reset. Iterator methods, for example, throw NotSupportedException
