@@ -53,7 +53,7 @@ namespace SYROREL.Utils
              return num;
          if (roundUp)
          {
-             if (multiple < 0)
+             if (multiple < 0 || num < 0)
                  return (num / multiple) * multiple;
              return ((num + multiple - 1) / multiple) * multiple;
          }
