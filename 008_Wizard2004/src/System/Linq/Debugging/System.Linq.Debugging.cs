@@ -162,7 +162,7 @@ namespace System.Linq.Debugging
             // Adds this run's span to the stored total, so pausing and resuming keeps counting up:
             // started at 10:00:00.000 and paused at 10:00:02.500 adds 2500 ms to whatever was
             // stored.
-            this._millisecondsDifferenceOfCashed = _getMillisecondsOfDay(Now) - _getMillisecondsOfDay(this._startTime)
+            this._millisecondsDifferenceOfCashed = (int)(Now - this._startTime).TotalMilliseconds
                                                        + this._millisecondsDifferenceOfCashed;
         }
 
@@ -191,7 +191,7 @@ namespace System.Linq.Debugging
 
             // Same sum as when pausing, but taken against the current time without storing it, so
             // reading while counting leaves the state unchanged.
-            return  _getMillisecondsOfDay(Now) - _getMillisecondsOfDay(this._startTime) + this._millisecondsDifferenceOfCashed;
+            return  (int)(Now - this._startTime).TotalMilliseconds + this._millisecondsDifferenceOfCashed;
         }
 
 
