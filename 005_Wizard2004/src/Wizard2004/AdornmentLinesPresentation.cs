@@ -806,13 +806,8 @@ namespace Wizard2004
             if (SelectedLine.LineFromBeginToEnd)
             {
                 // A line drawn from start to end whose start bar is displayed after its end bar
-                // runs backwards, so AllowBackward is set. The early return leaves the flag
-                // untouched in every other case.
-                if (SelectedLine.StartBar.DisplayOrder > SelectedLine.EndBar.DisplayOrder)
-                {
-                    SelectedLine.AllowBackward = true;
-                    return;
-                }
+                // runs backwards, so AllowBackward is set; otherwise it is cleared.
+                SelectedLine.AllowBackward = SelectedLine.StartBar.DisplayOrder > SelectedLine.EndBar.DisplayOrder;
             }
             else
             {
@@ -885,12 +880,8 @@ namespace Wizard2004
             // displayed after the end bar.
             if (SelectedLine.LineFromBeginToEnd)
             {
-                if (SelectedLine.StartBar.DisplayOrder
-                    > SelectedLine.EndBar.DisplayOrder)
-                {
-                    SelectedLine.AllowBackward = true;
-                    return;
-                }
+                SelectedLine.AllowBackward = SelectedLine.StartBar.DisplayOrder
+                    > SelectedLine.EndBar.DisplayOrder;
             }
             else
             {

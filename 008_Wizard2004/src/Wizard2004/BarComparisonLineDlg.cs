@@ -689,7 +689,7 @@ namespace Wizard2004
 				// off.
 				if ( line.LineFromBeginToEnd )
 				{
-					if ( line.StartBar.DisplayOrder > line.EndBar.DisplayOrder ) line.AllowBackward = true;
+					line.AllowBackward = line.StartBar.DisplayOrder > line.EndBar.DisplayOrder;
 				}
 				else
 				{

@@ -572,15 +572,11 @@ namespace Wizard2004
             LineParameter.TitleInLabelText = (rbtnBoth.Checked || rbtnTitle.Checked);
             LineParameter.ValueInLabelText = (rbtnBoth.Checked || rbtnValue.Checked);
             LineParameter.LineFromBeginToEnd = LineParameter.FromStartToEnd(((IBarChartPolicy) chartPolicy).BarsDisplayOrder);
-            // AllowBackward is set to true only for a begin-to-end line whose start is displayed
-            // after its end. For a begin-to-end line drawn forward, the earlier value is left as
-            // it was.
+            // AllowBackward is true only for a begin-to-end line whose start is displayed after
+            // its end.
             if (LineParameter.LineFromBeginToEnd)
             {
-                if (LineParameter.StartBar.DisplayOrder > LineParameter.EndBar.DisplayOrder)
-                {
-                    LineParameter.AllowBackward = true;
-                }
+                LineParameter.AllowBackward = LineParameter.StartBar.DisplayOrder > LineParameter.EndBar.DisplayOrder;
             }
             else
             {

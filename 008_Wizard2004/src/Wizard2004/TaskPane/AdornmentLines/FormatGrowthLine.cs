@@ -156,14 +156,11 @@ namespace Wizard2004.TaskPane.AdornmentLines {
             growthLine.MovedMidPoint = PointF.Empty;
             growthLine.Selected = true;
             (chartPolicy as IGrowthLines).InsertGrowthLine(growthLine, false);
-            // AllowBackward is only ever set true when the line runs from start to end and the
-            // start bar is displayed after the end bar. In the other from-start-to-end cases the
-            // existing value is kept; otherwise it is cleared.
+            // AllowBackward is true only when the line runs from start to end and the start bar
+            // is displayed after the end bar; otherwise it is cleared.
             growthLine.LineFromBeginToEnd = growthLine.FromStartToEnd((chartPolicy as IBarChartPolicy).BarsDisplayOrder);
             if(growthLine.LineFromBeginToEnd) {
-                if(growthLine.StartBar.DisplayOrder > growthLine.EndBar.DisplayOrder) {
-                    growthLine.AllowBackward = true;
-                }
+                growthLine.AllowBackward = growthLine.StartBar.DisplayOrder > growthLine.EndBar.DisplayOrder;
             }
             else {
                 growthLine.AllowBackward = false;

@@ -160,8 +160,8 @@ namespace Wizard2004.TaskPane.AdornmentLines
 			// If LineFromBeginToEnd is false then the backline is not allowed.
 			if (_segmentComparisonLine.LineFromBeginToEnd)
 			{
-				if (_segmentComparisonLine.StartBar.DisplayOrder > _segmentComparisonLine.EndBar.DisplayOrder)	// Start bar is at right of end bar.
-					_segmentComparisonLine.AllowBackward = true;
+				// True when the start bar is at right of end bar.
+				_segmentComparisonLine.AllowBackward = _segmentComparisonLine.StartBar.DisplayOrder > _segmentComparisonLine.EndBar.DisplayOrder;
 			}
 			else
 				_segmentComparisonLine.AllowBackward = false;
