@@ -224,9 +224,9 @@ namespace Wizard2004
             chartDisplay.FinishInPlaceEdit(sender, e);
             float percentPos = System.Convert.ToSingle(e.NewValue) / System.Convert.ToSingle(BD5uI0pwEI.Maximum);
 
-            // The fraction is passed on only when it lies strictly between the bar's Minimum and
+            // The fraction is passed on only when the new value lies within the bar's Minimum and
             // Maximum.
-            if (percentPos > BD5uI0pwEI.Minimum & percentPos < BD5uI0pwEI.Maximum)
+            if (e.NewValue >= BD5uI0pwEI.Minimum & e.NewValue < BD5uI0pwEI.Maximum)
             {
                 chartDisplay.ScrollY(percentPos);
             }
@@ -241,7 +241,7 @@ namespace Wizard2004
         {
             chartDisplay.FinishInPlaceEdit(sender, e);
             float percentPos = System.Convert.ToSingle(e.NewValue) / System.Convert.ToSingle(YS8uvyFGNd.Maximum);
-            if (percentPos > YS8uvyFGNd.Minimum & percentPos < YS8uvyFGNd.Maximum)
+            if (e.NewValue >= YS8uvyFGNd.Minimum & e.NewValue < YS8uvyFGNd.Maximum)
             {
                 chartDisplay.ScrollX(percentPos);
             }
