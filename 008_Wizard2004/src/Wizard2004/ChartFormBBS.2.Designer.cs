@@ -47,7 +47,7 @@ namespace Wizard2004
             // menuAnnotation
             //
             resources.ApplyResources(this.menuAnnotation, "menuAnnotation");
-            this.menuAnnotation.Id = 1157;
+            this.menuAnnotation.Id = 1169;
             this.menuAnnotation.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.groupAnnotationIndent),
             new DevExpress.XtraBars.LinkPersistInfo(this.groupAnnotate)});
