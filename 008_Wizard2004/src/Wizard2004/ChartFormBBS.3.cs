@@ -592,8 +592,8 @@ namespace Wizard2004
 				HideMiniToolbars();
 				// Cleanup drops the undo, undo-redo and custom colour handlers. They have to be
 				// gone before the full wizard runs, and InitializeStaticUI below subscribes
-				// UndoStackChanged again. The other handlers that Cleanup drops are not added back
-				// on this path.
+				// UndoStackChanged again. The undo-redo and custom colour handlers are added back
+				// after it.
 				Cleanup();
 				CloseTaskPanes();
 				IChartPolicy cPolicy = StartfullWizard(editModeChartData, editModeExcelData);
@@ -615,6 +615,8 @@ namespace Wizard2004
 
 				OnLoadLayoutM6();
 				InitializeStaticUI();
+				Session.UndoRedoChanged += Session_UndoRedoChanged;
+				ColorOptions.CustomColorsChanged += baseForm.ColorOptions_CustomColorsChanged;
 				CheckLabelManagerPanel();
 				baseForm.tLineSeries = tLineSeries;
 				UpdatePriravioColors();
