@@ -917,7 +917,7 @@ namespace Wizard2004
             // example, 550 / 1100 gives 0.5.
             float percent = (float)e.NewValue / (float)vScrollBar.Maximum;
 
-            if (percent > vScrollBar.Minimum && percent < vScrollBar.Maximum)
+            if (e.NewValue >= vScrollBar.Minimum && e.NewValue <= vScrollBar.Maximum)
             {
                 this.chartDisplay.ScrollY(percent);
             }
@@ -929,7 +929,7 @@ namespace Wizard2004
 
             float percent = (float)e.NewValue / (float)hScrollBar.Maximum;
 
-            if (percent > hScrollBar.Minimum && percent < hScrollBar.Maximum)
+            if (e.NewValue >= hScrollBar.Minimum && e.NewValue <= hScrollBar.Maximum)
             {
                 this.chartDisplay.ScrollX(percent);
             }

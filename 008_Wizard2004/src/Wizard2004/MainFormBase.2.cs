@@ -734,10 +734,10 @@ namespace Wizard2004
     {
       chartDisplay.FinishInPlaceEdit(sender, e);
       // The scroll position is turned into a ratio of the maximum. For example, a NewValue of 550
-      // with a Maximum of 1100 gives 0.5. The ratio is then compared against the integer bounds,
-      // so it passes when it is not below the minimum.
+      // with a Maximum of 1100 gives 0.5. It is passed on when the new value lies within the
+      // bar's bounds.
       float vRat = (float)e.NewValue / (float)vScrollBar.Maximum;
-      if (vRat >= vScrollBar.Minimum && vRat < vScrollBar.Maximum) 
+      if (e.NewValue >= vScrollBar.Minimum && e.NewValue <= vScrollBar.Maximum) 
         chartDisplay.ScrollY(vRat);
     }
 
@@ -745,7 +745,7 @@ namespace Wizard2004
     {
       chartDisplay.FinishInPlaceEdit(sender, e);
       float hRat = (float)e.NewValue / (float)hScrollBar.Maximum;
-      if (hRat >= hScrollBar.Minimum && hRat < hScrollBar.Maximum)
+      if (e.NewValue >= hScrollBar.Minimum && e.NewValue <= hScrollBar.Maximum)
         chartDisplay.ScrollX(hRat);
     }
 
