@@ -196,7 +196,7 @@ namespace Wizard2004
                 System.Drawing.Color textColor;
                 if (this.Enabled)
                 {
-                    textColor = this.Focused ? System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.HighlightText) : this.ForeColor;
+                    textColor = this.Focused ? System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.WindowText) : this.ForeColor;
                 }
                 else
                 {
@@ -217,8 +217,8 @@ namespace Wizard2004
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                // The button rectangle is computed once and cached; it is never reset here, so a
-                // resize after the first paint or click keeps the old position and size.
+                // The button rectangle is computed once and cached; it is reset when the control
+                // is resized.
                 if (this.buttonArea.IsEmpty)
                 {
                     System.Drawing.Rectangle clientRectangle = this.ClientRectangle;
@@ -232,6 +232,13 @@ namespace Wizard2004
                 }
                 return this.buttonArea;
             }
+        }
+
+        protected override void OnResize(System.EventArgs e)
+        {
+            base.OnResize(e);
+            this.buttonArea = System.Drawing.Rectangle.Empty;
+            this.Invalidate();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
