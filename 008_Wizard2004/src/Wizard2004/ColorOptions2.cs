@@ -350,10 +350,13 @@ namespace Wizard2004
                 foreach (xPanel clrPanel in tbInputCatcher.GetPanels())
                 {
                     Controls.Remove(clrPanel);
+                    clrPanel.Dispose();
                 }
                 if (btnCustomColor != null)
                 {
                     Controls.Remove(btnCustomColor);
+                    btnCustomColor.Click -= new System.EventHandler(btnMoreColors_Click);
+                    btnCustomColor.Dispose();
                 }
             }
             tbInputCatcher.ClearPanels();

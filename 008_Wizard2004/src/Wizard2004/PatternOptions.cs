@@ -210,6 +210,8 @@ namespace Wizard2004
 			{
 				COUNT_PER_ROW_BEFORE = COUNT_PER_ROW;
 
+				foreach (xSelectablePanel oldPanel in tbInputCatcher.GetPanels())
+					oldPanel.Dispose();
 				this.Controls.Clear();
 				tbInputCatcher.ClearPanels();
 			
