@@ -121,7 +121,7 @@ namespace Wizard2004
                 this.selectedColor = this.colorPicker1.SelectedColor;
                 this.DialogResult = DialogResult.OK;
             }
-            else
+            else if (this.DialogResult != DialogResult.OK)
             {
                 this.DialogResult = DialogResult.Cancel;
             }
