@@ -186,7 +186,7 @@ namespace Wizard2004.Controls
             // fires, the handler updates the marker's colour and raises ColorChanged, so assigning
             // Marker can notify subscribers.
             autoColorCheckbox.Checked = !marker.IsColorCustom;
-            previewPanel.Invalidate();
+            UpdateDisplayColor();
         }
 
         void previewPanel_Paint(object sender, PaintEventArgs e)
