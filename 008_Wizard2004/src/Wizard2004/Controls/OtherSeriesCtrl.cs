@@ -367,7 +367,8 @@ namespace Wizard2004.Controls
                         data = new NodeData
                             {
                                 Key = bar.ObjectKey,
-                                Index = bar.ColumnIndex
+                                Index = bar.ColumnIndex,
+                                Enabled = true
                             };
 					    TreeNode node = new TreeNode(bar.Description);
 					    node.Tag = data;
