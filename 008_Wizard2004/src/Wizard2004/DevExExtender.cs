@@ -292,7 +292,8 @@ namespace Wizard2004
                 AccordionControl ac = ctl as AccordionControl;
                 ac.Appearance.AccordionControl.BackColor = BackColor;
                 // Only the children of the first top-level element are restyled; an accordion with
-                // no elements throws here.
+                // no elements is skipped.
+                if (ac.Elements.Count > 0)
                 foreach (AccordionControlElement acc in ac.Elements[0].Elements)
                 {
                     if (acc.Text != null)

@@ -12,6 +12,8 @@ namespace DevExpress.XtraBars.Navigation
 
         internal AccordionControlElementCollection(Action changed) { this.changed = changed; }
 
+        public int Count { get { return elements.Count; } }
+
         public AccordionControlElement this[int index] { get { return elements[index]; } }
 
         public void AddRange(AccordionControlElement[] items)
