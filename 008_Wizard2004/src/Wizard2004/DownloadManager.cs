@@ -70,6 +70,12 @@ namespace Wizard2004
 				if (task.Exception != null)
 				{
 					SYROREL.Utils.Debugging.Logger.LogError("Automatic Update", task.Exception.ToString());
+					if (File.Exists(sDownloadFilePath))
+					{
+						File.Delete(sDownloadFilePath);
+					}
+					TaskWasCanceled();
+					MessageBox.Show(this, task.Exception.GetBaseException().Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 				else if (task.IsCanceled)
 				{
@@ -123,8 +129,8 @@ namespace Wizard2004
 
 			url = new Uri(downloadUrl);
 			var response = (HttpWebResponse)WebRequest.Create(url).GetResponse();
-			response.Close();
 			iSize = response.ContentLength;
+			response.Close();
 
 			progressDownload.Properties.Minimum = 0;
 			progressDownload.Properties.PercentView = true;
