@@ -1187,8 +1187,8 @@ namespace Wizard2004 {
             bool arg = true;
             string showMsg = "";
             arg = chartPolicy.ValidateSpreadSheetData(out showMsg);
-            // The validator stores the result returned by the policy's validation.
-            dataValidator.CurrentDataInvalid = arg;
+            // The validator stores whether the policy's validation found the data invalid.
+            dataValidator.CurrentDataInvalid = !arg;
             // Show the message box shortly thereafter. 
             if(!arg && dataValidator.ShowMessageBox && showMsgDlg) {
                 RuntimeUserMessage.DisplayWarningMessage(SessionUI.MainWindow, showMsg);
@@ -2076,18 +2076,25 @@ namespace Wizard2004 {
         double GetFormulaValue(string formula) {
             double formulaValue = double.NaN;
             Microsoft.Office.Interop.Excel.Range tmpCell = ActiveSheet.get_Range("A1", Type.Missing);
+            object originalFormula = null;
             try {
                 // A formula that is already a literal number, such as "=5", is parsed directly
-                // without touching the sheet. Anything else is evaluated by writing it into A1 and
-                // reading the result back.
+                // without touching the sheet. Anything else is evaluated by writing it into A1,
+                // reading the result back and then putting A1's previous content back.
                 if (formula != string.Empty && formula.StartsWith("=") && !double.TryParse(formula.Substring(1), out formulaValue)) {
+                    originalFormula = tmpCell.Formula;
                     tmpCell.Formula = formula;
-                    double.TryParse(tmpCell.Value, out formulaValue);
+                    double.TryParse(Convert.ToString((object)tmpCell.Value), out formulaValue);
                 }
             }catch {
                 formulaValue = double.NaN;
             }
             finally {
+                if (originalFormula != null) {
+                    try {
+                        tmpCell.Formula = originalFormula;
+                    } catch { }
+                }
                 SessionUI.ForceReleaseComObject(tmpCell, true);
                 tmpCell = null;
             }
