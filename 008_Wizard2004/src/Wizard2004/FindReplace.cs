@@ -334,6 +334,7 @@ namespace Wizard2004
 						cell.Select();
 					programmedFocusChange = false;
 					UpdateSelection();
+					activeCell = cell;
 				}
 			}
 			gridView.Focus();
