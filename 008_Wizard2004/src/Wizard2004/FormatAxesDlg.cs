@@ -255,15 +255,15 @@ namespace Wizard2004
 			{
 				((ILinearYAxis)chartPolicy).YAxis = yAxisControl.Axis;
 			}
-			// The shared secondary control is written back to whichever of Y2 and linear X the
-			// chart exposes, or to both.
+			// The shared secondary control is written back only to the axis it was last loaded
+			// with: Y2 when it has series assigned, otherwise the linear X axis.
 			if (tabControl.TabPages.Contains(secondaryYAxisTabPage))
 			{
-				if (chartPolicy is ILinearY2Axis)
+				if (chartPolicy is ILinearY2Axis && ((LinearAxis)((ILinearY2Axis)chartPolicy).Y2Axis).HasSeriesAssigned)
 				{
 					((ILinearY2Axis)chartPolicy).Y2Axis = secYAxisControl.Axis;
 				}
-				if (chartPolicy is ILinearXAxis && ((ILinearXAxis)chartPolicy).XAxis != null)
+				else if (chartPolicy is ILinearXAxis && ((ILinearXAxis)chartPolicy).XAxis != null)
 				{
 					((ILinearXAxis)chartPolicy).XAxis = secYAxisControl.Axis;
 				}
