@@ -997,13 +997,13 @@ namespace Wizard2004
             if (this.numberFormat != b)
             {
                 this.workbookView.GetLock();
-                this.numberFormat = b;
                 try
                 {
                     applyFormatCount++;
                     // The workbook lock is held for the assignment and released in finally, even
                     // when the code is rejected.
-                    this.workbookView.RangeSelection.NumberFormat = this.numberFormat;
+                    this.workbookView.RangeSelection.NumberFormat = b;
+                    this.numberFormat = b;
                 }
                 catch (Exception x)
                 {
