@@ -92,8 +92,8 @@ namespace Wizard2004
 				{
 					IBarComparisonLines policy = m_chartPolicy as IBarComparisonLines;
 
-					// The new line is added to the collection before the dialog opens, so it stays
-					// in the collection even if the dialog is cancelled.
+					// The new line is added to the collection before the dialog opens, and it is
+					// taken out again if the dialog is cancelled.
 					policy.SelectedBarComparisonLine = new BarComparisonLine(m_chartPolicy);
 
 					if (policy.SelectedBarComparisonLine != null)
@@ -134,6 +134,23 @@ namespace Wizard2004
 							EW96aktxOr.InvalidateChart();
 
 							UpdateComparisonControls();
+						}
+						else
+						{
+							// Initialize attached the new line to its bars or segments, so it is
+							// detached from them too.
+							BarComparisonLine cancelledLine = (BarComparisonLine)policy.SelectedBarComparisonLine;
+							if (!cancelledLine.IsLineChart && cancelledLine.IsStacked && cancelledLine.StartBar != null && cancelledLine.EndBar != null)
+							{
+								((IBarComparisonLinesContainer)cancelledLine.StartBar).RemoveLine(cancelledLine);
+								((IBarComparisonLinesContainer)cancelledLine.EndBar).RemoveLine(cancelledLine);
+							}
+							else if (!cancelledLine.IsLineChart && !cancelledLine.IsStacked && cancelledLine.StartSegment != null && cancelledLine.EndSegment != null)
+							{
+								((IBarComparisonLinesContainer)cancelledLine.StartSegment).RemoveLine(cancelledLine);
+								((IBarComparisonLinesContainer)cancelledLine.EndSegment).RemoveLine(cancelledLine);
+							}
+							policy.BarComparisonLines.Remove(cancelledLine);
 						}
 					}
 				}
