@@ -36,7 +36,7 @@ namespace Wizard2004
                 }
                 else 
                 {
-                    string fontFamily = lshFontChoices.Items[lshFontChoices.SelectedIndex].ToString();
+                    string fontFamily = lshFontChoices.SelectedIndex != -1 ? lshFontChoices.Items[lshFontChoices.SelectedIndex].ToString() : "?";
                     pos = fontFamily.IndexOf('?');
 
                     if(pos == -1 && (IsFontAvailable(fontFamily) || fontFamily.StartsWith("@")) )
@@ -96,7 +96,7 @@ namespace Wizard2004
                 }
                 else 
                 {
-                    string fontFamily = lshFonts.Items[lshFonts.SelectedIndex].ToString();
+                    string fontFamily = lshFonts.SelectedIndex != -1 ? lshFonts.Items[lshFonts.SelectedIndex].ToString() : "?";
                     pos = fontFamily.IndexOf('?');
 
                     if(pos == -1 && (IsFontAvailable(fontFamily) || fontFamily.StartsWith("@")) )
@@ -250,7 +250,7 @@ namespace Wizard2004
                         this.ribbonTabControl.SelectedTab = ganttDateLinesTab;
                         break;
                     case FormatChartTabs.GanttHorizTimeLine:
-                        this.ribbonTabControl.TabPages.Remove(horizTimeLineTab);
+                        this.ribbonTabControl.SelectedTab = horizTimeLineTab;
                         break;
                     case FormatChartTabs.GanttPeriodHeaderFooter:
                         this.ribbonTabControl.SelectedTab = periodHeaderTab;
@@ -262,7 +262,7 @@ namespace Wizard2004
                         this.ribbonTabControl.SelectedTab = gridlinesTab;
                         break;
                     case FormatChartTabs.GrowthLine:
-                        this.ribbonTabControl.TabPages.Remove(growthLinesTab);
+                        this.ribbonTabControl.SelectedTab = growthLinesTab;
                         break;
                     case FormatChartTabs.Legend:
                         this.ribbonTabControl.SelectedTab = legendTab;
@@ -330,7 +330,10 @@ namespace Wizard2004
             IGanttChartPolicy ganttChart = this.activeChart as IGanttChartPolicy;
 
             this.LoadGanttVisibilityControls(ganttChart, null);
-            this.PopulateHeaderPeriodsDropDown(ganttChart.Header);
+            if (ganttChart != null)
+            {
+                this.PopulateHeaderPeriodsDropDown(ganttChart.Header);
+            }
             this.PolChartDates.InvalidateChart();
         }
 
@@ -363,7 +366,10 @@ namespace Wizard2004
             IGanttChartPolicy ganttChart = this.activeChart as IGanttChartPolicy;
 
             this.LoadGanttVisibilityControls(ganttChart, null);
-            this.PopulateHeaderPeriodsDropDown(ganttChart.Header);
+            if (ganttChart != null)
+            {
+                this.PopulateHeaderPeriodsDropDown(ganttChart.Header);
+            }
             this.PolChartDates.InvalidateChart();
         }
 
