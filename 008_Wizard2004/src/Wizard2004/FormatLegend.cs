@@ -296,12 +296,14 @@ namespace Wizard2004
 			// 
 			resources.ApplyResources(this.automaticSizeCheckBox, "automaticSizeCheckBox");
 			this.automaticSizeCheckBox.Name = "automaticSizeCheckBox";
+			this.automaticSizeCheckBox.CheckedChanged += new System.EventHandler(this.autoLegendSize_CheckedChanged);
 			// 
 			// automaticItemPositionCheckBox
 			// 
 			resources.ApplyResources(this.automaticItemPositionCheckBox, "automaticItemPositionCheckBox");
 			this.automaticItemPositionCheckBox.Name = "automaticItemPositionCheckBox";
 			this.automaticItemPositionCheckBox.CheckedChanged += new System.EventHandler(this.automaticItemPositionCheckBox_CheckedChanged);
+			this.automaticItemPositionCheckBox.CheckedChanged += new System.EventHandler(this.autoItemPosition_CheckedChanged);
 			// 
 			// automaticCheckBox
 			// 
