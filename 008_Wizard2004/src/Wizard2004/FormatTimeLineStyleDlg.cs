@@ -91,9 +91,8 @@ resources.ApplyResources(this.panel1, "panel1.Location");
 this.panel1.Name = "panel1";
 resources.ApplyResources(this.timeLineStyleCtrl1, "timeLineStyleCtrl1.Location");
 this.timeLineStyleCtrl1.Name = "timeLineStyleCtrl1";
-// The style control is handed no timeline, so choices made in it are not written back to the
-// timeLine field.
-this.timeLineStyleCtrl1.TimeLine = null;
+// The style control is handed the timeLine field, so choices made in it are written back to it.
+this.timeLineStyleCtrl1.TimeLine = this.timeLine;
 this.panelSample.Controls.Add(this.buttonCancel);
 this.panelSample.Controls.Add(this.buttonOK);
 resources.ApplyResources(this.panelSample, "panelSample.Location");
