@@ -156,9 +156,14 @@ namespace Wizard2004
 		/// </summary>
 		void RefreshExcelData(List<string> SelectionAreas)
 		{
+			RefreshExcelData(excelManager, SelectionAreas);
+		}
+
+		private void RefreshExcelData(ExcelManager manager, List<string> SelectionAreas)
+		{
 			// MergeOrAdd is keyed on the session's open time, so every change from one external
 			// session collapses into a single undo step.
-			Session.UndoStack.MergeOrAdd(X96qBO1qbm, UndoOperationEnum.ChartSpreadSheetEdit, excelManager.TimeOpened);
+			Session.UndoStack.MergeOrAdd(X96qBO1qbm, UndoOperationEnum.ChartSpreadSheetEdit, manager.TimeOpened);
 			if (!lZ5qaSRZbP.IsDisposed)
 			{
 				UpdateSpreadSheetFromArray(X96qBO1qbm.ChartDataArray);
@@ -175,11 +180,12 @@ namespace Wizard2004
 		/// </summary>
 		void Excel_Closed(object sender, EventArgs e)
 		{
-			if (excelManager != null)
+			ExcelManager manager = sender as ExcelManager ?? excelManager;
+			if (manager != null)
 			{
 				// Invoke is synchronous, so the grid refresh and undo entry are finished before
 				// excelManager is nulled and the wait handle is released.
-				SessionUI.MainWindow.Invoke(new Action<List<string>>(RefreshExcelData), excelManager.SelectionAreas);
+				SessionUI.MainWindow.Invoke(new Action<ExcelManager, List<string>>(RefreshExcelData), manager, manager.SelectionAreas);
 			}
 			excelManager = null;
 			excelClosed.Set();
