@@ -3403,7 +3403,7 @@ namespace Wizard2004
 
         private void SetAsBarWidth(bool setAsBarWidth)
         {
-            if (selectedSeries.Count > 1) return;
+            if (selectedSeries.Count > 1 || (setAsBarWidth && selectedSeries.Count == 0)) return;
             IBarUserWidths userBarWidths = chartPolicy as IBarUserWidths;
             if (userBarWidths == null) return;
             // The previous bar-width series is cleared first, so at most one series is flagged.
@@ -3427,7 +3427,7 @@ namespace Wizard2004
 
         private void SetAs100Percent(bool setAs100)
         {
-            if (selectedSeries.Count > 1) return;
+            if (selectedSeries.Count > 1 || (setAs100 && selectedSeries.Count == 0)) return;
 
             ISerie100Percent serie100PercentChartPolicy = chartPolicy as ISerie100Percent;
             if (serie100PercentChartPolicy == null) return;

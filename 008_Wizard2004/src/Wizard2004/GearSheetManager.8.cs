@@ -48,8 +48,8 @@ namespace Wizard2004
         private void SetBarWidthsSeries(bool b)
         {
             // Bar widths and the 100% base come from a single series, so a selection of more than
-            // one series changes nothing; an empty selection fails on the index below.
-            if (t4mhqriGM2.Count > 1)
+            // one series changes nothing; an empty selection changes nothing when turning it on.
+            if (t4mhqriGM2.Count > 1 || (b && t4mhqriGM2.Count == 0))
                 return;
 
             if (!(X96qBO1qbm is IBarUserWidths ibwc))
@@ -73,7 +73,7 @@ namespace Wizard2004
         }
 
         private void SetSerie100PercentSeries(bool b) {
-            if (t4mhqriGM2.Count > 1) {
+            if (t4mhqriGM2.Count > 1 || (b && t4mhqriGM2.Count == 0)) {
                 return;
             }
             if (!((object)X96qBO1qbm is ISerie100Percent sp)) {

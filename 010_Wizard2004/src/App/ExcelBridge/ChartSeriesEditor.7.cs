@@ -145,8 +145,8 @@ namespace App.ExcelBridge
 		private void ApplyBarWidthRow(bool useSelected)
 		{
 			// A bar-width row is a single series, so a selection of more than one series leaves
-			// the setting unchanged.
-			if (series.Count > 1)
+			// the setting unchanged; an empty selection changes nothing when turning it on.
+			if (series.Count > 1 || (useSelected && series.Count == 0))
 			{
 				return;
 			}
@@ -177,8 +177,9 @@ namespace App.ExcelBridge
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Apply100PercentSeries(bool useSelected)
 		{
-			// Only one series can be the 100% base, so a multi-series selection is ignored.
-			if (series.Count > 1)
+			// Only one series can be the 100% base, so a multi-series selection is ignored, as is
+			// an empty one when turning it on.
+			if (series.Count > 1 || (useSelected && series.Count == 0))
 			{
 				return;
 			}
