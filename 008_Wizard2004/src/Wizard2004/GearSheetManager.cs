@@ -191,8 +191,8 @@ namespace Wizard2004
                 else if (colIndex < 0)
                 {
                     rowIndex++;
-                    nrs.Append("1" + ":" + "$" + rowIndex);
-                    nrs.Append("$1" + ":" + "$");
+                    nrs.Append("$" + rowIndex);
+                    nrs.Append(":" + "$");
                     nrs.Append("$" + rowIndex);
                 }
                 else
@@ -236,10 +236,10 @@ namespace Wizard2004
                         sg_range = lv.ActiveWorkbook.Names[i];
                         try
                         {
-                            // Row and Column are one-based in SpreadsheetGear, so 1 is subtracted
-                            // to match the zero-based indexes used by CreateNamedRange.
-                            ranges.Add(sg_range.Name, new NamedRangeSync(sg_range.Name, sg_range.RefersToRange.Row - 1,
-                                                  sg_range.RefersToRange.Column - 1, null, false, false));
+                            // Row and Column are zero-based in SpreadsheetGear, so they already
+                            // match the zero-based indexes used by CreateNamedRange.
+                            ranges.Add(sg_range.Name, new NamedRangeSync(sg_range.Name, sg_range.RefersToRange.Row,
+                                                  sg_range.RefersToRange.Column, null, false, false));
                         }
                         catch (Exception)
                         {
