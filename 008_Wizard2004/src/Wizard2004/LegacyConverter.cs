@@ -1867,7 +1867,7 @@ public class LegacyConverter : ILegacyConverter
 				// ones.
 				chartPolicy.SerializeChartData(outStream);
 				chartPolicy = null;
-                return outStream.GetBuffer();
+                return outStream.ToArray();
 			}
 
 			// Shows error message
