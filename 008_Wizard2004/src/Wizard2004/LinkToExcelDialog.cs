@@ -273,6 +273,8 @@ namespace Wizard2004
 			catch(Exception e)
 			{
 				Logger.LogError("Error Retrieving names", e);
+				if (newRangeName != "")
+					throw;
 			}
 			finally
 			{
@@ -479,7 +481,7 @@ namespace Wizard2004
 			// buttonOK
 			// 
 			resources.ApplyResources(this.buttonOK, "buttonOK");
-			this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.None;
 			this.buttonOK.Name = "buttonOK";
 			this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
 			// 
