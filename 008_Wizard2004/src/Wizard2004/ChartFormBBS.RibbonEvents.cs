@@ -456,7 +456,7 @@ namespace Wizard2004
 					LinearAxis defaultAxis = null;
 					if (chartPolicy is ILinearYAxis)
 						defaultAxis = (chartPolicy as ILinearYAxis).YAxis;
-					if (defaultAxis.HasSeriesAssigned)
+					if (defaultAxis != null && defaultAxis.HasSeriesAssigned)
 						dimension = defaultAxis.Dimension;
 					else
 					{
@@ -464,7 +464,7 @@ namespace Wizard2004
 						// the policy has no Y2 axis, defaultAxis remains the Y axis here.
 						if (chartPolicy is ILinearY2Axis)
 							defaultAxis = (chartPolicy as ILinearY2Axis).Y2Axis;
-						if (defaultAxis.HasSeriesAssigned)
+						if (defaultAxis != null && defaultAxis.HasSeriesAssigned)
 							dimension = defaultAxis.Dimension;
 					}
 

@@ -161,7 +161,7 @@ namespace Wizard2004
                 }
 
                 // Y is checked before Y2; the Y2 axis is consulted only when Y has no series.
-                if (axis.HasSeriesAssigned)
+                if (axis != null && axis.HasSeriesAssigned)
                 {
                     dimension = axis.Dimension;
                 }
@@ -173,7 +173,7 @@ namespace Wizard2004
                     }
                     // If the chart has no Y2 axis, the Y axis is tested again here and is already
                     // known to have no series, so the dimension stays X.
-                    if (axis.HasSeriesAssigned)
+                    if (axis != null && axis.HasSeriesAssigned)
                         dimension = axis.Dimension;
                 }
 
