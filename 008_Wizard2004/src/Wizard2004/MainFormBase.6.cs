@@ -286,7 +286,7 @@ namespace Wizard2004
                     WizLabel label = menuSource as WizLabel;
                     DevExExtender.SetVisibility(this.menuLabelShowOnOneLine, label.LabelType == LabelTypeEnum.AxisTitle || label.LabelType == LabelTypeEnum.AverageLine
                         || label.LabelType == LabelTypeEnum.DataTable);
-                    this.menuLabelShowOnOneLine.Checked = label.WordWrap;
+                    this.menuLabelShowOnOneLine.Checked = !label.WordWrap;
                     // With several labels selected, the single-item menus are skipped and the
                     // label menu is cleared at the end.
                     bool useGroup = LabelManager.SelectedLabels.Count > 1;
