@@ -208,7 +208,7 @@ namespace Wizard2004
 
             rectangleF = new RectangleF(0, 0, Conv.HiMetricsToPixel(size.Width), Conv.HiMetricsToPixel(size.Height));
 
-            Metafile metaFile0 = new Metafile(metafile, hdc, rectangleF, MetafileFrameUnit.Pixel,
+            Metafile metaFile0 = new Metafile(new MemoryStream(), hdc, rectangleF, MetafileFrameUnit.Pixel,
                 EmfType.EmfPlusDual);
 
             rectangleF = new RectangleF(0, 0, Conv.HiMetricsToPixel(size.Width), Conv.HiMetricsToPixel(size.Height));
