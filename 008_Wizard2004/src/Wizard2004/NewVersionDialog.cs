@@ -28,10 +28,10 @@ namespace Wizard2004
 
             // Load Release Notes
             loadingContent   = true;
-            // loadingContent is raised around this so releaseNotesBrowser_Navigating lets the
-            // notes load. Only an empty string gets the fallback text.
+            // loadingContent stays raised until the notes finish loading so releaseNotesBrowser_Navigating
+            // lets them load. Only an empty string gets the fallback text.
+            releaseNotesBrowser.DocumentCompleted += (s, e) => loadingContent = false;
             releaseNotesBrowser.DocumentText = release_notes != string.Empty ? release_notes : Resources.There_are_not_release_notes_av;
-            loadingContent   = false;
 
             // Load Logo
             logoPicture.Image = SystemInformation.HighContrast ? IMGResources.Priravio_Graphics_Logo_BW : IMGResources.Priravio_Graphics_Logo;
@@ -181,7 +181,7 @@ namespace Wizard2004
             // 
             this.AcceptButton = this.btnLater;
             resources.ApplyResources(this, "$this");
-            this.CancelButton = this.btnDownload;
+            this.CancelButton = this.btnLater;
             this.Controls.Add(this.labelUserCanUpdate);
             this.Controls.Add(this.labelReleaseNotes);
             this.Controls.Add(this.labelNewVersionAvailable);
