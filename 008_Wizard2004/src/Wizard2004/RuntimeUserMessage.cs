@@ -301,6 +301,10 @@ namespace Wizard2004
         /// </summary>
         public static void DisplayDoNotShowAgainMessage(IWin32Window owner, string message)
         {
+            if (SilentMode)
+            {
+                return;
+            }
 
             if (RuntimeUserMessage.GetRegSetting(REGISTRY_PATH_APP_SETTING, RG_SPELL_CHECK_MSG) == false)
             {
