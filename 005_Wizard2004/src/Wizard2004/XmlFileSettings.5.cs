@@ -135,7 +135,7 @@ namespace Wizard2004
 				{
 					// Only the last opened subkey is closed in finally; each loop pass reassigns
 					// it, so earlier subkeys stay open.
-					color = colorsKey.OpenSubKey(currencyKeyName, true);
+					color = colorsKey.OpenSubKey(currencyKeyName, false);
 					try
 					{
 						string name = color.GetValue(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(187396), string.Empty).ToString();
@@ -190,7 +190,7 @@ namespace Wizard2004
 			{
 				foreach (string unitKeyName in fmtsKey.GetSubKeyNames())
 				{
-					fmt = fmtsKey.OpenSubKey(unitKeyName, true);
+					fmt = fmtsKey.OpenSubKey(unitKeyName, false);
 					try
 					{
 						string name = fmt.GetValue(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(187562), string.Empty).ToString();

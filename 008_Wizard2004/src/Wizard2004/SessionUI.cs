@@ -339,7 +339,7 @@ namespace Wizard2004
 
         public static bool ConversionValidationEnabled()
         {
-            Object DebugKey = (Settings.WizardPath.IsPerUserInstallation ? Registry.CurrentUser : Registry.LocalMachine).OpenSubKey(Settings.WizardPath.REGISTRY_PATH, true).GetValue("debug", null);
+            Object DebugKey = (Settings.WizardPath.IsPerUserInstallation ? Registry.CurrentUser : Registry.LocalMachine).OpenSubKey(Settings.WizardPath.REGISTRY_PATH, false)?.GetValue("debug", null);
             return (DebugKey != null) && (DebugKey is string) && (Convert.ToInt32(DebugKey) > 0);
         }
 
