@@ -70,9 +70,9 @@ namespace Wizard2004
 					dialog.InitialLabelEffects = LabelEffects.None;
 				}
 
-				// A value of -1 means no fixed legend size is stored, so the sample's own size is
-				// shown; otherwise the stored fixed size wins.
-				dialog.InitialFontSizeInPoints = l.Legend.FitTestFixedFont == -1 ? sample.FontSize : l.Legend.FitTestFixedFont;
+				// A value of -1 means no fixed legend size is stored, so the sample's own size (or the
+				// first label's, when there is no sample) is shown; otherwise the stored fixed size wins.
+				dialog.InitialFontSizeInPoints = l.Legend.FitTestFixedFont == -1 ? (sample != null ? sample.FontSize : ((IWizLabel)selected[0]).FontSize) : l.Legend.FitTestFixedFont;
 				DialogResult rslt = dialog.ShowDialog();
 
 				if (rslt != DialogResult.Cancel)
