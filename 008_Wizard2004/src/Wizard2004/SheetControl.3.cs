@@ -59,7 +59,11 @@ namespace Wizard2004
               s.Font.Size = fERRIAXVcu;
             }
           else
+          {
+            d0aRRUedqA.Clear();
+            CheckAndUpdateFonts();
             ResetRegularFonts();
+          }
         }
 
         // Calculation mode is applied to the whole workbook set on every swap, so a workbook saved
@@ -173,7 +177,7 @@ namespace Wizard2004
           // One width is stored per column of the used range, so an empty sheet adds no widths.
           rr = wview.ActiveWorksheet.UsedRange;
           for (int i = 0; i < rr.ColumnCount; i++)
-            w.ColumnWidths.Add(rr[0, i + rr.Column].ColumnWidth);
+            w.ColumnWidths.Add(rr[0, i].ColumnWidth);
         }
         return w;
       }
