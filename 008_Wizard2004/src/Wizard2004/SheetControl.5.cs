@@ -297,8 +297,9 @@ namespace Wizard2004
             {
                 if (this.ggpRmdL5eg)
                 {
-                    // A selection that is already made of whole columns gets no insert.
-                    if (!wview.RangeSelection.IsEntireColumns)
+                    // A whole-row selection gets no column insert, because its EntireColumn would
+                    // span every column.
+                    if (!wview.RangeSelection.IsEntireRows)
                     {
                         wview.RangeSelection.EntireColumn.Insert();
                     }
