@@ -181,7 +181,7 @@ namespace Wizard2004
           }
           else
           {
-            // This uses the same shared-column test and topmost seed as CopyDown.
+            // This uses the same shared-column test as CopyDown, but the bottommost block is the seed.
             int num = range.Areas[0].Column;
             int num2 = range.Areas[0].ColumnCount;
             IRange range2 = range.Areas[0];
@@ -193,7 +193,7 @@ namespace Wizard2004
                 flag = true;
                 break;
               }
-              if (range3.Row < range2.Row)
+              if (range3.Row > range2.Row)
               {
                 range2 = range3;
               }
@@ -212,8 +212,8 @@ namespace Wizard2004
               {
                 if (range2 != range5)
                 {
-                  // The top row of the seed is copied, as in CopyDown.
-                  range2.Rows[0, 0, 0, range2.ColumnCount - 1].Copy(range5);
+                  // The bottom row of the seed is copied into the bottom row of the other block.
+                  range2.Rows[range2.RowCount - 1, 0, range2.RowCount - 1, range2.ColumnCount - 1].Copy(range5.Rows[range5.RowCount - 1, 0, range5.RowCount - 1, range5.ColumnCount - 1]);
                   range5.FillUp();
                 }
               }
@@ -261,7 +261,7 @@ namespace Wizard2004
                 flag = true;
                 break;
               }
-              if (range3.Column < range2.Column)
+              if (range3.Column > range2.Column)
               {
                 range2 = range3;
               }
@@ -280,7 +280,7 @@ namespace Wizard2004
               {
                 if (range2 != range5)
                 {
-                  range2.Rows[0, 0, range2.RowCount - 1, 0].Copy(range5);
+                  range2.Rows[0, range2.ColumnCount - 1, range2.RowCount - 1, range2.ColumnCount - 1].Copy(range5.Rows[0, range5.ColumnCount - 1, range5.RowCount - 1, range5.ColumnCount - 1]);
                   range5.FillLeft();
                 }
               }
