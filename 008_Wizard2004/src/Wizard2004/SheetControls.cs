@@ -388,7 +388,7 @@ namespace Wizard2004
                                 else if (form.GetInsertOption() == InsertOption.EntireColumn)
                                     wview.RangeSelection.EntireColumn.Insert();
                                 else if (form.GetInsertOption() == InsertOption.ShiftCellsRight)
-                                    ((IRange)wview.ActiveCell).Insert(InsertShiftDirection.Right);
+                                    wview.RangeSelection.Insert(InsertShiftDirection.Right);
                                 else if (form.GetInsertOption() == InsertOption.ShiftCellsDown)
                                     wview.RangeSelection.Insert(InsertShiftDirection.Down);
                             }
