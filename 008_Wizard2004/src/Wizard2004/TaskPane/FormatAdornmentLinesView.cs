@@ -278,12 +278,15 @@ namespace Wizard2004.TaskPane
             set { panelGrowthCalculation.Visible = value; }
         }
 
+        private double averageValue;
+
         public double AverageValue
         {
             // The text must parse as a number in the current culture. The setter writes it with
-            // the same culture, so values round-trip.
+            // the same culture, so values round-trip; uxAverageValue_Validating puts the value set
+            // last back in place of text that does not parse.
             get { return Convert.ToDouble(uxAverageValue.Text); }
-            set { uxAverageValue.Text = value.ToString(); }
+            set { uxAverageValue.Text = value.ToString(); averageValue = value; }
         }
 
         public double MaxAverageValue { get; set; }
@@ -425,9 +428,13 @@ namespace Wizard2004.TaskPane
 
             double avgValue;
 
-            // Text that does not parse is left as typed. Validation is never cancelled, so focus
-            // can always leave.
-            if (double.TryParse(uxAverageValue.Text, out avgValue))
+            // Text that does not parse, such as an emptied box, is refused: the value set last is
+            // shown again. Validation is never cancelled, so focus can always leave.
+            if (!double.TryParse(uxAverageValue.Text, out avgValue))
+            {
+                uxAverageValue.Text = averageValue.ToString();
+            }
+            else
             {
                 // Both bounds default to 0, so unless they are set first, any parsed value clamps
                 // to 0. Example: with Min 0 and Max 100, 150 becomes 100 and -5 becomes 0.

@@ -96,7 +96,7 @@ namespace Wizard2004.TaskPane.AdornmentLines
                     txbLineValue.Enabled = true;
                 }
                 // G gives the shortest round-trip form, for example 12.5 rather than 12.500000.
-                txbLineValue.Text = string.Format("{0:G}", this.oldWizardLineValue);
+                txbLineValue.Text = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:G}", this.oldWizardLineValue);
                
 
                 // Group Line Options (X or Y axis radiogroup). Only enable when we have two axis and a plotted series in both.
@@ -151,9 +151,9 @@ namespace Wizard2004.TaskPane.AdornmentLines
             else
             {
                 this.mAverageLine.LineStatus = AdornmentLineStatus.UserEntered;
-                // The text is parsed with the current culture here, while the other parsing calls
-                // in this class use the invariant culture.
-                this.mAverageLine.Value =  Convert.ToDouble(this.txbLineValue.Text);
+                // The text is parsed with the invariant culture, like the other parsing calls
+                // in this class.
+                this.mAverageLine.Value =  Convert.ToDouble(this.txbLineValue.Text, System.Globalization.CultureInfo.InvariantCulture);
             }
 
             this.mAverageLine.Selected = true;
@@ -172,9 +172,15 @@ namespace Wizard2004.TaskPane.AdornmentLines
                 return;
 
             // The text is parsed with the invariant culture, and a trailing '.' is trimmed so that
-            // a partly typed number such as "12." is still read. A null new value with a non-null
-            // old value is not caught by the check above.
-            double tempValue = System.Convert.ToDouble(((string)e.NewValue).TrimEnd('.'), System.Globalization.CultureInfo.InvariantCulture);
+            // a partly typed number such as "12." is still read. A null new value, or text that
+            // cannot be read as a number, rejects the edit.
+            string newText = e.NewValue as string;
+            double tempValue;
+            if (newText == null || !double.TryParse(newText.TrimEnd('.'), System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out tempValue))
+            {
+                e.Cancel = true;
+                return;
+            }
 
             // Values are checked against the scale range captured in SetChartPolicy, so a rejected
             // edit leaves the text box unchanged. When only one axis exists and Y2 is selected, no
