@@ -133,10 +133,13 @@ namespace Wizard2004.TaskPane.AdornmentLines {
         }
 
         /// <summary>
-        /// Unlike the other handlers this one has no loadingData guard, so it also runs if
-        /// linePosition raises ValueChanged during InitLinePosition.
+        /// Like the other handlers this one returns while loadingData is set, so a ValueChanged
+        /// that linePosition raises during InitLinePosition is ignored.
         /// </summary>
         private void linePosition_ValueChanged(object sender, EventArgs e) {
+            if(loadingData) {
+                return;
+            }
             ClusterBarSegmentComboValues start, end;
             // Stacked charts pick whole bars. Cluster charts pick a bar column plus a segment
             // index inside that bar, resolved against the policy's current bar display order.
@@ -188,10 +191,12 @@ namespace Wizard2004.TaskPane.AdornmentLines {
         /// </summary>
         private void btnOriginalPts_Click(object sender, EventArgs e) {
             growthLine.Restore(chartPolicy);
-            // This runs outside loadingData, so any ValueChanged these calls raise would reach the
+            // This runs under loadingData, so any ValueChanged these calls raise does not reach the
             // format handlers and mark the format as no longer following defaults.
+            loadingData = true;
             cmbNumberFormatCode.InitNumberFormat(growthLine.ValueNumberFormat, true, true, false);
             cmbPercentFormatCode.InitNumberFormat(growthLine.PercentNumberFormat, true, true, false);
+            loadingData = false;
             growthLine.Selected = true;
             SaveAndRecalculate();
             SetChartPolicy(chartPolicy, TaskPaneEnum.edit_Growth_Lines);

@@ -114,6 +114,8 @@ namespace Wizard2004.TaskPane.AdornmentLines
 		/// <summary> lineLabelDisplay1_ValueChanged. </summary>
 		private void lineLabelDisplay1_ValueChanged(object sender, EventArgs e)
 		{
+			if (refreshingControls)
+				return;
 			// The combo values come in two types depending on the bar layout, and the casts below
 			// must match the chart policy interface for that layout.
 			if (_segmentComparisonLine.isStacked)		// Stacked bars.
@@ -208,10 +210,12 @@ namespace Wizard2004.TaskPane.AdornmentLines
 		{
 			_segmentComparisonLine.Restore( chartPolicy );
 
-            // Called before SaveAndRecalculate, and before SetChartPolicy raises the guard, so the
-            // format boxes show the restored formats straight away.
+            // Called before SaveAndRecalculate, with the guard raised, so the format boxes show the
+            // restored formats straight away and their handlers do not undo the restore.
+            refreshingControls = true;
             _lineNumberFormat.InitNumberFormat(_segmentComparisonLine.ValueNumberFormat, true, true, false);
             _percentNumberFormat.InitNumberFormat(_segmentComparisonLine.PercentNumberFormat, true, true, false);
+            refreshingControls = false;
 
             _segmentComparisonLine.Selected = true;
 			SaveAndRecalculate();
