@@ -38,6 +38,9 @@ namespace Wizard2004.TaskPane.AdornmentLines {
 
         private bool titleOnly;
 
+        // Visibility last requested for the value box; null until set, then the box's own Visible is read.
+        private bool? valueBoxShown;
+
         /// <summary>
         /// Set only by InitLineLabelDisplay; when true the check boxes accept any change.
         /// </summary>
@@ -51,7 +54,7 @@ namespace Wizard2004.TaskPane.AdornmentLines {
                 // With the value box shown it alone decides; otherwise the value counts as shown
                 // when number or percent is checked. For example, number unchecked and percent
                 // checked gives true.
-                if (showValueCheckEdit.Visible) {
+                if (valueBoxShown ?? showValueCheckEdit.Visible) {
                     return showValueCheckEdit.Checked;
                 } else {
                     return GetChecked(showNumberCheckEdit) || showPercentCheckEdit.Checked;
@@ -97,6 +100,7 @@ namespace Wizard2004.TaskPane.AdornmentLines {
                 // instead. Visibility is set before the checked states because the veto and
                 // ValueInLabel branch on it.
                 showValueCheckEdit.Visible = line is AverageLine;
+                valueBoxShown = line is AverageLine;
                 showNumberCheckEdit.Checked = line.ShowNumberCalculation;
                 showPercentCheckEdit.Checked = line.ShowPercentCalculation;
                 showValueCheckEdit.Checked = line.ValueInLabelText;
@@ -115,6 +119,7 @@ namespace Wizard2004.TaskPane.AdornmentLines {
 
         public void SetVisibleShowValueCheckBox(bool show) {
             showValueCheckEdit.Visible = show;
+            valueBoxShown = show;
         }
 
         public void SetVisibleShowPercentCheckBox(bool show) {
