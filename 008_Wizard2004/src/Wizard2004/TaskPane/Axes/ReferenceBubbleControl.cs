@@ -60,7 +60,7 @@ namespace Wizard2004.TaskPane.Axes
         {
             // While saving, the controls are not reloaded from the policy, so the user's edits are
             // not overwritten.
-            if (savingData) return chartPolicy != null;
+            if (savingData || chartPolicy == null) return chartPolicy != null;
 
             textBoxTitle.Text = chartPolicy.ReferenceBubbleTitle;
             checkBoxAutomaticBubble.Checked = chartPolicy.IsReferenceBubbleAutomatic;
