@@ -115,9 +115,13 @@ namespace Wizard2004.TaskPane.Axes
 				// if series are assigned to that axis.
 				if (!(this.chartPolicy is ILinearY2Axis) || (this.chartPolicy is ILinearY2Axis && axis.HasSeriesAssigned))
 				{
-					InitTab(this.tabLinearAxis1, doinit, axis);
+					InitTab(this.tabLinearAxis1, !uxTabControl.Contains(this.tabLinearAxis1), axis);
 
 					this.linearAxisControl1.InitializeLinearAxisFormat(this.chartPolicy, axis, false);
+				}
+				else
+				{
+					RemoveTab(this.tabLinearAxis1);
 				}
 
 				rv = true;
