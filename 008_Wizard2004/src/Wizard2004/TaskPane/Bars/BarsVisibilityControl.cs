@@ -33,6 +33,8 @@ namespace Wizard2004.TaskPane.Bars
 
         private DataTable dt;
         private DataRow row;
+        private string chartCaption;
+        private int chartWidth;
 
         //Using for previous bar sorting
         private ComboBoxBarItem None = new ComboBoxBarItem(null);
@@ -99,6 +101,9 @@ namespace Wizard2004.TaskPane.Bars
                 {
                     checkBoxDataTableEvenlySpaced.Visible = true;
                     checkBoxDataTableEvenlySpaced.Checked = defBar.FixedWidthDataTable;
+                    colData.Visible = colFormat.Visible = colLabel.Visible = colCAGR.Visible = true;
+                    colChart.Caption = chartCaption;
+                    colChart.Width = chartWidth;
                     // Works on a clone of the policy's format. Add derives each row's non-custom
                     // format from this copy.
                     DataTableNumberFormat = (NumberFormat)defBar.DataTableNumberFormat.Clone();
@@ -123,7 +128,7 @@ namespace Wizard2004.TaskPane.Bars
                 riicbExcludedFromSort.Items.Add(new ImageComboBoxItem(Resources.Include, 0, -1));
                 // Sort exclusion values: 0 includes the bar. Vertical charts use -1 for left and 1
                 // for right; horizontal charts use 1 for top and -1 for bottom.
-                if (((IBarChartPolicy)defBar).ChartOrientation == ChartOrientation.Vertical)
+                if (((IBarChartPolicy)fb).ChartOrientation == ChartOrientation.Vertical)
                 {
                     riicbExcludedFromSort.Items.Add(new ImageComboBoxItem(Resources.Show_on_Left, -1, -1));
                     riicbExcludedFromSort.Items.Add(new ImageComboBoxItem(Resources.Show_on_Right, 1, -1));
@@ -166,7 +171,7 @@ namespace Wizard2004.TaskPane.Bars
                     if (pBar != null)
                     {
                         isPlaceholder = pBar.IsPlaceholderBar;
-                        excludedFromSort = pBar.ExcludedFromSortPosition;
+                        excludedFromSort = pBar.IncludeInSort ? 0 : pBar.ExcludedFromSortPosition;
                     }
                     isShowBarLabel = !isPlaceholder && ((IBarLabel)bar).IncludeBarLabel;
 
@@ -255,6 +260,8 @@ namespace Wizard2004.TaskPane.Bars
             dt.Columns.Add("AutoTotal", typeof(bool));
 
             InitializeComponent();
+            chartCaption = colChart.Caption;
+            chartWidth = colChart.Width;
             grShowMode.DataSource = dt;
             gvShowMode.MouseWheel += new MouseEventHandler(gvShowMode_MouseWheel);
             ricbPreviousBar.EditValueChanged += ricbPreviousBar_EditValueChanged;
@@ -334,7 +341,8 @@ namespace Wizard2004.TaskPane.Bars
         private void ChangeFocus() 
         {
             row = gvShowMode.GetFocusedDataRow();
-            RefreshNumberFormatEditor();
+            if (datatables)
+                RefreshNumberFormatEditor();
             EnableColumns();
         }
 
@@ -517,6 +525,7 @@ namespace Wizard2004.TaskPane.Bars
             row["AutoTotal"] = ((CheckEdit)sender).Checked;
             ((IDataPointBar)row["Object"]).DataTableBarEntry.AutoTotal = ((CheckEdit)sender).Checked;
 
+            CAGR_to_Data = null;
             OnVisibilityChanged();
         }
         private void rchbCAGR_CheckedChanged(object sender, EventArgs e)
