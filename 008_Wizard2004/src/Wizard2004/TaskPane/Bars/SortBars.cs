@@ -142,6 +142,8 @@ namespace Wizard2004.TaskPane.Bars
       }
 
       // Needs at least one other visible child, since Min on an empty sequence throws.
+      if (!controls.Any(c => c.Visible && c != uxExpand))
+        return;
       var totalHeight = controls
             .Where(c => c.Visible && c != uxExpand)
             .Select(c => c.Height).Sum();

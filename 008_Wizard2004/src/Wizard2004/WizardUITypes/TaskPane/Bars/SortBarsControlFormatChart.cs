@@ -20,7 +20,7 @@ namespace Wizard2004.WizardUITypes.TaskPane.Bars
         /// <summary>
         /// Collapsed height is the Top of the highest visible child other than uxExpand. Expanded
         /// adds those children's summed heights. Tops 20 and heights 50 and 30 give 20 and 100. Min
-        /// throws when no such child is visible.
+        /// throws when no such child is visible, so the height is then left as it is.
         /// </summary>
         private void uxExpand_CheckedChanged_1(object sender, EventArgs e)
         {
@@ -30,6 +30,8 @@ namespace Wizard2004.WizardUITypes.TaskPane.Bars
             {
                 controls.Add(c);
             }
+            if (!controls.Any(c => c.Visible && c != uxExpand))
+                return;
             var visibleHeight =
                 controls
                  .Where(c => c.Visible && c != uxExpand)
