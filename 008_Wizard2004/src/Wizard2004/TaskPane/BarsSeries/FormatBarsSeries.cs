@@ -111,13 +111,17 @@ namespace Wizard2004.TaskPane.BarsSeries
 				uxTabControl.TabPages.Clear();
 				//also need to remove the series tab from the control's controls if it is there
 				if (this.Controls.IndexOf(this.ucFormatSeries) != -1)
+				{
 					this.Controls.Remove(this.ucFormatSeries);
+					this.tabSeries.Controls.Add(this.ucFormatSeries);
+				}
 			}
 
 			// The saved index is reused only if it is still in range. For example, if index 1 was
 			// saved but only one tab is re-added, the requested pane decides instead.
 			if (chartPolicy is IFormatBars && chartPolicy is ISeriesChart)
 			{
+				uxTabControl.Visible = true;
 				DevExExtender.AddOrRemoveTab(uxTabControl, tabBars, ucFormatBars.SetChartPolicy(chartPolicy));
 				DevExExtender.AddOrRemoveTab(uxTabControl, tabSeries, ucFormatSeries.SetChartPolicy(chartPolicy));
 				//retore selected page
