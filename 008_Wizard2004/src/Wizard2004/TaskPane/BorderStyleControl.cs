@@ -183,6 +183,7 @@ namespace Wizard2004.TaskPane
 				}
 
 				border.IsCustom = !uxAuto.Checked;
+				if (uxAuto.Checked) this.Border = this.border;
 				
 				OnValueChanged();
 			}
@@ -311,6 +312,9 @@ namespace Wizard2004.TaskPane
 			border.Top.Visible = isChecked;
 			border.Left.Visible = isChecked;
 			border.Right.Visible = isChecked;
+			// Reloading switches the locked sides off again and sets the side buttons with their
+			// handlers detached, so the caller raises the only ValueChanged.
+			this.Border = this.border;
 		}
 
 		/// <summary>
