@@ -155,13 +155,16 @@ namespace Wizard2004.TaskPane.Chart
         }
 
         /// <summary>
-        /// Shared by the three segment-label boxes. The edit is cancelled whenever the other two
+        /// Shared by the three segment-label boxes. An uncheck is cancelled whenever the other two
         /// boxes are both unchecked, so the last checked box of the three cannot be cleared. This
         /// is skipped while initializing so SetControls can load any stored combination.
         /// </summary>
         void checkBoxShowSeriesName_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e)
         {
             if (initializing)
+                return;
+
+            if (true.Equals(e.NewValue))
                 return;
 
             if (sender == checkBoxShowSeriesName)
@@ -559,7 +562,7 @@ namespace Wizard2004.TaskPane.Chart
             fb.BackgroundTransparency = uxTransparentBackground.Checked ? 1 : 0;
 
             if(fb is ISegmentLinks)
-                (fb as ISegmentLinks).InLinkSegmentMode = uxDisableLinksConnectors.Checked;
+                (fb as ISegmentLinks).InLinkSegmentMode = !uxDisableLinksConnectors.Checked;
 
             var layout = fb.ChartLayout;
             if (layout != null)
