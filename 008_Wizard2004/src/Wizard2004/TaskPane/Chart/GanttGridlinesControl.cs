@@ -151,6 +151,7 @@ namespace Wizard2004.TaskPane.Chart
             this.chkDisplayHorizontalLine.Properties.GlyphAlignment = (HorzAlignment) resources.GetObject("chkDisplayHorizontalLine.Properties.GlyphAlignment");
             this.chkDisplayHorizontalLine.Properties.LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.UltraFlat;
             this.chkDisplayHorizontalLine.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
+            this.chkDisplayHorizontalLine.CheckedChanged += new EventHandler(this.DisplayHorizontalLine_CheckedChanged);
             resources.ApplyResources(this.groupBox1, "groupBox1");
             this.groupBox1.Controls.Add(this.cmbHeader);
             this.groupBox1.Controls.Add(this.useHeader);
@@ -169,6 +170,7 @@ namespace Wizard2004.TaskPane.Chart
             this.cmbHeader.Properties.NullValuePrompt = resources.GetString("cmbHeader.Properties.NullValuePrompt");
             this.cmbHeader.Properties.NullValuePromptShowForEmptyValue = (bool) resources.GetObject("cmbHeader.Properties.NullValuePromptShowForEmptyValue");
             this.cmbHeader.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            this.cmbHeader.EditValueChanged += new EventHandler(this.DisplayHorizontalLine_CheckedChanged);
             resources.ApplyResources(this.useHeader, "useHeader");
             this.useHeader.Name = "useHeader";
             this.useHeader.Properties.AccessibleDescription = resources.GetString("useHeader.Properties.AccessibleDescription");
@@ -181,6 +183,7 @@ namespace Wizard2004.TaskPane.Chart
             this.useHeader.Properties.GlyphAlignment = (HorzAlignment) resources.GetObject("useHeader.Properties.GlyphAlignment");
             this.useHeader.Properties.LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.UltraFlat;
             this.useHeader.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
+            this.useHeader.CheckedChanged += new EventHandler(this.DisplayHorizontalLine_CheckedChanged);
             resources.ApplyResources(this.repositoryItemCheckEdit2, "repositoryItemCheckEdit2");
             this.repositoryItemCheckEdit2.Name = "repositoryItemCheckEdit2";
             this.repositoryItemCheckEdit2.Properties.AccessibleDescription = resources.GetString("repositoryItemCheckEdit2.Properties.AccessibleDescription");
@@ -193,6 +196,7 @@ namespace Wizard2004.TaskPane.Chart
             this.repositoryItemCheckEdit2.Properties.GlyphAlignment = (HorzAlignment) resources.GetObject("repositoryItemCheckEdit2.Properties.GlyphAlignment");
             this.repositoryItemCheckEdit2.Properties.LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.UltraFlat;
             this.repositoryItemCheckEdit2.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
+            this.repositoryItemCheckEdit2.CheckedChanged += new EventHandler(this.DisplayHorizontalLine_CheckedChanged);
             resources.ApplyResources(this.repositoryItemCheckEdit1, "repositoryItemCheckEdit1");
             this.repositoryItemCheckEdit1.Name = "repositoryItemCheckEdit1";
             this.repositoryItemCheckEdit1.Properties.AccessibleDescription = resources.GetString("repositoryItemCheckEdit1.Properties.AccessibleDescription");
@@ -205,6 +209,7 @@ namespace Wizard2004.TaskPane.Chart
             this.repositoryItemCheckEdit1.Properties.GlyphAlignment = (HorzAlignment) resources.GetObject("repositoryItemCheckEdit1.Properties.GlyphAlignment");
             this.repositoryItemCheckEdit1.Properties.LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.UltraFlat;
             this.repositoryItemCheckEdit1.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
+            this.repositoryItemCheckEdit1.CheckedChanged += new EventHandler(this.DisplayHorizontalLine_CheckedChanged);
             resources.ApplyResources(this.groupBox2, "groupBox2");
             this.groupBox2.Controls.Add(this.cmbTimeFrames);
             this.groupBox2.Controls.Add(this.rgbDisplayColor);
