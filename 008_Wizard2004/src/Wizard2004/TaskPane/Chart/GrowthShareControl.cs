@@ -25,6 +25,12 @@ namespace Wizard2004.TaskPane.Chart
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
+        // Editor value left in place when the stored value could not be loaded; null when loaded
+        // or once the editor's value has been saved.
+        private decimal? shareKept;
+        private decimal? growthKept;
+        private decimal? competitiveKept;
+
         #region construction life
 
         /// <summary>
@@ -75,13 +81,18 @@ namespace Wizard2004.TaskPane.Chart
             this.uxCompetitive.Properties.Increment = .05m;
 
             // A stored value outside the axis range is not loaded, so the editor keeps its
-            // previous value, and SaveChanges then writes that value back over the stored one.
+            // previous value, and SaveChanges leaves the stored one unless that editor is changed.
             double value = chartPolicy.ShareLineValue;
             // Both bounds are inclusive: on an axis from 0 to 2, a value of 2 is shown.
             if (value <= ((IXYChartPolicy)chartPolicy).XAxisMaxValue
                 && value >= ((IXYChartPolicy)chartPolicy).XAxisMinValue)
             {
                 this.uxShare.Value = ((decimal)chartPolicy.ShareLineValue);
+                shareKept = null;
+            }
+            else
+            {
+                shareKept = this.uxShare.Value;
             }
 
             value = chartPolicy.GrowthLineValue;
@@ -89,6 +100,11 @@ namespace Wizard2004.TaskPane.Chart
                 && value >= ((IXYChartPolicy)chartPolicy).YAxisMinValue)
             {
                 this.uxGrowth.Value = (decimal)chartPolicy.GrowthLineValue;
+                growthKept = null;
+            }
+            else
+            {
+                growthKept = this.uxGrowth.Value;
             }
 
             value = chartPolicy.CompetitiveLineValue;
@@ -96,6 +112,11 @@ namespace Wizard2004.TaskPane.Chart
                 && value >= ((IXYChartPolicy)chartPolicy).XAxisMinValue)
             {
                 this.uxCompetitive.Value = (decimal)chartPolicy.CompetitiveLineValue;
+                competitiveKept = null;
+            }
+            else
+            {
+                competitiveKept = this.uxCompetitive.Value;
             }
 
             return true;
@@ -103,9 +124,21 @@ namespace Wizard2004.TaskPane.Chart
 
         protected override bool SaveChanges()
         {
-            chartPolicy.ShareLineValue = (double)this.uxShare.Value;
-            chartPolicy.GrowthLineValue = (double)this.uxGrowth.Value;
-            chartPolicy.CompetitiveLineValue = (double)this.uxCompetitive.Value;
+            if (shareKept == null || this.uxShare.Value != shareKept.Value)
+            {
+                chartPolicy.ShareLineValue = (double)this.uxShare.Value;
+                shareKept = null;
+            }
+            if (growthKept == null || this.uxGrowth.Value != growthKept.Value)
+            {
+                chartPolicy.GrowthLineValue = (double)this.uxGrowth.Value;
+                growthKept = null;
+            }
+            if (competitiveKept == null || this.uxCompetitive.Value != competitiveKept.Value)
+            {
+                chartPolicy.CompetitiveLineValue = (double)this.uxCompetitive.Value;
+                competitiveKept = null;
+            }
 
             return true;
         }
