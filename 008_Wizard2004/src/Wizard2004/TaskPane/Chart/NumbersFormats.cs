@@ -350,7 +350,7 @@ namespace Wizard2004.TaskPane.Chart
 			bool? isX = null;
 			LinearAxis axis = null;
 			// The second spin edits the Y2 axis when there is one, and otherwise the X axis.
-			if (axisY2 != null)
+			if (axisY2 != null && axisY2.Y2Axis != null)
 				axis = axisY2.Y2Axis;
 			else if (axisX != null)
 			{
