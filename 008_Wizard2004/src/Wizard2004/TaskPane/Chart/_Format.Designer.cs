@@ -37,16 +37,16 @@ namespace Wizard2004.TaskPane.Chart
         {
             if (chart != null) 
             { 
-                chart.OpenTaskPaneRequest -= OpenTaskPaneRequest;
-                chart.CommandRequest -= CommandRequest;
+                chart.OpenTaskPaneRequest -= OnChildOpenTaskPaneRequest;
+                chart.CommandRequest -= OnChildCommandRequest;
                 panel.Controls.Remove(chart);
             }
             panel.Controls.Remove(segment);
             panel.Controls.Remove(axes);
             if (ganttChart != null)
             {
-                ganttChart.OpenTaskPaneRequest -= OpenTaskPaneRequest;
-                ganttChart.CommandRequest -= CommandRequest;
+                ganttChart.OpenTaskPaneRequest -= OnChildOpenTaskPaneRequest;
+                ganttChart.CommandRequest -= OnChildCommandRequest;
                 panel.Controls.Remove(ganttChart);
             }
             if (disposing && (components != null)) 
@@ -264,13 +264,15 @@ namespace Wizard2004.TaskPane.Chart
                 case TaskPaneEnum.FORMAT_CHART:
                 case TaskPaneEnum.FORMAT_TICK_LABELS://this is a Axis pane in reality, however, the tab is displayed on the Chart pane.
                     if (chart == null) chart = new _FormatChart();
-                    chart.CommandRequest += CommandRequest;
+                    chart.CommandRequest += OnChildCommandRequest;
+                    chart.OpenTaskPaneRequest += OnChildOpenTaskPaneRequest;
                     taskPane = TaskPaneEnum.FORMAT_CHART;
                     AddToList(chart, Resources.Chart, taskPane);
                     break;
                 case TaskPaneEnum.FORMAT_GANTT_CHART:
                     if (ganttChart == null) ganttChart = new _FormatGanttChart();
-                    ganttChart.CommandRequest += CommandRequest;
+                    ganttChart.CommandRequest += OnChildCommandRequest;
+                    ganttChart.OpenTaskPaneRequest += OnChildOpenTaskPaneRequest;
                     AddToList(ganttChart, Resources.Chart, taskPane);
                     break;
                 case TaskPaneEnum.FORMAT_AXES:
@@ -417,6 +419,18 @@ namespace Wizard2004.TaskPane.Chart
         protected void OnClosePane()
         {
             if (CloseTaskPaneRequest != null) CloseTaskPaneRequest(this, new EventArgs());
+        }
+
+        private void OnChildCommandRequest(object sender, CommandRequestEventArgs e)
+        {
+            System.EventHandler<CommandRequestEventArgs> handler = CommandRequest;
+            if (handler != null) handler(sender, e);
+        }
+
+        private void OnChildOpenTaskPaneRequest(object sender, OpenTaskPaneRequestEventArgs e)
+        {
+            System.EventHandler<OpenTaskPaneRequestEventArgs> handler = OpenTaskPaneRequest;
+            if (handler != null) handler(sender, e);
         }
     }
 }
