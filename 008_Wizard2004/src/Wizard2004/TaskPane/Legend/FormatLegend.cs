@@ -205,8 +205,8 @@ namespace Wizard2004.TaskPane.Legend
                 }
                 // If filtering leaves a single entry, for example Middle alone for Above, select
                 // it even when the legend's current value differs.
-                // cmbLegendSetting_SelectedIndexChanged reads cmbValign.SelectedItem, so a
-                // selection is needed.
+                // cmbLegendSetting_SelectedIndexChanged writes the alignment only while cmbValign
+                // has a selection.
                 if (cmbValign.Properties.Items.Count == 1)
                     cmbValign.SelectedIndex = 0;
 
@@ -317,7 +317,8 @@ namespace Wizard2004.TaskPane.Legend
             // All three combos share this handler, so any one change writes the current selection
             // of all three back to the legend.
             ilp.Legend.LegendItemsHAlignment = (LegendItemsHAlignment)(cmbHAlign.SelectedItem as EnumForDevXDropdown).GetEnumValue();
-            ilp.Legend.LegendItemsVAlignment = (LegendItemsVAlignment)Enum.Parse(typeof(LegendItemsVAlignment), cmbValign.SelectedItem.ToString());
+            if (cmbValign.SelectedItem != null)
+                ilp.Legend.LegendItemsVAlignment = (LegendItemsVAlignment)Enum.Parse(typeof(LegendItemsVAlignment), cmbValign.SelectedItem.ToString());
             ilp.Legend.DisplayOrder = (LegendDisplayOrder)(cmbDisplayOrder.SelectedItem as EnumForDevXDropdown).GetEnumValue();
             SaveAndRecalculate();
         }
