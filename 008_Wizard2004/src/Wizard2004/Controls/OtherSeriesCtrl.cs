@@ -641,9 +641,9 @@ namespace Wizard2004.Controls
 			NodeData node = (NodeData)e.Node.Tag;
 			if(node.Enabled == false)
 			{
-				// Only mouse clicks are cancelled on disabled nodes; checks made in code still
-				// pass.
-				if (e.Action == TreeViewAction.ByMouse)
+				// User toggles (mouse or keyboard) are cancelled on disabled nodes; checks made in
+				// code still pass.
+				if (e.Action != TreeViewAction.Unknown)
 				{ // The check box cannot be checked / unchecked
 					e.Cancel = true;
 				}

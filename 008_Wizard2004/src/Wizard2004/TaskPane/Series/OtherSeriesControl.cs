@@ -692,8 +692,8 @@ namespace Wizard2004.TaskPane.Series
 				return;
 
 			NodeProperties n = (NodeProperties) e.Node.Tag;
-			// Only mouse clicks on disabled nodes are cancelled.
-			if (!n.Enabled && e.Action == TreeViewAction.ByMouse)
+			// User toggles (mouse or keyboard) on disabled nodes are cancelled.
+			if (!n.Enabled && e.Action != TreeViewAction.Unknown)
 				e.Cancel = true;
 		}
 		
