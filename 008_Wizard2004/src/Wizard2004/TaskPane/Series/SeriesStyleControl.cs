@@ -823,6 +823,7 @@ namespace Wizard2004.TaskPane.Series
 			else if (this.fb is IDataSets)
 			{
 				fontMulti = (this.fb as XYChartPolicy).GetDataSetsFont(AL);
+				autoCheck = (series is ISeriesLineStyle) && (series as ISeriesLineStyle).SeriesStyle.CustomSettings;
 			}
 			// Automatic is true only when the font is not bold, italic or underlined, its colour
 			// and Western and Asian fonts are automatic, and autoCheck (custom style) is false. A
@@ -918,7 +919,7 @@ namespace Wizard2004.TaskPane.Series
 							// A row whose colour differs from the first row's clears colorToShow.
 							// IsCombinedColorCustom, once set by a differing custom row, stays
 							// set.
-							if (!firstColor.Equals(colorToShow))
+							if (!object.Equals(firstColor, colorToShow))
 							{
 								colorToShow = null;
 								if (ColorIsCustom)
