@@ -38,6 +38,7 @@ namespace Wizard2004.TaskPane.Series {
                 uxFirstOnTop.Text = Resources.First_on_Right;
                 uxBiggestOnBottom.Text = Resources.Biggest_on_Left1;
                 uxBiggestOnTop.Text = Resources.Biggest_on_Right1;
+                uxBiggestOnTop.Visible = true;
             }
             else if (fb is BubbleChartPolicy) {
                 uxFirstOnBottom.Text = Resources.First_in_Back;
