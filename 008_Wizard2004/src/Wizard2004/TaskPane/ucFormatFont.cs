@@ -60,7 +60,7 @@ namespace Wizard2004.TaskPane
 		{
             get
             {
-                if ((string)comboBoxSize.EditValue == "")
+                if (string.IsNullOrEmpty((string)comboBoxSize.EditValue))
                     return 0;
                 if (!((string)comboBoxSize.EditValue).Equals("NaN"))
                     return float.Parse(((string)comboBoxSize.EditValue));
@@ -161,6 +161,7 @@ namespace Wizard2004.TaskPane
                     checkEditStrikeout.Checked = false;
                 initialWesternFontFamily = chart.DefaultFontName;
                 initialAsianFontFamily = chart.DefaultAsianFontName;
+                this.initialFontSize = float.NaN;
             }
             comboLatinFont.Properties.Items.Clear();
             comboAsianFont.Properties.Items.Clear();
@@ -271,7 +272,7 @@ namespace Wizard2004.TaskPane
             }
 
 			// NaN leaves the size box empty, which FontSizeInPoints reads as 0.
-			comboBoxSize.EditValue = float.IsNaN(initialFontSize) ? "" : initialFontSize.ToString();
+			comboBoxSize.EditValue = float.IsNaN(this.initialFontSize) ? "" : this.initialFontSize.ToString();
             DevExpress.XtraEditors.CheckEdit bold = checkEditBold;
             DevExpress.XtraEditors.CheckEdit italic = checkEditItalic;
             DevExpress.XtraEditors.CheckEdit underline = checkEditUnderline;
