@@ -144,12 +144,12 @@ namespace Wizard2004.TaskPane
             get { return this.uxCurrency.SelectedIndex; }
             set
             {
-                // Selecting an index by code must not look like a user choice. The flag is cleared
-                // afterwards whatever its earlier value, so this also ends any suppression started
-                // by BeginUpdate.
+                // Selecting an index by code must not look like a user choice. The flag is restored
+                // to its earlier value afterwards, so suppression started by BeginUpdate is kept.
+                bool wasInitializing = this.initializing;
                 this.initializing = true;
                 this.uxCurrency.SelectedIndex = value;
-                this.initializing = false;
+                this.initializing = wasInitializing;
             }
         }
 
@@ -158,11 +158,12 @@ namespace Wizard2004.TaskPane
             get { return this.uxUnits.SelectedIndex; }
             set
             {
-                // Same rule as CurrencySelectedIndex: no ValueChanged, and the flag is left false
+                // Same rule as CurrencySelectedIndex: no ValueChanged, and the flag is restored
                 // afterwards.
+                bool wasInitializing = this.initializing;
                 this.initializing = true;
                 this.uxUnits.SelectedIndex = value;
-                this.initializing = false;
+                this.initializing = wasInitializing;
             }
         }
 
@@ -187,10 +188,11 @@ namespace Wizard2004.TaskPane
         // 初始化Currency与Units  
         private void InitializeCombo(ComboBoxEditEx cmb, List<object> items)
         {
+            bool wasInitializing = this.initializing;
             try
             {
                 // The flag stops the Clear and SelectedIndex = 0 steps below from raising
-                // ValueChanged. The finally block clears it even when filling fails.
+                // ValueChanged. The finally block restores its earlier value even when filling fails.
                 this.initializing = true;
                 cmb.Properties.BeginUpdate();
                 cmb.Properties.Items.Clear();
@@ -213,7 +215,7 @@ namespace Wizard2004.TaskPane
             }
             finally
             {
-                this.initializing = false;
+                this.initializing = wasInitializing;
             }
         }
 
