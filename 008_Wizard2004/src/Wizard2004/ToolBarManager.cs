@@ -120,8 +120,8 @@ namespace Wizard2004
         private static ItemClickEventHandler ItemClickedHandlerOld = null;
 
         /// <summary>
-        /// Only unsubscribes the previous handler and stores the new one. Nothing is attached until
-        /// ToolbarResumeEvents runs.
+        /// Unsubscribes the previous handler and stores the new one. The new one is attached at once
+        /// if events are resumed, otherwise when ToolbarResumeEvents runs.
         /// </summary>
         public static ItemClickEventHandler ItemClickedHandler
         {
@@ -138,6 +138,11 @@ namespace Wizard2004
                 }
                 // Set new
                 itemClicked = value;
+                if (raiseEvents)
+                {
+                    if (ribbonMgr != null) ribbonMgr.ItemClick += itemClicked;
+                    if (barMgr != null) barMgr.ItemClick += itemClicked;
+                }
                 // Kept so the next assignment can remove this handler from whichever manager is
                 // active.
                 ItemClickedHandlerOld = itemClicked;
