@@ -77,7 +77,7 @@ namespace Wizard2004
 
             if (addComma)
             {
-                positive.Append("###,");
+                positive.Append("#,###");
                 negative.Append(";[red]");
                 negative.Append(groupSeparator);
                 negative.Append("###");
