@@ -98,7 +98,10 @@ namespace Wizard2004.TaskPane.Series
             }
             // Collapsed height ends at the top of the highest visible child other than the
             // expander. Expanded height adds the summed heights of those children, for example top
-            // 20 with heights 95 and 20 gives 135. Min throws if no such child is visible.
+            // 20 with heights 95 and 20 gives 135. Min throws if no such child is visible, so the
+            // height is then left as it is.
+            if (!controls.Any(c => c.Visible && c != uxExpand))
+                return;
             var maxheight = controls.Where(c => c.Visible && c != uxExpand).Select(c => c.Height).Sum();
             var minTop = controls.Where(c => c.Visible && c != uxExpand).Select(c => c.Top).Min();
             if(!uxExpand.Checked)

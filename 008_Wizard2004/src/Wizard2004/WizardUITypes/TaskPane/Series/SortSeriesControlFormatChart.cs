@@ -45,9 +45,14 @@ namespace Wizard2004.WizardUITypes.TaskPane.Series
             }
 
             var controlHeights = (from c in controlList where c.Visible && c != uxExpand select c.Height).Sum();
-            // Min throws InvalidOperationException when no control but uxExpand is visible, while
-            // Sum gives 0. uxExpand is left out of both.
-            var controlTops = (from c in controlList where c.Visible && c != uxExpand select c.Top).Min();
+            // Min throws InvalidOperationException over no items, so the height is left as it is
+            // when no control but uxExpand is visible. Sum gives 0. uxExpand is left out of both.
+            var visibleTops = (from c in controlList where c.Visible && c != uxExpand select c.Top).ToList();
+            if (visibleTops.Count == 0)
+            {
+                return;
+            }
+            var controlTops = visibleTops.Min();
 
             // Example: content top 24 and visible heights totalling 120 give 24 collapsed and 144
             // expanded. This control's Height changes, not the group's.
