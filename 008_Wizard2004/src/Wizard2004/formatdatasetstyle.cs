@@ -383,6 +383,7 @@ namespace Wizard2004
             // The style editor is enabled only while the regression line is shown, the same rule
             // chkRegLineShow_CheckedChanged applies.
             regLineStyle1.Enabled = oDataSet.ShowRegressionLine;
+            chkRegLineShow.Checked = oDataSet.ShowRegressionLine;
             panel1.Invalidate();
             blnUpdate = false;
         }
@@ -469,7 +470,9 @@ namespace Wizard2004
             {
 
                 ((ISeriesLineStyle)oDataSet).SetAutoColor();
+                blnUpdate = true;
                 wizColorOptionsColor1.SetSelection(((ISeriesLineStyle)oDataSet).SeriesStyle.Color);
+                blnUpdate = false;
             }
             else
             {
