@@ -89,12 +89,12 @@ namespace Wizard2004
             {
                 StackedBarSeries series = arrSeriesToDisplay[seriesIndex] as StackedBarSeries;
                 if (series != null)
-                    ds.Order.AddOrderRow(series.Description, seriesIndex, false, series);
+                    ds.Order.AddOrderRow(series.Description, ds.Order.Rows.Count, false, series);
                 else
                 {
                     var bubbleSeries = arrSeriesToDisplay[seriesIndex] as BubbleSeries;
                     if (bubbleSeries != null)
-                        ds.Order.AddOrderRow(bubbleSeries.Description, seriesIndex, false, bubbleSeries);
+                        ds.Order.AddOrderRow(bubbleSeries.Description, ds.Order.Rows.Count, false, bubbleSeries);
                 }
             }
 
