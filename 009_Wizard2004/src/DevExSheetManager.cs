@@ -268,13 +268,12 @@ namespace Wizard2004
                     // loop.
                     try
                     {
-                        // Stored positions are shifted down by one, mirroring the +1 in
-                        // CreateNamedRange. A name on row 1 therefore comes back as TopRowIndex 0
-                        // minus 1, which is -1.
+                        // Range positions are already zero-based, matching the indices given to
+                        // CreateNamedRange. A name on row 1 therefore comes back as TopRowIndex 0.
                         sorter.Add(name.Name,
                                new NamedRangeSync(name.Name,
-                                                        name.Range.TopRowIndex - 1,
-                                                        name.Range.LeftColumnIndex - 1,
+                                                        name.Range.TopRowIndex,
+                                                        name.Range.LeftColumnIndex,
                                                         null, false, false));
                     }
                     catch (Exception Ex)
@@ -1682,8 +1681,8 @@ namespace Wizard2004
             DebugControl.performanceMonitor.StartWatch("Validate Data-Spreadsheet");
             valid = chartPolicy.ValidateSpreadSheetData(out errMessage);
             
-            // The validator is given the validation result itself.
-            dataValidator.CurrentDataInvalid = valid;
+            // The validator is given the inverse of the validation result.
+            dataValidator.CurrentDataInvalid = !valid;
 
             // The same validation message is not shown in a dialog twice in a row, although the
             // status bar is still updated.
@@ -1758,7 +1757,7 @@ namespace Wizard2004
             // The current layout is captured before the policy is swapped. On a chart type change
             // with new data, a clone is taken so the new policy does not share the old layout
             // object.
-            GridLayout LayoutToUpdateWith = chartPolicy.GridLayout;
+            GridLayout LayoutToUpdateWith = chartPolicy != null ? chartPolicy.GridLayout : null;
             if (chartPolicy != null && ChangeReason == ChartPolicyChangeReasonEnum.ChartTypeChange && dataChange)
             {
                 LayoutToUpdateWith = chartPolicy.GridLayout.Clone() as GridLayout;

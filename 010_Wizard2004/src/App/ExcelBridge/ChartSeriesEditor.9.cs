@@ -66,9 +66,8 @@ namespace App.ExcelBridge
 			string error;
 			DebugControl.performanceMonitor.StartWatch("ValidateDataPolicy");
 			bool returnValue = chartPolicy.ValidateSpreadSheetData(out error);
-			// The validator's flag is set to the method's return value, which is true when the
-			// data passed. This is the reverse of what the flag's name suggests.
-			spreadSheetValidator.CurrentDataInvalid = returnValue;
+			// The validator is given the inverse of the validation result.
+			spreadSheetValidator.CurrentDataInvalid = !returnValue;
 			// When validation fails with the same message as the last run, the dialog is
 			// suppressed so the user is not shown the same warning on every edit. The status bar
 			// text is still refreshed below.
