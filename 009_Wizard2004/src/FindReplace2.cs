@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using System.Linq;
+using System.Text.RegularExpressions;
 
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
@@ -299,13 +300,14 @@ namespace Wizard2004
             {
                 if (Find(true).Count > 0)
                 {
-                    // String.Replace works on the text of the cell value. It is ordinal and
-                    // case-sensitive, and it replaces every occurrence in the cell.
-                    string s = wview.SelectedCell.Value.ToString().Replace(txtFindWhat.Text, txtReplaceWith.Text);
+                    // ReplaceText works on the text of the cell value. It follows the Match case
+                    // option, and it replaces every occurrence in the cell.
+                    string s = ReplaceText(wview.SelectedCell.Value.ToString());
                     double n;
                     // A result that parses as a number is stored as a number. For example,
                     // replacing "x" with "" in "12x" gives "12", which is saved as 12.
-                    if (Double.TryParse(s, out n)) wview.SelectedCell.SetValue(n);
+                    if (rbLookInFormulas.Checked && wview.SelectedCell[0, 0].HasFormula) wview.SelectedCell.Formula = ReplaceText(wview.SelectedCell.Formula);
+                    else if (Double.TryParse(s, out n)) wview.SelectedCell.SetValue(n);
                     else wview.SelectedCell.SetValue(s);
 
                     OnDataReplaced();
@@ -313,7 +315,7 @@ namespace Wizard2004
                     // The A1 reference is quoted as a string literal inside the DataTable filter
                     // expression.
                     DataRow[] rows = dt.Select("Cell='" + wview.SelectedCell.GetReferenceA1() + "'");
-                    foreach (DataRow row in rows) row["Value"] = current.Value;
+                    foreach (DataRow row in rows) row["Value"] = wview.SelectedCell.Value.ToString();
 
                     FindNext();
                 }
@@ -335,7 +337,8 @@ namespace Wizard2004
                 cells = Find();
                 foreach (Cell cell in cells)
                 {
-                    string s = cell.Value.ToString().Replace(txtFindWhat.Text, txtReplaceWith.Text);
+                    if (rbLookInFormulas.Checked && cell.HasFormula) { cell.Formula = ReplaceText(cell.Formula); continue; }
+                    string s = ReplaceText(cell.Value.ToString());
 
                     double n;
                     if (Double.TryParse(s, out n)) cell.SetValue(n);
@@ -360,6 +363,13 @@ namespace Wizard2004
                 RuntimeUserMessage.DisplayErrorMessage(this, Resources.Cannot_find_a_match);
             }
             SetDropDownRows();
+        }
+
+        private string ReplaceText(string text)
+        {
+            if (chbCaseSensitive.Checked) return text.Replace(txtFindWhat.Text, txtReplaceWith.Text);
+            return Regex.Replace(text, Regex.Escape(txtFindWhat.Text), txtReplaceWith.Text.Replace("$", "$$"),
+                RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
         }
 
         void UpdateFindSelection()

@@ -135,6 +135,11 @@ namespace DevExpress.Spreadsheet
             set { SetFormula(value); }
         }
 
+        public bool HasFormula
+        {
+            get { ICell c = TopLeft(false); return c != null && c.CellType == CellType.Formula; }
+        }
+
         public string FormulaInvariant
         {
             get { return Model.FormulaText(TopLeft(false), CultureInfo.InvariantCulture); }

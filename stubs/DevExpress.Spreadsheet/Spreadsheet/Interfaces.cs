@@ -135,6 +135,7 @@ namespace DevExpress.Spreadsheet
     {
         int RowIndex { get; }
         int ColumnIndex { get; }
+        bool HasFormula { get; }
     }
 
     public interface CellCollection : Range
