@@ -66,9 +66,10 @@ namespace Wizard2004
                 }
 
                 // A1 is borrowed as a scratch cell for evaluating condition formulas in
-                // GetCellColor. Its formula is cleared once every cell has been read, so this pass
-                // must come before anything else relies on A1's contents.
+                // GetCellColor. Its original formula is put back once every cell has been read, so
+                // this pass must come before anything else relies on A1's contents.
                 Range rA1 = wview.ActiveWorksheet.Range["A1"];
+                string rA1Formula = rA1.Formula;
                 for(int i = 0; i < RowCount; i++)
                 {
                     for(int j = 0; j < ColumnCount; j++)
@@ -87,9 +88,9 @@ namespace Wizard2004
                 // restore rA1
                 try
                 {
-                    // Failure to clear the scratch cell is ignored so that the data already read
+                    // Failure to restore the scratch cell is ignored so that the data already read
                     // is still returned.
-                    rA1.Formula = "";
+                    if (rA1.Formula != rA1Formula) rA1.Formula = rA1Formula;
                 }
                 catch { }
 
@@ -1054,7 +1055,7 @@ namespace Wizard2004
                 }
               
             }
-            DoDelete(entireCol, entireRow, shiftUpOrLeft ? DeleteMode.ShiftCellsLeft : DeleteMode.ShiftCellsUp);
+            DoDelete(entireCol, entireRow, shiftUpOrLeft ? DeleteMode.ShiftCellsUp : DeleteMode.ShiftCellsLeft);
         }
 
         #endregion
