@@ -94,7 +94,8 @@ namespace Wizard2004 {
 				}
 			}
 
-			foreach (SortedList<int, Range> list in byRowOrColumn.Values) {
+			for (int g = byRowOrColumn.Count - 1; g >= 0; g--) {
+				SortedList<int, Range> list = byRowOrColumn.Values[g];
 				// Within each group the areas are deleted from the highest key down, so a deletion
 				// doesn't move an area that is still waiting to be deleted.
 				for (int i = list.Keys.Count - 1; i >= 0; i--)
