@@ -328,6 +328,8 @@ namespace Wizard2004
             }
             // Static state, so the next dialog starts from these settings.
             _sortFileds = sortFileds;
+            topToBottom = rbSortTopBotoom.Checked;
+            dataHasHeaders = chbDataHasHeaders.Checked;
             savedKeys = keys;
             savedBaseColumnIndex = baseColumnIndex;
             savedBaseRowIndex = baseRowIndex;
@@ -527,9 +529,11 @@ namespace Wizard2004
         private void SwapRows(int r1, int r2)
         {
             gview.BeginDataUpdate();
-            object t = keys.DefaultView[r1]["DisplayOrder"];
-            keys.DefaultView[r1]["DisplayOrder"] = keys.DefaultView[r2]["DisplayOrder"];
-            keys.DefaultView[r2]["DisplayOrder"] = t;
+            DataRowView v1 = keys.DefaultView[r1];
+            DataRowView v2 = keys.DefaultView[r2];
+            object t = v1["DisplayOrder"];
+            v1["DisplayOrder"] = v2["DisplayOrder"];
+            v2["DisplayOrder"] = t;
             keys.AcceptChanges();
             gview.EndDataUpdate();
             gview.RefreshData();
