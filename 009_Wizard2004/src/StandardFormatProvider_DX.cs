@@ -219,7 +219,7 @@ namespace Wizard2004
             {
                 ix = format.IndexOf('m', ix);
                 if (ix == -1)
-                    return format;
+                    return sb.ToString();
 
                 // Skip overs
                 int ixLast = ix + 1;
