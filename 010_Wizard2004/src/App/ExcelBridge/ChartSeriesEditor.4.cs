@@ -297,9 +297,10 @@ namespace App.ExcelBridge
 					MessageBox.Show ( (string)Resources.It_seems_Excel_was_not_closed_ ) ;
 			}
 
-			// The host is cleared here too, because the close signal may have timed out without
-			// OnExcelClosed having run.
-			ExcelHost = null ;
+			// When waiting, the host is cleared here too, because the close signal may have timed
+			// out without OnExcelClosed having run.
+			if ( waitForClose )
+				ExcelHost = null ;
 
 			// reactivate inner spreadsheet
 			sheetControl.EnableEditInExcel = true ;
