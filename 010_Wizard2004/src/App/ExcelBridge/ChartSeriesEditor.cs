@@ -260,10 +260,10 @@ namespace App.ExcelBridge
                         // list holds only names with a usable range.
                         try
                         {
-                            // Row and Column are reduced by one to give zero-based indexes,
+                            // Row and Column are already zero-based indexes,
                             // matching CreateNamedRange.
-                            nrs = new NamedRangeSync(n2.Name, n2.RefersToRange.Row - 1,
-                                                        n2.RefersToRange.Column - 1, null, false, false);
+                            nrs = new NamedRangeSync(n2.Name, n2.RefersToRange.Row,
+                                                        n2.RefersToRange.Column, null, false, false);
 
                             // SortedList.Add throws on a duplicate key, so a repeated name is
                             // skipped by the inner catch.
