@@ -76,7 +76,7 @@ namespace GearSamples
         }
 
         /// <summary>
-        /// Builds two patterns: NumberCode, with no group separator (e.g. "0.000" for 2 places),
+        /// Builds two patterns: NumberCode, with no group separator (e.g. "0.00" for 2 places),
         /// and DisplayNumber, the readable form using the culture separators (e.g. "#,#.00" when
         /// MoreOrLess is true). It also sets SampleValue, the sample number those patterns are
         /// shown with.
@@ -108,10 +108,8 @@ namespace GearSamples
             if (DecimalPlaces > 0)
             {
                 sblevel.Append(dec);
-                sbdecimal.Append("0");
+                sbdecimal.Append(".");
 
-                // NumberCode gets one more '0' than DisplayNumber, because one '0' was already
-                // appended above the loop.
                 for (int i = 0; i < DecimalPlaces; i++)
                 {
                     sbdecimal.Append("0");
@@ -216,7 +214,7 @@ namespace GearSamples
         {
             string plain = name.Replace("\"", "");
 
-            for (int i = 0; i < samples.Count; i++)
+            for (int i = 0; i < samples.DefaultView.Count; i++)
             {
                 if (samples.DefaultView[i]["Name"].ToString() == name
                     || samples.DefaultView[i]["Format"].ToString().Replace("\"", "") == plain)
