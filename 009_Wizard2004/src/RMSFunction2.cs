@@ -56,14 +56,17 @@ namespace Wizard2004 {
                 int maxRow = arguments[1].ArrayValue.GetUpperBound(0);
                 int maxCol = arguments[1].ArrayValue.GetUpperBound(1);
                 double max = 0;
-                double max2 = 0;
+                double max2 = double.NegativeInfinity;
                 double val = 0;
                 for (int i = 0; i <= maxRow; i++) {
                     for (int j = 0; j <= maxCol; j++) {
                         if (arguments[1].ArrayValue[i, j].IsNumeric) {
                             val = arguments[1].ArrayValue[i, j].NumericValue;
-                            // A zero max counts as unset, so a range whose first number is 0 or
-                            // negative adopts the next value seen as max.
+                            // A zero max counts as unset, so zero cells are skipped and the first
+                            // other number becomes max.
+                            if (val == 0) {
+                                continue;
+                            }
                             if (max == 0) {
                                 max = val;
                             }
@@ -80,8 +83,11 @@ namespace Wizard2004 {
                     }
                 }
                 // Example: range {5, 10, 8}, value 10 gives 10/8 = 1.25; value 5 gives 5/10 = 0.5.
-                // With no numeric cells max stays 0 and the division yields infinity or NaN.
-                if (max != rmsValue || max2 == 0) {
+                // With no nonzero numeric cells max stays 0, which gives a division-by-zero error.
+                if (max == 0) {
+                    return ParameterValue.ErrorDivisionByZero;
+                }
+                if (max != rmsValue || max2 == double.NegativeInfinity) {
                     return rmsValue / max;
                 }
                 else return rmsValue / max2;

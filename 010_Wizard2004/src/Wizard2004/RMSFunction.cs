@@ -26,7 +26,7 @@ namespace Wizard2004
                 // Zero in min means nothing has been recorded yet, so a zero cell is also taken as
                 // empty here.
                 double min = 0;
-                double max = 0;
+                double max = double.NegativeInfinity;
                 double v = 0;
                 for (int r = 0; r < rows; ++r)
                 {
@@ -35,6 +35,10 @@ namespace Wizard2004
                         if (arguments.GetArrayValue(1, r, c).IsNumber)
                         {
                             v = arguments.GetArrayValue(1, r, c).Number;
+                            if (v == 0)
+                            {
+                                continue;
+                            }
                             if(min == 0)
                             {
                                 min = v;
@@ -60,7 +64,12 @@ namespace Wizard2004
                 }
                 // Example: range 5, 8, 3 with 8 as the first argument gives 8 / 5 = 1.6; with 4 it
                 // gives 4 / 8 = 0.5.
-                if(min == average && max != 0)
+                if (min == 0)
+                {
+                    result.Error = ValueError.Div0;
+                    return;
+                }
+                if(min == average && max != double.NegativeInfinity)
                 {
                     result.Number = average / max;
                     return;

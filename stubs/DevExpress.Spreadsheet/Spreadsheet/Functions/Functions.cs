@@ -24,6 +24,7 @@ namespace DevExpress.Spreadsheet.Functions
         internal ParameterValue(CellValue value, CellValue[,] array) { this.value = value ?? CellValue.Empty; this.array = array; }
 
         public static readonly ParameterValue ErrorReference = new ParameterValue(CellValue.Error("#REF!"), null);
+        public static readonly ParameterValue ErrorDivisionByZero = new ParameterValue(CellValue.Error("#DIV/0!"), null);
 
         public double NumericValue { get { return value.NumericValue; } }
         internal CellValue Value { get { return value; } }
