@@ -555,9 +555,9 @@ namespace Wizard2004
             {
                 // Only columns whose width differs from the default are recorded. Keys are offsets
                 // c from the used range's first column.
-                if (rg[0, c + rg.LeftColumnIndex].ColumnWidthInCharacters != dataGrid.defaultColumnWidth)
+                if (rg[0, c].ColumnWidthInCharacters != dataGrid.defaultColumnWidth)
                 {
-                    w.Add(c, rg[0, c + rg.LeftColumnIndex].ColumnWidthInCharacters);
+                    w.Add(c, rg[0, c].ColumnWidthInCharacters);
                 }
             }
             return w;
@@ -572,7 +572,7 @@ namespace Wizard2004
             {
                 // Converts a height into a ratio over the default, minus 1, rounded to two places.
                 // For example, 30 / 20 - 1 = 0.5. The rounding is the inverse of SetColumnWidths.
-                double X = System.Math.Round(rg[rg.TopRowIndex + r, 0].RowHeight / dataGrid.defaultRowHeight - 1, 2);
+                double X = System.Math.Round(rg[r, 0].RowHeight / dataGrid.defaultRowHeight - 1, 2);
                 // Deviations of 0.05 or less count as default height and are not stored.
                 if (System.Math.Abs(X) > 0.05)
                 {

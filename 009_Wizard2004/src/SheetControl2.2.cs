@@ -402,12 +402,10 @@ namespace Wizard2004
 				Range usedrange = wview.ActiveWorksheet.GetUsedRange();
 				for (int i = 0; i < usedrange.ColumnCount; i++)
 				{
-					// usedrange[0, ...] indexes relative to the used range, so adding
-					// LeftColumnIndex shifts the column index by the range's left offset. Example:
-					// a used range starting at column C (LeftColumnIndex 2) with 3 columns reads
-					// relative columns 2, 3 and 4. One width is stored per used column, in
+					// usedrange[0, ...] indexes relative to the used range, so list entry 0 belongs
+					// to the first used column. One width is stored per used column, in
 					// left-to-right order.
-					layout.ColumnWidths.Add(usedrange[0, i + usedrange.LeftColumnIndex].ColumnWidth);
+					layout.ColumnWidths.Add(usedrange[0, i].ColumnWidth);
 				}
 
 				return layout;

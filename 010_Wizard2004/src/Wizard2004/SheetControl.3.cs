@@ -127,10 +127,10 @@ namespace Wizard2004
                     IRange b = this.WorkbookView.ActiveWorksheet.UsedRange;
                     for (int num2 = 0; num2 < b.ColumnCount; num2++)
                     {
-                        // Widths are read from the first used row, offset by the used range's
-                        // first column, so list entry 0 belongs to the first used column, not to
+                        // Widths are read from the first used row, indexed relative to the used
+                        // range, so list entry 0 belongs to the first used column, not to
                         // column A.
-                        layout.ColumnWidths.Add(b[0, num2 + b.Column].ColumnWidth);
+                        layout.ColumnWidths.Add(b[0, num2].ColumnWidth);
                     }
                 }
                 return layout;

@@ -636,7 +636,7 @@ namespace App.ExcelBridge
                 {
                     // Only columns whose width differs from the default are recorded, keyed by
                     // offset within the used range.
-                    double width = usedRange[0, i + usedRange.Column].ColumnWidth;
+                    double width = usedRange[0, i].ColumnWidth;
                     if (width != this.sheetControl.defaultColumnWidth)
                     {
                         dictionary.Add(i, width);
@@ -661,7 +661,7 @@ namespace App.ExcelBridge
                 for (int i = 0; i < usedRange.RowCount; i++)
                 {
                     // Height relative to the default row height, rounded to two decimals
-                    double curHeight = Math.Round(usedRange[usedRange.Row + i, 0].RowHeight / this.sheetControl.defaultRowHeight - 1, 2);
+                    double curHeight = Math.Round(usedRange[i, 0].RowHeight / this.sheetControl.defaultRowHeight - 1, 2);
 
                     if (Math.Abs(curHeight) > 0.05)
                     {
