@@ -440,7 +440,7 @@ namespace Wizard2004 {
                 if (!hide) {
                     // Combined with ColumnSuffix, this covers every column, so all hidden columns
                     // are shown again.
-                    this.WorkbookView.ActiveWorksheet.Range["A:" + ColumnSuffix].EntireColumn.Hidden = false;
+                    this.WorkbookView.ActiveWorksheet.Range["A1" + ColumnSuffix].EntireColumn.Hidden = false;
                 } else {
                     // With level 4 this hides columns A through the letter ColumnLetter returns
                     // for 4, across all rows.
