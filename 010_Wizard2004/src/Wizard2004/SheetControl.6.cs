@@ -136,10 +136,9 @@ namespace Wizard2004
                                 break;
                             }
 
-                            // This keeps the area with the smallest row index, the same rule
-                            // CopyDown uses, so the source area is the topmost one even though it
-                            // is called bottomRange.
-                            if (cell.Row < bottomRange.Row)
+                            // This keeps the area with the largest row index, so the source area
+                            // is the bottommost one.
+                            if (cell.Row > bottomRange.Row)
                                 bottomRange = cell;
                         }
 
@@ -158,10 +157,9 @@ namespace Wizard2004
                             {
                                 if (area == bottomRange) continue;
 
-                                // The copy takes the first row of bottomRange, and FillUp then
-                                // fills each area from its own last row, so the values that end up
-                                // spread through an area are those from its last row.
-                                bottomRange.Rows[0, 0, 0, bottomRange.ColumnCount - 1].Copy(area);
+                                // The copy takes the last row of bottomRange into the area's last
+                                // row, and FillUp then spreads it through the area's rows.
+                                bottomRange.Rows[bottomRange.RowCount - 1, 0, bottomRange.RowCount - 1, bottomRange.ColumnCount - 1].Copy(area[area.RowCount - 1, 0, area.RowCount - 1, area.ColumnCount - 1]);
                                 area.FillUp();
                             }
                         }
@@ -212,9 +210,9 @@ namespace Wizard2004
                                 break;
                             }
 
-                            // This keeps the area with the smallest column index, so the source is
-                            // the leftmost area even though it is called bottomRange.
-                            if (cell.Column < bottomRange.Column)
+                            // This keeps the area with the largest column index, so the source is
+                            // the rightmost area even though it is called bottomRange.
+                            if (cell.Column > bottomRange.Column)
                                 bottomRange = cell;
                         }
 
@@ -233,9 +231,9 @@ namespace Wizard2004
                             {
                                 if (area == bottomRange) continue;
 
-                                // The first column of bottomRange is copied into each area before
-                                // FillLeft fills that area from its own last column.
-                                bottomRange.Rows[0, 0, bottomRange.RowCount - 1, 0].Copy(area);
+                                // The last column of bottomRange is copied into each area's last
+                                // column before FillLeft fills that area from its own last column.
+                                bottomRange.Rows[0, bottomRange.ColumnCount - 1, bottomRange.RowCount - 1, bottomRange.ColumnCount - 1].Copy(area[0, area.ColumnCount - 1, area.RowCount - 1, area.ColumnCount - 1]);
                                 area.FillLeft();
                             }
                         }
