@@ -367,15 +367,17 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// Every repaint takes focus back to the sheet after base painting has run, so a repaint
-        /// can pull focus away from another control.
+        /// A repaint takes focus back to the sheet after base painting has run, unless another
+        /// control of the same form holds focus.
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
             // Runs after base.OnPaint so that Paint event subscribers see the control before focus
             // moves.
-            this.SetFocus();
+            Form form = this.FindForm();
+            if (form == null || this.ContainsFocus || !form.ContainsFocus)
+                this.SetFocus();
         }
 
         /// <summary>
