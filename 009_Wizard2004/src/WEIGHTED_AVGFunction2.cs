@@ -73,8 +73,11 @@ namespace Wizard2004 {
                             }
                         }
                     }
-                    // Example: values {10, 20}, weights {1, 3} give (10 + 60) / 4 = 17.5. When the
-                    // weights sum to zero the result is infinity or NaN.
+                    // Example: values {10, 20}, weights {1, 3} give (10 + 60) / 4 = 17.5. Weights
+                    // that sum to zero give a division-by-zero error.
+                    if (bottom == 0) {
+                        return ParameterValue.ErrorDivisionByZero;
+                    }
                     return top / bottom;
                 }
                 else {

@@ -51,6 +51,11 @@ namespace Wizard2004
                     }
                 }
                 // Example: values 2, 4 with weights 1, 3 give (2 + 12) / 4 = 3.5.
+                if (weights == 0)
+                {
+                    result.Error = ValueError.Div0;
+                    return;
+                }
                 result.Number = weightedTotal / weights;
             }
             catch
