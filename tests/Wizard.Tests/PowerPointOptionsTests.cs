@@ -91,6 +91,29 @@ namespace Wizard.Tests
             }
         }
 
+        // P25: Gantt margins changed on the preference manager's Gantt page (its settings' GanttMargins, as ucPM sets them)
+        // are saved to the user's settings file and read back from it.
+        [Fact]
+        public void PreferenceManagerSavesGanttMarginsAndReadsThemBack()
+        {
+            string file = Settings.Current.MGFiles.UserMGSettingsFile;
+            string old = File.Exists(file) ? File.ReadAllText(file) : null;
+            try {
+                var before = new WritableSettings();
+                before.Load(true, null);
+                before.GanttMargins[MarginType.Top] = 0.05;
+                before.GanttMargins[MarginType.TaskLevel1] = 0.4;
+                before.SaveToFile();
+                var after = new WritableSettings();
+                after.Load(true, null);
+                Assert.Equal(0.05, after.GanttMargins[MarginType.Top]);
+                Assert.Equal(0.4, after.GanttMargins[MarginType.TaskLevel1]);
+            } finally {
+                if (old == null) File.Delete(file); else File.WriteAllText(file, old);
+                Session.ReloadDefaults();
+            }
+        }
+
         // P25: a theme set as default on the preference manager's themes page is saved to the user's theme list and read
         // back from it: the default theme is still the one chosen, and the colour-style gallery still offers the palette,
         // whose colours (the default theme's draw order) draw each series in a colour of its own.
