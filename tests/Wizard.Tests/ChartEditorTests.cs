@@ -368,6 +368,30 @@ namespace Wizard.Tests
             }
         }
 
+        // C02: a growth-growth chart picked in the gallery shows its growth line (equal growth on both axes); with axes
+        // scaled by hand so that the line lies below the plot (X 0 to 10, Y 50 to 100) the line is hidden, not drawn
+        // outside the plot.
+        [Fact]
+        public void AGrowthLineBelowTheAxesScalesIsHidden()
+        {
+            using (var editor = new Editor(session)) {
+                editor.Data(Editor.Grid);
+                editor.Agree();
+                editor.Gallery(GeneralizedType.GrowthGrowth);
+                editor.Data(Editor.Grid);
+                var chart = (GrowthGrowthBubbleChartPolicy)editor.Chart;
+                Assert.True(chart.GrowthLine.Visible);
+                chart.XAxis.IsScaleComputed = chart.YAxis.IsScaleComputed = false;
+                chart.XAxis.ScaleMinValue = 0;
+                chart.XAxis.ScaleMaxValue = 10;
+                chart.YAxis.ScaleMinValue = 50;
+                chart.YAxis.ScaleMaxValue = 100;
+                chart.UpdateChartObjects();
+                chart.RecalculateChart();
+                Assert.False(chart.GrowthLine.Visible);
+            }
+        }
+
         // C02: a horizontal cascade chart whose categories are reversed (as the Axes Layout pane sets them) and which has a
         // segment link drawn on it (Link Segment Top) changes to a stacked chart in the gallery: the stacked chart takes the
         // editor, without the cascade's links, and no error box comes.
