@@ -342,6 +342,29 @@ namespace Wizard.Excel.Tests
             }
         }
 
+        /// <summary>A chart in the sheet given new linked cells (as a copied sheet's chart is relinked) after another book's
+        /// chart was edited keeps its picture on its own sheet: the editor does not keep the sheet of the chart edited before.</summary>
+        [Fact]
+        public void ARelinkedChartStaysOnItsSheetAfterAnotherSheetsChartWasEdited()
+        {
+            XlWorkbook book = session.NewBook(Table);
+            XlWorkbook other = session.NewBook(Table);
+            try {
+                InsertSample(book, "2.04");
+            } finally {
+                session.CloseEditor();
+            }
+            try {
+                InsertSample(other, "2.04");
+            } finally {
+                session.CloseEditor();
+            }
+            XlShapeModel chart = ExcelSession.Sheet(book).ShapeList.List.Single();
+            session.AddIn.chartEditor.UpdateChartWithNewExcelData(chart, ChartEditor.getExcelDataFromShape(chart));
+            Assert.Equal(1, ExcelSession.Sheet(book).ShapeList.Count);
+            Assert.Equal(1, ExcelSession.Sheet(other).ShapeList.Count);
+        }
+
         /// <summary>E03: the two destination toggles and the destination drop-down set and show one flag, which decides
         /// whether the insert gallery makes the chart in the sheet or in PowerPoint.</summary>
         [Fact]
