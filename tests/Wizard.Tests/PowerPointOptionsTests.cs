@@ -146,6 +146,37 @@ namespace Wizard.Tests
             }
         }
 
+        // P25: the settings page's "save to file" writes a file its "load from file" reads back: the negative number
+        // format, the value axis title's place and outer-label-only formatting come back as saved.
+        [Fact]
+        public void SettingsPageReadsBackTheFileItSaves()
+        {
+            string file = Path.GetTempFileName();
+            try {
+                var saved = new WritableSettings();
+                saved.Load(true, null);
+                saved.NegativeNumberFormat = NegativeNumberFormatStyleEnum.DashAfter;
+                saved.YAxisTitleOrientation = OrientationEnum.Vertical;
+                saved.FormatOuterTicLabelsOnly = true;
+                using (var page = new SYROREL.Priravio5.ucSettings()) {
+                    page.LoadData(saved);
+                    page.SaveSettingsToFile(file);
+                }
+                var read = new WritableSettings();
+                read.Load(true, null);
+                read.FormatOuterTicLabelsOnly = false;
+                using (var page = new SYROREL.Priravio5.ucSettings()) {
+                    page.LoadData(read);
+                    Assert.True(page.LoadSettingsFromMG6File(file));
+                }
+                Assert.Equal(NegativeNumberFormatStyleEnum.DashAfter, read.NegativeNumberFormat);
+                Assert.Equal(OrientationEnum.Vertical, read.YAxisTitleOrientation);
+                Assert.True(read.FormatOuterTicLabelsOnly);
+            } finally {
+                File.Delete(file);
+            }
+        }
+
         // P24: the two option toggles set the settings the chart save reads (chart size follows the shape; charts saved as
         // grouped shapes), and show them pressed.
         [Fact]
