@@ -177,6 +177,21 @@ namespace Wizard.Tests
             }
         }
 
+        // P25: the colour dialog of the themes page's palette editor: a value field takes any key, and a negative value
+        // typed there or an emptied field reads as 0.
+        [Fact]
+        public void ColourDialogValueFieldReadsNegativeOrEmptyAsZero()
+        {
+            using (var values = new AColorDialog.ucValue()) {
+                values.Color = System.Drawing.Color.FromArgb(200, 100, 50);
+                var red = (DomainUpDown)values.Controls.Find("tbRedHue", true).Single();
+                red.Text = "-5";
+                Assert.Equal(System.Drawing.Color.FromArgb(0, 100, 50).ToArgb(), values.Color.ToArgb());
+                red.Text = "";
+                Assert.Equal(System.Drawing.Color.FromArgb(0, 100, 50).ToArgb(), values.Color.ToArgb());
+            }
+        }
+
         // P24: the two option toggles set the settings the chart save reads (chart size follows the shape; charts saved as
         // grouped shapes), and show them pressed.
         [Fact]
