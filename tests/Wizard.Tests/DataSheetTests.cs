@@ -394,6 +394,29 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>C08: with the search kept to a selection, Replace changes the match picked in the results list.</summary>
+        [Fact]
+        public void ReplaceChangesTheMatchPickedInTheList()
+        {
+            using (var sheet = new DataSheet("SG")) {
+                sheet.Select(1, 0, 3, 0);
+                sheet.Command("ReplaceClick");
+                var dialog = (Form)typeof(SheetControl).GetField("findReplace", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(sheet.Control);
+                Func<string, object> field = name => dialog.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                ((Control)field("mruFind")).Text = "th";
+                ((Control)field("mruReplace")).Text = "x";
+                dialog.GetType().GetMethod("buttonFindAll_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, null });
+                // A person clicks South's row of the results.
+                var table = (System.Data.DataTable)field("dataTable");
+                var results = (DataGridView)field("gridResults");
+                results.CurrentCell = results[0, table.Rows.IndexOf(table.Select("Address='$A$3'").Single())];
+                Application.DoEvents();
+                dialog.GetType().GetMethod("buttonReplace_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, null });
+                dialog.Close();
+                Assert.Equal(new[] { "North", "Soux" }, new[] { sheet.Text(1, 0), sheet.Text(2, 0) });
+            }
+        }
+
         /// <summary>S26: an id without a plug-in of its own falls back to the DevExpress sheet.</summary>
         [Fact]
         public void AnUnknownDataEditorFallsBackToTheDevExpressSheet()
