@@ -354,6 +354,25 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>C11: the bar widths item switched on with no series selected (the header; the item kept its state from the
+        /// last selection) leaves the widths series of a Marimekko as it was.</summary>
+        [Theory]
+        [InlineData("SG", "OnBarWidthsMenuClicked")]
+        [InlineData("DX", "menuSetAsBarWidth_Click")]
+        public void BarWidthsWithNoSeriesSelectedChangeNothing(string id, string toggle)
+        {
+            using (var sheet = new DataSheet(id, GeneralizedType.Marimekko)) {
+                var widths = (IBarUserWidths)sheet.Chart;
+                sheet.Select(2, 0, 2, 3);
+                sheet.Command(toggle);
+                Assert.Equal(2, widths.BarWidthRowIndex);
+                sheet.Select(1, 0, 1, 3);
+                sheet.Select(0, 1, 0, 1);
+                sheet.Command(toggle);
+                Assert.Equal(2, widths.BarWidthRowIndex);
+            }
+        }
+
         /// <summary>C14: the status bar shows the sum, average, count, max or min of the selected cells, as the function menu picks.</summary>
         [Theory]
         [InlineData("SG")]
