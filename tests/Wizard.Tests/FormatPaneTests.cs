@@ -349,5 +349,28 @@ namespace Wizard.Tests
                 session.AddIn.CloseAllTaskPanes(null);
             }
         }
+
+        /// <summary>C15: an option changed on the Format Chart pane's options page of a stacked column chart is the
+        /// chart's; the chart stays out of segment-link mode, as its box (Disable links connectors, checked) shows.</summary>
+        [Fact]
+        public void ChartOptionLeavesTheLinkModeAsItIs()
+        {
+            using (var editor = new Editor(session, ChartSubTypeEnum.stbCol2dStacked)) {
+                editor.Data(Editor.Grid);
+                var links = Assert.IsAssignableFrom<ISegmentLinks>(editor.Chart);
+                Assert.False(links.InLinkSegmentMode);
+                WithShift(() => editor.Command("FormatChart"));
+                var options = Dialogs.All(Assert.IsType<_FormatChart>(Page())).OfType<ChartOptionsControl>().Single();
+                Assert.True(Find<CheckEdit>(options, "uxDisableLinksConnectors").Checked);
+                CheckEdit smartPlace = Find<CheckEdit>(options, "uxAutoSmartPlace");
+                bool placed = editor.Chart.AutoSmartPlaceAllUnplaced;
+                Reveal(smartPlace);
+                smartPlace.Toggle();
+                Slides.Pump();
+                Assert.NotEqual(placed, editor.Chart.AutoSmartPlaceAllUnplaced);
+                Assert.False(links.InLinkSegmentMode);
+                session.AddIn.CloseAllTaskPanes(null);
+            }
+        }
     }
 }
