@@ -350,6 +350,31 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>C16: a value typed for an average line in its pane is the line's; an emptied value box is refused (it shows
+        /// the line's value again) and the line keeps its value.</summary>
+        [Fact]
+        public void AverageLineTakesATypedValueAndRefusesAnEmptyOne()
+        {
+            using (var editor = new Editor(session)) {
+                editor.Data(Editor.Grid);
+                editor.Command("InsertAverageLine");
+                AverageLine line = Assert.Single(((ILinearYAxis)editor.Chart).YAxis.AverageLines.Cast<AverageLine>());
+                Menu(editor, "pMenuAverageLine", "menuEditAverageLine");
+                Control page = Page();
+                var calculated = Find<RadioGroup>(page, "uxAverageCalculation");
+                Reveal(calculated);
+                calculated.EditValue = false;
+                Slides.Pump();
+                TextEdit value = Find<TextEdit>(page, "uxAverageValue");
+                Type(value, "12");
+                Assert.Equal(12, line.Value);
+                Type(value, "");
+                Assert.Equal(12, line.Value);
+                Assert.Equal("12", value.Text);
+                session.AddIn.CloseAllTaskPanes(null);
+            }
+        }
+
         /// <summary>C15: an option changed on the Format Chart pane's options page of a stacked column chart is the
         /// chart's; the chart stays out of segment-link mode, as its box (Disable links connectors, checked) shows.</summary>
         [Fact]
