@@ -297,6 +297,30 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>C19: a legend keeps the Middle alignment of the Above place when it is moved to another place (the pane
+        /// offers Middle only at Above); a display order chosen there is the legend's, its alignment kept.</summary>
+        [Fact]
+        public void LegendPaneSetsTheOrderOfAMiddleAlignedLegend()
+        {
+            using (var editor = new Editor(session)) {
+                editor.Data(Editor.Grid);
+                Legend legend = ((ILegend)editor.Chart).Legend;
+                if (!legend.Visible)
+                    editor.Command("ShowHideLegend");
+                legend.LegendItemsVAlignment = LegendItemsVAlignment.Middle;
+                WithShift(() => editor.Command("FormatLegend"));
+                Control page = Assert.IsType<Wizard2004.TaskPane.Legend.FormatLegend>(Page());
+                var order = Find<ComboBoxEdit>(page, "cmbDisplayOrder");
+                Reveal(order);
+                var other = order.Properties.Items.Cast<object>().OfType<EnumForDevXDropdown>().First(i => (LegendDisplayOrder)i.GetEnumValue() != legend.DisplayOrder);
+                order.SelectedItem = other;
+                Slides.Pump();
+                Assert.Equal((LegendDisplayOrder)other.GetEnumValue(), legend.DisplayOrder);
+                Assert.Equal(LegendItemsVAlignment.Middle, legend.LegendItemsVAlignment);
+                session.AddIn.CloseAllTaskPanes(null);
+            }
+        }
+
         /// <summary>Every legend item is placed, at a place of its own, and its key is drawn there on the chart's picture.
         /// (At the top and the left the fit test hides items: README.)</summary>
         static void ShowsItsItems(Editor editor, Legend legend, string what)
