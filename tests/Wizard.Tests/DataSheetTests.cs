@@ -436,6 +436,31 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>C08: replace all in the DevExpress sheet matches without regard to case and replaces in a formula's text,
+        /// keeping the formula.</summary>
+        [Fact]
+        public void ReplacesAllMatchesInTheDevExpressSheet()
+        {
+            using (var sheet = new DataSheet("DX")) {
+                sheet.Type(1, 3, "=B2*2");
+                sheet.Select(0, 0, 0, 0);
+                sheet.Command("menuReplace_Click");
+                var dialog = (FindReplace2)typeof(SheetControl2).GetField("dlgFindAndReplace", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(sheet.Control);
+                Func<string, Control> field = name => (Control)typeof(FindReplace2).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                Action<string, string> replaceAll = (find, with) => {
+                    field("txtFindWhat").Text = find;
+                    field("txtReplaceWith").Text = with;
+                    DataSheet.Messages(() => typeof(FindReplace2).GetMethod("btnReplaceAll_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, null }));
+                };
+                replaceAll("north", "East");
+                replaceAll("b2", "C2");
+                dialog.Close();
+                Assert.Equal("East", sheet.Value(1, 0));
+                Assert.Equal("=C2*2", sheet.Chart.ChartDataArray[1, 3].Formula);
+                Assert.Equal(242.0, sheet.Value(1, 3));
+            }
+        }
+
         /// <summary>S26: an id without a plug-in of its own falls back to the DevExpress sheet.</summary>
         [Fact]
         public void AnUnknownDataEditorFallsBackToTheDevExpressSheet()
