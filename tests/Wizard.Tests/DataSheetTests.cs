@@ -461,6 +461,18 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>C03: the corner cell A1 keeps what a person types into it when the chart reads the sheet.</summary>
+        [Fact]
+        public void TheDevExpressSheetKeepsTheCornerCell()
+        {
+            using (var sheet = new DataSheet("DX")) {
+                sheet.Type(0, 0, "Region");
+                sheet.Type(1, 1, "42");
+                Assert.Equal("Region", sheet.Text(0, 0));
+                Assert.Equal(42.0, sheet.Value(1, 1));
+            }
+        }
+
         /// <summary>S26: an id without a plug-in of its own falls back to the DevExpress sheet.</summary>
         [Fact]
         public void AnUnknownDataEditorFallsBackToTheDevExpressSheet()
