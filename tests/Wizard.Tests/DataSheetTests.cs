@@ -473,6 +473,19 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>C06: copy up over areas of the same columns spreads the last row of the bottom area into the areas above.</summary>
+        [Fact]
+        public void CopiesUpFromTheBottomArea()
+        {
+            using (var sheet = new DataSheet("SG")) {
+                sheet.Type(4, 1, "7");
+                sheet.Grid.Select(new List<CellRangeAddress> { new CellRangeAddress(1, 2, 1, 1), new CellRangeAddress(3, 4, 1, 1) }, 3, 1);
+                Application.DoEvents();
+                sheet.Command("OnCopyUpClicked");
+                Assert.Equal(new object[] { 7.0, 7.0, 7.0, 7.0 }, new[] { sheet.Value(1, 1), sheet.Value(2, 1), sheet.Value(3, 1), sheet.Value(4, 1) });
+            }
+        }
+
         /// <summary>S26: an id without a plug-in of its own falls back to the DevExpress sheet.</summary>
         [Fact]
         public void AnUnknownDataEditorFallsBackToTheDevExpressSheet()
