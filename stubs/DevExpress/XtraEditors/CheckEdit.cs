@@ -82,11 +82,12 @@ namespace DevExpress.XtraEditors
             SetEditValue(!Checked, true);
         }
 
+        /// <summary>Click is raised before the state toggles, as the library toggles on the mouse-up that follows Click.</summary>
         protected override void OnClick(EventArgs e)
         {
             Focus();
-            Toggle();
             base.OnClick(e);
+            Toggle();
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
