@@ -32,7 +32,10 @@ namespace Wizard.Tests
         readonly PowerPointSession session;
         readonly bool sizeSameAsShape;
 
-        public GanttEditor(PowerPointSession session)
+        /// <summary>A new chart in its editor; laidOut gives it the settings' margins (the editor's Reset Margins). Without a
+        /// layout its timeline header has no width, and the date under the mouse, which every command computes, divides by
+        /// zero: the NaN throws on x86-64 (it gives the range's start on ARM64).</summary>
+        public GanttEditor(PowerPointSession session, bool laidOut = true)
         {
             this.session = session;
             Session.InitNewChartInfoFromPPT("", "", "LETTER", 0xFFFFFF, "LIGHT", 25400, 19050, 1033, "gantt.pptx*");
@@ -55,6 +58,8 @@ namespace Wizard.Tests
             Form.OldRectangle = new Rectangle(0, 0, 800, 600);
             Form.Show();
             Application.DoEvents();
+            if (laidOut)
+                Click("ResetMargins");
         }
 
         /// <summary>The editor's form as ChartEditor holds it once OpenChart has made it (the host ribbon acts on it).</summary>
@@ -109,7 +114,7 @@ namespace Wizard.Tests
         [Fact]
         public void ApplyingThePreferencesLaysTheChartOutWithTheSettingsMargins()
         {
-            using (var g = new GanttEditor(session)) {
+            using (var g = new GanttEditor(session, false)) {
                 g.Click("ApplyTheme");
                 var margins = Settings.Current.GanttMargins;
                 Assert.Equal(margins[MarginType.HeaderHeight], g.Chart.Layout.HeaderHeightLine.Value, 4);
