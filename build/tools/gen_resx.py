@@ -20,8 +20,8 @@ from xml.sax.saxutils import escape
 ROOT = os.path.abspath(os.path.join(os.path.dirname(__file__), '..', '..'))
 PROJECTS = ['Wizard2004', 'TalneVia_SG', 'TalneVia_DX', 'WizardAddin.PowerPoint', 'WizardAddIn.Excel']
 # Resources written elsewhere: only embedded here (file -> manifest name).
-OWN = {'Wizard2004': [('005_Wizard2004/src/Wizard2004/Properties/Resources.resx', 'Wizard2004.Resources'),
-                      ('005_Wizard2004/src/Wizard2004/WizardResourceManager.resx', 'Wizard2004.WizardResourceManager')]}
+OWN = {'Wizard2004': [('src/Wizard2004/Wizard2004/Properties/Resources.resx', 'Wizard2004.Resources'),
+                      ('src/Wizard2004/Wizard2004/WizardResourceManager.resx', 'Wizard2004.WizardResourceManager')]}
 # Strings the code uses as an identifier (the Excel add-in names linked ranges zzMG_Chart1, zzMG_Chart2 ...): the key itself.
 AS_KEY = {'zzMG_Chart'}
 SKIP_BASES = {'Wizard2004.Resources', 'Wizard2004.WizardResourceManager', 'Wizard2004.Properties.XMLResources'}
@@ -156,7 +156,7 @@ def camel(n):
 
 def build_vocab():
     seen = set()
-    for f in glob.glob(os.path.join(ROOT, '0*', '**', '*.cs'), recursive=True):
+    for f in glob.glob(os.path.join(ROOT, 'src', '**', '*.cs'), recursive=True):
         for ident in set(re.findall(r'[A-Za-z_][A-Za-z0-9_]*', open(f, encoding='utf-8', errors='replace').read())):
             if ident not in seen:
                 seen.add(ident)

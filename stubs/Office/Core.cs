@@ -1,4 +1,4 @@
-// Stand-in for the Office core interop types (Microsoft.Office.Core): ribbon interfaces, COM add-ins, command bars, theme fonts, shape effect formats and the Mso enums the code names (003's embedded copy declares the rest).
+// Stand-in for the Office core interop types (Microsoft.Office.Core): ribbon interfaces, COM add-ins, command bars, theme fonts, shape effect formats and the Mso enums the code names (the PowerPoint add-in's embedded copy declares the rest).
 using System.Collections;
 
 namespace Microsoft.Office.Core {

@@ -1,4 +1,4 @@
-// Stand-in for the MS Graph, Outlook and Word interop types the code calls that 003's embedded copy does not declare.
+// Stand-in for the MS Graph, Outlook and Word interop types the code calls that the PowerPoint add-in's embedded copy does not declare.
 using System.Collections;
 using System.Runtime.InteropServices;
 

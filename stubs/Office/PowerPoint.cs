@@ -1,4 +1,4 @@
-// Stand-in for the PowerPoint interop types the code calls that 003's embedded copy (built beside this file) does not declare.
+// Stand-in for the PowerPoint interop types the code calls that the PowerPoint add-in's embedded copy (built beside this file) does not declare.
 using System.Collections;
 using Microsoft.Office.Core;
 

@@ -14,7 +14,7 @@ using PPT = Microsoft.Office.Interop.PowerPoint;
 namespace Wizard.Tests
 {
     /// <summary>
-    /// The insert gallery's sample charts (005_Wizard2004/SampleCharts beside the core, read as the full ribbon reads them
+    /// The insert gallery's sample charts (src/Wizard2004/SampleCharts beside the core, read as the full ribbon reads them
     /// when it is built) inserted on a slide by a click on their gallery id, edited, closed and opened again with Edit.
     /// </summary>
     [Collection("PowerPoint")]

@@ -20,7 +20,7 @@ namespace SampleCharts
     /// "pct" as "%"); a group's split button (n.0) inserts the group's first chart.
     /// Run by hand from the top of the tree (the chart is drawn with WinForms, so under Xvfb here):
     ///   dotnet build build/tools/SampleCharts -nologo -v:q
-    ///   MONO_IOMAP=all xvfb-run -a mono build/tools/SampleCharts/bin/Debug/net48/SampleCharts.exe 005_Wizard2004/SampleCharts
+    ///   MONO_IOMAP=all xvfb-run -a mono build/tools/SampleCharts/bin/Debug/net48/SampleCharts.exe src/Wizard2004/SampleCharts
     /// </summary>
     static class Program
     {
@@ -82,8 +82,8 @@ namespace SampleCharts
 
         static int Main(string[] args)
         {
-            string target = Path.GetFullPath(args.Length > 0 ? args[0] : "005_Wizard2004/SampleCharts");
-            string resx = Path.Combine("003_WizardAddin", "src", "WizardAddin", "Properties", "Resources.resx");
+            string target = Path.GetFullPath(args.Length > 0 ? args[0] : "src/Wizard2004/SampleCharts");
+            string resx = Path.Combine("src", "WizardAddin", "WizardAddin", "Properties", "Resources.resx");
             var labels = new SortedDictionary<string, string>(StringComparer.Ordinal);
             foreach (XElement data in XDocument.Load(resx).Root.Elements("data")) {
                 Match m = Regex.Match((string)data.Attribute("name"), "^_([1-9])_([0-9][0-9])_(.+)$");
