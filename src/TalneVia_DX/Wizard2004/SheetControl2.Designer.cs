@@ -37,7 +37,7 @@ namespace Wizard2004
             this.uxSortZA = new DevExpress.XtraBars.BarButtonItem();
             this.uxSortCustom = new DevExpress.XtraBars.BarButtonItem();
             this.uxFormatCells = new DevExpress.XtraBars.BarButtonItem();
-            this.ribbonControl1 = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            this.ribbon = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.barAndDockingController1 = new DevExpress.XtraBars.BarAndDockingController(this.components);
             this.imageList = new System.Windows.Forms.ImageList(this.components);
             this.uxShowOnChart = new DevExpress.XtraBars.BarCheckItem();
@@ -221,7 +221,7 @@ namespace Wizard2004
             ((System.ComponentModel.ISupportInitialize)(this.spreadsheetNameBoxControl1.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupMenu1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ribbonControl1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ribbon)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barAndDockingController1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.reFormat)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ucDataFormatPop)).BeginInit();
@@ -274,7 +274,7 @@ namespace Wizard2004
             this._wview.MenuManager = this.barManager;
             this._wview.Name = "_wview";
             this.barManager.SetPopupContextMenu(this._wview, this.popupMenu1);
-            this.ribbonControl1.SetPopupContextMenu(this._wview, this.popupMenu1);
+            this.ribbon.SetPopupContextMenu(this._wview, this.popupMenu1);
             // 
             // barManager
             // 
@@ -361,7 +361,7 @@ namespace Wizard2004
             this.popupMenu1.MenuAppearance.HeaderItemAppearance.GradientMode = ((System.Drawing.Drawing2D.LinearGradientMode)(resources.GetObject("popupMenu1.MenuAppearance.HeaderItemAppearance.GradientMode")));
             this.popupMenu1.MenuAppearance.HeaderItemAppearance.Image = ((System.Drawing.Image)(resources.GetObject("popupMenu1.MenuAppearance.HeaderItemAppearance.Image")));
             this.popupMenu1.Name = "popupMenu1";
-            this.popupMenu1.Ribbon = this.ribbonControl1;
+            this.popupMenu1.Ribbon = this.ribbon;
             this.popupMenu1.RibbonToolbar = this.tbSeries;
             // 
             // uxCut
@@ -482,14 +482,14 @@ namespace Wizard2004
                         | System.Windows.Forms.Keys.Control));
             this.uxFormatCells.Name = "uxFormatCells";
             // 
-            // ribbonControl1
+            // ribbon
             // 
-            resources.ApplyResources(this.ribbonControl1, "ribbonControl1");
-            this.ribbonControl1.Controller = this.barAndDockingController1;
-            this.ribbonControl1.ExpandCollapseItem.Id = 0;
-            this.ribbonControl1.Images = this.imageList;
-            this.ribbonControl1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.ribbonControl1.ExpandCollapseItem,
+            resources.ApplyResources(this.ribbon, "ribbonControl1");
+            this.ribbon.Controller = this.barAndDockingController1;
+            this.ribbon.ExpandCollapseItem.Id = 0;
+            this.ribbon.Images = this.imageList;
+            this.ribbon.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.ribbon.ExpandCollapseItem,
             this.uxShowOnChart,
             this.uxShowInData,
             this.uxDataFormat,
@@ -540,17 +540,17 @@ namespace Wizard2004
             this.itemtodelete2,
             this.uxShowBarOnChart,
             this.uxShowBarAsData});
-            this.ribbonControl1.MaxItemId = 58;
-            this.ribbonControl1.MiniToolbars.Add(this.tbSeries);
-            this.ribbonControl1.MiniToolbars.Add(this.tbBars);
-            this.ribbonControl1.Name = "ribbonControl1";
-            this.ribbonControl1.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.ribbon.MaxItemId = 58;
+            this.ribbon.MiniToolbars.Add(this.tbSeries);
+            this.ribbon.MiniToolbars.Add(this.tbBars);
+            this.ribbon.Name = "ribbonControl1";
+            this.ribbon.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.reFormat,
             this.repositoryItemCheckEdit1,
             this.reTotalLabelText,
             this.uxreShowBarLabel2});
-            this.ribbonControl1.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Above;
-            this.ribbonControl1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ribbonControl1_ItemClick);
+            this.ribbon.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Above;
+            this.ribbon.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ribbonControl1_ItemClick);
             // 
             // barAndDockingController1
             // 
@@ -1665,7 +1665,7 @@ namespace Wizard2004
             this.popFunction.MenuAppearance.HeaderItemAppearance.GradientMode = ((System.Drawing.Drawing2D.LinearGradientMode)(resources.GetObject("popFunction.MenuAppearance.HeaderItemAppearance.GradientMode")));
             this.popFunction.MenuAppearance.HeaderItemAppearance.Image = ((System.Drawing.Image)(resources.GetObject("popFunction.MenuAppearance.HeaderItemAppearance.Image")));
             this.popFunction.Name = "popFunction";
-            this.popFunction.Ribbon = this.ribbonControl1;
+            this.popFunction.Ribbon = this.ribbon;
             // 
             // toolStripMenuItem1
             // 
@@ -2142,7 +2142,7 @@ namespace Wizard2004
             this.popupMenu2.MenuAppearance.HeaderItemAppearance.GradientMode = ((System.Drawing.Drawing2D.LinearGradientMode)(resources.GetObject("popupMenu2.MenuAppearance.HeaderItemAppearance.GradientMode")));
             this.popupMenu2.MenuAppearance.HeaderItemAppearance.Image = ((System.Drawing.Image)(resources.GetObject("popupMenu2.MenuAppearance.HeaderItemAppearance.Image")));
             this.popupMenu2.Name = "popupMenu2";
-            this.popupMenu2.Ribbon = this.ribbonControl1;
+            this.popupMenu2.Ribbon = this.ribbon;
             // 
             // $this
             // 
@@ -2151,7 +2151,7 @@ namespace Wizard2004
             this.Controls.Add(this._wview);
             this.Controls.Add(this.splitContainerControl1);
             this.Controls.Add(this.ucDataFormatPop);
-            this.Controls.Add(this.ribbonControl1);
+            this.Controls.Add(this.ribbon);
             this.Controls.Add(this.statusBar);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
@@ -2164,7 +2164,7 @@ namespace Wizard2004
             ((System.ComponentModel.ISupportInitialize)(this.spreadsheetNameBoxControl1.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupMenu1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.ribbonControl1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ribbon)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barAndDockingController1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.reFormat)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ucDataFormatPop)).EndInit();

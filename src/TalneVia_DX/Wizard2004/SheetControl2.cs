@@ -341,7 +341,7 @@ namespace Wizard2004
         private System.Windows.Forms.ToolStripMenuItem menuFuncCountNums;
         private System.Windows.Forms.ToolStripMenuItem menuFuncMax;
         private System.Windows.Forms.ToolStripMenuItem menuFuncMin;
-        private DevExpress.XtraBars.Ribbon.RibbonControl ribbonControl1;
+        private DevExpress.XtraBars.Ribbon.RibbonControl ribbon;
         public DevExpress.XtraBars.Ribbon.RibbonMiniToolbar tbSeries;
         public DevExpress.XtraBars.PopupMenu popupMenu1;
         public DevExpress.XtraBars.BarCheckItem uxShowInData;
