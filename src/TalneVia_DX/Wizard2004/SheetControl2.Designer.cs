@@ -19,8 +19,8 @@ namespace Wizard2004
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SheetControl2));
-            this.splitContainerControl1 = new DevExpress.XtraEditors.SplitContainerControl();
-            this.spreadsheetNameBoxControl1 = new DevExpress.XtraSpreadsheet.SpreadsheetNameBoxControl();
+            this.formulaBarSplitter = new DevExpress.XtraEditors.SplitContainerControl();
+            this.nameBox = new DevExpress.XtraSpreadsheet.SpreadsheetNameBoxControl();
             this._wview = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
             this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.popupMenu1 = new DevExpress.XtraBars.PopupMenu(this.components);
@@ -131,7 +131,7 @@ namespace Wizard2004
             this.barLinkContainerItem1 = new DevExpress.XtraBars.BarLinkContainerItem();
             this.barEnableEditing = new DevExpress.XtraBars.BarButtonItem();
             this.mnuTranspose = new DevExpress.XtraBars.BarCheckItem();
-            this.formulaBar1 = new DevExpress.XtraSpreadsheet.SpreadsheetFormulaBarControl();
+            this.formulaBar = new DevExpress.XtraSpreadsheet.SpreadsheetFormulaBarControl();
             this.statusBar = new System.Windows.Forms.StatusStrip();
             this.ctxmenuFunction = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.menuFuncNone = new System.Windows.Forms.ToolStripMenuItem();
@@ -216,9 +216,9 @@ namespace Wizard2004
             this.menuNextPanel = new System.Windows.Forms.ToolStripMenuItem();
             this.menuPrevPanel = new System.Windows.Forms.ToolStripMenuItem();
             this.popupMenu2 = new DevExpress.XtraBars.PopupMenu(this.components);
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).BeginInit();
-            this.splitContainerControl1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.spreadsheetNameBoxControl1.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.formulaBarSplitter)).BeginInit();
+            this.formulaBarSplitter.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nameBox.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupMenu1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).BeginInit();
@@ -238,35 +238,35 @@ namespace Wizard2004
             ((System.ComponentModel.ISupportInitialize)(this.popupMenu2)).BeginInit();
             this.SuspendLayout();
             // 
-            // splitContainerControl1
+            // formulaBarSplitter
             // 
-            resources.ApplyResources(this.splitContainerControl1, "splitContainerControl1");
-            this.splitContainerControl1.Name = "splitContainerControl1";
+            resources.ApplyResources(this.formulaBarSplitter, "splitContainerControl1");
+            this.formulaBarSplitter.Name = "splitContainerControl1";
             // 
-            // splitContainerControl1.Panel1
+            // formulaBarSplitter.Panel1
             // 
-            resources.ApplyResources(this.splitContainerControl1.Panel1, "splitContainerControl1.Panel1");
-            this.splitContainerControl1.Panel1.Controls.Add(this.spreadsheetNameBoxControl1);
+            resources.ApplyResources(this.formulaBarSplitter.Panel1, "splitContainerControl1.Panel1");
+            this.formulaBarSplitter.Panel1.Controls.Add(this.nameBox);
             // 
-            // splitContainerControl1.Panel2
+            // formulaBarSplitter.Panel2
             // 
-            resources.ApplyResources(this.splitContainerControl1.Panel2, "splitContainerControl1.Panel2");
-            this.splitContainerControl1.Panel2.Controls.Add(this.formulaBar1);
-            this.splitContainerControl1.SplitterPosition = 133;
+            resources.ApplyResources(this.formulaBarSplitter.Panel2, "splitContainerControl1.Panel2");
+            this.formulaBarSplitter.Panel2.Controls.Add(this.formulaBar);
+            this.formulaBarSplitter.SplitterPosition = 133;
             // 
-            // spreadsheetNameBoxControl1
+            // nameBox
             // 
-            resources.ApplyResources(this.spreadsheetNameBoxControl1, "spreadsheetNameBoxControl1");
-            this.spreadsheetNameBoxControl1.Name = "spreadsheetNameBoxControl1";
-            this.spreadsheetNameBoxControl1.Properties.AccessibleDescription = resources.GetString("spreadsheetNameBoxControl1.Properties.AccessibleDescription");
-            this.spreadsheetNameBoxControl1.Properties.AccessibleName = resources.GetString("spreadsheetNameBoxControl1.Properties.AccessibleName");
-            this.spreadsheetNameBoxControl1.Properties.AutoHeight = ((bool)(resources.GetObject("spreadsheetNameBoxControl1.Properties.AutoHeight")));
-            this.spreadsheetNameBoxControl1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            resources.ApplyResources(this.nameBox, "spreadsheetNameBoxControl1");
+            this.nameBox.Name = "spreadsheetNameBoxControl1";
+            this.nameBox.Properties.AccessibleDescription = resources.GetString("spreadsheetNameBoxControl1.Properties.AccessibleDescription");
+            this.nameBox.Properties.AccessibleName = resources.GetString("spreadsheetNameBoxControl1.Properties.AccessibleName");
+            this.nameBox.Properties.AutoHeight = ((bool)(resources.GetObject("spreadsheetNameBoxControl1.Properties.AutoHeight")));
+            this.nameBox.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("spreadsheetNameBoxControl1.Properties.Buttons"))))});
-            this.spreadsheetNameBoxControl1.Properties.NullValuePrompt = resources.GetString("spreadsheetNameBoxControl1.Properties.NullValuePrompt");
-            this.spreadsheetNameBoxControl1.Properties.NullValuePromptShowForEmptyValue = ((bool)(resources.GetObject("spreadsheetNameBoxControl1.Properties.NullValuePromptShowForEmptyValue")));
-            this.spreadsheetNameBoxControl1.ReadOnly = DevExpress.Utils.DefaultBoolean.Default;
-            this.spreadsheetNameBoxControl1.SpreadsheetControl = this._wview;
+            this.nameBox.Properties.NullValuePrompt = resources.GetString("spreadsheetNameBoxControl1.Properties.NullValuePrompt");
+            this.nameBox.Properties.NullValuePromptShowForEmptyValue = ((bool)(resources.GetObject("spreadsheetNameBoxControl1.Properties.NullValuePromptShowForEmptyValue")));
+            this.nameBox.ReadOnly = DevExpress.Utils.DefaultBoolean.Default;
+            this.nameBox.SpreadsheetControl = this._wview;
             // 
             // _wview
             // 
@@ -1570,11 +1570,11 @@ namespace Wizard2004
             this.mnuTranspose.Id = 49;
             this.mnuTranspose.Name = "mnuTranspose";
             // 
-            // formulaBar1
+            // formulaBar
             // 
-            resources.ApplyResources(this.formulaBar1, "formulaBar1");
-            this.formulaBar1.Name = "formulaBar1";
-            this.formulaBar1.SpreadsheetControl = this._wview;
+            resources.ApplyResources(this.formulaBar, "formulaBar1");
+            this.formulaBar.Name = "formulaBar1";
+            this.formulaBar.SpreadsheetControl = this._wview;
             // 
             // statusBar
             // 
@@ -2149,7 +2149,7 @@ namespace Wizard2004
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this._wview);
-            this.Controls.Add(this.splitContainerControl1);
+            this.Controls.Add(this.formulaBarSplitter);
             this.Controls.Add(this.ucDataFormatPop);
             this.Controls.Add(this.ribbon);
             this.Controls.Add(this.statusBar);
@@ -2159,9 +2159,9 @@ namespace Wizard2004
             this.Controls.Add(this.barDockControlTop);
             this.Name = "SheetControl2";
             this.Load += new System.EventHandler(this.SheetControl_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).EndInit();
-            this.splitContainerControl1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.spreadsheetNameBoxControl1.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.formulaBarSplitter)).EndInit();
+            this.formulaBarSplitter.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.nameBox.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupMenu1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).EndInit();

@@ -440,8 +440,8 @@ namespace Wizard2004
         public System.Windows.Forms.ToolStripMenuItem menuSetAsBarWidth;
         public System.Windows.Forms.ToolStripMenuItem menuSetAs100;
         private DevExpress.XtraSpreadsheet.SpreadsheetControl _wview;
-        private DevExpress.XtraSpreadsheet.SpreadsheetFormulaBarControl formulaBar1;
-        private DevExpress.XtraSpreadsheet.SpreadsheetNameBoxControl spreadsheetNameBoxControl1;
-        private DevExpress.XtraEditors.SplitContainerControl splitContainerControl1;
+        private DevExpress.XtraSpreadsheet.SpreadsheetFormulaBarControl formulaBar;
+        private DevExpress.XtraSpreadsheet.SpreadsheetNameBoxControl nameBox;
+        private DevExpress.XtraEditors.SplitContainerControl formulaBarSplitter;
     }
 }
