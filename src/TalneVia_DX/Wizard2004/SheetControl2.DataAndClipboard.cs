@@ -688,8 +688,8 @@ namespace Wizard2004
 
         private void SheetControl_Load(object sender, EventArgs e)
         {
-            contextMenuStrip1.ImageList = imageList;
-            contextMenuStrip2.ImageList = imageList;
+            cellContextMenu.ImageList = imageList;
+            sortContextMenu.ImageList = imageList;
 
             menuCut.ImageIndex = 0;
             menuCopy.ImageIndex = 1;

@@ -146,7 +146,7 @@ namespace Wizard2004
             this.statusBarFunctionPanel = new System.Windows.Forms.ToolStripStatusLabel();
             this.popFunction = new DevExpress.XtraBars.PopupMenu(this.components);
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.cellContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.menuCut = new System.Windows.Forms.ToolStripMenuItem();
             this.menuCopy = new System.Windows.Forms.ToolStripMenuItem();
             this.menu2Copy = new System.Windows.Forms.ToolStripMenuItem();
@@ -176,7 +176,7 @@ namespace Wizard2004
             this.menuFormat = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.menuSort = new System.Windows.Forms.ToolStripMenuItem();
-            this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.sortContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.menuSortAsc = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSortDesc = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSortCustom = new System.Windows.Forms.ToolStripMenuItem();
@@ -233,8 +233,8 @@ namespace Wizard2004
             this.statusBar.SuspendLayout();
             this.ctxmenuFunction.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.popFunction)).BeginInit();
-            this.contextMenuStrip1.SuspendLayout();
-            this.contextMenuStrip2.SuspendLayout();
+            this.cellContextMenu.SuspendLayout();
+            this.sortContextMenu.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.popupMenu2)).BeginInit();
             this.SuspendLayout();
             // 
@@ -1672,11 +1672,11 @@ namespace Wizard2004
             resources.ApplyResources(this.toolStripMenuItem1, "toolStripMenuItem1");
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
             // 
-            // contextMenuStrip1
+            // cellContextMenu
             // 
-            resources.ApplyResources(this.contextMenuStrip1, "contextMenuStrip1");
-            this.contextMenuStrip1.ImageList = this.imageList;
-            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            resources.ApplyResources(this.cellContextMenu, "contextMenuStrip1");
+            this.cellContextMenu.ImageList = this.imageList;
+            this.cellContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuCut,
             this.menuCopy,
             this.menu2Copy,
@@ -1721,8 +1721,8 @@ namespace Wizard2004
             this.menuEditInExcel,
             this.menuNextPanel,
             this.menuPrevPanel});
-            this.contextMenuStrip1.Name = "contextMenuStrip1";
-            this.contextMenuStrip1.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
+            this.cellContextMenu.Name = "contextMenuStrip1";
+            this.cellContextMenu.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
             // 
             // menuCut
             // 
@@ -1893,13 +1893,13 @@ namespace Wizard2004
             // menuSort
             // 
             resources.ApplyResources(this.menuSort, "menuSort");
-            this.menuSort.DropDown = this.contextMenuStrip2;
+            this.menuSort.DropDown = this.sortContextMenu;
             this.menuSort.Name = "menuSort";
             // 
-            // contextMenuStrip2
+            // sortContextMenu
             // 
-            resources.ApplyResources(this.contextMenuStrip2, "contextMenuStrip2");
-            this.contextMenuStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            resources.ApplyResources(this.sortContextMenu, "contextMenuStrip2");
+            this.sortContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuSortAsc,
             this.menuSortDesc,
             this.menuSortCustom,
@@ -1923,9 +1923,9 @@ namespace Wizard2004
             this.menuIncludeSeriesInNormativeBand,
             this.menuSetAsBarWidth,
             this.menuSetAs100});
-            this.contextMenuStrip2.Name = "contextMenuStrip2";
-            this.contextMenuStrip2.OwnerItem = this.menuSort;
-            this.contextMenuStrip2.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip2_Opening);
+            this.sortContextMenu.Name = "contextMenuStrip2";
+            this.sortContextMenu.OwnerItem = this.menuSort;
+            this.sortContextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.contextMenuStrip2_Opening);
             // 
             // menuSortAsc
             // 
@@ -2177,8 +2177,8 @@ namespace Wizard2004
             this.statusBar.PerformLayout();
             this.ctxmenuFunction.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.popFunction)).EndInit();
-            this.contextMenuStrip1.ResumeLayout(false);
-            this.contextMenuStrip2.ResumeLayout(false);
+            this.cellContextMenu.ResumeLayout(false);
+            this.sortContextMenu.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.popupMenu2)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

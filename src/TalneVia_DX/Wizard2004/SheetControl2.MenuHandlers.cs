@@ -680,7 +680,7 @@ namespace Wizard2004 {
 
 		private void menuEdit_Click(object sender, System.EventArgs e)
 		{
-			contextMenuStrip1.Show(Cursor.Position);
+			cellContextMenu.Show(Cursor.Position);
 		}
 
 		private void wview_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)

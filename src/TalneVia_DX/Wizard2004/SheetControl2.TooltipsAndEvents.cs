@@ -479,9 +479,9 @@ namespace Wizard2004
 
 			foreach (BarItemLink item in this.bar2.ItemLinks)
 				item.Item.Enabled = !editMode;
-			foreach (ToolStripItem item in this.contextMenuStrip1.Items)
+			foreach (ToolStripItem item in this.cellContextMenu.Items)
 				item.Enabled = !editMode;
-			foreach (ToolStripItem item in this.contextMenuStrip2.Items)
+			foreach (ToolStripItem item in this.sortContextMenu.Items)
 				item.Enabled = !editMode;
 
 			if (CellEditModeChanged != null)

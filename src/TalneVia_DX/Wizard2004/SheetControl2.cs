@@ -263,7 +263,7 @@ namespace Wizard2004
         private DevExpress.XtraBars.BarButtonItem mnuPasteSpecial;
         private DevExpress.XtraBars.BarButtonItem mnuPasteValue;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ContextMenuStrip cellContextMenu;
         private System.Windows.Forms.ToolStripMenuItem menuCut;
         private System.Windows.Forms.ToolStripMenuItem menuCopy;
         private System.Windows.Forms.ToolStripMenuItem menuPaste;
@@ -302,7 +302,7 @@ namespace Wizard2004
         private System.Windows.Forms.ToolStripMenuItem menuSortCustom;
         private System.Windows.Forms.ToolStripMenuItem menuSortAsc;
         private System.Windows.Forms.ToolStripMenuItem menuSortDesc;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStrip2;
+        private System.Windows.Forms.ContextMenuStrip sortContextMenu;
         private DevExpress.XtraBars.BarEditItem mnuQuickFormat;
         private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox ricmbFormat;
         private DevExpress.XtraBars.BarButtonItem mnuIncDec;
