@@ -2751,7 +2751,7 @@ namespace Wizard2004
 
                 if (selectedSeries.Count > 0)
                 {
-                    dataGrid.popupMenu1.RibbonToolbar = dataGrid.tbSeries;
+                    dataGrid.sheetPopupMenu.RibbonToolbar = dataGrid.tbSeries;
                     ToolTipItem tp1 = new ToolTipItem();
                     SuperToolTip sp1 = new SuperToolTip();
                     tp1.Text = isDataTable ? Resources.Series_as_Data_Row : Resources.Series_as_Data_Column;
@@ -2766,7 +2766,7 @@ namespace Wizard2004
 
                 if (selectedBars.Count > 0)
                 {
-                    dataGrid.popupMenu1.RibbonToolbar = dataGrid.tbBars;
+                    dataGrid.sheetPopupMenu.RibbonToolbar = dataGrid.tbBars;
                     ToolTipItem tp1 = new ToolTipItem();
                     SuperToolTip sp1 = new SuperToolTip();
                     tp1.Text = Resources.Bar_as_Data_Column;
@@ -2784,7 +2784,7 @@ namespace Wizard2004
                 }
                 else
                 {
-                    dataGrid.popupMenu1.RibbonToolbar = null;
+                    dataGrid.sheetPopupMenu.RibbonToolbar = null;
                 }
             }
 

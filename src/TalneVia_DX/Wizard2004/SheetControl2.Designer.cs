@@ -23,7 +23,7 @@ namespace Wizard2004
             this.nameBox = new DevExpress.XtraSpreadsheet.SpreadsheetNameBoxControl();
             this._wview = new DevExpress.XtraSpreadsheet.SpreadsheetControl();
             this.barManager = new DevExpress.XtraBars.BarManager(this.components);
-            this.popupMenu1 = new DevExpress.XtraBars.PopupMenu(this.components);
+            this.sheetPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
             this.uxCut = new DevExpress.XtraBars.BarButtonItem();
             this.uxCopy = new DevExpress.XtraBars.BarButtonItem();
             this.uxPaste = new DevExpress.XtraBars.BarButtonItem();
@@ -220,7 +220,7 @@ namespace Wizard2004
             this.formulaBarSplitter.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nameBox.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.popupMenu1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sheetPopupMenu)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barAndDockingController1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.reFormat)).BeginInit();
@@ -273,8 +273,8 @@ namespace Wizard2004
             resources.ApplyResources(this._wview, "_wview");
             this._wview.MenuManager = this.barManager;
             this._wview.Name = "_wview";
-            this.barManager.SetPopupContextMenu(this._wview, this.popupMenu1);
-            this.ribbon.SetPopupContextMenu(this._wview, this.popupMenu1);
+            this.barManager.SetPopupContextMenu(this._wview, this.sheetPopupMenu);
+            this.ribbon.SetPopupContextMenu(this._wview, this.sheetPopupMenu);
             // 
             // barManager
             // 
@@ -344,25 +344,25 @@ namespace Wizard2004
             this.barManager.UseF10KeyForMenu = false;
             this.barManager.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barManager1_ItemClick);
             // 
-            // popupMenu1
+            // sheetPopupMenu
             // 
-            this.popupMenu1.ItemLinks.Add(this.uxCut);
-            this.popupMenu1.ItemLinks.Add(this.uxCopy);
-            this.popupMenu1.ItemLinks.Add(this.uxPaste);
-            this.popupMenu1.ItemLinks.Add(this.uxPasteSpecial);
-            this.popupMenu1.ItemLinks.Add(this.uxInsert, true);
-            this.popupMenu1.ItemLinks.Add(this.uxDelete);
-            this.popupMenu1.ItemLinks.Add(this.uxClearConditionalFormat);
-            this.popupMenu1.ItemLinks.Add(this.uxClearContent);
-            this.popupMenu1.ItemLinks.Add(this.uxSortSubmenu, true);
-            this.popupMenu1.ItemLinks.Add(this.uxFormatCells, true);
-            this.popupMenu1.MenuAppearance.HeaderItemAppearance.FontSizeDelta = ((int)(resources.GetObject("popupMenu1.MenuAppearance.HeaderItemAppearance.FontSizeDelta")));
-            this.popupMenu1.MenuAppearance.HeaderItemAppearance.FontStyleDelta = ((System.Drawing.FontStyle)(resources.GetObject("popupMenu1.MenuAppearance.HeaderItemAppearance.FontStyleDelta")));
-            this.popupMenu1.MenuAppearance.HeaderItemAppearance.GradientMode = ((System.Drawing.Drawing2D.LinearGradientMode)(resources.GetObject("popupMenu1.MenuAppearance.HeaderItemAppearance.GradientMode")));
-            this.popupMenu1.MenuAppearance.HeaderItemAppearance.Image = ((System.Drawing.Image)(resources.GetObject("popupMenu1.MenuAppearance.HeaderItemAppearance.Image")));
-            this.popupMenu1.Name = "popupMenu1";
-            this.popupMenu1.Ribbon = this.ribbon;
-            this.popupMenu1.RibbonToolbar = this.tbSeries;
+            this.sheetPopupMenu.ItemLinks.Add(this.uxCut);
+            this.sheetPopupMenu.ItemLinks.Add(this.uxCopy);
+            this.sheetPopupMenu.ItemLinks.Add(this.uxPaste);
+            this.sheetPopupMenu.ItemLinks.Add(this.uxPasteSpecial);
+            this.sheetPopupMenu.ItemLinks.Add(this.uxInsert, true);
+            this.sheetPopupMenu.ItemLinks.Add(this.uxDelete);
+            this.sheetPopupMenu.ItemLinks.Add(this.uxClearConditionalFormat);
+            this.sheetPopupMenu.ItemLinks.Add(this.uxClearContent);
+            this.sheetPopupMenu.ItemLinks.Add(this.uxSortSubmenu, true);
+            this.sheetPopupMenu.ItemLinks.Add(this.uxFormatCells, true);
+            this.sheetPopupMenu.MenuAppearance.HeaderItemAppearance.FontSizeDelta = ((int)(resources.GetObject("popupMenu1.MenuAppearance.HeaderItemAppearance.FontSizeDelta")));
+            this.sheetPopupMenu.MenuAppearance.HeaderItemAppearance.FontStyleDelta = ((System.Drawing.FontStyle)(resources.GetObject("popupMenu1.MenuAppearance.HeaderItemAppearance.FontStyleDelta")));
+            this.sheetPopupMenu.MenuAppearance.HeaderItemAppearance.GradientMode = ((System.Drawing.Drawing2D.LinearGradientMode)(resources.GetObject("popupMenu1.MenuAppearance.HeaderItemAppearance.GradientMode")));
+            this.sheetPopupMenu.MenuAppearance.HeaderItemAppearance.Image = ((System.Drawing.Image)(resources.GetObject("popupMenu1.MenuAppearance.HeaderItemAppearance.Image")));
+            this.sheetPopupMenu.Name = "popupMenu1";
+            this.sheetPopupMenu.Ribbon = this.ribbon;
+            this.sheetPopupMenu.RibbonToolbar = this.tbSeries;
             // 
             // uxCut
             // 
@@ -1099,7 +1099,7 @@ namespace Wizard2004
             this.tbSeries.ItemLinks.Add(this.uxShowAs);
             this.tbSeries.ItemLinks.Add(this.barButtonGroup3);
             this.tbSeries.ParentControl = this._wview;
-            this.tbSeries.PopupMenu = this.popupMenu1;
+            this.tbSeries.PopupMenu = this.sheetPopupMenu;
             // 
             // tbBars
             // 
@@ -2163,7 +2163,7 @@ namespace Wizard2004
             this.formulaBarSplitter.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.nameBox.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.popupMenu1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.sheetPopupMenu)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barAndDockingController1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.reFormat)).EndInit();

@@ -19,7 +19,7 @@ namespace Wizard2004
         public void EnableMiniToolbar(bool enable)
         {
             // Passing null detaches the mini toolbar from the popup menu.
-            popupMenu1.RibbonToolbar = enable ? tbSeries : null;
+            sheetPopupMenu.RibbonToolbar = enable ? tbSeries : null;
         }
 
         private void barManager1_ItemClick(object sender, ItemClickEventArgs e)

@@ -343,7 +343,7 @@ namespace Wizard2004
         private System.Windows.Forms.ToolStripMenuItem menuFuncMin;
         private DevExpress.XtraBars.Ribbon.RibbonControl ribbon;
         public DevExpress.XtraBars.Ribbon.RibbonMiniToolbar tbSeries;
-        public DevExpress.XtraBars.PopupMenu popupMenu1;
+        public DevExpress.XtraBars.PopupMenu sheetPopupMenu;
         public DevExpress.XtraBars.BarCheckItem uxShowInData;
         public DevExpress.XtraBars.BarCheckItem uxShowOnChart;
         public DevExpress.XtraBars.BarEditItem uxDataFormat;

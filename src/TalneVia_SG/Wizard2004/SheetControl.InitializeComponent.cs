@@ -77,7 +77,7 @@ namespace Wizard2004
             saveAsButton = new BarButtonItem();
             autoFitCheckItem = new BarCheckItem();
             workbookView = new WorkbookView();
-            popupMenu1 = new PopupMenu();
+            sheetPopupMenu = new PopupMenu();
             normativeBandButton = new BarButtonItem();
             sortAscButton = new BarButtonItem();
             sortDescButton = new BarButtonItem();
@@ -227,7 +227,7 @@ namespace Wizard2004
             ((ISupportInitialize)symbolsPopup).BeginInit();
             symbolsPopup.SuspendLayout();
             ((ISupportInitialize)barDockingController).BeginInit();
-            ((ISupportInitialize)popupMenu1).BeginInit();
+            ((ISupportInitialize)sheetPopupMenu).BeginInit();
             ((ISupportInitialize)ribbon).BeginInit();
             ((ISupportInitialize)reFormat).BeginInit();
             ((ISupportInitialize)dataFormatPopup).BeginInit();
@@ -821,28 +821,28 @@ namespace Wizard2004
             resources.ApplyResources(workbookView, ResourceStrings.Strings.Get(32182));
             workbookView.ExtraColor = System.Drawing.Color.Silver;
             workbookView.Name = ResourceStrings.Strings.Get(32198);
-            barManager.SetPopupContextMenu(workbookView, popupMenu1);
+            barManager.SetPopupContextMenu(workbookView, sheetPopupMenu);
             workbookView.WorkbookSetState = resources.GetString(ResourceStrings.Strings.Get(32214));
             workbookView.RangeChanged += new RangeChangedEventHandler(OnRangeChanged);
             workbookView.Enter += new EventHandler(EnableRangeItem);
             workbookView.KeyDown += new KeyEventHandler(HandleKeyDown);
             workbookView.Leave += new EventHandler(DisableRangeItem);
             // 
-            // popupMenu1
+            // sheetPopupMenu
             // 
-            popupMenu1.ItemLinks.Add(normativeBandButton);
-            popupMenu1.ItemLinks.Add(sortAscButton);
-            popupMenu1.ItemLinks.Add(sortDescButton);
-            popupMenu1.ItemLinks.Add(zoomInButton);
-            popupMenu1.ItemLinks.Add(dataLabelsButton, true);
-            popupMenu1.ItemLinks.Add(trendLineButton);
-            popupMenu1.ItemLinks.Add(pageSetupButton);
-            popupMenu1.ItemLinks.Add(regressionButton);
-            popupMenu1.ItemLinks.Add(axisSubItem, true);
-            popupMenu1.ItemLinks.Add(chartFormatButton, true);
-            popupMenu1.Name = ResourceStrings.Strings.Get(32264);
-            popupMenu1.Ribbon = ribbon;
-            popupMenu1.RibbonToolbar = tbSeries;
+            sheetPopupMenu.ItemLinks.Add(normativeBandButton);
+            sheetPopupMenu.ItemLinks.Add(sortAscButton);
+            sheetPopupMenu.ItemLinks.Add(sortDescButton);
+            sheetPopupMenu.ItemLinks.Add(zoomInButton);
+            sheetPopupMenu.ItemLinks.Add(dataLabelsButton, true);
+            sheetPopupMenu.ItemLinks.Add(trendLineButton);
+            sheetPopupMenu.ItemLinks.Add(pageSetupButton);
+            sheetPopupMenu.ItemLinks.Add(regressionButton);
+            sheetPopupMenu.ItemLinks.Add(axisSubItem, true);
+            sheetPopupMenu.ItemLinks.Add(chartFormatButton, true);
+            sheetPopupMenu.Name = ResourceStrings.Strings.Get(32264);
+            sheetPopupMenu.Ribbon = ribbon;
+            sheetPopupMenu.RibbonToolbar = tbSeries;
             // 
             // normativeBandButton
             // 
@@ -1344,7 +1344,7 @@ namespace Wizard2004
             tbSeries.ItemLinks.Add(showAsGroup);
             tbSeries.ItemLinks.Add(transposeGroup);
             tbSeries.ParentControl = workbookView;
-            tbSeries.PopupMenu = popupMenu1;
+            tbSeries.PopupMenu = sheetPopupMenu;
             // 
             // tbBars
             // 
@@ -1881,7 +1881,7 @@ namespace Wizard2004
             symbolsPopup.ResumeLayout(false);
             symbolsPopup.PerformLayout();
             ((ISupportInitialize)barDockingController).EndInit();
-            ((ISupportInitialize)popupMenu1).EndInit();
+            ((ISupportInitialize)sheetPopupMenu).EndInit();
             ((ISupportInitialize)ribbon).EndInit();
             ((ISupportInitialize)reFormat).EndInit();
             ((ISupportInitialize)dataFormatPopup).EndInit();

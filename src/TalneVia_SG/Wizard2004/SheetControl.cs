@@ -181,7 +181,7 @@ namespace Wizard2004
         private ToolStripMenuItem cellFillMenuItem;
         private RibbonControl ribbon;
         public RibbonMiniToolbar tbSeries;
-        public PopupMenu popupMenu1;
+        public PopupMenu sheetPopupMenu;
         public BarCheckItem uxShowInData;
         public BarCheckItem uxShowOnChart;
         public BarEditItem uxDataFormat;

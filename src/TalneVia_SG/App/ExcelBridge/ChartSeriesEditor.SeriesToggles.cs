@@ -288,7 +288,7 @@ namespace App.ExcelBridge
                 RefreshSeriesOptions();
                 if (series.Count > 0)
                 {
-                    sheetControl.popupMenu1.RibbonToolbar = sheetControl.tbSeries;
+                    sheetControl.sheetPopupMenu.RibbonToolbar = sheetControl.tbSeries;
                     ToolTipItem toolTipItem = new ToolTipItem();
                     SuperToolTip superToolTip = new SuperToolTip();
                     // The caption is read back from the tooltip item so the menu text and the
@@ -304,7 +304,7 @@ namespace App.ExcelBridge
                 RefreshBarOptions();
                 if (bars.Count > 0)
                 {
-                    sheetControl.popupMenu1.RibbonToolbar = sheetControl.tbBars;
+                    sheetControl.sheetPopupMenu.RibbonToolbar = sheetControl.tbBars;
                     ToolTipItem toolTipItem = new ToolTipItem();
                     SuperToolTip superToolTip = new SuperToolTip();
                     toolTipItem.Text = Resources.Bar_as_Data_Column;
@@ -317,7 +317,7 @@ namespace App.ExcelBridge
                 {
                     // With bars selected but none resolved, the bar toolbar must not stay attached
                     // from an earlier selection.
-                    sheetControl.popupMenu1.RibbonToolbar = null;
+                    sheetControl.sheetPopupMenu.RibbonToolbar = null;
                 }
             }
             // This also covers series selections that resolved to no series, because that branch
