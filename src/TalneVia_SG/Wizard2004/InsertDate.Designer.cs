@@ -3,15 +3,15 @@ using System;
 namespace Wizard2004 {
 	public partial class InsertDate : System.Windows.Forms.Form {
 		private System.ComponentModel.IContainer components;
-		private System.Windows.Forms.Button button1;
-		private System.Windows.Forms.Button button2;
-		private System.Windows.Forms.MonthCalendar monthCalendar1;
-		private System.Windows.Forms.Panel panel1;
+		private System.Windows.Forms.Button cancelButton;
+		private System.Windows.Forms.Button okButton;
+		private System.Windows.Forms.MonthCalendar calendar;
+		private System.Windows.Forms.Panel buttonPanel;
 
         public System.DateTime Date
         {
-            get { return monthCalendar1.SelectionStart; }
-            set { monthCalendar1.SelectionStart = value; }
+            get { return calendar.SelectionStart; }
+            set { calendar.SelectionStart = value; }
         }
 
 		protected override void Dispose( bool disposing ) {
@@ -23,53 +23,53 @@ namespace Wizard2004 {
 
 		private void InitializeComponent() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InsertDate));
-            this.button1 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
-            this.monthCalendar1 = new System.Windows.Forms.MonthCalendar();
-            this.panel1 = new System.Windows.Forms.Panel();
-            this.panel1.SuspendLayout();
+            this.cancelButton = new System.Windows.Forms.Button();
+            this.okButton = new System.Windows.Forms.Button();
+            this.calendar = new System.Windows.Forms.MonthCalendar();
+            this.buttonPanel = new System.Windows.Forms.Panel();
+            this.buttonPanel.SuspendLayout();
             this.SuspendLayout();
             // 
-            // button1
+            // cancelButton
             // 
-            resources.ApplyResources(this.button1, "button1");
-            this.button1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.button1.Name = "button1";
+            resources.ApplyResources(this.cancelButton, "button1");
+            this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.cancelButton.Name = "button1";
             // 
-            // button2
+            // okButton
             // 
-            resources.ApplyResources(this.button2, "button2");
-            this.button2.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.button2.Name = "button2";
+            resources.ApplyResources(this.okButton, "button2");
+            this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.okButton.Name = "button2";
             // 
-            // monthCalendar1
+            // calendar
             // 
-            resources.ApplyResources(this.monthCalendar1, "monthCalendar1");
-            this.monthCalendar1.MaxSelectionCount = 1;
-            this.monthCalendar1.MinDate = new System.DateTime(1900, 1, 1, 0, 0, 0, 0);
-            this.monthCalendar1.Name = "monthCalendar1";
+            resources.ApplyResources(this.calendar, "monthCalendar1");
+            this.calendar.MaxSelectionCount = 1;
+            this.calendar.MinDate = new System.DateTime(1900, 1, 1, 0, 0, 0, 0);
+            this.calendar.Name = "monthCalendar1";
             // 
-            // panel1
+            // buttonPanel
             // 
-            this.panel1.Controls.Add(this.button1);
-            this.panel1.Controls.Add(this.button2);
-            resources.ApplyResources(this.panel1, "panel1");
-            this.panel1.Name = "panel1";
+            this.buttonPanel.Controls.Add(this.cancelButton);
+            this.buttonPanel.Controls.Add(this.okButton);
+            resources.ApplyResources(this.buttonPanel, "panel1");
+            this.buttonPanel.Name = "panel1";
             // 
             // InsertDate
             // 
-            this.AcceptButton = this.button2;
+            this.AcceptButton = this.okButton;
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.button1;
-            this.Controls.Add(this.panel1);
-            this.Controls.Add(this.monthCalendar1);
+            this.CancelButton = this.cancelButton;
+            this.Controls.Add(this.buttonPanel);
+            this.Controls.Add(this.calendar);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "InsertDate";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.panel1.ResumeLayout(false);
+            this.buttonPanel.ResumeLayout(false);
             this.ResumeLayout(false);
 
 		}
