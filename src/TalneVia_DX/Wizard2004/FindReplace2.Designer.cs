@@ -41,20 +41,20 @@ namespace Wizard2004
             this.rbLookInValues = new System.Windows.Forms.RadioButton();
             this.rbSearchByRows = new System.Windows.Forms.RadioButton();
             this.rbSearchByColumns = new System.Windows.Forms.RadioButton();
-            this.label2 = new System.Windows.Forms.Label();
+            this.replaceLabel = new System.Windows.Forms.Label();
             this.chbCaseSensitive = new System.Windows.Forms.CheckBox();
             this.pnlSearchOptions = new System.Windows.Forms.Panel();
-            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.matchGroup = new System.Windows.Forms.GroupBox();
             this.chbEntireCell = new System.Windows.Forms.CheckBox();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.lookInGroup = new System.Windows.Forms.GroupBox();
+            this.searchOrderGroup = new System.Windows.Forms.GroupBox();
             this.pnlAll = new System.Windows.Forms.Panel();
             this.pnlReplaceContainer = new System.Windows.Forms.Panel();
             this.pnlReplace = new System.Windows.Forms.Panel();
             this.pnlFind = new System.Windows.Forms.Panel();
             this.txtFindWhat = new DevExpress.XtraEditors.MRUEdit();
-            this.label5 = new System.Windows.Forms.Label();
-            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.findLabel = new System.Windows.Forms.Label();
+            this.findReplaceTabs = new System.Windows.Forms.TabControl();
             this.tabFind = new System.Windows.Forms.TabPage();
             this.tabReplace = new System.Windows.Forms.TabPage();
             this.btnCancel = new System.Windows.Forms.Button();
@@ -76,15 +76,15 @@ namespace Wizard2004
             this.statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
             ((System.ComponentModel.ISupportInitialize)(this.txtReplaceWith.Properties)).BeginInit();
             this.pnlSearchOptions.SuspendLayout();
-            this.groupBox3.SuspendLayout();
-            this.groupBox1.SuspendLayout();
-            this.groupBox2.SuspendLayout();
+            this.matchGroup.SuspendLayout();
+            this.lookInGroup.SuspendLayout();
+            this.searchOrderGroup.SuspendLayout();
             this.pnlAll.SuspendLayout();
             this.pnlReplaceContainer.SuspendLayout();
             this.pnlReplace.SuspendLayout();
             this.pnlFind.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtFindWhat.Properties)).BeginInit();
-            this.tabControl1.SuspendLayout();
+            this.findReplaceTabs.SuspendLayout();
             this.tabFind.SuspendLayout();
             this.pnlCmd.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.grid)).BeginInit();
@@ -134,10 +134,10 @@ namespace Wizard2004
             this.rbSearchByColumns.Name = "rbSearchByColumns";
             this.rbSearchByColumns.UseVisualStyleBackColor = true;
             // 
-            // label2
+            // replaceLabel
             // 
-            resources.ApplyResources(this.label2, "label2");
-            this.label2.Name = "label2";
+            resources.ApplyResources(this.replaceLabel, "label2");
+            this.replaceLabel.Name = "label2";
             // 
             // chbCaseSensitive
             // 
@@ -147,20 +147,20 @@ namespace Wizard2004
             // 
             // pnlSearchOptions
             // 
-            this.pnlSearchOptions.Controls.Add(this.groupBox3);
-            this.pnlSearchOptions.Controls.Add(this.groupBox1);
-            this.pnlSearchOptions.Controls.Add(this.groupBox2);
+            this.pnlSearchOptions.Controls.Add(this.matchGroup);
+            this.pnlSearchOptions.Controls.Add(this.lookInGroup);
+            this.pnlSearchOptions.Controls.Add(this.searchOrderGroup);
             resources.ApplyResources(this.pnlSearchOptions, "pnlSearchOptions");
             this.pnlSearchOptions.Name = "pnlSearchOptions";
             this.pnlSearchOptions.TabStop = true;
             // 
-            // groupBox3
+            // matchGroup
             // 
-            this.groupBox3.Controls.Add(this.chbEntireCell);
-            this.groupBox3.Controls.Add(this.chbCaseSensitive);
-            resources.ApplyResources(this.groupBox3, "groupBox3");
-            this.groupBox3.Name = "groupBox3";
-            this.groupBox3.TabStop = false;
+            this.matchGroup.Controls.Add(this.chbEntireCell);
+            this.matchGroup.Controls.Add(this.chbCaseSensitive);
+            resources.ApplyResources(this.matchGroup, "groupBox3");
+            this.matchGroup.Name = "groupBox3";
+            this.matchGroup.TabStop = false;
             // 
             // chbEntireCell
             // 
@@ -168,21 +168,21 @@ namespace Wizard2004
             this.chbEntireCell.Name = "chbEntireCell";
             this.chbEntireCell.UseVisualStyleBackColor = true;
             // 
-            // groupBox1
+            // lookInGroup
             // 
-            this.groupBox1.Controls.Add(this.rbLookInValues);
-            this.groupBox1.Controls.Add(this.rbLookInFormulas);
-            resources.ApplyResources(this.groupBox1, "groupBox1");
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.TabStop = false;
+            this.lookInGroup.Controls.Add(this.rbLookInValues);
+            this.lookInGroup.Controls.Add(this.rbLookInFormulas);
+            resources.ApplyResources(this.lookInGroup, "groupBox1");
+            this.lookInGroup.Name = "groupBox1";
+            this.lookInGroup.TabStop = false;
             // 
-            // groupBox2
+            // searchOrderGroup
             // 
-            this.groupBox2.Controls.Add(this.rbSearchByRows);
-            this.groupBox2.Controls.Add(this.rbSearchByColumns);
-            resources.ApplyResources(this.groupBox2, "groupBox2");
-            this.groupBox2.Name = "groupBox2";
-            this.groupBox2.TabStop = false;
+            this.searchOrderGroup.Controls.Add(this.rbSearchByRows);
+            this.searchOrderGroup.Controls.Add(this.rbSearchByColumns);
+            resources.ApplyResources(this.searchOrderGroup, "groupBox2");
+            this.searchOrderGroup.Name = "groupBox2";
+            this.searchOrderGroup.TabStop = false;
             // 
             // pnlAll
             // 
@@ -201,7 +201,7 @@ namespace Wizard2004
             // pnlReplace
             // 
             this.pnlReplace.Controls.Add(this.txtReplaceWith);
-            this.pnlReplace.Controls.Add(this.label2);
+            this.pnlReplace.Controls.Add(this.replaceLabel);
             resources.ApplyResources(this.pnlReplace, "pnlReplace");
             this.pnlReplace.Name = "pnlReplace";
             this.pnlReplace.TabStop = true;
@@ -209,7 +209,7 @@ namespace Wizard2004
             // pnlFind
             // 
             this.pnlFind.Controls.Add(this.txtFindWhat);
-            this.pnlFind.Controls.Add(this.label5);
+            this.pnlFind.Controls.Add(this.findLabel);
             resources.ApplyResources(this.pnlFind, "pnlFind");
             this.pnlFind.Name = "pnlFind";
             // 
@@ -224,19 +224,19 @@ namespace Wizard2004
             this.txtFindWhat.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
             this.txtFindWhat.Properties.MaxItemCount = 20;
             // 
-            // label5
+            // findLabel
             // 
-            resources.ApplyResources(this.label5, "label5");
-            this.label5.Name = "label5";
+            resources.ApplyResources(this.findLabel, "label5");
+            this.findLabel.Name = "label5";
             // 
-            // tabControl1
+            // findReplaceTabs
             // 
-            this.tabControl1.Controls.Add(this.tabFind);
-            this.tabControl1.Controls.Add(this.tabReplace);
-            resources.ApplyResources(this.tabControl1, "tabControl1");
-            this.tabControl1.Name = "tabControl1";
-            this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            this.findReplaceTabs.Controls.Add(this.tabFind);
+            this.findReplaceTabs.Controls.Add(this.tabReplace);
+            resources.ApplyResources(this.findReplaceTabs, "tabControl1");
+            this.findReplaceTabs.Name = "tabControl1";
+            this.findReplaceTabs.SelectedIndex = 0;
+            this.findReplaceTabs.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // tabFind
             // 
@@ -467,7 +467,7 @@ namespace Wizard2004
             this.CancelButton = this.btnCancel;
             this.Controls.Add(this.grid);
             this.Controls.Add(this.pnlCmd);
-            this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.findReplaceTabs);
             this.Controls.Add(this.statusStrip);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -481,18 +481,18 @@ namespace Wizard2004
             this.Load += new System.EventHandler(this.FindReplace_Load);
             ((System.ComponentModel.ISupportInitialize)(this.txtReplaceWith.Properties)).EndInit();
             this.pnlSearchOptions.ResumeLayout(false);
-            this.groupBox3.ResumeLayout(false);
-            this.groupBox3.PerformLayout();
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
-            this.groupBox2.ResumeLayout(false);
-            this.groupBox2.PerformLayout();
+            this.matchGroup.ResumeLayout(false);
+            this.matchGroup.PerformLayout();
+            this.lookInGroup.ResumeLayout(false);
+            this.lookInGroup.PerformLayout();
+            this.searchOrderGroup.ResumeLayout(false);
+            this.searchOrderGroup.PerformLayout();
             this.pnlAll.ResumeLayout(false);
             this.pnlReplaceContainer.ResumeLayout(false);
             this.pnlReplace.ResumeLayout(false);
             this.pnlFind.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.txtFindWhat.Properties)).EndInit();
-            this.tabControl1.ResumeLayout(false);
+            this.findReplaceTabs.ResumeLayout(false);
             this.tabFind.ResumeLayout(false);
             this.pnlCmd.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.grid)).EndInit();
@@ -513,17 +513,17 @@ namespace Wizard2004
         private System.Windows.Forms.RadioButton rbLookInValues;
         private System.Windows.Forms.RadioButton rbSearchByRows;
         private System.Windows.Forms.RadioButton rbSearchByColumns;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label replaceLabel;
         private System.Windows.Forms.CheckBox chbCaseSensitive;
         private System.Windows.Forms.Panel pnlSearchOptions;
         private System.Windows.Forms.Panel pnlAll;
-        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabControl findReplaceTabs;
         private System.Windows.Forms.TabPage tabFind;
         private System.Windows.Forms.TabPage tabReplace;
         private System.Windows.Forms.Panel pnlReplace;
         private System.Windows.Forms.Panel pnlFind;
         private DevExpress.XtraEditors.MRUEdit txtFindWhat;
-        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label findLabel;
 
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Button btnFindNext;
@@ -546,9 +546,9 @@ namespace Wizard2004
         private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox ricmbOrder;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripStatusLabel statusLabel;
-        private System.Windows.Forms.GroupBox groupBox2;
-        private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.GroupBox searchOrderGroup;
+        private System.Windows.Forms.GroupBox lookInGroup;
+        private System.Windows.Forms.GroupBox matchGroup;
 
         public event System.EventHandler DataReplaced;
         

@@ -75,7 +75,7 @@ namespace Wizard2004
 
             GetSelection();
 
-            if (replace) tabControl1.SelectedTab = tabReplace;
+            if (replace) findReplaceTabs.SelectedTab = tabReplace;
 
             dt.Columns.Add("Cell");
             dt.Columns.Add("Value");
@@ -191,12 +191,12 @@ namespace Wizard2004
 
         void SetControls()
         {
-            tabControl1.SuspendLayout();
+            findReplaceTabs.SuspendLayout();
             // A control has only one parent, so adding pnlAll to the selected tab moves the shared
             // find box and options between the two tabs.
-            tabControl1.SelectedTab.Controls.Add(pnlAll);
-            pnlReplace.Visible = btnReplace.Visible = btnReplaceAll.Visible = (tabControl1.SelectedTab == tabReplace);
-            tabControl1.ResumeLayout();
+            findReplaceTabs.SelectedTab.Controls.Add(pnlAll);
+            pnlReplace.Visible = btnReplace.Visible = btnReplaceAll.Visible = (findReplaceTabs.SelectedTab == tabReplace);
+            findReplaceTabs.ResumeLayout();
             if (pnlReplace.Visible && txtFindWhat.Text.Length > 0) txtReplaceWith.Focus();
             else txtFindWhat.Focus();
         }
@@ -480,7 +480,7 @@ namespace Wizard2004
 
         public void Activate(bool replace)
         {
-            if (replace) tabControl1.SelectedTab = tabReplace;
+            if (replace) findReplaceTabs.SelectedTab = tabReplace;
             base.Activate();
         }
     }
