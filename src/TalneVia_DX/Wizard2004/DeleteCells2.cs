@@ -7,12 +7,12 @@ namespace Wizard2004
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Button buttonCancel;
 		private System.Windows.Forms.Button buttonOK;
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label promptLabel;
 		private System.Windows.Forms.RadioButton rbShiftCellsLeft;
 		private System.Windows.Forms.RadioButton rbShiftCellsUp;
 		private System.Windows.Forms.RadioButton rbEntireRow;
 		private System.Windows.Forms.RadioButton rbEntireColumn;
-		private System.Windows.Forms.Panel panel1;
+		private System.Windows.Forms.Panel separatorPanel;
 		public DeleteCells2()
 		{
 			InitializeComponent();
@@ -66,12 +66,12 @@ namespace Wizard2004
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DeleteCells2));
 			buttonCancel = new System.Windows.Forms.Button();
 			buttonOK = new System.Windows.Forms.Button();
-			label1 = new System.Windows.Forms.Label();
+			promptLabel = new System.Windows.Forms.Label();
 			rbShiftCellsLeft = new System.Windows.Forms.RadioButton();
 			rbShiftCellsUp = new System.Windows.Forms.RadioButton();
 			rbEntireRow = new System.Windows.Forms.RadioButton();
 			rbEntireColumn = new System.Windows.Forms.RadioButton();
-			panel1 = new System.Windows.Forms.Panel();
+			separatorPanel = new System.Windows.Forms.Panel();
 			SuspendLayout();
 			// 
 			// buttonCancel
@@ -86,10 +86,10 @@ namespace Wizard2004
 			buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			buttonOK.Name = "buttonOK";
 			// 
-			// label1
+			// promptLabel
 			// 
-			resources.ApplyResources(label1, "label1");
-			label1.Name = "label1";
+			resources.ApplyResources(promptLabel, "label1");
+			promptLabel.Name = "label1";
 			// 
 			// rbShiftCellsLeft
 			// 
@@ -117,11 +117,11 @@ namespace Wizard2004
 			rbEntireColumn.Name = "rbEntireColumn";
 			rbEntireColumn.UseVisualStyleBackColor = true;
 			// 
-			// panel1
+			// separatorPanel
 			// 
-			resources.ApplyResources(panel1, "panel1");
-			panel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-			panel1.Name = "panel1";
+			resources.ApplyResources(separatorPanel, "panel1");
+			separatorPanel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+			separatorPanel.Name = "panel1";
 			// 
 			// DeleteCells2
 			// 
@@ -129,12 +129,12 @@ namespace Wizard2004
 			resources.ApplyResources(this, "$this");
 			AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			CancelButton = buttonCancel;
-			Controls.Add(panel1);
+			Controls.Add(separatorPanel);
 			Controls.Add(rbEntireColumn);
 			Controls.Add(rbEntireRow);
 			Controls.Add(rbShiftCellsUp);
 			Controls.Add(rbShiftCellsLeft);
-			Controls.Add(label1);
+			Controls.Add(promptLabel);
 			Controls.Add(buttonCancel);
 			Controls.Add(buttonOK);
 			FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;

@@ -7,12 +7,12 @@ namespace Wizard2004
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Button buttonCancel;
 		private System.Windows.Forms.Button buttonOK;
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label promptLabel;
 		private System.Windows.Forms.RadioButton rbShiftCellsRight;
 		private System.Windows.Forms.RadioButton rbShiftCellsDown;
 		private System.Windows.Forms.RadioButton rbEntireRow;
 		private System.Windows.Forms.RadioButton rbEntireColumn;
-		private System.Windows.Forms.Panel panel1;
+		private System.Windows.Forms.Panel separatorPanel;
 		public InsertCells2(bool enableColumnOperations)
 		{
 			InitializeComponent();
@@ -62,12 +62,12 @@ namespace Wizard2004
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InsertCells2));
 			buttonCancel = new System.Windows.Forms.Button();
 			buttonOK = new System.Windows.Forms.Button();
-			label1 = new System.Windows.Forms.Label();
+			promptLabel = new System.Windows.Forms.Label();
 			rbShiftCellsRight = new System.Windows.Forms.RadioButton();
 			rbShiftCellsDown = new System.Windows.Forms.RadioButton();
 			rbEntireRow = new System.Windows.Forms.RadioButton();
 			rbEntireColumn = new System.Windows.Forms.RadioButton();
-			panel1 = new System.Windows.Forms.Panel();
+			separatorPanel = new System.Windows.Forms.Panel();
 			SuspendLayout();
 			// 
 			// buttonCancel
@@ -82,10 +82,10 @@ namespace Wizard2004
 			buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			buttonOK.Name = "buttonOK";
 			// 
-			// label1
+			// promptLabel
 			// 
-			resources.ApplyResources(label1, "label1");
-			label1.Name = "label1";
+			resources.ApplyResources(promptLabel, "label1");
+			promptLabel.Name = "label1";
 			// 
 			// rbShiftCellsRight
 			// 
@@ -113,11 +113,11 @@ namespace Wizard2004
 			rbEntireColumn.Name = "rbEntireColumn";
 			rbEntireColumn.UseVisualStyleBackColor = true;
 			// 
-			// panel1
+			// separatorPanel
 			// 
-			resources.ApplyResources(panel1, "panel1");
-			panel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-			panel1.Name = "panel1";
+			resources.ApplyResources(separatorPanel, "panel1");
+			separatorPanel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+			separatorPanel.Name = "panel1";
 			// 
 			// InsertCells2
 			// 
@@ -125,12 +125,12 @@ namespace Wizard2004
 			resources.ApplyResources(this, "$this");
 			AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			CancelButton = buttonCancel;
-			Controls.Add(panel1);
+			Controls.Add(separatorPanel);
 			Controls.Add(rbEntireColumn);
 			Controls.Add(rbEntireRow);
 			Controls.Add(rbShiftCellsDown);
 			Controls.Add(rbShiftCellsRight);
-			Controls.Add(label1);
+			Controls.Add(promptLabel);
 			Controls.Add(buttonCancel);
 			Controls.Add(buttonOK);
 			FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
