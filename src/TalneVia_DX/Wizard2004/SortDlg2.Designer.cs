@@ -21,12 +21,12 @@ namespace Wizard2004
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject4 = new DevExpress.Utils.SerializableAppearanceObject();
             this.buttonCancel = new System.Windows.Forms.Button();
             this.buttonOK = new System.Windows.Forms.Button();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.optionsPanel = new System.Windows.Forms.Panel();
             this.rbSortLeftRight = new System.Windows.Forms.RadioButton();
             this.rbSortTopBotoom = new System.Windows.Forms.RadioButton();
             this.chbDataHasHeaders = new System.Windows.Forms.CheckBox();
             this.chbCaseSensitive = new System.Windows.Forms.CheckBox();
-            this.panel2 = new System.Windows.Forms.Panel();
+            this.buttonPanel = new System.Windows.Forms.Panel();
             this.grid = new DevExpress.XtraGrid.GridControl();
             this.gview = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colOrder = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -36,8 +36,8 @@ namespace Wizard2004
             this.rbeCmd = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
             this.colSortOrder = new DevExpress.XtraGrid.Columns.GridColumn();
             this.ricmbOrder = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
-            this.imageList2 = new System.Windows.Forms.ImageList(this.components);
-            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
+            this.sortOrderImages = new System.Windows.Forms.ImageList(this.components);
+            this.levelImages = new System.Windows.Forms.ImageList(this.components);
             this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
             this.bar2 = new DevExpress.XtraBars.Bar();
             this.mnuAdd = new DevExpress.XtraBars.BarButtonItem();
@@ -50,8 +50,8 @@ namespace Wizard2004
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
-            this.panel1.SuspendLayout();
-            this.panel2.SuspendLayout();
+            this.optionsPanel.SuspendLayout();
+            this.buttonPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.grid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gview)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.rleSortBy)).BeginInit();
@@ -73,14 +73,14 @@ namespace Wizard2004
             this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOK.Name = "buttonOK";
             // 
-            // panel1
+            // optionsPanel
             // 
-            resources.ApplyResources(this.panel1, "panel1");
-            this.panel1.Controls.Add(this.rbSortLeftRight);
-            this.panel1.Controls.Add(this.rbSortTopBotoom);
-            this.panel1.Controls.Add(this.chbDataHasHeaders);
-            this.panel1.Controls.Add(this.chbCaseSensitive);
-            this.panel1.Name = "panel1";
+            resources.ApplyResources(this.optionsPanel, "panel1");
+            this.optionsPanel.Controls.Add(this.rbSortLeftRight);
+            this.optionsPanel.Controls.Add(this.rbSortTopBotoom);
+            this.optionsPanel.Controls.Add(this.chbDataHasHeaders);
+            this.optionsPanel.Controls.Add(this.chbCaseSensitive);
+            this.optionsPanel.Name = "panel1";
             // 
             // rbSortLeftRight
             // 
@@ -113,12 +113,12 @@ namespace Wizard2004
             this.chbCaseSensitive.Name = "chbCaseSensitive";
             this.chbCaseSensitive.UseVisualStyleBackColor = true;
             // 
-            // panel2
+            // buttonPanel
             // 
-            resources.ApplyResources(this.panel2, "panel2");
-            this.panel2.Controls.Add(this.buttonCancel);
-            this.panel2.Controls.Add(this.buttonOK);
-            this.panel2.Name = "panel2";
+            resources.ApplyResources(this.buttonPanel, "panel2");
+            this.buttonPanel.Controls.Add(this.buttonCancel);
+            this.buttonPanel.Controls.Add(this.buttonOK);
+            this.buttonPanel.Name = "panel2";
             // 
             // grid
             // 
@@ -323,26 +323,26 @@ namespace Wizard2004
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("ricmbOrder.Items"), resources.GetObject("ricmbOrder.Items1"), ((int)(resources.GetObject("ricmbOrder.Items2")))),
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("ricmbOrder.Items3"), resources.GetObject("ricmbOrder.Items4"), ((int)(resources.GetObject("ricmbOrder.Items5"))))});
             this.ricmbOrder.Name = "ricmbOrder";
-            this.ricmbOrder.SmallImages = this.imageList2;
+            this.ricmbOrder.SmallImages = this.sortOrderImages;
             // 
-            // imageList2
+            // sortOrderImages
             // 
-            this.imageList2.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList2.ImageStream")));
-            this.imageList2.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList2.Images.SetKeyName(0, "_AZ.bmp");
-            this.imageList2.Images.SetKeyName(1, "_ZA.bmp");
-            this.imageList2.Images.SetKeyName(2, "_copy.bmp");
-            this.imageList2.Images.SetKeyName(3, "_del.bmp");
+            this.sortOrderImages.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList2.ImageStream")));
+            this.sortOrderImages.TransparentColor = System.Drawing.Color.Transparent;
+            this.sortOrderImages.Images.SetKeyName(0, "_AZ.bmp");
+            this.sortOrderImages.Images.SetKeyName(1, "_ZA.bmp");
+            this.sortOrderImages.Images.SetKeyName(2, "_copy.bmp");
+            this.sortOrderImages.Images.SetKeyName(3, "_del.bmp");
             // 
-            // imageList1
+            // levelImages
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
-            this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList1.Images.SetKeyName(0, "_AddLevel.ico");
-            this.imageList1.Images.SetKeyName(1, "_CopyLevel.ico");
-            this.imageList1.Images.SetKeyName(2, "_LevelDelete.ico");
-            this.imageList1.Images.SetKeyName(3, "_UpLevel.ico");
-            this.imageList1.Images.SetKeyName(4, "_DownLevel.ico");
+            this.levelImages.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.levelImages.TransparentColor = System.Drawing.Color.Transparent;
+            this.levelImages.Images.SetKeyName(0, "_AddLevel.ico");
+            this.levelImages.Images.SetKeyName(1, "_CopyLevel.ico");
+            this.levelImages.Images.SetKeyName(2, "_LevelDelete.ico");
+            this.levelImages.Images.SetKeyName(3, "_UpLevel.ico");
+            this.levelImages.Images.SetKeyName(4, "_DownLevel.ico");
             // 
             // barManager1
             // 
@@ -354,7 +354,7 @@ namespace Wizard2004
             this.barManager1.DockControls.Add(this.barDockControlLeft);
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Form = this;
-            this.barManager1.Images = this.imageList1;
+            this.barManager1.Images = this.levelImages;
             this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
             this.mnuAdd,
             this.mnuDelete,
@@ -483,8 +483,8 @@ namespace Wizard2004
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.buttonCancel;
             this.Controls.Add(this.grid);
-            this.Controls.Add(this.panel2);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.buttonPanel);
+            this.Controls.Add(this.optionsPanel);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
             this.Controls.Add(this.barDockControlBottom);
@@ -495,9 +495,9 @@ namespace Wizard2004
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Sort_FormClosing);
-            this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
-            this.panel2.ResumeLayout(false);
+            this.optionsPanel.ResumeLayout(false);
+            this.optionsPanel.PerformLayout();
+            this.buttonPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.grid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gview)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.rleSortBy)).EndInit();
@@ -512,11 +512,11 @@ namespace Wizard2004
 
         private System.Windows.Forms.Button buttonCancel;
         private System.Windows.Forms.Button buttonOK;
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel optionsPanel;
         private System.Windows.Forms.RadioButton rbSortLeftRight;
         private System.Windows.Forms.RadioButton rbSortTopBotoom;
         private System.Windows.Forms.CheckBox chbCaseSensitive;
-        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Panel buttonPanel;
         private DevExpress.XtraGrid.GridControl grid;
         private DevExpress.XtraGrid.Views.Grid.GridView gview;
         private DevExpress.XtraGrid.Columns.GridColumn colName;
@@ -524,7 +524,7 @@ namespace Wizard2004
         private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit rbeCmd;
         private DevExpress.XtraGrid.Columns.GridColumn colSortOrder;
         private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox ricmbOrder;
-        private System.Windows.Forms.ImageList imageList1;
+        private System.Windows.Forms.ImageList levelImages;
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit rleSortBy;
         private DevExpress.XtraBars.BarManager barManager1;
         private DevExpress.XtraBars.Bar bar2;
@@ -538,7 +538,7 @@ namespace Wizard2004
         private DevExpress.XtraBars.BarButtonItem mnuUp;
         private DevExpress.XtraBars.BarButtonItem mnuDown;
         private DevExpress.XtraBars.BarAndDockingController barAndDockingController1;
-        private System.Windows.Forms.ImageList imageList2;
+        private System.Windows.Forms.ImageList sortOrderImages;
         private DevExpress.XtraGrid.Columns.GridColumn colOrder;
         private System.Windows.Forms.CheckBox chbDataHasHeaders;
     }
