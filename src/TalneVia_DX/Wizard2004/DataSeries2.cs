@@ -9,7 +9,7 @@ namespace Wizard2004
 	public class DataSeries2 : Form
 	{
 		private System.ComponentModel.IContainer components;
-		private Panel panel1;
+		private Panel buttonPanel;
 		private System.Windows.Forms.Button btnCancel;
 		private System.Windows.Forms.Button btnOK;
 		private GroupBox gbSeriesIn;
@@ -57,7 +57,7 @@ namespace Wizard2004
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DataSeries2));
-			panel1 = new System.Windows.Forms.Panel();
+			buttonPanel = new System.Windows.Forms.Panel();
 			btnCancel = new System.Windows.Forms.Button();
 			btnOK = new System.Windows.Forms.Button();
 			gbSeriesIn = new System.Windows.Forms.GroupBox();
@@ -78,7 +78,7 @@ namespace Wizard2004
 			label2 = new System.Windows.Forms.Label();
 			tbStart = new System.Windows.Forms.NumericUpDown();
 			tbStop = new System.Windows.Forms.NumericUpDown();
-			panel1.SuspendLayout();
+			buttonPanel.SuspendLayout();
 			gbSeriesIn.SuspendLayout();
 			gbType.SuspendLayout();
 			gbDateUnit.SuspendLayout();
@@ -86,12 +86,12 @@ namespace Wizard2004
 			((System.ComponentModel.ISupportInitialize)(tbStop)).BeginInit();
 			SuspendLayout();
 			// 
-			// panel1
+			// buttonPanel
 			// 
-			resources.ApplyResources(panel1, "panel1");
-			panel1.Controls.Add(btnCancel);
-			panel1.Controls.Add(btnOK);
-			panel1.Name = "panel1";
+			resources.ApplyResources(buttonPanel, "panel1");
+			buttonPanel.Controls.Add(btnCancel);
+			buttonPanel.Controls.Add(btnOK);
+			buttonPanel.Name = "panel1";
 			// 
 			// btnCancel
 			// 
@@ -240,14 +240,14 @@ namespace Wizard2004
 			Controls.Add(gbDateUnit);
 			Controls.Add(gbType);
 			Controls.Add(gbSeriesIn);
-			Controls.Add(panel1);
+			Controls.Add(buttonPanel);
 			FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			MaximizeBox = false;
 			MinimizeBox = false;
 			Name = "DataSeries";
 			ShowIcon = false;
 			ShowInTaskbar = false;
-			panel1.ResumeLayout(false);
+			buttonPanel.ResumeLayout(false);
 			gbSeriesIn.ResumeLayout(false);
 			gbSeriesIn.PerformLayout();
 			gbType.ResumeLayout(false);
