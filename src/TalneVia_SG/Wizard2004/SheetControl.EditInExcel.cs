@@ -120,12 +120,12 @@ namespace Wizard2004
 
         private void EnableRangeItem(object e, EventArgs o)
         {
-            cellEditBarButton.Enabled = true;
+            clearContentButton.Enabled = true;
         }
 
         private void DisableRangeItem(object e, EventArgs o)
         {
-            cellEditBarButton.Enabled = false;
+            clearContentButton.Enabled = false;
         }
 
         /// <summary>

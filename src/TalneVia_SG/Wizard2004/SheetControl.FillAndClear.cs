@@ -363,8 +363,8 @@ namespace Wizard2004
         public void EnableColumnOperations(bool enable)
         {
             allowColumnInsert = enable;
-            // The cut and copy buttons follow the same flag that allows column inserts.
-            cutButton.Enabled = copyButton2.Enabled = allowColumnInsert;
+            // The insert-column and delete-columns buttons follow the same flag that allows column inserts.
+            insertColumnButton.Enabled = deleteColumnsButton.Enabled = allowColumnInsert;
         }
 
         /// <summary>

@@ -28,16 +28,16 @@ namespace Wizard2004
             cellEditBar = new DevExpress.XtraBars.Bar();
             mnuUndo = new BarButtonItem();
             mnuRedo = new BarButtonItem();
-            copyButton2 = new BarButtonItem();
-            cutButton = new BarButtonItem();
+            deleteColumnsButton = new BarButtonItem();
+            insertColumnButton = new BarButtonItem();
             deleteRowsButton = new BarButtonItem();
-            insertButton = new BarButtonItem();
+            insertRowsButton = new BarButtonItem();
             deleteCellsButton = new BarButtonItem();
+            insertCellsButton = new BarButtonItem();
+            cutButton = new BarButtonItem();
             copyButton = new BarButtonItem();
-            cutButton2 = new BarButtonItem();
-            copyMenuButton = new BarButtonItem();
-            filterButton = new BarButtonItem();
-            chartButton = new BarButtonItem();
+            pasteButton = new BarButtonItem();
+            pasteSpecialButton = new BarButtonItem();
             pasteValuesButton = new BarButtonItem();
             fillLeftButton = new BarButtonItem();
             fillRightButton = new BarButtonItem();
@@ -45,10 +45,10 @@ namespace Wizard2004
             fillDownButton = new BarButtonItem();
             insertDateButton = new BarButtonItem();
             customSortButton = new BarButtonItem();
-            protectButton = new BarButtonItem();
+            sortAscendingButton = new BarButtonItem();
             sortDescendingButton = new BarButtonItem();
             findButton = new BarButtonItem();
-            exportButton = new BarButtonItem();
+            replaceButton = new BarButtonItem();
             formatButton = new BarButtonItem();
             categoryEditItem = new BarEditItem();
             categoryComboRepository = new RepositoryItemImageComboBox();
@@ -70,7 +70,7 @@ namespace Wizard2004
             leftDock = new BarDockControl();
             rightDock = new BarDockControl();
             imageList = new ImageList();
-            cellEditBarButton = new BarButtonItem();
+            clearContentButton = new BarButtonItem();
             toolsBarSubItem = new BarSubItem();
             spellCheckButton = new BarButtonItem();
             recentFilesContainer = new BarLinkContainerItem();
@@ -262,10 +262,10 @@ namespace Wizard2004
             barManager.Form = this;
             barManager.Images = imageList;
             barManager.Items.AddRange(new BarItem[] {
-                hideButton, cutButton, copyButton2, deleteRowsButton, insertButton, copyButton, formatButton,
-                cutButton2, copyMenuButton, filterButton, chartButton, pasteValuesButton, fillRightButton,
-                fillDownButton, deleteCellsButton, insertDateButton, cellEditBarButton, customSortButton,
-                findButton, exportButton, toolsBarSubItem, spellCheckButton, protectButton, sortDescendingButton,
+                hideButton, insertColumnButton, deleteColumnsButton, deleteRowsButton, insertRowsButton, insertCellsButton, formatButton,
+                cutButton, copyButton, pasteButton, pasteSpecialButton, pasteValuesButton, fillRightButton,
+                fillDownButton, deleteCellsButton, insertDateButton, clearContentButton, customSortButton,
+                findButton, replaceButton, toolsBarSubItem, spellCheckButton, sortAscendingButton, sortDescendingButton,
                 categoryEditItem, increaseDecimalButton, decreaseDecimalButton, mnuEditInExcel, recentFilesContainer,
                 fillUpButton, fillLeftButton, menuClose, mnuUndo, mnuRedo, saveAsButton, closeButton,
                 positionStatusItem, autoFitCheckItem, mnuTransposeDataOnly, mnuTransposePartially, mnuTransposeChart });
@@ -285,16 +285,16 @@ namespace Wizard2004
             cellEditBar.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
                 new LinkPersistInfo(mnuUndo),
                 new LinkPersistInfo(mnuRedo),
-                new LinkPersistInfo(copyButton2, true),
-                new LinkPersistInfo(cutButton),
+                new LinkPersistInfo(deleteColumnsButton, true),
+                new LinkPersistInfo(insertColumnButton),
                 new LinkPersistInfo(deleteRowsButton),
-                new LinkPersistInfo(insertButton),
+                new LinkPersistInfo(insertRowsButton),
                 new LinkPersistInfo(deleteCellsButton),
+                new LinkPersistInfo(insertCellsButton),
+                new LinkPersistInfo(cutButton, true),
                 new LinkPersistInfo(copyButton),
-                new LinkPersistInfo(cutButton2, true),
-                new LinkPersistInfo(copyMenuButton),
-                new LinkPersistInfo(filterButton),
-                new LinkPersistInfo(chartButton),
+                new LinkPersistInfo(pasteButton),
+                new LinkPersistInfo(pasteSpecialButton),
                 new LinkPersistInfo(pasteValuesButton),
                 new LinkPersistInfo(fillLeftButton),
                 new LinkPersistInfo(fillRightButton),
@@ -302,10 +302,10 @@ namespace Wizard2004
                 new LinkPersistInfo(fillDownButton),
                 new LinkPersistInfo(insertDateButton, true),
                 new LinkPersistInfo(customSortButton, true),
-                new LinkPersistInfo(protectButton),
+                new LinkPersistInfo(sortAscendingButton),
                 new LinkPersistInfo(sortDescendingButton),
                 new LinkPersistInfo(findButton, true),
-                new LinkPersistInfo(exportButton),
+                new LinkPersistInfo(replaceButton),
                 new LinkPersistInfo(formatButton, true),
                 new LinkPersistInfo(categoryEditItem),
                 new LinkPersistInfo(increaseDecimalButton),
@@ -342,23 +342,23 @@ namespace Wizard2004
             mnuRedo.Name = ResourceStrings.Strings.Get(24456);
             mnuRedo.ItemClick += new ItemClickEventHandler(OnChartRedoItemClicked);
             // 
-            // copyButton2
+            // deleteColumnsButton
             // 
-            resources.ApplyResources(copyButton2, ResourceStrings.Strings.Get(24474));
-            copyButton2.CategoryGuid = ResourceStrings.Strings.GetGuid(24520);
-            copyButton2.Id = 1;
-            copyButton2.ImageOptions.ImageIndex = 6;
-            copyButton2.Name = ResourceStrings.Strings.Get(24596);
-            copyButton2.ItemClick += new ItemClickEventHandler(DeleteColumnsClick);
+            resources.ApplyResources(deleteColumnsButton, ResourceStrings.Strings.Get(24474));
+            deleteColumnsButton.CategoryGuid = ResourceStrings.Strings.GetGuid(24520);
+            deleteColumnsButton.Id = 1;
+            deleteColumnsButton.ImageOptions.ImageIndex = 6;
+            deleteColumnsButton.Name = ResourceStrings.Strings.Get(24596);
+            deleteColumnsButton.ItemClick += new ItemClickEventHandler(DeleteColumnsClick);
             // 
-            // cutButton
+            // insertColumnButton
             // 
-            resources.ApplyResources(cutButton, ResourceStrings.Strings.Get(24642));
-            cutButton.CategoryGuid = ResourceStrings.Strings.GetGuid(24686);
-            cutButton.Id = 0;
-            cutButton.ImageOptions.ImageIndex = 7;
-            cutButton.Name = ResourceStrings.Strings.Get(24762);
-            cutButton.ItemClick += new ItemClickEventHandler(InsertColumnClick);
+            resources.ApplyResources(insertColumnButton, ResourceStrings.Strings.Get(24642));
+            insertColumnButton.CategoryGuid = ResourceStrings.Strings.GetGuid(24686);
+            insertColumnButton.Id = 0;
+            insertColumnButton.ImageOptions.ImageIndex = 7;
+            insertColumnButton.Name = ResourceStrings.Strings.Get(24762);
+            insertColumnButton.ItemClick += new ItemClickEventHandler(InsertColumnClick);
             // 
             // deleteRowsButton
             // 
@@ -369,14 +369,14 @@ namespace Wizard2004
             deleteRowsButton.Name = ResourceStrings.Strings.Get(24922);
             deleteRowsButton.ItemClick += new ItemClickEventHandler(DeleteRowsClick);
             // 
-            // insertButton
+            // insertRowsButton
             // 
-            resources.ApplyResources(insertButton, ResourceStrings.Strings.Get(24962));
-            insertButton.CategoryGuid = ResourceStrings.Strings.GetGuid(25002);
-            insertButton.Id = 3;
-            insertButton.ImageOptions.ImageIndex = 9;
-            insertButton.Name = ResourceStrings.Strings.Get(25078);
-            insertButton.ItemClick += new ItemClickEventHandler(InsertRowClick);
+            resources.ApplyResources(insertRowsButton, ResourceStrings.Strings.Get(24962));
+            insertRowsButton.CategoryGuid = ResourceStrings.Strings.GetGuid(25002);
+            insertRowsButton.Id = 3;
+            insertRowsButton.ImageOptions.ImageIndex = 9;
+            insertRowsButton.Name = ResourceStrings.Strings.Get(25078);
+            insertRowsButton.ItemClick += new ItemClickEventHandler(InsertRowClick);
             // 
             // deleteCellsButton
             // 
@@ -387,51 +387,51 @@ namespace Wizard2004
             deleteCellsButton.Name = ResourceStrings.Strings.Get(25236);
             deleteCellsButton.ItemClick += new ItemClickEventHandler(DeleteCellsClick);
             // 
+            // insertCellsButton
+            // 
+            resources.ApplyResources(insertCellsButton, ResourceStrings.Strings.Get(25278));
+            insertCellsButton.CategoryGuid = ResourceStrings.Strings.GetGuid(25320);
+            insertCellsButton.Id = 4;
+            insertCellsButton.ImageOptions.ImageIndex = 11;
+            insertCellsButton.Name = ResourceStrings.Strings.Get(25396);
+            insertCellsButton.ItemClick += new ItemClickEventHandler(InsertCellsClick);
+            // 
+            // cutButton
+            // 
+            resources.ApplyResources(cutButton, ResourceStrings.Strings.Get(25438));
+            cutButton.CategoryGuid = ResourceStrings.Strings.GetGuid(25454);
+            cutButton.Id = 7;
+            cutButton.ImageOptions.ImageIndex = 0;
+            cutButton.Name = ResourceStrings.Strings.Get(25530);
+            cutButton.ItemClick += new ItemClickEventHandler(CutClick);
+            // 
             // copyButton
             // 
-            resources.ApplyResources(copyButton, ResourceStrings.Strings.Get(25278));
-            copyButton.CategoryGuid = ResourceStrings.Strings.GetGuid(25320);
-            copyButton.Id = 4;
-            copyButton.ImageOptions.ImageIndex = 11;
-            copyButton.Name = ResourceStrings.Strings.Get(25396);
-            copyButton.ItemClick += new ItemClickEventHandler(InsertCellsClick);
+            resources.ApplyResources(copyButton, ResourceStrings.Strings.Get(25546));
+            copyButton.CategoryGuid = ResourceStrings.Strings.GetGuid(25564);
+            copyButton.Id = 8;
+            copyButton.ImageOptions.ImageIndex = 1;
+            copyButton.Name = ResourceStrings.Strings.Get(25640);
+            copyButton.Tag = ResourceStrings.Strings.Get(25658);
+            copyButton.ItemClick += new ItemClickEventHandler(CopyClick);
             // 
-            // cutButton2
+            // pasteButton
             // 
-            resources.ApplyResources(cutButton2, ResourceStrings.Strings.Get(25438));
-            cutButton2.CategoryGuid = ResourceStrings.Strings.GetGuid(25454);
-            cutButton2.Id = 7;
-            cutButton2.ImageOptions.ImageIndex = 0;
-            cutButton2.Name = ResourceStrings.Strings.Get(25530);
-            cutButton2.ItemClick += new ItemClickEventHandler(CutClick);
+            resources.ApplyResources(pasteButton, ResourceStrings.Strings.Get(25670));
+            pasteButton.CategoryGuid = ResourceStrings.Strings.GetGuid(25690);
+            pasteButton.Id = 9;
+            pasteButton.ImageOptions.ImageIndex = 2;
+            pasteButton.Name = ResourceStrings.Strings.Get(25766);
+            pasteButton.ItemClick += new ItemClickEventHandler(PasteClick);
             // 
-            // copyMenuButton
+            // pasteSpecialButton
             // 
-            resources.ApplyResources(copyMenuButton, ResourceStrings.Strings.Get(25546));
-            copyMenuButton.CategoryGuid = ResourceStrings.Strings.GetGuid(25564);
-            copyMenuButton.Id = 8;
-            copyMenuButton.ImageOptions.ImageIndex = 1;
-            copyMenuButton.Name = ResourceStrings.Strings.Get(25640);
-            copyMenuButton.Tag = ResourceStrings.Strings.Get(25658);
-            copyMenuButton.ItemClick += new ItemClickEventHandler(CopyClick);
-            // 
-            // filterButton
-            // 
-            resources.ApplyResources(filterButton, ResourceStrings.Strings.Get(25670));
-            filterButton.CategoryGuid = ResourceStrings.Strings.GetGuid(25690);
-            filterButton.Id = 9;
-            filterButton.ImageOptions.ImageIndex = 2;
-            filterButton.Name = ResourceStrings.Strings.Get(25766);
-            filterButton.ItemClick += new ItemClickEventHandler(PasteClick);
-            // 
-            // chartButton
-            // 
-            resources.ApplyResources(chartButton, ResourceStrings.Strings.Get(25786));
-            chartButton.CategoryGuid = ResourceStrings.Strings.GetGuid(25820);
-            chartButton.Id = 10;
-            chartButton.ImageOptions.ImageIndex = 3;
-            chartButton.Name = ResourceStrings.Strings.Get(25896);
-            chartButton.ItemClick += new ItemClickEventHandler(PasteSpecialClick);
+            resources.ApplyResources(pasteSpecialButton, ResourceStrings.Strings.Get(25786));
+            pasteSpecialButton.CategoryGuid = ResourceStrings.Strings.GetGuid(25820);
+            pasteSpecialButton.Id = 10;
+            pasteSpecialButton.ImageOptions.ImageIndex = 3;
+            pasteSpecialButton.Name = ResourceStrings.Strings.Get(25896);
+            pasteSpecialButton.ItemClick += new ItemClickEventHandler(PasteSpecialClick);
             // 
             // pasteValuesButton
             // 
@@ -493,13 +493,13 @@ namespace Wizard2004
             customSortButton.Name = ResourceStrings.Strings.Get(26576);
             customSortButton.ItemClick += new ItemClickEventHandler(SortClick);
             // 
-            // protectButton
+            // sortAscendingButton
             // 
-            resources.ApplyResources(protectButton, ResourceStrings.Strings.Get(26594));
-            protectButton.Id = 24;
-            protectButton.ImageOptions.ImageIndex = 19;
-            protectButton.Name = ResourceStrings.Strings.Get(26618);
-            protectButton.ItemClick += new ItemClickEventHandler(SortAscendingClick);
+            resources.ApplyResources(sortAscendingButton, ResourceStrings.Strings.Get(26594));
+            sortAscendingButton.Id = 24;
+            sortAscendingButton.ImageOptions.ImageIndex = 19;
+            sortAscendingButton.Name = ResourceStrings.Strings.Get(26618);
+            sortAscendingButton.ItemClick += new ItemClickEventHandler(SortAscendingClick);
             // 
             // sortDescendingButton
             // 
@@ -518,14 +518,14 @@ namespace Wizard2004
             findButton.Name = ResourceStrings.Strings.Get(26712);
             findButton.ItemClick += new ItemClickEventHandler(FindClick);
             // 
-            // exportButton
+            // replaceButton
             // 
-            resources.ApplyResources(exportButton, ResourceStrings.Strings.Get(26730));
-            exportButton.Id = 21;
-            exportButton.ImageOptions.ImageIndex = 22;
-            exportButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.H);
-            exportButton.Name = ResourceStrings.Strings.Get(26754);
-            exportButton.ItemClick += new ItemClickEventHandler(ReplaceClick);
+            resources.ApplyResources(replaceButton, ResourceStrings.Strings.Get(26730));
+            replaceButton.Id = 21;
+            replaceButton.ImageOptions.ImageIndex = 22;
+            replaceButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.H);
+            replaceButton.Name = ResourceStrings.Strings.Get(26754);
+            replaceButton.ItemClick += new ItemClickEventHandler(ReplaceClick);
             // 
             // formatButton
             // 
@@ -776,13 +776,13 @@ namespace Wizard2004
             imageList.Images.SetKeyName(71, ResourceStrings.Strings.Get(31740));
             imageList.Images.SetKeyName(72, ResourceStrings.Strings.Get(31784));
             // 
-            // cellEditBarButton
+            // clearContentButton
             // 
-            resources.ApplyResources(cellEditBarButton, ResourceStrings.Strings.Get(31806));
-            cellEditBarButton.Id = 18;
-            cellEditBarButton.ItemShortcut = new BarShortcut(Keys.Delete);
-            cellEditBarButton.Name = ResourceStrings.Strings.Get(31840);
-            cellEditBarButton.ItemClick += new ItemClickEventHandler(ClearContentItemClick);
+            resources.ApplyResources(clearContentButton, ResourceStrings.Strings.Get(31806));
+            clearContentButton.Id = 18;
+            clearContentButton.ItemShortcut = new BarShortcut(Keys.Delete);
+            clearContentButton.Name = ResourceStrings.Strings.Get(31840);
+            clearContentButton.ItemClick += new ItemClickEventHandler(ClearContentItemClick);
             // 
             // toolsBarSubItem
             // 
@@ -1855,7 +1855,7 @@ namespace Wizard2004
             // 
             // popupMenu2
             // 
-            popupMenu2.ItemLinks.Add(exportButton, true);
+            popupMenu2.ItemLinks.Add(replaceButton, true);
             popupMenu2.Name = ResourceStrings.Strings.Get(42860);
             popupMenu2.Ribbon = ribbon;
             // 
