@@ -122,19 +122,19 @@ namespace Wizard2004
             cutMenuItem.ImageIndex = 0;
             copyMenuItem.ImageIndex = 1;
             formatCellsMenuItem.ImageIndex = 2;
-            deleteMenuItem.ImageIndex = 3;
-            formatColumnsMenuItem.ImageIndex = 4;
+            pasteSpecialMenuItem.ImageIndex = 3;
+            pasteValueMenuItem.ImageIndex = 4;
             fontMenuItem.ImageIndex = 5;
-            cutMenuItem2.ImageIndex = 18;
-            aboutMenuItem.ImageIndex = 19;
-            clearMenuItem.ImageIndex = 20;
-            findMenuItem.ImageIndex = 16;
+            sortMenuItem.ImageIndex = 18;
+            sortAscendingMenuItem.ImageIndex = 19;
+            sortDescendingMenuItem.ImageIndex = 20;
+            insertTimeMenuItem.ImageIndex = 16;
             deleteCellsMenuItem.ImageIndex = 11;
             alignMenuItem.ImageIndex = 10;
-            insertRowMenuItem.ImageIndex = 12;
-            filterMenuItem.ImageIndex = 13;
-            pasteValueMenuItem.ImageIndex = 15;
-            legendMenuItem.ImageIndex = 14;
+            copyDownMenuItem.ImageIndex = 12;
+            copyRightMenuItem.ImageIndex = 13;
+            copyLeftMenuItem.ImageIndex = 15;
+            copyUpMenuItem.ImageIndex = 14;
 
             // The item is looked up by name in the view's built-in context menu; a view without
             // that menu or item gives null, and then only the menu is replaced.

@@ -158,34 +158,34 @@ namespace Wizard2004
             hideMenuItem = new ToolStripMenuItem();
             formatCellsMenuItem = new ToolStripMenuItem();
             unhideMenuItem = new ToolStripMenuItem();
-            deleteMenuItem = new ToolStripMenuItem();
-            formatColumnsMenuItem = new ToolStripMenuItem();
+            pasteSpecialMenuItem = new ToolStripMenuItem();
+            pasteValueMenuItem = new ToolStripMenuItem();
             menuUndo = new ToolStripMenuItem();
             menuRedo = new ToolStripMenuItem();
             separator4 = new ToolStripSeparator();
-            pasteValueMenuItem = new ToolStripMenuItem();
-            filterMenuItem = new ToolStripMenuItem();
-            legendMenuItem = new ToolStripMenuItem();
-            insertRowMenuItem = new ToolStripMenuItem();
+            copyLeftMenuItem = new ToolStripMenuItem();
+            copyRightMenuItem = new ToolStripMenuItem();
+            copyUpMenuItem = new ToolStripMenuItem();
+            copyDownMenuItem = new ToolStripMenuItem();
             separator2 = new ToolStripSeparator();
             deleteCellsMenuItem = new ToolStripMenuItem();
             chartMenuItem = new ToolStripMenuItem();
             alignMenuItem = new ToolStripMenuItem();
             reviewMenuItem = new ToolStripMenuItem();
-            gridMenuItem = new ToolStripMenuItem();
-            cellEditMenuItem = new ToolStripMenuItem();
+            clearConditionalFormatMenuItem = new ToolStripMenuItem();
+            clearContentMenuItem = new ToolStripMenuItem();
             separator5 = new ToolStripSeparator();
-            findMenuItem = new ToolStripMenuItem();
-            lineMenuItem = new ToolStripMenuItem();
-            dataMenuItem = new ToolStripMenuItem();
+            insertTimeMenuItem = new ToolStripMenuItem();
+            insertDateMenuItem = new ToolStripMenuItem();
+            insertTodayMenuItem = new ToolStripMenuItem();
             separator3 = new ToolStripSeparator();
             fontMenuItem = new ToolStripMenuItem();
             separator1 = new ToolStripSeparator();
             viewMenuItem = new ToolStripMenuItem();
             chartContextMenu = new ContextMenuStrip();
-            aboutMenuItem = new ToolStripMenuItem();
-            clearMenuItem = new ToolStripMenuItem();
-            cutMenuItem2 = new ToolStripMenuItem();
+            sortAscendingMenuItem = new ToolStripMenuItem();
+            sortDescendingMenuItem = new ToolStripMenuItem();
+            sortMenuItem = new ToolStripMenuItem();
             menuSeriesShowInData = new ToolStripMenuItem();
             menuBarShowInData = new ToolStripMenuItem();
             menuSeriesShowAsNetLine = new ToolStripMenuItem();
@@ -209,18 +209,18 @@ namespace Wizard2004
             seriesMenuItem = new ToolStripMenuItem();
             barMenuItem = new ToolStripMenuItem();
             areaMenuItem = new ToolStripMenuItem();
-            pieMenuItem = new ToolStripMenuItem();
-            scatterMenuItem = new ToolStripMenuItem();
-            bubbleMenuItem = new ToolStripMenuItem();
-            radarMenuItem = new ToolStripMenuItem();
-            stockMenuItem = new ToolStripMenuItem();
-            surfaceMenuItem = new ToolStripMenuItem();
-            doughnutMenuItem = new ToolStripMenuItem();
-            pasteSpecialMenuItem = new ToolStripMenuItem();
-            formulaMenuItem = new ToolStripMenuItem();
-            nameMenuItem = new ToolStripMenuItem();
-            borderMenuItem = new ToolStripMenuItem();
-            shadingMenuItem = new ToolStripMenuItem();
+            generalFormatMenuItem = new ToolStripMenuItem();
+            percentageFormatMenuItem = new ToolStripMenuItem();
+            scientificFormatMenuItem = new ToolStripMenuItem();
+            dateFormatMenuItem = new ToolStripMenuItem();
+            timeFormatMenuItem = new ToolStripMenuItem();
+            numberFormatMenuItem = new ToolStripMenuItem();
+            currencyFormatMenuItem = new ToolStripMenuItem();
+            findMenuItem = new ToolStripMenuItem();
+            replaceMenuItem = new ToolStripMenuItem();
+            editInExcelMenuItem = new ToolStripMenuItem();
+            nextPanelMenuItem = new ToolStripMenuItem();
+            previousPanelMenuItem = new ToolStripMenuItem();
             popupMenu2 = new PopupMenu();
             ((ISupportInitialize)barManager).BeginInit();
             ((ISupportInitialize)categoryComboRepository).BeginInit();
@@ -1451,14 +1451,14 @@ namespace Wizard2004
             // 
             cellContextMenu.ImageList = imageList;
             cellContextMenu.Items.AddRange(new ToolStripItem[] {
-                cutMenuItem, copyMenuItem, hideMenuItem, formatCellsMenuItem, unhideMenuItem, deleteMenuItem,
-                formatColumnsMenuItem, menuUndo, menuRedo, separator4, pasteValueMenuItem, filterMenuItem,
-                legendMenuItem, insertRowMenuItem, separator2, deleteCellsMenuItem, chartMenuItem, alignMenuItem,
-                reviewMenuItem, gridMenuItem, cellEditMenuItem, separator5, findMenuItem, lineMenuItem,
-                dataMenuItem, separator3, fontMenuItem, separator1, viewMenuItem, seriesMenuItem, barMenuItem,
-                areaMenuItem, pieMenuItem, scatterMenuItem, bubbleMenuItem, radarMenuItem, stockMenuItem,
-                surfaceMenuItem, doughnutMenuItem, pasteSpecialMenuItem, formulaMenuItem, nameMenuItem,
-                borderMenuItem, shadingMenuItem });
+                cutMenuItem, copyMenuItem, hideMenuItem, formatCellsMenuItem, unhideMenuItem, pasteSpecialMenuItem,
+                pasteValueMenuItem, menuUndo, menuRedo, separator4, copyLeftMenuItem, copyRightMenuItem,
+                copyUpMenuItem, copyDownMenuItem, separator2, deleteCellsMenuItem, chartMenuItem, alignMenuItem,
+                reviewMenuItem, clearConditionalFormatMenuItem, clearContentMenuItem, separator5, insertTimeMenuItem, insertDateMenuItem,
+                insertTodayMenuItem, separator3, fontMenuItem, separator1, viewMenuItem, seriesMenuItem, barMenuItem,
+                areaMenuItem, generalFormatMenuItem, percentageFormatMenuItem, scientificFormatMenuItem, dateFormatMenuItem, timeFormatMenuItem,
+                numberFormatMenuItem, currencyFormatMenuItem, findMenuItem, replaceMenuItem, editInExcelMenuItem,
+                nextPanelMenuItem, previousPanelMenuItem });
             cellContextMenu.Name = ResourceStrings.Strings.Get(37872);
             cellContextMenu.RenderMode = ToolStripRenderMode.Professional;
             resources.ApplyResources(cellContextMenu, ResourceStrings.Strings.Get(37910));
@@ -1493,17 +1493,17 @@ namespace Wizard2004
             resources.ApplyResources(unhideMenuItem, ResourceStrings.Strings.Get(38136));
             unhideMenuItem.Click += new EventHandler(PasteMenuClick);
             // 
-            // deleteMenuItem
+            // pasteSpecialMenuItem
             // 
-            deleteMenuItem.Name = ResourceStrings.Strings.Get(38160);
-            resources.ApplyResources(deleteMenuItem, ResourceStrings.Strings.Get(38196));
-            deleteMenuItem.Click += new EventHandler(PasteSpecialMenuClick);
+            pasteSpecialMenuItem.Name = ResourceStrings.Strings.Get(38160);
+            resources.ApplyResources(pasteSpecialMenuItem, ResourceStrings.Strings.Get(38196));
+            pasteSpecialMenuItem.Click += new EventHandler(PasteSpecialMenuClick);
             // 
-            // formatColumnsMenuItem
+            // pasteValueMenuItem
             // 
-            formatColumnsMenuItem.Name = ResourceStrings.Strings.Get(38232);
-            resources.ApplyResources(formatColumnsMenuItem, ResourceStrings.Strings.Get(38264));
-            formatColumnsMenuItem.Click += new EventHandler(PasteValueMenuClick);
+            pasteValueMenuItem.Name = ResourceStrings.Strings.Get(38232);
+            resources.ApplyResources(pasteValueMenuItem, ResourceStrings.Strings.Get(38264));
+            pasteValueMenuItem.Click += new EventHandler(PasteValueMenuClick);
             // 
             // menuUndo
             // 
@@ -1522,30 +1522,30 @@ namespace Wizard2004
             separator4.Name = ResourceStrings.Strings.Get(38376);
             resources.ApplyResources(separator4, ResourceStrings.Strings.Get(38416));
             // 
-            // pasteValueMenuItem
+            // copyLeftMenuItem
             // 
-            pasteValueMenuItem.Name = ResourceStrings.Strings.Get(38456);
-            resources.ApplyResources(pasteValueMenuItem, ResourceStrings.Strings.Get(38484));
-            pasteValueMenuItem.Click += new EventHandler(OnCopyLeftClicked);
+            copyLeftMenuItem.Name = ResourceStrings.Strings.Get(38456);
+            resources.ApplyResources(copyLeftMenuItem, ResourceStrings.Strings.Get(38484));
+            copyLeftMenuItem.Click += new EventHandler(OnCopyLeftClicked);
             // 
-            // filterMenuItem
+            // copyRightMenuItem
             // 
-            filterMenuItem.Name = ResourceStrings.Strings.Get(38512);
-            resources.ApplyResources(filterMenuItem, ResourceStrings.Strings.Get(38542));
-            filterMenuItem.Click += new EventHandler(CopyRightMenuClick);
+            copyRightMenuItem.Name = ResourceStrings.Strings.Get(38512);
+            resources.ApplyResources(copyRightMenuItem, ResourceStrings.Strings.Get(38542));
+            copyRightMenuItem.Click += new EventHandler(CopyRightMenuClick);
             // 
-            // legendMenuItem
+            // copyUpMenuItem
             // 
-            legendMenuItem.Name = ResourceStrings.Strings.Get(38572);
-            resources.ApplyResources(legendMenuItem, ResourceStrings.Strings.Get(38596));
-            legendMenuItem.Click += new EventHandler(OnCopyUpClicked);
+            copyUpMenuItem.Name = ResourceStrings.Strings.Get(38572);
+            resources.ApplyResources(copyUpMenuItem, ResourceStrings.Strings.Get(38596));
+            copyUpMenuItem.Click += new EventHandler(OnCopyUpClicked);
             // 
-            // insertRowMenuItem
+            // copyDownMenuItem
             // 
-            insertRowMenuItem.ForeColor = System.Drawing.SystemColors.ControlText;
-            insertRowMenuItem.Name = ResourceStrings.Strings.Get(38620);
-            resources.ApplyResources(insertRowMenuItem, ResourceStrings.Strings.Get(38648));
-            insertRowMenuItem.Click += new EventHandler(CopyDownMenuClick);
+            copyDownMenuItem.ForeColor = System.Drawing.SystemColors.ControlText;
+            copyDownMenuItem.Name = ResourceStrings.Strings.Get(38620);
+            resources.ApplyResources(copyDownMenuItem, ResourceStrings.Strings.Get(38648));
+            copyDownMenuItem.Click += new EventHandler(CopyDownMenuClick);
             // 
             // separator2
             // 
@@ -1576,40 +1576,40 @@ namespace Wizard2004
             resources.ApplyResources(reviewMenuItem, ResourceStrings.Strings.Get(38998));
             reviewMenuItem.Click += new EventHandler(DeleteCellsMenuClick);
             // 
-            // gridMenuItem
+            // clearConditionalFormatMenuItem
             // 
-            gridMenuItem.Name = ResourceStrings.Strings.Get(39032);
-            resources.ApplyResources(gridMenuItem, ResourceStrings.Strings.Get(39088));
-            gridMenuItem.Click += new EventHandler(ClearConditionalFormatClick);
+            clearConditionalFormatMenuItem.Name = ResourceStrings.Strings.Get(39032);
+            resources.ApplyResources(clearConditionalFormatMenuItem, ResourceStrings.Strings.Get(39088));
+            clearConditionalFormatMenuItem.Click += new EventHandler(ClearConditionalFormatClick);
             // 
-            // cellEditMenuItem
+            // clearContentMenuItem
             // 
-            cellEditMenuItem.Name = ResourceStrings.Strings.Get(39144);
-            resources.ApplyResources(cellEditMenuItem, ResourceStrings.Strings.Get(39180));
-            cellEditMenuItem.Click += new EventHandler(ClearContentClick);
+            clearContentMenuItem.Name = ResourceStrings.Strings.Get(39144);
+            resources.ApplyResources(clearContentMenuItem, ResourceStrings.Strings.Get(39180));
+            clearContentMenuItem.Click += new EventHandler(ClearContentClick);
             // 
             // separator5
             // 
             separator5.Name = ResourceStrings.Strings.Get(39216);
             resources.ApplyResources(separator5, ResourceStrings.Strings.Get(39256));
             // 
-            // findMenuItem
+            // insertTimeMenuItem
             // 
-            findMenuItem.Name = ResourceStrings.Strings.Get(39296);
-            resources.ApplyResources(findMenuItem, ResourceStrings.Strings.Get(39328));
-            findMenuItem.Click += new EventHandler(InsertCurrentTimeClick);
+            insertTimeMenuItem.Name = ResourceStrings.Strings.Get(39296);
+            resources.ApplyResources(insertTimeMenuItem, ResourceStrings.Strings.Get(39328));
+            insertTimeMenuItem.Click += new EventHandler(InsertCurrentTimeClick);
             // 
-            // lineMenuItem
+            // insertDateMenuItem
             // 
-            lineMenuItem.Name = ResourceStrings.Strings.Get(39360);
-            resources.ApplyResources(lineMenuItem, ResourceStrings.Strings.Get(39418));
-            lineMenuItem.Click += new EventHandler(InsertDateMenuClick);
+            insertDateMenuItem.Name = ResourceStrings.Strings.Get(39360);
+            resources.ApplyResources(insertDateMenuItem, ResourceStrings.Strings.Get(39418));
+            insertDateMenuItem.Click += new EventHandler(InsertDateMenuClick);
             // 
-            // dataMenuItem
+            // insertTodayMenuItem
             // 
-            dataMenuItem.Name = ResourceStrings.Strings.Get(39476);
-            resources.ApplyResources(dataMenuItem, ResourceStrings.Strings.Get(39510));
-            dataMenuItem.Click += new EventHandler(InsertTodayClick);
+            insertTodayMenuItem.Name = ResourceStrings.Strings.Get(39476);
+            resources.ApplyResources(insertTodayMenuItem, ResourceStrings.Strings.Get(39510));
+            insertTodayMenuItem.Click += new EventHandler(InsertTodayClick);
             // 
             // separator3
             // 
@@ -1636,7 +1636,7 @@ namespace Wizard2004
             // chartContextMenu
             // 
             chartContextMenu.Items.AddRange(new ToolStripItem[] {
-                aboutMenuItem, clearMenuItem, cutMenuItem2, menuSeriesShowInData, menuBarShowInData,
+                sortAscendingMenuItem, sortDescendingMenuItem, sortMenuItem, menuSeriesShowInData, menuBarShowInData,
                 menuSeriesShowAsNetLine, menuSeriesShowAsBar, menuSeriesShowAsLine, menuSeriesShowOn2Y,
                 menuSeriesShowOnChart, menuSeriesShowRegressionLine, menuSeriesShowRegressionLabels,
                 menuSeriesShowLine, menuSeriesIsOutlier, menuBarShowAsPlaceholder, menuBarShowAsTotalCascade,
@@ -1646,23 +1646,23 @@ namespace Wizard2004
             chartContextMenu.OwnerItem = viewMenuItem;
             resources.ApplyResources(chartContextMenu, ResourceStrings.Strings.Get(39834));
             // 
-            // aboutMenuItem
+            // sortAscendingMenuItem
             // 
-            aboutMenuItem.Name = ResourceStrings.Strings.Get(39872);
-            resources.ApplyResources(aboutMenuItem, ResourceStrings.Strings.Get(39898));
-            aboutMenuItem.Click += new EventHandler(SortAscendingMenuClick);
+            sortAscendingMenuItem.Name = ResourceStrings.Strings.Get(39872);
+            resources.ApplyResources(sortAscendingMenuItem, ResourceStrings.Strings.Get(39898));
+            sortAscendingMenuItem.Click += new EventHandler(SortAscendingMenuClick);
             // 
-            // clearMenuItem
+            // sortDescendingMenuItem
             // 
-            clearMenuItem.Name = ResourceStrings.Strings.Get(39924);
-            resources.ApplyResources(clearMenuItem, ResourceStrings.Strings.Get(39952));
-            clearMenuItem.Click += new EventHandler(SortDescendingMenuClick);
+            sortDescendingMenuItem.Name = ResourceStrings.Strings.Get(39924);
+            resources.ApplyResources(sortDescendingMenuItem, ResourceStrings.Strings.Get(39952));
+            sortDescendingMenuItem.Click += new EventHandler(SortDescendingMenuClick);
             // 
-            // cutMenuItem2
+            // sortMenuItem
             // 
-            cutMenuItem2.Name = ResourceStrings.Strings.Get(39980);
-            resources.ApplyResources(cutMenuItem2, ResourceStrings.Strings.Get(40012));
-            cutMenuItem2.Click += new EventHandler(SortMenuClick);
+            sortMenuItem.Name = ResourceStrings.Strings.Get(39980);
+            resources.ApplyResources(sortMenuItem, ResourceStrings.Strings.Get(40012));
+            sortMenuItem.Click += new EventHandler(SortMenuClick);
             // 
             // menuSeriesShowInData
             // 
@@ -1781,77 +1781,77 @@ namespace Wizard2004
             areaMenuItem.Name = ResourceStrings.Strings.Get(41988);
             resources.ApplyResources(areaMenuItem, ResourceStrings.Strings.Get(42024));
             // 
-            // pieMenuItem
+            // generalFormatMenuItem
             // 
-            pieMenuItem.Name = ResourceStrings.Strings.Get(42060);
-            resources.ApplyResources(pieMenuItem, ResourceStrings.Strings.Get(42128));
-            pieMenuItem.Click += new EventHandler(GeneralFormatClick);
+            generalFormatMenuItem.Name = ResourceStrings.Strings.Get(42060);
+            resources.ApplyResources(generalFormatMenuItem, ResourceStrings.Strings.Get(42128));
+            generalFormatMenuItem.Click += new EventHandler(GeneralFormatClick);
             // 
-            // scatterMenuItem
+            // percentageFormatMenuItem
             // 
-            scatterMenuItem.Name = ResourceStrings.Strings.Get(42196);
-            resources.ApplyResources(scatterMenuItem, ResourceStrings.Strings.Get(42234));
-            scatterMenuItem.Click += new EventHandler(PercentageFormatClick);
+            percentageFormatMenuItem.Name = ResourceStrings.Strings.Get(42196);
+            resources.ApplyResources(percentageFormatMenuItem, ResourceStrings.Strings.Get(42234));
+            percentageFormatMenuItem.Click += new EventHandler(PercentageFormatClick);
             // 
-            // bubbleMenuItem
+            // scientificFormatMenuItem
             // 
-            bubbleMenuItem.Name = ResourceStrings.Strings.Get(42272);
-            resources.ApplyResources(bubbleMenuItem, ResourceStrings.Strings.Get(42310));
-            bubbleMenuItem.Click += new EventHandler(ScientificFormatClick);
+            scientificFormatMenuItem.Name = ResourceStrings.Strings.Get(42272);
+            resources.ApplyResources(scientificFormatMenuItem, ResourceStrings.Strings.Get(42310));
+            scientificFormatMenuItem.Click += new EventHandler(ScientificFormatClick);
             // 
-            // radarMenuItem
+            // dateFormatMenuItem
             // 
-            radarMenuItem.Name = ResourceStrings.Strings.Get(42348);
-            resources.ApplyResources(radarMenuItem, ResourceStrings.Strings.Get(42374));
-            radarMenuItem.Click += new EventHandler(DateFormatClick);
+            dateFormatMenuItem.Name = ResourceStrings.Strings.Get(42348);
+            resources.ApplyResources(dateFormatMenuItem, ResourceStrings.Strings.Get(42374));
+            dateFormatMenuItem.Click += new EventHandler(DateFormatClick);
             // 
-            // stockMenuItem
+            // timeFormatMenuItem
             // 
-            stockMenuItem.Name = ResourceStrings.Strings.Get(42400);
-            resources.ApplyResources(stockMenuItem, ResourceStrings.Strings.Get(42426));
-            stockMenuItem.Click += new EventHandler(TimeFormatClick);
+            timeFormatMenuItem.Name = ResourceStrings.Strings.Get(42400);
+            resources.ApplyResources(timeFormatMenuItem, ResourceStrings.Strings.Get(42426));
+            timeFormatMenuItem.Click += new EventHandler(TimeFormatClick);
             // 
-            // surfaceMenuItem
+            // numberFormatMenuItem
             // 
-            surfaceMenuItem.Name = ResourceStrings.Strings.Get(42452);
-            resources.ApplyResources(surfaceMenuItem, ResourceStrings.Strings.Get(42482));
-            surfaceMenuItem.Click += new EventHandler(NumberFormatClick);
+            numberFormatMenuItem.Name = ResourceStrings.Strings.Get(42452);
+            resources.ApplyResources(numberFormatMenuItem, ResourceStrings.Strings.Get(42482));
+            numberFormatMenuItem.Click += new EventHandler(NumberFormatClick);
             // 
-            // doughnutMenuItem
+            // currencyFormatMenuItem
             // 
-            doughnutMenuItem.Name = ResourceStrings.Strings.Get(42512);
-            resources.ApplyResources(doughnutMenuItem, ResourceStrings.Strings.Get(42546));
-            doughnutMenuItem.Click += new EventHandler(CurrencyFormatClick);
+            currencyFormatMenuItem.Name = ResourceStrings.Strings.Get(42512);
+            resources.ApplyResources(currencyFormatMenuItem, ResourceStrings.Strings.Get(42546));
+            currencyFormatMenuItem.Click += new EventHandler(CurrencyFormatClick);
             // 
-            // pasteSpecialMenuItem
+            // findMenuItem
             // 
-            pasteSpecialMenuItem.Name = ResourceStrings.Strings.Get(42580);
-            resources.ApplyResources(pasteSpecialMenuItem, ResourceStrings.Strings.Get(42600));
-            pasteSpecialMenuItem.Click += new EventHandler(FindMenuClick);
+            findMenuItem.Name = ResourceStrings.Strings.Get(42580);
+            resources.ApplyResources(findMenuItem, ResourceStrings.Strings.Get(42600));
+            findMenuItem.Click += new EventHandler(FindMenuClick);
             // 
-            // formulaMenuItem
+            // replaceMenuItem
             // 
-            formulaMenuItem.Name = ResourceStrings.Strings.Get(42620);
-            resources.ApplyResources(formulaMenuItem, ResourceStrings.Strings.Get(42646));
-            formulaMenuItem.Click += new EventHandler(ReplaceMenuClick);
+            replaceMenuItem.Name = ResourceStrings.Strings.Get(42620);
+            resources.ApplyResources(replaceMenuItem, ResourceStrings.Strings.Get(42646));
+            replaceMenuItem.Click += new EventHandler(ReplaceMenuClick);
             // 
-            // nameMenuItem
+            // editInExcelMenuItem
             // 
-            nameMenuItem.Name = ResourceStrings.Strings.Get(42672);
-            resources.ApplyResources(nameMenuItem, ResourceStrings.Strings.Get(42706));
-            nameMenuItem.Click += new EventHandler(OnEditInExcelEvent);
+            editInExcelMenuItem.Name = ResourceStrings.Strings.Get(42672);
+            resources.ApplyResources(editInExcelMenuItem, ResourceStrings.Strings.Get(42706));
+            editInExcelMenuItem.Click += new EventHandler(OnEditInExcelEvent);
             // 
-            // borderMenuItem
+            // nextPanelMenuItem
             // 
-            borderMenuItem.Name = ResourceStrings.Strings.Get(42740);
-            resources.ApplyResources(borderMenuItem, ResourceStrings.Strings.Get(42770));
-            borderMenuItem.Click += new EventHandler(MoveToNextPanel);
+            nextPanelMenuItem.Name = ResourceStrings.Strings.Get(42740);
+            resources.ApplyResources(nextPanelMenuItem, ResourceStrings.Strings.Get(42770));
+            nextPanelMenuItem.Click += new EventHandler(MoveToNextPanel);
             // 
-            // shadingMenuItem
+            // previousPanelMenuItem
             // 
-            shadingMenuItem.Name = ResourceStrings.Strings.Get(42800);
-            resources.ApplyResources(shadingMenuItem, ResourceStrings.Strings.Get(42830));
-            shadingMenuItem.Click += new EventHandler(MoveToPreviousPanel);
+            previousPanelMenuItem.Name = ResourceStrings.Strings.Get(42800);
+            resources.ApplyResources(previousPanelMenuItem, ResourceStrings.Strings.Get(42830));
+            previousPanelMenuItem.Click += new EventHandler(MoveToPreviousPanel);
             // 
             // popupMenu2
             // 

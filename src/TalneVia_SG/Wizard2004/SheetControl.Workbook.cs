@@ -249,7 +249,7 @@ namespace Wizard2004
             // Editing state flips two groups at once: the cell-edit commands and the menu items
             // are disabled while editing, and the hide button is enabled only while editing.
             this.clearContentButton.Enabled = !newValue;
-            this.cellEditMenuItem.Enabled = !newValue;
+            this.clearContentMenuItem.Enabled = !newValue;
             this.isEditing = newValue;
             foreach (BarItemLink link in this.cellEditBar.ItemLinks)
             {
