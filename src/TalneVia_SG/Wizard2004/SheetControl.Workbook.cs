@@ -266,9 +266,9 @@ namespace Wizard2004
             }
             // Listeners are notified only after every control has been switched, so they see the
             // final state.
-            if (this.CellEditModeChanged2 != null)
+            if (this.cellEditModeChangedHandler != null)
             {
-                this.CellEditModeChanged2(this, newValue);
+                this.cellEditModeChangedHandler(this, newValue);
             }
         }
 

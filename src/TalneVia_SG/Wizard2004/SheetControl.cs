@@ -40,7 +40,7 @@ namespace Wizard2004
         /// Backing delegate for the public CellEditModeChanged event; it carries a different name
         /// so it does not clash with the event.
         /// </summary>
-        private CellEditModeChangedHandler CellEditModeChanged2;
+        private CellEditModeChangedHandler cellEditModeChangedHandler;
         /// <summary>
         /// Exposed read-only through IsInCellEditMode; nothing in this file changes it.
         /// </summary>
@@ -324,12 +324,12 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// Forwards to CellEditModeChanged2. Removing a handler that was never added does nothing.
+        /// Forwards to cellEditModeChangedHandler. Removing a handler that was never added does nothing.
         /// </summary>
         public event CellEditModeChangedHandler CellEditModeChanged
         {
-            add { CellEditModeChanged2 += value; }
-            remove { CellEditModeChanged2 -= value; }
+            add { cellEditModeChangedHandler += value; }
+            remove { cellEditModeChangedHandler -= value; }
         }
 
         /// <summary>
