@@ -57,22 +57,22 @@ namespace Wizard2004
                 // Tri-state aggregate over the selection: null means no series seen yet, and any
                 // disagreement pins it to false. It ends true only if every selected series is a
                 // LineSeries other than NetLineSeries.
-                bool? flag = null;
+                bool? allLineSeries = null;
                 foreach (ISeries current in this.chartPolicy.SelectedSeries)
                 {
-                    bool flag3 = current is LineSeries && !(current is NetLineSeries);
-                    if (flag == null)
+                    bool isLineSeries = current is LineSeries && !(current is NetLineSeries);
+                    if (allLineSeries == null)
                     {
-                        flag = new bool?(flag3);
+                        allLineSeries = new bool?(isLineSeries);
                     }
-                    else if (flag.Value != flag3)
+                    else if (allLineSeries.Value != isLineSeries)
                     {
-                        flag = new bool?(false);
+                        allLineSeries = new bool?(false);
                     }
                 }
                 // Clustered-bar policies always offer the line-series option, whatever the
                 // selection holds.
-                enabled = this.chartPolicy is IClusterBars || (flag != null && flag.Value);
+                enabled = this.chartPolicy is IClusterBars || (allLineSeries != null && allLineSeries.Value);
             }
             else
             {
@@ -92,59 +92,59 @@ namespace Wizard2004
 
             if (y2AxisPolicy != null)
             {
-                bool? flag9 = null;
+                bool? allOnSecondaryAxis = null;
                 foreach (ISeriesAxis seriesAxis in this.chartPolicy.SelectedSeries)
                 {
                     // Once the aggregate is false it can never become true again, so the remaining
                     // series are skipped.
-                    if (flag9.GetValueOrDefault() == false && flag9 != null)
+                    if (allOnSecondaryAxis.GetValueOrDefault() == false && allOnSecondaryAxis != null)
                     {
                         continue;
                     }
-                    bool Dimension_Y2;
+                    bool onSecondaryAxis;
                     // With RestrictY2AxisToLineSeries set, a non-line series always counts as being
                     // on the primary axis. Both Y2 and X2 count as secondary, so horizontal charts
                     // are covered too.
                     if (y2AxisPolicy.RestrictY2AxisToLineSeries)
                     {
-                        Dimension_Y2 = false;
+                        onSecondaryAxis = false;
                         if (seriesAxis is LineSeries)
                         {
-                            Dimension_Y2 = (seriesAxis.Axis.Dimension == DimensionEnum.Y2 || seriesAxis.Axis.Dimension == DimensionEnum.X2);
+                            onSecondaryAxis = (seriesAxis.Axis.Dimension == DimensionEnum.Y2 || seriesAxis.Axis.Dimension == DimensionEnum.X2);
                         }
                     }
                     else
                     {
-                        Dimension_Y2 = (seriesAxis.Axis.Dimension == DimensionEnum.Y2 || seriesAxis.Axis.Dimension == DimensionEnum.X2);
+                        onSecondaryAxis = (seriesAxis.Axis.Dimension == DimensionEnum.Y2 || seriesAxis.Axis.Dimension == DimensionEnum.X2);
                     }
 
-                    if (flag9 == null)
+                    if (allOnSecondaryAxis == null)
                     {
-                        flag9 = new bool?(Dimension_Y2);
+                        allOnSecondaryAxis = new bool?(onSecondaryAxis);
                     }
-                    else if (!flag9.Equals(Dimension_Y2))
+                    else if (!allOnSecondaryAxis.Equals(onSecondaryAxis))
                     {
-                        flag9 = new bool?(false);
+                        allOnSecondaryAxis = new bool?(false);
                     }
                 }
                 // Checked only when every selected series is on a secondary axis.
-                Shell.Window[CP.Constants_Line_Series_Axis].Checked = flag9.Value;
+                Shell.Window[CP.Constants_Line_Series_Axis].Checked = allOnSecondaryAxis.Value;
             }
 
             // The type of the first selected series decides this branch, and the loop then casts
             // every selected series to PieSeries.
             if (this.chartPolicy.SelectedSeries[0] is PieSeries)
             {
-                bool? flag = null;
+                bool? allHighlighted = null;
                 foreach (PieSeries pieSeries in this.chartPolicy.SelectedSeries)
                 {
-                    if (flag == null)
+                    if (allHighlighted == null)
                     {
-                        flag = new bool?(pieSeries.IsHighlighted);
+                        allHighlighted = new bool?(pieSeries.IsHighlighted);
                     }
-                    else if (!flag.Equals(pieSeries.IsHighlighted))
+                    else if (!allHighlighted.Equals(pieSeries.IsHighlighted))
                     {
-                        flag = new bool?(false);
+                        allHighlighted = new bool?(false);
                     }
                 }
 
@@ -152,11 +152,11 @@ namespace Wizard2004
                 bool flag2 = true;
                 // Checked only when all selected pie series are highlighted. Mixed or all-off
                 // selections leave it unchecked.
-                item.Checked = (flag2.Equals(flag) && flag != null);
+                item.Checked = (flag2.Equals(allHighlighted) && allHighlighted != null);
             }
             if (this.chartPolicy is BarMekkoChartPolicy)
             {
-                bool flag8 = true;
+                bool allIncludedInTotal = true;
                 // Reads the non-public SeriesCollection property through reflection, so this
                 // covers every series in the chart, not just the selected ones. Include Total is
                 // checked only when all of them have IncludeInTotal set.
@@ -164,10 +164,10 @@ namespace Wizard2004
                 {
                     if (!series2.IncludeInTotal)
                     {
-                        flag8 = false;
+                        allIncludedInTotal = false;
                     }
                 }
-                Shell.Window[CP.Constants_Include_Total].Checked = flag8;
+                Shell.Window[CP.Constants_Include_Total].Checked = allIncludedInTotal;
             }
             if (!(this.chartPolicy is ISeriesSorting))
             {
@@ -187,13 +187,13 @@ namespace Wizard2004
             }
 
 
-            // flag5 is the shared IncludeInSort value and num is the shared excluded position.
-            // flag7 marks that a stacked series has been seen, and flag6 marks a mixed selection.
+            // includeInSort is the shared IncludeInSort value and excludedPosition is the shared excluded position.
+            // stackedSeriesSeen marks that a stacked series has been seen, and mixedSelection marks a mixed selection.
             // Series that are not stacked bars are ignored.
-            bool flag5 = true;
-            bool flag6 = false;
-            int num = 0;
-            bool flag7 = false;
+            bool includeInSort = true;
+            bool mixedSelection = false;
+            int excludedPosition = 0;
+            bool stackedSeriesSeen = false;
 
             foreach (Series series in this.chartPolicy.SelectedSeries)
             {
@@ -201,36 +201,36 @@ namespace Wizard2004
                 if ((stackedBarSeries != null))
                 {
                     // Comparison starts from the second stacked series. The first one only seeds
-                    // flag5 and num.
-                    if (flag7)
+                    // includeInSort and excludedPosition.
+                    if (stackedSeriesSeen)
                     {
-                        if (flag5 != stackedBarSeries.IncludeInSort)
+                        if (includeInSort != stackedBarSeries.IncludeInSort)
                         {
-                            flag6 = true;
+                            mixedSelection = true;
                             break;
                         }
-                        if (num != stackedBarSeries.ExcludedFromSortPosition)
+                        if (excludedPosition != stackedBarSeries.ExcludedFromSortPosition)
                         {
-                            flag6 = true;
+                            mixedSelection = true;
                             break;
                         }
                     }
                     if (!stackedBarSeries.IncludeInSort)
                     {
-                        flag5 = false;
+                        includeInSort = false;
                     }
-                    // num is only taken from excluded series. It stays 0 while every series is
+                    // excludedPosition is only taken from excluded series. It stays 0 while every series is
                     // included.
-                    if (!flag5)
+                    if (!includeInSort)
                     {
-                        num = stackedBarSeries.ExcludedFromSortPosition;
+                        excludedPosition = stackedBarSeries.ExcludedFromSortPosition;
                     }
-                    flag7 = true;
+                    stackedSeriesSeen = true;
                 }
             }
             // Mixed sort settings leave every sort option unchecked rather than showing one
             // series' value.
-            if (flag6)
+            if (mixedSelection)
             {
                 (Shell.Window.GetTool(CP.Constants_Include_Sort) as UIToolItem).Checked = false;
                 Shell.Window[CP.Constants_Exclude_Above].Checked = false;
@@ -238,17 +238,17 @@ namespace Wizard2004
                 return;
             }
 
-            ((EngineToolbarManager)CP.Controller.GetLinksBarManager())[CP.Constants_Include_Sort].Checked = flag5;
-            if (!flag5)
+            ((EngineToolbarManager)CP.Controller.GetLinksBarManager())[CP.Constants_Include_Sort].Checked = includeInSort;
+            if (!includeInSort)
             {
                 // A negative position means excluded above. A positive position means excluded
                 // below. Zero changes neither item.
-                if (num < 0)
+                if (excludedPosition < 0)
                 {
                     Shell.Window[CP.Constants_Exclude_Above].Checked = true;
                     Shell.Window[CP.Constants_Exclude_Below].Checked = false;
                 }
-                if (num > 0)
+                if (excludedPosition > 0)
                 {
                     Shell.Window[CP.Constants_Exclude_Above].Checked = false;
                     Shell.Window[CP.Constants_Exclude_Below].Checked = true;
