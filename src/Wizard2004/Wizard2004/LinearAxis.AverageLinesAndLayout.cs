@@ -17,8 +17,8 @@ namespace Wizard2004
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected void CalculateDataScale(ISeriesPlotData[] series)
 		{
-			double num = double.MinValue;
-			double num2 = double.MaxValue;
+			double dataMax = double.MinValue;
+			double dataMin = double.MaxValue;
 			dataPlotted = false;
 			for (int i = 0; i < series.Length; i++)
 			{
@@ -26,31 +26,31 @@ namespace Wizard2004
 				dataPlotted = true;
 				if (dimension == DimensionEnum.Y)
 				{
-					if (seriesPlotData.YValue > num)
+					if (seriesPlotData.YValue > dataMax)
 					{
-						num = seriesPlotData.YValue;
+						dataMax = seriesPlotData.YValue;
 					}
-					if (seriesPlotData.YValue <= num2)
+					if (seriesPlotData.YValue <= dataMin)
 					{
-						num2 = seriesPlotData.YValue;
+						dataMin = seriesPlotData.YValue;
 					}
 				}
 				else
 				{
-					if (seriesPlotData.XValue > num)
+					if (seriesPlotData.XValue > dataMax)
 					{
-						num = seriesPlotData.XValue;
+						dataMax = seriesPlotData.XValue;
 					}
-					if (seriesPlotData.XValue <= num2)
+					if (seriesPlotData.XValue <= dataMin)
 					{
-						num2 = seriesPlotData.XValue;
+						dataMin = seriesPlotData.XValue;
 					}
 				}
 			}
 			// Rounding to 14 decimals trims floating-point noise before the scale is derived from
 			// these bounds.
-			maxValue = Math.Round(num, 14);
-			minValue = Math.Round(num2, 14);
+			maxValue = Math.Round(dataMax, 14);
+			minValue = Math.Round(dataMin, 14);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -308,8 +308,8 @@ namespace Wizard2004
 				WizDrawingUtilities.FillRectangle(g, handleBrush, GetResizeRectangle(MinScalePosition, DragMode == AxisDragMode.Min));
 			}
 			// Pen width is 50 HiMetric in pixels; the thin axis line below uses a quarter of it.
-			float num = Conv.HiMetricsToPixel(50f);
-			using (Pen pen = new Pen(WizColor.SelectedObjectColor.Color, num))
+			float penWidth = Conv.HiMetricsToPixel(50f);
+			using (Pen pen = new Pen(WizColor.SelectedObjectColor.Color, penWidth))
 			{
 				AdjustableArrowCap customCap = new AdjustableArrowCap(1.2f, 1.2f, true)
 				{
@@ -319,47 +319,47 @@ namespace Wizard2004
 				pen.CustomEndCap = customCap;
 				// Insets the arrow from each end by a quarter of the selection point offset; on a
 				// reversed scale the ends swap screen sides, so the inset flips sign.
-				float num2 = ObjectSelectionGraphics.pointOffset / 4f;
+				float arrowInset = ObjectSelectionGraphics.pointOffset / 4f;
 				if (Dimension == DimensionEnum.X || Dimension == DimensionEnum.X2)
 				{
 					if (isScaleReversed)
 					{
-						num2 = -num2;
+						arrowInset = -arrowInset;
 					}
 					// On X axes a positive drag offset moves the dragged end right.
-					float num3 = MinScalePosition.X + num2;
-					float num4 = MaxScalePosition.X - num2;
+					float minX = MinScalePosition.X + arrowInset;
+					float maxX = MaxScalePosition.X - arrowInset;
 					if (DragMode == AxisDragMode.Max)
 					{
-						num4 += DragOffset;
+						maxX += DragOffset;
 					}
 					else if (DragMode == AxisDragMode.Min)
 					{
-						num3 += DragOffset;
+						minX += DragOffset;
 					}
-					WizDrawingUtilities.DrawLine(g, pen, num3, startPoint.Y, num4, endPoint.Y, false);
+					WizDrawingUtilities.DrawLine(g, pen, minX, startPoint.Y, maxX, endPoint.Y, false);
 				}
 				else
 				{
 					if (isScaleReversed)
 					{
-						num2 = -num2;
+						arrowInset = -arrowInset;
 					}
 					// On Y axes screen Y grows downward, so the offset is subtracted to move the
 					// dragged end up.
-					float num5 = MaxScalePosition.Y + num2;
-					float num6 = MinScalePosition.Y - num2;
+					float maxY = MaxScalePosition.Y + arrowInset;
+					float minY = MinScalePosition.Y - arrowInset;
 					if (DragMode == AxisDragMode.Max)
 					{
-						num5 -= DragOffset;
+						maxY -= DragOffset;
 					}
 					else if (DragMode == AxisDragMode.Min)
 					{
-						num6 -= DragOffset;
+						minY -= DragOffset;
 					}
-					WizDrawingUtilities.DrawLine(g, pen, startPoint.X, num5, startPoint.X, num6, false);
+					WizDrawingUtilities.DrawLine(g, pen, startPoint.X, maxY, startPoint.X, minY, false);
 				}
-				using (Pen pen2 = new Pen(WizColor.SelectedObjectColor.Color, num / 4f))
+				using (Pen pen2 = new Pen(WizColor.SelectedObjectColor.Color, penWidth / 4f))
 				{
 					WizDrawingUtilities.DrawLine(g, pen2, startPoint, endPoint, false);
 				}
@@ -382,50 +382,50 @@ namespace Wizard2004
 				// The tick-spacing arrow is drawn from the first tick value with a flat start and
 				// an arrow only at the grip end.
 				pen.StartCap = LineCap.Flat;
-				double num7;
+				double firstTickValue;
 				if (TickMarks.Length < 1)
 				{
-					num7 = ScaleMinValue;
+					firstTickValue = ScaleMinValue;
 				}
 				else
 				{
-					num7 = TickMarks[0].Value;
+					firstTickValue = TickMarks[0].Value;
 				}
-				float positionOfValue = GetPositionOfValue(num7, false);
+				float positionOfValue = GetPositionOfValue(firstTickValue, false);
 				// The tick arrow sits 100 units off the axis; for X2 and Y2 it goes to the
 				// opposite side.
-				float num8 = 100f;
-				float num9 = (DragMode == AxisDragMode.Tick) ? DragOffset : 0f;
+				float tickArrowDistance = 100f;
+				float tickDragOffset = (DragMode == AxisDragMode.Tick) ? DragOffset : 0f;
 				// Flips the arrow inset when the negative side of the scale dominates.
 				if (Math.Abs(ScaleMinValue) > Math.Abs(ScaleMaxValue))
 				{
-					num2 = -num2;
+					arrowInset = -arrowInset;
 				}
 				if (Dimension == DimensionEnum.X || Dimension == DimensionEnum.X2)
 				{
 					if (Dimension == DimensionEnum.X2)
 					{
-						num8 = -num8;
+						tickArrowDistance = -tickArrowDistance;
 					}
-					float num10 = tickMarkResizePoint.Location.Y + num8;
+					float arrowY = tickMarkResizePoint.Location.Y + tickArrowDistance;
 					ObjectSelectionGraphics.DrawSelectionGhostPoints(g, new PointF[]
 					{
-						new PointF(tickMarkResizePoint.Location.X + num9, tickMarkResizePoint.Location.Y)
+						new PointF(tickMarkResizePoint.Location.X + tickDragOffset, tickMarkResizePoint.Location.Y)
 					});
-					WizDrawingUtilities.DrawLine(g, pen, positionOfValue, num10, tickMarkResizePoint.Location.X - num2 + num9, num10, false);
+					WizDrawingUtilities.DrawLine(g, pen, positionOfValue, arrowY, tickMarkResizePoint.Location.X - arrowInset + tickDragOffset, arrowY, false);
 				}
 				else
 				{
 					if (Dimension == DimensionEnum.Y2)
 					{
-						num8 = -num8;
+						tickArrowDistance = -tickArrowDistance;
 					}
-					float num11 = tickMarkResizePoint.Location.X - num8;
+					float arrowX = tickMarkResizePoint.Location.X - tickArrowDistance;
 					ObjectSelectionGraphics.DrawSelectionGhostPoints(g, new PointF[]
 					{
-						new PointF(tickMarkResizePoint.Location.X, tickMarkResizePoint.Location.Y - num9)
+						new PointF(tickMarkResizePoint.Location.X, tickMarkResizePoint.Location.Y - tickDragOffset)
 					});
-					WizDrawingUtilities.DrawLine(g, pen, num11, positionOfValue, num11, tickMarkResizePoint.Location.Y + num2 - num9, false);
+					WizDrawingUtilities.DrawLine(g, pen, arrowX, positionOfValue, arrowX, tickMarkResizePoint.Location.Y + arrowInset - tickDragOffset, false);
 				}
 			}
 		}
@@ -486,18 +486,18 @@ namespace Wizard2004
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private RectangleF GetResizeRectangle(PointF p, bool doOffset = false)
 		{
-			float num = TickMarkLength * 2f;
-			float num2 = ObjectSelectionGraphics.pointOffset / 3f;
-			float num3 = 0f;
+			float halfLength = TickMarkLength * 2f;
+			float halfWidth = ObjectSelectionGraphics.pointOffset / 3f;
+			float dragShift = 0f;
 			if (doOffset)
 			{
-				num3 = DragOffset;
+				dragShift = DragOffset;
 			}
 			if (Dimension == DimensionEnum.X || Dimension == DimensionEnum.X2)
 			{
-				return new RectangleF(p.X - num2 + num3, p.Y - num, num2 * 2f, num * 2f);
+				return new RectangleF(p.X - halfWidth + dragShift, p.Y - halfLength, halfWidth * 2f, halfLength * 2f);
 			}
-			return new RectangleF(p.X - num, p.Y - num2 - num3, num * 2f, num2 * 2f);
+			return new RectangleF(p.X - halfLength, p.Y - halfWidth - dragShift, halfLength * 2f, halfWidth * 2f);
 		}
 
 		/// <summary>
