@@ -125,9 +125,9 @@ namespace Wizard2004
 					// Only the narrower of the two widths is copied: with 5 linked columns and 3
 					// existing ones, linked columns 3 and 4 are dropped; with 2 linked and 3
 					// existing, column 2 of every data row stays null.
-					int num2 = (dataToUpdate.ColumnCount < chartDataArray.ColumnCount) ? dataToUpdate.ColumnCount : chartDataArray.ColumnCount;
+					int copiedColumnCount = (dataToUpdate.ColumnCount < chartDataArray.ColumnCount) ? dataToUpdate.ColumnCount : chartDataArray.ColumnCount;
 					for (int i = 0; i < dataToUpdate.RowCount; i++)
-						for (int j = 0; j < num2; j++)
+						for (int j = 0; j < copiedColumnCount; j++)
 						{
 							tempData[i + this.PredefinedHeaderRows, j] = dataToUpdate[i, j];
 						}					
