@@ -273,8 +273,7 @@ namespace Wizard2004
 			fmt.CurrencyInfo = null;
 			fmt.UnitInfo = null;
 			fmt.ShowSign = false;
-			string ret = fmt.FormattedString(val, true);
-			return ret;
+			return fmt.FormattedString(val, true);
 		}
 
 		/// <summary>
