@@ -83,12 +83,11 @@ namespace Wizard2004
       this.InsertDeleteEmptyItem(ref this.segments, location, count, true, false);
 
       //OtherSeries_100Percent_StackedBar
-      BarChartPolicy bcp = this as BarChartPolicy;
-      if (bcp != null && bcp.Other != null)
+      if (this.Other != null)
       {
-        SortedList segs = bcp.Other.DisplaySegments;
+        SortedList segs = this.Other.DisplaySegments;
         this.InsertDeleteEmptyItem(ref segs, location, count, true, false);
-        bcp.Other.DisplaySegments = segs;
+        this.Other.DisplaySegments = segs;
       }
 
       IDataTable idt = this as IDataTable;
@@ -115,12 +114,11 @@ namespace Wizard2004
       this.InsertDeleteEmptyItem(ref this.segments, location, count, false, false);
 
       //OtherSeries_100Percent_StackedBar
-      BarChartPolicy bcp = this as BarChartPolicy;
-      if (bcp != null && bcp.Other != null)
+      if (this.Other != null)
       {
-        SortedList segs = bcp.Other.DisplaySegments;
+        SortedList segs = this.Other.DisplaySegments;
         this.InsertDeleteEmptyItem(ref segs, location, count, false, false);
-        bcp.Other.DisplaySegments = segs;
+        this.Other.DisplaySegments = segs;
       }
 
       IDataTable idt = this as IDataTable;
