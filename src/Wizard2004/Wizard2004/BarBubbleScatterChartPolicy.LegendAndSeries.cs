@@ -194,7 +194,7 @@ namespace Wizard2004
                 // A reused item takes the new position and the series' current style and text.
                 wedge.DisplayIndex = intDisplayIndex;
                 wedge.UpdateLegendItemStyle(wedgeWP);
-                wedge.Text = (string)wedgeWP.Name;
+                wedge.Text = wedgeWP.Name;
             }
             else
             {
