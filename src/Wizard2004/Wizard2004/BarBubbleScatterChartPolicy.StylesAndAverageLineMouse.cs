@@ -481,7 +481,7 @@ namespace Wizard2004
                         Invalidate();
                     }
 
-                    #region FB# 21079 __ Crash after moving average line
+                    #region Crash after moving average line
                     if (capture)
                     {
                         capture = false;
@@ -490,7 +490,7 @@ namespace Wizard2004
                     {
                         mouseDown = false;
                     }
-                    #endregion FB# 21079 __ Crash after moving average line
+                    #endregion Crash after moving average line
 
                     moveCount = 0;
                 }
@@ -544,7 +544,7 @@ namespace Wizard2004
                 }
         
                 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                public double GetAverageLineMovingValue(LinearAxis linearAxis, PointF pt, bool arrowsKeyUsed = false/*Bug#15987*/, bool roundUp = true)
+                public double GetAverageLineMovingValue(LinearAxis linearAxis, PointF pt, bool arrowsKeyUsed = false, bool roundUp = true)
         {
             // The fallback is read from linearAxis before the null check below, so a null axis
             // fails here.

@@ -163,11 +163,11 @@ namespace Wizard2004
 
 					// In the division mode, totalSize grows by one extra tick for each scale
 					// condition that holds.
-					if (scaleMinValue + majorScaleInterval * minusDivision <= 100000) // PBI #143407
+					if (scaleMinValue + majorScaleInterval * minusDivision <= 100000)
 						totalSize += 1; // 0% - to have div by 0 and 100
 
 					double zeroPosition = scaleMinValue + majorScaleInterval * minusDivision;
-					if (scaleMaxValue - 100000 > (plusDivision * majorScaleInterval - zeroPosition)) // PBI #143813
+					if (scaleMaxValue - 100000 > (plusDivision * majorScaleInterval - zeroPosition))
 						totalSize += 1;
 				}
 				TickMark[] newTickMarks = new TickMark[totalSize];
@@ -176,7 +176,7 @@ namespace Wizard2004
 					// Values are clamped into the scale range so the first and last ticks sit on
 					// the scale ends.
 					double val = (i * majorScaleInterval) + scaleMinValue;
-					//shows also first item in a line chart - PBI #147312
+					//shows also first item in a line chart
 					if (val > scaleMaxValue)
 						val = scaleMaxValue;
 					if (val < scaleMinValue)
@@ -326,7 +326,7 @@ namespace Wizard2004
 		protected void RecalculateAxisBreaks(ISeriesPlotData[] series)
 		{
 			///<version>17.3</version>
-			///<summary>CR #143707, add new feature - automatic axis break if the value ared are outside the security when in the wizsettings is AutomaticalyAdjustScaleForAxisBreaks is 1,
+			///<summary>Automatic axis break if the value ared are outside the security when in the wizsettings is AutomaticalyAdjustScaleForAxisBreaks is 1,
 			///then all values are added to AxisBreaks, the bigget space is recalculated to scale inside corresponding axis
 			///</summary>
 			if (series.Length == 0)
