@@ -25,12 +25,11 @@ namespace Wizard2004
         {
             bool isColorChange = true;
             string dataSetKey;
-            var label_ = label;
-            if (label_.Parent is LineSegment && (label_.Parent as LineSegment).Series.CustomFont.FontColor != null)
+            if (label.Parent is LineSegment && (label.Parent as LineSegment).Series.CustomFont.FontColor != null)
             {
                 isColorChange = false;
             }
-            if (label_.Parent is DataPointSegment && (label.Parent as DataPointSegment).Series.CustomFont.FontColor != null)
+            if (label.Parent is DataPointSegment && (label.Parent as DataPointSegment).Series.CustomFont.FontColor != null)
             {
                 isColorChange = false;
             }
@@ -53,7 +52,7 @@ namespace Wizard2004
                 }
 
             }
-            if (label_.Parent is Series && (label_.Parent as Series).CustomFont.FontColor != null)
+            if (label.Parent is Series && (label.Parent as Series).CustomFont.FontColor != null)
             {
                 isColorChange = false;
             }
