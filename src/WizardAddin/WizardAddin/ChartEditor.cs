@@ -2971,7 +2971,7 @@ namespace WizardAddin
                         // string is parsed with the invariant culture.
                         if (Convert.ToDouble(Globals.MainAddIn.Application.Version, CultureInfo.InvariantCulture) >= 14)
                         {
-                              foreach (Microsoft.Office.Interop.PowerPoint.Shape mysh in newShape.GroupItems)		//Fix for Bug #2795
+                              foreach (Microsoft.Office.Interop.PowerPoint.Shape mysh in newShape.GroupItems)
                               {
                                     try
                                     {
