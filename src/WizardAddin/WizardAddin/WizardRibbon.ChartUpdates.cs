@@ -19,12 +19,12 @@ namespace WizardAddin
         /// </summary>
         public void RefreshExcelLinks()
         {
-            string str = string.Empty;
-            bool flag = false;
-            bool flag2 = false;
+            string report = string.Empty;
+            bool updateOK = false;
+            bool anyFailed = false;
             OLEConversionEnum converted = OLEConversionEnum.SUCCESS;
-            ArrayList list = new ArrayList();
-            frmUpdateExcel excel = new frmUpdateExcel();
+            ArrayList chartShapes = new ArrayList();
+            frmUpdateExcel progressForm = new frmUpdateExcel();
             if (this.ppt.ActivePresentation.Slides.Count == 0)
             {
                 return;
@@ -35,17 +35,17 @@ namespace WizardAddin
             {
                 return;
             }
-            excel.setLblDiagText("");
-            excel.lblWait.Visible = true;
-            excel.btnOK.Visible = true;
-            excel.lblWait.Text = string.Format(global::Wizard2004.Resources.Refresh_Excel_Links_for_all_ch, Environment.NewLine);
-            excel.btnOK.Text = global::Wizard2004.Resources.Continue;
-            excel.btncancel.Visible = true;
-            excel.btncancel.Text = global::Wizard2004.Resources.Cancel;
+            progressForm.setLblDiagText("");
+            progressForm.lblWait.Visible = true;
+            progressForm.btnOK.Visible = true;
+            progressForm.lblWait.Text = string.Format(global::Wizard2004.Resources.Refresh_Excel_Links_for_all_ch, Environment.NewLine);
+            progressForm.btnOK.Text = global::Wizard2004.Resources.Continue;
+            progressForm.btncancel.Visible = true;
+            progressForm.btncancel.Text = global::Wizard2004.Resources.Cancel;
             // Modal confirmation. Closing with Cancel sets isCancel and ends the method before any
             // state is changed.
-            excel.ShowDialog();
-            if (excel.isCancel)
+            progressForm.ShowDialog();
+            if (progressForm.isCancel)
             {
                 return;
             }
@@ -53,7 +53,7 @@ namespace WizardAddin
             // inside the try. That block restores the view, clears the flags and shows the summary
             // dialog.
             bRunAlready = true;
-            int num = 1;
+            int startSlideIndex = 1;
             // The view type and the current slide index (read below) are saved so the finally
             // block can put the user back where they were.
             PpViewType viewType = this.ppt.ActiveWindow.ViewType;
@@ -63,7 +63,7 @@ namespace WizardAddin
                 // ExcelCreated records whether this call started a new spreadsheet session, so
                 // CloseSessionWithExcel in the finally block can close only what was opened here.
                 Globals.MainAddIn.getExcelPriravioAddIn(true, out ExcelCreated, true);
-                SortedList<MgChart, string> list2 = new SortedList<MgChart, string>();
+                SortedList<MgChart, string> slideCharts = new SortedList<MgChart, string>();
                 new List<MgChart>();
                 Microsoft.Office.Interop.PowerPoint.Presentation presentation = this.ppt.ActivePresentation;
                 if (presentation == null)
@@ -75,18 +75,18 @@ namespace WizardAddin
                 // by this loop.
                 this.MainAddIn.selectionchanging = true;
                 this.MainAddIn.slidechanging = true;
-                excel.setLblDiagText("");
-                excel.lblWait.Visible = true;
-                excel.btnOK.Visible = false;
-                excel.btncancel.Text = global::Wizard2004.Resources.Stop;
+                progressForm.setLblDiagText("");
+                progressForm.lblWait.Visible = true;
+                progressForm.btnOK.Visible = false;
+                progressForm.btncancel.Text = global::Wizard2004.Resources.Stop;
                 // Non-modal from here on, so the loop keeps running while the progress text and
                 // the Stop button stay visible.
-                excel.Show();
+                progressForm.Show();
                 System.Windows.Forms.Application.DoEvents();
                 List<MgChart> chartCollection = new List<MgChart>();
                 // The code below reads View.Slide, which needs the normal slide view.
                 this.ppt.ActiveWindow.ViewType = PpViewType.ppViewSlide;
-                num = this.ppt.ActiveWindow.View.Slide.SlideIndex;
+                startSlideIndex = this.ppt.ActiveWindow.View.Slide.SlideIndex;
                 Cursor.Current = Cursors.WaitCursor;
                 // maxI restarts at 0 for each slide, so chart numbers in the progress text and the
                 // report count from 1 within each slide.
@@ -104,23 +104,23 @@ namespace WizardAddin
                         // embedded object takes the update path, not the conversion path.
                         if ((shape.Tags["Priravio"] == "PriravioChart") || (shape.Tags["PriravioXML1"] != ""))
                         {
-                            list.Add(shape);
+                            chartShapes.Add(shape);
                         }
                         else if ((shape.Type == Microsoft.Office.Core.MsoShapeType.msoEmbeddedOLEObject) && ((shape.OLEFormat.ProgID == PRIRAVIO_PROG_ID) || (shape.OLEFormat.ProgID == PRIRAVIO_PROG_ID_1)))
                         {
-                            list.Add(shape);
+                            chartShapes.Add(shape);
                         }
                     }
-                    foreach (Microsoft.Office.Interop.PowerPoint.Shape shape in list)
+                    foreach (Microsoft.Office.Interop.PowerPoint.Shape shape in chartShapes)
                     {
-                        int num4 = slide.SlideIndex;
-                        bool flag3 = false;
+                        int slideIndex = slide.SlideIndex;
+                        bool updated = false;
                         if ((shape.Tags["Priravio"] == "PriravioChart") || (shape.Tags["PriravioXML1"] != ""))
                         {
                             maxI++;
-                            excel.lblWait.Text = string.Format(global::Wizard2004.Resources.Updating_chart_0_on_slide_1_Pl, maxI.ToString(), num4.ToString());
-                            excel.btncancel.Text = global::Wizard2004.Resources.Stop;
-                            excel.Refresh();
+                            progressForm.lblWait.Text = string.Format(global::Wizard2004.Resources.Updating_chart_0_on_slide_1_Pl, maxI.ToString(), slideIndex.ToString());
+                            progressForm.btncancel.Text = global::Wizard2004.Resources.Stop;
+                            progressForm.Refresh();
                             int i = 0;
                             // Moves to the chart's slide before updating it. DoEvents lets the
                             // window catch up between tries. After 10000 tries the run stops with
@@ -135,46 +135,46 @@ namespace WizardAddin
                             {
                                 Debugging.Logger.LogError("Refresh All Excel Links", "Cannot select shape slide parent");
                                 // Returns without an exception, so the summary dialog shows
-                                // whatever str holds at this point.
+                                // whatever report holds at this point.
                                 return;
                             }
-                            MgChart item = new MgChart(num4, shape, false);
-                            flag3 = this.MainAddIn.chartEditor.UpdateChart(shape, 
+                            MgChart item = new MgChart(slideIndex, shape, false);
+                            updated = this.MainAddIn.chartEditor.UpdateChart(shape, 
                                 ref newShape,
                                 true,
                                 true,
                                 false);
-                            // flag2 becomes true after the first failure and never resets. It
+                            // anyFailed becomes true after the first failure and never resets. It
                             // alone decides whether the failure report or the all-successful
                             // message is built.
-                            if (!flag3)
+                            if (!updated)
                             {
-                                flag = false;
-                                flag2 = true;
+                                updateOK = false;
+                                anyFailed = true;
                             }
                             else
                             {
-                                flag = true;
+                                updateOK = true;
                                 // Stop is only checked here, after a successful update. Each Show
                                 // followed by DoEvents pumps messages so a Stop click on the form
                                 // sets isCancel before the next check. The exception's message
                                 // becomes the summary text in the catch block.
-                                excel.Hide();
-                                if (excel.isCancel)
+                                progressForm.Hide();
+                                if (progressForm.isCancel)
                                 {
                                     throw new Exception("Stopped by user");
                                 }
-                                excel.Show();
+                                progressForm.Show();
                                 System.Windows.Forms.Application.DoEvents();
-                                excel.Hide();
-                                if (excel.isCancel)
+                                progressForm.Hide();
+                                if (progressForm.isCancel)
                                 {
                                     throw new Exception("Stopped by user");
                                 }
-                                excel.Show();
+                                progressForm.Show();
                                 System.Windows.Forms.Application.DoEvents();
                             }
-                            item.UpdateOK = flag;
+                            item.UpdateOK = updateOK;
                             chartCollection.Add(item);
                         }
                         else if (shape.Type == Microsoft.Office.Core.MsoShapeType.msoEmbeddedOLEObject)
@@ -182,10 +182,10 @@ namespace WizardAddin
                             if ((shape.OLEFormat.ProgID == PRIRAVIO_PROG_ID) || (shape.OLEFormat.ProgID == PRIRAVIO_PROG_ID_1))
                             {
                                 maxI++;
-                                Shape shape2 = null;
-                                excel.lblWait.Text = string.Format(global::Wizard2004.Resources.Updating_chart_0_on_slide_1_Pl, maxI.ToString(), num4.ToString());
-                                excel.btncancel.Text = global::Wizard2004.Resources.Stop;
-                                excel.Refresh();
+                                Shape convertedShape = null;
+                                progressForm.lblWait.Text = string.Format(global::Wizard2004.Resources.Updating_chart_0_on_slide_1_Pl, maxI.ToString(), slideIndex.ToString());
+                                progressForm.btncancel.Text = global::Wizard2004.Resources.Stop;
+                                progressForm.Refresh();
                                 int i = 0;
                                 while ((((Slide)this.ppt.ActiveWindow.View.Slide).SlideIndex != slide.SlideIndex) && (i < 10000))
                                 {
@@ -198,25 +198,25 @@ namespace WizardAddin
                                     Debugging.Logger.LogError("Refresh All Excel Links", "Cannot select shape slide parent");
                                     return;
                                 }
-                                MgChart item = new MgChart(num4, shape, false);
+                                MgChart item = new MgChart(slideIndex, shape, false);
                                 // Runs a conversion check before the real conversion. Any result
                                 // other than SUCCESS is stored on the item so the report can give
-                                // a reason. flag3 stays false, so the chart counts as failed.
+                                // a reason. updated stays false, so the chart counts as failed.
                                 converted = ChartEditor.OLEDataCanBeConverted(shape);
                                 if (converted != OLEConversionEnum.SUCCESS)
                                 {
-                                    flag3 = false;
+                                    updated = false;
                                     item.ConversionFailed = true;
                                     item.ConvertedFromOLE = converted;
                                 }
                                 else
                                 {
-                                    // shape2 receives the converted shape, and only that shape is
+                                    // convertedShape receives the converted shape, and only that shape is
                                     // updated. The original shape is not passed to UpdateChart.
-                                    converted = ChartEditor.TryConvertShape(shape, ref shape2);
+                                    converted = ChartEditor.TryConvertShape(shape, ref convertedShape);
                                     if (converted == OLEConversionEnum.SUCCESS)
                                     {
-                                        flag3 = this.MainAddIn.chartEditor.UpdateChart(shape2, ref newShape, 
+                                        updated = this.MainAddIn.chartEditor.UpdateChart(convertedShape, ref newShape, 
                                             true, true, false);
                                     }
                                     else
@@ -225,202 +225,202 @@ namespace WizardAddin
                                         item.ConvertedFromOLE = converted;
                                     }
                                 }
-                                if (!flag3)
+                                if (!updated)
                                 {
-                                    flag = false;
-                                    flag2 = true;
+                                    updateOK = false;
+                                    anyFailed = true;
                                 }
                                 else
                                 {
-                                    flag = true;
-                                    excel.Hide();
-                                    if (excel.isCancel)
+                                    updateOK = true;
+                                    progressForm.Hide();
+                                    if (progressForm.isCancel)
                                     {
                                         throw new Exception("Stopped by user");
                                     }
-                                    excel.Show();
+                                    progressForm.Show();
                                     System.Windows.Forms.Application.DoEvents();
-                                    excel.Hide();
-                                    if (excel.isCancel)
+                                    progressForm.Hide();
+                                    if (progressForm.isCancel)
                                     {
                                         throw new Exception("Stopped by user");
                                     }
-                                    excel.Show();
+                                    progressForm.Show();
                                     System.Windows.Forms.Application.DoEvents();
                                 }
-                                item.UpdateOK = flag;
+                                item.UpdateOK = updateOK;
                                 chartCollection.Add(item);
                             }
                         }
                     }
-                    list.Clear();
+                    chartShapes.Clear();
                 }
                 // Report building. chartCollection is in slide order, so charts are grouped by
-                // SlideNumber. The group collected in list2 is written out when the slide number
+                // SlideNumber. The group collected in slideCharts is written out when the slide number
                 // changes, and the last group is written after the loop.
-                if (flag2)
+                if (anyFailed)
                 {
-                    str = global::Wizard2004.Resources.Charts_on_the_following_slides;
-                    // Slide indices start at 1, so num2 = 0 makes the first chart start a new
-                    // group. The flush at that point sees an empty list2 and writes nothing.
-                    int num2 = 0;
-                    foreach (MgChart chart2 in chartCollection)
+                    report = global::Wizard2004.Resources.Charts_on_the_following_slides;
+                    // Slide indices start at 1, so groupSlideNumber = 0 makes the first chart start a new
+                    // group. The flush at that point sees an empty slideCharts and writes nothing.
+                    int groupSlideNumber = 0;
+                    foreach (MgChart chart in chartCollection)
                     {
-                        if (num2 != chart2.SlideNumber)
+                        if (groupSlideNumber != chart.SlideNumber)
                         {
-                            // One chart on a slide uses the text already stored in list2.Values,
+                            // One chart on a slide uses the text already stored in slideCharts.Values,
                             // which names only the slide. Several charts on a slide use the
                             // positional form, e.g. the second chart on slide 3 is written as
                             // chart 2 on slide 3. Only charts with UpdateOK false are written, so
                             // a slide whose charts all succeeded adds nothing.
-                            if (list2.Count == 1)
+                            if (slideCharts.Count == 1)
                             {
-                                if (!list2.Keys[0].UpdateOK)
+                                if (!slideCharts.Keys[0].UpdateOK)
                                 {
-                                    if (list2.Keys[0].ConvertedFromOLE != OLEConversionEnum.SUCCESS)
+                                    if (slideCharts.Keys[0].ConvertedFromOLE != OLEConversionEnum.SUCCESS)
                                     {
-                                        switch (list2.Keys[0].ConvertedFromOLE)
+                                        switch (slideCharts.Keys[0].ConvertedFromOLE)
                                         {
                                             case OLEConversionEnum.NET4_NOT_INSTALLED:
-                                                str = str + string.Format(global::Wizard2004.Resources._0_1_2_Reason_NET_4_0_Extended, list2.Values[0], Environment.NewLine, "\t");
+                                                report = report + string.Format(global::Wizard2004.Resources._0_1_2_Reason_NET_4_0_Extended, slideCharts.Values[0], Environment.NewLine, "\t");
                                                 break;
 
                                             default:
-                                                str = str + string.Format(global::Wizard2004.Resources._0_1_2_Reason_Corrupted_chart_, list2.Values[0], Environment.NewLine, "\t");
+                                                report = report + string.Format(global::Wizard2004.Resources._0_1_2_Reason_Corrupted_chart_, slideCharts.Values[0], Environment.NewLine, "\t");
                                                 break;
                                         }
                                     }
                                     else
                                     {
-                                        str = str + list2.Values[0] + ";";
+                                        report = report + slideCharts.Values[0] + ";";
                                     }
                                 }
                             }
-                            else if (list2.Count > 1)
+                            else if (slideCharts.Count > 1)
                             {
-                                for (int i = 0; i < list2.Count; i++)
+                                for (int i = 0; i < slideCharts.Count; i++)
                                 {
-                                    if (!list2.Keys[i].UpdateOK)
+                                    if (!slideCharts.Keys[i].UpdateOK)
                                     {
-                                        if (list2.Keys[i].ConvertedFromOLE != OLEConversionEnum.SUCCESS)
+                                        if (slideCharts.Keys[i].ConvertedFromOLE != OLEConversionEnum.SUCCESS)
                                         {
-                                            switch (list2.Keys[i].ConvertedFromOLE)
+                                            switch (slideCharts.Keys[i].ConvertedFromOLE)
                                             {
                                                 case OLEConversionEnum.NET4_NOT_INSTALLED:
-                                                    str = str + string.Format(global::Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), list2.Keys[i].SlideNumber, global::Wizard2004.Resources._NET_4_0_Extended_is_not_insta });
+                                                    report = report + string.Format(global::Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), slideCharts.Keys[i].SlideNumber, global::Wizard2004.Resources._NET_4_0_Extended_is_not_insta });
                                                     break;
 
                                                 // These two cases produce the same text as the
                                                 // default case.
                                                 case OLEConversionEnum.OLE_CHART_DATA:
                                                 case OLEConversionEnum.VALID_PRIRAVIO_DATA:
-                                                    str = str + string.Format(global::Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), list2.Keys[i].SlideNumber, global::Wizard2004.Resources.Corrupted_chart_data });
+                                                    report = report + string.Format(global::Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), slideCharts.Keys[i].SlideNumber, global::Wizard2004.Resources.Corrupted_chart_data });
                                                     break;
 
                                                 default:
-                                                    str = str + string.Format(global::Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), list2.Keys[i].SlideNumber, global::Wizard2004.Resources.Corrupted_chart_data });
+                                                    report = report + string.Format(global::Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), slideCharts.Keys[i].SlideNumber, global::Wizard2004.Resources.Corrupted_chart_data });
                                                     break;
                                             }
                                         }
                                         else
                                         {
-                                            str = str + string.Format(global::Wizard2004.Resources._0_1_Chart_2_on_slide_3, new object[] { Environment.NewLine, "\t", (i + 1), list2.Keys[i].SlideNumber });
+                                            report = report + string.Format(global::Wizard2004.Resources._0_1_Chart_2_on_slide_3, new object[] { Environment.NewLine, "\t", (i + 1), slideCharts.Keys[i].SlideNumber });
                                         }
                                     }
                                 }
                             }
-                            num2 = chart2.SlideNumber;
-                            list2.Clear();
+                            groupSlideNumber = chart.SlideNumber;
+                            slideCharts.Clear();
                         }
                         // SortedList needs keys that can be compared and rejects a key that
                         // compares equal to one already present. The index i used for "Chart i+1"
                         // therefore follows the list's sort order within the slide.
-                        list2.Add(chart2, string.Format(global::Wizard2004.Resources._0_1_Chart_on_slide_2, Environment.NewLine, "\t", chart2.SlideNumber));
+                        slideCharts.Add(chart, string.Format(global::Wizard2004.Resources._0_1_Chart_on_slide_2, Environment.NewLine, "\t", chart.SlideNumber));
                     }
                     // Flushes the last slide's group, which the loop above never reaches.
-                    if (list2.Count == 1)
+                    if (slideCharts.Count == 1)
                     {
-                        if (!list2.Keys[0].UpdateOK)
+                        if (!slideCharts.Keys[0].UpdateOK)
                         {
-                            if (list2.Keys[0].ConvertedFromOLE != OLEConversionEnum.SUCCESS)
+                            if (slideCharts.Keys[0].ConvertedFromOLE != OLEConversionEnum.SUCCESS)
                             {
-                                switch (list2.Keys[0].ConvertedFromOLE)
+                                switch (slideCharts.Keys[0].ConvertedFromOLE)
                                 {
                                     case OLEConversionEnum.NET4_NOT_INSTALLED:
-                                        str = str + string.Format(global::Wizard2004.Resources._0_1_2_Reason_NET_4_0_Extended, list2.Values[0], Environment.NewLine, "\t");
+                                        report = report + string.Format(global::Wizard2004.Resources._0_1_2_Reason_NET_4_0_Extended, slideCharts.Values[0], Environment.NewLine, "\t");
                                         break;
 
                                     default:
-                                        str = str + string.Format(global::Wizard2004.Resources._0_1_2_Reason_Corrupted_chart_, list2.Values[0], Environment.NewLine, "\t");
+                                        report = report + string.Format(global::Wizard2004.Resources._0_1_2_Reason_Corrupted_chart_, slideCharts.Values[0], Environment.NewLine, "\t");
                                         break;
                                 }
                             }
                             else
                             {
-                                str = str + list2.Values[0] + ";";
+                                report = report + slideCharts.Values[0] + ";";
                             }
                         }
                     }
-                    else if (list2.Count > 1)
+                    else if (slideCharts.Count > 1)
                     {
-                        for (int i = 0; i < list2.Count; i++)
+                        for (int i = 0; i < slideCharts.Count; i++)
                         {
-                            if (!list2.Keys[i].UpdateOK)
+                            if (!slideCharts.Keys[i].UpdateOK)
                             {
-                                if (list2.Keys[i].ConvertedFromOLE != OLEConversionEnum.SUCCESS)
+                                if (slideCharts.Keys[i].ConvertedFromOLE != OLEConversionEnum.SUCCESS)
                                 {
-                                    switch (list2.Keys[i].ConvertedFromOLE)
+                                    switch (slideCharts.Keys[i].ConvertedFromOLE)
                                     {
                                         case OLEConversionEnum.NET4_NOT_INSTALLED:
-                                            str = str + string.Format(global::Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), list2.Keys[i].SlideNumber, global::Wizard2004.Resources._NET_4_0_Extended_is_not_insta });
+                                            report = report + string.Format(global::Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), slideCharts.Keys[i].SlideNumber, global::Wizard2004.Resources._NET_4_0_Extended_is_not_insta });
                                             break;
 
                                         case OLEConversionEnum.OLE_CHART_DATA:
                                         case OLEConversionEnum.VALID_PRIRAVIO_DATA:
-                                            str = str + string.Format(global::Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), list2.Keys[i].SlideNumber, global::Wizard2004.Resources.Corrupted_chart_data });
+                                            report = report + string.Format(global::Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), slideCharts.Keys[i].SlideNumber, global::Wizard2004.Resources.Corrupted_chart_data });
                                             break;
 
                                         default:
-                                            str = str + string.Format(global::Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), list2.Keys[i].SlideNumber, global::Wizard2004.Resources.Corrupted_chart_data });
+                                            report = report + string.Format(global::Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), slideCharts.Keys[i].SlideNumber, global::Wizard2004.Resources.Corrupted_chart_data });
                                             break;
                                     }
                                 }
                                 else
                                 {
-                                    str = str + string.Format(global::Wizard2004.Resources._0_1_Chart_2_on_slide_3, new object[] { Environment.NewLine, "\t", (i + 1), list2.Keys[i].SlideNumber });
+                                    report = report + string.Format(global::Wizard2004.Resources._0_1_Chart_2_on_slide_3, new object[] { Environment.NewLine, "\t", (i + 1), slideCharts.Keys[i].SlideNumber });
                                 }
                             }
                         }
                     }
-                    str = str + string.Format(global::Wizard2004.Resources._0_Note_Charts_are_numbered_le, Environment.NewLine);
+                    report = report + string.Format(global::Wizard2004.Resources._0_Note_Charts_are_numbered_le, Environment.NewLine);
                 }
                 else
                 {
-                    str = global::Wizard2004.Resources.All_charts_were_successfully_u;
+                    report = global::Wizard2004.Resources.All_charts_were_successfully_u;
                 }
             }
             catch (Exception exception)
             {
                 // A user stop or any other failure replaces the report with the exception message.
                 // Charts already updated keep their changes.
-                str = exception.Message;
+                report = exception.Message;
                 MessageBox.Show(exception.Message, global::Wizard2004.Resources.Error);
             }
             finally
             {
-                // The dialog is switched to a modal result view that shows str. The rest of the
+                // The dialog is switched to a modal result view that shows report. The rest of the
                 // cleanup waits until the user closes it.
-                excel.Hide();
-                excel.lblWait.Visible = false;
-                excel.setLblDiagText(str);
-                excel.btnOK.Visible = true;
-                excel.btncancel.Visible = false;
-                excel.ShowDialog();
+                progressForm.Hide();
+                progressForm.lblWait.Visible = false;
+                progressForm.setLblDiagText(report);
+                progressForm.btnOK.Visible = true;
+                progressForm.btncancel.Visible = false;
+                progressForm.ShowDialog();
                 Cursor.Current = Cursors.Default;
-                excel.Refresh();
+                progressForm.Refresh();
                 // Returns to the slide and view type saved before the loop. msoFalse is passed as
                 // the second argument to GotoSlide.
-                this.ppt.ActiveWindow.View.GotoSlide(num, MsoTriState.msoFalse);
+                this.ppt.ActiveWindow.View.GotoSlide(startSlideIndex, MsoTriState.msoFalse);
                 this.ppt.ActiveWindow.ViewType = viewType;
                 this.ppt.Activate();
                 bRunAlready = false;
@@ -462,13 +462,13 @@ namespace WizardAddin
             {
                 this.MainAddIn.chartEditor.SaveAndClose(false, false);
             }
-            string str = string.Empty;
-            bool flag = false;
-            bool flag2 = false;
+            string report = string.Empty;
+            bool updateOK = false;
+            bool anyFailed = false;
             OLEConversionEnum converted = OLEConversionEnum.SUCCESS;
-            ArrayList list = new ArrayList();
-            frmUpdateExcel excel = new frmUpdateExcel();
-            excel.Text = Wizard2004.Resources.Update_all_charts;
+            ArrayList chartShapes = new ArrayList();
+            frmUpdateExcel progressForm = new frmUpdateExcel();
+            progressForm.Text = Wizard2004.Resources.Update_all_charts;
             // The empty check and the bRunAlready check come after the flag is read, so an empty
             // deck or a run in progress returns without changing anything.
             if (this.ppt.ActivePresentation.Slides.Count == 0)
@@ -479,15 +479,15 @@ namespace WizardAddin
             {
                 return;
             }
-            excel.setLblDiagText("");
-            excel.lblWait.Visible = true;
-            excel.lblWait.Text = string.Format(updateOnlyBorders ? Wizard2004.Resources.Update_all_charts_borders : Wizard2004.Resources.Update_all_charts_to_the_color, Environment.NewLine);
-            excel.btnOK.Visible = true;
-            excel.btnOK.Text = Wizard2004.Resources.Continue;
-            excel.btncancel.Visible = true;
-            excel.btncancel.Text = Wizard2004.Resources.Cancel;
-            excel.ShowDialog();
-            if (excel.isCancel)
+            progressForm.setLblDiagText("");
+            progressForm.lblWait.Visible = true;
+            progressForm.lblWait.Text = string.Format(updateOnlyBorders ? Wizard2004.Resources.Update_all_charts_borders : Wizard2004.Resources.Update_all_charts_to_the_color, Environment.NewLine);
+            progressForm.btnOK.Visible = true;
+            progressForm.btnOK.Text = Wizard2004.Resources.Continue;
+            progressForm.btncancel.Visible = true;
+            progressForm.btncancel.Text = Wizard2004.Resources.Cancel;
+            progressForm.ShowDialog();
+            if (progressForm.isCancel)
             {
                 return;
             }
@@ -496,7 +496,7 @@ namespace WizardAddin
             bRunAlready = true;
             try
             {
-                SortedList<MgChart, string> list2 = new SortedList<MgChart, string>();
+                SortedList<MgChart, string> slideCharts = new SortedList<MgChart, string>();
                 new List<MgChart>();
                 Microsoft.Office.Interop.PowerPoint.Presentation presentation = this.ppt.ActivePresentation;
                 if (presentation == null)
@@ -505,11 +505,11 @@ namespace WizardAddin
                 }
                 this.MainAddIn.selectionchanging = true;
                 this.MainAddIn.slidechanging = true;
-                excel.setLblDiagText("");
-                excel.lblWait.Visible = true;
-                excel.btnOK.Visible = false;
-                excel.btncancel.Text = Wizard2004.Resources.Stop;
-                excel.Show();
+                progressForm.setLblDiagText("");
+                progressForm.lblWait.Visible = true;
+                progressForm.btnOK.Visible = false;
+                progressForm.btncancel.Text = Wizard2004.Resources.Stop;
+                progressForm.Show();
                 List<MgChart> chartCollection = new List<MgChart>();
                 Cursor.Current = Cursors.WaitCursor;
                 // Same collect-then-process pass as in RefreshExcelLinks. Unlike that method, this
@@ -522,64 +522,64 @@ namespace WizardAddin
                     {
                         if ((shape.Tags["Priravio"] == "PriravioChart") || (shape.Tags["PriravioXML1"] != ""))
                         {
-                            list.Add(shape);
+                            chartShapes.Add(shape);
                         }
                         else if ((shape.Type == MsoShapeType.msoEmbeddedOLEObject) && ((shape.OLEFormat.ProgID == PRIRAVIO_PROG_ID) ||
                                                                                        (shape.OLEFormat.ProgID == PRIRAVIO_PROG_ID_1)))
                         {
-                            list.Add(shape);
+                            chartShapes.Add(shape);
                         }
                     }
-                    foreach (Shape shape in list)
+                    foreach (Shape shape in chartShapes)
                     {
-                        int num4 = slide.SlideIndex;
-                        bool flag3 = false;
+                        int slideIndex = slide.SlideIndex;
+                        bool updated = false;
                         if ((shape.Tags["Priravio"] == "PriravioChart") || (shape.Tags["PriravioXML1"] != ""))
                         {
                             maxI++;
-                            excel.lblWait.Text = string.Format(Wizard2004.Resources.Updating_chart_0_on_slide_1_Pl, maxI.ToString(), num4.ToString());
-                            excel.Refresh();
+                            progressForm.lblWait.Text = string.Format(Wizard2004.Resources.Updating_chart_0_on_slide_1_Pl, maxI.ToString(), slideIndex.ToString());
+                            progressForm.Refresh();
                             // The session flag is set only around each UpdateChart call. It is cleared right
                             // after, and again in finally in case UpdateChart throws, so a later
                             // update cannot inherit borders-only mode.
                             Wizard2004.Session.UpdateOnlyBorders = updateOnlyBorders;
-                            flag3 = this.MainAddIn.chartEditor.UpdateChart(shape, 
+                            updated = this.MainAddIn.chartEditor.UpdateChart(shape, 
                                         ref newShape, false, true, false);
                             Wizard2004.Session.UpdateOnlyBorders = false;
-                            if (!flag3)
+                            if (!updated)
                             {
-                                flag = false;
-                                flag2 = true;
+                                updateOK = false;
+                                anyFailed = true;
                             }
                             else
                             {
-                                flag = true;
-                                excel.Hide();
-                                if (excel.isCancel)
+                                updateOK = true;
+                                progressForm.Hide();
+                                if (progressForm.isCancel)
                                 {
                                     throw new Exception("Stopped by user");
                                 }
-                                excel.Show();
+                                progressForm.Show();
                                 System.Windows.Forms.Application.DoEvents();
-                                excel.Hide();
-                                if (excel.isCancel)
+                                progressForm.Hide();
+                                if (progressForm.isCancel)
                                 {
                                     throw new Exception("Stopped by user");
                                 }
-                                excel.Show();
+                                progressForm.Show();
                                 System.Windows.Forms.Application.DoEvents();
                             }
                             MgChart item;
                             // On success the report item tracks newShape, the shape UpdateChart
                             // handed back. On failure it keeps the original shape.
-                            if (flag)
+                            if (updateOK)
                             {
-                                item = new MgChart(num4, newShape, flag);
+                                item = new MgChart(slideIndex, newShape, updateOK);
                                 chartCollection.Add(item);
                             }
                             else
                             {
-                                item = new MgChart(num4, shape, flag);
+                                item = new MgChart(slideIndex, shape, updateOK);
                                 chartCollection.Add(item);
                             }
                         }
@@ -588,9 +588,9 @@ namespace WizardAddin
                             if ((shape.OLEFormat.ProgID == PRIRAVIO_PROG_ID) || (shape.OLEFormat.ProgID == PRIRAVIO_PROG_ID_1))
                             {
                                 maxI++;
-                                Shape shape2 = null;
-                                excel.lblWait.Text = string.Format(Wizard2004.Resources.Updating_chart_0_on_slide_1_Pl, maxI.ToString(), num4.ToString());
-                                excel.Refresh();
+                                Shape convertedShape = null;
+                                progressForm.lblWait.Text = string.Format(Wizard2004.Resources.Updating_chart_0_on_slide_1_Pl, maxI.ToString(), slideIndex.ToString());
+                                progressForm.Refresh();
                                 // ConvertedFromOLE is set only on the failure path below. A
                                 // conversion that succeeds but whose update fails keeps the reason
                                 // from TryConvertShape, which is SUCCESS, and is reported without
@@ -598,50 +598,50 @@ namespace WizardAddin
                                 converted = ChartEditor.OLEDataCanBeConverted(shape);
                                 if (converted != OLEConversionEnum.SUCCESS)
                                 {
-                                    flag3 = false;
+                                    updated = false;
                                 }
                                 else
                                 {
-                                    converted = ChartEditor.TryConvertShape(shape, ref shape2);
+                                    converted = ChartEditor.TryConvertShape(shape, ref convertedShape);
                                     if (converted == OLEConversionEnum.SUCCESS)
                                     {
                                         Wizard2004.Session.UpdateOnlyBorders = updateOnlyBorders;
-                                        flag3 = this.MainAddIn.chartEditor.UpdateChart(shape2, 
+                                        updated = this.MainAddIn.chartEditor.UpdateChart(convertedShape, 
                                                     ref newShape, false, true, false);
                                         Wizard2004.Session.UpdateOnlyBorders = false;
                                     }
                                     else
                                     {
-                                        flag3 = false;
+                                        updated = false;
                                     }
                                 }
-                                if (!flag3)
+                                if (!updated)
                                 {
-                                    flag = false;
-                                    flag2 = true;
+                                    updateOK = false;
+                                    anyFailed = true;
                                 }
                                 else
                                 {
-                                    flag = true;
-                                    excel.Hide();
-                                    if (excel.isCancel)
+                                    updateOK = true;
+                                    progressForm.Hide();
+                                    if (progressForm.isCancel)
                                     {
                                         throw new Exception("Stopped by user");
                                     }
-                                    excel.Show();
+                                    progressForm.Show();
                                     System.Windows.Forms.Application.DoEvents();
-                                    excel.Hide();
-                                    if (excel.isCancel)
+                                    progressForm.Hide();
+                                    if (progressForm.isCancel)
                                     {
                                         throw new Exception("Stopped by user");
                                     }
-                                    excel.Show();
+                                    progressForm.Show();
                                     System.Windows.Forms.Application.DoEvents();
                                 }
                                 MgChart item;
-                                if (flag)
+                                if (updateOK)
                                 {
-                                    item = new MgChart(num4, newShape, flag);
+                                    item = new MgChart(slideIndex, newShape, updateOK);
                                     chartCollection.Add(item);
                                 }
                                 else
@@ -649,165 +649,165 @@ namespace WizardAddin
                                     // If conversion produced a shape before the failure, the item
                                     // refers to that shape. Otherwise it refers to the original
                                     // embedded object.
-                                    item = new MgChart(num4, shape2 != null ? shape2 : shape, flag);
+                                    item = new MgChart(slideIndex, convertedShape != null ? convertedShape : shape, updateOK);
                                     item.ConvertedFromOLE = converted;
                                     chartCollection.Add(item);
                                 }
                             }
                         }
                     }
-                    list.Clear();
+                    chartShapes.Clear();
                 }
-                if (flag2)
+                if (anyFailed)
                 {
                     // Same grouping and flush logic as in RefreshExcelLinks, with a different
                     // heading resource.
-                    str = Wizard2004.Resources.Charts_on_the_following_slides0;
-                    int num2 = 0;
-                    foreach (MgChart chart2 in chartCollection)
+                    report = Wizard2004.Resources.Charts_on_the_following_slides0;
+                    int groupSlideNumber = 0;
+                    foreach (MgChart chart in chartCollection)
                     {
-                        if (num2 != chart2.SlideNumber)
+                        if (groupSlideNumber != chart.SlideNumber)
                         {
-                            if (list2.Count == 1)
+                            if (slideCharts.Count == 1)
                             {
-                                if (!list2.Keys[0].UpdateOK)
+                                if (!slideCharts.Keys[0].UpdateOK)
                                 {
-                                    if (list2.Keys[0].ConvertedFromOLE != OLEConversionEnum.SUCCESS)
+                                    if (slideCharts.Keys[0].ConvertedFromOLE != OLEConversionEnum.SUCCESS)
                                     {
-                                        switch (list2.Keys[0].ConvertedFromOLE)
+                                        switch (slideCharts.Keys[0].ConvertedFromOLE)
                                         {
                                             case OLEConversionEnum.NET4_NOT_INSTALLED:
-                                                str = str + string.Format(Wizard2004.Resources._0_1_2_Reason_NET_4_0_Extended, list2.Values[0], Environment.NewLine, "\t");
+                                                report = report + string.Format(Wizard2004.Resources._0_1_2_Reason_NET_4_0_Extended, slideCharts.Values[0], Environment.NewLine, "\t");
                                                 break;
 
                                             default:
-                                                str = str + string.Format(Wizard2004.Resources._0_1_2_Reason_Corrupted_chart_, list2.Values[0], Environment.NewLine, "\t");
+                                                report = report + string.Format(Wizard2004.Resources._0_1_2_Reason_Corrupted_chart_, slideCharts.Values[0], Environment.NewLine, "\t");
                                                 break;
                                         }
                                     }
                                     else
                                     {
-                                        str = str + list2.Values[0] + ";";
+                                        report = report + slideCharts.Values[0] + ";";
                                     }
                                 }
                             }
-                            else if (list2.Count > 1)
+                            else if (slideCharts.Count > 1)
                             {
-                                for (int i = 0; i < list2.Count; i++)
+                                for (int i = 0; i < slideCharts.Count; i++)
                                 {
-                                    if (!list2.Keys[i].UpdateOK)
+                                    if (!slideCharts.Keys[i].UpdateOK)
                                     {
-                                        if (list2.Keys[i].ConvertedFromOLE != OLEConversionEnum.SUCCESS)
+                                        if (slideCharts.Keys[i].ConvertedFromOLE != OLEConversionEnum.SUCCESS)
                                         {
-                                            switch (list2.Keys[i].ConvertedFromOLE)
+                                            switch (slideCharts.Keys[i].ConvertedFromOLE)
                                             {
                                                 case OLEConversionEnum.NET4_NOT_INSTALLED:
-                                                    str = str + string.Format(Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), list2.Keys[i].SlideNumber, Wizard2004.Resources._NET_4_0_Extended_is_not_insta });
+                                                    report = report + string.Format(Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), slideCharts.Keys[i].SlideNumber, Wizard2004.Resources._NET_4_0_Extended_is_not_insta });
                                                     break;
 
                                                 case OLEConversionEnum.OLE_CHART_DATA:
                                                 case OLEConversionEnum.VALID_PRIRAVIO_DATA:
-                                                    str = str + string.Format(Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), list2.Keys[i].SlideNumber, Wizard2004.Resources.Corrupted_chart_data });
+                                                    report = report + string.Format(Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), slideCharts.Keys[i].SlideNumber, Wizard2004.Resources.Corrupted_chart_data });
                                                     break;
 
                                                 default:
-                                                    str = str + string.Format(Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), list2.Keys[i].SlideNumber, Wizard2004.Resources.Corrupted_chart_data });
+                                                    report = report + string.Format(Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), slideCharts.Keys[i].SlideNumber, Wizard2004.Resources.Corrupted_chart_data });
                                                     break;
                                             }
                                         }
                                         else
                                         {
-                                            str = str + string.Format(Wizard2004.Resources._0_1_Chart_2_on_slide_3, new object[] { Environment.NewLine, "\t", (i + 1), list2.Keys[i].SlideNumber });
+                                            report = report + string.Format(Wizard2004.Resources._0_1_Chart_2_on_slide_3, new object[] { Environment.NewLine, "\t", (i + 1), slideCharts.Keys[i].SlideNumber });
                                         }
                                     }
                                 }
                             }
-                            num2 = chart2.SlideNumber;
-                            list2.Clear();
+                            groupSlideNumber = chart.SlideNumber;
+                            slideCharts.Clear();
                         }
-                        list2.Add(chart2, string.Format(Wizard2004.Resources._0_1_Chart_on_slide_2, Environment.NewLine, "\t", chart2.SlideNumber));
+                        slideCharts.Add(chart, string.Format(Wizard2004.Resources._0_1_Chart_on_slide_2, Environment.NewLine, "\t", chart.SlideNumber));
                     }
-                    if (list2.Count == 1)
+                    if (slideCharts.Count == 1)
                     {
-                        if (!list2.Keys[0].UpdateOK)
+                        if (!slideCharts.Keys[0].UpdateOK)
                         {
-                            if (list2.Keys[0].ConvertedFromOLE != OLEConversionEnum.SUCCESS)
+                            if (slideCharts.Keys[0].ConvertedFromOLE != OLEConversionEnum.SUCCESS)
                             {
-                                switch (list2.Keys[0].ConvertedFromOLE)
+                                switch (slideCharts.Keys[0].ConvertedFromOLE)
                                 {
                                     case OLEConversionEnum.NET4_NOT_INSTALLED:
-                                        str = str + string.Format(Wizard2004.Resources._0_1_2_Reason_NET_4_0_Extended, list2.Values[0], Environment.NewLine, "\t");
+                                        report = report + string.Format(Wizard2004.Resources._0_1_2_Reason_NET_4_0_Extended, slideCharts.Values[0], Environment.NewLine, "\t");
                                         break;
 
                                     default:
-                                        str = str + string.Format(Wizard2004.Resources._0_1_2_Reason_Corrupted_chart_, list2.Values[0], Environment.NewLine, "\t");
+                                        report = report + string.Format(Wizard2004.Resources._0_1_2_Reason_Corrupted_chart_, slideCharts.Values[0], Environment.NewLine, "\t");
                                         break;
                                 }
                             }
                             else
                             {
-                                str = str + list2.Values[0] + ";";
+                                report = report + slideCharts.Values[0] + ";";
                             }
                         }
                     }
-                    else if (list2.Count > 1)
+                    else if (slideCharts.Count > 1)
                     {
-                        for (int i = 0; i < list2.Count; i++)
+                        for (int i = 0; i < slideCharts.Count; i++)
                         {
-                            if (!list2.Keys[i].UpdateOK)
+                            if (!slideCharts.Keys[i].UpdateOK)
                             {
-                                if (list2.Keys[i].ConvertedFromOLE != OLEConversionEnum.SUCCESS)
+                                if (slideCharts.Keys[i].ConvertedFromOLE != OLEConversionEnum.SUCCESS)
                                 {
-                                    switch (list2.Keys[i].ConvertedFromOLE)
+                                    switch (slideCharts.Keys[i].ConvertedFromOLE)
                                     {
                                         case OLEConversionEnum.NET4_NOT_INSTALLED:
-                                            str = str + string.Format(Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), list2.Keys[i].SlideNumber, Wizard2004.Resources._NET_4_0_Extended_is_not_insta });
+                                            report = report + string.Format(Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), slideCharts.Keys[i].SlideNumber, Wizard2004.Resources._NET_4_0_Extended_is_not_insta });
                                             break;
 
                                         case OLEConversionEnum.OLE_CHART_DATA:
                                         case OLEConversionEnum.VALID_PRIRAVIO_DATA:
-                                            str = str + string.Format(Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), list2.Keys[i].SlideNumber, Wizard2004.Resources.Corrupted_chart_data });
+                                            report = report + string.Format(Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), slideCharts.Keys[i].SlideNumber, Wizard2004.Resources.Corrupted_chart_data });
                                             break;
 
                                         default:
-                                            str = str + string.Format(Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), list2.Keys[i].SlideNumber, Wizard2004.Resources.Corrupted_chart_data });
+                                            report = report + string.Format(Wizard2004.Resources._0_1_Chart_2_on_slide_3_0_1_Re, new object[] { Environment.NewLine, "\t", (i + 1), slideCharts.Keys[i].SlideNumber, Wizard2004.Resources.Corrupted_chart_data });
                                             break;
                                     }
                                 }
                                 else
                                 {
-                                    str = str + string.Format(Wizard2004.Resources._0_1_Chart_2_on_slide_3, new object[] { Environment.NewLine, "\t", (i + 1), list2.Keys[i].SlideNumber });
+                                    report = report + string.Format(Wizard2004.Resources._0_1_Chart_2_on_slide_3, new object[] { Environment.NewLine, "\t", (i + 1), slideCharts.Keys[i].SlideNumber });
                                 }
                             }
                         }
                     }
-                    str = str + string.Format(Wizard2004.Resources._0_Note_Charts_are_numbered_le, Environment.NewLine);
+                    report = report + string.Format(Wizard2004.Resources._0_Note_Charts_are_numbered_le, Environment.NewLine);
                 }
                 else
                 {
-                    str = Wizard2004.Resources.All_charts_were_successfully_u;
+                    report = Wizard2004.Resources.All_charts_were_successfully_u;
                 }
             }
             catch (Exception exception)
             {
-                str = exception.Message;
+                report = exception.Message;
                 MessageBox.Show(exception.Message, Wizard2004.Resources.Error);
             }
             finally
             {
                 // Clears the borders-only flag even when the loop ended by an exception.
                 Wizard2004.Session.UpdateOnlyBorders = false;
-                excel.Hide();
-                excel.lblWait.Visible = false;
-                excel.setLblDiagText(str);
-                excel.btnOK.Visible = true;
-                excel.btnOK.Text = Wizard2004.Resources.OK;
+                progressForm.Hide();
+                progressForm.lblWait.Visible = false;
+                progressForm.setLblDiagText(report);
+                progressForm.btnOK.Visible = true;
+                progressForm.btnOK.Text = Wizard2004.Resources.OK;
                 // Moves OK to where Cancel was, because Cancel is hidden in the result view.
-                excel.btnOK.Left = excel.btncancel.Left;
-                excel.btncancel.Visible = false;
-                excel.ShowDialog();
+                progressForm.btnOK.Left = progressForm.btncancel.Left;
+                progressForm.btncancel.Visible = false;
+                progressForm.ShowDialog();
                 Cursor.Current = Cursors.Default;
-                excel.Refresh();
+                progressForm.Refresh();
                 // This method changes neither the view nor the current slide, so it only gives the
                 // presentation window focus back.
                 this.ppt.Activate();
