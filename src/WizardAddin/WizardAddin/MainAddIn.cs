@@ -2479,25 +2479,25 @@ namespace WizardAddin
 					ColorOptions.RecentCustomColors.Clear();
 					while (iterator.MoveNext())
 					{
-						string num = iterator.Current.GetAttribute("aRGB", string.Empty);
-						int num2 = 0;
+						string attribute = iterator.Current.GetAttribute("aRGB", string.Empty);
+						int argb = 0;
 						try
 						{
-							num2 = int.Parse(num, NumberStyles.AllowHexSpecifier);
+							argb = int.Parse(attribute, NumberStyles.AllowHexSpecifier);
 						}
 						catch
 						{
 						}
-						num = iterator.Current.GetAttribute("Intensity", string.Empty);
+						attribute = iterator.Current.GetAttribute("Intensity", string.Empty);
 						ColorIntensityEnum cie = ColorIntensityEnum.Normal;
 						try
 						{
-							cie = (ColorIntensityEnum)Enum.Parse(typeof(ColorIntensityEnum), num);
+							cie = (ColorIntensityEnum)Enum.Parse(typeof(ColorIntensityEnum), attribute);
 						}
 						catch
 						{
 						}
-						WizColor wc = new WizColor(num2);
+						WizColor wc = new WizColor(argb);
 						wc.Intensity = cie;
 						wc.Name = WizColor.GetCustomColorName(wc);
 						ColorOptions.RecentCustomColors.Add(wc);
@@ -2509,19 +2509,19 @@ namespace WizardAddin
 				while (iterator.MoveNext())
 				{
 					string id = iterator.Current.GetAttribute("ID", string.Empty);
-					string num = iterator.Current.GetAttribute("Pattern", string.Empty);
+					string attribute = iterator.Current.GetAttribute("Pattern", string.Empty);
 					// A Button entry holds either a Pattern or a Color. When it has neither, it
 					// holds a raw aRGB value and an intensity. "Auto" is stored as null.
-					if (num.Trim() != string.Empty)
+					if (attribute.Trim() != string.Empty)
 					{
-						if (num == "Auto")
+						if (attribute == "Auto")
 						{
 							ToolBarManager.MRU_Patterns[id] = null;
 						}
 						else
 						{
 							int i;
-							if (int.TryParse(num, out i))
+							if (int.TryParse(attribute, out i))
 							{
 								try
 								{
@@ -2538,17 +2538,17 @@ namespace WizardAddin
 					}
 					else
 					{
-						num = iterator.Current.GetAttribute("Color", string.Empty);
-						if (num.Trim() != String.Empty)
+						attribute = iterator.Current.GetAttribute("Color", string.Empty);
+						if (attribute.Trim() != String.Empty)
 						{
-							if (num == "Auto")
+							if (attribute == "Auto")
 							{
 								ToolBarManager.MRU_Colors[id] = null;
 							}
 							else
 							{
 								int i = -1;
-								if (int.TryParse(num, out i))
+								if (int.TryParse(attribute, out i))
 								{
 									WizColor wc = WizColor.WizardColors.GetByDisplayOrderUI(i);
 									ToolBarManager.MRU_Colors[id] = wc.Name; //UI order to Ini order
@@ -2557,26 +2557,26 @@ namespace WizardAddin
 						}
 						else
 						{
-							num = iterator.Current.GetAttribute("aRGB", string.Empty);
-							int num2 = 0;
+							attribute = iterator.Current.GetAttribute("aRGB", string.Empty);
+							int argb = 0;
 							try
 							{
-								num2 = int.Parse(num, NumberStyles.AllowHexSpecifier);
+								argb = int.Parse(attribute, NumberStyles.AllowHexSpecifier);
 							}
 							catch
 							{
 
 							}
-							num = iterator.Current.GetAttribute("Intensity", string.Empty);
+							attribute = iterator.Current.GetAttribute("Intensity", string.Empty);
 							ColorIntensityEnum cie = ColorIntensityEnum.Normal;
 							try
 							{
-								cie = (ColorIntensityEnum)Enum.Parse(typeof(ColorIntensityEnum), num);
+								cie = (ColorIntensityEnum)Enum.Parse(typeof(ColorIntensityEnum), attribute);
 							}
 							catch
 							{
 							}
-							var wc = new WizColor(num2);
+							var wc = new WizColor(argb);
 							wc.Intensity = cie;
 							wc.Name = WizColor.GetCustomColorName(wc);
 							ToolBarManager.MRU_Colors[id] = wc.Name;
