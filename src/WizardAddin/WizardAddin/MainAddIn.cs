@@ -1375,13 +1375,13 @@ namespace WizardAddin
 					}
 					catch
 					{
-						IntPtr num = FindTaskPaneWindow(pane.Title);
-						if (num == IntPtr.Zero)
+						IntPtr paneWindow = FindTaskPaneWindow(pane.Title);
+						if (paneWindow == IntPtr.Zero)
 						{
 							return;
 						}
 						Win32.RECT rect3;
-						Win32.GetWindowRect(num, out rect3);
+						Win32.GetWindowRect(paneWindow, out rect3);
 						newtop = rect3.top;
 						newleft = rect3.left;
 					}
