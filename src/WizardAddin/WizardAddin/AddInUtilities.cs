@@ -281,8 +281,7 @@ namespace WizardAddin
             PowerPoint.Application pptApp = Globals.MainAddIn.Application;
             // Falls back to "Pres1" when no presentation is open, since ActivePresentation would
             // then be unavailable.
-            string newName = (pptApp.Presentations.Count > 0) ? pptApp.ActivePresentation.Name : "Pres1";
-            return newName;
+            return (pptApp.Presentations.Count > 0) ? pptApp.ActivePresentation.Name : "Pres1";
         }
 
         /// <summary>

@@ -8,8 +8,7 @@ namespace WizardAddin
         public static long ToHiMetrics(this float val)
         {
             // Float math, then the cast truncates toward zero, e.g. 1 pt gives 35.
-            long retVal = (long)(val * 2540/72);
-            return retVal;
+            return (long)(val * 2540/72);
         }
     }
 }

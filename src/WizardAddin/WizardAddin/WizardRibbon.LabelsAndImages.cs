@@ -172,8 +172,7 @@ namespace WizardAddin
             {
 
                 Wizard2004.GeneralizedType ss = ((Wizard2004.ChartPolicy)Wizard2004.Session.ChartPolicy).GeneralizedType;
-                string nm= ss.ToString();
-                return nm;
+                return ss.ToString();
             }
             catch
             {

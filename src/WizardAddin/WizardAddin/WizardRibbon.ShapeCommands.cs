@@ -623,8 +623,7 @@ namespace WizardAddin
         {
             try
             {
-                int cnt = Enum.GetNames(typeof(HarveyBall)).Count();
-                return cnt;
+                return Enum.GetNames(typeof(HarveyBall)).Count();
             }
             catch { return 0; }
         }
