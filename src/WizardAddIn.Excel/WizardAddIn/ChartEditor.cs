@@ -595,8 +595,7 @@ namespace WizardAddin
         {
             get
             {
-                string FormatsTag = "";
-                return FormatsTag;
+                return "";
             }
         }
 

@@ -66,8 +66,7 @@ namespace WizardAddin
                 }
                 // True only when at least two shapes are selected and every one of them is a tool
                 // chart. A mixed selection such as 3 charts plus 1 picture returns false.
-                bool bRtn = iPriravioCount >= 2 && iPriravioCount == apEx.Selection.ShapeRange.Count;
-                return bRtn;
+                return iPriravioCount >= 2 && iPriravioCount == apEx.Selection.ShapeRange.Count;
             }
             catch
             {
