@@ -1121,8 +1121,8 @@ namespace WizardAddin
             // Screen pixels to points: points per inch divided by (zoom × pixels per inch).
             // Example: 72 / (1.0 × 96) = 0.75, so a 400-pixel width gives 300 points at 100% zoom
             // and 96 DPI.
-            double ratio1 = PointsOnInch / ((double)dScale * horzDPI);
-            double ratio2 = PointsOnInch / ((double)dScale * vertDPI);
+            double ratio1 = PointsOnInch / (dScale * horzDPI);
+            double ratio2 = PointsOnInch / (dScale * vertDPI);
 
             // When only the position changed, the shape is moved and editing goes on without
             // saving and reopening the chart.
