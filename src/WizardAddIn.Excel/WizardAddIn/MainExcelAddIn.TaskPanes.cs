@@ -919,7 +919,7 @@ namespace WizardAddin
                             int heightWindow = (int)((wndRect.bottom - wndRect.top) * 0.8);
 
                             location.Size.Height = heightWindow;
-                            location.Location = new System.Drawing.Point(50, LongTimerLogCounterMAX);
+                            location.Location = new System.Drawing.Point(50, 150);
                             location.DockPosition = (int)MsoCTPDockPosition.msoCTPDockPositionFloating;
                             taskPanesLocations.Add(taskPane, location);
                         }
