@@ -13,7 +13,7 @@ namespace WizardAddin.Forms
 	/// </summary>
 	public class SaveAsForm : Form
 	{
-		private Label label1;
+		private Label lblFileName;
 		private TextEdit tbFileName;
 		private CheckEdit chbAddTimestamp;
 		private CheckEdit chbSaveCopy;
@@ -92,7 +92,7 @@ namespace WizardAddin.Forms
 
 		private void InitializeComponent()
 		{
-			label1 = new Label();
+			lblFileName = new Label();
 			tbFileName = new TextEdit();
 			chbAddTimestamp = new CheckEdit();
 			chbSaveCopy = new CheckEdit();
@@ -103,11 +103,11 @@ namespace WizardAddin.Forms
 			btnOK = new SimpleButton();
 			btnCancel = new SimpleButton();
 			SuspendLayout();
-			label1.AutoSize = Res.label1_AutoSize;
-			label1.Location = Res.label1_Location;
-			label1.Size = Res.label1_Size;
-			label1.TabIndex = Res.label1_TabIndex;
-			label1.Text = Res.label1_Text;
+			lblFileName.AutoSize = Res.label1_AutoSize;
+			lblFileName.Location = Res.label1_Location;
+			lblFileName.Size = Res.label1_Size;
+			lblFileName.TabIndex = Res.label1_TabIndex;
+			lblFileName.Text = Res.label1_Text;
 			tbFileName.Location = Res.tbFileName_Location;
 			tbFileName.Size = Res.tbFileName_Size;
 			tbFileName.TabIndex = Res.tbFileName_TabIndex;
@@ -159,7 +159,7 @@ namespace WizardAddin.Forms
 			CancelButton = btnCancel;
 			AutoScaleMode = AutoScaleMode.Font;
 			ClientSize = new System.Drawing.Size(Math.Max(btnCancel.Right, tbFileName.Right) + 12, btnCancel.Bottom + 12);
-			Controls.Add(label1);
+			Controls.Add(lblFileName);
 			Controls.Add(tbFileName);
 			Controls.Add(chbAddTimestamp);
 			Controls.Add(chbSaveCopy);
