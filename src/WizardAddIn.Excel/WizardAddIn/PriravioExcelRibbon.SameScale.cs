@@ -33,7 +33,7 @@ namespace WizardAddin
             {
                 return false;
             }
-            IChartPolicy cp = (IChartPolicy)Session.ChartPolicy;
+            IChartPolicy cp = Session.ChartPolicy;
             if(cp == null)
             {
                 return false;
