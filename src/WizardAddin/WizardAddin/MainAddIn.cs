@@ -175,9 +175,9 @@ namespace WizardAddin
 							// Width and height come from the difference of two converted edges
 							// rather than from converting the size directly. This keeps the
 							// rectangle aligned with the zoom and scroll offset of the window.
-							int cWidth = docWin.PointsToScreenPixelsX((float) (sel.Left + sel.Width))-
+							int cWidth = docWin.PointsToScreenPixelsX(sel.Left + sel.Width)-
 							             docWin.PointsToScreenPixelsX(sel.Left);  
-							int cHeight = docWin.PointsToScreenPixelsY((float) (sel.Top + sel.Height))-
+							int cHeight = docWin.PointsToScreenPixelsY(sel.Top + sel.Height)-
 							              docWin.PointsToScreenPixelsY(sel.Top); 
 							Rectangle reg = new Rectangle(docWin.PointsToScreenPixelsX(sel.Left),
 							                              docWin.PointsToScreenPixelsY(sel.Top),
@@ -269,9 +269,9 @@ namespace WizardAddin
 							Win32.ClientToScreen(hWnd, ref clPt);
 							pt = new Point(clPt.x,clPt.y);
 							Shape curShape = docWin.Selection.ShapeRange[1];
-							int cWidth = docWin.PointsToScreenPixelsX((float) (curShape.Left + curShape.Width))-
+							int cWidth = docWin.PointsToScreenPixelsX(curShape.Left + curShape.Width)-
 							             docWin.PointsToScreenPixelsX(curShape.Left);  
-							int cHeight = docWin.PointsToScreenPixelsY((float) (curShape.Top + curShape.Height))-
+							int cHeight = docWin.PointsToScreenPixelsY(curShape.Top + curShape.Height)-
 							              docWin.PointsToScreenPixelsY(curShape.Top); 
 							Rectangle reg = new Rectangle(docWin.PointsToScreenPixelsX(curShape.Left),
 							                              docWin.PointsToScreenPixelsY(curShape.Top),
