@@ -171,8 +171,8 @@ namespace WizardAddin
             try
             {
 
-                Wizard2004.GeneralizedType ss = ((Wizard2004.ChartPolicy)Wizard2004.Session.ChartPolicy).GeneralizedType;
-                return ss.ToString();
+                Wizard2004.GeneralizedType currentType = ((Wizard2004.ChartPolicy)Wizard2004.Session.ChartPolicy).GeneralizedType;
+                return currentType.ToString();
             }
             catch
             {
