@@ -106,11 +106,11 @@ namespace WizardAddin
                     foreach (string s in list)
                     {
                         // Entries with fewer than five "~~"-separated fields are skipped.
-                        string[] s1 = Ext.SplitSpecial(s, "~~");
+                        string[] fields = Ext.SplitSpecial(s, "~~");
 
-                        if (s1.Length >= 5)
+                        if (fields.Length >= 5)
                         {
-                            ExcelData en = new ExcelData(s1[0], s1[1], s1[2], s1[3], s1[4]);
+                            ExcelData en = new ExcelData(fields[0], fields[1], fields[2], fields[3], fields[4]);
                             OpenedRanges[en.ExcelRangeGUID] = en;
 
 
