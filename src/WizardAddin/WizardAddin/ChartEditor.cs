@@ -653,8 +653,8 @@ namespace WizardAddin
                                     arm.Add(SessionUI.chartColorStyles[i1]);
                               }
                         }
-                        foreach (SortedList<string, System.Drawing.Bitmap> i3 in arm)
-                              SessionUI.chartColorStyles.Remove(i3);
+                        foreach (SortedList<string, System.Drawing.Bitmap> style in arm)
+                              SessionUI.chartColorStyles.Remove(style);
                         arm.Clear();
                   }
             }
