@@ -357,12 +357,12 @@ namespace NewGantt
             this.TimelinesArea.TimelineRows.ForEach(row => row.Selected = false);
         }
 
-        private void FindIHSelectableObjectsNot(IHSelectable obj, bool selected)
+        private void SetSelected(IHSelectable obj, bool selected)
         {
             obj.Selected = selected;
         }
 
-        private static bool IsSelectable(ISelectable obj)
+        private static bool IsSelected(ISelectable obj)
         {
             return obj.Selected;
         }

@@ -28,14 +28,14 @@ namespace NewGantt
 		/// selected.
 		/// </summary>
 		private void DeselectAllPrivate()
-		{HighlightedObject=null;foreach(IHSelectable selectedObject in SelectedObjects){FindIHSelectableObjectsNot(selectedObject,false);}SelectedObjects.Clear();}
+		{HighlightedObject=null;foreach(IHSelectable selectedObject in SelectedObjects){SetSelected(selectedObject,false);}SelectedObjects.Clear();}
 
 		/// <summary>
 		/// The list is rebuilt from the selection flags of tasks, timeline rows, their items and
 		/// cells, ordered items and header rows.
 		/// </summary>
 		private void UpdateSelectedObjects()
-		{this.SelectedObjects=new List<IHSelectable>();this.SelectedObjects.AddRange(this.TasksListArea.TasksRoot.GetSelectedTasks());foreach(TimelineRow row in this.TimelinesArea.TimelineRows){if(row.Selected){this.SelectedObjects.Add(row);}foreach(var item in row.Items){if(item.Selected){this.SelectedObjects.Add(item);}}if(row.Column1Cell.Selected){this.SelectedObjects.Add(row.Column1Cell);}if(row.Column2Cell.Selected){this.SelectedObjects.Add(row.Column2Cell);}}this.SelectedObjects.AddRange(this.TimelinesArea.OrderedItems.Where(i=>IsSelectable(i)));this.SelectedObjects.AddRange(this.TimelinesHeader.Rows.Where(i=>IsSelectable(i)));}
+		{this.SelectedObjects=new List<IHSelectable>();this.SelectedObjects.AddRange(this.TasksListArea.TasksRoot.GetSelectedTasks());foreach(TimelineRow row in this.TimelinesArea.TimelineRows){if(row.Selected){this.SelectedObjects.Add(row);}foreach(var item in row.Items){if(item.Selected){this.SelectedObjects.Add(item);}}if(row.Column1Cell.Selected){this.SelectedObjects.Add(row.Column1Cell);}if(row.Column2Cell.Selected){this.SelectedObjects.Add(row.Column2Cell);}}this.SelectedObjects.AddRange(this.TimelinesArea.OrderedItems.Where(i=>IsSelected(i)));this.SelectedObjects.AddRange(this.TimelinesHeader.Rows.Where(i=>IsSelected(i)));}
 		public object Clone()
 		{return new AbsoluteGantChartPolicy_New(this);}
 		public void ApplySettings(global::Wizard2004.Settings settings)
