@@ -19,8 +19,7 @@ namespace NewGantt
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get {
-				RectangleF rectangleFF = this.rect;
-				return rectangleFF;
+				return this.rect;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set {
@@ -32,8 +31,7 @@ namespace NewGantt
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get {
-				float single = this.heighHeaderHeight;
-				return single;
+				return this.heighHeaderHeight;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set {
@@ -49,8 +47,7 @@ namespace NewGantt
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get {
-				RectangleF height = new RectangleF(this.Rect.Location, new SizeF(this.Rect.Width, this.HeaderHeight));
-				return height;
+				return new RectangleF(this.Rect.Location, new SizeF(this.Rect.Width, this.HeaderHeight));
 			}
 		}
 
@@ -62,8 +59,7 @@ namespace NewGantt
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get {
-				RectangleF location = new RectangleF(new PointF(this.Rect.Left, this.Rect.Top + this.HeaderHeight), new SizeF(this.Rect.Width, this.Rect.Height - this.HeaderHeight));
-				return location;
+				return new RectangleF(new PointF(this.Rect.Left, this.Rect.Top + this.HeaderHeight), new SizeF(this.Rect.Width, this.Rect.Height - this.HeaderHeight));
 			}
 		}
 	}
