@@ -13,7 +13,7 @@ namespace NewGantt
 		/// <summary>
 		/// Height of the header strip taken from the top of Rect.
 		/// </summary>
-		private float heighHeaderHeight;
+		private float headerHeight;
 		// список свойств
 		public RectangleF Rect
 		{
@@ -31,11 +31,11 @@ namespace NewGantt
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get {
-				return this.heighHeaderHeight;
+				return this.headerHeight;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set {
-				this.heighHeaderHeight = value;
+				this.headerHeight = value;
 			}
 		}
 
