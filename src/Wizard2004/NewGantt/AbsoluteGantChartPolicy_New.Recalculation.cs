@@ -55,7 +55,7 @@ namespace NewGantt
 		}
 		public void RecalculateChart()
 		{
-			((Task)this.TasksListArea.TasksRoot).UpdateTaskStyle();
+			this.TasksListArea.TasksRoot.UpdateTaskStyle();
 			// Layout.Calculate must run before any frame is read, because the task, extra and
 			// timeline areas take their rects from the frames it produces.
 			Layout.SetTaskLevelsMargins(this.TasksListArea.TasksRoot.MaxLevel>1&&!(this.TasksListArea.FirstBulletedLevel==1),this.TasksListArea.TasksRoot.MaxLevel>2&&this.TasksListArea.FirstBulletedLevel>2);Layout.Calculate();TasksListArea tasksListArea=this.TasksListArea;ColumnFrame frame = Layout.TaskColumnFrame;tasksListArea.Rect = frame.DataRect;ExtraColumn1Header.ColumnVisible=Layout.ExtraColumn1Visible;ExtraColumnHeader extraColumn1Header=ExtraColumn1Header;frame = Layout.ExtraColumn1Frame;extraColumn1Header.Calculate(frame.HeaderRect);ExtraColumn2Header.ColumnVisible=Layout.ExtraColumn2Visible;ExtraColumnHeader extraColumn2Header=ExtraColumn2Header;frame = Layout.ExtraColumn2Frame;extraColumn2Header.Calculate(frame.HeaderRect);this.TimelinesArea.UpdateRowsList();

@@ -301,9 +301,9 @@ namespace NewGantt
 			TimelinesHeader.DateRangeIsManual = true;
 
 			this.TimelinesHeader[IntervalType.Days].Visible = true;
-			((TimelinesHeaderRow)this.TimelinesHeader[IntervalType.Weeks]).Visible = true;
+			this.TimelinesHeader[IntervalType.Weeks].Visible = true;
 			this.TimelinesHeader[IntervalType.Months].Visible = true;
-			((TimelinesHeaderRow)this.TimelinesHeader[IntervalType.Quarters]).Visible = true;
+			this.TimelinesHeader[IntervalType.Quarters].Visible = true;
 
 			this.TimelinesHeader[IntervalType.Years].Visible = true;
 			this.TimelinesArea.AddTimeShading(new DateTime(2016, 4, 27), new DateTime(2016, 4, 29));

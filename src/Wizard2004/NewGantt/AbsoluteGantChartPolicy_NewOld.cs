@@ -487,7 +487,7 @@ namespace NewGantt
                 Task task = row.ParentTask;
                 if (task != null)
                 {
-                    inserted = (TimelineRow)task.AddNewTimeRowAfter(row);
+                    inserted = task.AddNewTimeRowAfter(row);
                 }
             } 
             return inserted;

@@ -115,10 +115,10 @@ namespace NewGantt
 			}
 			else
 			{
-				((IWizLabel)this.WLabel).ContentAlignment = ContentAlignment.BottomCenter;
-				((IWizLabel)this.WLabel).LineAlignment = Wizard2004.TextAlignment.Left;
+				this.WLabel.ContentAlignment = ContentAlignment.BottomCenter;
+				this.WLabel.LineAlignment = Wizard2004.TextAlignment.Left;
 			}
-			((IWizLabel)this.WLabel).LineAlignment = Wizard2004.TextAlignment.Left;
+			this.WLabel.LineAlignment = Wizard2004.TextAlignment.Left;
 		}
 	}
 }

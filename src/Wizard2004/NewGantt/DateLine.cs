@@ -28,14 +28,14 @@ namespace NewGantt
 
 		public DateLine Clone(StyleController newStyleController)
 		{
-			return new DateLine(this, (DateTime)StartDate, newStyleController);
+			return new DateLine(this, StartDate, newStyleController);
 		}
 
 		#region ICloneable Members
 
 		public object Clone()
 		{
-			return new DateLine(this, (DateTime)StartDate, this.StyleController);
+			return new DateLine(this, StartDate, this.StyleController);
 		}
 
 		#endregion

@@ -642,7 +642,7 @@ namespace NewGantt
                                 break;
 
                             case Key.Down:
-                                row = (TimelineRow)item.ParentRow;
+                                row = item.ParentRow;
                                 // At the last row there is no row below, and Down goes on to the
                                 // first timelines-area item instead.
                                 row = chartPolicy.TimelinesArea.GetRow(row, +1, true);
@@ -2003,7 +2003,7 @@ namespace NewGantt
             else if ("Standard Colors".Equals(val))
                 selcolor = null;
             else if (val == null)
-                selcolor = (WizColor)Toolbars.MRUColors.Get(item);
+                selcolor = Toolbars.MRUColors.Get(item);
 
             return selcolor;
         }

@@ -626,7 +626,7 @@ namespace NewGantt
 
         public void DrawBorders(Graphics g)
         {
-            var p = (System.Drawing.Pen)this.StyleController.GetChartBorderPen();
+            var p = this.StyleController.GetChartBorderPen();
             try
             {
                 if (Level != 0)
@@ -649,7 +649,7 @@ namespace NewGantt
                         {
                             // A task with its own separator uses the color and dash style from its
                             // appearance instead of the default separator pen.
-                            sepPen.Color = ((WizColor)this.Appearance.BorderColor).Color;
+                            sepPen.Color = this.Appearance.BorderColor.Color;
                             sepPen.DashStyle = (DashStyle)this.Appearance.BorderDashStyle;
                         }
                         // The separator runs from the left of the task cell to the right end of

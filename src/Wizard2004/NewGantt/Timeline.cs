@@ -291,7 +291,7 @@ namespace NewGantt {
 				if (BracketUp)
 					WLabel.LineAlignment = TextAlignment.Right;
 				else
-					((IWizLabel) WLabel).LineAlignment = TextAlignment.Left;
+					WLabel.LineAlignment = TextAlignment.Left;
 			}
 		}
 

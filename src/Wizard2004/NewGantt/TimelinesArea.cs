@@ -125,7 +125,7 @@ namespace NewGantt
             {
                 item.Items
                     .Where(rowItem => rowItem != null)
-                    .ForEach(dateTextItem => ((ITimelineRowItem)dateTextItem).UpdateText());
+                    .ForEach(dateTextItem => dateTextItem.UpdateText());
             });
             DateLines
                 .Where(item => item != null)
@@ -302,8 +302,8 @@ namespace NewGantt
 
         public void DrawLabels(System.Drawing.Graphics g)
         {
-            TimelineRows.ForEach(o => ((TimelineRow)o).DrawLabels(g));
-            DateLines.ForEach(o => ((DateLine)o).DrawLabel(g));
+            TimelineRows.ForEach(o => o.DrawLabels(g));
+            DateLines.ForEach(o => o.DrawLabel(g));
         }
 
         public List<TimelineRow> GetRowsWithin(RectangleF r)

@@ -50,7 +50,7 @@ namespace NewGantt
             }
             else  if(format.Contains("HW"))
             {
-                string s = (String)Wizard2004.WizDictionary.Translate("WK+#", this.StyleController.CultureID);
+                string s = Wizard2004.WizDictionary.Translate("WK+#", this.StyleController.CultureID);
                 format = format.Replace("HW+#", s);
             }
             if (weekNumber)
