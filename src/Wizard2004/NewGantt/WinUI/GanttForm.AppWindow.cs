@@ -281,7 +281,7 @@ namespace NewGantt.WinUI
 
                 // LargeChange is the range top divided by HTLEFT, and SmallChange is a twentieth
                 // of that. With Maximum 1000 and HTLEFT 2 this gives 500 and 25.
-                int LargeC = (int)(vScrollBar.Maximum / HTLEFT);
+                int LargeC = vScrollBar.Maximum / HTLEFT;
                 int SmallC = LargeC / 20;
 
                 vScrollBar.SmallChange = SmallC;
@@ -308,10 +308,10 @@ namespace NewGantt.WinUI
                 hScrollBar.Maximum = (int)uxGanttControl.MaxOffSetX;
                 hScrollBar.Minimum =(int) uxGanttControl.MinOffSetX;
 
-                int LargeC =(int)( hScrollBar.Maximum / HTLEFT);
+                int LargeC = hScrollBar.Maximum / HTLEFT;
                 // Unlike the vertical bar, SmallChange here is a twentieth of the whole range
                 // rather than of LargeChange.
-                int SmallC = (int)(hScrollBar.Maximum / 20);
+                int SmallC = hScrollBar.Maximum / 20;
 
                 hScrollBar.SmallChange = SmallC;
                 hScrollBar.LargeChange = LargeC;

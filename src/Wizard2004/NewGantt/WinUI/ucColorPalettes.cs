@@ -222,7 +222,7 @@ namespace NewGantt.WinUI
 
                 // The key prefix picks the matching rule. Items with any other prefix are never
                 // selected.
-                switch (((object)item.Value).ToString().Split(ucColorPalettes.NameSeparator)[0])
+                switch (item.Value.ToString().Split(ucColorPalettes.NameSeparator)[0])
                 {
                     case "ColorStyle":
                         // ColorStyle entries map to chart styles by description. Any entry other

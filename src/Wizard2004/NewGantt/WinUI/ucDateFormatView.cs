@@ -103,7 +103,7 @@ namespace NewGantt.WinUI
 		{
 			try
 			{
-				string a = ((object)e.DisplayValue).ToString();
+				string a = e.DisplayValue.ToString();
 				
 				// Text with no date-formatting characters is ignored and is not added to the list.
 				if (!FmtDateTime.HasDateFormattingCharacters(a))
