@@ -108,8 +108,7 @@ namespace NewGantt
                     if (this.dayOffset != 0)
                     {
                         DateRange range = draggable.Range;
-                        DateRange range2 = draggable.Range;
-                        range.StartDate = range2.StartDate.AddDays(this.dayOffset);
+                        range.StartDate = draggable.Range.StartDate.AddDays(this.dayOffset);
                         // Dragging the start past the end flips the range; the extra day keeps the
                         // new start one day after the old end so the two do not share a day.
                         if (range.EndDate < range.StartDate)
@@ -128,41 +127,40 @@ namespace NewGantt
                 {
                     if (this.dayOffset != 0)
                     {
-                        DateRange range3 = draggable.Range;
-                        DateRange range4 = draggable.Range;
-                        range3.EndDate = range4.EndDate.AddDays(this.dayOffset);
+                        DateRange range = draggable.Range;
+                        range.EndDate = draggable.Range.EndDate.AddDays(this.dayOffset);
                         // Dragging the end before the start flips the range and pulls each side in
                         // by one day, mirroring the left-edge case.
-                        if (range3.EndDate < range3.StartDate)
+                        if (range.EndDate < range.StartDate)
                         {
-                            range3.Normalize();
-                            range3.EndDate = range3.EndDate.AddDays(-1.0);
-                            range3.StartDate = range3.StartDate.AddDays(1.0);
+                            range.Normalize();
+                            range.EndDate = range.EndDate.AddDays(-1.0);
+                            range.StartDate = range.StartDate.AddDays(1.0);
                         }
-                        draggable.Range = range3;
+                        draggable.Range = range;
                         changed = true;
                     }
                 }
                 else if (this.dragMode == DragMode.Move)
                 {
-                    DateRange range5 = draggable.Range;
+                    DateRange movedRange = draggable.Range;
                     if (this.dayOffset != 0)
                     {
                         // Both ends shift by the same number of days, so the duration is kept.
-                        range5.StartDate = (draggable.Range.StartDate.AddDays((double) this.dayOffset));
-                        range5.EndDate = (draggable.Range.EndDate.AddDays((double) this.dayOffset));
+                        movedRange.StartDate = (draggable.Range.StartDate.AddDays((double) this.dayOffset));
+                        movedRange.EndDate = (draggable.Range.EndDate.AddDays((double) this.dayOffset));
                     }
                     if (copy)
                     {
                         ICloneable cloneable = draggable as ICloneable;
                         if (cloneable != null)
                         {
-                            IDraggable draggable2 = cloneable.Clone() as IDraggable;
-                            if (draggable2 != null)
+                            IDraggable clone = cloneable.Clone() as IDraggable;
+                            if (clone != null)
                             {
-                                draggable2.Range = range5;
-                                draggable2.Selected = true;
-                                if (draggable2 is ITimelineRowItem)
+                                clone.Range = movedRange;
+                                clone.Selected = true;
+                                if (clone is ITimelineRowItem)
                                 {
                                     ITimelineRowItem sourceItem = draggable as ITimelineRowItem;
                                     // The clone goes into the row rowOffset away from the source's
@@ -171,22 +169,22 @@ namespace NewGantt
                                     int rowIndex = this.TimelinesArea.TimelineRows.IndexOf(sourceItem.ParentRow) + this.rowOffset;
                                     if ((rowIndex >= 0) && (rowIndex < this.TimelinesArea.TimelineRows.Count))
                                     {
-                                        this.TimelinesArea.TimelineRows[rowIndex].Add(draggable2 as ITimelineRowItem);
+                                        this.TimelinesArea.TimelineRows[rowIndex].Add(clone as ITimelineRowItem);
                                     }
                                     else if (this.tlRowCurrent != null)
                                     {
-                                        this.tlRowCurrent.Add(draggable2 as ITimelineRowItem);
+                                        this.tlRowCurrent.Add(clone as ITimelineRowItem);
                                     }
                                 }
-                                else if (draggable2 is ITimeLinesAreaItem)
+                                else if (clone is ITimeLinesAreaItem)
                                 {
-                                    this.TimelinesArea.Add(draggable2 as ITimeLinesAreaItem);
+                                    this.TimelinesArea.Add(clone as ITimeLinesAreaItem);
                                 }
                                 // The selection moves from the original to the copy, so later
                                 // actions apply to the new item.
                                 draggable.Selected = false;
-                                SelectedObjects.Add((IHSelectable) draggable2);
-                                draggable2.Selected = true;
+                                SelectedObjects.Add((IHSelectable) clone);
+                                clone.Selected = true;
                                 changed = true;
                             }
                         }
@@ -195,7 +193,7 @@ namespace NewGantt
                     {
                         if (this.dayOffset != 0)
                         {
-                            draggable.Range = range5;
+                            draggable.Range = movedRange;
                             changed = true;
                         }
                         // Bounds after the date shift; Y is overwritten below if the item changes
