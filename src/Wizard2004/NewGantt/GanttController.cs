@@ -376,7 +376,7 @@ namespace NewGantt
                         // This requires the task to have at least one timeline row, because
                         // TimelineRows[0] is read without a check.
                         TimelineRow tr = t.TimelineRows[0];
-                        IHSelectable = tr.GetItem(null, 1);
+                        IHSelectable = tr.GetItem(null, SingleHSelectableChangedDirection.Next);
                         if (IHSelectable == null)
                             IHSelectable = tr;
                     }
@@ -486,7 +486,7 @@ namespace NewGantt
                     case Key.Up:
                         if (timeAreaitem == null)
                         {
-                            timeAreaitem = chartPolicy.TimelinesArea.GetItem(null, 1);
+                            timeAreaitem = chartPolicy.TimelinesArea.GetItem(null, SingleHSelectableChangedDirection.Next);
                             Select(timeAreaitem);                            
                         }
                         else
@@ -499,7 +499,7 @@ namespace NewGantt
                     case Key.Down:
                         if (timeAreaitem == null)
                         {
-                            timeAreaitem = chartPolicy.TimelinesArea.GetItem(null, 1);
+                            timeAreaitem = chartPolicy.TimelinesArea.GetItem(null, SingleHSelectableChangedDirection.Next);
                             Select(timeAreaitem);                          
                         }
                         else
@@ -529,12 +529,12 @@ namespace NewGantt
                         switch (eKeyCode)
                         {
                             case Key.Left:
-                                timeAreaitem = chartPolicy.TimelinesArea.GetItem(timeAreaitem, -1);
+                                timeAreaitem = chartPolicy.TimelinesArea.GetItem(timeAreaitem, SingleHSelectableChangedDirection.Prior);
                                 Select(timeAreaitem);
                                 break;
 
                             case Key.Right:
-                                timeAreaitem = chartPolicy.TimelinesArea.GetItem(timeAreaitem, 1);
+                                timeAreaitem = chartPolicy.TimelinesArea.GetItem(timeAreaitem, SingleHSelectableChangedDirection.Next);
                                 Select(timeAreaitem);
                                 break;
 
@@ -619,14 +619,14 @@ namespace NewGantt
                                     // this one, falling back to the row itself. row is then reset
                                     // to null so that the row block below does not run for this
                                     // key.
-                                    row = chartPolicy.TimelinesArea.GetRow(row, -1, false);                            
+                                    row = chartPolicy.TimelinesArea.GetRow(row, SingleHSelectableChangedDirection.Prior, false);                            
                                     Select((IHSelectable)row.GetItem(item, 0) ?? row);
                                     row = null;
                                 }
                                 break;
 
                             case Key.Left:
-                                ITimelineRowItem left = item.ParentRow.GetItem(item, -1);
+                                ITimelineRowItem left = item.ParentRow.GetItem(item, SingleHSelectableChangedDirection.Prior);
                                 if (left != null)
                                     Select(left);
                                 else
@@ -634,7 +634,7 @@ namespace NewGantt
                                 break;
 
                             case Key.Right:
-                                ITimelineRowItem right = item.ParentRow.GetItem(item, +1);
+                                ITimelineRowItem right = item.ParentRow.GetItem(item, SingleHSelectableChangedDirection.Next);
                                 if (right != null)
                                     Select(right);
                                 else
@@ -645,7 +645,7 @@ namespace NewGantt
                                 row = item.ParentRow;
                                 // At the last row there is no row below, and Down goes on to the
                                 // first timelines-area item instead.
-                                row = chartPolicy.TimelinesArea.GetRow(row, +1, true);
+                                row = chartPolicy.TimelinesArea.GetRow(row, SingleHSelectableChangedDirection.Next, true);
                                 if (row != null)
                                 {
                                     Select((IHSelectable)row.GetItem(item, 0) ?? row);
@@ -695,7 +695,7 @@ namespace NewGantt
                                     // Up and Down from a row go to the neighbouring row's first
                                     // item, or to the row itself. Past either end they go to the
                                     // first timelines-area item.
-                                    row = chartPolicy.TimelinesArea.GetRow(row, -1, true);
+                                    row = chartPolicy.TimelinesArea.GetRow(row, SingleHSelectableChangedDirection.Prior, true);
                                     if (row == null)
                                     {
                                         timeAreaitem = chartPolicy.TimelinesArea.GetItem(null, 0);
@@ -708,7 +708,7 @@ namespace NewGantt
                                 break;
                             case Key.Down:
                                 {
-                                    row = chartPolicy.TimelinesArea.GetRow(row, 1, true);
+                                    row = chartPolicy.TimelinesArea.GetRow(row, SingleHSelectableChangedDirection.Next, true);
                                     if (row == null)
                                     {
                                         timeAreaitem = chartPolicy.TimelinesArea.GetItem(null, 0);
