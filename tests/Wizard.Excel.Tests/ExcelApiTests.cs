@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Wizard.Excel.Tests
 {
-    /// <summary>The COM API the PowerPoint add-in calls (S15) and the linked-range rules it rests on.</summary>
+    /// <summary>The COM API the PowerPoint add-in calls and the linked-range rules it rests on.</summary>
     [Collection("Excel")]
     public class ExcelApiTests
     {
@@ -18,7 +18,7 @@ namespace Wizard.Excel.Tests
 
         static string[] Fields(string info) { return info.Split(new[] { "~~" }, StringSplitOptions.None); }
 
-        /// <summary>E12: PowerPoint asks for a linked range by workbook, name and id: it gets the cells (values, formulas, number
+        /// <summary>PowerPoint asks for a linked range by workbook, name and id: it gets the cells (values, formulas, number
         /// formats) and the empty row a chart's grid ends in, the range itself, and the range selected when it asks to show it.</summary>
         [Fact]
         public void ServesALinkedRangesCellsToPowerPoint()
@@ -52,7 +52,7 @@ namespace Wizard.Excel.Tests
             Assert.False(session.Api.SelectExcelRangeByName(book.Name, "NoSuchRange", Guid.NewGuid().ToString()));
         }
 
-        /// <summary>E12 rule: the areas of a linked range are merged into one table of the rows and columns they use, in sheet order
+        /// <summary>The areas of a linked range are merged into one table of the rows and columns they use, in sheet order
         /// (and an empty row after them).</summary>
         [Theory]
         [InlineData("A1:A4,C1:C4", 4, 2, "2020")]   // side by side: the column between is left out
@@ -67,7 +67,7 @@ namespace Wizard.Excel.Tests
             Assert.Equal(corner, Convert.ToString(rows == 4 ? data.Data[0, columns - 1].Value : data.Data[rows - 1, 0].Value));
         }
 
-        /// <summary>E01/E12 rule: linking names the range zzMG_Chart1, zzMG_Chart2 ...; the same cells linked again keep their
+        /// <summary>Linking names the range zzMG_Chart1, zzMG_Chart2 ...; the same cells linked again keep their
         /// name, and the comment that marks a linked range holds its name, id, place and time.</summary>
         [Fact]
         public void LinkingTheSameCellsAgainKeepsTheirName()
@@ -86,7 +86,7 @@ namespace Wizard.Excel.Tests
             Assert.False(PriravioRange.isPriravioRangeComment(first.Comment, Guid.NewGuid().ToString()));
         }
 
-        /// <summary>E12 rule: a name whose comment tells of another name (copied with its cells from another workbook) is no linked range.</summary>
+        /// <summary>A name whose comment tells of another name (copied with its cells from another workbook) is no linked range.</summary>
         [Fact]
         public void ANameCarryingAnotherNamesCommentIsNoLinkedRange()
         {

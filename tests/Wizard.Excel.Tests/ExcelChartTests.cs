@@ -22,7 +22,7 @@ namespace Wizard.Excel.Tests
 
         static readonly object[,] Table = { { "", "2019", "2020", "2021" }, { "North", 1, 2, 3 }, { "South", 3, 4, 5 }, { "East", 5, 6, 7 } };
 
-        /// <summary>E01 rule: the insert gallery takes a selection of at least two rows and two columns (four columns for the
+        /// <summary>The insert gallery takes a selection of at least two rows and two columns (four columns for the
         /// bubble group 6, any size for group 7, several areas always), under 3000 rows and 500 columns, and makes the sample's
         /// chart from it; otherwise it warns and makes nothing.</summary>
         [Theory]
@@ -52,7 +52,7 @@ namespace Wizard.Excel.Tests
             Assert.Equal(warns ? 0 : 1, ExcelSession.Sheet(book).ShapeList.Count);
         }
 
-        /// <summary>E02: a chart in PowerPoint from Excel's side (COM CreateChartInPowerPoint): the cells become a linked range,
+        /// <summary>A chart in PowerPoint from Excel's side (COM CreateChartInPowerPoint): the cells become a linked range,
         /// then PowerPoint is looked for through the system's running-object table, which Mono lacks, so the call answers 2
         /// (PowerPoint or its add-in not available).</summary>
         [Fact]
@@ -95,7 +95,7 @@ namespace Wizard.Excel.Tests
             Assert.Empty(session.Declined(() => session.Ribbon.InsertPriravioTagShapeWithData(ExcelSession.Control("InsertPriravioWithData_" + id, id))));
         }
 
-        /// <summary>E01 → E07 → E08: the selected cells inserted as a sample chart become a chart in the sheet, linked to
+        /// <summary>The selected cells inserted as a sample chart become a chart in the sheet, linked to
         /// them by a new name, opened in the editor with their values; closed, the shape holds the PNG picture and the XML
         /// with those values. A cell of the range changed with the add-in on updates the chart in the shape, and the chart
         /// opened again shows the new values.</summary>
@@ -141,7 +141,7 @@ namespace Wizard.Excel.Tests
             }
         }
 
-        /// <summary>C26 in Excel: the Line sample made from the cells takes the palette picked in the ribbon's colour-style
+        /// <summary>In Excel: the Line sample made from the cells takes the palette picked in the ribbon's colour-style
         /// gallery, which then offers the chart's own palette (Default Palette); the picture left in the sheet draws its three
         /// lines in three colours.</summary>
         [Fact]
@@ -177,7 +177,7 @@ namespace Wizard.Excel.Tests
             AppDomain.CurrentDomain.SetData("xml", xml);
         }
 
-        /// <summary>C36: a chart made from the selected cells of a saved workbook; its cells changed and the workbook saved, the
+        /// <summary>A chart made from the selected cells of a saved workbook; its cells changed and the workbook saved, the
         /// update without UI (ChartWizard.ExcelUpdate, in an application domain of its own: it ends its session and the
         /// application's loop) reads the workbook and gives the chart back with the new values.</summary>
         [Fact]
@@ -211,7 +211,7 @@ namespace Wizard.Excel.Tests
             }
         }
 
-        /// <summary>C12 on E09: Transpose on the editor's tab of the Excel ribbon makes the years of a chart made from the
+        /// <summary>Transpose on the editor's tab of the Excel ribbon makes the years of a chart made from the
         /// selected cells its series; pressed again, it gives back the cells' grid, East's row too.</summary>
         [Fact]
         public void TransposingTwiceGivesTheChartBack()
@@ -229,7 +229,7 @@ namespace Wizard.Excel.Tests
             }
         }
 
-        /// <summary>E08: the Chart Data button of the open chart's tab opens the chart's cells: Excel asks for them, offering the
+        /// <summary>The Chart Data button of the open chart's tab opens the chart's cells: Excel asks for them, offering the
         /// linked ones; the cells given become the chart's data, and the editor opens again on them.</summary>
         [Fact]
         public void TheChartDataButtonOffersTheChartsCellsAndTakesThoseGiven()
@@ -252,7 +252,7 @@ namespace Wizard.Excel.Tests
             }
         }
 
-        /// <summary>E08 rule: a chart in the sheet with data of its own and no linked cells (a sample's XML here) asks on opening
+        /// <summary>A chart in the sheet with data of its own and no linked cells (a sample's XML here) asks on opening
         /// for the cell to put its data; given F8, its whole grid (its empty last row too) is written from there, linked to the
         /// chart by a new name, and the editor opens again on the linked chart.</summary>
         [Fact]
@@ -283,7 +283,7 @@ namespace Wizard.Excel.Tests
             }
         }
 
-        /// <summary>E08: the edit button on a chart shape of the sheet opens the editor over it with its chart; closing the
+        /// <summary>The edit button on a chart shape of the sheet opens the editor over it with its chart; closing the
         /// editor puts the chart's picture in the shape's place, marked as a sheet chart (the chart's XML written into it stops
         /// at the hidden element names: the known chart XML limit).</summary>
         [Fact]
@@ -310,7 +310,7 @@ namespace Wizard.Excel.Tests
             Assert.Contains("mkko__", chart.AlternativeText.Substring(chart.AlternativeText.IndexOf("mkkoexcel__") + 11));
         }
 
-        /// <summary>E09: the open chart is driven from the Excel ribbon: the margins and label-lock toggles and the zoom reach
+        /// <summary>The open chart is driven from the Excel ribbon: the margins and label-lock toggles and the zoom reach
         /// the editor, and the ribbon shows the new state.</summary>
         [Fact]
         public void TheRibbonDrivesTheOpenChart()
@@ -365,7 +365,7 @@ namespace Wizard.Excel.Tests
             Assert.Equal(1, ExcelSession.Sheet(other).ShapeList.Count);
         }
 
-        /// <summary>E03: the two destination toggles and the destination drop-down set and show one flag, which decides
+        /// <summary>The two destination toggles and the destination drop-down set and show one flag, which decides
         /// whether the insert gallery makes the chart in the sheet or in PowerPoint.</summary>
         [Fact]
         public void DestinationTogglesAndDropDownShareOneFlag()

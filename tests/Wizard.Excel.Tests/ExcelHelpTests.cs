@@ -12,7 +12,7 @@ namespace Wizard.Excel.Tests
 
         public ExcelHelpTests(ExcelSession session) { this.session = session; }
 
-        /// <summary>E10: Ask an Expert opens a draft mail to the expert address with the button's name as its subject (the
+        /// <summary>Ask an Expert opens a draft mail to the expert address with the button's name as its subject (the
         /// stand-in Outlook writes the displayed draft to its mail folder).</summary>
         [Fact]
         public void AskAnExpertOpensADraftToTheExperts()

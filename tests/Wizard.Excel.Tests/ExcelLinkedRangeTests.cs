@@ -21,7 +21,7 @@ namespace Wizard.Excel.Tests
         /// clock is coarse): the tests that watch it wait that long after linking.</summary>
         static void LetTheStampAge() { Thread.Sleep(3100); }
 
-        /// <summary>E04: switched off, the add-in disables its gallery and ranges and stops following the sheet (a change in a
+        /// <summary>Switched off, the add-in disables its gallery and ranges and stops following the sheet (a change in a
         /// linked range leaves the range's stamp); switched on again it follows it.</summary>
         [Fact]
         public void SwitchedOffTheAddInStopsFollowingTheSheet()
@@ -42,7 +42,7 @@ namespace Wizard.Excel.Tests
             session.Switch(false);
         }
 
-        /// <summary>E07: with the add-in on, a change of a cell in a linked range stamps the range's name with the time of
+        /// <summary>With the add-in on, a change of a cell in a linked range stamps the range's name with the time of
         /// the change (what tells PowerPoint its linked charts are outdated); a change elsewhere does not.</summary>
         [Fact]
         public void ChangedCellsStampTheirLinkedRange()
@@ -62,7 +62,7 @@ namespace Wizard.Excel.Tests
             session.Switch(false);
         }
 
-        /// <summary>E07 rule: the add-in compares a linked range's values, not where the change was: a formula in the range that
+        /// <summary>The add-in compares a linked range's values, not where the change was: a formula in the range that
         /// Excel recalculates after a change outside it stamps the range as changed too.</summary>
         [Fact]
         public void RecalculatedFormulasStampTheirLinkedRange()
@@ -84,7 +84,7 @@ namespace Wizard.Excel.Tests
             }
         }
 
-        /// <summary>E05: the ranges drop-down lists the workbook's linked ranges after its prompt, and choosing one selects its cells.</summary>
+        /// <summary>The ranges drop-down lists the workbook's linked ranges after its prompt, and choosing one selects its cells.</summary>
         [Fact]
         public void RangesDropDownListsAndSelectsTheLinkedRanges()
         {
@@ -103,7 +103,7 @@ namespace Wizard.Excel.Tests
             Assert.Equal("$B$2:$C$3", ((XlRange)sheet.CurrentSelection).get_Address());
         }
 
-        /// <summary>E06: after the name manager (Excel's own command, repurposed), a linked range renamed and moved there has
+        /// <summary>After the name manager (Excel's own command, repurposed), a linked range renamed and moved there has
         /// its comment follow: the new name and the new place.</summary>
         [Fact]
         public void NameManagerCarriesRenamedAndMovedRangesIntoTheirComments()
@@ -124,7 +124,7 @@ namespace Wizard.Excel.Tests
             Assert.True(PriravioRange.isPriravioRangeComment(name));
         }
 
-        /// <summary>E11: a workbook opened with linked ranges in it has them loaded into the add-in's range manager on opening.</summary>
+        /// <summary>A workbook opened with linked ranges in it has them loaded into the add-in's range manager on opening.</summary>
         [Fact]
         public void OpeningAWorkbookLoadsItsLinkedRanges()
         {

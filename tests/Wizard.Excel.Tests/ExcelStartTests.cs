@@ -12,7 +12,7 @@ namespace Wizard.Excel.Tests
     public class ExcelStartTests
     {
         /// <summary>
-        /// S9-S12: the stand-in Excel host (OfficeHost.exe, unattended) starts the add-in as VSTO does. Its licence check is
+        /// The stand-in Excel host (OfficeHost.exe, unattended) starts the add-in as VSTO does. Its licence check is
         /// silent: without a licence it shows nothing and the ribbon is the deactivated tab, whose About button reaches its
         /// callback (a dialog, declined). The workbook is saved and closing the host runs the add-in's shutdown, which writes
         /// its layout file (exit code 0 only when every step ran).
@@ -58,7 +58,7 @@ namespace Wizard.Excel.Tests
 
         static readonly object[,] Table = { { "", "2019", "2020" }, { "North", 1, 2 }, { "South", 3, 4 } };
 
-        /// <summary>E11: closing a workbook while one of its charts is open in the editor saves the chart into its shape and
+        /// <summary>Closing a workbook while one of its charts is open in the editor saves the chart into its shape and
         /// closes the editor.</summary>
         [Fact]
         public void ClosingAWorkbookSavesAndClosesItsOpenChart()
@@ -81,7 +81,7 @@ namespace Wizard.Excel.Tests
             }
         }
 
-        /// <summary>E11 rule: in a workbook with more names than the settings allow (MaxExcelNames) opening a chart warns that its
+        /// <summary>In a workbook with more names than the settings allow (MaxExcelNames) opening a chart warns that its
         /// links will not be kept current (as many names as allowed are within the limit).</summary>
         [Fact]
         public void OpeningAChartInAWorkbookWithTooManyNamesWarns()

@@ -8,7 +8,7 @@ using Xunit;
 namespace Wizard.Tests
 {
     /// <summary>
-    /// Charts kept in the binary form (C34; binary saves when Settings.SaveBinary is on): ChartPolicy.SerializeChartData
+    /// Charts kept in the binary form (binary saves when Settings.SaveBinary is on): ChartPolicy.SerializeChartData
     /// writes the version, the data grid, the session's presentation, currencies and units, then the chart;
     /// ChartPolicyFactory.LoadExistingChart reads them back in that order.
     /// </summary>
@@ -31,7 +31,7 @@ namespace Wizard.Tests
                 .Select(s => s.Name + "=" + string.Join(",", s.SegmentList.Values.Cast<ISegment>().Select(g => g.Value))).ToArray();
         }
 
-        // C34: a chart of each family, made from a data grid as the legacy converter makes one (ChartPolicyWorkshop: the
+        // A chart of each family, made from a data grid as the legacy converter makes one (ChartPolicyWorkshop: the
         // factory's chart, its data, its objects) and serialized by SerializeChartData, is read back as LoadExistingChart reads
         // it (the saved chart binder, the session, the chart): the same kind of chart with its type, data, Excel source and
         // the presentation it was made in; its series are built again from the data it kept (UpdateChartObjects), with the

@@ -179,7 +179,7 @@ namespace Wizard.Tests
             return session.AddIn.CustomTaskPanes.Cast<Microsoft.Office.Tools.CustomTaskPane>().Any(p => p.Title == title && p.Visible);
         }
 
-        /// <summary>C01: editing a chart shape that holds no chart yet asks for a type; the editor window opens on a new chart
+        /// <summary>Editing a chart shape that holds no chart yet asks for a type; the editor window opens on a new chart
         /// of the type picked (a column chart is the factory's cluster bar chart) with the data sheet open for its data.</summary>
         [Fact]
         public void CreatesANewChartFromScratchByPickingAType()
@@ -193,7 +193,7 @@ namespace Wizard.Tests
             }
         }
 
-        // C01: cancelling the type selector opens no editor.
+        // Cancelling the type selector opens no editor.
         [Fact]
         public void CancellingTheTypeSelectorOpensNoEditor()
         {
@@ -203,7 +203,7 @@ namespace Wizard.Tests
             }
         }
 
-        // C16: the axes-layout buttons turn the chart horizontal or vertical; the toggle flips it.
+        // The axes-layout buttons turn the chart horizontal or vertical; the toggle flips it.
         [Fact]
         public void AxesLayoutButtonsSetTheChartOrientation()
         {
@@ -220,7 +220,7 @@ namespace Wizard.Tests
             }
         }
 
-        // C28: undo after a change of orientation brings the chart back as it was (a new chart, with no data yet), and redo
+        // Undo after a change of orientation brings the chart back as it was (a new chart, with no data yet), and redo
         // brings the change back.
         [Fact]
         public void UndoRestoresTheOrientation()
@@ -235,7 +235,7 @@ namespace Wizard.Tests
             }
         }
 
-        // C28: a pie's start angle set again after an undo went back to the step of its first start angle (the edits of the
+        // A pie's start angle set again after an undo went back to the step of its first start angle (the edits of the
         // angle are one step) is the chart's last step: redo then brings back no older step over it.
         [Fact]
         public void RedoKeepsTheStartAngleSetAfterAnUndo()
@@ -252,7 +252,7 @@ namespace Wizard.Tests
             }
         }
 
-        // C28: an undo first gives the settings the restored chart's vertical axis title orientation; the settings write it
+        // An undo first gives the settings the restored chart's vertical axis title orientation; the settings write it
         // to the axis-title keys of the application's key.
         [Fact]
         public void AxisTitleOrientationIsWrittenToTheApplicationKey()
@@ -265,7 +265,7 @@ namespace Wizard.Tests
             Assert.Equal(other.ToString(), app.OpenSubKey("Wizard Chart AxisTitles X'/Y").GetValue("X2Y Orientation"));
         }
 
-        // C27: the zoom drop-down zooms the chart display by the percentage chosen.
+        // The zoom drop-down zooms the chart display by the percentage chosen.
         [Fact]
         public void ZoomDropDownZoomsTheChartDisplay()
         {
@@ -276,7 +276,7 @@ namespace Wizard.Tests
             }
         }
 
-        // C27: narrow margins, then reset margins back to the normal layout.
+        // Narrow margins, then reset margins back to the normal layout.
         [Fact]
         public void NarrowMarginsThenResetMargins()
         {
@@ -288,7 +288,7 @@ namespace Wizard.Tests
             }
         }
 
-        // C02: a chart type of another family (the named ribbon button or the editor's type gallery) asks whether to start
+        // A chart type of another family (the named ribbon button or the editor's type gallery) asks whether to start
         // a new chart of that type; agreeing puts it in the editor.
         [Theory]
         [InlineData("Pie")]
@@ -309,7 +309,7 @@ namespace Wizard.Tests
             }
         }
 
-        // C02: the editor's chart-type gallery changes the open chart (a Mekko or a column chart) from one family it offers to
+        // The editor's chart-type gallery changes the open chart (a Mekko or a column chart) from one family it offers to
         // the next, through every family: the chart of the family picked takes the editor (converted once) and draws the
         // data, with no error box, also when its axes layout is turned. Within a family (Settings.GetChartGroup) the chart is
         // converted with its data, its bars made again as the new type's (cluster, stacked, cascade); to another family the
@@ -368,7 +368,7 @@ namespace Wizard.Tests
             }
         }
 
-        // C02: a growth-growth chart picked in the gallery shows its growth line (equal growth on both axes); with axes
+        // A growth-growth chart picked in the gallery shows its growth line (equal growth on both axes); with axes
         // scaled by hand so that the line lies below the plot (X 0 to 10, Y 50 to 100) the line is hidden, not drawn
         // outside the plot.
         [Fact]
@@ -392,7 +392,7 @@ namespace Wizard.Tests
             }
         }
 
-        // C02: a horizontal cascade chart whose categories are reversed (as the Axes Layout pane sets them) and which has a
+        // A horizontal cascade chart whose categories are reversed (as the Axes Layout pane sets them) and which has a
         // segment link drawn on it (Link Segment Top) changes to a stacked chart in the gallery: the stacked chart takes the
         // editor, without the cascade's links, and no error box comes.
         [Fact]
@@ -419,7 +419,7 @@ namespace Wizard.Tests
             }
         }
 
-        // C26: after a change of chart type the colour-style gallery offers the black-and-white and no-shading styles (the
+        // After a change of chart type the colour-style gallery offers the black-and-white and no-shading styles (the
         // settings here hold no black-and-white draw order) and the shipped palette; the palette chosen in the Edit Chart
         // tab's gallery draws each series in a colour of its own (the default theme's draw order) and is checked there, and
         // the gallery then offers the default palette; no shading draws them in one colour again.
@@ -451,7 +451,7 @@ namespace Wizard.Tests
             }
         }
 
-        // C02: declining the question keeps the chart as it was.
+        // Declining the question keeps the chart as it was.
         [Fact]
         public void DecliningTheTypeChangeKeepsTheChart()
         {
@@ -463,7 +463,7 @@ namespace Wizard.Tests
             }
         }
 
-        // C20: the label buttons set how the chart shows its series labels (the mode its label layout follows).
+        // The label buttons set how the chart shows its series labels (the mode its label layout follows).
         [Theory]
         [InlineData("LabelsHideAll", SeriesLabelDisplayEnum.HideAll)]
         [InlineData("LabelsShowFirstBarOnly", SeriesLabelDisplayEnum.ShowFirstBarOnly)]

@@ -153,7 +153,7 @@ namespace Wizard.Tests
             return Enumerable.Range(0, data.RowCount).SelectMany(r => Enumerable.Range(0, data.ColumnCount).Select(c => data[r, c] == null ? null : data[r, c].Value)).ToArray();
         }
 
-        // C30, C32, C33: a chart written, opened again and written again.
+        // A chart written, opened again and written again.
         [Theory]
         [MemberData(nameof(Families))]
         public void ChartIsWrittenAndReadBack(string family)
@@ -197,7 +197,7 @@ namespace Wizard.Tests
             }
         }
 
-        // C32: a chart saved to a file (the full wizard's Save Chart XML) and loaded from it (its Load Chart XML, the
+        // A chart saved to a file (the full wizard's Save Chart XML) and loaded from it (its Load Chart XML, the
         // editor's Import XML): a file stands alone, without a presentation; the chart comes back at the size it was
         // written with, with its data, and is drawn with its labels and lines, with no error shown.
         [Fact]
@@ -222,7 +222,7 @@ namespace Wizard.Tests
             }
         }
 
-        // C30: a segment link a person draws (Link Segment Top) on a stacked column chart in the editor is a manual link,
+        // A segment link a person draws (Link Segment Top) on a stacked column chart in the editor is a manual link,
         // written in its default style and read back as one; selected and given a colour with the link colour menu (as its
         // colour popup hands the colour to the controller), it is drawn in that colour, and written and read back with it.
         [Fact]

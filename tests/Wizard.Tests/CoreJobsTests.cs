@@ -15,7 +15,7 @@ using Xunit;
 namespace Wizard.Tests
 {
     /// <summary>
-    /// The core's headless and housekeeping jobs (jobs.md S17-S20, S27, C34-C46) through the program's own entries
+    /// The core's headless and housekeeping jobs through the program's own entries
     /// (ChartWizard.*, the preference manager's data, the add-in's layout methods). The ChartWizard entries start and
     /// shut down a session of their own and end with Application.Exit, which closes every window of the process:
     /// they run in an application domain of their own, beside the shared PowerPoint session.
@@ -72,7 +72,7 @@ namespace Wizard.Tests
             return File.ReadAllBytes(Directory.GetFiles(Path.Combine(Settings.Current.InstallationPath, "SampleCharts"), id + "-*.xml").Single());
         }
 
-        // C34 + C37: a legacy chart handed to the headless entry is converted (LegacyConverter: flat file -> a new chart
+        // A legacy chart handed to the headless entry is converted (LegacyConverter: flat file -> a new chart
         // -> its serialized data) and its data grid comes back to the caller: the header row, then the series rows.
         [Fact]
         public void ReturnsTheDataGridOfALegacyChart()
@@ -87,7 +87,7 @@ namespace Wizard.Tests
             Assert.Equal(new[] { 10.0, 20.0, 30.0, 40.0 }, new[] { grid[2, 1], grid[2, 2], grid[3, 1], grid[3, 2] }.Select(v => Convert.ToDouble(v)).ToArray());
         }
 
-        // C37: a chart kept as XML (a sample chart, as the program writes one) gives the caller its data grid: the header
+        // A chart kept as XML (a sample chart, as the program writes one) gives the caller its data grid: the header
         // row, the series rows and the empty last row.
         [Fact]
         public void ReturnsTheDataGridOfAChartKeptAsXml()
@@ -101,7 +101,7 @@ namespace Wizard.Tests
                 Enumerable.Range(1, 3).SelectMany(r => Enumerable.Range(1, 3).Select(c => Convert.ToDouble(grid[r, c]))).ToArray());
         }
 
-        // C34 rules: the presentation a legacy file was made for. From 3.00 on the file names office, type and paper; older
+        // The presentation a legacy file was made for. From 3.00 on the file names office, type and paper; older
         // files name only the office (2.01/2.02), and offices outside America get A4; a file of another program is refused.
         [Theory]
         [InlineData("\"MKOTXT\",\"Priravio Graphics\",\"2.01\",\"London\"", "London", "ACROSSTHETABLE", "A4")]
@@ -142,7 +142,7 @@ namespace Wizard.Tests
             Result(new object[] { shown.ToArray(), started, output == null && metafile == null, Application.OpenForms.Count });
         }
 
-        // C39 (S17): the standalone wizard start checks the licence first: without one the check's Welcome is declined,
+        // The standalone wizard start checks the licence first: without one the check's Welcome is declined,
         // StartWizard returns false with no output, and no wizard window is made.
         [Fact]
         public void StandaloneWizardIsRefusedWithoutALicence()
@@ -193,7 +193,7 @@ namespace Wizard.Tests
             Result(new object[] { changed, xml, picture });
         }
 
-        // C35: a sample chart's XML turned black and white by the headless entry (its caller's settings loaded, as the add-in
+        // A sample chart's XML turned black and white by the headless entry (its caller's settings loaded, as the add-in
         // loads them from its folder): the chart comes back as XML with a picture in greys only.
         [Fact]
         public void ChangesASampleChartToBlackAndWhite()
@@ -208,7 +208,7 @@ namespace Wizard.Tests
             }
         }
 
-        // C46: a headless job (here C35 on a legacy chart, which stops once the converted chart, a Marimekko, is read back:
+        // A headless job (here the black-and-white conversion of a legacy chart, which stops once the converted chart, a Marimekko, is read back:
         // LoadExistingChart's chart-type check accepts none of the chart policies' types) writes the diagnostics log,
         // ChartWizard.log in the user data folder, at the level the settings give (Warning: no other is set here): its
         // errors, not its information.
@@ -224,7 +224,7 @@ namespace Wizard.Tests
             Assert.DoesNotContain("=========Start of Session=========", written);
         }
 
-        // C46 error dialogs: an error escaping the wizard window reaches the backstop handler, which tells the user and ends
+        // Error dialogs: an error escaping the wizard window reaches the backstop handler, which tells the user and ends
         // the wizard (a WizardBackstopException saying whether the chart may still be saved), except for a recoverable error,
         // after which the wizard goes on. A rollbackable error asks: Yes keeps the chart.
         [Theory]
@@ -262,7 +262,7 @@ namespace Wizard.Tests
             }
         }
 
-        // C42: the add-in writes the layout file when the editor closes (margins, link connectors, the recent custom colours and
+        // The add-in writes the layout file when the editor closes (margins, link connectors, the recent custom colours and
         // the colour buttons' last colours) and restores it when it opens.
         [Fact]
         public void LayoutAndRecentColoursAreSavedAndRestored()
@@ -307,7 +307,7 @@ namespace Wizard.Tests
             }
         }
 
-        // C45: the look and feel follows the host: Office 2013 and later get the program's own skin (the PM variant when
+        // The look and feel follows the host: Office 2013 and later get the program's own skin (the PM variant when
         // asked for), older versions the Office theme set in their registry (2010: blue/silver/black; 2007 likewise).
         [Theory]
         [InlineData(16.0, null, false, DevExExtender.SKIN_0FFICE2013)]

@@ -160,7 +160,7 @@ namespace Wizard.Tests
 
         void Log(string s) { output.WriteLine(s); }
 
-        /// <summary>S26, C03, C04: the plug-in's sheet shows the chart's data, takes typed values and the five custom functions, and the chart's data follows.</summary>
+        /// <summary>The plug-in's sheet shows the chart's data, takes typed values and the five custom functions, and the chart's data follows.</summary>
         [Theory]
         [InlineData("SG", typeof(SheetControl), "App.ExcelBridge.ChartSeriesEditor")]
         [InlineData("DX", typeof(SheetControl2), "Wizard2004.DevExSheetManager")]
@@ -187,7 +187,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>S26: what a person sees of the sheet: its grid fills the room its bars leave, none of them over it, and
+        /// <summary>What a person sees of the sheet: its grid fills the room its bars leave, none of them over it, and
         /// shows every cell of the chart's grid.</summary>
         [Theory]
         [InlineData("SG")]
@@ -206,7 +206,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C03: the chart follows the sheet: a row typed under the data becomes a series of the chart with the values
+        /// <summary>The chart follows the sheet: a row typed under the data becomes a series of the chart with the values
         /// typed, and a changed value moves its segment (UpdateChartObjectsFromSpreadSheet rebuilds the chart's series).</summary>
         [Theory]
         [InlineData("SG")]
@@ -226,7 +226,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C05: copy a block of cells and paste it elsewhere; the chart's data takes the pasted cells.</summary>
+        /// <summary>Copy a block of cells and paste it elsewhere; the chart's data takes the pasted cells.</summary>
         [Theory]
         [InlineData("SG", "CopyCommandClick", "PasteCommandClick")]
         [InlineData("DX", "menu2Copy_Click", "menu2Paste_Click")]
@@ -243,7 +243,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C05: paste values takes the copied cells' results, not their formulas; cut and paste empties the cut cells.</summary>
+        /// <summary>Paste values takes the copied cells' results, not their formulas; cut and paste empties the cut cells.</summary>
         [Fact]
         public void PastesValuesWithoutFormulasAndCutEmptiesTheSource()
         {
@@ -264,7 +264,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C06: copy down fills the selection with its first row; insert today puts today's date in the cell.</summary>
+        /// <summary>Copy down fills the selection with its first row; insert today puts today's date in the cell.</summary>
         [Fact]
         public void FillsDownAndInsertsToday()
         {
@@ -278,7 +278,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C07: inserting a row adds a series to the chart's data, deleting it takes it away again.</summary>
+        /// <summary>Inserting a row adds a series to the chart's data, deleting it takes it away again.</summary>
         [Theory]
         [InlineData("SG", "InsertRowClick", "DeleteRowsClick")]
         [InlineData("DX", "mnuInsertSheetRows_ItemClick", "mnuDeleteSheetRows_ItemClick")]
@@ -296,7 +296,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C09: sort ascending or descending orders the selected rows by their first column; the chart's data follows.</summary>
+        /// <summary>Sort ascending or descending orders the selected rows by their first column; the chart's data follows.</summary>
         [Theory]
         [InlineData("SG", "SortAscendingClick", "SortDescendingClick")]
         [InlineData("DX", "menuSortAsc_Click", "menuSortDesc_Click")]
@@ -312,7 +312,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C10: the text format marks the selected cells as text, and the change is recorded as a data format change.</summary>
+        /// <summary>The text format marks the selected cells as text, and the change is recorded as a data format change.</summary>
         [Fact]
         public void FormatsCellsAsText()
         {
@@ -326,7 +326,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C12: transposing the chart from the sheet swaps its rows and columns; transposing again gives the grid back.</summary>
+        /// <summary>Transposing the chart from the sheet swaps its rows and columns; transposing again gives the grid back.</summary>
         [Fact]
         public void TransposesTheChart()
         {
@@ -340,7 +340,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C11: the selected row's series is plotted on the second Y axis of a line chart, and back on the first.</summary>
+        /// <summary>The selected row's series is plotted on the second Y axis of a line chart, and back on the first.</summary>
         [Fact]
         public void PlotsTheSelectedSeriesOnTheSecondAxis()
         {
@@ -354,7 +354,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C11: the bar widths item switched on with no series selected (the header; the item kept its state from the
+        /// <summary>The bar widths item switched on with no series selected (the header; the item kept its state from the
         /// last selection) leaves the widths series of a Marimekko as it was.</summary>
         [Theory]
         [InlineData("SG", "OnBarWidthsMenuClicked")]
@@ -373,7 +373,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C14: the status bar shows the sum, average, count, max or min of the selected cells, as the function menu picks.</summary>
+        /// <summary>The status bar shows the sum, average, count, max or min of the selected cells, as the function menu picks.</summary>
         [Theory]
         [InlineData("SG")]
         [InlineData("DX")]
@@ -393,7 +393,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C08: replace all in the sheet replaces every match, tells how many, and the chart's data takes the new text.</summary>
+        /// <summary>Replace all in the sheet replaces every match, tells how many, and the chart's data takes the new text.</summary>
         [Fact]
         public void ReplacesAllMatches()
         {
@@ -413,7 +413,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C08: with the search kept to a selection, Replace changes the match picked in the results list.</summary>
+        /// <summary>With the search kept to a selection, Replace changes the match picked in the results list.</summary>
         [Fact]
         public void ReplaceChangesTheMatchPickedInTheList()
         {
@@ -436,7 +436,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C08: replace all in the DevExpress sheet matches without regard to case and replaces in a formula's text,
+        /// <summary>Replace all in the DevExpress sheet matches without regard to case and replaces in a formula's text,
         /// keeping the formula.</summary>
         [Fact]
         public void ReplacesAllMatchesInTheDevExpressSheet()
@@ -461,7 +461,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C03: the corner cell A1 keeps what a person types into it when the chart reads the sheet.</summary>
+        /// <summary>The corner cell A1 keeps what a person types into it when the chart reads the sheet.</summary>
         [Fact]
         public void TheDevExpressSheetKeepsTheCornerCell()
         {
@@ -473,7 +473,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C06: copy up over areas of the same columns spreads the last row of the bottom area into the areas above.</summary>
+        /// <summary>Copy up over areas of the same columns spreads the last row of the bottom area into the areas above.</summary>
         [Fact]
         public void CopiesUpFromTheBottomArea()
         {
@@ -486,7 +486,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>S26: an id without a plug-in of its own falls back to the DevExpress sheet.</summary>
+        /// <summary>An id without a plug-in of its own falls back to the DevExpress sheet.</summary>
         [Fact]
         public void AnUnknownDataEditorFallsBackToTheDevExpressSheet()
         {
@@ -494,7 +494,7 @@ namespace Wizard.Tests
                 Assert.IsType<SheetControl2>(sheet.Control);
         }
 
-        /// <summary>C04: the custom functions answer #VALUE! for a wrong number of arguments or impossible inputs.</summary>
+        /// <summary>The custom functions answer #VALUE! for a wrong number of arguments or impossible inputs.</summary>
         [Theory]
         [InlineData("=CAGR(100,121)")]
         [InlineData("=CAGR(0,121,2)")]
@@ -508,7 +508,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C07: a protected sheet refuses row deletion with a message and keeps its rows.</summary>
+        /// <summary>A protected sheet refuses row deletion with a message and keeps its rows.</summary>
         [Fact]
         public void AProtectedSheetKeepsItsRows()
         {
@@ -523,7 +523,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C13: the chart data opens in Excel (the stand-in, registered as Excel's installer registers it); edits there
+        /// <summary>The chart data opens in Excel (the stand-in, registered as Excel's installer registers it); edits there
         /// reach the chart as one merged undo entry, and closing Excel brings them back into the sheet.</summary>
         [Fact]
         public void EditsTheChartDataInExcel()

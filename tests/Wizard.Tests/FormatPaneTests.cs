@@ -15,7 +15,7 @@ using Xunit;
 namespace Wizard.Tests
 {
     /// <summary>
-    /// The formatting panes of the chart open in the editor (C15-C20, C23): each opens from the host's Edit Chart tab and
+    /// The formatting panes of the chart open in the editor: each opens from the host's Edit Chart tab and
     /// from the editor's menus, on the page its name says, and a change made in it reaches the chart. The Format Chart,
     /// Axes, Numbers and Legend commands open their pane only while Shift is held (the editor's ShowTaskPane asks for it),
     /// so these tests hold Shift as a person does.
@@ -119,7 +119,7 @@ namespace Wizard.Tests
             return Dialogs.All(page).OfType<DevExpress.XtraTab.XtraTabControl>().First().SelectedTabPage.Name;
         }
 
-        /// <summary>C15, C23: the chart pane opens from the chart's menu and from the tab (Format Chart, Format Numbers) on
+        /// <summary>The chart pane opens from the chart's menu and from the tab (Format Chart, Format Numbers) on
         /// its chart page, at the pane's full size.</summary>
         [Theory]
         [InlineData(ChartSubTypeEnum.stbCol)]
@@ -143,7 +143,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C17: the axes pane opens from the axis menu and from the tab; a maximum typed for the value axis makes
+        /// <summary>The axes pane opens from the axis menu and from the tab; a maximum typed for the value axis makes
         /// its scale manual and is drawn; Hide Ticks hides the axis's ticks (an undo step each); Undo gives back the ticks and keeps
         /// the maximum.</summary>
         [Theory]
@@ -185,7 +185,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C18: Format Bars opens the bars and series pane on its bars page; a gap typed there is the chart's
+        /// <summary>Format Bars opens the bars and series pane on its bars page; a gap typed there is the chart's
         /// and is drawn.</summary>
         [Fact]
         public void BarsPageSetsTheGap()
@@ -206,7 +206,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C18: Format Series opens the bars and series pane on its series page; a palette colour clicked there
+        /// <summary>Format Series opens the bars and series pane on its series page; a palette colour clicked there
         /// colours the series selected in its list (drawn in the colour chart styles; the new chart's no-shading style
         /// draws series in black); Undo gives back the colours it had, Redo the colour.</summary>
         [Theory]
@@ -240,7 +240,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C19: the legend shows an item per series; its pane opens from the legend's menu and from the tab (its
+        /// <summary>The legend shows an item per series; its pane opens from the legend's menu and from the tab (its
         /// border and place are set there), and the legend menu's positions and reset place it (an undo step each), its
         /// items shown.</summary>
         [Theory]
@@ -297,7 +297,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C19: a legend keeps the Middle alignment of the Above place when it is moved to another place (the pane
+        /// <summary>A legend keeps the Middle alignment of the Above place when it is moved to another place (the pane
         /// offers Middle only at Above); a display order chosen there is the legend's, its alignment kept.</summary>
         [Fact]
         public void LegendPaneSetsTheOrderOfAMiddleAlignedLegend()
@@ -336,7 +336,7 @@ namespace Wizard.Tests
                 }
         }
 
-        /// <summary>C20: the label manager lists the chart's labels: its first list holds the series' and the categories'
+        /// <summary>The label manager lists the chart's labels: its first list holds the series' and the categories'
         /// labels.</summary>
         [Fact]
         public void LabelManagerListsTheChartsLabels()
@@ -355,7 +355,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C16: Insert Average Line on the tab adds a selected average line to the value axis, which is drawn; the
+        /// <summary>Insert Average Line on the tab adds a selected average line to the value axis, which is drawn; the
         /// line's menu opens the Format pane on its average line page.</summary>
         [Fact]
         public void AverageLineIsInsertedAndFormatted()
@@ -374,7 +374,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C16: a value typed for an average line in its pane is the line's; an emptied value box is refused (it shows
+        /// <summary>A value typed for an average line in its pane is the line's; an emptied value box is refused (it shows
         /// the line's value again) and the line keeps its value.</summary>
         [Fact]
         public void AverageLineTakesATypedValueAndRefusesAnEmptyOne()
@@ -399,7 +399,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>C15: an option changed on the Format Chart pane's options page of a stacked column chart is the
+        /// <summary>An option changed on the Format Chart pane's options page of a stacked column chart is the
         /// chart's; the chart stays out of segment-link mode, as its box (Disable links connectors, checked) shows.</summary>
         [Fact]
         public void ChartOptionLeavesTheLinkModeAsItIs()

@@ -96,7 +96,7 @@ namespace Wizard.Tests
 
         public GanttTests(PowerPointSession session) { this.session = session; }
 
-        /// <summary>G01: a new Gantt chart has one task with one timeline row, the shape's size, and opens in the Gantt editor.</summary>
+        /// <summary>A new Gantt chart has one task with one timeline row, the shape's size, and opens in the Gantt editor.</summary>
         [Fact]
         public void CreatesANewGanttChartAndOpensItInItsEditor()
         {
@@ -110,7 +110,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>G06 (ApplyTheme): applying the preferences lays the new chart out with the margins of the settings.</summary>
+        /// <summary>Applying the preferences (ApplyTheme) lays the new chart out with the margins of the settings.</summary>
         [Fact]
         public void ApplyingThePreferencesLaysTheChartOutWithTheSettingsMargins()
         {
@@ -125,7 +125,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>G02: tasks are inserted after and before the selected task, each new task selected.</summary>
+        /// <summary>Tasks are inserted after and before the selected task, each new task selected.</summary>
         [Fact]
         public void InsertsTasksAfterAndBeforeTheSelectedTask()
         {
@@ -144,7 +144,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>G02: a sub-task is added under the selected task, outdented (MoveTaskLeft) and indented again (MoveTaskRight).</summary>
+        /// <summary>A sub-task is added under the selected task, outdented (MoveTaskLeft) and indented again (MoveTaskRight).</summary>
         [Fact]
         public void AddsASubTaskThenOutdentsAndIndentsIt()
         {
@@ -167,7 +167,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>G02: the selected task is deleted; "new task" with nothing selected changes nothing (the command fails and is logged).</summary>
+        /// <summary>The selected task is deleted; "new task" with nothing selected changes nothing (the command fails and is logged).</summary>
         [Fact]
         public void DeletesTheSelectedTaskAndAddsNoTaskWithoutASelection()
         {
@@ -185,7 +185,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>G03: a bar and a milestone go into the selected task's row at the start of the time scale; the bar lasts a week.</summary>
+        /// <summary>A bar and a milestone go into the selected task's row at the start of the time scale; the bar lasts a week.</summary>
         [Fact]
         public void AddsABarAndAMilestoneToTheSelectedTask()
         {
@@ -209,7 +209,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>G03: the selected bar of the laid-out chart (ApplyTheme), dragged with the left mouse button three days to the right,
+        /// <summary>The selected bar of the laid-out chart (ApplyTheme), dragged with the left mouse button three days to the right,
         /// starts and ends three days later.</summary>
         [Fact]
         public void DraggingTheSelectedBarMovesItsDates()
@@ -231,7 +231,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>G03: the selected timeline is converted to another kind; a process block and a date line can be added.</summary>
+        /// <summary>The selected timeline is converted to another kind; a process block and a date line can be added.</summary>
         [Theory]
         [InlineData("Timeline.ConvertToBracket", TimelineStyle.Bracket)]
         [InlineData("Timeline.ConvertToLine", TimelineStyle.Line)]
@@ -250,7 +250,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>G03: a date line is added at the start of the time scale.</summary>
+        /// <summary>A date line is added at the start of the time scale.</summary>
         [Fact]
         public void AddsADateLine()
         {
@@ -262,7 +262,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>G04: the header rows are shown and hidden from the ribbon toggles (ShowYears...ShowDays), and the toggles read back pressed.</summary>
+        /// <summary>The header rows are shown and hidden from the ribbon toggles (ShowYears...ShowDays), and the toggles read back pressed.</summary>
         [Theory]
         [InlineData("ShowYears", IntervalType.Years)]
         [InlineData("ShowQuarters", IntervalType.Quarters)]
@@ -281,7 +281,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>G04: zebra shading, separators of a header row and the weekend highlight toggle.</summary>
+        /// <summary>Zebra shading, separators of a header row and the weekend highlight toggle.</summary>
         [Fact]
         public void TogglesHeaderZebraSeparatorsAndWeekends()
         {
@@ -297,7 +297,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>G04: the time-scale format list of the ribbon sets the month row's date format.</summary>
+        /// <summary>The time-scale format list of the ribbon sets the month row's date format.</summary>
         [Fact]
         public void SetsTheMonthRowFormat()
         {
@@ -310,7 +310,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>G04: the quarter and week rows in their default formats show each cell's quarter with its year, and its week number.</summary>
+        /// <summary>The quarter and week rows in their default formats show each cell's quarter with its year, and its week number.</summary>
         [Fact]
         public void ShowsTheQuarterAndWeekNumbersInTheDefaultFormats()
         {
@@ -325,7 +325,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>G05: the task list style, the task columns and the extra columns from the ribbon, read back as pressed.</summary>
+        /// <summary>The task list style, the task columns and the extra columns from the ribbon, read back as pressed.</summary>
         [Fact]
         public void SetsTheTaskListLayout()
         {
@@ -357,7 +357,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>G05: of the task column buttons, the one chosen reads back as pressed.</summary>
+        /// <summary>Of the task column buttons, the one chosen reads back as pressed.</summary>
         [Theory]
         [InlineData("HeaderOneColumn")]
         [InlineData("HeaderAllColumns")]
@@ -370,7 +370,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>G06: the ribbon's font size sets the task list, time line and header sizes; the selected task's label grows by a point.</summary>
+        /// <summary>The ribbon's font size sets the task list, time line and header sizes; the selected task's label grows by a point.</summary>
         [Fact]
         public void SetsTheFontSizes()
         {
@@ -389,7 +389,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>G08: a chart of the old Gantt types (29, 34) is refused when it is opened for editing: a warning, and no editor.</summary>
+        /// <summary>A chart of the old Gantt types (29, 34) is refused when it is opened for editing: a warning, and no editor.</summary>
         [Theory]
         [InlineData("29")]
         [InlineData("34")]
@@ -417,7 +417,7 @@ namespace Wizard.Tests
         }
 
         /// <summary>
-        /// G01-G06: a Gantt chart inserted on a slide (its XML in a chart shape's tags, as the insert gallery puts a sample's, then
+        /// A Gantt chart inserted on a slide (its XML in a chart shape's tags, as the insert gallery puts a sample's, then
         /// CreateChart), opened with Edit, edited (tasks, bar, milestone, weeks row, month format) and closed becomes a PNG of the
         /// drawn chart with its XML in the tags; Edit opens that XML again in the Gantt editor. The XML carries the chart's identity,
         /// size and theme, not its tasks or layout (no [Serialize] members on the chart; README).
@@ -493,7 +493,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>G01-G06: a currency of the number formats (the list a Gantt chart's XML carries, as NumberFormatItem elements of
+        /// <summary>A currency of the number formats (the list a Gantt chart's XML carries, as NumberFormatItem elements of
         /// its chart element) is written with the chart and is in the list again once the chart is read back.</summary>
         [Fact]
         public void ACurrencyIsWrittenWithTheChartAndReadBack()
@@ -519,7 +519,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>G06: the Gantt chart's format pane opens on the chart, its Misc page showing the chart's date culture; the Gantt
+        /// <summary>The Gantt chart's format pane opens on the chart, its Misc page showing the chart's date culture; the Gantt
         /// preference page opens.</summary>
         [Fact]
         public void OpensTheGanttSettingsPages()
@@ -532,7 +532,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>G06: the selected bar shows its start and end dates, then nothing.</summary>
+        /// <summary>The selected bar shows its start and end dates, then nothing.</summary>
         [Fact]
         public void SetsTheTextTheSelectedTimelineShows()
         {

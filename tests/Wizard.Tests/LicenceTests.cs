@@ -16,7 +16,7 @@ using Xunit;
 namespace Wizard.Tests
 {
     /// <summary>
-    /// The licence check (jobs.md section 3) with no licence: the dialogs are answered through their own controls as a
+    /// The licence check with no licence: the dialogs are answered through their own controls as a
     /// person would, the licence service and the version page are the stand-in server (stubs/LicenseServer) on a free
     /// port of 127.0.0.1, named by PRIRAVIO_LINK. Nothing passes the check: no valid product key exists.
     /// </summary>
@@ -31,7 +31,7 @@ namespace Wizard.Tests
         static string LicenceFile { get { return Path.Combine(Settings.Current.CustomDataPath, "priravio.lic"); } }
 
         /// <summary>
-        /// P29: Register on the deactivated ribbon with no licence: the check writes a disabled trial and shows Welcome.
+        /// Register on the deactivated ribbon with no licence: the check writes a disabled trial and shows Welcome.
         /// Choice 1 opens the activation dialog (cancelled: back to Welcome, then quit); the trial choice is not offered
         /// with a disabled trial; quit and cancel end the check failed, so the ribbon stays deactivated.
         /// </summary>
@@ -67,7 +67,7 @@ namespace Wizard.Tests
         }
 
         /// <summary>
-        /// P29 activation: a key typed in the activation dialog goes to the licence service only when its format passes;
+        /// Activation: a key typed in the activation dialog goes to the licence service only when its format passes;
         /// the stand-in refuses it (unknown key: Error3, retry or stop), an unreachable service gives Error2, a malformed key
         /// is rejected in the dialog. Every way ends without a licence (the dialog cancelled: 5).
         /// </summary>
@@ -107,7 +107,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>S10/S12: the Excel add-in's silent check at ribbon creation shows no dialog and gives the deactivated tab.</summary>
+        /// <summary>The Excel add-in's silent check at ribbon creation shows no dialog and gives the deactivated tab.</summary>
         [Fact]
         public void ExcelSilentCheckGivesTheDeactivatedRibbon()
         {
@@ -142,7 +142,7 @@ namespace Wizard.Tests
         }
 
         /// <summary>
-        /// P01/P08 storage: the chart XML the add-in keeps in shape tags is encrypted (chunked above 262144 characters) and
+        /// Storage: the chart XML the add-in keeps in shape tags is encrypted (chunked above 262144 characters) and
         /// read back as written; data encrypted under another key does not decrypt (the readers' callers catch the error).
         /// </summary>
         [Theory]

@@ -11,7 +11,7 @@ using PPT = Microsoft.Office.Interop.PowerPoint;
 
 namespace Wizard.Tests
 {
-    /// <summary>The PowerPoint add-in's COM API (S13) as Excel or a macro reaches it: COMAddIns("WizardAddin").Object.</summary>
+    /// <summary>The PowerPoint add-in's COM API as Excel or a macro reaches it: COMAddIns("WizardAddin").Object.</summary>
     [Collection("PowerPoint")]
     public class PowerPointApiTests
     {
@@ -41,7 +41,7 @@ namespace Wizard.Tests
         /// <summary>The bars of the open chart, by name.</summary>
         static string[] Bars() { return ((BarChartPolicy)Session.ChartPolicy).Bars.Values.Cast<IBar>().Select(b => b.Name).ToArray(); }
 
-        /// <summary>X04: a shape is a chart when it carries more than two tags, Priravio=PriravioChart among them.</summary>
+        /// <summary>A shape is a chart when it carries more than two tags, Priravio=PriravioChart among them.</summary>
         [Theory]
         [InlineData("Priravio=PriravioChart,PriravioXMLTags=1,PriravioXML1=", true)]
         [InlineData("", false)]
@@ -58,7 +58,7 @@ namespace Wizard.Tests
             } finally { Slides.Clear(slide); }
         }
 
-        /// <summary>X06: Excel learns that the add-in serves it, the name for a new chart (the presentation's), and renamed
+        /// <summary>Excel learns that the add-in serves it, the name for a new chart (the presentation's), and renamed
         /// linked ranges: a known range id takes the new workbook and range name, an unknown one is recorded.</summary>
         [Fact]
         public void AnswersExcelsHousekeepingCalls()
@@ -87,7 +87,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>X02: Excel opens a chart in the editor, shows its data sheet and label manager, closes the panes, and saves
+        /// <summary>Excel opens a chart in the editor, shows its data sheet and label manager, closes the panes, and saves
         /// and closes the chart: the editor is gone and the slide holds the saved chart where the shape was.</summary>
         [Fact]
         public void OpensTheEditorWithItsPanesAndSavesTheChartRemotely()
@@ -123,7 +123,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>X03: Excel replaces the open chart's data grid and reads it back; writing a grid changes only the cells it
+        /// <summary>Excel replaces the open chart's data grid and reads it back; writing a grid changes only the cells it
         /// gives a value (empty and missing entries keep theirs). Shapes are not read or written while the editor is open.</summary>
         [Fact]
         public void WritesAndReadsTheOpenChartsDataGrid()
@@ -151,7 +151,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>X02/X03: with no chart open the calls on the open chart do nothing (no data, no editor, no panes), a plain
+        /// <summary>With no chart open the calls on the open chart do nothing (no data, no editor, no panes), a plain
         /// shape is not opened, and a chart shape without chart XML yields no data.</summary>
         [Fact]
         public void CallsOnTheOpenChartDoNothingWhileNoneIsOpen()
@@ -181,7 +181,7 @@ namespace Wizard.Tests
             } finally { Slides.Clear(slide); }
         }
 
-        /// <summary>X05: Excel asks for a chart of its range placed by a click: the add-in waits for the click in the slide
+        /// <summary>Excel asks for a chart of its range placed by a click: the add-in waits for the click in the slide
         /// window, and its Excel timer takes the request (it hooks the slide window, which needs Windows).</summary>
         [Fact]
         public void ChartFromExcelRangeWaitsForAPlacementClick()

@@ -122,7 +122,7 @@ namespace Wizard.Tests
             return texts;
         }
 
-        // P02: 1, 2 or 4 default charts go into the master's body placeholder (side by side or in a grid, 20 points apart),
+        // 1, 2 or 4 default charts go into the master's body placeholder (side by side or in a grid, 20 points apart),
         // each the gallery's default sample chart (1.0) drawn in its place (the box of its group, whose frame is 0.1 point larger
         // on each side).
         [Theory]
@@ -148,7 +148,7 @@ namespace Wizard.Tests
             } finally { Slides.Clear(slide); }
         }
 
-        // P07: the confirmation names what is re-rendered (colours or borders only); declined, nothing more happens.
+        // The confirmation names what is re-rendered (colours or borders only); declined, nothing more happens.
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
@@ -167,7 +167,7 @@ namespace Wizard.Tests
             } finally { Slides.Clear(slide); }
         }
 
-        // P07: confirmed, every chart of every slide is re-rendered; charts whose data cannot be read stay as they are and
+        // Confirmed, every chart of every slide is re-rendered; charts whose data cannot be read stay as they are and
         // the report lists them by slide (one chart on a slide by its slide, several by their number on it). The report is
         // closed as its window is closed: Mono disables a form shown modelessly before it is shown modally (its OK too).
         [Fact]
@@ -199,7 +199,7 @@ namespace Wizard.Tests
             }
         }
 
-        // P08: refreshing a chart re-renders it from the data in its tags (or re-reads its workbook); a chart without readable
+        // Refreshing a chart re-renders it from the data in its tags (or re-reads its workbook); a chart without readable
         // data, or a shape that is no chart, is left as it is and the user is told which refresh failed.
         [Theory]
         [InlineData(true, "")]
@@ -218,7 +218,7 @@ namespace Wizard.Tests
             } finally { Slides.Clear(slide); }
         }
 
-        // P09: the auto-update toggle is enabled for a chart linked to a workbook range; switching it on marks the chart and
+        // The auto-update toggle is enabled for a chart linked to a workbook range; switching it on marks the chart and
         // refreshes it at once, switching it off only clears the mark.
         [Fact]
         public void AutoUpdateToggleMarksTheLinkedChartAndRefreshesIt()
@@ -245,7 +245,7 @@ namespace Wizard.Tests
             } finally { Slides.Clear(slide); }
         }
 
-        // P14: ungrouping a chart leaves its picture and frame as plain shapes; the picture keeps the chart's data and link
+        // Ungrouping a chart leaves its picture and frame as plain shapes; the picture keeps the chart's data and link
         // tags and is marked as an ungrouped chart (the mark regrouping looks for).
         [Fact]
         public void UngroupSplitsTheChartAndKeepsItsDataOnThePicture()
@@ -271,7 +271,7 @@ namespace Wizard.Tests
             } finally { Slides.Clear(slide); }
         }
 
-        // P15: copying the axis scale needs two or more selected shapes, all of them charts; otherwise the user is told to
+        // Copying the axis scale needs two or more selected shapes, all of them charts; otherwise the user is told to
         // select several charts and nothing changes.
         [Theory]
         [InlineData(1, false)]
@@ -292,7 +292,7 @@ namespace Wizard.Tests
             } finally { Slides.Clear(slide); }
         }
 
-        // P15: with several charts selected, every target's scale is checked against the first chart's before anything is
+        // With several charts selected, every target's scale is checked against the first chart's before anything is
         // copied; charts whose axes cannot be read (no data here) refuse the copy and stay as they are.
         [Fact]
         public void SameScaleRefusesChartsWhoseAxesCannotBeMatched()
@@ -311,7 +311,7 @@ namespace Wizard.Tests
             } finally { Slides.Clear(slide); }
         }
 
-        // P17: the copy is saved under the name chosen in the save dialog (suggested: the presentation's name + "_MG5.pptx");
+        // The copy is saved under the name chosen in the save dialog (suggested: the presentation's name + "_MG5.pptx");
         // the presentation itself keeps its name.
         [Fact]
         public void SavesACopyUnderTheChosenName()
@@ -340,7 +340,7 @@ namespace Wizard.Tests
             }
         }
 
-        // P30: the "Edit Chart" tab drives the chart open in the editor: here a chart without data, which the editor opens as
+        // The "Edit Chart" tab drives the chart open in the editor: here a chart without data, which the editor opens as
         // a new chart of the type chosen in its selector; the axes layout toggles turn the chart vertical and back, and
         // closing the editor puts the chart back on the slide as a tagged picture in the shape's place.
         [Fact]
@@ -377,7 +377,7 @@ namespace Wizard.Tests
             }
         }
 
-        /// <summary>P06: the selected chart is moved and sized to the A4 full-page box of the settings.</summary>
+        /// <summary>The selected chart is moved and sized to the A4 full-page box of the settings.</summary>
         [Fact]
         public void ResizesTheSelectedChartToTheA4FullPageBox()
         {

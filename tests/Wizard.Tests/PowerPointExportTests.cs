@@ -11,7 +11,7 @@ using Xunit;
 namespace Wizard.Tests
 {
     /// <summary>
-    /// Export of all charts' data to a workbook (jobs.md P18) through the ribbon callback, the save dialog answered as a
+    /// Export of all charts' data to a workbook through the ribbon callback, the save dialog answered as a
     /// person would. The charts' data comes from the chart XML in their tags, which cannot be read here (JOBS.md, known
     /// limit), so the export is followed on a presentation without chart data.
     /// </summary>
@@ -45,7 +45,7 @@ namespace Wizard.Tests
             }
         }
 
-        // P18: the save dialog suggests a workbook named after the presentation (.ppt/.pptx become .xlsx).
+        // The save dialog suggests a workbook named after the presentation (.ppt/.pptx become .xlsx).
         [Theory]
         [InlineData("deck.pptx", "deck.xlsx")]
         [InlineData("deck.ppt", "deck.xlsx")]
@@ -59,7 +59,7 @@ namespace Wizard.Tests
             Assert.Equal(savedAs == null ? deckName + suggested : suggested, name);
         }
 
-        // P18: a presentation without chart data: the chosen workbook is not written and the export says there is no data.
+        // A presentation without chart data: the chosen workbook is not written and the export says there is no data.
         [Fact]
         public void ExportWithoutChartDataWritesNoWorkbook()
         {

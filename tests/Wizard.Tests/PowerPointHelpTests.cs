@@ -16,8 +16,8 @@ using Presentation = Microsoft.Office.Interop.PowerPoint.Presentation;
 namespace Wizard.Tests
 {
     /// <summary>
-    /// Help, samples, mail, About (jobs.md P26-P28) through the deactivated ribbon's callbacks. P29 (register and
-    /// activate) is LicenceTests'.
+    /// Help, samples, mail, About through the deactivated ribbon's callbacks. Register and
+    /// activate are LicenceTests'.
     /// </summary>
     [Collection("PowerPoint")]
     public class PowerPointHelpTests
@@ -28,7 +28,7 @@ namespace Wizard.Tests
 
         WizardAddin.WizardRibbon Ribbon { get { return session.AddIn.wizRibbon; } }
 
-        // P26: the example deck and the getting-started deck open from the docs folder (read-only copies); a deck that is
+        // The example deck and the getting-started deck open from the docs folder (read-only copies); a deck that is
         // open already is brought to the front instead.
         [Theory]
         [InlineData("SampleBtn", "Priravio Graphics Example Charts.pptx")]
@@ -62,7 +62,7 @@ namespace Wizard.Tests
             }
         }
 
-        // P27: Ask an expert opens a mail to the experts' address (the Outlook stand-in writes it to the temp folder).
+        // Ask an expert opens a mail to the experts' address (the Outlook stand-in writes it to the temp folder).
         [Fact]
         public void AskAnExpertWritesAMailToTheExperts()
         {
@@ -77,7 +77,7 @@ namespace Wizard.Tests
             File.Delete(mail);
         }
 
-        // P27: E-mail support writes a mail to the support address of the settings, with the body the installed mail template
+        // E-mail support writes a mail to the support address of the settings, with the body the installed mail template
         // gives an unregistered copy (no licence here) and the program's diagnostics files attached.
         [Fact]
         public void EmailSupportWritesAMailWithTheTemplateBodyAndTheDiagnostics()
@@ -101,7 +101,7 @@ namespace Wizard.Tests
             }
         }
 
-        // P28: with no licence the About box says the licence has expired and shows neither an expiry date nor a serial.
+        // With no licence the About box says the licence has expired and shows neither an expiry date nor a serial.
         [Fact]
         public void AboutBoxShowsTheLicenceStateWithoutALicence()
         {

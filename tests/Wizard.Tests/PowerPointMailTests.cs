@@ -20,7 +20,7 @@ namespace Wizard.Tests
 
         static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(o); }
 
-        /// <summary>P16: the shown slide is saved as a copy holding that slide only, its charts turned into pictures, and attached to a new mail.</summary>
+        /// <summary>The shown slide is saved as a copy holding that slide only, its charts turned into pictures, and attached to a new mail.</summary>
         [Fact]
         public void EmailsTheShownSlideAsACopyWithItsChartsAsPictures()
         {

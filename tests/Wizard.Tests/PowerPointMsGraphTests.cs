@@ -34,7 +34,7 @@ namespace Wizard.Tests
             }).ToArray();
         }
 
-        // P05: MS Graph charts (Graph's new chart: a data sheet of three series by four quarters, plotted by rows; on the
+        // MS Graph charts (Graph's new chart: a data sheet of three series by four quarters, plotted by rows; on the
         // slide shown its North series made a line on the secondary axis) are imported from the selected shape, the slide
         // shown, or every slide: each is replaced, in its place, by a chart of the program with its data, series and axes,
         // kept in the shape's chart XML; importing a slide also deletes its shapes with a thinkcell tag.

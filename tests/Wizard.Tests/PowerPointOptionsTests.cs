@@ -21,7 +21,7 @@ namespace Wizard.Tests
 
         public PowerPointOptionsTests(PowerPointSession session) { this.session = session; }
 
-        /// <summary>P23: the dark/light background toggle flips the presentation's tags that choose the chart colours.</summary>
+        /// <summary>The dark/light background toggle flips the presentation's tags that choose the chart colours.</summary>
         [Fact]
         public void BackgroundIntensityToggleFlipsThePresentationTags()
         {
@@ -35,7 +35,7 @@ namespace Wizard.Tests
             Assert.Equal(!dark, ribbon.IsBackIntencityPressed(control));
         }
 
-        // P22: the theme colour gallery offers the colours of the default theme (the one Palettes\UIThemes.xml names, of the
+        // The theme colour gallery offers the colours of the default theme (the one Palettes\UIThemes.xml names, of the
         // program's themes); a colour picked fills the selected shape, its text set white on a dark colour.
         [Fact]
         public void ThemeColourGalleryFillsTheSelectedShape()
@@ -61,7 +61,7 @@ namespace Wizard.Tests
             } finally { shape.Delete(); }
         }
 
-        // P25: the preference manager opens on the settings (its template, the shipped settings, the user's file); a default
+        // The preference manager opens on the settings (its template, the shipped settings, the user's file); a default
         // changed there is saved to the user's settings file and read back from it.
         [Fact]
         public void PreferenceManagerSavesAChangedDefaultAndReadsItBack()
@@ -91,7 +91,7 @@ namespace Wizard.Tests
             }
         }
 
-        // P25: Gantt margins changed on the preference manager's Gantt page (its settings' GanttMargins, as ucPM sets them)
+        // Gantt margins changed on the preference manager's Gantt page (its settings' GanttMargins, as ucPM sets them)
         // are saved to the user's settings file and read back from it.
         [Fact]
         public void PreferenceManagerSavesGanttMarginsAndReadsThemBack()
@@ -114,7 +114,7 @@ namespace Wizard.Tests
             }
         }
 
-        // P25: a theme set as default on the preference manager's themes page is saved to the user's theme list and read
+        // A theme set as default on the preference manager's themes page is saved to the user's theme list and read
         // back from it: the default theme is still the one chosen, and the colour-style gallery still offers the palette,
         // whose colours (the default theme's draw order) draw each series in a colour of its own.
         [Fact]
@@ -146,7 +146,7 @@ namespace Wizard.Tests
             }
         }
 
-        // P25: the settings page's "save to file" writes a file its "load from file" reads back: the negative number
+        // The settings page's "save to file" writes a file its "load from file" reads back: the negative number
         // format, the value axis title's place and outer-label-only formatting come back as saved.
         [Fact]
         public void SettingsPageReadsBackTheFileItSaves()
@@ -177,7 +177,7 @@ namespace Wizard.Tests
             }
         }
 
-        // P25: the colour dialog of the themes page's palette editor: a value field takes any key, and a negative value
+        // The colour dialog of the themes page's palette editor: a value field takes any key, and a negative value
         // typed there or an emptied field reads as 0.
         [Fact]
         public void ColourDialogValueFieldReadsNegativeOrEmptyAsZero()
@@ -192,7 +192,7 @@ namespace Wizard.Tests
             }
         }
 
-        // P24: the two option toggles set the settings the chart save reads (chart size follows the shape; charts saved as
+        // The two option toggles set the settings the chart save reads (chart size follows the shape; charts saved as
         // grouped shapes), and show them pressed.
         [Fact]
         public void OptionTogglesSetTheChartSaveSettings()
@@ -214,7 +214,7 @@ namespace Wizard.Tests
             }
         }
 
-        // P31: with ForcedUILanguage 0 (the default) the add-in takes the host's UI language, and the help and sample
+        // With ForcedUILanguage 0 (the default) the add-in takes the host's UI language, and the help and sample
         // decks come from the docs folder's subfolder for that language when there is one.
         [Theory]
         [InlineData(true)]

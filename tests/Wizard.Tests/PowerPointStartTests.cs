@@ -9,7 +9,7 @@ namespace Wizard.Tests
     public class PowerPointStartTests
     {
         /// <summary>
-        /// S1-S5: the stand-in PowerPoint host (OfficeHost.exe, unattended) starts the add-in as VSTO does. With no licence
+        /// The stand-in PowerPoint host (OfficeHost.exe, unattended) starts the add-in as VSTO does. With no licence
         /// the start-up check writes a disabled trial and shows Welcome, which the host declines, so the ribbon is the
         /// deactivated tab: its About button reaches its callback (a dialog, declined too); the document is saved and the
         /// add-in shuts down (exit code 0 only when every step ran).

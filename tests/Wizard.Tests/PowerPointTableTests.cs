@@ -14,7 +14,7 @@ using PPT = Microsoft.Office.Interop.PowerPoint;
 namespace Wizard.Tests
 {
     /// <summary>
-    /// The table commands of the PowerPoint ribbon (jobs.md P19-P21) on a table of the first slide: each test adds its table,
+    /// The table commands of the PowerPoint ribbon on a table of the first slide: each test adds its table,
     /// selects it (or cells of it) as a person would, invokes the ribbon callback, lets the queued command run, reads the
     /// table, its tags and the header shapes back, and removes what it added.
     /// </summary>
@@ -69,7 +69,6 @@ namespace Wizard.Tests
 
         static bool Filled(PPT.Cell cell) { return cell.Shape.Fill.Visible == MsoTriState.msoTrue; }
 
-        // P19
         [Fact]
         public void PastesExcelClipboardTextIntoTheSelectedTable()
         {
@@ -79,7 +78,7 @@ namespace Wizard.Tests
             Assert.Equal("a|b|c/d|e|f/g|h|i", Grid(table));
         }
 
-        // P19: one selected cell (or none) is where the paste starts (the table grows to fit); several selected cells
+        // One selected cell (or none) is where the paste starts (the table grows to fit); several selected cells
         // bound the paste; the first row sets the width; a cell Excel quoted for its line break is unquoted.
         [Theory]
         [InlineData("x\ty\r\n", "2,1", "r1c1|r1c2/x|y")]
@@ -98,7 +97,6 @@ namespace Wizard.Tests
             Assert.Equal(expected, Grid(table));
         }
 
-        // P20
         [Fact]
         public void AlternateShadingShadesEveryOtherRowAndClearsIt()
         {
@@ -123,7 +121,7 @@ namespace Wizard.Tests
             Assert.Equal("SecondDark", table.Tags["ZebraTag"]);
         }
 
-        // P20: the header row becomes a row of text boxes or chevrons above the table (named after the table, holding the
+        // The header row becomes a row of text boxes or chevrons above the table (named after the table, holding the
         // header texts, the body left in place), and turns back into the table's first row.
         [Theory]
         [InlineData("TextBoxHeader", "TextBox", MsoAutoShapeType.msoShapeRectangle)]
@@ -152,7 +150,7 @@ namespace Wizard.Tests
             Assert.Equal("TableRow", table.Tags["HeaderRowType"]);
         }
 
-        // P20: a first column that is a row header gets no header shape; taking it back adds the shape again.
+        // A first column that is a row header gets no header shape; taking it back adds the shape again.
         [Fact]
         public void FirstColumnAsRowHeaderLeavesItWithoutAHeaderShape()
         {
@@ -167,7 +165,7 @@ namespace Wizard.Tests
             Assert.Equal(new[] { 1, 2, 3 }.Select(c => name + "TextBox" + c), HeaderShapes(table).Select(s => s.Name).OrderBy(n => n));
         }
 
-        // P20: each step widens or narrows the cells' side margins by 3.6 points (never below 0), the header text boxes
+        // Each step widens or narrows the cells' side margins by 3.6 points (never below 0), the header text boxes
         // staying centred over their cells and inside their new margins; a table whose header is its own row is left as it is.
         [Theory]
         [InlineData("TextBoxHeader", 1, 0, 10.8f)]
@@ -191,7 +189,7 @@ namespace Wizard.Tests
             }
         }
 
-        // P20: Refresh fits the header shapes to the columns again after the columns changed.
+        // Refresh fits the header shapes to the columns again after the columns changed.
         [Fact]
         public void RefreshHeaderFitsTheHeaderShapesToTheColumns()
         {
@@ -204,7 +202,7 @@ namespace Wizard.Tests
             Assert.Equal(table.Left + 160 + 7.2, second.Left, 3);
         }
 
-        // P21: the symbol size buttons set the text size of the selected cells (their symbols are sized by it); the
+        // The symbol size buttons set the text size of the selected cells (their symbols are sized by it); the
         // pressed button follows.
         [Theory]
         [InlineData("Small", 14f)]
@@ -224,7 +222,7 @@ namespace Wizard.Tests
             Assert.Equal(18f, table.Table.Cell(1, 1).Shape.TextFrame.TextRange.Font.Size);
         }
 
-        // P21: the gallery offers every symbol by its name; a chosen symbol replaces the symbol of selected cells that
+        // The gallery offers every symbol by its name; a chosen symbol replaces the symbol of selected cells that
         // show one (its file is the name with spaces, in the installation's Symbol folder).
         [Fact]
         public void HarveyBallReplacesTheSymbolOfTheSelectedCells()
@@ -247,7 +245,7 @@ namespace Wizard.Tests
             Assert.Equal(Wizard2004.Resources.Insert_Harvey_Ball, UndoText);
         }
 
-        // P21: a symbol chosen for an empty cell is put there: its picture (the installation's Symbol\<name>.emf, a picture
+        // A symbol chosen for an empty cell is put there: its picture (the installation's Symbol\<name>.emf, a picture
         // this machine reads) as the centred paragraph's bullet, in front of a space, at the chosen size.
         [Fact]
         public void HarveyBallPutsTheSymbolIntoAnEmptyCell()

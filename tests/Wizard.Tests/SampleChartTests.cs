@@ -62,7 +62,7 @@ namespace Wizard.Tests
                 return Enumerable.Range(0, picture.Width / 4).SelectMany(x => Enumerable.Range(0, picture.Height / 4).Select(y => picture.GetPixel(x * 4, y * 4))).Distinct().Count();
         }
 
-        // P01: a click on each gallery id puts the chart of its sample on the slide, a picture with the sample's XML in its
+        // A click on each gallery id puts the chart of its sample on the slide, a picture with the sample's XML in its
         // tags that shows the chart's labels and lines, and opens the editor on that chart (the Gantt's in the Gantt editor).
         [Fact]
         public void EachGalleryIdInsertsItsChartAndOpensTheEditor()
@@ -96,7 +96,7 @@ namespace Wizard.Tests
             }
         }
 
-        // P01 -> P03: a value typed in the data sheet of an inserted chart is in the picture and XML the closed editor leaves
+        // A value typed in the data sheet of an inserted chart is in the picture and XML the closed editor leaves
         // on the slide: the chart selected and Edit pressed shows it.
         [Fact]
         public void AValueChangedInTheDataSheetIsThereWhenTheChartIsEditedAgain()
@@ -139,7 +139,7 @@ namespace Wizard.Tests
                 .Select(c => data[r, c] == null ? "" : Convert.ToString(data[r, c].Value)))).ToArray();
         }
 
-        // C12: Transpose on the Edit Chart tab makes the inserted chart's years its series and its regions its bars; pressed
+        // Transpose on the Edit Chart tab makes the inserted chart's years its series and its regions its bars; pressed
         // again, it gives the chart back: the same grid, the series North, South and East.
         [Fact]
         public void TransposingTwiceGivesTheChartBack()
@@ -164,7 +164,7 @@ namespace Wizard.Tests
             }
         }
 
-        // C40: the Edit Chart tab's link buttons and Auto Update toggle, called as the full ribbon's XML binds them, are
+        // The Edit Chart tab's link buttons and Auto Update toggle, called as the full ribbon's XML binds them, are
         // enabled for the open chart once it is linked to a range; the toggle shows its automatic update and turns it off.
         [Fact]
         public void TheEditorsLinkButtonsServeALinkedChartAndAutoUpdateTurnsItsUpdateOff()
@@ -215,7 +215,7 @@ namespace Wizard.Tests
         /// <summary>The Y axis scale of the chart a shape holds, as the add-in reads it back from the shape's XML.</summary>
         double ScaleMax(PPT.Shape shape) { return ((ILinearYAxis)session.AddIn.chartEditor.GetChart(shape)).YAxis.ScaleMaxValue; }
 
-        // C26 on a line chart: the Line sample opened with the colour-style gallery's list empty, as a session's first chart
+        // On a line chart: the Line sample opened with the colour-style gallery's list empty, as a session's first chart
         // finds it, takes no shading (one colour) and the palette from the gallery; the picture left on the slide draws the
         // palette's three lines in three colours.
         [Fact]
@@ -238,7 +238,7 @@ namespace Wizard.Tests
             } finally { Slides.Clear(slide); }
         }
 
-        // P08: refresh draws the selected chart again from its XML: a new picture in its place with the same chart.
+        // Refresh draws the selected chart again from its XML: a new picture in its place with the same chart.
         [Fact]
         public void RefreshDrawsTheSelectedChartAgain()
         {
@@ -258,7 +258,7 @@ namespace Wizard.Tests
             } finally { Slides.Clear(slide); }
         }
 
-        // P07: update all charts (the question answered Continue) draws every chart of the presentation again.
+        // Update all charts (the question answered Continue) draws every chart of the presentation again.
         [Fact]
         public void UpdateAllChartsDrawsEveryChartAgain()
         {
@@ -274,7 +274,7 @@ namespace Wizard.Tests
             } finally { Slides.Clear(slide); }
         }
 
-        // P15: same scale: the second selected chart is drawn again with the first one's Y axis scale, fixed.
+        // Same scale: the second selected chart is drawn again with the first one's Y axis scale, fixed.
         [Fact]
         public void SameScaleGivesTheSecondChartTheFirstOnesScale()
         {
@@ -296,7 +296,7 @@ namespace Wizard.Tests
             } finally { Slides.Clear(slide); }
         }
 
-        // P18: export to Excel writes each chart's data to a sheet of the workbook chosen.
+        // Export to Excel writes each chart's data to a sheet of the workbook chosen.
         [Fact]
         public void ExportWritesEachChartsDataToASheet()
         {
@@ -323,7 +323,7 @@ namespace Wizard.Tests
             }
         }
 
-        // X01: the add-in's COM utilities put the chart of an XML file at a shape's place.
+        // The add-in's COM utilities put the chart of an XML file at a shape's place.
         [Fact]
         public void CreatesAChartFromAnXmlFileAtAShapesPlace()
         {
@@ -339,7 +339,7 @@ namespace Wizard.Tests
             } finally { Slides.Clear(slide); }
         }
 
-        // C38: the full editor opened from the editor (its warning agreed) shows the legacy wizard form on the chart; its
+        // The full editor opened from the editor (its warning agreed) shows the legacy wizard form on the chart; its
         // Save & Close reaches the wizard's command handler by the item's name and closes it, and the editor has the
         // chart again, read anew with its data (the wizard's result is not taken: README). Word does not start here, as on
         // a user's first start, when the language list is made: the wizard opens all the same, its spell check off.
@@ -385,7 +385,7 @@ namespace Wizard.Tests
             Slides.Pump();
         }
 
-        // C31: copy from the editor closes it and puts the chart on the clipboard; cut also takes it off the slide.
+        // Copy from the editor closes it and puts the chart on the clipboard; cut also takes it off the slide.
         [Fact]
         public void CopyAndCutFromTheEditorPutTheChartOnTheClipboard()
         {
