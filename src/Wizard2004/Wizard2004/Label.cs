@@ -492,7 +492,7 @@ namespace Wizard2004
                             }
 
                             // Fix 5150: textboxes ,legends 
-                            // Issue#0120830-16168 - Attempt to fix "Selection area is red"
+                            // Attempt to fix "Selection area is red"
                             Brush brush1 = new SolidBrush(Color.Black);
                             try
                             {
