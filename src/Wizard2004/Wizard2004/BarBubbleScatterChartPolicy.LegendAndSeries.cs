@@ -452,7 +452,7 @@ namespace Wizard2004
 	    }
 
 	    [MethodImpl(MethodImplOptions.NoInlining)]
-	    // CASE 1259 - mostly obsolete. Some derived classes differentiate, shom percentages
+	    // Mostly obsolete. Some derived classes differentiate, shom percentages
 	    public virtual void ChangeSegmentLabelDisplay(bool showSeriesText, bool showValues)
 	    {
 	        showLabelSeriesText = showSeriesText;

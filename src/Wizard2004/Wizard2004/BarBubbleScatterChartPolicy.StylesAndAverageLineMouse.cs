@@ -527,7 +527,7 @@ namespace Wizard2004
                         Shell.Window.SetToolChecked(ChartTASKPANE.Controls.averageLineToolStrip.TCurent,
                                                     selectedAverageLine.LineStatus == AdornmentLineStatus.Automatic);
 
-                        // ref bug# 5334，Enable copy and paste average lines to other charts. No need to check value during coping, but need to check during pasting.
+                        // Enable copy and paste average lines to other charts. No need to check value during coping, but need to check during pasting.
                         bool enableCopy = (this as ChartPolicy).ChartHasDrawableData() && selectedAverageLine.LineStatus != AdornmentLineStatus.Pasted
                             && !ChartHasCalculatedLine(selectedAverageLine.YAxis);
                         Shell.Window.SetToolEnabled(ChartTASKPANE.Controls.averageLineToolStrip.TCopy, enableCopy);

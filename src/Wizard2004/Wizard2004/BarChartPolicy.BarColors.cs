@@ -123,7 +123,7 @@ namespace Wizard2004
                     // left as they are.
                     if (color != null)
                     {
-                        //Set Series segment color equal to selected bar style color - #309
+                        //Set Series segment color equal to selected bar style color
                         //However, if there is a color for a segment in the spreadsheet that one should take priority
                         segmentColor = barStyle.Style.Color;
                         // A back color on the segment's spreadsheet cell takes priority over the
@@ -145,7 +145,7 @@ namespace Wizard2004
                         if (cs.Style.IsPatternCustom)
                             continue;
 
-                        //Set Series segment pattern equal to selected bar style pattern - #309
+                        //Set Series segment pattern equal to selected bar style pattern
                         if (!ss.Style.IsPatternCustom)
                             cs.SetPattern( barStyle.Style.Pattern, false);
                     }

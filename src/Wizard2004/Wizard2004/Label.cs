@@ -476,7 +476,7 @@ namespace Wizard2004
 
                         selpath.Dispose();
                     }
-                    // Wrench #042813-460 - Selected labels can select all labels when sync zoom is used    
+                    // Selected labels can select all labels when sync zoom is used    
                     else if ( !isLegend && !ganttMode)  
                     // added above line: if it's a label but the parent is a legend, then don't draw the rect
                     {
@@ -484,14 +484,14 @@ namespace Wizard2004
                         // a plain square outline drawn with the shared label selection pen.
                         if (isMovable)          // draw new selection frame for movable labels
                         {
-                            // ISUE#134287 - draw the new selection frame like other objects
+                            // Draw the new selection frame like other objects
                             selpath = ObjectSelectionGraphics.GetRoundedRect(rootrect, ObjectSelectionGraphics.LABEL_SELECTION_RADIOUS);
                             using (Brush brush = new SolidBrush(SystemColors.InactiveCaptionText))
                             {
                                 WizDrawingUtilities.FillPath(g, brush, selpath);
                             }
 
-                            // Fix 5150: textboxes ,legends 
+                            // Fix for textboxes ,legends 
                             // Attempt to fix "Selection area is red"
                             Brush brush1 = new SolidBrush(Color.Black);
                             try

@@ -140,7 +140,7 @@ namespace Wizard2004
             public void Draw(System.Drawing.Graphics g)
             {
                 // Hidden items draw nothing, including their selection marks and label.
-                if (!visible)                    //CR1751
+                if (!visible)
                     return;
 
                 RectangleF legend_item_rect = new RectangleF(location, size);
@@ -499,7 +499,7 @@ namespace Wizard2004
                 // still be dragged and resized. Newer legends test only the key.
                 if (!parent.newLegend)
                 {
-                    //fix for bug 5019669, dragging and resizing doesn't work if the item has no text
+                    //fix: dragging and resizing doesn't work if the item has no text
                     rect = new RectangleF(location, this.Size);
                 }
                 return rect.Contains(pt);
@@ -518,7 +518,6 @@ namespace Wizard2004
             #endregion
             public void OnFinishInPlaceEdit()
             {
-                //FIX for defect 4844243
                 SizeF AvailSize = GetAvailableSize(GetKeyRect().Right + SPACE, GetLabelRect().Top);
 
                 //Make sure the keys on the legend item (if indeed it is one) are resized with the item

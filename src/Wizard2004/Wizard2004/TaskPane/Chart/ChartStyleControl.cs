@@ -979,7 +979,7 @@ namespace Wizard2004.TaskPane.Chart
             }
             (ChartPolicyForEdit as IChartPolicyBase).EnableAsianFont = this.uxAsianEnabled.Checked;
             bool val = (ChartPolicyForEdit as IChartPolicyBase).EnableAsianFont;
-            ToolBarManager.SetToolVisibleEnable("cmbAsianFontName", val, val); // [Bug 25881] update "Asian Fonts" control
+            ToolBarManager.SetToolVisibleEnable("cmbAsianFontName", val, val); // update "Asian Fonts" control
             OnValueChanged();
         }
         private void chbRotateFlipJapanese_CheckedChanged(object sender, EventArgs e)
