@@ -267,7 +267,7 @@ namespace Wizard2004
 
 			if (Settings.Current.FeaturesList.FormatOuterTicLabelsOnly)
 			{
-				// CR63, option in the wizard settings
+				// Option in the wizard settings
 				TickMark lastMark = tickMarks[tickMarks.Length - 1];
 				if (!lastMark.Label.IsColorChanged)
 				{
