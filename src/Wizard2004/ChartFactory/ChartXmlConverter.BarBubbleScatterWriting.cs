@@ -36,7 +36,7 @@ namespace ChartFactory
             this.WriteAttributeEncodedString(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114354), XmlConvert.ToString(this.bb_scatChart.UseSeriesBarsWithEmptyNames));
             this.WriteAttributeEncodedString(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114412), XmlConvert.ToString(this.chart.AutoSmartPlaceAllUnplaced));
 
-            // P8ZSAiOhUd and AQnSq6ku03 are the same object here. The first is used for members
+            // chart and bb_scatChart are the same object here. The first is used for members
             // declared on the general policy type, the second for members of the cast type.
             this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114466), XmlConvert.ToString(this.chart.TransposeData));
             this.WriteAttributeEncodedString(this.xmlWriter, T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114496), XmlConvert.ToString(this.bb_scatChart.ChartAppearance.ChartLines.ValueAxes.Width));
@@ -47,7 +47,7 @@ namespace ChartFactory
 
             this.xmlWriter.WriteAttributeString(T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(114762), XmlConvert.ToString(this.bb_scatChart.UseColorsFromSpreadsheet));
 
-            // XYChartPolicy is tested against P8ZSAiOhUd, so the bubble scale is written only when
+            // XYChartPolicy is tested against chart, so the bubble scale is written only when
             // that object is also a BubbleChartPolicy.
             XYChartPolicy xyPolicy = this.chart as XYChartPolicy;
             // A scale power of zero counts as the default and is left out. Any nonzero value,
@@ -369,7 +369,7 @@ namespace ChartFactory
             // A null ChartBorder writes no border element at all.
             if (this.bb_scatChart.ChartBorder != null)
             {
-                // For non-XY charts with a custom border, JcrNIx2Vh1 runs once before the border
+                // For non-XY charts with a custom border, SaveBorder runs once before the border
                 // element opens and again inside it at the custom branch below. Both writes land
                 // in the output, in that order.
                 if (!(this.bb_scatChart is XYChartPolicy) && this.bb_scatChart.ChartBorder.IsCustom)

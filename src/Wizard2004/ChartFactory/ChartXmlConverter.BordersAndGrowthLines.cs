@@ -252,7 +252,7 @@ namespace ChartFactory {
       this.xmlWriter.WriteAttributeString("ShowNumberCalculation", XmlConvert.ToString(lines.ShowNumberCalculation));
       this.xmlWriter.WriteAttributeString("ShowPercentCalculation", XmlConvert.ToString(lines.ShowPercentCalculation));
       // The value format is written only when it no longer follows the defaults. It is compared
-      // against the growth-line default held on P8ZSAiOhUd.
+      // against the growth-line default held on chart.
       if (!lines.NumberFormatFollowsDefaults) {
         this.xmlWriter.WriteAttributeString("NumberFormatFollowsDefaults", XmlConvert.ToString(lines.NumberFormatFollowsDefaults));
         this.WriteNumberFormat(lines.ValueNumberFormat, ((IGrowthLines)this.chart).GrowthLinesFormatNumber, "GrowthLineValueFormat");
