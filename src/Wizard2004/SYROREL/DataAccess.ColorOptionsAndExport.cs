@@ -298,14 +298,14 @@ namespace SYROREL
             xRoot.AppendChild(xReg);
             // ChildNodes[0] is the Colors6 element appended just above; the index depends on xRoot
             // having no other children, so xDoc must not already hold a root before this call.
-            RegEnum2DataTable(xDoc, Settings.WizardPath.REGISTRY_PATH, xRoot.ChildNodes[0]);
+            RegistryKeyToXml(xDoc, Settings.WizardPath.REGISTRY_PATH, xRoot.ChildNodes[0]);
 
             XmlElement xBw = xDoc.CreateElement("Colors8");
             xBw.SetAttribute("name", "L5");
             xRoot.AppendChild(xBw);
             // ChildNodes[1] is the Colors8 element, so the order of the two appends must stay the
             // same.
-            RegEnum2DataTable(xDoc, Settings.WizardPath.REGISTRY_PATH + @"\Line2BlackAndWhite", xRoot.ChildNodes[1]);
+            RegistryKeyToXml(xDoc, Settings.WizardPath.REGISTRY_PATH + @"\Line2BlackAndWhite", xRoot.ChildNodes[1]);
         }
 
         public bool SaveImportedData(XmlDocument xDoc)

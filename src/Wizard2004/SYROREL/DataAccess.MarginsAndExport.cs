@@ -440,7 +440,7 @@ public partial class DataAccess
 [System.Runtime.CompilerServices.MethodImpl(
 	System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 
-	private void RegEnum2DataTable(XmlDocument doc, string combinedKeyValue, XmlNode node)
+	private void RegistryKeyToXml(XmlDocument doc, string combinedKeyValue, XmlNode node)
 	{
 		XmlElement elt;
 		// Keys whose path ends with either suffix are skipped together with their whole subtree.
@@ -477,7 +477,7 @@ public partial class DataAccess
 		{
 			// The recursion depth follows the depth of the registry tree, and each level's key is
 			// closed only after all its children have been visited.
-			RegEnum2DataTable(doc, combinedKeyValueLocal + T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(80450) + subKeys[i], keyNode);
+			RegistryKeyToXml(doc, combinedKeyValueLocal + T1lOwXlHuRR11jTfyp.ITpv27QdmAUDu1tg0i.aKSnnkD6RI(80450) + subKeys[i], keyNode);
 		}
 
 		regKey.Close();

@@ -6,7 +6,7 @@ namespace SYROREL
     public partial class DataAccess
     {
         /// <summary>
-        /// Writes a key element of an exported settings file (as RegEnum2DataTable writes it)
+        /// Writes a key element of an exported settings file (as RegistryKeyToXml writes it)
         /// back to the registry.
         /// </summary>
         private void Save(XmlNode keyNode)
