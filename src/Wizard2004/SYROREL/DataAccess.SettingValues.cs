@@ -17,7 +17,7 @@ namespace SYROREL
         /// into each child "setting" node. A node without a "value" attribute throws, and nothing
         /// catches it here.
         /// </summary>
-        private void decryptAndEncryptProjectSettingFile(XmlNode nPath)
+        private void WriteSettingNode(XmlNode nPath)
         {
             string sSubKey = nPath.Attributes["value"].Value;
             // "$maspath$" expands to the registry root, so one settings file can address keys
@@ -41,7 +41,7 @@ namespace SYROREL
 
             foreach (XmlNode file in nPath.SelectNodes("setting"))
             {
-                decryptAndEncryptProjectSettingFile(file);
+                WriteSettingNode(file);
             }
 
         }
