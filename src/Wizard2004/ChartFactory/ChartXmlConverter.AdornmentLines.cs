@@ -123,7 +123,7 @@ namespace ChartFactory
 
 				// The default width is restored only in the older layout. Newer files keep the
 				// default the line already has.
-				value = (string)NodeExt.Get<string>(node, XmlTag.DEFAULT_STYLE_WIDTH,string.Empty);
+				value = NodeExt.Get<string>(node, XmlTag.DEFAULT_STYLE_WIDTH,string.Empty);
 				if (value!= null && value != string.Empty)
 				{
 					line.Style.Width.DefaultValue = Conv.HiMetricsToPixel(XmlConvert.ToSingle(value));
@@ -499,7 +499,7 @@ namespace ChartFactory
 			// Load the Growth Line Label Title.
 
 			gl.Title = string.Empty;
-			att = (string)NodeExt.Get<string>(node, XmlTag.GROWTH_TITLE, string.Empty);
+			att = NodeExt.Get<string>(node, XmlTag.GROWTH_TITLE, string.Empty);
 			if (att != string.Empty)
 			{
 				gl.Title = att;

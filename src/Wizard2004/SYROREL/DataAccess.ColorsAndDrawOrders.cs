@@ -328,7 +328,7 @@ namespace SYROREL
                 // Only the first match is read; the loop returns on its first pass.
                 while (nodeiter.MoveNext())
                 {
-                    return (string)nodeiter.Current.GetAttribute(EncodedStrings.Get(3808), "");
+                    return nodeiter.Current.GetAttribute(EncodedStrings.Get(3808), "");
                 }
             }
             catch
