@@ -84,8 +84,7 @@ namespace SYROREL
             {
                 // A missing PriravioCreator node or attribute, or an unparsable number, falls into
                 // the catch and gives 3.0.
-                double XMLVersion = double.Parse(xDoc.SelectSingleNode("PriravioCreator").Attributes["NestingLevel"].Value);
-                return XMLVersion;
+                return double.Parse(xDoc.SelectSingleNode("PriravioCreator").Attributes["NestingLevel"].Value);
             }
             catch (Exception)
             {
