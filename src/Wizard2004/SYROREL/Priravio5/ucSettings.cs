@@ -890,17 +890,17 @@ namespace SYROREL.Priravio5
 
 		private void btnFromFile_Click(object sender, EventArgs e)
 		{
-			OpenFileDialog openFileDialog1 = new OpenFileDialog();
+			OpenFileDialog settingsFileDialog = new OpenFileDialog();
 
-			openFileDialog1.Title = Resources.Load_Setting_File;
-			openFileDialog1.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-			openFileDialog1.Filter = Resources.XML_Files_xml_All_Files;
-			openFileDialog1.FilterIndex = 1;
-			openFileDialog1.RestoreDirectory = true;
+			settingsFileDialog.Title = Resources.Load_Setting_File;
+			settingsFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+			settingsFileDialog.Filter = Resources.XML_Files_xml_All_Files;
+			settingsFileDialog.FilterIndex = 1;
+			settingsFileDialog.RestoreDirectory = true;
 
-			if (openFileDialog1.ShowDialog() != DialogResult.OK)
+			if (settingsFileDialog.ShowDialog() != DialogResult.OK)
 				return;
-			String filePath = openFileDialog1.FileName;
+			String filePath = settingsFileDialog.FileName;
 
 			try
 			{

@@ -125,19 +125,19 @@ namespace SYROREL.Priravio5
 
         void btnNewFromFile_Click(object sender, EventArgs e)
         {
-            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            OpenFileDialog themeFileDialog = new OpenFileDialog();
 
-            openFileDialog1.Title = Wizard2004.Properties.Resources.Add_Theme_from_File;
-            openFileDialog1.InitialDirectory = Environment.GetFolderPath(
+            themeFileDialog.Title = Wizard2004.Properties.Resources.Add_Theme_from_File;
+            themeFileDialog.InitialDirectory = Environment.GetFolderPath(
                 Environment.SpecialFolder.Personal);
-            openFileDialog1.Filter = Wizard2004.Properties.Resources.XML_Files_xml_All_Files;
-            openFileDialog1.FilterIndex = 1;
-            openFileDialog1.RestoreDirectory = true;
+            themeFileDialog.Filter = Wizard2004.Properties.Resources.XML_Files_xml_All_Files;
+            themeFileDialog.FilterIndex = 1;
+            themeFileDialog.RestoreDirectory = true;
 
-            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+            if (themeFileDialog.ShowDialog() != DialogResult.OK)
                 return;
 
-            string fileName = openFileDialog1.FileName;
+            string fileName = themeFileDialog.FileName;
             PreferenceData pData = new PreferenceData(false);
             int created = pData.ImportFromFile(fileName, false);
 
