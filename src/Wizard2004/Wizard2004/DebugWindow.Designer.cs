@@ -14,10 +14,10 @@ namespace Wizard2004
 		/// </summary>
 	public partial class DebugWindow : System.Windows.Forms.Form
 	{
-		private System.Windows.Forms.TextBox textBox1;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.TextBox logTextBox;
+		private System.Windows.Forms.Button clearButton;
 		private System.Windows.Forms.Button button2;
-		private System.Windows.Forms.Button button3;
+		private System.Windows.Forms.Button closeButton;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -36,9 +36,9 @@ namespace Wizard2004
 		private void LoadStringResources()
 		{
 			this.Text = WizardResourceManager.String("DebugWindow");
-			this.button1.Text = WizardResourceManager.String("DebugWindowButton1");
+			this.clearButton.Text = WizardResourceManager.String("DebugWindowButton1");
 			this.button2.Text = WizardResourceManager.String("DebugWindowButton2");
-			this.button3.Text = WizardResourceManager.String("DebugWindowButton3");
+			this.closeButton.Text = WizardResourceManager.String("DebugWindowButton3");
 		}
 		
 		/// <summary>
@@ -62,22 +62,22 @@ namespace Wizard2004
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DebugWindow));
-			this.textBox1 = new System.Windows.Forms.TextBox();
-			this.button1 = new System.Windows.Forms.Button();
+			this.logTextBox = new System.Windows.Forms.TextBox();
+			this.clearButton = new System.Windows.Forms.Button();
 			this.button2 = new System.Windows.Forms.Button();
-			this.button3 = new System.Windows.Forms.Button();
+			this.closeButton = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
 			// textBox1
 			// 
-			resources.ApplyResources(this.textBox1, "textBox1");
-			this.textBox1.Name = "textBox1";
+			resources.ApplyResources(this.logTextBox, "textBox1");
+			this.logTextBox.Name = "textBox1";
 			// 
 			// button1
 			// 
-			resources.ApplyResources(this.button1, "button1");
-			this.button1.Name = "button1";
-			this.button1.Click += new System.EventHandler(this.button1_Click);
+			resources.ApplyResources(this.clearButton, "button1");
+			this.clearButton.Name = "button1";
+			this.clearButton.Click += new System.EventHandler(this.clearButton_Click);
 			// 
 			// button2
 			// 
@@ -87,17 +87,17 @@ namespace Wizard2004
 			// 
 			// button3
 			// 
-			resources.ApplyResources(this.button3, "button3");
-			this.button3.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.button3.Name = "button3";
+			resources.ApplyResources(this.closeButton, "button3");
+			this.closeButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.closeButton.Name = "button3";
 			// 
 			// DebugWindow
 			// 
 			resources.ApplyResources(this, "$this");
-			this.Controls.Add(this.button3);
+			this.Controls.Add(this.closeButton);
 			this.Controls.Add(this.button2);
-			this.Controls.Add(this.button1);
-			this.Controls.Add(this.textBox1);
+			this.Controls.Add(this.clearButton);
+			this.Controls.Add(this.logTextBox);
 			this.Name = "DebugWindow";
 			this.ResumeLayout(false);
 			this.PerformLayout();
@@ -106,12 +106,12 @@ namespace Wizard2004
 
 		public void AppandText(string text)
 		{
-			this.textBox1.Text += text;
+			this.logTextBox.Text += text;
 		}
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void clearButton_Click(object sender, System.EventArgs e)
 		{
-			this.textBox1.Text = "";
+			this.logTextBox.Text = "";
 		}
 	}
 }
