@@ -24,7 +24,7 @@ namespace Wizard2004
             this.value2 = new System.Windows.Forms.NumericUpDown();
             this.cbAutomatic = new System.Windows.Forms.CheckBox();
             this.nfEditor = new NumberFormatEditor();
-            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.referenceBubbleTitleTextBox = new System.Windows.Forms.TextBox();
             this.yAxisTabPage = new System.Windows.Forms.TabPage();
             this.yAxisControl = new Wizard2004.LinearAxisControl();
             this.secondaryYAxisTabPage = new System.Windows.Forms.TabPage();
@@ -57,7 +57,7 @@ namespace Wizard2004
             this.bubbleTabPage.Controls.Add(this.visibilityGroupBox);
             this.bubbleTabPage.Controls.Add(this.autoManualGroupBox);
             this.bubbleTabPage.Controls.Add(this.nfEditor);
-            this.bubbleTabPage.Controls.Add(this.textBox1);
+            this.bubbleTabPage.Controls.Add(this.referenceBubbleTitleTextBox);
             this.bubbleTabPage.Name = "bubbleTabPage";
             // 
             // referenceLabel
@@ -125,10 +125,10 @@ namespace Wizard2004
             // 
             // textBox1
             // 
-            this.textBox1.AcceptsReturn = true;
-            resources.ApplyResources(this.textBox1, "textBox1");
-            this.textBox1.Name = "textBox1";
-            this.textBox1.TextChanged += new System.EventHandler(this.OnTextChanged);
+            this.referenceBubbleTitleTextBox.AcceptsReturn = true;
+            resources.ApplyResources(this.referenceBubbleTitleTextBox, "textBox1");
+            this.referenceBubbleTitleTextBox.Name = "textBox1";
+            this.referenceBubbleTitleTextBox.TextChanged += new System.EventHandler(this.OnTextChanged);
             // 
             // yAxisTabPage
             // 

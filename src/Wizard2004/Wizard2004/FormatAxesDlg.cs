@@ -26,7 +26,7 @@ namespace Wizard2004
 		private System.Windows.Forms.GroupBox autoManualGroupBox;
 		private System.Windows.Forms.NumericUpDown value2;
 		private System.Windows.Forms.CheckBox cbAutomatic;
-		private System.Windows.Forms.TextBox textBox1;
+		private System.Windows.Forms.TextBox referenceBubbleTitleTextBox;
 		private System.Windows.Forms.TabPage yAxisTabPage;
 		private LinearAxisControl yAxisControl;
 		private System.Windows.Forms.TabPage secondaryYAxisTabPage;
@@ -178,7 +178,7 @@ namespace Wizard2004
 				// decide whether to write bubble settings.
 				tabControl.TabPages.Add(bubbleTabPage);
 				nfEditor.InitializeFormatEditor(bubbleChart.ReferenceBubbleNumberFormat, ref currencySymbolList, ref unitList, true);
-				textBox1.Text = bubbleChart.ReferenceBubbleTitle;
+				referenceBubbleTitleTextBox.Text = bubbleChart.ReferenceBubbleTitle;
 				cbAutomatic.Checked = bubbleChart.IsReferenceBubbleAutomatic;
 				// The designer caps the spinner at 1000. The cap is raised before Value is set,
 				// because a stored value above the maximum would throw.
@@ -273,7 +273,7 @@ namespace Wizard2004
 				IBubbleChart bubbleChart = chartPolicy as IBubbleChart;
 				if (bubbleChart != null)
 				{
-					bubbleChart.ReferenceBubbleTitle = textBox1.Text;
+					bubbleChart.ReferenceBubbleTitle = referenceBubbleTitleTextBox.Text;
 					bubbleChart.IsReferenceBubbleVisible = !cbHideBubble.Checked;
 					bubbleChart.ReferenceBubbleLabel.Visible = !cbHideLabel.Checked;
 					bubbleChart.IsReferenceBubbleAutomatic = cbAutomatic.Checked;
@@ -371,14 +371,14 @@ namespace Wizard2004
 		/// <param name="e">Event Arguments</param>
 		private void OnTextChanged(object sender, EventArgs e)
 		{
-			if (textBox1.Text.Length > 0)
+			if (referenceBubbleTitleTextBox.Text.Length > 0)
 			{
 				// Direction follows only the first character. Empty text leaves the current
 				// direction unchanged.
-				System.Windows.Forms.RightToLeft currentRTL = CharType.IsCharacterRTL(textBox1.Text[0]) ? System.Windows.Forms.RightToLeft.Yes : System.Windows.Forms.RightToLeft.No;
-				if (textBox1.RightToLeft != currentRTL)
+				System.Windows.Forms.RightToLeft currentRTL = CharType.IsCharacterRTL(referenceBubbleTitleTextBox.Text[0]) ? System.Windows.Forms.RightToLeft.Yes : System.Windows.Forms.RightToLeft.No;
+				if (referenceBubbleTitleTextBox.RightToLeft != currentRTL)
 				{
-					textBox1.RightToLeft = currentRTL;
+					referenceBubbleTitleTextBox.RightToLeft = currentRTL;
 				}
 			}
 		}
