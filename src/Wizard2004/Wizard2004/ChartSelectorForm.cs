@@ -457,17 +457,17 @@ namespace Wizard2004
                         button.TabStop = false;
                     }
                 }
-                Button button2 = (Button) sender;
-                button2.TabStop = true;
-                button2.TabIndex = 0;
-                button2.BackColor = Color.Black;
-                button2.ForeColor = Color.White;
-                ChartSubType tag = (ChartSubType) button2.Tag;
+                Button selectedButton = (Button) sender;
+                selectedButton.TabStop = true;
+                selectedButton.TabIndex = 0;
+                selectedButton.BackColor = Color.Black;
+                selectedButton.ForeColor = Color.White;
+                ChartSubType tag = (ChartSubType) selectedButton.Tag;
                 this.selectedChartSubType = tag.SubType;
                 this.textDescription.Text = tag.Description;
                 // Matches the typePanels index because BuildTypePanelDisplay adds the panels in
                 // the same order.
-                this.selectedPanelIndex = this.panelMain.Controls.IndexOf(button2.Parent);
+                this.selectedPanelIndex = this.panelMain.Controls.IndexOf(selectedButton.Parent);
             }
             catch (Exception exception)
             {
