@@ -21,11 +21,11 @@ namespace Wizard2004
 		private System.ComponentModel.Container components = null;
 
 		private bool Suppress;
-		private System.Windows.Forms.CheckBox checkBox1;
-		private System.Windows.Forms.GroupBox groupBox1;
-		private System.Windows.Forms.RadioButton radioButton3;
-		private System.Windows.Forms.RadioButton radioButton2;
-		private System.Windows.Forms.RadioButton radioButton1;
+		private System.Windows.Forms.CheckBox hideAxisLabel;
+		private System.Windows.Forms.GroupBox tickMarksGroup;
+		private System.Windows.Forms.RadioButton noTickMarks;
+		private System.Windows.Forms.RadioButton everyNthTickMark;
+		private System.Windows.Forms.RadioButton allTickMarks;
 		private System.Windows.Forms.GroupBox Tickmarks;
 
 		public CategoricalAxisControl()
@@ -75,28 +75,28 @@ namespace Wizard2004
 		    
 			HideAxis.Checked = !Axis.Visible;
 
-            groupBox1.Visible = Axis.AllowShowTickMarks;
-            checkBox1.Checked = Axis.IsAxisLabelHidden;
+            tickMarksGroup.Visible = Axis.AllowShowTickMarks;
+            hideAxisLabel.Checked = Axis.IsAxisLabelHidden;
 
 			if (Axis.AllowShowTickMarks)
 			{
-				groupBox1.Enabled = Axis.Visible;
+				tickMarksGroup.Enabled = Axis.Visible;
 
 				// The every-nth choice is checked first, so it wins even if AreTickMarksHidden is
 				// also set.
 				if (m_axis.ShowEveryNthTickMark)
 				{
-					radioButton2.Checked = true;
+					everyNthTickMark.Checked = true;
 				}
 				else
 				{
 					if (Axis.AreTickMarksHidden)
 					{
-						radioButton3.Checked = true;
+						noTickMarks.Checked = true;
 					}
 					else
 					{
-						radioButton1.Checked = true;
+						allTickMarks.Checked = true;
 					}
 				}
 			}
@@ -107,12 +107,12 @@ namespace Wizard2004
 		{
 			label1.Text = WizardResourceManager.String("CategoricalAxisControl.label1");
 			Tickmarks.Text = WizardResourceManager.String("CategoricalAxisControl.Tickmarks");
-			groupBox1.Text = WizardResourceManager.String("CategoricalAxisControl.groupBox1");
-			checkBox1.Text = WizardResourceManager.String("CategoricalAxisControl.checkBox1");
+			tickMarksGroup.Text = WizardResourceManager.String("CategoricalAxisControl.groupBox1");
+			hideAxisLabel.Text = WizardResourceManager.String("CategoricalAxisControl.checkBox1");
 			HideAxis.Text = WizardResourceManager.String("CategoricalAxisControl.HideAxis");
-			radioButton1.Text = WizardResourceManager.String("CategoricalAxisControl.radioButton1");
-			radioButton2.Text = WizardResourceManager.String("CategoricalAxisControl.radioButton2");
-			radioButton3.Text = WizardResourceManager.String("CategoricalAxisControl.radioButton3");
+			allTickMarks.Text = WizardResourceManager.String("CategoricalAxisControl.radioButton1");
+			everyNthTickMark.Text = WizardResourceManager.String("CategoricalAxisControl.radioButton2");
+			noTickMarks.Text = WizardResourceManager.String("CategoricalAxisControl.radioButton3");
 		}
 
 	
@@ -127,22 +127,22 @@ namespace Wizard2004
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CategoricalAxisControl));
             this.Tickmarks = new System.Windows.Forms.GroupBox();
-            this.checkBox1 = new System.Windows.Forms.CheckBox();
+            this.hideAxisLabel = new System.Windows.Forms.CheckBox();
             this.HideAxis = new System.Windows.Forms.CheckBox();
             this.label1 = new System.Windows.Forms.Label();
             this.axisName = new System.Windows.Forms.TextBox();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.radioButton3 = new System.Windows.Forms.RadioButton();
-            this.radioButton2 = new System.Windows.Forms.RadioButton();
-            this.radioButton1 = new System.Windows.Forms.RadioButton();
+            this.tickMarksGroup = new System.Windows.Forms.GroupBox();
+            this.noTickMarks = new System.Windows.Forms.RadioButton();
+            this.everyNthTickMark = new System.Windows.Forms.RadioButton();
+            this.allTickMarks = new System.Windows.Forms.RadioButton();
             this.Tickmarks.SuspendLayout();
-            this.groupBox1.SuspendLayout();
+            this.tickMarksGroup.SuspendLayout();
             this.SuspendLayout();
             // 
             // Tickmarks
             // 
             resources.ApplyResources(this.Tickmarks, "Tickmarks");
-            this.Tickmarks.Controls.Add(this.checkBox1);
+            this.Tickmarks.Controls.Add(this.hideAxisLabel);
             this.Tickmarks.Controls.Add(this.HideAxis);
             this.Tickmarks.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.Tickmarks.Name = "Tickmarks";
@@ -150,9 +150,9 @@ namespace Wizard2004
             // 
             // checkBox1
             // 
-            resources.ApplyResources(this.checkBox1, "checkBox1");
-            this.checkBox1.Name = "checkBox1";
-            this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            resources.ApplyResources(this.hideAxisLabel, "checkBox1");
+            this.hideAxisLabel.Name = "checkBox1";
+            this.hideAxisLabel.CheckedChanged += new System.EventHandler(this.hideAxisLabel_CheckedChanged);
             // 
             // HideAxis
             // 
@@ -174,42 +174,42 @@ namespace Wizard2004
             // 
             // groupBox1
             // 
-            this.groupBox1.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            resources.ApplyResources(this.groupBox1, "groupBox1");
-            this.groupBox1.Controls.Add(this.radioButton3);
-            this.groupBox1.Controls.Add(this.radioButton2);
-            this.groupBox1.Controls.Add(this.radioButton1);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.TabStop = false;
+            this.tickMarksGroup.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            resources.ApplyResources(this.tickMarksGroup, "groupBox1");
+            this.tickMarksGroup.Controls.Add(this.noTickMarks);
+            this.tickMarksGroup.Controls.Add(this.everyNthTickMark);
+            this.tickMarksGroup.Controls.Add(this.allTickMarks);
+            this.tickMarksGroup.Name = "groupBox1";
+            this.tickMarksGroup.TabStop = false;
             // 
             // radioButton3
             // 
-            resources.ApplyResources(this.radioButton3, "radioButton3");
-            this.radioButton3.Name = "radioButton3";
-            this.radioButton3.CheckedChanged += new System.EventHandler(this.radioButton_CheckedChanged);
+            resources.ApplyResources(this.noTickMarks, "radioButton3");
+            this.noTickMarks.Name = "radioButton3";
+            this.noTickMarks.CheckedChanged += new System.EventHandler(this.radioButton_CheckedChanged);
             // 
             // radioButton2
             // 
-            resources.ApplyResources(this.radioButton2, "radioButton2");
-            this.radioButton2.Name = "radioButton2";
-            this.radioButton2.CheckedChanged += new System.EventHandler(this.radioButton_CheckedChanged);
+            resources.ApplyResources(this.everyNthTickMark, "radioButton2");
+            this.everyNthTickMark.Name = "radioButton2";
+            this.everyNthTickMark.CheckedChanged += new System.EventHandler(this.radioButton_CheckedChanged);
             // 
             // radioButton1
             // 
-            resources.ApplyResources(this.radioButton1, "radioButton1");
-            this.radioButton1.Name = "radioButton1";
-            this.radioButton1.CheckedChanged += new System.EventHandler(this.radioButton_CheckedChanged);
+            resources.ApplyResources(this.allTickMarks, "radioButton1");
+            this.allTickMarks.Name = "radioButton1";
+            this.allTickMarks.CheckedChanged += new System.EventHandler(this.radioButton_CheckedChanged);
             // 
             // CategoricalAxisControl
             // 
             resources.ApplyResources(this, "$this");
-            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.tickMarksGroup);
             this.Controls.Add(this.Tickmarks);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.axisName);
             this.Name = "CategoricalAxisControl";
             this.Tickmarks.ResumeLayout(false);
-            this.groupBox1.ResumeLayout(false);
+            this.tickMarksGroup.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -243,7 +243,7 @@ namespace Wizard2004
 			Axis.Title = axisName.Text;
             // An empty title hides the axis label, but typing text does not uncheck it: the box is
             // cleared only here, so a label stays hidden until the user unchecks it.
-            checkBox1.Checked = axisName.Text.Length <= 0;
+            hideAxisLabel.Checked = axisName.Text.Length <= 0;
 			OnValueChanged();
 		}
 
@@ -254,17 +254,17 @@ namespace Wizard2004
             Axis.Visible = !HideAxis.Checked;
 			if (Axis.AllowShowTickMarks)
 			{
-				groupBox1.Enabled = Axis.Visible;
+				tickMarksGroup.Enabled = Axis.Visible;
 
 				// Showing the axis resets tick marks to every category, and hiding it selects
 				// none, discarding any every-nth choice.
 				if (m_axis.Visible)
 				{
-					radioButton1.Checked = true;
+					allTickMarks.Checked = true;
 				}
 				else
 				{
-					radioButton3.Checked = true;
+					noTickMarks.Checked = true;
 				}
 			}
 			OnValueChanged();
@@ -274,7 +274,7 @@ namespace Wizard2004
 		{
 			if (Suppress) return;
 
-			if (radioButton3.Checked)
+			if (noTickMarks.Checked)
 			{
 				// Each branch sets both flags so that only one tick mark mode is active at a time.
 				m_axis.AreTickMarksHidden = true;
@@ -282,7 +282,7 @@ namespace Wizard2004
 			}
 			else
 			{
-				if (radioButton1.Checked)
+				if (allTickMarks.Checked)
 				{
 					m_axis.AreTickMarksHidden = false;
 					m_axis.ShowEveryNthTickMark = false;
@@ -296,11 +296,11 @@ namespace Wizard2004
 			OnValueChanged();
 		}
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void hideAxisLabel_CheckedChanged(object sender, EventArgs e)
         {
             // Runs without the Suppress check, so setting the box during InitializeCategoricalAxis
             // writes the same value back to the axis.
-            Axis.IsAxisLabelHidden = checkBox1.Checked;
+            Axis.IsAxisLabelHidden = hideAxisLabel.Checked;
             if (!Suppress)
                 OnValueChanged();
         }
