@@ -13,8 +13,8 @@ namespace Wizard2004.TaskPane.Axes
 		private XtraTabControl uxTabControl;
 		private XtraTabPage tabLinearAxis1;
 		private XtraTabPage tabLinearAxis2;
-		private LinearAxisControl linearAxisControl1;
-		private LinearAxisControl linearAxisControl2;
+		private LinearAxisControl YLinearAxisControl;
+		private LinearAxisControl Y2LinearAxisControl;
 		private XtraTabPage tabCategoricalAxis;
 		private XtraTabPage tabReferenceBubble;
 		private CategoricalAxisControl categoricalAxisControl;
@@ -37,8 +37,8 @@ namespace Wizard2004.TaskPane.Axes
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
-			linearAxisControl1.ValueChanged += ValueChanged;
-			linearAxisControl2.ValueChanged += ValueChanged;
+			YLinearAxisControl.ValueChanged += ValueChanged;
+			Y2LinearAxisControl.ValueChanged += ValueChanged;
 			XLinearAxisControl.ValueChanged += ValueChanged;
 			categoricalAxisControl.ValueChanged += ValueChanged;
 			referenceBubbleControl.ValueChanged += ValueChanged;
@@ -102,13 +102,13 @@ namespace Wizard2004.TaskPane.Axes
 				{
 					// Zero line and reversal are offered only on XY charts, and the zero line only
 					// when the axis is not logarithmic.
-					this.linearAxisControl1.AllowZeroLine = !(axis is LogAxis);
-					this.linearAxisControl1.AllowReverse = true;
+					this.YLinearAxisControl.AllowZeroLine = !(axis is LogAxis);
+					this.YLinearAxisControl.AllowReverse = true;
 				}
 				else
 				{
-					this.linearAxisControl1.AllowZeroLine = false;
-					this.linearAxisControl1.AllowReverse = false;
+					this.YLinearAxisControl.AllowZeroLine = false;
+					this.YLinearAxisControl.AllowReverse = false;
 				}
 
 				// When the chart also has a secondary axis, the primary vertical tab appears only
@@ -117,7 +117,7 @@ namespace Wizard2004.TaskPane.Axes
 				{
 					InitTab(this.tabLinearAxis1, !uxTabControl.Contains(this.tabLinearAxis1), axis);
 
-					this.linearAxisControl1.InitializeLinearAxisFormat(this.chartPolicy, axis, false);
+					this.YLinearAxisControl.InitializeLinearAxisFormat(this.chartPolicy, axis, false);
 				}
 				else
 				{
@@ -161,7 +161,7 @@ namespace Wizard2004.TaskPane.Axes
 					// This passes addTab as true on every call; InitTab's Contains check keeps the
 					// page from being added twice.
 					InitTab(this.tabLinearAxis2, true, axis);
-					this.linearAxisControl2.InitializeLinearAxisFormat(this.chartPolicy, axis, true);
+					this.Y2LinearAxisControl.InitializeLinearAxisFormat(this.chartPolicy, axis, true);
 					rv = true;
 				}
 				else
@@ -279,10 +279,10 @@ namespace Wizard2004.TaskPane.Axes
 			this.XLinearAxisControl = new LinearAxisControl();
 			this.tabLinearAxis1 = new DevExpress.XtraTab.XtraTabPage();
 			this.xtraScrollableControl1 = new DevExpress.XtraEditors.XtraScrollableControlEx();
-			this.linearAxisControl1 = new LinearAxisControl();
+			this.YLinearAxisControl = new LinearAxisControl();
 			this.tabLinearAxis2 = new DevExpress.XtraTab.XtraTabPage();
 			this.xtraScrollableControl2 = new DevExpress.XtraEditors.XtraScrollableControl();
-			this.linearAxisControl2 = new LinearAxisControl();
+			this.Y2LinearAxisControl = new LinearAxisControl();
 			this.tabCategoricalAxis = new DevExpress.XtraTab.XtraTabPage();
 			this.xtraScrollableControl3 = new DevExpress.XtraEditors.XtraScrollableControl();
 			this.categoricalAxisControl = new CategoricalAxisControl();
@@ -347,15 +347,15 @@ namespace Wizard2004.TaskPane.Axes
 			this.xtraScrollableControl1.Appearance.BackColor = ((System.Drawing.Color)(resources.GetObject("xtraScrollableControl1.Appearance.BackColor")));
 			this.xtraScrollableControl1.Appearance.Options.UseBackColor = true;
 			resources.ApplyResources(this.xtraScrollableControl1, "xtraScrollableControl1");
-			this.xtraScrollableControl1.Controls.Add(this.linearAxisControl1);
+			this.xtraScrollableControl1.Controls.Add(this.YLinearAxisControl);
 			this.xtraScrollableControl1.Name = "xtraScrollableControl1";
 			// 
 			// linearAxisControl1
 			// 
-			this.linearAxisControl1.AllowReverse = false;
-			this.linearAxisControl1.AllowZeroLine = false;
-			resources.ApplyResources(this.linearAxisControl1, "linearAxisControl1");
-			this.linearAxisControl1.Name = "linearAxisControl1";
+			this.YLinearAxisControl.AllowReverse = false;
+			this.YLinearAxisControl.AllowZeroLine = false;
+			resources.ApplyResources(this.YLinearAxisControl, "linearAxisControl1");
+			this.YLinearAxisControl.Name = "linearAxisControl1";
 			// 
 			// tabLinearAxis2
 			// 
@@ -365,16 +365,16 @@ namespace Wizard2004.TaskPane.Axes
 			// 
 			// xtraScrollableControl2
 			// 
-			this.xtraScrollableControl2.Controls.Add(this.linearAxisControl2);
+			this.xtraScrollableControl2.Controls.Add(this.Y2LinearAxisControl);
 			resources.ApplyResources(this.xtraScrollableControl2, "xtraScrollableControl2");
 			this.xtraScrollableControl2.Name = "xtraScrollableControl2";
 			// 
 			// linearAxisControl2
 			// 
-			this.linearAxisControl2.AllowReverse = false;
-			this.linearAxisControl2.AllowZeroLine = false;
-			resources.ApplyResources(this.linearAxisControl2, "linearAxisControl2");
-			this.linearAxisControl2.Name = "linearAxisControl2";
+			this.Y2LinearAxisControl.AllowReverse = false;
+			this.Y2LinearAxisControl.AllowZeroLine = false;
+			resources.ApplyResources(this.Y2LinearAxisControl, "linearAxisControl2");
+			this.Y2LinearAxisControl.Name = "linearAxisControl2";
 			// 
 			// tabCategoricalAxis
 			// 
