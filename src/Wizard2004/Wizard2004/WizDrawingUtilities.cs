@@ -198,7 +198,7 @@ namespace Wizard2004
 			num2 = rect.Right;
 			num3 = rect.Bottom;
 			rectangleFArray = rects;
-			for (i = 0; i < (int)rectangleFArray.Length; i++)
+			for (i = 0; i < rectangleFArray.Length; i++)
 			{
 				RectangleF rectangleF = rectangleFArray[i];
 				if (byHeight)
@@ -1606,7 +1606,7 @@ namespace Wizard2004
 					// The caller's array is cloned before conversion so its himetric points are
 					// left intact.
 					pointArray = (Point[])pts.Clone();
-					for (num = 0; num < (int)pointArray.Length; num++)
+					for (num = 0; num < pointArray.Length; num++)
 					{
 						pointArray[num] = Conv.HimetricsToPixel(pointArray[num]);
 					}
@@ -1641,7 +1641,7 @@ namespace Wizard2004
 					{
 						Conv.HimetricsToPixel(p);
 						pointFArray = (PointF[])pts.Clone();
-						for (i = 0; i < (int)pointFArray.Length; i++)
+						for (i = 0; i < pointFArray.Length; i++)
 						{
 							pointFArray[i] = Conv.HimetricsToPixel(pointFArray[i]);
 						}
@@ -1739,7 +1739,7 @@ namespace Wizard2004
 						// Points are copied one by one into a new array before conversion so the
 						// caller's path is not modified.
 						PointF[] pointFArray = new PointF[path.PathData.Points.Length];
-						for (int i = 0; i < (int)path.PathData.Points.Length; i++)
+						for (int i = 0; i < path.PathData.Points.Length; i++)
 						{
 							pointFArray[i] = path.PathPoints[i];
 							pointFArray[i] = Conv.HimetricsToPixel(pointFArray[i]);
@@ -1882,7 +1882,7 @@ namespace Wizard2004
 				else
 				{
 					PointF[] pointFArray = (PointF[])pts.Clone();
-					for (int i = 0; i < (int)pointFArray.Length; i++)
+					for (int i = 0; i < pointFArray.Length; i++)
 					{
 						pointFArray[i].X = Conv.HiMetricsToPixel(pointFArray[i].X);
 						pointFArray[i].Y = Conv.HiMetricsToPixel(pointFArray[i].Y);
