@@ -225,7 +225,7 @@ namespace Wizard2004
 		    {
 				// The placeholder text counts as no name, so the start date's text is used
 				// instead.
-				return ((string)this.CustomLabel.Text == DEFAULT_CUSTOM_STRING) ? 
+				return (this.CustomLabel.Text == DEFAULT_CUSTOM_STRING) ? 
 					this.StartDate.ToString(): 
 					this.CustomLabel.Text;
 		    }

@@ -39,7 +39,7 @@ namespace Wizard2004
                 // When the custom label still holds the default text, the name is built from the
                 // start and end dates.
                 if (CustomLabel.Text != DEFAULT_CUSTOM_STRING)
-                    return (string)CustomLabel.Text;
+                    return CustomLabel.Text;
                 else
                     return string.Format(DataProperties.TIMELINE_NO_NAME, new object[] { startDate.ToString(), endDate.ToString() });
             }

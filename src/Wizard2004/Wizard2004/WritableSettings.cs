@@ -2011,7 +2011,7 @@ namespace Wizard2004
                 // Management\Slide Wizard\AppStyles\Margins\DefaultLayout". A path that resolves
                 // to a whole subkey rather than a value is skipped, so the property keeps what it
                 // held before Load.
-                object valueFromRoot = root[setting.GetRootKey() + @"\" + (string)setting.Name];
+                object valueFromRoot = root[setting.GetRootKey() + @"\" + setting.Name];
                 if (valueFromRoot is RegistryKey)
                     continue;
 
@@ -2097,7 +2097,7 @@ namespace Wizard2004
                 {
                     // Assigning null here clears the entry rather than storing a null value. This
                     // relies on the indexer's behaviour, which this class does not show.
-                    root[meta.GetRootKey() + @"\" + (string)meta.Name] = null;
+                    root[meta.GetRootKey() + @"\" + meta.Name] = null;
                     continue;
                 }
 
