@@ -187,28 +187,28 @@ namespace Wizard2004
 		/// </summary>
 		public static bool RectsInBounds(RectangleF[] rects, RectangleF rect, bool byHeight)
 		{
-			float num;
-			float num1;
-			float num2;
-			float num3;
+			float left;
+			float top;
+			float right;
+			float bottom;
 			RectangleF[] rectangleFArray;
 			int i;
-			num = rect.X;
-			num1 = rect.Y;
-			num2 = rect.Right;
-			num3 = rect.Bottom;
+			left = rect.X;
+			top = rect.Y;
+			right = rect.Right;
+			bottom = rect.Bottom;
 			rectangleFArray = rects;
 			for (i = 0; i < rectangleFArray.Length; i++)
 			{
 				RectangleF rectangleF = rectangleFArray[i];
 				if (byHeight)
 				{
-					if (rectangleF.Y < num1 || rectangleF.Bottom > num3)
+					if (rectangleF.Y < top || rectangleF.Bottom > bottom)
 					{
 						return false;
 					}
 				}
-				else if (rectangleF.X < num || rectangleF.Right > num2)
+				else if (rectangleF.X < left || rectangleF.Right > right)
 				{
 					return false;
 				}
@@ -218,9 +218,9 @@ namespace Wizard2004
 
 		public static PointF CenterOfRectangle(RectangleF rect)
 		{
-			float single = rect.Location.X + rect.Width / 2f;
-			float single1 = rect.Location.Y + rect.Height / 2f;
-			return new PointF(single, single1);
+			float x = rect.Location.X + rect.Width / 2f;
+			float y = rect.Location.Y + rect.Height / 2f;
+			return new PointF(x, y);
 		}
 
 		public static void DrawingError(Exception ex)
@@ -385,11 +385,11 @@ namespace Wizard2004
 		/// </summary>
 		public static bool RectIntersectsOccupiedArea(Region region, RectangleF rect, Graphics g)
 		{
-			bool flag;
-			Region region1 = region.Clone();
-			region1.Intersect(rect);
-			flag = (new Region(rect)).Equals(region1, g);
-			return !flag;
+			bool isInside;
+			Region overlap = region.Clone();
+			overlap.Intersect(rect);
+			isInside = (new Region(rect)).Equals(overlap, g);
+			return !isInside;
 		}
 
 		/// <summary>
@@ -398,12 +398,12 @@ namespace Wizard2004
 		/// </summary>
 		public static bool HitTestResizeLine(GraphicsPath path, PointF pt)
 		{
-			bool flag;
+			bool hit;
 			using (Pen resizeLinePen = WizardPens.ResizeLinePen)
 			{
-				flag = (path.IsOutlineVisible(pt, resizeLinePen) ? true : path.IsVisible(pt));
+				hit = (path.IsOutlineVisible(pt, resizeLinePen) ? true : path.IsVisible(pt));
 			}
-			return flag;
+			return hit;
 		}
 
 		public static bool HitTest(ISelectable selectableObj, PointF pt)
@@ -532,12 +532,12 @@ namespace Wizard2004
 		private static PointF[] CreateConnectionElbow(PointF start, PointF end, float xDelta, float elbowSize, bool forceDefaultStart)
 		{
 			PointF[] pointFArray = new PointF[4];
-			int num = 0;
-			float single = (start.X - end.X >= 0f | forceDefaultStart ? xDelta : -xDelta);
-			pointFArray.SetValue(end, num++);
-			pointFArray.SetValue(new PointF(end.X + single, end.Y), num++);
-			pointFArray.SetValue(new PointF(end.X + single, start.Y), num++);
-			pointFArray.SetValue(new PointF(start.X, start.Y), num++);
+			int index = 0;
+			float xOffset = (start.X - end.X >= 0f | forceDefaultStart ? xDelta : -xDelta);
+			pointFArray.SetValue(end, index++);
+			pointFArray.SetValue(new PointF(end.X + xOffset, end.Y), index++);
+			pointFArray.SetValue(new PointF(end.X + xOffset, start.Y), index++);
+			pointFArray.SetValue(new PointF(start.X, start.Y), index++);
 			return pointFArray;
 		}
 
@@ -552,7 +552,7 @@ namespace Wizard2004
 			PointF[] pointFArray;
 			PointF pointOnRect;
 			float labelEdgeY;
-			int num = 0;
+			int index = 0;
 			switch (anchorBase)
 			{
 				case AnnotationAnchorTypeEnum.anchorTop:
@@ -607,8 +607,8 @@ namespace Wizard2004
 			if (pointOnRect.X > ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.TopLeft).X && pointOnRect.X < ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.TopRight).X)
 			{
 				pointFArray = new PointF[2];
-				pointFArray.SetValue(new PointF(pointOnRect.X, labelEdgeY), num++);
-				pointFArray.SetValue(new PointF(pointOnRect.X, pointOnRect.Y), num++);
+				pointFArray.SetValue(new PointF(pointOnRect.X, labelEdgeY), index++);
+				pointFArray.SetValue(new PointF(pointOnRect.X, pointOnRect.Y), index++);
 				return pointFArray;
 			}
 			pointFArray = new PointF[3];
@@ -617,15 +617,15 @@ namespace Wizard2004
 			// pointOnRect.X.
 			if (pointOnRect.X - labelRect.Location.X <= 0f)
 			{
-				pointFArray.SetValue(new PointF(ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.CenterLeft).X, ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.TopLeft).Y + elbowSize / 2f), num++);
-				pointFArray.SetValue(new PointF(ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.CenterLeft).X - (ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.CenterLeft).X - pointOnRect.X), ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.TopLeft).Y + elbowSize / 2f), num++);
+				pointFArray.SetValue(new PointF(ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.CenterLeft).X, ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.TopLeft).Y + elbowSize / 2f), index++);
+				pointFArray.SetValue(new PointF(ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.CenterLeft).X - (ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.CenterLeft).X - pointOnRect.X), ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.TopLeft).Y + elbowSize / 2f), index++);
 			}
 			else
 			{
-				pointFArray.SetValue(new PointF(ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.CenterRight).X, ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.TopRight).Y + elbowSize / 2f), num++);
-				pointFArray.SetValue(new PointF(ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.CenterRight).X - (ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.CenterRight).X - pointOnRect.X), ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.TopRight).Y + elbowSize / 2f), num++);
+				pointFArray.SetValue(new PointF(ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.CenterRight).X, ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.TopRight).Y + elbowSize / 2f), index++);
+				pointFArray.SetValue(new PointF(ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.CenterRight).X - (ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.CenterRight).X - pointOnRect.X), ObjectSelectionGraphics.CalculatePoint(labelRect, RectPointEnum.TopRight).Y + elbowSize / 2f), index++);
 			}
-			pointFArray.SetValue(pointOnRect, num++);
+			pointFArray.SetValue(pointOnRect, index++);
 			return pointFArray;
 		}
 
@@ -659,12 +659,12 @@ namespace Wizard2004
 		/// </summary>
 		public static PointF GetPointOnCircle(PointF center, int angle, float radius)
 		{
-			float single;
-			float single1;
-			double num = WizDrawingUtilities.RadiansFromDegrees((double)angle);
-			single = Convert.ToSingle((double)radius * Math.Cos(num) + (double)center.X);
-			single1 = Convert.ToSingle((double)radius * Math.Sin(num) + (double)center.Y);
-			return new PointF(single, single1);
+			float x;
+			float y;
+			double radians = WizDrawingUtilities.RadiansFromDegrees((double)angle);
+			x = Convert.ToSingle((double)radius * Math.Cos(radians) + (double)center.X);
+			y = Convert.ToSingle((double)radius * Math.Sin(radians) + (double)center.Y);
+			return new PointF(x, y);
 		}
 
 		public static double RadiansFromDegrees(double angle)
@@ -679,8 +679,8 @@ namespace Wizard2004
 		/// </summary>
 		private static PointF PerpendicularFootPoint(PointF pt, PointF ptOnLine, float length)
 		{
-			double num;
-			double single;
+			double slope;
+			double dx;
 			if (ptOnLine.X - pt.X == 0f)
 			{
 				if (pt.Y < ptOnLine.Y)
@@ -700,18 +700,18 @@ namespace Wizard2004
 			// For slope m, the x offset is length / sqrt(1 + m²). Example: pt (0,0), ptOnLine
 			// (3,4), length 5 gives m = 4/3, dx = 3 and candidates (3,4) and (-3,-4). (3,4) is
 			// returned because it is the nearer one.
-			num = Convert.ToDouble(ptOnLine.Y - pt.Y) / Convert.ToDouble(ptOnLine.X - pt.X);
-			single = Math.Sqrt(Math.Pow((double)length, 2) / (1 + Convert.ToDouble(Math.Pow(num, 2))));
-			PointF pointF = new PointF(Convert.ToSingle((double)pt.X + single), Convert.ToSingle((double)pt.Y + num * single));
-			PointF pointF1 = new PointF(Convert.ToSingle((double)pt.X - single), Convert.ToSingle((double)pt.Y - num * single));
-			double num1 = Math.Sqrt(Math.Pow((double)(ptOnLine.X - pointF.X), 2) + Math.Pow((double)(ptOnLine.Y - pointF.Y), 2));
-			// The comparison is strict, so at equal distances pointF1, the minus-side candidate,
+			slope = Convert.ToDouble(ptOnLine.Y - pt.Y) / Convert.ToDouble(ptOnLine.X - pt.X);
+			dx = Math.Sqrt(Math.Pow((double)length, 2) / (1 + Convert.ToDouble(Math.Pow(slope, 2))));
+			PointF plusPoint = new PointF(Convert.ToSingle((double)pt.X + dx), Convert.ToSingle((double)pt.Y + slope * dx));
+			PointF minusPoint = new PointF(Convert.ToSingle((double)pt.X - dx), Convert.ToSingle((double)pt.Y - slope * dx));
+			double plusDistance = Math.Sqrt(Math.Pow((double)(ptOnLine.X - plusPoint.X), 2) + Math.Pow((double)(ptOnLine.Y - plusPoint.Y), 2));
+			// The comparison is strict, so at equal distances minusPoint, the minus-side candidate,
 			// is returned.
-			if (Math.Sqrt(Math.Pow((double)(ptOnLine.X - pointF1.X), 2) + Math.Pow((double)(ptOnLine.Y - pointF1.Y), 2)) > num1)
+			if (Math.Sqrt(Math.Pow((double)(ptOnLine.X - minusPoint.X), 2) + Math.Pow((double)(ptOnLine.Y - minusPoint.Y), 2)) > plusDistance)
 			{
-				return pointF;
+				return plusPoint;
 			}
-			return pointF1;
+			return minusPoint;
 		}
 
 		private static bool IsLinesToBeDrawn(GraphicsPath e, RectangleF labelRect)
@@ -1059,14 +1059,14 @@ namespace Wizard2004
 		public static ReduceSideEnum ExcludeRect(RectangleF rect, RectangleF rectToExclude, out RectangleF newRect)
 		{
 			ReduceSideEnum side = ReduceSideEnum.None;
-			float single = 0f;
-			float single1 = 0f;
-			float single2 = 0f;
-			float single3 = 0f;
-			RectangleF rectangleF = RectangleF.Empty;
-			RectangleF rectangleF1 = RectangleF.Empty;
-			RectangleF rectangleF2 = RectangleF.Empty;
-			RectangleF rectangleF3 = RectangleF.Empty;
+			float leftGap = 0f;
+			float rightGap = 0f;
+			float topGap = 0f;
+			float bottomGap = 0f;
+			RectangleF leftStrip = RectangleF.Empty;
+			RectangleF rightStrip = RectangleF.Empty;
+			RectangleF topStrip = RectangleF.Empty;
+			RectangleF bottomStrip = RectangleF.Empty;
 			newRect = rect;
 			if (!rect.IntersectsWith(rectToExclude))
 			{
@@ -1076,67 +1076,67 @@ namespace Wizard2004
 			// 0. It can then only win a comparison when the competing value is also 0.
 			if (rectToExclude.Left >= rect.Left)
 			{
-				single = rectToExclude.Left - rect.Left;
+				leftGap = rectToExclude.Left - rect.Left;
 			}
 			if (rect.Right >= rectToExclude.Right)
 			{
-				single1 = rect.Right - rectToExclude.Right;
+				rightGap = rect.Right - rectToExclude.Right;
 			}
 			if (rectToExclude.Top >= rect.Top)
 			{
-				single2 = rectToExclude.Top - rect.Top;
+				topGap = rectToExclude.Top - rect.Top;
 			}
 			if (rect.Bottom >= rectToExclude.Bottom)
 			{
-				single3 = rect.Bottom - rectToExclude.Bottom;
+				bottomGap = rect.Bottom - rectToExclude.Bottom;
 			}
-			if (single > 0f)
+			if (leftGap > 0f)
 			{
-				rectangleF = new RectangleF(rect.X, rect.Y, single, rect.Height);
+				leftStrip = new RectangleF(rect.X, rect.Y, leftGap, rect.Height);
 			}
-			if (single1 > 0f)
+			if (rightGap > 0f)
 			{
-				rectangleF1 = new RectangleF(rectToExclude.Right, rect.Y, single1, rect.Height);
+				rightStrip = new RectangleF(rectToExclude.Right, rect.Y, rightGap, rect.Height);
 			}
-			if (single2 > 0f)
+			if (topGap > 0f)
 			{
-				rectangleF2 = new RectangleF(rect.X, rect.Y, rect.Width, single2);
+				topStrip = new RectangleF(rect.X, rect.Y, rect.Width, topGap);
 			}
-			if (single3 > 0f)
+			if (bottomGap > 0f)
 			{
-				rectangleF3 = new RectangleF(rect.X, rectToExclude.Bottom, rect.Width, single3);
+				bottomStrip = new RectangleF(rect.X, rectToExclude.Bottom, rect.Width, bottomGap);
 			}
 			// Ties go to the later candidate because every test uses >=. The bottom strip is
 			// checked last, so it wins over the top strip whenever both reach the chosen side
 			// width, even if the top strip is taller. The returned side names the edge that was
 			// cut, not the strip that was kept.
-			if (rectangleF.Width <= rectangleF1.Width)
+			if (leftStrip.Width <= rightStrip.Width)
 			{
-				newRect = rectangleF1;
+				newRect = rightStrip;
 				side = ReduceSideEnum.Left;
-				if (rectangleF2.Height >= rectangleF1.Width)
+				if (topStrip.Height >= rightStrip.Width)
 				{
-					newRect = rectangleF2;
+					newRect = topStrip;
 					side = ReduceSideEnum.Bottom;
 				}
-				if (rectangleF3.Height >= rectangleF1.Width)
+				if (bottomStrip.Height >= rightStrip.Width)
 				{
-					newRect = rectangleF3;
+					newRect = bottomStrip;
 					side = ReduceSideEnum.Top;
 				}
 			}
 			else
 			{
-				newRect = rectangleF;
+				newRect = leftStrip;
 				side = ReduceSideEnum.Right;
-				if (rectangleF2.Height >= rectangleF.Width)
+				if (topStrip.Height >= leftStrip.Width)
 				{
-					newRect = rectangleF2;
+					newRect = topStrip;
 					side = ReduceSideEnum.Bottom;
 				}
-				if (rectangleF3.Height >= rectangleF.Width)
+				if (bottomStrip.Height >= leftStrip.Width)
 				{
-					newRect = rectangleF3;
+					newRect = bottomStrip;
 					side = ReduceSideEnum.Top;
 				}
 			}
@@ -1153,106 +1153,106 @@ namespace Wizard2004
 		{
 			PointF[] end = new PointF[3];
 			GraphicsPath graphicsPath = new GraphicsPath();
-			float single = 112.888794f;
-			float single1 = 282.222f;
-			float single2 = (float)Math.Sqrt(Math.Pow(564.4439697265625, 2) * 2) / 2f;
-			float single3 = (float)Math.Sqrt(Math.Pow((double)single1, 2) * 2) / 2f;
-			float single4 = (float)Math.Sqrt(Math.Pow((double)single, 2) * 2) / 2f;
+			float headHalfWidth = 112.888794f;
+			float shaftLength = 282.222f;
+			float diagonalTip = (float)Math.Sqrt(Math.Pow(564.4439697265625, 2) * 2) / 2f;
+			float diagonalShaft = (float)Math.Sqrt(Math.Pow((double)shaftLength, 2) * 2) / 2f;
+			float diagonalHeadHalfWidth = (float)Math.Sqrt(Math.Pow((double)headHalfWidth, 2) * 2) / 2f;
 			switch (direction)
 			{
 				case OutlierDirectionEnum.CenterRight:
 				{
-					graphicsPath.AddLine(location, new PointF(location.X + single1, location.Y));
-					end[0].X = location.X + single1;
-					end[0].Y = location.Y - single;
+					graphicsPath.AddLine(location, new PointF(location.X + shaftLength, location.Y));
+					end[0].X = location.X + shaftLength;
+					end[0].Y = location.Y - headHalfWidth;
 					end[1].X = location.X + 564.444f;
 					end[1].Y = location.Y;
-					end[2].X = location.X + single1;
-					end[2].Y = location.Y + single;
+					end[2].X = location.X + shaftLength;
+					end[2].Y = location.Y + headHalfWidth;
 					graphicsPath.AddPolygon(end);
 					break;
 				}
 				case OutlierDirectionEnum.CenterLeft:
 				{
-					graphicsPath.AddLine(location, new PointF(location.X - single1, location.Y));
-					end[0].X = location.X - single1;
-					end[0].Y = location.Y - single;
+					graphicsPath.AddLine(location, new PointF(location.X - shaftLength, location.Y));
+					end[0].X = location.X - shaftLength;
+					end[0].Y = location.Y - headHalfWidth;
 					end[1].X = location.X - 564.444f;
 					end[1].Y = location.Y;
-					end[2].X = location.X - single1;
-					end[2].Y = location.Y + single;
+					end[2].X = location.X - shaftLength;
+					end[2].Y = location.Y + headHalfWidth;
 					graphicsPath.AddPolygon(end);
 					break;
 				}
 				case OutlierDirectionEnum.TopCenter:
 				{
-					graphicsPath.AddLine(location, new PointF(location.X, location.Y - single1));
-					end[0].X = location.X + single;
-					end[0].Y = location.Y - single1;
+					graphicsPath.AddLine(location, new PointF(location.X, location.Y - shaftLength));
+					end[0].X = location.X + headHalfWidth;
+					end[0].Y = location.Y - shaftLength;
 					end[1].X = location.X;
 					end[1].Y = location.Y - 564.444f;
-					end[2].X = location.X - single;
-					end[2].Y = location.Y - single1;
+					end[2].X = location.X - headHalfWidth;
+					end[2].Y = location.Y - shaftLength;
 					graphicsPath.AddPolygon(end);
 					break;
 				}
 				case OutlierDirectionEnum.BottomCenter:
 				{
-					graphicsPath.AddLine(location, new PointF(location.X, location.Y + single1));
-					end[0].X = location.X + single;
-					end[0].Y = location.Y + single1;
+					graphicsPath.AddLine(location, new PointF(location.X, location.Y + shaftLength));
+					end[0].X = location.X + headHalfWidth;
+					end[0].Y = location.Y + shaftLength;
 					end[1].X = location.X;
 					end[1].Y = location.Y + 564.444f;
-					end[2].X = location.X - single;
-					end[2].Y = location.Y + single1;
+					end[2].X = location.X - headHalfWidth;
+					end[2].Y = location.Y + shaftLength;
 					graphicsPath.AddPolygon(end);
 					break;
 				}
 				case OutlierDirectionEnum.BottomRight:
 				{
-					graphicsPath.AddLine(location, new PointF(location.X + single3, location.Y + single3));
-					end[0].X = location.X + single3 + single4;
-					end[0].Y = location.Y + single3 - single4;
-					end[1].X = location.X + single2;
-					end[1].Y = location.Y + single2;
-					end[2].X = location.X + single3 - single4;
-					end[2].Y = location.Y + single3 + single4;
+					graphicsPath.AddLine(location, new PointF(location.X + diagonalShaft, location.Y + diagonalShaft));
+					end[0].X = location.X + diagonalShaft + diagonalHeadHalfWidth;
+					end[0].Y = location.Y + diagonalShaft - diagonalHeadHalfWidth;
+					end[1].X = location.X + diagonalTip;
+					end[1].Y = location.Y + diagonalTip;
+					end[2].X = location.X + diagonalShaft - diagonalHeadHalfWidth;
+					end[2].Y = location.Y + diagonalShaft + diagonalHeadHalfWidth;
 					graphicsPath.AddPolygon(end);
 					break;
 				}
 				case OutlierDirectionEnum.BottomLeft:
 				{
-					graphicsPath.AddLine(location, new PointF(location.X - single3, location.Y + single3));
-					end[0].X = location.X - single3 + single4;
-					end[0].Y = location.Y + single3 + single4;
-					end[1].X = location.X - single2;
-					end[1].Y = location.Y + single2;
-					end[2].X = location.X - single3 - single4;
-					end[2].Y = location.Y + single3 - single4;
+					graphicsPath.AddLine(location, new PointF(location.X - diagonalShaft, location.Y + diagonalShaft));
+					end[0].X = location.X - diagonalShaft + diagonalHeadHalfWidth;
+					end[0].Y = location.Y + diagonalShaft + diagonalHeadHalfWidth;
+					end[1].X = location.X - diagonalTip;
+					end[1].Y = location.Y + diagonalTip;
+					end[2].X = location.X - diagonalShaft - diagonalHeadHalfWidth;
+					end[2].Y = location.Y + diagonalShaft - diagonalHeadHalfWidth;
 					graphicsPath.AddPolygon(end);
 					break;
 				}
 				case OutlierDirectionEnum.TopRight:
 				{
-					graphicsPath.AddLine(location, new PointF(location.X + single3, location.Y - single3));
-					end[0].X = location.X + single3 + single4;
-					end[0].Y = location.Y - single3 + single4;
-					end[1].X = location.X + single2;
-					end[1].Y = location.Y - single2;
-					end[2].X = location.X + single3 - single4;
-					end[2].Y = location.Y - single3 - single4;
+					graphicsPath.AddLine(location, new PointF(location.X + diagonalShaft, location.Y - diagonalShaft));
+					end[0].X = location.X + diagonalShaft + diagonalHeadHalfWidth;
+					end[0].Y = location.Y - diagonalShaft + diagonalHeadHalfWidth;
+					end[1].X = location.X + diagonalTip;
+					end[1].Y = location.Y - diagonalTip;
+					end[2].X = location.X + diagonalShaft - diagonalHeadHalfWidth;
+					end[2].Y = location.Y - diagonalShaft - diagonalHeadHalfWidth;
 					graphicsPath.AddPolygon(end);
 					break;
 				}
 				case OutlierDirectionEnum.TopLeft:
 				{
-					graphicsPath.AddLine(location, new PointF(location.X - single3, location.Y - single3));
-					end[0].X = location.X - single3 - single4;
-					end[0].Y = location.Y - single3 + single4;
-					end[1].X = location.X - single2;
-					end[1].Y = location.Y - single2;
-					end[2].X = location.X - single3 + single4;
-					end[2].Y = location.Y - single3 - single4;
+					graphicsPath.AddLine(location, new PointF(location.X - diagonalShaft, location.Y - diagonalShaft));
+					end[0].X = location.X - diagonalShaft - diagonalHeadHalfWidth;
+					end[0].Y = location.Y - diagonalShaft + diagonalHeadHalfWidth;
+					end[1].X = location.X - diagonalTip;
+					end[1].Y = location.Y - diagonalTip;
+					end[2].X = location.X - diagonalShaft + diagonalHeadHalfWidth;
+					end[2].Y = location.Y - diagonalShaft - diagonalHeadHalfWidth;
 					graphicsPath.AddPolygon(end);
 					break;
 				}
