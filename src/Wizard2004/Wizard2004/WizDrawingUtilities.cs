@@ -191,16 +191,14 @@ namespace Wizard2004
 			float top;
 			float right;
 			float bottom;
-			RectangleF[] rectangleFArray;
 			int i;
 			left = rect.X;
 			top = rect.Y;
 			right = rect.Right;
 			bottom = rect.Bottom;
-			rectangleFArray = rects;
-			for (i = 0; i < rectangleFArray.Length; i++)
+			for (i = 0; i < rects.Length; i++)
 			{
-				RectangleF rectangleF = rectangleFArray[i];
+				RectangleF rectangleF = rects[i];
 				if (byHeight)
 				{
 					if (rectangleF.Y < top || rectangleF.Bottom > bottom)
