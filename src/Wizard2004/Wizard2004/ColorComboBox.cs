@@ -133,8 +133,8 @@ namespace Wizard2004
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ColorComboBox));
             this.SuspendLayout();
-            this.Name = AppResources.FDwf4jQtRdgUt1CcMAv;
-            resources.ApplyResources(this, AppResources.dXDw8fQt0H7Q3OnEMij4);
+            this.Name = AppResources.ColorComboBoxName;
+            resources.ApplyResources(this, AppResources.ColorComboBoxResourceKey);
             this.Click += new System.EventHandler(this.ColorComboBoxClick);
             this.Leave += new System.EventHandler(this.ColorComboBoxLeave);
             this.ResumeLayout(false);
