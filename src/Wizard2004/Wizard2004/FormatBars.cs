@@ -1035,7 +1035,7 @@ namespace Wizard2004
 			if (_firing)
 				return;
 
-			// See IssueTracker 98319	Remove the segment links when the order boxes are interacted with.
+			// Remove the segment links when the order boxes are interacted with.
 			if (_chartPolicy is ISegmentLinks)
 			{
 				((ISegmentLinks)_chartPolicy).RemoveSegmentLinks();
@@ -1065,7 +1065,7 @@ namespace Wizard2004
 			if (_firing) 
 				return;	
 
-			// See IssueTracker 98319	Remove the segment links when the order boxes are interacted with.
+			// Remove the segment links when the order boxes are interacted with.
 			if (_chartPolicy is ISegmentLinks)
 			{
 				((ISegmentLinks)_chartPolicy).RemoveSegmentLinks();
