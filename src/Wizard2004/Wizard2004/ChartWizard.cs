@@ -299,7 +299,7 @@ namespace Wizard2004
                     // even if disposal below throws.
                     IMainForm currentChartMainForm = chartMainForm;
                     Form currentMainForm = mainForm;
-					// Setting these static members to null was to resolve 64472 and 43127.
+					// These static members are set to null.
 					mainForm = null;
 					chartMainForm = null;
 

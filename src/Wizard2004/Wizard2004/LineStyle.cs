@@ -93,7 +93,7 @@ namespace Wizard2004
         {
             get
             {
-                // Commented for B170461
+                // Commented
                 // annotationLineStyle is overridden when user changes the one for chart border. 
                 // As its description is "THis is default since these are all editable" this should not be an issue.
                
