@@ -49,24 +49,24 @@ namespace Wizard2004
 			BarComparisonLine line2 = (BarComparisonLine) obj2;
 			// Distance is measured to whichever end is not the reference bar. With reference 5,
 			// start bar 5 and end bar 8, this gives -3.
-			int num = (line1.StartBar.DisplayOrder != this.referenceDisplayOrder) ? this.referenceDisplayOrder - line1.StartBar.DisplayOrder : this.referenceDisplayOrder - line1.EndBar.DisplayOrder;
-			int num2 = line2.StartBar.DisplayOrder != this.referenceDisplayOrder ? this.referenceDisplayOrder - line2.StartBar.DisplayOrder : this.referenceDisplayOrder - line2.EndBar.DisplayOrder;
+			int distance1 = (line1.StartBar.DisplayOrder != this.referenceDisplayOrder) ? this.referenceDisplayOrder - line1.StartBar.DisplayOrder : this.referenceDisplayOrder - line1.EndBar.DisplayOrder;
+			int distance2 = line2.StartBar.DisplayOrder != this.referenceDisplayOrder ? this.referenceDisplayOrder - line2.StartBar.DisplayOrder : this.referenceDisplayOrder - line2.EndBar.DisplayOrder;
 	
 			if (!ignoreSegmentOrder)
 			{
 				// Segment offset comes from the same end as the distance, counted among visible
 				// segments only.
-				int num3 = (line1.StartBar.DisplayOrder != this.referenceDisplayOrder) ? this.referenceSegmentIndex - ((ClusterBar) line1.StartSegment.Bar).VisibleBarSegments.IndexOf(line1.StartSegment) : this.referenceSegmentIndex - ((ClusterBar) line1.EndSegment.Bar).VisibleBarSegments.IndexOf(line1.EndSegment);
-				int num4 = (line2.StartBar.DisplayOrder != this.referenceDisplayOrder) ? this.referenceSegmentIndex - ((ClusterBar) line2.StartSegment.Bar).VisibleBarSegments.IndexOf(line2.StartSegment) : (this.referenceSegmentIndex - ((ClusterBar) line2.EndSegment.Bar).VisibleBarSegments.IndexOf(line2.EndSegment));
+				int segmentOffset1 = (line1.StartBar.DisplayOrder != this.referenceDisplayOrder) ? this.referenceSegmentIndex - ((ClusterBar) line1.StartSegment.Bar).VisibleBarSegments.IndexOf(line1.StartSegment) : this.referenceSegmentIndex - ((ClusterBar) line1.EndSegment.Bar).VisibleBarSegments.IndexOf(line1.EndSegment);
+				int segmentOffset2 = (line2.StartBar.DisplayOrder != this.referenceDisplayOrder) ? this.referenceSegmentIndex - ((ClusterBar) line2.StartSegment.Bar).VisibleBarSegments.IndexOf(line2.StartSegment) : (this.referenceSegmentIndex - ((ClusterBar) line2.EndSegment.Bar).VisibleBarSegments.IndexOf(line2.EndSegment));
 				
-				if (num == num2)
+				if (distance1 == distance2)
 				{
-					if (num3 == num4)
+					if (segmentOffset1 == segmentOffset2)
 					{
 						if (line1.LineId == line2.LineId) return 0;
 						// At or after zero, lower line ids come first. Below zero the id order is
 						// reversed, mirroring the two sides of the reference.
-						if (num >= 0)
+						if (distance1 >= 0)
 						{
 							if (line1.LineId < line2.LineId) return -1;
 							return 1;
@@ -78,23 +78,23 @@ namespace Wizard2004
 						}
 					}
 					// Equal distances are ranked by ascending segment offset.
-					if (num3 >= num4) return 1;
+					if (segmentOffset1 >= segmentOffset2) return 1;
 					return -1;
 				}
 				
 				// On the same side, the smaller signed distance comes first. For example, 1 sorts
 				// before 3, and -3 sorts before -1.
-				if ((num > 0 && num2 > 0) || (num < 0 && num2 < 0))
+				if ((distance1 > 0 && distance2 > 0) || (distance1 < 0 && distance2 < 0))
 				{
-					if (num <= num2) return -1;
+					if (distance1 <= distance2) return -1;
 					return 1;
 				}
 				// Lines with a positive distance always sort before lines with a negative one.
-				if (num < 0 && num2 > 0)
+				if (distance1 < 0 && distance2 > 0)
 				{
 					return 1;
 				}
-				if (num > 0 && num2 < 0)
+				if (distance1 > 0 && distance2 < 0)
 				{
 					return -1;
 				}
@@ -103,10 +103,10 @@ namespace Wizard2004
 			}
 			else
 			{
-				if (num == num2)
+				if (distance1 == distance2)
 				{
 					if (line1.LineId == line2.LineId) return 0;
-					if (num >= 0)
+					if (distance1 >= 0)
 					{
 						if (line1.LineId < line2.LineId) return -1;
 						return 1;
@@ -116,16 +116,16 @@ namespace Wizard2004
 				}
 				else
 				{
-					if ((num > 0 && num2 > 0) || (num < 0 && num2 < 0))
+					if ((distance1 > 0 && distance2 > 0) || (distance1 < 0 && distance2 < 0))
 					{
-						if (num <= num2) return -1;
+						if (distance1 <= distance2) return -1;
 						return 1;
 					}
-					if (num < 0 && num2 > 0)
+					if (distance1 < 0 && distance2 > 0)
 					{
 						return 1;
 					}
-					if (num > 0 && num2 < 0)
+					if (distance1 > 0 && distance2 < 0)
 					{
 						return -1;
 					}
