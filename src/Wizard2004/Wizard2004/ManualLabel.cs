@@ -232,25 +232,25 @@ namespace Wizard2004
 			array[0] = boundaryPoints[0];
 			PointF[] pts = array;
 			transform.TransformPoints(pts);
-			PointF pointF = pts[0];
-			RectangleF homeRect = new RectangleF(pointF.X, pointF.Y, stringSize.Width, stringSize.Height);
+			PointF anchor = pts[0];
+			RectangleF homeRect = new RectangleF(anchor.X, anchor.Y, stringSize.Width, stringSize.Height);
 			PointF[] array2 = new PointF[4];
-			PointF[] array3 = array2;
-			array3[0] = new PointF(homeRect.Left, homeRect.Top);
-			array3[1] = new PointF(homeRect.Left, homeRect.Bottom);
-			array3[2] = new PointF(homeRect.Right, homeRect.Bottom);
-			array3[3] = new PointF(homeRect.Right, homeRect.Top);
+			PointF[] corners = array2;
+			corners[0] = new PointF(homeRect.Left, homeRect.Top);
+			corners[1] = new PointF(homeRect.Left, homeRect.Bottom);
+			corners[2] = new PointF(homeRect.Right, homeRect.Bottom);
+			corners[3] = new PointF(homeRect.Right, homeRect.Top);
 			// The pivot is the upper-left corner.
 			if (rotation != 0)
 			{
 				Matrix matrix = new Matrix();
 				matrix.Reset();
-				WizDrawingUtilities.RotateAt(g, matrix, rotation, array3[0], MatrixOrder.Append);
-				matrix.TransformPoints(array3);
+				WizDrawingUtilities.RotateAt(g, matrix, rotation, corners[0], MatrixOrder.Append);
+				matrix.TransformPoints(corners);
 			}
 			for (int i = 0; i < 4; i++)
 			{
-				boundaryPoints[i] = array3[i];
+				boundaryPoints[i] = corners[i];
 			}
 		}
 

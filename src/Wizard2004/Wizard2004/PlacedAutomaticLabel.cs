@@ -64,48 +64,48 @@ namespace Wizard2004
 			}
 			currentDisplayString.CalculateLinesAndMeasureString(g, stringAlignment);
 			SizeF stringSize = currentDisplayString.StringSize;
-			float num = position.X;
-			float num2 = position.Y;
+			float left = position.X;
+			float top = position.Y;
 			// Moves the top-left corner so the chosen corner lands on position; e.g. LowerRight at
 			// (100,50) with text 40x10 starts at (60,40).
 			switch (alignment)
 			{
 			case PlacedLabelAlignment.LowerLeft:
-				num = position.X;
-				num2 = position.Y - stringSize.Height;
+				left = position.X;
+				top = position.Y - stringSize.Height;
 				break;
 			case PlacedLabelAlignment.LowerRight:
-				num = position.X - stringSize.Width;
-				num2 = position.Y - stringSize.Height;
+				left = position.X - stringSize.Width;
+				top = position.Y - stringSize.Height;
 				break;
 			// position is already the top-left corner.
 			case PlacedLabelAlignment.UpperLeft:
 				break;
 			case PlacedLabelAlignment.UpperRight:
-				num = position.X - stringSize.Width;
-				num2 = position.Y;
+				left = position.X - stringSize.Width;
+				top = position.Y;
 				break;
 			default:
 				throw new ArgumentException("The value of PlacedLabelAlignment passed in is not a recognized element of the PlacedLabelAlignment enumeration.", alignment.ToString());
 			}
-			RectangleF homeRect = new RectangleF(num, num2, stringSize.Width, stringSize.Height);
+			RectangleF homeRect = new RectangleF(left, top, stringSize.Width, stringSize.Height);
 			PointF[] array = new PointF[4];
-			PointF[] array2 = array;
-			array2[0] = new PointF(homeRect.Left, homeRect.Top);
-			array2[1] = new PointF(homeRect.Left, homeRect.Bottom);
-			array2[2] = new PointF(homeRect.Right, homeRect.Bottom);
-			array2[3] = new PointF(homeRect.Right, homeRect.Top);
+			PointF[] corners = array;
+			corners[0] = new PointF(homeRect.Left, homeRect.Top);
+			corners[1] = new PointF(homeRect.Left, homeRect.Bottom);
+			corners[2] = new PointF(homeRect.Right, homeRect.Bottom);
+			corners[3] = new PointF(homeRect.Right, homeRect.Top);
 			if (rotation != 0)
 			{
 				Matrix matrix = new Matrix();
 				matrix.Reset();
 				// Rotation is about position, so the anchored corner stays fixed.
 				WizDrawingUtilities.RotateAt(g, matrix, rotation, position, MatrixOrder.Append);
-				matrix.TransformPoints(array2);
+				matrix.TransformPoints(corners);
 			}
 			for (int i = 0; i < 4; i++)
 			{
-				boundaryPoints[i] = array2[i];
+				boundaryPoints[i] = corners[i];
 			}
 		}
 
