@@ -228,14 +228,12 @@ namespace Wizard2004
 			SizeF stringSize = currentDisplayString.StringSize;
 			// The anchor is used as stored, so repeated calls leave the label in place.
 			Matrix transform = new Matrix();
-			PointF[] array = new PointF[1];
-			array[0] = boundaryPoints[0];
-			PointF[] pts = array;
+			PointF[] pts = new PointF[1];
+			pts[0] = boundaryPoints[0];
 			transform.TransformPoints(pts);
 			PointF anchor = pts[0];
 			RectangleF homeRect = new RectangleF(anchor.X, anchor.Y, stringSize.Width, stringSize.Height);
-			PointF[] array2 = new PointF[4];
-			PointF[] corners = array2;
+			PointF[] corners = new PointF[4];
 			corners[0] = new PointF(homeRect.Left, homeRect.Top);
 			corners[1] = new PointF(homeRect.Left, homeRect.Bottom);
 			corners[2] = new PointF(homeRect.Right, homeRect.Bottom);

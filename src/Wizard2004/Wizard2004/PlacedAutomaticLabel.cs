@@ -89,8 +89,7 @@ namespace Wizard2004
 				throw new ArgumentException("The value of PlacedLabelAlignment passed in is not a recognized element of the PlacedLabelAlignment enumeration.", alignment.ToString());
 			}
 			RectangleF homeRect = new RectangleF(left, top, stringSize.Width, stringSize.Height);
-			PointF[] array = new PointF[4];
-			PointF[] corners = array;
+			PointF[] corners = new PointF[4];
 			corners[0] = new PointF(homeRect.Left, homeRect.Top);
 			corners[1] = new PointF(homeRect.Left, homeRect.Bottom);
 			corners[2] = new PointF(homeRect.Right, homeRect.Bottom);
