@@ -102,8 +102,7 @@ namespace Wizard2004
 		{
 			IWizLabel sample = null;
 
-			ArrayList initialLabels = LabelManager.SelectedLabels;
-			ArrayList selected = initialLabels;
+			ArrayList selected = LabelManager.SelectedLabels;
 
 			if (selected.Count > 0)
 			{
