@@ -809,11 +809,10 @@ namespace Wizard2004
                 foreach (TextRun lTextRun in this)
                 {
                     bool flag = lTextRun.Font.Bold;
-                    bool? flag2 = res;
                     // res is never null inside the loop, because it is set from the first run and
                     // the method returns as soon as it would become null. The comparison therefore
                     // reduces to flag != res.
-                    if (flag != flag2.GetValueOrDefault() || !flag2.HasValue)
+                    if (flag != res.GetValueOrDefault() || !res.HasValue)
                     {
                         //not all of them are the same
                         res = null;
@@ -838,8 +837,7 @@ namespace Wizard2004
                 foreach (TextRun lTextRun in this)
                 {
                     bool flag = lTextRun.Font.Italic;
-                    bool? flag2 = res;
-                    if (flag != flag2.GetValueOrDefault() || !flag2.HasValue)
+                    if (flag != res.GetValueOrDefault() || !res.HasValue)
                     {
                         //not all of them are the same
                         res = null;
@@ -863,8 +861,7 @@ namespace Wizard2004
                 foreach (TextRun lTextRun in this)
                 {
                     bool flag = lTextRun.Font.Underline;
-                    bool? flag2 = res;
-                    if (flag != flag2.GetValueOrDefault() || !flag2.HasValue)
+                    if (flag != res.GetValueOrDefault() || !res.HasValue)
                     {
                         //not all of them are the same
                         res = null;
@@ -889,8 +886,7 @@ namespace Wizard2004
                 foreach (TextRun lTextRun in this)
                 {
                     bool flag = lTextRun.Font.Strikeout;
-                    bool? flag2 = res;
-                    if (flag != flag2.GetValueOrDefault() || !flag2.HasValue)
+                    if (flag != res.GetValueOrDefault() || !res.HasValue)
                     {
                         //not all of them are the same
                         res = null;
