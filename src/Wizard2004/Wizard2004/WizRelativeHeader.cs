@@ -124,69 +124,69 @@ namespace Wizard2004
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override long GetLastDay(TimeHeadingEnum format, long date)
 		{
-			long value = 0L;
-			long value2;
+			long lastDay = 0L;
+			long periods;
 			switch (format)
 			{
 			default:
-				value = 0L;
+				lastDay = 0L;
 				break;
 			case TimeHeadingEnum.Yearly:
 				// Any day in the first period ends on day 240.
 				if (date < 240)
 				{
-					value = 240L;
+					lastDay = 240L;
 				}
 				else
 				{
 					// Worked example: day 481 gives 481 / 240 = 2 and remainder 1, so the last day
 					// is 481 + 239 = 720.
-					value2 = System.Convert.ToInt64(date / 240);
-					long num2 = date - value2 * 240;
-					value = date + (240 - num2);
+					periods = System.Convert.ToInt64(date / 240);
+					long remainder = date - periods * 240;
+					lastDay = date + (240 - remainder);
 				}
 				break;
 			case TimeHeadingEnum.Quarterly:
 				if (date < 60)
 				{
-					value = 60L;
+					lastDay = 60L;
 				}
 				else
 				{
-					value2 = System.Convert.ToInt64(date / 60);
-					long num2 = date - value2 * 60;
-					value = date + (60 - num2);
+					periods = System.Convert.ToInt64(date / 60);
+					long remainder = date - periods * 60;
+					lastDay = date + (60 - remainder);
 				}
 				break;
 			case TimeHeadingEnum.Monthly:
 				if (date < 20)
 				{
-					value = 20L;
+					lastDay = 20L;
 				}
 				else
 				{
-					value2 = System.Convert.ToInt64(date / 20);
-					long num2 = date - value2 * 20;
-					value = date + (20 - num2);
+					periods = System.Convert.ToInt64(date / 20);
+					long remainder = date - periods * 20;
+					lastDay = date + (20 - remainder);
 				}
 				break;
 			case TimeHeadingEnum.WeeklyRelative:
 				if (date < 5)
 				{
-					value = 5L;
+					lastDay = 5L;
 				}
 				else
 				{
-					value2 = System.Convert.ToInt64(date / 5);
-					long num2 = date - value2 * 5;
-					value = date + (5 - num2);
+					periods = System.Convert.ToInt64(date / 5);
+					long remainder = date - periods * 5;
+					lastDay = date + (5 - remainder);
 				}
 				break;
 			case TimeHeadingEnum.Daily:
-				value = date;
+				lastDay = date;
 				break;
 			}
-			return value;
+			return lastDay;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected long GetFirstDay(TimeHeadingEnum format, long date)
