@@ -1581,8 +1581,8 @@ namespace Wizard2004
 		public static void DrawLines(Graphics g, Pen p, Point[] pts, bool isHimetrics = false)
 		{
 			float width;
-			Point[] pointArray;
-			int num;
+			Point[] pixelPoints;
+			int i;
 			width = p.Width;
 			if (!isHimetrics)
 			{
@@ -1603,12 +1603,12 @@ namespace Wizard2004
 					Conv.HimetricsToPixel(p);
 					// The caller's array is cloned before conversion so its himetric points are
 					// left intact.
-					pointArray = (Point[])pts.Clone();
-					for (num = 0; num < pointArray.Length; num++)
+					pixelPoints = (Point[])pts.Clone();
+					for (i = 0; i < pixelPoints.Length; i++)
 					{
-						pointArray[num] = Conv.HimetricsToPixel(pointArray[num]);
+						pixelPoints[i] = Conv.HimetricsToPixel(pixelPoints[i]);
 					}
-					g.DrawLines(p, pointArray);
+					g.DrawLines(p, pixelPoints);
 				}
 			}
 			p.Width = width;
@@ -1617,7 +1617,7 @@ namespace Wizard2004
 		public static void DrawLines(Graphics g, Pen p, PointF[] pts, bool isHimetrics = false)
 		{
 			SmoothingMode smoothingMode;
-			PointF[] pointFArray;
+			PointF[] pixelPoints;
 			float width;
 			int i;
 			smoothingMode = g.SmoothingMode;
@@ -1638,12 +1638,12 @@ namespace Wizard2004
 					if (g.PageUnit == GraphicsUnit.Display)
 					{
 						Conv.HimetricsToPixel(p);
-						pointFArray = (PointF[])pts.Clone();
-						for (i = 0; i < pointFArray.Length; i++)
+						pixelPoints = (PointF[])pts.Clone();
+						for (i = 0; i < pixelPoints.Length; i++)
 						{
-							pointFArray[i] = Conv.HimetricsToPixel(pointFArray[i]);
+							pixelPoints[i] = Conv.HimetricsToPixel(pixelPoints[i]);
 						}
-						g.DrawLines(p, pointFArray);
+						g.DrawLines(p, pixelPoints);
 					}
 					else
 					{
@@ -1685,14 +1685,14 @@ namespace Wizard2004
 					}
 					else
 					{
-						PointF[] pointFArray = (PointF[])path.PathPoints.Clone();
-						for (int i = 0; i < pointFArray.Length; i++)
+						PointF[] pixelPoints = (PointF[])path.PathPoints.Clone();
+						for (int i = 0; i < pixelPoints.Length; i++)
 						{
-							pointFArray[i] = Conv.HimetricsToPixel(pointFArray[i]);
+							pixelPoints[i] = Conv.HimetricsToPixel(pixelPoints[i]);
 						}
 						// A converted copy keeps the original path types, so curves and closed
 						// figures survive the unit change. The copy is disposed after drawing.
-						GraphicsPath graphicsPath = new GraphicsPath(pointFArray, path.PathTypes);
+						GraphicsPath graphicsPath = new GraphicsPath(pixelPoints, path.PathTypes);
 						try
 						{
 							Conv.HimetricsToPixel(p);
@@ -1736,13 +1736,13 @@ namespace Wizard2004
 					{
 						// Points are copied one by one into a new array before conversion so the
 						// caller's path is not modified.
-						PointF[] pointFArray = new PointF[path.PathData.Points.Length];
+						PointF[] pixelPoints = new PointF[path.PathData.Points.Length];
 						for (int i = 0; i < path.PathData.Points.Length; i++)
 						{
-							pointFArray[i] = path.PathPoints[i];
-							pointFArray[i] = Conv.HimetricsToPixel(pointFArray[i]);
+							pixelPoints[i] = path.PathPoints[i];
+							pixelPoints[i] = Conv.HimetricsToPixel(pixelPoints[i]);
 						}
-						using (GraphicsPath graphicsPath = new GraphicsPath(pointFArray, path.PathTypes, path.FillMode))
+						using (GraphicsPath graphicsPath = new GraphicsPath(pixelPoints, path.PathTypes, path.FillMode))
 						{
 							g.FillPath(brush, graphicsPath);
 						}
@@ -1783,10 +1783,10 @@ namespace Wizard2004
 					}
 					// The pixel-sized font is a new object and is disposed here. The caller's font
 					// is left untouched.
-					using (Font font1 = Conv.HimetricsToPixel(font))
+					using (Font pixelFont = Conv.HimetricsToPixel(font))
 					{
 						pt = Conv.HimetricsToPixel(pt);
-						g.DrawString(s, font1, brush, pt, fmt);
+						g.DrawString(s, pixelFont, brush, pt, fmt);
 					}
 				}
 			}
@@ -1806,10 +1806,10 @@ namespace Wizard2004
 				}
 				else
 				{
-					using (Font font1 = Conv.HimetricsToPixel(font))
+					using (Font pixelFont = Conv.HimetricsToPixel(font))
 					{
 						pt = Conv.HimetricsToPixel(pt);
-						g.DrawString(s, font1, brush, pt);
+						g.DrawString(s, pixelFont, brush, pt);
 					}
 				}
 			}
@@ -1879,13 +1879,13 @@ namespace Wizard2004
 				}
 				else
 				{
-					PointF[] pointFArray = (PointF[])pts.Clone();
-					for (int i = 0; i < pointFArray.Length; i++)
+					PointF[] pixelPoints = (PointF[])pts.Clone();
+					for (int i = 0; i < pixelPoints.Length; i++)
 					{
-						pointFArray[i].X = Conv.HiMetricsToPixel(pointFArray[i].X);
-						pointFArray[i].Y = Conv.HiMetricsToPixel(pointFArray[i].Y);
+						pixelPoints[i].X = Conv.HiMetricsToPixel(pixelPoints[i].X);
+						pixelPoints[i].Y = Conv.HiMetricsToPixel(pixelPoints[i].Y);
 					}
-					g.FillPolygon(brush, pointFArray);
+					g.FillPolygon(brush, pixelPoints);
 				}
 			}
 		}
@@ -1900,8 +1900,8 @@ namespace Wizard2004
 		{
 			SmoothingMode smoothingMode;
 			Matrix matrix;
-			double num;
-			PointF[] pointFArray;
+			double angle;
+			PointF[] headPoints;
 			GraphicsPath graphicsPath;
 			smoothingMode = g.SmoothingMode;
 			g.SmoothingMode = SmoothingMode.AntiAlias;
@@ -1909,18 +1909,18 @@ namespace Wizard2004
 			{
 				matrix = new Matrix();
 				matrix.Translate(end.X, end.Y, MatrixOrder.Append);
-				num = Math.Atan((double)((end.Y - start.Y) / (end.X - start.X))) * 180 / 3.1415926535897931;
+				angle = Math.Atan((double)((end.Y - start.Y) / (end.X - start.X))) * 180 / 3.1415926535897931;
 				if (start.X > end.X)
 				{
-					num = num + 180;
+					angle = angle + 180;
 				}
-				matrix.Rotate((float)num);
+				matrix.Rotate((float)angle);
 				// Example: length 100, width 40, shift 0 gives (-100,40), (0,0) and (-100,-40)
 				// before the transform, a head 100 long and 80 wide with its tip at end.
-				pointFArray = new PointF[] { new PointF(-length + shift, width), new PointF(shift, 0f), new PointF(-length + shift, -width) };
-				matrix.TransformPoints(pointFArray);
+				headPoints = new PointF[] { new PointF(-length + shift, width), new PointF(shift, 0f), new PointF(-length + shift, -width) };
+				matrix.TransformPoints(headPoints);
 				graphicsPath = new GraphicsPath();
-				graphicsPath.AddLines(pointFArray);
+				graphicsPath.AddLines(headPoints);
 				graphicsPath.CloseFigure();
 				WizDrawingUtilities.FillPath(g, br, graphicsPath);
 			}
