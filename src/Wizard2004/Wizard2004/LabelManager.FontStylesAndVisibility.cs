@@ -49,7 +49,7 @@ namespace Wizard2004
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetFontSize(float size, bool updateLabel)
 		{
-			bool flag = false;
+			bool changed = false;
 			foreach (IWizLabel wizLabel in selectedLabels)
 			{
 				// Labels already at the requested size are skipped, so setting 12 on labels
@@ -57,12 +57,12 @@ namespace Wizard2004
 				if (wizLabel.IsSelectable && wizLabel.FontSize != size)
 				{
 					wizLabel.SetFontSize(size);
-					flag = true;
+					changed = true;
 				}
 			}
 			// Non-short-circuit AND. With updateLabel false, labels still change but no relayout,
 			// event or undo entry follows; the caller must do those itself.
-			if (flag & updateLabel)
+			if (changed & updateLabel)
 			{
 				RefreshLabelLayout();
 				OnLabelsChanged();
@@ -72,7 +72,7 @@ namespace Wizard2004
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void IncreaseFontSize()
 		{
-			bool flag = false;
+			bool changed = false;
 			foreach (IWizLabel wizLabel in selectedLabels)
 			{
 				if (!wizLabel.IsSelectable)
@@ -82,9 +82,9 @@ namespace Wizard2004
 				// Every selectable label counts as changed, even if it is already at its size
 				// limit, so an undo entry is still recorded.
 				wizLabel.IncreaseFontSize();
-				flag = true;
+				changed = true;
 			}
-			if (flag)
+			if (changed)
 			{
 				RelayoutLabels();
 				OnLabelsChanged();
@@ -94,7 +94,7 @@ namespace Wizard2004
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void DecreaseFontSize()
 		{
-			bool flag = false;
+			bool changed = false;
 			foreach (IWizLabel wizLabel in selectedLabels)
 			{
 				if (!wizLabel.IsSelectable)
@@ -102,9 +102,9 @@ namespace Wizard2004
 					continue;
 				}
 				wizLabel.DecreaseFontSize();
-				flag = true;
+				changed = true;
 			}
-			if (flag)
+			if (changed)
 			{
 				RelayoutLabels();
 				OnLabelsChanged();
@@ -114,8 +114,8 @@ namespace Wizard2004
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected void SetLabelsVisibility(IList labels, bool visibility, UndoOperationEnum undoOp)
 		{
-			bool flag = false;
-			bool flag2 = false;
+			bool changed = false;
+			bool barLabelChanged = false;
 			foreach (IWizLabel wizLabel in labels)
 			{
 				if (wizLabel.Visible == visibility)
@@ -123,23 +123,23 @@ namespace Wizard2004
 					continue;
 				}
 				wizLabel.Visible = visibility;
-				flag = true;
+				changed = true;
 				if (wizLabel.LabelType == LabelTypeEnum.Bar_Label)
 				{
-					flag2 = true;
+					barLabelChanged = true;
 				}
 				if (wizLabel.LabelType == LabelTypeEnum.Legend_Item_Label)
 				{
 					((Legend.LegendItem)wizLabel.Parent).Visible = visibility;
 				}
 			}
-			if (!flag)
+			if (!changed)
 			{
 				return;
 			}
 			// If any bar label changed, bar labels are repositioned and the context menu refreshed
 			// instead of a general refit; a mix of bar and other labels takes only this branch.
-			if (flag2)
+			if (barLabelChanged)
 			{
 				RepositionBarLabels(chart);
 				UpdateContextMenuItems();
@@ -184,7 +184,7 @@ namespace Wizard2004
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Bold(bool add)
 		{
-			bool flag = false;
+			bool changed = false;
 			foreach (IWizLabel wizLabel in selectedLabels)
 			{
 				if (!wizLabel.IsSelectable)
@@ -192,9 +192,9 @@ namespace Wizard2004
 					continue;
 				}
 				wizLabel.SetBold(add);
-				flag = true;
+				changed = true;
 			}
-			if (!flag)
+			if (!changed)
 			{
 				return;
 			}
@@ -211,7 +211,7 @@ namespace Wizard2004
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Italic(bool add)
 		{
-			bool flag = false;
+			bool changed = false;
 			// An explicit enumerator loop, behaving like foreach, including disposal.
 			IEnumerator enumerator = selectedLabels.GetEnumerator();
 			try
@@ -222,7 +222,7 @@ namespace Wizard2004
 					if (wizLabel.IsSelectable)
 					{
 						wizLabel.SetItalic(add);
-						flag = true;
+						changed = true;
 					}
 				}
 			}
@@ -234,7 +234,7 @@ namespace Wizard2004
 					disposable.Dispose();
 				}
 			}
-			if (!flag)
+			if (!changed)
 			{
 				return;
 			}
@@ -251,7 +251,7 @@ namespace Wizard2004
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Underline(bool add)
 		{
-			bool flag = false;
+			bool changed = false;
 			foreach (IWizLabel wizLabel in selectedLabels)
 			{
 				if (!wizLabel.IsSelectable)
@@ -259,9 +259,9 @@ namespace Wizard2004
 					continue;
 				}
 				wizLabel.SetUnderline(add);
-				flag = true;
+				changed = true;
 			}
-			if (!flag)
+			if (!changed)
 			{
 				return;
 			}
@@ -278,7 +278,7 @@ namespace Wizard2004
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Strikeout(bool add)
 		{
-			bool flag = false;
+			bool changed = false;
 			foreach (IWizLabel wizLabel in selectedLabels)
 			{
 				if (!wizLabel.IsSelectable)
@@ -286,9 +286,9 @@ namespace Wizard2004
 					continue;
 				}
 				wizLabel.SetStrikeout(add);
-				flag = true;
+				changed = true;
 			}
-			if (!flag)
+			if (!changed)
 			{
 				return;
 			}
@@ -324,7 +324,7 @@ namespace Wizard2004
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetSelectedLabelsAlignment(TextAlignment alignment)
 		{
-			bool flag = false;
+			bool changed = false;
 			IEnumerator enumerator = selectedLabels.GetEnumerator();
 			try
 			{
@@ -334,7 +334,7 @@ namespace Wizard2004
 					if (wizLabel.IsSelectable)
 					{
 						wizLabel.SetTextAlignment(alignment);
-						flag = true;
+						changed = true;
 					}
 				}
 			}
@@ -346,7 +346,7 @@ namespace Wizard2004
 					disposable.Dispose();
 				}
 			}
-			if (flag)
+			if (changed)
 			{
 				OnLabelsChanged();
 				Session.UndoStack.Add(chart, UndoOperationEnum.Text_Alignment, null);
