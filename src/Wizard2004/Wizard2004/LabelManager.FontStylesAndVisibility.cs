@@ -245,7 +245,7 @@ namespace Wizard2004
 			}
 			else
 			{
-				((IUndoStack)Session.UndoStack).Add(chart, UndoOperationEnum.Remove_Italics, null);
+				Session.UndoStack.Add(chart, UndoOperationEnum.Remove_Italics, null);
 			}
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]

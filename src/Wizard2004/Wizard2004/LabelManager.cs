@@ -339,7 +339,7 @@ namespace Wizard2004
 
             if (chart is ILegend)
             {
-                foreach (IWizLabel label in ((Legend)((ILegend)chart).Legend).GetAllLabels(false))
+                foreach (IWizLabel label in ((ILegend)chart).Legend.GetAllLabels(false))
                 {
                     AddNewLabelLVItem(listView, label.Description, label);
                 }
