@@ -83,8 +83,7 @@ namespace Wizard2004
                 // The name must match a CheckingFrequency member exactly, since Parse is
                 // case-sensitive here; the default "WEEKLY" only parses if such a member exists,
                 // otherwise the catch returns Weekly.
-                CheckingFrequency actFrequency = (CheckingFrequency)Enum.Parse(typeof(CheckingFrequency), fLevel);
-                return actFrequency;
+                return (CheckingFrequency)Enum.Parse(typeof(CheckingFrequency), fLevel);
             }
             catch
             {

@@ -415,14 +415,12 @@ namespace Wizard2004
                 // An absent value means enabled. A value that does not convert to an integer falls
                 // into the catch, which also returns true.
                 bool enabled = (value != null) ? Convert.ToInt32(value) != 0 : true;
-                bool result = enabled;
-                return result;
+                return enabled;
             }
             catch (Exception ex)
             {
                 Shell.Logger.LogInfo("IsRegistryValid.JanDoePtg.UsePK10ODBC", ex.ToString());
-                bool result = defaultValue;
-                return result;
+                return defaultValue;
             }
         }
 

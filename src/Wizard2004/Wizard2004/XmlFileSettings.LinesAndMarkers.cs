@@ -18,7 +18,6 @@ namespace Wizard2004
 
       try
       {
-        WizardLines lines1;
         string linesKeyName = GetItemFromCollection(presentationType, chartRegion, chartOffice, EncryptedStrings.Get(189074), RegistryBranchEnum.Presentation);
         string[] lineNames;
         if (linesKeyName== "")
@@ -54,9 +53,8 @@ namespace Wizard2004
           {
             Shell.Logger.LogError(EncryptedStrings.Get(189092), EncryptedStrings.Get(189124) + linesKeyName);
           }
-          lines1 = lines;
 
-          return lines1;
+          return lines;
         }
         Shell.Logger.LogError(EncryptedStrings.Get(189214), EncryptedStrings.Get(189246) + linesKeyName);
         return null;
