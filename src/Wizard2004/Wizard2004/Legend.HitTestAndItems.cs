@@ -246,9 +246,7 @@ namespace Wizard2004
         }
         public LegendItem CreateLegendItem(ILegendItemStyle style, int index)
         {
-            LegendItem legendItem = new LegendItem(this, style, index);
-            
-            return legendItem;
+            return new LegendItem(this, style, index);
         }
         public void UpdateLegendHeight(RectangleF legendRect)
         {
