@@ -244,8 +244,7 @@ namespace Wizard2004
 		private string TreePathXmlNodeKey(string path, string key)
 		{
 			// Example: path "Root\\Node" and key "Item" give "Root\\Node\\Item".
-			string r = path + "\\" + key;
-			return r;
+			return path + "\\" + key;
 		}
 
 		private bool IsKnownName(string name)
