@@ -79,30 +79,30 @@ namespace Wizard2004
 
 				PointF location = item1.Location;
 				// A NaN coordinate counts as zero, so unplaced items sort as if at the origin.
-				float num = float.IsNaN(location.Y) ? 0f : location.Y;
+				float y1 = float.IsNaN(location.Y) ? 0f : location.Y;
 				location = item2.Location;
-				float num3 = float.IsNaN(location.Y) ? 0f : location.Y;
+				float y2 = float.IsNaN(location.Y) ? 0f : location.Y;
 				location = item1.Location;
-				float num2 = float.IsNaN(location.X) ? 0f : location.X;
+				float x1 = float.IsNaN(location.X) ? 0f : location.X;
 				location = item2.Location;
-				float num4 = float.IsNaN(location.X) ? 0f : location.X;
+				float x2 = float.IsNaN(location.X) ? 0f : location.X;
 
 				switch (_compareType)
 				{
 				case CompareTypeEnum.VerticalCompare:
 					// Compares item2 against item1, so items with a larger Y sort first;
 					// Convert.ToInt32 rounds, so gaps under half a unit count as equal.
-					return Convert.ToInt32(num3 - num);
+					return Convert.ToInt32(y2 - y1);
 				case CompareTypeEnum.VerticalBottomCompare:
 					// Bottom edges, larger first: item Y 10 height 5 gives 15, which sorts before
 					// Y 12 height 2 giving 14.
-					return Convert.ToInt32(num3 + item2.Size.Height - (num + item1.Size.Height));
+					return Convert.ToInt32(y2 + item2.Size.Height - (y1 + item1.Size.Height));
 				case CompareTypeEnum.HorizontalCompare:
 					// Smaller X sorts first, the reverse of the vertical cases.
-					return Convert.ToInt32(num2 - num4);
+					return Convert.ToInt32(x1 - x2);
 				case CompareTypeEnum.HorizontalRightCompare:
 					// Right edges, smaller first: X 4 width 6 gives 10.
-					return Convert.ToInt32(num2 + item1.Size.Width - (num4 + item2.Size.Width));
+					return Convert.ToInt32(x1 + item1.Size.Width - (x2 + item2.Size.Width));
 				default:
 					return 0;
 				}
