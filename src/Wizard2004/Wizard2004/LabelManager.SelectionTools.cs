@@ -238,14 +238,14 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void DeselectAllLabelsInCollection(bool exceptLegends = false)
         {
-            bool flag = false;
+            bool legendLabelKept = false;
             foreach (IWizLabel allLabel in LabelManager.allLabels)
             {
                 // A selected legend item keeps its label selected when exceptLegends is set. The
                 // list is then rebuilt from the flags instead of being emptied.
                 if (exceptLegends && allLabel.LabelType == LabelTypeEnum.Legend_Item_Label && (allLabel.Parent as Legend.LegendItem).Selected)
                 {
-                    flag = true;
+                    legendLabelKept = true;
                 }
                 else
                 {
@@ -255,7 +255,7 @@ namespace Wizard2004
                     allLabel.IsHomeRectSelected = false;
                 }
             }
-            if (flag)
+            if (legendLabelKept)
             {
                 RefreshSelectedLabelsCollection();
             }
