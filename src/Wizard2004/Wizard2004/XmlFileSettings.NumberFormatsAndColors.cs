@@ -382,12 +382,12 @@ namespace Wizard2004
 					else
 					{
 						// Unparsable or empty width falls back to 20.
-						wzrdColor.SubLineWidthBW = 20;
+						wzrdColor.SubLineWidthBW = lineWidthUnit;
 					}
 				}
 				catch (System.Exception)
 				{
-					wzrdColor.SubLineWidthBW = 20;
+					wzrdColor.SubLineWidthBW = lineWidthUnit;
 				}
 
 				return wzrdColor;
