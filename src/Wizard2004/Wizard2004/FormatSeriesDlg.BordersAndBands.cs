@@ -42,7 +42,7 @@ namespace Wizard2004
         #region Private
         private void OnCheckboxIndexChanged(object sender, System.EventArgs e)
         {
-            if (this.yJeAG0j0kt2)
+            if (this.loadingControls)
                 return;
 
             // A direct cast, so a selected item that is not an ICustomStyle throws here instead of
@@ -107,7 +107,7 @@ namespace Wizard2004
 
         private void OnItemCheck(object sender, ItemCheckEventArgs e)
         {
-            if (this.yJeAG0j0kt2)
+            if (this.loadingControls)
                 return;
 
             IBubbleChart bubble = chartPolicy as IBubbleChart;
@@ -153,7 +153,7 @@ namespace Wizard2004
         }
 
         /// <summary>
-        /// Unlike OnItemCheck, this handler does not check yJeAG0j0kt2, so checks raised while the
+        /// Unlike OnItemCheck, this handler does not check loadingControls, so checks raised while the
         /// list is refilled also reach the model.
         /// </summary>
         private void OnNormativeBandItemCheck(object sender, ItemCheckEventArgs e)
@@ -172,13 +172,13 @@ namespace Wizard2004
 
         private void TabControlSelectedIndexChanged(object sender, System.EventArgs e)
         {
-            if (this.yJeAG0j0kt2)
+            if (this.loadingControls)
                 return;
 
-            // Set for the whole refresh so handlers that check yJeAG0j0kt2 skip the events fired
+            // Set for the whole refresh so handlers that check loadingControls skip the events fired
             // while pages reload their lists. It is cleared at the end, so an exception in a page
             // initializer leaves it set and those handlers keep returning early.
-            this.yJeAG0j0kt2 = true;
+            this.loadingControls = true;
             chartPolicy.RecalculatePreviewChart();
 
             if (tabControl.SelectedTab == tabPageOverlay)
@@ -237,7 +237,7 @@ namespace Wizard2004
                     this.initNetLineTypes();
             }
 
-            this.yJeAG0j0kt2 = false;
+            this.loadingControls = false;
         }
 
         protected override void OnOkClick()
@@ -259,9 +259,9 @@ namespace Wizard2004
             // The cast to IChartLayout has no null check, so every chart policy reaching OK must
             // implement it or this throws.
             bool showDataTable = ((IChartLayout)chartPolicy).ChartLayout.ShowHorizontalDataTable;
-            // A horizontal data table is kept only when mX0AAlVDGWf is set; otherwise it is
+            // A horizontal data table is kept only when keepHorizontalDataTable is set; otherwise it is
             // switched off on OK even if the policy turned it on.
-            if (!this.mX0AAlVDGWf && showDataTable)
+            if (!this.keepHorizontalDataTable && showDataTable)
             {
                 ((IChartLayout)chartPolicy).ChartLayout.ShowHorizontalDataTable = false;
             }

@@ -10,52 +10,52 @@ namespace Wizard2004
 	{
 		// Set while the pages load their lists and editors, so the change handlers skip the
 		// events that loading raises.
-		private bool yJeAG0j0kt2;
+		private bool loadingControls;
 
 		// A horizontal data table is kept on OK only when this is set.
-		private bool mX0AAlVDGWf;
+		private bool keepHorizontalDataTable;
 
 		private void addNetLineWithStringItem(CheckedListBox.ObjectCollection items, ISeries series, bool isChecked)
 		{
 			items.Add(series, isChecked);
 		}
 
-		private LinearAxis IfIsMapSeriesItem_ThenIsSecondYAxisRegion(ISeriesAxis series)
+		private LinearAxis GetSeriesAxis(ISeriesAxis series)
 		{
 			return series.Axis;
 		}
 
-		private void O9xo1COh8D2pyOQ1oTR(SeriesLineStyle style, DashStyle dashStyle, float width, bool isCustom)
+		private void SetLineStyle(SeriesLineStyle style, DashStyle dashStyle, float width, bool isCustom)
 		{
 			style.SetLine(dashStyle, width, isCustom);
 		}
 
-		private bool e0FhVuOe71gRjctmOdi(DataSets.DataSet dataSet)
+		private bool ShowsRegressionLineLabels(DataSets.DataSet dataSet)
 		{
 			return dataSet.ShowRegressionLineLabels;
 		}
 
-		private bool hSV4IJSgS4ccdcuVaw1(DataSets.DataSet dataSet)
+		private bool ShowsConnectionLine(DataSets.DataSet dataSet)
 		{
 			return dataSet.ShowConnectionLine;
 		}
 
-		private void KstgmdSfqGHmUJxKtyT(DataSets.DataSet dataSet, bool show)
+		private void SetShowConnectionLine(DataSets.DataSet dataSet, bool show)
 		{
 			dataSet.ShowConnectionLine = show;
 		}
 
-		private void KcUDnJSyt5Clt7JWigX(LineStyleOptions lineStyle, WizColor color)
+		private void SetDisplayColor(LineStyleOptions lineStyle, WizColor color)
 		{
 			lineStyle.DisplayColor = color;
 		}
 
-		private int AHb7r4O4UT5Ey9AjWOq(ISeries series)
+		private int GetRowIndex(ISeries series)
 		{
 			return ((ICellData)series).RowIndex;
 		}
 
-		private void c0SNhrOMUcTbQJpMpro(IChartPolicy chart)
+		private void RecalculatePreview(IChartPolicy chart)
 		{
 			chart.RecalculatePreviewChart();
 		}

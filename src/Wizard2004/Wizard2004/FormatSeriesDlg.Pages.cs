@@ -19,11 +19,11 @@ namespace Wizard2004
             // Re-entrancy guard: RefreshSettings below pushes values back into the marker editor,
             // which can raise this event again. The flag makes that nested call return at once
             // instead of looping.
-            if (yJeAG0j0kt2)
+            if (loadingControls)
             {
                 return;
             }
-            yJeAG0j0kt2 = true;
+            loadingControls = true;
             int[] itemIndicesToSelect = styleGridCtrl.SelectedItems();
             for (int i = 0; i < itemIndicesToSelect.Length; i++)
             {
@@ -55,7 +55,7 @@ namespace Wizard2004
             // The guard is cleared before the grid refresh, so a later user edit is handled
             // normally. If a style call throws, the flag stays set and further marker events are
             // ignored.
-            yJeAG0j0kt2 = false;
+            loadingControls = false;
             styleGridCtrl.Refresh();
         }
 
@@ -66,11 +66,11 @@ namespace Wizard2004
         /// </summary>
         private void LineStyleOptionsRefreshed(object sender, System.EventArgs e)
         {
-            if (yJeAG0j0kt2)
+            if (loadingControls)
             {
                 return;
             }
-            yJeAG0j0kt2 = true;
+            loadingControls = true;
             int[] itemIndicesToSelect = styleGridCtrl.SelectedItems();
 
             for (int i = 0; i < itemIndicesToSelect.Length; i++)
@@ -102,7 +102,7 @@ namespace Wizard2004
 
                 UpdateItemCheck(indexToSelect);
             }
-            yJeAG0j0kt2 = false;
+            loadingControls = false;
             styleGridCtrl.Refresh();
         }
 
@@ -374,13 +374,13 @@ namespace Wizard2004
                     // moved to the secondary axis.
                     if (!mp.RestrictY2AxisToLineSeries)
                     {
-                        overlayCheckList.Items.Add(sd, (IfIsMapSeriesItem_ThenIsSecondYAxisRegion(sd).Dimension == DimensionEnum.Y2));
+                        overlayCheckList.Items.Add(sd, (GetSeriesAxis(sd).Dimension == DimensionEnum.Y2));
                     }
                     else
                     {
                         if (sd is LineSeries)
                         {
-                            overlayCheckList.Items.Add(sd, (IfIsMapSeriesItem_ThenIsSecondYAxisRegion(sd).Dimension == DimensionEnum.Y2));
+                            overlayCheckList.Items.Add(sd, (GetSeriesAxis(sd).Dimension == DimensionEnum.Y2));
                         }
                     }
                 }

@@ -27,7 +27,7 @@ namespace Wizard2004
 			// the custom flag cleared.
 			if (seriesLineButton.IsCustom)
 			{
-				O9xo1COh8D2pyOQ1oTR(lineStyle.SeriesStyle, seriesLineButton.DashStyle, seriesLineButton.Weight, true);
+				SetLineStyle(lineStyle.SeriesStyle, seriesLineButton.DashStyle, seriesLineButton.Weight, true);
 				return;
 			}
 			lineStyle.SetAutoLine();
@@ -71,7 +71,7 @@ namespace Wizard2004
 				{
 					continue;
 				}
-				markerCheckList.Items.Add(dataSet, e0FhVuOe71gRjctmOdi(dataSet));
+				markerCheckList.Items.Add(dataSet, ShowsRegressionLineLabels(dataSet));
 			}
 			markerCheckList.EndUpdate();
 		}
@@ -92,7 +92,7 @@ namespace Wizard2004
 			lineCheckList.BeginUpdate();
 			foreach (DataSets.DataSet dataSet in ((IDataSets)scatterChart).DataSets)
 			{
-				lineCheckList.Items.Add(dataSet, hSV4IJSgS4ccdcuVaw1(dataSet));
+				lineCheckList.Items.Add(dataSet, ShowsConnectionLine(dataSet));
 			}
 			// Selecting the first item raises SelectedIndexChanged, which loads that data set's
 			// color and line settings into the style control; with no data sets the control keeps
@@ -106,14 +106,14 @@ namespace Wizard2004
 		private void DataSetLinesItemCheck(object b, ItemCheckEventArgs c)
 		{
 			DataSets.DataSet dataSet = (DataSets.DataSet)lineCheckList.Items[c.Index];
-			KstgmdSfqGHmUJxKtyT(dataSet, c.NewValue == CheckState.Checked);
+			SetShowConnectionLine(dataSet, c.NewValue == CheckState.Checked);
 		}
 		private void DataSetLinesSelectedIndexChanged(object b, System.EventArgs c)
 		{
 			// There is no null check, so this handler expects a selected item; clearing the list
 			// can leave the selection empty.
 			ISeriesLineStyle lineStyle = (ISeriesLineStyle)lineCheckList.SelectedItem;
-			KcUDnJSyt5Clt7JWigX(seriesLineButton, lineStyle.SeriesStyle.Color);
+			SetDisplayColor(seriesLineButton, lineStyle.SeriesStyle.Color);
 			seriesLineButton.RefreshSettings(lineStyle.SeriesStyle.LineDashStyle, lineStyle.SeriesStyle.LineWidth, lineStyle.SeriesStyle.IsLineStyleCustom);
 		}
 		#endregion
@@ -159,7 +159,7 @@ namespace Wizard2004
 		{
 			// This flag suppresses writes while the dialog is loading values into the controls, so
 			// programmatic updates do not mark the line as custom.
-			if (yJeAG0j0kt2)
+			if (loadingControls)
 			{
 				return;
 			}
@@ -176,7 +176,7 @@ namespace Wizard2004
 		}
 		private void RegressionLineStyleChanged(object b, System.EventArgs c)
 		{
-			if (yJeAG0j0kt2)
+			if (loadingControls)
 			{
 				return;
 			}
@@ -259,9 +259,9 @@ namespace Wizard2004
 			}
 			else
 			{
-				seriesDisplay.ConvertToStackedBarSeries(AHb7r4O4UT5Ey9AjWOq(series));
+				seriesDisplay.ConvertToStackedBarSeries(GetRowIndex(series));
 			}
-			c0SNhrOMUcTbQJpMpro(chartPolicy);
+			RecalculatePreview(chartPolicy);
 			seriesLabelsPreview.RefreshChart();
 		}
 		private void FillCustomBorders()
