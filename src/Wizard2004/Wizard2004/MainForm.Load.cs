@@ -86,8 +86,8 @@ namespace Wizard2004
       // series. The two super tips follow the same choice.
       bool showBars = this.GetChartPolicy() is IClusterBars || this.GetChartPolicy() is IStackedBars;
       ToolBarManager.SetToolCaption(this.menuShowLabelsBars.Name, showBars ? Wizard2004.Properties.Resources.Bars1 : Wizard2004.Properties.Resources.Series);
-      this.menuShowLabelsBars.SuperTip = showBars ? this.NFetmbm5Zb : this.superToolTip11;
-      this.menuSeriesFormatRows.SuperTip = showBars ? this.AjQt4dw7IR : this.superToolTip1;
+      this.menuShowLabelsBars.SuperTip = showBars ? this.barLabelsSuperToolTip : this.superToolTip11;
+      this.menuSeriesFormatRows.SuperTip = showBars ? this.barRowsSuperToolTip : this.superToolTip1;
     }
   }
 }

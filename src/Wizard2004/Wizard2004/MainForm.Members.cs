@@ -28,8 +28,8 @@ namespace Wizard2004
 		private DevExpress.Utils.ToolTipItem toolTipItem1;
 		private DevExpress.Utils.SuperToolTip superToolTip1;
 		// The tips the bar charts show on the labels and rows buttons.
-		private DevExpress.Utils.SuperToolTip NFetmbm5Zb;
-		private DevExpress.Utils.SuperToolTip AjQt4dw7IR;
+		private DevExpress.Utils.SuperToolTip barLabelsSuperToolTip;
+		private DevExpress.Utils.SuperToolTip barRowsSuperToolTip;
 
 		public DevExpress.XtraEditors.MemoEdit meAxisTitle;
 		public DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit reAxisTitle;
