@@ -306,15 +306,15 @@ namespace Wizard2004
 
 		private void pieangleup_ValueChanged(object sender, System.EventArgs e)
 		{
-			((IPieChart)m_chartPolicy).StartAngle = Convert.ToSingle(F4JrgGAY1m.Value);
+			((IPieChart)m_chartPolicy).StartAngle = Convert.ToSingle(numStartAngle.Value);
 
 			m_chartPolicy.RecalculatePreviewChart();
-			jTJrsf9iY7.InvalidateChart();
+			chartGeneral.InvalidateChart();
 		}
 
 		private void pieangle_TextChanged(object sender, System.EventArgs e)
 		{
-			F4JrgGAY1m.Value.ToString();
+			numStartAngle.Value.ToString();
 		}
 
 		private void ReloadStyleVariaton(IChartStyle style)
@@ -322,21 +322,21 @@ namespace Wizard2004
 			// The radio-button and transparency handlers are detached while their Checked values
 			// are set from the model, so these assignments do not call SetChartStyle again or
 			// change the model a second time. They are attached again at the end.
-			this.Ccar2NXAFr.CheckedChanged -= new System.EventHandler(this.StyleRadioButtonCheckedChanged);
-			this.nXJreUGGLc.CheckedChanged -= new System.EventHandler(this.StyleRadioButtonCheckedChanged);
-			this.sSYrIH90B9.CheckedChanged -= new System.EventHandler(this.StyleRadioButtonCheckedChanged);
+			this.rbStylePie.CheckedChanged -= new System.EventHandler(this.StyleRadioButtonCheckedChanged);
+			this.rbStyleBar.CheckedChanged -= new System.EventHandler(this.StyleRadioButtonCheckedChanged);
+			this.rbStyleStandard.CheckedChanged -= new System.EventHandler(this.StyleRadioButtonCheckedChanged);
 
 			chkTransparent.CheckedChanged -= new System.EventHandler(this.chkTransparent_CheckedChanged);
 			// The transparency box is checked only when BackgroundTransparency is exactly 1.0.
 			chkTransparent.Checked = m_chartPolicy.BackgroundTransparency == 1.0;
 
-			Ccar2NXAFr.Checked = style.ChartStyle == FormatChartStyleEnum.ctdpStylePie;
-			nXJreUGGLc.Checked = style.ChartStyle == FormatChartStyleEnum.ctdpStyleBar;
-			sSYrIH90B9.Checked = style.ChartStyle == FormatChartStyleEnum.ctdpStyleStandard;
+			rbStylePie.Checked = style.ChartStyle == FormatChartStyleEnum.ctdpStylePie;
+			rbStyleBar.Checked = style.ChartStyle == FormatChartStyleEnum.ctdpStyleBar;
+			rbStyleStandard.Checked = style.ChartStyle == FormatChartStyleEnum.ctdpStyleStandard;
 
-			this.Ccar2NXAFr.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
-			this.nXJreUGGLc.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
-			this.sSYrIH90B9.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
+			this.rbStylePie.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
+			this.rbStyleBar.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
+			this.rbStyleStandard.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
 
 			chkTransparent.CheckedChanged += new System.EventHandler(this.chkTransparent_CheckedChanged);
 		}
@@ -350,11 +350,11 @@ namespace Wizard2004
 
 			RadioButton btn = (RadioButton) sender;
 
-			if(btn == sSYrIH90B9)
+			if(btn == rbStyleStandard)
 			{
 				// Checking one radio button unchecks another, which raises CheckedChanged twice.
 				// Only the button that became checked applies the style.
-				if(!this.sSYrIH90B9.Checked)
+				if(!this.rbStyleStandard.Checked)
 					return;
 
 				style.SetChartStyle(FormatChartStyleEnum.ctdpStyleStandard);
@@ -362,9 +362,9 @@ namespace Wizard2004
 			}
 			else
 			{
-				if(btn == nXJreUGGLc)
+				if(btn == rbStyleBar)
 				{
-					if(!this.nXJreUGGLc.Checked)
+					if(!this.rbStyleBar.Checked)
 						return;
 
 					style.SetChartStyle(FormatChartStyleEnum.ctdpStyleBar);
@@ -372,7 +372,7 @@ namespace Wizard2004
 				}
 				else
 				{
-					if(!this.Ccar2NXAFr.Checked)
+					if(!this.rbStylePie.Checked)
 						return;
 
 					style.SetChartStyle(FormatChartStyleEnum.ctdpStylePie);
@@ -381,7 +381,7 @@ namespace Wizard2004
 				}
 			}
 
-			jTJrsf9iY7.Invalidate();
+			chartGeneral.Invalidate();
 		}
 
 		private void ReloadGanttValues()

@@ -22,28 +22,28 @@ namespace Wizard2004
 			// its resource lookup.
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormatChartDlg));
 			this.tcMain = new System.Windows.Forms.TabControl();
-			this.wA5rJ3WYAQ = new System.Windows.Forms.TabPage();
+			this.tabGeneral = new System.Windows.Forms.TabPage();
 			this.absoluteDateLineCtrl = new Wizard2004.Controls.DateLineAbsoluteCtrl();
-			this.YE1XxLhDqp = new System.Windows.Forms.GroupBox();
+			this.grpResources = new System.Windows.Forms.GroupBox();
 			this.ebV6qrYOT8 = new System.Windows.Forms.Label();
 			this.tVP6VNMgvC = new System.Windows.Forms.Label();
 			this.qmSXBV5PV7 = new System.Windows.Forms.Label();
 			this.resource1AlignmentCtrl = new Wizard2004.Controls.AlignmentCtrl();
 			this.resource2AlignmentCtrl = new Wizard2004.Controls.AlignmentCtrl();
 			this.resourceColumnsCtrl = new Wizard2004.Controls.ResourcesCtrl();
-			this.Y9brkF9eOR = new System.Windows.Forms.GroupBox();
-			this.F4JrgGAY1m = new WizNumericUpDown();
-			this.ADXXgcN8nF = new System.Windows.Forms.GroupBox();
+			this.grpStartAngle = new System.Windows.Forms.GroupBox();
+			this.numStartAngle = new WizNumericUpDown();
+			this.grpTransparent = new System.Windows.Forms.GroupBox();
 			this.chkTransparent = new System.Windows.Forms.CheckBox();
-			this.QPuXI0R24P = new System.Windows.Forms.GroupBox();
-			this.OiXXvNp4r8 = new System.Windows.Forms.CheckBox();
-			this.ntJrmnlwma = new System.Windows.Forms.GroupBox();
-			this.Ccar2NXAFr = new System.Windows.Forms.RadioButton();
-			this.nXJreUGGLc = new System.Windows.Forms.RadioButton();
-			this.sSYrIH90B9 = new System.Windows.Forms.RadioButton();
-			this.ah0rxkB69t = new System.Windows.Forms.GroupBox();
-			this.CU6rcuugXB = new System.Windows.Forms.Panel();
-			this.jTJrsf9iY7 = new ChartControl();
+			this.grpChartFrame = new System.Windows.Forms.GroupBox();
+			this.chkViewChartFrame = new System.Windows.Forms.CheckBox();
+			this.grpStyle = new System.Windows.Forms.GroupBox();
+			this.rbStylePie = new System.Windows.Forms.RadioButton();
+			this.rbStyleBar = new System.Windows.Forms.RadioButton();
+			this.rbStyleStandard = new System.Windows.Forms.RadioButton();
+			this.grpGeneralPreview = new System.Windows.Forms.GroupBox();
+			this.pnlGeneralPreview = new System.Windows.Forms.Panel();
+			this.chartGeneral = new ChartControl();
 			this.relativeDateLineCtrl = new DateLineRelativeCtrl();
 			this.tabTimeScale = new System.Windows.Forms.TabPage();
 			this.YA8XjVM5mV = new System.Windows.Forms.GroupBox();
@@ -183,15 +183,15 @@ namespace Wizard2004
 			// every container from re-laying out after each Add and property change. Remove one
 			// half and the containers either lay out repeatedly or stay suspended.
 			this.tcMain.SuspendLayout();
-			this.wA5rJ3WYAQ.SuspendLayout();
-			this.YE1XxLhDqp.SuspendLayout();
-			this.Y9brkF9eOR.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.F4JrgGAY1m)).BeginInit();
-			this.ADXXgcN8nF.SuspendLayout();
-			this.QPuXI0R24P.SuspendLayout();
-			this.ntJrmnlwma.SuspendLayout();
-			this.ah0rxkB69t.SuspendLayout();
-			this.CU6rcuugXB.SuspendLayout();
+			this.tabGeneral.SuspendLayout();
+			this.grpResources.SuspendLayout();
+			this.grpStartAngle.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.numStartAngle)).BeginInit();
+			this.grpTransparent.SuspendLayout();
+			this.grpChartFrame.SuspendLayout();
+			this.grpStyle.SuspendLayout();
+			this.grpGeneralPreview.SuspendLayout();
+			this.pnlGeneralPreview.SuspendLayout();
 			this.tabTimeScale.SuspendLayout();
 			this.YA8XjVM5mV.SuspendLayout();
 			this.Yx0XWvkQZb.SuspendLayout();
@@ -249,7 +249,7 @@ namespace Wizard2004
 			resources.ApplyResources(this.tcMain, "q92rwkfcI0");
 			// Tabs appear in the order they are added, and SelectedIndex refers to that order.
 			// Reordering these lines changes which page any index-based code reaches.
-			this.tcMain.Controls.Add(this.wA5rJ3WYAQ);
+			this.tcMain.Controls.Add(this.tabGeneral);
 			this.tcMain.Controls.Add(this.tabTimeScale);
 			this.tcMain.Controls.Add(this.tabGridlines);
 			this.tcMain.Controls.Add(this.lJarfVLQrb);
@@ -269,19 +269,19 @@ namespace Wizard2004
 			// 
 			// wA5rJ3WYAQ
 			// 
-			resources.ApplyResources(this.wA5rJ3WYAQ, "wA5rJ3WYAQ");
-			this.wA5rJ3WYAQ.BackColor = System.Drawing.SystemColors.Control;
+			resources.ApplyResources(this.tabGeneral, "wA5rJ3WYAQ");
+			this.tabGeneral.BackColor = System.Drawing.SystemColors.Control;
 			// Child order sets z-order. Controls added earlier are drawn above those added later
 			// where they overlap.
-			this.wA5rJ3WYAQ.Controls.Add(this.absoluteDateLineCtrl);
-			this.wA5rJ3WYAQ.Controls.Add(this.YE1XxLhDqp);
-			this.wA5rJ3WYAQ.Controls.Add(this.Y9brkF9eOR);
-			this.wA5rJ3WYAQ.Controls.Add(this.ADXXgcN8nF);
-			this.wA5rJ3WYAQ.Controls.Add(this.QPuXI0R24P);
-			this.wA5rJ3WYAQ.Controls.Add(this.ntJrmnlwma);
-			this.wA5rJ3WYAQ.Controls.Add(this.ah0rxkB69t);
-			this.wA5rJ3WYAQ.Controls.Add(this.relativeDateLineCtrl);
-			this.wA5rJ3WYAQ.Name = "wA5rJ3WYAQ";
+			this.tabGeneral.Controls.Add(this.absoluteDateLineCtrl);
+			this.tabGeneral.Controls.Add(this.grpResources);
+			this.tabGeneral.Controls.Add(this.grpStartAngle);
+			this.tabGeneral.Controls.Add(this.grpTransparent);
+			this.tabGeneral.Controls.Add(this.grpChartFrame);
+			this.tabGeneral.Controls.Add(this.grpStyle);
+			this.tabGeneral.Controls.Add(this.grpGeneralPreview);
+			this.tabGeneral.Controls.Add(this.relativeDateLineCtrl);
+			this.tabGeneral.Name = "wA5rJ3WYAQ";
 			// 
 			// pkLXYjuD0a
 			// 
@@ -294,16 +294,16 @@ namespace Wizard2004
 			// 
 			// YE1XxLhDqp
 			// 
-			resources.ApplyResources(this.YE1XxLhDqp, "YE1XxLhDqp");
-			this.YE1XxLhDqp.Controls.Add(this.ebV6qrYOT8);
-			this.YE1XxLhDqp.Controls.Add(this.tVP6VNMgvC);
-			this.YE1XxLhDqp.Controls.Add(this.qmSXBV5PV7);
-			this.YE1XxLhDqp.Controls.Add(this.resource1AlignmentCtrl);
-			this.YE1XxLhDqp.Controls.Add(this.resource2AlignmentCtrl);
-			this.YE1XxLhDqp.Controls.Add(this.resourceColumnsCtrl);
-			this.YE1XxLhDqp.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.YE1XxLhDqp.Name = "YE1XxLhDqp";
-			this.YE1XxLhDqp.TabStop = false;
+			resources.ApplyResources(this.grpResources, "YE1XxLhDqp");
+			this.grpResources.Controls.Add(this.ebV6qrYOT8);
+			this.grpResources.Controls.Add(this.tVP6VNMgvC);
+			this.grpResources.Controls.Add(this.qmSXBV5PV7);
+			this.grpResources.Controls.Add(this.resource1AlignmentCtrl);
+			this.grpResources.Controls.Add(this.resource2AlignmentCtrl);
+			this.grpResources.Controls.Add(this.resourceColumnsCtrl);
+			this.grpResources.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpResources.Name = "YE1XxLhDqp";
+			this.grpResources.TabStop = false;
 			// 
 			// ebV6qrYOT8
 			// 
@@ -341,29 +341,29 @@ namespace Wizard2004
 			// 
 			// Y9brkF9eOR
 			// 
-			resources.ApplyResources(this.Y9brkF9eOR, "Y9brkF9eOR");
-			this.Y9brkF9eOR.Controls.Add(this.F4JrgGAY1m);
-			this.Y9brkF9eOR.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.Y9brkF9eOR.Name = "Y9brkF9eOR";
-			this.Y9brkF9eOR.TabStop = false;
+			resources.ApplyResources(this.grpStartAngle, "Y9brkF9eOR");
+			this.grpStartAngle.Controls.Add(this.numStartAngle);
+			this.grpStartAngle.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpStartAngle.Name = "Y9brkF9eOR";
+			this.grpStartAngle.TabStop = false;
 			// 
 			// F4JrgGAY1m
 			// 
-			resources.ApplyResources(this.F4JrgGAY1m, "F4JrgGAY1m");
+			resources.ApplyResources(this.numStartAngle, "F4JrgGAY1m");
 			// The up-down is capped at 360. The lower bound is not set here, so it keeps the
 			// control's default unless resources supply one. Its ValueChanged handler is attached
 			// after the cap, so later values are always checked against it.
-			this.F4JrgGAY1m.Maximum = new decimal(new int[] { 360, 0, 0, 0 });
-			this.F4JrgGAY1m.Name = "F4JrgGAY1m";
-			this.F4JrgGAY1m.ValueChanged += new System.EventHandler(this.pieangleup_ValueChanged);
+			this.numStartAngle.Maximum = new decimal(new int[] { 360, 0, 0, 0 });
+			this.numStartAngle.Name = "F4JrgGAY1m";
+			this.numStartAngle.ValueChanged += new System.EventHandler(this.pieangleup_ValueChanged);
 			// 
 			// ADXXgcN8nF
 			// 
-			resources.ApplyResources(this.ADXXgcN8nF, "ADXXgcN8nF");
-			this.ADXXgcN8nF.Controls.Add(this.chkTransparent);
-			this.ADXXgcN8nF.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.ADXXgcN8nF.Name = "ADXXgcN8nF";
-			this.ADXXgcN8nF.TabStop = false;
+			resources.ApplyResources(this.grpTransparent, "ADXXgcN8nF");
+			this.grpTransparent.Controls.Add(this.chkTransparent);
+			this.grpTransparent.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpTransparent.Name = "ADXXgcN8nF";
+			this.grpTransparent.TabStop = false;
 			// 
 			// HmPXZ0aETq
 			// 
@@ -375,77 +375,77 @@ namespace Wizard2004
 			// 
 			// QPuXI0R24P
 			// 
-			resources.ApplyResources(this.QPuXI0R24P, "QPuXI0R24P");
-			this.QPuXI0R24P.Controls.Add(this.OiXXvNp4r8);
-			this.QPuXI0R24P.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.QPuXI0R24P.Name = "QPuXI0R24P";
-			this.QPuXI0R24P.TabStop = false;
+			resources.ApplyResources(this.grpChartFrame, "QPuXI0R24P");
+			this.grpChartFrame.Controls.Add(this.chkViewChartFrame);
+			this.grpChartFrame.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpChartFrame.Name = "QPuXI0R24P";
+			this.grpChartFrame.TabStop = false;
 			// 
 			// OiXXvNp4r8
 			// 
-			resources.ApplyResources(this.OiXXvNp4r8, "OiXXvNp4r8");
-			this.OiXXvNp4r8.Name = "OiXXvNp4r8";
-			this.OiXXvNp4r8.CheckedChanged += new System.EventHandler(this.ViewChartFrame_CheckedChanged);
+			resources.ApplyResources(this.chkViewChartFrame, "OiXXvNp4r8");
+			this.chkViewChartFrame.Name = "OiXXvNp4r8";
+			this.chkViewChartFrame.CheckedChanged += new System.EventHandler(this.ViewChartFrame_CheckedChanged);
 			// 
 			// ntJrmnlwma
 			// 
-			resources.ApplyResources(this.ntJrmnlwma, "ntJrmnlwma");
-			this.ntJrmnlwma.Controls.Add(this.Ccar2NXAFr);
-			this.ntJrmnlwma.Controls.Add(this.nXJreUGGLc);
-			this.ntJrmnlwma.Controls.Add(this.sSYrIH90B9);
-			this.ntJrmnlwma.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.ntJrmnlwma.Name = "ntJrmnlwma";
-			this.ntJrmnlwma.TabStop = false;
+			resources.ApplyResources(this.grpStyle, "ntJrmnlwma");
+			this.grpStyle.Controls.Add(this.rbStylePie);
+			this.grpStyle.Controls.Add(this.rbStyleBar);
+			this.grpStyle.Controls.Add(this.rbStyleStandard);
+			this.grpStyle.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpStyle.Name = "ntJrmnlwma";
+			this.grpStyle.TabStop = false;
 			// 
 			// Ccar2NXAFr
 			// 
-			resources.ApplyResources(this.Ccar2NXAFr, "Ccar2NXAFr");
-			this.Ccar2NXAFr.Name = "Ccar2NXAFr";
+			resources.ApplyResources(this.rbStylePie, "Ccar2NXAFr");
+			this.rbStylePie.Name = "Ccar2NXAFr";
 			// All three radio buttons share one handler. Changing the choice raises it once for
 			// the button being cleared and once for the one being set, so the handler should check
 			// which button is now Checked.
-			this.Ccar2NXAFr.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
+			this.rbStylePie.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
 			// 
 			// nXJreUGGLc
 			// 
-			resources.ApplyResources(this.nXJreUGGLc, "nXJreUGGLc");
-			this.nXJreUGGLc.Name = "nXJreUGGLc";
-			this.nXJreUGGLc.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
+			resources.ApplyResources(this.rbStyleBar, "nXJreUGGLc");
+			this.rbStyleBar.Name = "nXJreUGGLc";
+			this.rbStyleBar.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
 			// 
 			// sSYrIH90B9
 			// 
-			resources.ApplyResources(this.sSYrIH90B9, "sSYrIH90B9");
-			this.sSYrIH90B9.Name = "sSYrIH90B9";
-			this.sSYrIH90B9.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
+			resources.ApplyResources(this.rbStyleStandard, "sSYrIH90B9");
+			this.rbStyleStandard.Name = "sSYrIH90B9";
+			this.rbStyleStandard.CheckedChanged += new System.EventHandler(this.StyleRadioButtonCheckedChanged);
 			// 
 			// ah0rxkB69t
 			// 
-			resources.ApplyResources(this.ah0rxkB69t, "ah0rxkB69t");
-			this.ah0rxkB69t.Controls.Add(this.CU6rcuugXB);
-			this.ah0rxkB69t.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.ah0rxkB69t.Name = "ah0rxkB69t";
-			this.ah0rxkB69t.TabStop = false;
+			resources.ApplyResources(this.grpGeneralPreview, "ah0rxkB69t");
+			this.grpGeneralPreview.Controls.Add(this.pnlGeneralPreview);
+			this.grpGeneralPreview.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpGeneralPreview.Name = "ah0rxkB69t";
+			this.grpGeneralPreview.TabStop = false;
 			// 
 			// CU6rcuugXB
 			// 
-			resources.ApplyResources(this.CU6rcuugXB, "CU6rcuugXB");
+			resources.ApplyResources(this.pnlGeneralPreview, "CU6rcuugXB");
 			// The single-line border frames the preview chart inside its panel.
-			this.CU6rcuugXB.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.CU6rcuugXB.Controls.Add(this.jTJrsf9iY7);
-			this.CU6rcuugXB.Name = "CU6rcuugXB";
+			this.pnlGeneralPreview.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.pnlGeneralPreview.Controls.Add(this.chartGeneral);
+			this.pnlGeneralPreview.Name = "CU6rcuugXB";
 			// 
 			// jTJrsf9iY7
 			// 
-			resources.ApplyResources(this.jTJrsf9iY7, "jTJrsf9iY7");
+			resources.ApplyResources(this.chartGeneral, "jTJrsf9iY7");
 			// The preview chart starts with no chart policy.
-			this.jTJrsf9iY7.ChartPolicy = null;
-			this.jTJrsf9iY7.IsEnabled = true;
-			this.jTJrsf9iY7.Name = "jTJrsf9iY7";
-			this.jTJrsf9iY7.ResizeMode = false;
-			this.jTJrsf9iY7.TabStop = false;
-			this.jTJrsf9iY7.Thumbnail = false;
+			this.chartGeneral.ChartPolicy = null;
+			this.chartGeneral.IsEnabled = true;
+			this.chartGeneral.Name = "jTJrsf9iY7";
+			this.chartGeneral.ResizeMode = false;
+			this.chartGeneral.TabStop = false;
+			this.chartGeneral.Thumbnail = false;
 			// A zoom factor of 1 is unscaled.
-			this.jTJrsf9iY7.ZoomPercentage = 1D;
+			this.chartGeneral.ZoomPercentage = 1D;
 			// 
 			// r0DXSAgyQS
 			// 
@@ -1534,15 +1534,15 @@ namespace Wizard2004
 			// itself.
 			this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.OnHelpRequested);
 			this.tcMain.ResumeLayout(false);
-			this.wA5rJ3WYAQ.ResumeLayout(false);
-			this.YE1XxLhDqp.ResumeLayout(false);
-			this.Y9brkF9eOR.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.F4JrgGAY1m)).EndInit();
-			this.ADXXgcN8nF.ResumeLayout(false);
-			this.QPuXI0R24P.ResumeLayout(false);
-			this.ntJrmnlwma.ResumeLayout(false);
-			this.ah0rxkB69t.ResumeLayout(false);
-			this.CU6rcuugXB.ResumeLayout(false);
+			this.tabGeneral.ResumeLayout(false);
+			this.grpResources.ResumeLayout(false);
+			this.grpStartAngle.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.numStartAngle)).EndInit();
+			this.grpTransparent.ResumeLayout(false);
+			this.grpChartFrame.ResumeLayout(false);
+			this.grpStyle.ResumeLayout(false);
+			this.grpGeneralPreview.ResumeLayout(false);
+			this.pnlGeneralPreview.ResumeLayout(false);
 			this.tabTimeScale.ResumeLayout(false);
 			this.YA8XjVM5mV.ResumeLayout(false);
 			// This group and the border-options page also get PerformLayout, so their auto-sized

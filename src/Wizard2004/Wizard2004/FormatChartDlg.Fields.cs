@@ -31,28 +31,28 @@ namespace Wizard2004
 		private bool loadingFonts { get { return m_initializingFonts; } }
 
 		private System.Windows.Forms.TabControl tcMain;
-		private System.Windows.Forms.TabPage wA5rJ3WYAQ;
+		private System.Windows.Forms.TabPage tabGeneral;
 		private DateLineAbsoluteCtrl absoluteDateLineCtrl;
-		private System.Windows.Forms.GroupBox YE1XxLhDqp;
+		private System.Windows.Forms.GroupBox grpResources;
 		private System.Windows.Forms.Label ebV6qrYOT8;
 		private System.Windows.Forms.Label tVP6VNMgvC;
 		private System.Windows.Forms.Label qmSXBV5PV7;
 		private AlignmentCtrl resource1AlignmentCtrl;
 		private AlignmentCtrl resource2AlignmentCtrl;
 		private ResourcesCtrl resourceColumnsCtrl;
-		private System.Windows.Forms.GroupBox Y9brkF9eOR;
-		private WizNumericUpDown F4JrgGAY1m;
-		private System.Windows.Forms.GroupBox ADXXgcN8nF;
+		private System.Windows.Forms.GroupBox grpStartAngle;
+		private WizNumericUpDown numStartAngle;
+		private System.Windows.Forms.GroupBox grpTransparent;
 		private System.Windows.Forms.CheckBox chkTransparent;
-		private System.Windows.Forms.GroupBox QPuXI0R24P;
-		private System.Windows.Forms.CheckBox OiXXvNp4r8;
-		private System.Windows.Forms.GroupBox ntJrmnlwma;
-		private System.Windows.Forms.RadioButton Ccar2NXAFr;
-		private System.Windows.Forms.RadioButton nXJreUGGLc;
-		private System.Windows.Forms.RadioButton sSYrIH90B9;
-		private System.Windows.Forms.GroupBox ah0rxkB69t;
-		private System.Windows.Forms.Panel CU6rcuugXB;
-		private ChartControl jTJrsf9iY7;
+		private System.Windows.Forms.GroupBox grpChartFrame;
+		private System.Windows.Forms.CheckBox chkViewChartFrame;
+		private System.Windows.Forms.GroupBox grpStyle;
+		private System.Windows.Forms.RadioButton rbStylePie;
+		private System.Windows.Forms.RadioButton rbStyleBar;
+		private System.Windows.Forms.RadioButton rbStyleStandard;
+		private System.Windows.Forms.GroupBox grpGeneralPreview;
+		private System.Windows.Forms.Panel pnlGeneralPreview;
+		private ChartControl chartGeneral;
 		private DateLineRelativeCtrl relativeDateLineCtrl;
 		private System.Windows.Forms.TabPage tabTimeScale;
 		private System.Windows.Forms.GroupBox YA8XjVM5mV;
@@ -211,7 +211,7 @@ namespace Wizard2004
 		private ChartControl timeScalePreview { get { return chartPreview; } }
 		private ChartControl PolChartDates { get { return chartPreview; } }
 		private ChartControl PolChartGridlines { get { return gridlinesPreview; } }
-		private ChartControl PolChart { get { return jTJrsf9iY7; } }
+		private ChartControl PolChart { get { return chartGeneral; } }
 		private System.Windows.Forms.ComboBox cbHeaderPeriod { get { return cboLabelPosition; } }
 		private System.Windows.Forms.CheckBox cbHeaderBackground { get { return chkShowLabels; } }
 		private System.Windows.Forms.CheckBox cbBackgroundOverride { get { return chkHighLightPeriod; } }
@@ -259,7 +259,7 @@ namespace Wizard2004
 
 		private void InitializeChartStylePage(IChartStyle chartStyle)
 		{
-			ntJrmnlwma.Visible = true;
+			grpStyle.Visible = true;
 			ReloadStyleVariaton(chartStyle);
 		}
 

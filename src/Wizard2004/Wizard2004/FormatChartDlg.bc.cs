@@ -20,60 +20,60 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 		}
 		else
 		{
-			ntJrmnlwma.Visible = false;
+			grpStyle.Visible = false;
 		}
 
 		// The frame group is hidden for Gantt and pie charts, but the XY check below runs last and
 		// shows it again for any XY chart.
 		if  (m_chartPolicy is IGanttChartPolicy) 
 		{
-			YE1XxLhDqp.Visible = true;
+			grpResources.Visible = true;
 			// Moved into the top slot left by the hidden frame group.
-			YE1XxLhDqp.Location = new Point(8, 16);
-			QPuXI0R24P.Visible = false;
+			grpResources.Location = new Point(8, 16);
+			grpChartFrame.Visible = false;
 		}
 		else
 		{
-			YE1XxLhDqp.Visible = false;
+			grpResources.Visible = false;
 		}
 
 		if (m_chartPolicy is IPieChart)
 		{
-			Y9brkF9eOR.Visible = true;
-			F4JrgGAY1m.Value = System.Convert.ToDecimal(((IPieChart)m_chartPolicy).StartAngle);
-			QPuXI0R24P.Visible = false;
+			grpStartAngle.Visible = true;
+			numStartAngle.Value = System.Convert.ToDecimal(((IPieChart)m_chartPolicy).StartAngle);
+			grpChartFrame.Visible = false;
 		}
 		else
 		{
-			Y9brkF9eOR.Visible = false;
+			grpStartAngle.Visible = false;
 		}
 		
 		if (m_chartPolicy is IXYChartPolicy)
 		{
-			QPuXI0R24P.Visible = true;
+			grpChartFrame.Visible = true;
 			// Detached so that loading the stored frame setting does not trigger a recalculation.
-			OiXXvNp4r8.CheckedChanged -= new EventHandler(ViewChartFrame_CheckedChanged);
-			OiXXvNp4r8.Checked = ((IChartLayout)m_chartPolicy).ChartLayout.ViewChartFrame;
-			OiXXvNp4r8.CheckedChanged += new EventHandler(ViewChartFrame_CheckedChanged);
+			chkViewChartFrame.CheckedChanged -= new EventHandler(ViewChartFrame_CheckedChanged);
+			chkViewChartFrame.Checked = ((IChartLayout)m_chartPolicy).ChartLayout.ViewChartFrame;
+			chkViewChartFrame.CheckedChanged += new EventHandler(ViewChartFrame_CheckedChanged);
 		}
 		else
 		{
-			QPuXI0R24P.Visible = false;
+			grpChartFrame.Visible = false;
 		}
 
 		// Warnings are silenced only while the preview is built, and the previous mode is restored
 		// afterwards rather than forced off.
 		bool warningSilentModeStored = RuntimeUserMessage.WarningSilentMode;
 		RuntimeUserMessage.WarningSilentMode = true;
-		AddCorrelationCalibrationThumbnail(CU6rcuugXB, jTJrsf9iY7, ah0rxkB69t);
+		AddCorrelationCalibrationThumbnail(pnlGeneralPreview, chartGeneral, grpGeneralPreview);
 		RuntimeUserMessage.WarningSilentMode = warningSilentModeStored;
 	}
 		
 	private void ViewChartFrame_CheckedChanged(object b, System.EventArgs c)
 	{
-		((IChartLayout) m_chartPolicy).ChartLayout.ViewChartFrame  = OiXXvNp4r8.Checked;
+		((IChartLayout) m_chartPolicy).ChartLayout.ViewChartFrame  = chkViewChartFrame.Checked;
 		m_chartPolicy.RecalculatePreviewChart();
-		jTJrsf9iY7.InvalidateChart();
+		chartGeneral.InvalidateChart();
 	}	
 	
 	private void InitializeRegressionPage()
