@@ -143,7 +143,7 @@ namespace Wizard2004
 		    // both-case is tested first.
 		    if ( !(m_chartPolicy is IBarTotals ) && !(m_chartPolicy is IGrandTotal ))
 			{
-				tcMain.TabPages.Remove(lJarfVLQrb);
+				tcMain.TabPages.Remove(tabTotals);
 				return;
 			}
 

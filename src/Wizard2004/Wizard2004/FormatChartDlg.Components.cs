@@ -46,26 +46,26 @@ namespace Wizard2004
 			this.chartGeneral = new ChartControl();
 			this.relativeDateLineCtrl = new DateLineRelativeCtrl();
 			this.tabTimeScale = new System.Windows.Forms.TabPage();
-			this.YA8XjVM5mV = new System.Windows.Forms.GroupBox();
+			this.grpPeriodLabels = new System.Windows.Forms.GroupBox();
 			this.chkHighLightPeriod = new System.Windows.Forms.CheckBox();
 			this.cboLabelPosition = new System.Windows.Forms.ComboBox();
 			this.chkShowLabels = new System.Windows.Forms.CheckBox();
-			this.Yx0XWvkQZb = new System.Windows.Forms.GroupBox();
+			this.grpTimeScalePreview = new System.Windows.Forms.GroupBox();
 			this.pnlTimeScalePreview = new System.Windows.Forms.Panel();
 			this.chartPreview = new ChartControl();
-			this.HbyXdvTa8P = new System.Windows.Forms.GroupBox();
+			this.grpTimeFormats = new System.Windows.Forms.GroupBox();
 			this.ultraTimeformatLevel1Type = new System.Windows.Forms.ComboBox();
 			this.ultraTimeformatLevel2Type = new System.Windows.Forms.ComboBox();
-			this.IOLXfZ6Pwr = new System.Windows.Forms.Label();
-			this.hBkXlYmXsL = new System.Windows.Forms.Label();
+			this.lblTimeformatLevel1 = new System.Windows.Forms.Label();
+			this.lblTimeformatLevel2 = new System.Windows.Forms.Label();
 			this.pnlDateRange = new System.Windows.Forms.Panel();
 			this.tabGridlines = new System.Windows.Forms.TabPage();
 			this.wizHeadersCtrl = new Wizard2004.Controls.ShadingCtrl();
 			this.gridlinesCtrl = new Wizard2004.Controls.GridLinesCtrl();
-			this.f11XsP7DsC = new System.Windows.Forms.GroupBox();
+			this.grpGridlinesPreview = new System.Windows.Forms.GroupBox();
 			this.pnlGridlinesPreview = new System.Windows.Forms.Panel();
 			this.gridlinesPreview = new ChartControl();
-			this.lJarfVLQrb = new System.Windows.Forms.TabPage();
+			this.tabTotals = new System.Windows.Forms.TabPage();
 			this.vBarTotals = new FormatTotalsCtrl();
 			this.a5tXthnjNf = new System.Windows.Forms.TabPage();
 			this.BDbX3p1C74 = new System.Windows.Forms.GroupBox();
@@ -193,14 +193,14 @@ namespace Wizard2004
 			this.grpGeneralPreview.SuspendLayout();
 			this.pnlGeneralPreview.SuspendLayout();
 			this.tabTimeScale.SuspendLayout();
-			this.YA8XjVM5mV.SuspendLayout();
-			this.Yx0XWvkQZb.SuspendLayout();
+			this.grpPeriodLabels.SuspendLayout();
+			this.grpTimeScalePreview.SuspendLayout();
 			this.pnlTimeScalePreview.SuspendLayout();
-			this.HbyXdvTa8P.SuspendLayout();
+			this.grpTimeFormats.SuspendLayout();
 			this.tabGridlines.SuspendLayout();
-			this.f11XsP7DsC.SuspendLayout();
+			this.grpGridlinesPreview.SuspendLayout();
 			this.pnlGridlinesPreview.SuspendLayout();
-			this.lJarfVLQrb.SuspendLayout();
+			this.tabTotals.SuspendLayout();
 			this.a5tXthnjNf.SuspendLayout();
 			this.BDbX3p1C74.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.Xu7XJtglmL)).BeginInit();
@@ -252,7 +252,7 @@ namespace Wizard2004
 			this.tcMain.Controls.Add(this.tabGeneral);
 			this.tcMain.Controls.Add(this.tabTimeScale);
 			this.tcMain.Controls.Add(this.tabGridlines);
-			this.tcMain.Controls.Add(this.lJarfVLQrb);
+			this.tcMain.Controls.Add(this.tabTotals);
 			this.tcMain.Controls.Add(this.a5tXthnjNf);
 			this.tcMain.Controls.Add(this.Y7drdePwM4);
 			this.tcMain.Controls.Add(this.w6vXOY9jjc);
@@ -459,21 +459,21 @@ namespace Wizard2004
 			// 
 			resources.ApplyResources(this.tabTimeScale, "ambXRjeVkh");
 			this.tabTimeScale.BackColor = System.Drawing.SystemColors.Control;
-			this.tabTimeScale.Controls.Add(this.YA8XjVM5mV);
-			this.tabTimeScale.Controls.Add(this.Yx0XWvkQZb);
-			this.tabTimeScale.Controls.Add(this.HbyXdvTa8P);
+			this.tabTimeScale.Controls.Add(this.grpPeriodLabels);
+			this.tabTimeScale.Controls.Add(this.grpTimeScalePreview);
+			this.tabTimeScale.Controls.Add(this.grpTimeFormats);
 			this.tabTimeScale.Controls.Add(this.pnlDateRange);
 			this.tabTimeScale.Name = "ambXRjeVkh";
 			// 
 			// YA8XjVM5mV
 			// 
-			resources.ApplyResources(this.YA8XjVM5mV, "YA8XjVM5mV");
-			this.YA8XjVM5mV.Controls.Add(this.chkHighLightPeriod);
-			this.YA8XjVM5mV.Controls.Add(this.cboLabelPosition);
-			this.YA8XjVM5mV.Controls.Add(this.chkShowLabels);
-			this.YA8XjVM5mV.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.YA8XjVM5mV.Name = "YA8XjVM5mV";
-			this.YA8XjVM5mV.TabStop = false;
+			resources.ApplyResources(this.grpPeriodLabels, "YA8XjVM5mV");
+			this.grpPeriodLabels.Controls.Add(this.chkHighLightPeriod);
+			this.grpPeriodLabels.Controls.Add(this.cboLabelPosition);
+			this.grpPeriodLabels.Controls.Add(this.chkShowLabels);
+			this.grpPeriodLabels.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpPeriodLabels.Name = "YA8XjVM5mV";
+			this.grpPeriodLabels.TabStop = false;
 			// 
 			// I2t6AZXSTs
 			// 
@@ -505,11 +505,11 @@ namespace Wizard2004
 			// 
 			// Yx0XWvkQZb
 			// 
-			resources.ApplyResources(this.Yx0XWvkQZb, "Yx0XWvkQZb");
-			this.Yx0XWvkQZb.Controls.Add(this.pnlTimeScalePreview);
-			this.Yx0XWvkQZb.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.Yx0XWvkQZb.Name = "Yx0XWvkQZb";
-			this.Yx0XWvkQZb.TabStop = false;
+			resources.ApplyResources(this.grpTimeScalePreview, "Yx0XWvkQZb");
+			this.grpTimeScalePreview.Controls.Add(this.pnlTimeScalePreview);
+			this.grpTimeScalePreview.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpTimeScalePreview.Name = "Yx0XWvkQZb";
+			this.grpTimeScalePreview.TabStop = false;
 			// 
 			// hS8XbZ8IG8
 			// 
@@ -531,14 +531,14 @@ namespace Wizard2004
 			// 
 			// HbyXdvTa8P
 			// 
-			resources.ApplyResources(this.HbyXdvTa8P, "HbyXdvTa8P");
-			this.HbyXdvTa8P.Controls.Add(this.ultraTimeformatLevel1Type);
-			this.HbyXdvTa8P.Controls.Add(this.ultraTimeformatLevel2Type);
-			this.HbyXdvTa8P.Controls.Add(this.IOLXfZ6Pwr);
-			this.HbyXdvTa8P.Controls.Add(this.hBkXlYmXsL);
-			this.HbyXdvTa8P.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.HbyXdvTa8P.Name = "HbyXdvTa8P";
-			this.HbyXdvTa8P.TabStop = false;
+			resources.ApplyResources(this.grpTimeFormats, "HbyXdvTa8P");
+			this.grpTimeFormats.Controls.Add(this.ultraTimeformatLevel1Type);
+			this.grpTimeFormats.Controls.Add(this.ultraTimeformatLevel2Type);
+			this.grpTimeFormats.Controls.Add(this.lblTimeformatLevel1);
+			this.grpTimeFormats.Controls.Add(this.lblTimeformatLevel2);
+			this.grpTimeFormats.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpTimeFormats.Name = "HbyXdvTa8P";
+			this.grpTimeFormats.TabStop = false;
 			// 
 			// f9gXo50p4U
 			// 
@@ -562,15 +562,15 @@ namespace Wizard2004
 			// 
 			// IOLXfZ6Pwr
 			// 
-			resources.ApplyResources(this.IOLXfZ6Pwr, "IOLXfZ6Pwr");
-			this.IOLXfZ6Pwr.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.IOLXfZ6Pwr.Name = "IOLXfZ6Pwr";
+			resources.ApplyResources(this.lblTimeformatLevel1, "IOLXfZ6Pwr");
+			this.lblTimeformatLevel1.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.lblTimeformatLevel1.Name = "IOLXfZ6Pwr";
 			// 
 			// hBkXlYmXsL
 			// 
-			resources.ApplyResources(this.hBkXlYmXsL, "hBkXlYmXsL");
-			this.hBkXlYmXsL.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.hBkXlYmXsL.Name = "hBkXlYmXsL";
+			resources.ApplyResources(this.lblTimeformatLevel2, "hBkXlYmXsL");
+			this.lblTimeformatLevel2.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.lblTimeformatLevel2.Name = "hBkXlYmXsL";
 			// 
 			// feqXXAa3H8
 			// 
@@ -583,7 +583,7 @@ namespace Wizard2004
 			this.tabGridlines.BackColor = System.Drawing.SystemColors.Control;
 			this.tabGridlines.Controls.Add(this.wizHeadersCtrl);
 			this.tabGridlines.Controls.Add(this.gridlinesCtrl);
-			this.tabGridlines.Controls.Add(this.f11XsP7DsC);
+			this.tabGridlines.Controls.Add(this.grpGridlinesPreview);
 			this.tabGridlines.Name = "yc2XcIpEJy";
 			// 
 			// QPFXr5GXor
@@ -604,11 +604,11 @@ namespace Wizard2004
 			// 
 			// f11XsP7DsC
 			// 
-			resources.ApplyResources(this.f11XsP7DsC, "f11XsP7DsC");
-			this.f11XsP7DsC.Controls.Add(this.pnlGridlinesPreview);
-			this.f11XsP7DsC.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.f11XsP7DsC.Name = "f11XsP7DsC";
-			this.f11XsP7DsC.TabStop = false;
+			resources.ApplyResources(this.grpGridlinesPreview, "f11XsP7DsC");
+			this.grpGridlinesPreview.Controls.Add(this.pnlGridlinesPreview);
+			this.grpGridlinesPreview.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpGridlinesPreview.Name = "f11XsP7DsC";
+			this.grpGridlinesPreview.TabStop = false;
 			// 
 			// wLdX8TgcmN
 			// 
@@ -630,10 +630,10 @@ namespace Wizard2004
 			// 
 			// lJarfVLQrb
 			// 
-			resources.ApplyResources(this.lJarfVLQrb, "lJarfVLQrb");
-			this.lJarfVLQrb.BackColor = System.Drawing.SystemColors.Control;
-			this.lJarfVLQrb.Controls.Add(this.vBarTotals);
-			this.lJarfVLQrb.Name = "lJarfVLQrb";
+			resources.ApplyResources(this.tabTotals, "lJarfVLQrb");
+			this.tabTotals.BackColor = System.Drawing.SystemColors.Control;
+			this.tabTotals.Controls.Add(this.vBarTotals);
+			this.tabTotals.Name = "lJarfVLQrb";
 			// 
 			// P32rQNX4AT
 			// 
@@ -1544,17 +1544,17 @@ namespace Wizard2004
 			this.grpGeneralPreview.ResumeLayout(false);
 			this.pnlGeneralPreview.ResumeLayout(false);
 			this.tabTimeScale.ResumeLayout(false);
-			this.YA8XjVM5mV.ResumeLayout(false);
+			this.grpPeriodLabels.ResumeLayout(false);
 			// This group and the border-options page also get PerformLayout, so their auto-sized
 			// children are measured right away.
-			this.YA8XjVM5mV.PerformLayout();
-			this.Yx0XWvkQZb.ResumeLayout(false);
+			this.grpPeriodLabels.PerformLayout();
+			this.grpTimeScalePreview.ResumeLayout(false);
 			this.pnlTimeScalePreview.ResumeLayout(false);
-			this.HbyXdvTa8P.ResumeLayout(false);
+			this.grpTimeFormats.ResumeLayout(false);
 			this.tabGridlines.ResumeLayout(false);
-			this.f11XsP7DsC.ResumeLayout(false);
+			this.grpGridlinesPreview.ResumeLayout(false);
 			this.pnlGridlinesPreview.ResumeLayout(false);
-			this.lJarfVLQrb.ResumeLayout(false);
+			this.tabTotals.ResumeLayout(false);
 			this.a5tXthnjNf.ResumeLayout(false);
 			this.BDbX3p1C74.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.Xu7XJtglmL)).EndInit();
