@@ -16,35 +16,35 @@ namespace Wizard2004
 
 			if (bar == null)
 			{
-				tcMain.TabPages.Remove(a5tXthnjNf);
+				tcMain.TabPages.Remove(tabGrowthShare);
 				return;
 			}
 
 			// Detach the value-changed handlers before setting Maximum, Minimum and Value, so the
 			// setup does not write back to the chart or recalculate the preview for each
 			// assignment.
-			dSDXET3Tye.ValueChanged -= new EventHandler(numShareLine_ValueChanged);
-		    GDEX9U4pmV.ValueChanged -= new EventHandler(numGrowthLine_ValueChanged);
-		    Xu7XJtglmL.ValueChanged -= new EventHandler(numCompetitiveLine_ValueChanged);
+			numShareLine.ValueChanged -= new EventHandler(numShareLine_ValueChanged);
+		    numGrowthLine.ValueChanged -= new EventHandler(numGrowthLine_ValueChanged);
+		    numCompetitiveLine.ValueChanged -= new EventHandler(numCompetitiveLine_ValueChanged);
 
 			try
 			{
 				// Maximum is set before Minimum. Setting a Minimum above the current Maximum would
 				// raise Maximum to match; this order lets the chart's axis range end up on the
 				// control.
-				dSDXET3Tye.Maximum = Convert.ToDecimal(((IXYChartPolicy) m_chartPolicy).XAxisMaxValue);
-				dSDXET3Tye.Minimum = Convert.ToDecimal(((IXYChartPolicy) m_chartPolicy).XAxisMinValue);
-				dSDXET3Tye.Increment = 1.0M/10;
+				numShareLine.Maximum = Convert.ToDecimal(((IXYChartPolicy) m_chartPolicy).XAxisMaxValue);
+				numShareLine.Minimum = Convert.ToDecimal(((IXYChartPolicy) m_chartPolicy).XAxisMinValue);
+				numShareLine.Increment = 1.0M/10;
 
-				GDEX9U4pmV.Maximum = Convert.ToDecimal(((IXYChartPolicy)m_chartPolicy).YAxisMaxValue);
-			    GDEX9U4pmV.Minimum = Convert.ToDecimal(((IXYChartPolicy)m_chartPolicy).YAxisMinValue);
-                GDEX9U4pmV.Increment = 1.0M / 10;
+				numGrowthLine.Maximum = Convert.ToDecimal(((IXYChartPolicy)m_chartPolicy).YAxisMaxValue);
+			    numGrowthLine.Minimum = Convert.ToDecimal(((IXYChartPolicy)m_chartPolicy).YAxisMinValue);
+                numGrowthLine.Increment = 1.0M / 10;
 
-				Xu7XJtglmL.Maximum = Convert.ToDecimal(((IXYChartPolicy) m_chartPolicy).XAxisMaxValue);
-				Xu7XJtglmL.Minimum = Convert.ToDecimal(((IXYChartPolicy)m_chartPolicy).XAxisMinValue);
+				numCompetitiveLine.Maximum = Convert.ToDecimal(((IXYChartPolicy) m_chartPolicy).XAxisMaxValue);
+				numCompetitiveLine.Minimum = Convert.ToDecimal(((IXYChartPolicy)m_chartPolicy).XAxisMinValue);
                 // The competitive line steps by 0.05, finer than the 0.1 step of the share and
                 // growth lines, and it shares the X axis range with the share line.
-                Xu7XJtglmL.Increment = 5.0M/100;
+                numCompetitiveLine.Increment = 5.0M/100;
 
 
 				// A stored value is applied only when it lies inside the current axis range.
@@ -54,20 +54,20 @@ namespace Wizard2004
 				if (numShareValue <= ((IXYChartPolicy) m_chartPolicy).XAxisMaxValue &&
 					numShareValue >= ((IXYChartPolicy) m_chartPolicy).XAxisMinValue)
 				{
-					dSDXET3Tye.Value = Convert.ToDecimal(bar.ShareLineValue);
+					numShareLine.Value = Convert.ToDecimal(bar.ShareLineValue);
 				}
 				double grLineValue = bar.GrowthLineValue;
 				if (grLineValue <= ((IXYChartPolicy)m_chartPolicy).YAxisMaxValue &&
 					grLineValue >= ((IXYChartPolicy)m_chartPolicy).YAxisMinValue)
 				{
-					GDEX9U4pmV.Value = Convert.ToDecimal(bar.GrowthLineValue);
+					numGrowthLine.Value = Convert.ToDecimal(bar.GrowthLineValue);
 				}
 
 				double CompValue = bar.CompetitiveLineValue;
 				if (CompValue <= ((IXYChartPolicy) m_chartPolicy).XAxisMaxValue &&
 					CompValue >= ((IXYChartPolicy) m_chartPolicy).XAxisMinValue)
 				{
-					Xu7XJtglmL.Value = Convert.ToDecimal(bar.CompetitiveLineValue);
+					numCompetitiveLine.Value = Convert.ToDecimal(bar.CompetitiveLineValue);
 				}
 			}
 			catch (Exception exp)
@@ -78,13 +78,13 @@ namespace Wizard2004
 			{
 				// Handlers are reattached in finally so the controls stay live even when a
 				// conversion or range assignment throws partway through.
-				dSDXET3Tye.ValueChanged += new EventHandler(numShareLine_ValueChanged);
-				GDEX9U4pmV.ValueChanged += new EventHandler(numGrowthLine_ValueChanged);
-				Xu7XJtglmL.ValueChanged += new EventHandler(numCompetitiveLine_ValueChanged);
+				numShareLine.ValueChanged += new EventHandler(numShareLine_ValueChanged);
+				numGrowthLine.ValueChanged += new EventHandler(numGrowthLine_ValueChanged);
+				numCompetitiveLine.ValueChanged += new EventHandler(numCompetitiveLine_ValueChanged);
 
 				// The preview is redrawn once here, after every control holds its value, and this
 				// also runs when setup fails.
-				AddCorrelationCalibrationThumbnail(im1XuJHLnE, qhlX1ITv0B, BSgXUbbGD4);
+				AddCorrelationCalibrationThumbnail(pnlGrowthSharePreview, chartGrowthShare, grpGrowthSharePreview);
 			}
 		}
 
@@ -96,12 +96,12 @@ namespace Wizard2004
 			{
 				return;
 			}
-			((IGrowthShare) m_chartPolicy).ShareLineValue = Convert.ToDouble(dSDXET3Tye.Value);
+			((IGrowthShare) m_chartPolicy).ShareLineValue = Convert.ToDouble(numShareLine.Value);
 			
 			// The preview model is recalculated before the preview control is invalidated, so the
 			// repaint draws the new line position.
 			m_chartPolicy.RecalculatePreviewChart();
-		    qhlX1ITv0B.InvalidateChart();
+		    chartGrowthShare.InvalidateChart();
 		}
 
 	    private void numGrowthLine_ValueChanged(object sender, EventArgs e)
@@ -113,10 +113,10 @@ namespace Wizard2004
 				return;
 			}
 
-			growthShareChart.GrowthLineValue = Convert.ToDouble(GDEX9U4pmV.Value);
+			growthShareChart.GrowthLineValue = Convert.ToDouble(numGrowthLine.Value);
 
 			m_chartPolicy.RecalculatePreviewChart();
-			qhlX1ITv0B.InvalidateChart();
+			chartGrowthShare.InvalidateChart();
 		}
 
 	    private void numCompetitiveLine_ValueChanged(object sender, EventArgs e)
@@ -125,10 +125,10 @@ namespace Wizard2004
 			{
 				return;
 			}
-			((IGrowthShare) m_chartPolicy).CompetitiveLineValue = Convert.ToDouble(Xu7XJtglmL.Value);
+			((IGrowthShare) m_chartPolicy).CompetitiveLineValue = Convert.ToDouble(numCompetitiveLine.Value);
 
 			m_chartPolicy.RecalculatePreviewChart();
-			qhlX1ITv0B.InvalidateChart();
+			chartGrowthShare.InvalidateChart();
 		}
 
 		private void RemoveFirstTab()

@@ -67,17 +67,17 @@ namespace Wizard2004
 			this.gridlinesPreview = new ChartControl();
 			this.tabTotals = new System.Windows.Forms.TabPage();
 			this.vBarTotals = new FormatTotalsCtrl();
-			this.a5tXthnjNf = new System.Windows.Forms.TabPage();
-			this.BDbX3p1C74 = new System.Windows.Forms.GroupBox();
-			this.PbhXCbLFGH = new System.Windows.Forms.Label();
-			this.Xu7XJtglmL = new WizNumericUpDown();
-			this.fTeXnP1ak2 = new System.Windows.Forms.Label();
-			this.GDEX9U4pmV = new WizNumericUpDown();
-			this.WP4X0nesSh = new System.Windows.Forms.Label();
-			this.dSDXET3Tye = new WizNumericUpDown();
-			this.BSgXUbbGD4 = new System.Windows.Forms.GroupBox();
-			this.im1XuJHLnE = new System.Windows.Forms.Panel();
-			this.qhlX1ITv0B = new ChartControl();
+			this.tabGrowthShare = new System.Windows.Forms.TabPage();
+			this.grpGrowthShareLines = new System.Windows.Forms.GroupBox();
+			this.lblCompetitiveLine = new System.Windows.Forms.Label();
+			this.numCompetitiveLine = new WizNumericUpDown();
+			this.lblGrowthLine = new System.Windows.Forms.Label();
+			this.numGrowthLine = new WizNumericUpDown();
+			this.lblShareLine = new System.Windows.Forms.Label();
+			this.numShareLine = new WizNumericUpDown();
+			this.grpGrowthSharePreview = new System.Windows.Forms.GroupBox();
+			this.pnlGrowthSharePreview = new System.Windows.Forms.Panel();
+			this.chartGrowthShare = new ChartControl();
 			this.Y7drdePwM4 = new System.Windows.Forms.TabPage();
 			this.oTDrlPwACC = new FitTestCtrl();
 			this.w6vXOY9jjc = new System.Windows.Forms.TabPage();
@@ -201,13 +201,13 @@ namespace Wizard2004
 			this.grpGridlinesPreview.SuspendLayout();
 			this.pnlGridlinesPreview.SuspendLayout();
 			this.tabTotals.SuspendLayout();
-			this.a5tXthnjNf.SuspendLayout();
-			this.BDbX3p1C74.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.Xu7XJtglmL)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.GDEX9U4pmV)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.dSDXET3Tye)).BeginInit();
-			this.BSgXUbbGD4.SuspendLayout();
-			this.im1XuJHLnE.SuspendLayout();
+			this.tabGrowthShare.SuspendLayout();
+			this.grpGrowthShareLines.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.numCompetitiveLine)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.numGrowthLine)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.numShareLine)).BeginInit();
+			this.grpGrowthSharePreview.SuspendLayout();
+			this.pnlGrowthSharePreview.SuspendLayout();
 			this.Y7drdePwM4.SuspendLayout();
 			this.w6vXOY9jjc.SuspendLayout();
 			this.LW8XPIo42E.SuspendLayout();
@@ -253,7 +253,7 @@ namespace Wizard2004
 			this.tcMain.Controls.Add(this.tabTimeScale);
 			this.tcMain.Controls.Add(this.tabGridlines);
 			this.tcMain.Controls.Add(this.tabTotals);
-			this.tcMain.Controls.Add(this.a5tXthnjNf);
+			this.tcMain.Controls.Add(this.tabGrowthShare);
 			this.tcMain.Controls.Add(this.Y7drdePwM4);
 			this.tcMain.Controls.Add(this.w6vXOY9jjc);
 			this.tcMain.Controls.Add(this.rmDr4JebVb);
@@ -642,91 +642,91 @@ namespace Wizard2004
 			// 
 			// a5tXthnjNf
 			// 
-			resources.ApplyResources(this.a5tXthnjNf, "a5tXthnjNf");
-			this.a5tXthnjNf.BackColor = System.Drawing.SystemColors.Control;
-			this.a5tXthnjNf.Controls.Add(this.BDbX3p1C74);
-			this.a5tXthnjNf.Controls.Add(this.BSgXUbbGD4);
-			this.a5tXthnjNf.Name = "a5tXthnjNf";
+			resources.ApplyResources(this.tabGrowthShare, "a5tXthnjNf");
+			this.tabGrowthShare.BackColor = System.Drawing.SystemColors.Control;
+			this.tabGrowthShare.Controls.Add(this.grpGrowthShareLines);
+			this.tabGrowthShare.Controls.Add(this.grpGrowthSharePreview);
+			this.tabGrowthShare.Name = "a5tXthnjNf";
 			// 
 			// BDbX3p1C74
 			// 
-			resources.ApplyResources(this.BDbX3p1C74, "BDbX3p1C74");
-			this.BDbX3p1C74.Controls.Add(this.PbhXCbLFGH);
-			this.BDbX3p1C74.Controls.Add(this.Xu7XJtglmL);
-			this.BDbX3p1C74.Controls.Add(this.fTeXnP1ak2);
-			this.BDbX3p1C74.Controls.Add(this.GDEX9U4pmV);
-			this.BDbX3p1C74.Controls.Add(this.WP4X0nesSh);
-			this.BDbX3p1C74.Controls.Add(this.dSDXET3Tye);
-			this.BDbX3p1C74.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.BDbX3p1C74.Name = "BDbX3p1C74";
-			this.BDbX3p1C74.TabStop = false;
+			resources.ApplyResources(this.grpGrowthShareLines, "BDbX3p1C74");
+			this.grpGrowthShareLines.Controls.Add(this.lblCompetitiveLine);
+			this.grpGrowthShareLines.Controls.Add(this.numCompetitiveLine);
+			this.grpGrowthShareLines.Controls.Add(this.lblGrowthLine);
+			this.grpGrowthShareLines.Controls.Add(this.numGrowthLine);
+			this.grpGrowthShareLines.Controls.Add(this.lblShareLine);
+			this.grpGrowthShareLines.Controls.Add(this.numShareLine);
+			this.grpGrowthShareLines.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpGrowthShareLines.Name = "BDbX3p1C74";
+			this.grpGrowthShareLines.TabStop = false;
 			// 
 			// PbhXCbLFGH
 			// 
-			resources.ApplyResources(this.PbhXCbLFGH, "PbhXCbLFGH");
-			this.PbhXCbLFGH.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.PbhXCbLFGH.Name = "PbhXCbLFGH";
+			resources.ApplyResources(this.lblCompetitiveLine, "PbhXCbLFGH");
+			this.lblCompetitiveLine.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.lblCompetitiveLine.Name = "PbhXCbLFGH";
 			// 
 			// Xu7XJtglmL
 			// 
-			resources.ApplyResources(this.Xu7XJtglmL, "Xu7XJtglmL");
+			resources.ApplyResources(this.numCompetitiveLine, "Xu7XJtglmL");
 			// One decimal place shows and rounds the value to tenths, for example 2.5.
-			this.Xu7XJtglmL.DecimalPlaces = 1;
-			this.Xu7XJtglmL.Name = "Xu7XJtglmL";
+			this.numCompetitiveLine.DecimalPlaces = 1;
+			this.numCompetitiveLine.Name = "Xu7XJtglmL";
 			// ValueChanged also fires when code assigns Value, so initial loading runs this
 			// handler.
-			this.Xu7XJtglmL.ValueChanged += new System.EventHandler(this.numCompetitiveLine_ValueChanged);
+			this.numCompetitiveLine.ValueChanged += new System.EventHandler(this.numCompetitiveLine_ValueChanged);
 			// 
 			// fTeXnP1ak2
 			// 
-			resources.ApplyResources(this.fTeXnP1ak2, "fTeXnP1ak2");
-			this.fTeXnP1ak2.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.fTeXnP1ak2.Name = "fTeXnP1ak2";
+			resources.ApplyResources(this.lblGrowthLine, "fTeXnP1ak2");
+			this.lblGrowthLine.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.lblGrowthLine.Name = "fTeXnP1ak2";
 			// 
 			// GDEX9U4pmV
 			// 
-			resources.ApplyResources(this.GDEX9U4pmV, "GDEX9U4pmV");
-			this.GDEX9U4pmV.DecimalPlaces = 1;
-			this.GDEX9U4pmV.Name = "GDEX9U4pmV";
-			this.GDEX9U4pmV.ValueChanged += new System.EventHandler(this.numGrowthLine_ValueChanged);
+			resources.ApplyResources(this.numGrowthLine, "GDEX9U4pmV");
+			this.numGrowthLine.DecimalPlaces = 1;
+			this.numGrowthLine.Name = "GDEX9U4pmV";
+			this.numGrowthLine.ValueChanged += new System.EventHandler(this.numGrowthLine_ValueChanged);
 			// 
 			// WP4X0nesSh
 			// 
-			resources.ApplyResources(this.WP4X0nesSh, "WP4X0nesSh");
-			this.WP4X0nesSh.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.WP4X0nesSh.Name = "WP4X0nesSh";
+			resources.ApplyResources(this.lblShareLine, "WP4X0nesSh");
+			this.lblShareLine.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.lblShareLine.Name = "WP4X0nesSh";
 			// 
 			// dSDXET3Tye
 			// 
-			resources.ApplyResources(this.dSDXET3Tye, "dSDXET3Tye");
-			this.dSDXET3Tye.DecimalPlaces = 1;
-			this.dSDXET3Tye.Name = "dSDXET3Tye";
-			this.dSDXET3Tye.ValueChanged += new System.EventHandler(this.numShareLine_ValueChanged);
+			resources.ApplyResources(this.numShareLine, "dSDXET3Tye");
+			this.numShareLine.DecimalPlaces = 1;
+			this.numShareLine.Name = "dSDXET3Tye";
+			this.numShareLine.ValueChanged += new System.EventHandler(this.numShareLine_ValueChanged);
 			// 
 			// BSgXUbbGD4
 			// 
-			resources.ApplyResources(this.BSgXUbbGD4, "BSgXUbbGD4");
-			this.BSgXUbbGD4.Controls.Add(this.im1XuJHLnE);
-			this.BSgXUbbGD4.Name = "BSgXUbbGD4";
-			this.BSgXUbbGD4.TabStop = false;
+			resources.ApplyResources(this.grpGrowthSharePreview, "BSgXUbbGD4");
+			this.grpGrowthSharePreview.Controls.Add(this.pnlGrowthSharePreview);
+			this.grpGrowthSharePreview.Name = "BSgXUbbGD4";
+			this.grpGrowthSharePreview.TabStop = false;
 			// 
 			// im1XuJHLnE
 			// 
-			resources.ApplyResources(this.im1XuJHLnE, "im1XuJHLnE");
-			this.im1XuJHLnE.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.im1XuJHLnE.Controls.Add(this.qhlX1ITv0B);
-			this.im1XuJHLnE.Name = "im1XuJHLnE";
+			resources.ApplyResources(this.pnlGrowthSharePreview, "im1XuJHLnE");
+			this.pnlGrowthSharePreview.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.pnlGrowthSharePreview.Controls.Add(this.chartGrowthShare);
+			this.pnlGrowthSharePreview.Name = "im1XuJHLnE";
 			// 
 			// qhlX1ITv0B
 			// 
-			resources.ApplyResources(this.qhlX1ITv0B, "qhlX1ITv0B");
-			this.qhlX1ITv0B.ChartPolicy = null;
-			this.qhlX1ITv0B.IsEnabled = true;
-			this.qhlX1ITv0B.Name = "qhlX1ITv0B";
-			this.qhlX1ITv0B.ResizeMode = false;
-			this.qhlX1ITv0B.TabStop = false;
-			this.qhlX1ITv0B.Thumbnail = false;
-			this.qhlX1ITv0B.ZoomPercentage = 1D;
+			resources.ApplyResources(this.chartGrowthShare, "qhlX1ITv0B");
+			this.chartGrowthShare.ChartPolicy = null;
+			this.chartGrowthShare.IsEnabled = true;
+			this.chartGrowthShare.Name = "qhlX1ITv0B";
+			this.chartGrowthShare.ResizeMode = false;
+			this.chartGrowthShare.TabStop = false;
+			this.chartGrowthShare.Thumbnail = false;
+			this.chartGrowthShare.ZoomPercentage = 1D;
 			// 
 			// Y7drdePwM4
 			// 
@@ -1555,13 +1555,13 @@ namespace Wizard2004
 			this.grpGridlinesPreview.ResumeLayout(false);
 			this.pnlGridlinesPreview.ResumeLayout(false);
 			this.tabTotals.ResumeLayout(false);
-			this.a5tXthnjNf.ResumeLayout(false);
-			this.BDbX3p1C74.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.Xu7XJtglmL)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.GDEX9U4pmV)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.dSDXET3Tye)).EndInit();
-			this.BSgXUbbGD4.ResumeLayout(false);
-			this.im1XuJHLnE.ResumeLayout(false);
+			this.tabGrowthShare.ResumeLayout(false);
+			this.grpGrowthShareLines.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.numCompetitiveLine)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.numGrowthLine)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.numShareLine)).EndInit();
+			this.grpGrowthSharePreview.ResumeLayout(false);
+			this.pnlGrowthSharePreview.ResumeLayout(false);
 			this.Y7drdePwM4.ResumeLayout(false);
 			this.w6vXOY9jjc.ResumeLayout(false);
 			this.LW8XPIo42E.ResumeLayout(false);
