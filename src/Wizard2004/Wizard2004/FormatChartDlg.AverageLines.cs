@@ -133,7 +133,7 @@ namespace Wizard2004
 
 		private void RemoveFirstTab()
 		{
-			tcMain.TabPages.Remove(Y7drdePwM4);
+			tcMain.TabPages.Remove(tabFitTest);
         }
 
 		private void InitTotalsTab()

@@ -78,21 +78,21 @@ namespace Wizard2004
 			this.grpGrowthSharePreview = new System.Windows.Forms.GroupBox();
 			this.pnlGrowthSharePreview = new System.Windows.Forms.Panel();
 			this.chartGrowthShare = new ChartControl();
-			this.Y7drdePwM4 = new System.Windows.Forms.TabPage();
-			this.oTDrlPwACC = new FitTestCtrl();
-			this.w6vXOY9jjc = new System.Windows.Forms.TabPage();
-			this.LW8XPIo42E = new System.Windows.Forms.GroupBox();
-			this.dtlXTEWrvB = new WizNumericUpDown();
-			this.P8YXKbe0X1 = new System.Windows.Forms.Label();
-			this.gZ9XDYbJNX = new System.Windows.Forms.CheckBox();
-			this.iAZXFZ77Zu = new System.Windows.Forms.GroupBox();
-			this.MjSXyKUFu3 = new System.Windows.Forms.Label();
-			this.LMCXkljHUZ = new WizNumericUpDown();
-			this.qBkXQfL0Am = new System.Windows.Forms.CheckBox();
+			this.tabFitTest = new System.Windows.Forms.TabPage();
+			this.fitTestTabCtrl = new FitTestCtrl();
+			this.tabQuadrantLines = new System.Windows.Forms.TabPage();
+			this.grpVerticalLine = new System.Windows.Forms.GroupBox();
+			this.numVerticalLineValue = new WizNumericUpDown();
+			this.lblVerticalLineValue = new System.Windows.Forms.Label();
+			this.chkVerticalLineVisible = new System.Windows.Forms.CheckBox();
+			this.grpHorizontalLine = new System.Windows.Forms.GroupBox();
+			this.lblHorizontalLineValue = new System.Windows.Forms.Label();
+			this.numHorizontalLineValue = new WizNumericUpDown();
+			this.chkHorizontalLineVisible = new System.Windows.Forms.CheckBox();
 			this.wSNXMclSRQ = new System.Windows.Forms.GroupBox();
-			this.xaaXHZ2WL4 = new System.Windows.Forms.GroupBox();
-			this.LWoXpHo1SW = new System.Windows.Forms.Panel();
-			this.SmwXLFvQXE = new ChartControl();
+			this.grpQuadrantLinesPreview = new System.Windows.Forms.GroupBox();
+			this.pnlQuadrantLinesPreview = new System.Windows.Forms.Panel();
+			this.chartQuadrantLines = new ChartControl();
 			this.rmDr4JebVb = new System.Windows.Forms.TabPage();
 			this.irXro7aKdH = new System.Windows.Forms.GroupBox();
 			this.qyL6K1YvQ5 = new System.Windows.Forms.Button();
@@ -208,14 +208,14 @@ namespace Wizard2004
 			((System.ComponentModel.ISupportInitialize)(this.numShareLine)).BeginInit();
 			this.grpGrowthSharePreview.SuspendLayout();
 			this.pnlGrowthSharePreview.SuspendLayout();
-			this.Y7drdePwM4.SuspendLayout();
-			this.w6vXOY9jjc.SuspendLayout();
-			this.LW8XPIo42E.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.dtlXTEWrvB)).BeginInit();
-			this.iAZXFZ77Zu.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.LMCXkljHUZ)).BeginInit();
-			this.xaaXHZ2WL4.SuspendLayout();
-			this.LWoXpHo1SW.SuspendLayout();
+			this.tabFitTest.SuspendLayout();
+			this.tabQuadrantLines.SuspendLayout();
+			this.grpVerticalLine.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.numVerticalLineValue)).BeginInit();
+			this.grpHorizontalLine.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.numHorizontalLineValue)).BeginInit();
+			this.grpQuadrantLinesPreview.SuspendLayout();
+			this.pnlQuadrantLinesPreview.SuspendLayout();
 			this.rmDr4JebVb.SuspendLayout();
 			this.irXro7aKdH.SuspendLayout();
 			this.q1SrXkX0aU.SuspendLayout();
@@ -254,8 +254,8 @@ namespace Wizard2004
 			this.tcMain.Controls.Add(this.tabGridlines);
 			this.tcMain.Controls.Add(this.tabTotals);
 			this.tcMain.Controls.Add(this.tabGrowthShare);
-			this.tcMain.Controls.Add(this.Y7drdePwM4);
-			this.tcMain.Controls.Add(this.w6vXOY9jjc);
+			this.tcMain.Controls.Add(this.tabFitTest);
+			this.tcMain.Controls.Add(this.tabQuadrantLines);
 			this.tcMain.Controls.Add(this.rmDr4JebVb);
 			this.tcMain.Controls.Add(this.q1SrXkX0aU);
 			this.tcMain.Controls.Add(this.BUrrNuHNeI);
@@ -730,84 +730,84 @@ namespace Wizard2004
 			// 
 			// Y7drdePwM4
 			// 
-			resources.ApplyResources(this.Y7drdePwM4, "Y7drdePwM4");
-			this.Y7drdePwM4.BackColor = System.Drawing.SystemColors.Control;
-			this.Y7drdePwM4.Controls.Add(this.oTDrlPwACC);
-			this.Y7drdePwM4.Name = "Y7drdePwM4";
+			resources.ApplyResources(this.tabFitTest, "Y7drdePwM4");
+			this.tabFitTest.BackColor = System.Drawing.SystemColors.Control;
+			this.tabFitTest.Controls.Add(this.fitTestTabCtrl);
+			this.tabFitTest.Name = "Y7drdePwM4";
 			// 
 			// oTDrlPwACC
 			// 
-			resources.ApplyResources(this.oTDrlPwACC, "oTDrlPwACC");
-			this.oTDrlPwACC.Name = "oTDrlPwACC";
+			resources.ApplyResources(this.fitTestTabCtrl, "oTDrlPwACC");
+			this.fitTestTabCtrl.Name = "oTDrlPwACC";
 			// 
 			// w6vXOY9jjc
 			// 
-			resources.ApplyResources(this.w6vXOY9jjc, "w6vXOY9jjc");
-			this.w6vXOY9jjc.BackColor = System.Drawing.SystemColors.Control;
-			this.w6vXOY9jjc.Controls.Add(this.LW8XPIo42E);
-			this.w6vXOY9jjc.Controls.Add(this.iAZXFZ77Zu);
-			this.w6vXOY9jjc.Controls.Add(this.wSNXMclSRQ);
-			this.w6vXOY9jjc.Controls.Add(this.xaaXHZ2WL4);
-			this.w6vXOY9jjc.Name = "w6vXOY9jjc";
+			resources.ApplyResources(this.tabQuadrantLines, "w6vXOY9jjc");
+			this.tabQuadrantLines.BackColor = System.Drawing.SystemColors.Control;
+			this.tabQuadrantLines.Controls.Add(this.grpVerticalLine);
+			this.tabQuadrantLines.Controls.Add(this.grpHorizontalLine);
+			this.tabQuadrantLines.Controls.Add(this.wSNXMclSRQ);
+			this.tabQuadrantLines.Controls.Add(this.grpQuadrantLinesPreview);
+			this.tabQuadrantLines.Name = "w6vXOY9jjc";
 			// 
 			// LW8XPIo42E
 			// 
-			resources.ApplyResources(this.LW8XPIo42E, "LW8XPIo42E");
-			this.LW8XPIo42E.Controls.Add(this.dtlXTEWrvB);
-			this.LW8XPIo42E.Controls.Add(this.P8YXKbe0X1);
-			this.LW8XPIo42E.Controls.Add(this.gZ9XDYbJNX);
-			this.LW8XPIo42E.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.LW8XPIo42E.Name = "LW8XPIo42E";
-			this.LW8XPIo42E.TabStop = false;
+			resources.ApplyResources(this.grpVerticalLine, "LW8XPIo42E");
+			this.grpVerticalLine.Controls.Add(this.numVerticalLineValue);
+			this.grpVerticalLine.Controls.Add(this.lblVerticalLineValue);
+			this.grpVerticalLine.Controls.Add(this.chkVerticalLineVisible);
+			this.grpVerticalLine.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpVerticalLine.Name = "LW8XPIo42E";
+			this.grpVerticalLine.TabStop = false;
 			// 
 			// dtlXTEWrvB
 			// 
-			resources.ApplyResources(this.dtlXTEWrvB, "dtlXTEWrvB");
-			this.dtlXTEWrvB.Name = "dtlXTEWrvB";
+			resources.ApplyResources(this.numVerticalLineValue, "dtlXTEWrvB");
+			this.numVerticalLineValue.Name = "dtlXTEWrvB";
 			// This spacing up-down keeps the default decimal places and increment, so it steps in
 			// whole numbers.
-			this.dtlXTEWrvB.ValueChanged += new System.EventHandler(this.VerticalLineValue_ValueChanged);
+			this.numVerticalLineValue.ValueChanged += new System.EventHandler(this.VerticalLineValue_ValueChanged);
 			// 
 			// P8YXKbe0X1
 			// 
-			resources.ApplyResources(this.P8YXKbe0X1, "P8YXKbe0X1");
-			this.P8YXKbe0X1.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.P8YXKbe0X1.Name = "P8YXKbe0X1";
+			resources.ApplyResources(this.lblVerticalLineValue, "P8YXKbe0X1");
+			this.lblVerticalLineValue.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.lblVerticalLineValue.Name = "P8YXKbe0X1";
 			// 
 			// gZ9XDYbJNX
 			// 
-			resources.ApplyResources(this.gZ9XDYbJNX, "gZ9XDYbJNX");
-			this.gZ9XDYbJNX.Name = "gZ9XDYbJNX";
+			resources.ApplyResources(this.chkVerticalLineVisible, "gZ9XDYbJNX");
+			this.chkVerticalLineVisible.Name = "gZ9XDYbJNX";
 			// This checkbox's CheckedChanged also fires on programmatic changes.
-			this.gZ9XDYbJNX.CheckedChanged += new System.EventHandler(this.VerticalLineVisible_CheckedChanged);
+			this.chkVerticalLineVisible.CheckedChanged += new System.EventHandler(this.VerticalLineVisible_CheckedChanged);
 			// 
 			// iAZXFZ77Zu
 			// 
-			resources.ApplyResources(this.iAZXFZ77Zu, "iAZXFZ77Zu");
-			this.iAZXFZ77Zu.Controls.Add(this.MjSXyKUFu3);
-			this.iAZXFZ77Zu.Controls.Add(this.LMCXkljHUZ);
-			this.iAZXFZ77Zu.Controls.Add(this.qBkXQfL0Am);
-			this.iAZXFZ77Zu.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.iAZXFZ77Zu.Name = "iAZXFZ77Zu";
-			this.iAZXFZ77Zu.TabStop = false;
+			resources.ApplyResources(this.grpHorizontalLine, "iAZXFZ77Zu");
+			this.grpHorizontalLine.Controls.Add(this.lblHorizontalLineValue);
+			this.grpHorizontalLine.Controls.Add(this.numHorizontalLineValue);
+			this.grpHorizontalLine.Controls.Add(this.chkHorizontalLineVisible);
+			this.grpHorizontalLine.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpHorizontalLine.Name = "iAZXFZ77Zu";
+			this.grpHorizontalLine.TabStop = false;
 			// 
 			// MjSXyKUFu3
 			// 
-			resources.ApplyResources(this.MjSXyKUFu3, "MjSXyKUFu3");
-			this.MjSXyKUFu3.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.MjSXyKUFu3.Name = "MjSXyKUFu3";
+			resources.ApplyResources(this.lblHorizontalLineValue, "MjSXyKUFu3");
+			this.lblHorizontalLineValue.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.lblHorizontalLineValue.Name = "MjSXyKUFu3";
 			// 
 			// LMCXkljHUZ
 			// 
-			resources.ApplyResources(this.LMCXkljHUZ, "LMCXkljHUZ");
-			this.LMCXkljHUZ.Name = "LMCXkljHUZ";
-			this.LMCXkljHUZ.ValueChanged += new System.EventHandler(this.HorizontalLineValue_ValueChanged);
+			resources.ApplyResources(this.numHorizontalLineValue, "LMCXkljHUZ");
+			this.numHorizontalLineValue.Name = "LMCXkljHUZ";
+			this.numHorizontalLineValue.ValueChanged += new System.EventHandler(this.HorizontalLineValue_ValueChanged);
 			// 
 			// qBkXQfL0Am
 			// 
-			resources.ApplyResources(this.qBkXQfL0Am, "qBkXQfL0Am");
-			this.qBkXQfL0Am.Name = "qBkXQfL0Am";
-			this.qBkXQfL0Am.CheckedChanged += new System.EventHandler(this.HorizontalLineVisible_CheckedChanged);
+			resources.ApplyResources(this.chkHorizontalLineVisible, "qBkXQfL0Am");
+			this.chkHorizontalLineVisible.Name = "qBkXQfL0Am";
+			this.chkHorizontalLineVisible.CheckedChanged += new System.EventHandler(this.HorizontalLineVisible_CheckedChanged);
 			// 
 			// wSNXMclSRQ
 			// 
@@ -818,28 +818,28 @@ namespace Wizard2004
 			// 
 			// xaaXHZ2WL4
 			// 
-			resources.ApplyResources(this.xaaXHZ2WL4, "xaaXHZ2WL4");
-			this.xaaXHZ2WL4.Controls.Add(this.LWoXpHo1SW);
-			this.xaaXHZ2WL4.Name = "xaaXHZ2WL4";
-			this.xaaXHZ2WL4.TabStop = false;
+			resources.ApplyResources(this.grpQuadrantLinesPreview, "xaaXHZ2WL4");
+			this.grpQuadrantLinesPreview.Controls.Add(this.pnlQuadrantLinesPreview);
+			this.grpQuadrantLinesPreview.Name = "xaaXHZ2WL4";
+			this.grpQuadrantLinesPreview.TabStop = false;
 			// 
 			// LWoXpHo1SW
 			// 
-			resources.ApplyResources(this.LWoXpHo1SW, "LWoXpHo1SW");
-			this.LWoXpHo1SW.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.LWoXpHo1SW.Controls.Add(this.SmwXLFvQXE);
-			this.LWoXpHo1SW.Name = "LWoXpHo1SW";
+			resources.ApplyResources(this.pnlQuadrantLinesPreview, "LWoXpHo1SW");
+			this.pnlQuadrantLinesPreview.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.pnlQuadrantLinesPreview.Controls.Add(this.chartQuadrantLines);
+			this.pnlQuadrantLinesPreview.Name = "LWoXpHo1SW";
 			// 
 			// SmwXLFvQXE
 			// 
-			resources.ApplyResources(this.SmwXLFvQXE, "SmwXLFvQXE");
-			this.SmwXLFvQXE.ChartPolicy = null;
-			this.SmwXLFvQXE.IsEnabled = true;
-			this.SmwXLFvQXE.Name = "SmwXLFvQXE";
-			this.SmwXLFvQXE.ResizeMode = false;
-			this.SmwXLFvQXE.TabStop = false;
-			this.SmwXLFvQXE.Thumbnail = false;
-			this.SmwXLFvQXE.ZoomPercentage = 1D;
+			resources.ApplyResources(this.chartQuadrantLines, "SmwXLFvQXE");
+			this.chartQuadrantLines.ChartPolicy = null;
+			this.chartQuadrantLines.IsEnabled = true;
+			this.chartQuadrantLines.Name = "SmwXLFvQXE";
+			this.chartQuadrantLines.ResizeMode = false;
+			this.chartQuadrantLines.TabStop = false;
+			this.chartQuadrantLines.Thumbnail = false;
+			this.chartQuadrantLines.ZoomPercentage = 1D;
 			// 
 			// rmDr4JebVb
 			// 
@@ -1562,14 +1562,14 @@ namespace Wizard2004
 			((System.ComponentModel.ISupportInitialize)(this.numShareLine)).EndInit();
 			this.grpGrowthSharePreview.ResumeLayout(false);
 			this.pnlGrowthSharePreview.ResumeLayout(false);
-			this.Y7drdePwM4.ResumeLayout(false);
-			this.w6vXOY9jjc.ResumeLayout(false);
-			this.LW8XPIo42E.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.dtlXTEWrvB)).EndInit();
-			this.iAZXFZ77Zu.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.LMCXkljHUZ)).EndInit();
-			this.xaaXHZ2WL4.ResumeLayout(false);
-			this.LWoXpHo1SW.ResumeLayout(false);
+			this.tabFitTest.ResumeLayout(false);
+			this.tabQuadrantLines.ResumeLayout(false);
+			this.grpVerticalLine.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.numVerticalLineValue)).EndInit();
+			this.grpHorizontalLine.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.numHorizontalLineValue)).EndInit();
+			this.grpQuadrantLinesPreview.ResumeLayout(false);
+			this.pnlQuadrantLinesPreview.ResumeLayout(false);
 			this.rmDr4JebVb.ResumeLayout(false);
 			this.irXro7aKdH.ResumeLayout(false);
 			this.q1SrXkX0aU.ResumeLayout(false);

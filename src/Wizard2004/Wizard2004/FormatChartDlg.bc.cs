@@ -258,7 +258,7 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 
 		if (quadrantLines == null) 
 		{
-			tcMain.TabPages.Remove(w6vXOY9jjc);
+			tcMain.TabPages.Remove(tabQuadrantLines);
 			return;
 		}
 
@@ -266,16 +266,16 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 		// lines.
 		if (quadrantLines is IGrowthGrowth)
 		{
-			tcMain.TabPages.Remove(w6vXOY9jjc);
+			tcMain.TabPages.Remove(tabQuadrantLines);
 			return;
 		}
 
-		AddCorrelationCalibrationThumbnail (LWoXpHo1SW , SmwXLFvQXE  , xaaXHZ2WL4);
+		AddCorrelationCalibrationThumbnail (pnlQuadrantLinesPreview , chartQuadrantLines  , grpQuadrantLinesPreview);
 
 		// Detached so that setting bounds and initial values below does not write into the
 		// quadrant lines; they are reattached in the finally block even if setup fails.
-		LMCXkljHUZ.ValueChanged -= new EventHandler(HorizontalLineValue_ValueChanged);
-		dtlXTEWrvB.ValueChanged -= new EventHandler(VerticalLineValue_ValueChanged);
+		numHorizontalLineValue.ValueChanged -= new EventHandler(HorizontalLineValue_ValueChanged);
+		numVerticalLineValue.ValueChanged -= new EventHandler(VerticalLineValue_ValueChanged);
 				
 		try 
 		{
@@ -283,44 +283,44 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 			{
 				// Maximum is set before Minimum on both spinners; Value is assigned only after
 				// both bounds are set, so it is not clamped to old limits.
-				LMCXkljHUZ.Maximum = System.Convert.ToDecimal(((IXYChartPolicy) quadrantLines).YAxisMaxValue);
-				LMCXkljHUZ.Minimum = System.Convert.ToDecimal(((IXYChartPolicy) quadrantLines).YAxisMinValue);
-				LMCXkljHUZ.DecimalPlaces = 2;
+				numHorizontalLineValue.Maximum = System.Convert.ToDecimal(((IXYChartPolicy) quadrantLines).YAxisMaxValue);
+				numHorizontalLineValue.Minimum = System.Convert.ToDecimal(((IXYChartPolicy) quadrantLines).YAxisMinValue);
+				numHorizontalLineValue.DecimalPlaces = 2;
 				// Step of 0.5 per spinner click.
-				LMCXkljHUZ.Increment = new decimal(5, 0, 0, false, (byte) 1);
+				numHorizontalLineValue.Increment = new decimal(5, 0, 0, false, (byte) 1);
 		
-				dtlXTEWrvB.Maximum = System.Convert.ToDecimal(((IXYChartPolicy) quadrantLines).XAxisMaxValue);
-				dtlXTEWrvB.Minimum = System.Convert.ToDecimal(((IXYChartPolicy) quadrantLines).XAxisMinValue);
-				dtlXTEWrvB.DecimalPlaces = 2;
-				dtlXTEWrvB.Increment = new decimal(5, 0, 0, false, (byte) 1);
+				numVerticalLineValue.Maximum = System.Convert.ToDecimal(((IXYChartPolicy) quadrantLines).XAxisMaxValue);
+				numVerticalLineValue.Minimum = System.Convert.ToDecimal(((IXYChartPolicy) quadrantLines).XAxisMinValue);
+				numVerticalLineValue.DecimalPlaces = 2;
+				numVerticalLineValue.Increment = new decimal(5, 0, 0, false, (byte) 1);
 		
 				// A line that is hidden or lies outside the current axis range is turned off, and
 				// its spinner is centred instead, e.g. axis 0..10 gives 5.
 				if (quadrantLines.VerticalLineVisible && quadrantLines.VerticalLineValue <= ((IXYChartPolicy) quadrantLines).XAxisMaxValue && quadrantLines.VerticalLineValue >= ((IXYChartPolicy) quadrantLines).XAxisMinValue)
 				{
-					dtlXTEWrvB.Value = System.Convert.ToDecimal(quadrantLines.VerticalLineValue);
+					numVerticalLineValue.Value = System.Convert.ToDecimal(quadrantLines.VerticalLineValue);
 				}
 				else
 				{
 					quadrantLines.VerticalLineVisible  = false;
 		
-					dtlXTEWrvB.Value = dtlXTEWrvB.Minimum + (dtlXTEWrvB.Maximum - dtlXTEWrvB.Minimum) / 2;
+					numVerticalLineValue.Value = numVerticalLineValue.Minimum + (numVerticalLineValue.Maximum - numVerticalLineValue.Minimum) / 2;
 				}
 		
 				if (quadrantLines.HorizontalLineVisible && quadrantLines.HorizontalLineValue <= ((IXYChartPolicy) quadrantLines).YAxisMaxValue && quadrantLines.HorizontalLineValue  >= ((IXYChartPolicy) quadrantLines).YAxisMinValue)
 				{
-					LMCXkljHUZ.Value = System.Convert.ToDecimal(quadrantLines.HorizontalLineValue);
+					numHorizontalLineValue.Value = System.Convert.ToDecimal(quadrantLines.HorizontalLineValue);
 				}
 				else
 				{
 					quadrantLines.HorizontalLineVisible  = false;
 		
-					LMCXkljHUZ.Value = LMCXkljHUZ.Minimum + (LMCXkljHUZ.Maximum - LMCXkljHUZ.Minimum) / 2; 
+					numHorizontalLineValue.Value = numHorizontalLineValue.Minimum + (numHorizontalLineValue.Maximum - numHorizontalLineValue.Minimum) / 2; 
 				}
 		
-				qBkXQfL0Am.Checked = quadrantLines.HorizontalLineVisible;
+				chkHorizontalLineVisible.Checked = quadrantLines.HorizontalLineVisible;
 		
-				gZ9XDYbJNX.Checked = quadrantLines.VerticalLineVisible; 
+				chkVerticalLineVisible.Checked = quadrantLines.VerticalLineVisible; 
 			}	
 			catch (Exception ex) 
 			{
@@ -329,8 +329,8 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 		}
 		finally
 		{
-			LMCXkljHUZ.ValueChanged += new EventHandler(HorizontalLineValue_ValueChanged);
-			dtlXTEWrvB.ValueChanged += new EventHandler(VerticalLineValue_ValueChanged);
+			numHorizontalLineValue.ValueChanged += new EventHandler(HorizontalLineValue_ValueChanged);
+			numVerticalLineValue.ValueChanged += new EventHandler(VerticalLineValue_ValueChanged);
 		}
 	}
 
@@ -343,11 +343,11 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 
 		// The spinner value is stored together with visibility, because it may differ from the
 		// model when the line was off and the spinner was centred.
-		quadrantLines.HorizontalLineValue  = System.Convert.ToDouble(LMCXkljHUZ.Value);
-		quadrantLines.HorizontalLineVisible = qBkXQfL0Am.Checked;
+		quadrantLines.HorizontalLineValue  = System.Convert.ToDouble(numHorizontalLineValue.Value);
+		quadrantLines.HorizontalLineVisible = chkHorizontalLineVisible.Checked;
 		m_chartPolicy.RecalculatePreviewChart();
 
-		SmwXLFvQXE.InvalidateChart();
+		chartQuadrantLines.InvalidateChart();
 	}
 	
 	private void VerticalLineVisible_CheckedChanged(object b, System.EventArgs c)
@@ -357,11 +357,11 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 		if (quadrantLines == null) 
 			return;
 
-		quadrantLines.VerticalLineValue = System.Convert.ToDouble(dtlXTEWrvB.Value);
-		quadrantLines.VerticalLineVisible = gZ9XDYbJNX.Checked;
+		quadrantLines.VerticalLineValue = System.Convert.ToDouble(numVerticalLineValue.Value);
+		quadrantLines.VerticalLineVisible = chkVerticalLineVisible.Checked;
 		m_chartPolicy.RecalculatePreviewChart();
 
-		SmwXLFvQXE.InvalidateChart();
+		chartQuadrantLines.InvalidateChart();
 	}
 	
 	private void HorizontalLineValue_ValueChanged(object b, System.EventArgs c)
@@ -371,10 +371,10 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 		if (quadrantLines == null) 
 			return;
 	
-		quadrantLines.HorizontalLineValue = System.Convert.ToDouble(LMCXkljHUZ.Value);	
+		quadrantLines.HorizontalLineValue = System.Convert.ToDouble(numHorizontalLineValue.Value);	
 		m_chartPolicy.RecalculatePreviewChart();	
 
-		SmwXLFvQXE.InvalidateChart();
+		chartQuadrantLines.InvalidateChart();
 	}
 
 	private void VerticalLineValue_ValueChanged(object b, System.EventArgs c)
@@ -384,10 +384,10 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 		if (quadrantLines == null) 
 			return;
 	
-		quadrantLines.VerticalLineValue = System.Convert.ToDouble(dtlXTEWrvB.Value);
+		quadrantLines.VerticalLineValue = System.Convert.ToDouble(numVerticalLineValue.Value);
 		m_chartPolicy.RecalculatePreviewChart();	
 
-		SmwXLFvQXE.InvalidateChart();
+		chartQuadrantLines.InvalidateChart();
 	}
 	#endregion
 
