@@ -172,12 +172,12 @@ namespace Wizard2004
 			// the list has items.
 			if ( !(m_chartPolicy is ILinearYAxis || m_chartPolicy is ILinearY2Axis ))
 			{
-				tcMain.TabPages.Remove(rmDr4JebVb);
+				tcMain.TabPages.Remove(tabPageAverageLines);
 				return;
 			}
 
-			Jx5rWrxfj3.Enabled = false;
-			FWir58lIT5.Enabled = false;
+			btnEdit.Enabled = false;
+			btnRestore.Enabled = false;
 		}
 
 		private void btnAdd_Click(object sender, EventArgs e)
@@ -253,10 +253,10 @@ namespace Wizard2004
 		private void btnEdit_Click(object sender, EventArgs e)
 		{
 			// get the current items and check if we need to move it 
-			if (JqZr8D7Wje.SelectedItems.Count > 0)
+			if (lstAverageLines.SelectedItems.Count > 0)
 			{
 				// Only the first selected item is edited, even when several are selected.
-				ListViewItem item = JqZr8D7Wje.SelectedItems[0];
+				ListViewItem item = lstAverageLines.SelectedItems[0];
 				if (item == null)
 				{
 					RuntimeUserMessage.DisplayInformationMessage(this,Resources.Please_select_an_item);
@@ -358,9 +358,9 @@ namespace Wizard2004
 		private void btnRestore_Click(object sender, EventArgs e)
 		{
             ListViewItem item = null;
-			if (JqZr8D7Wje.SelectedItems.Count > 0)
+			if (lstAverageLines.SelectedItems.Count > 0)
 			{
-				item = JqZr8D7Wje.SelectedItems[0];
+				item = lstAverageLines.SelectedItems[0];
 			}
 
 			if (item == null)
@@ -421,9 +421,9 @@ namespace Wizard2004
 		private void btnDelete_Click(object sender, EventArgs e)
 		{
             ListViewItem item = null;
-			if (JqZr8D7Wje.SelectedItems.Count > 0)
+			if (lstAverageLines.SelectedItems.Count > 0)
 			{
-				item = JqZr8D7Wje.SelectedItems[0];
+				item = lstAverageLines.SelectedItems[0];
 			}
 
 			if (item == null)
@@ -492,7 +492,7 @@ namespace Wizard2004
 		{
 			// The list is rebuilt from the axis collections each time, primary lines first and
 			// then Y2 lines, so it always matches the chart's current lines.
-			JqZr8D7Wje.Items.Clear();
+			lstAverageLines.Items.Clear();
 
 			if (m_chartPolicy is ILinearYAxis)
 			{
@@ -505,8 +505,8 @@ namespace Wizard2004
 			}
 
 			// Edit and restore are enabled only while at least one line is listed.
-			Jx5rWrxfj3.Enabled = JqZr8D7Wje.Items.Count > 0;
-			FWir58lIT5.Enabled = JqZr8D7Wje.Items.Count > 0;
+			btnEdit.Enabled = lstAverageLines.Items.Count > 0;
+			btnRestore.Enabled = lstAverageLines.Items.Count > 0;
 		}
 	}
 }

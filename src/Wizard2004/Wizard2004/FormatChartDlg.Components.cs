@@ -93,21 +93,21 @@ namespace Wizard2004
 			this.grpQuadrantLinesPreview = new System.Windows.Forms.GroupBox();
 			this.pnlQuadrantLinesPreview = new System.Windows.Forms.Panel();
 			this.chartQuadrantLines = new ChartControl();
-			this.rmDr4JebVb = new System.Windows.Forms.TabPage();
-			this.irXro7aKdH = new System.Windows.Forms.GroupBox();
-			this.qyL6K1YvQ5 = new System.Windows.Forms.Button();
-			this.RxK6D82c96 = new System.Windows.Forms.Button();
-			this.IjX6F65YPF = new System.Windows.Forms.Button();
-			this.JqZr8D7Wje = new System.Windows.Forms.ListView();
-			this.nbnrPXNSHS = new System.Windows.Forms.ColumnHeader();
-			this.g0JrTUfbcL = new System.Windows.Forms.ColumnHeader();
-			this.CdgrKQiQDw = new System.Windows.Forms.ColumnHeader();
-			this.TWZrDnMnIA = new System.Windows.Forms.ColumnHeader();
-			this.M6yrFawHTy = new System.Windows.Forms.ColumnHeader();
-			this.kbCryX33Id = new System.Windows.Forms.ColumnHeader();
-			this.FWir58lIT5 = new System.Windows.Forms.Button();
-			this.Jx5rWrxfj3 = new System.Windows.Forms.Button();
-			this.g7PrbrcQiZ = new System.Windows.Forms.Button();
+			this.tabPageAverageLines = new System.Windows.Forms.TabPage();
+			this.grpAverageLines = new System.Windows.Forms.GroupBox();
+			this.btnRestoreAll = new System.Windows.Forms.Button();
+			this.btnDelete = new System.Windows.Forms.Button();
+			this.btnDeleteAll = new System.Windows.Forms.Button();
+			this.lstAverageLines = new System.Windows.Forms.ListView();
+			this.colAverageLineValue = new System.Windows.Forms.ColumnHeader();
+			this.colAverageLineLabel = new System.Windows.Forms.ColumnHeader();
+			this.colAverageLineStyle = new System.Windows.Forms.ColumnHeader();
+			this.colAverageLineColor = new System.Windows.Forms.ColumnHeader();
+			this.colAverageLineAxis = new System.Windows.Forms.ColumnHeader();
+			this.colAverageLineWeight = new System.Windows.Forms.ColumnHeader();
+			this.btnRestore = new System.Windows.Forms.Button();
+			this.btnEdit = new System.Windows.Forms.Button();
+			this.btnAdd = new System.Windows.Forms.Button();
 			this.q1SrXkX0aU = new System.Windows.Forms.TabPage();
 			this.t35rahPrky = new System.Windows.Forms.GroupBox();
 			this.n13rBJyROJ = new System.Windows.Forms.Panel();
@@ -216,8 +216,8 @@ namespace Wizard2004
 			((System.ComponentModel.ISupportInitialize)(this.numHorizontalLineValue)).BeginInit();
 			this.grpQuadrantLinesPreview.SuspendLayout();
 			this.pnlQuadrantLinesPreview.SuspendLayout();
-			this.rmDr4JebVb.SuspendLayout();
-			this.irXro7aKdH.SuspendLayout();
+			this.tabPageAverageLines.SuspendLayout();
+			this.grpAverageLines.SuspendLayout();
 			this.q1SrXkX0aU.SuspendLayout();
 			this.t35rahPrky.SuspendLayout();
 			this.n13rBJyROJ.SuspendLayout();
@@ -256,7 +256,7 @@ namespace Wizard2004
 			this.tcMain.Controls.Add(this.tabGrowthShare);
 			this.tcMain.Controls.Add(this.tabFitTest);
 			this.tcMain.Controls.Add(this.tabQuadrantLines);
-			this.tcMain.Controls.Add(this.rmDr4JebVb);
+			this.tcMain.Controls.Add(this.tabPageAverageLines);
 			this.tcMain.Controls.Add(this.q1SrXkX0aU);
 			this.tcMain.Controls.Add(this.BUrrNuHNeI);
 			this.tcMain.Controls.Add(this.XiY6ElH849);
@@ -843,115 +843,115 @@ namespace Wizard2004
 			// 
 			// rmDr4JebVb
 			// 
-			resources.ApplyResources(this.rmDr4JebVb, "rmDr4JebVb");
-			this.rmDr4JebVb.BackColor = System.Drawing.SystemColors.Control;
-			this.rmDr4JebVb.Controls.Add(this.irXro7aKdH);
-			this.rmDr4JebVb.Name = "rmDr4JebVb";
+			resources.ApplyResources(this.tabPageAverageLines, "rmDr4JebVb");
+			this.tabPageAverageLines.BackColor = System.Drawing.SystemColors.Control;
+			this.tabPageAverageLines.Controls.Add(this.grpAverageLines);
+			this.tabPageAverageLines.Name = "rmDr4JebVb";
 			// 
 			// irXro7aKdH
 			// 
-			resources.ApplyResources(this.irXro7aKdH, "irXro7aKdH");
-			this.irXro7aKdH.Controls.Add(this.qyL6K1YvQ5);
-			this.irXro7aKdH.Controls.Add(this.RxK6D82c96);
-			this.irXro7aKdH.Controls.Add(this.IjX6F65YPF);
-			this.irXro7aKdH.Controls.Add(this.JqZr8D7Wje);
-			this.irXro7aKdH.Controls.Add(this.FWir58lIT5);
-			this.irXro7aKdH.Controls.Add(this.Jx5rWrxfj3);
-			this.irXro7aKdH.Controls.Add(this.g7PrbrcQiZ);
-			this.irXro7aKdH.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.irXro7aKdH.Name = "irXro7aKdH";
-			this.irXro7aKdH.TabStop = false;
+			resources.ApplyResources(this.grpAverageLines, "irXro7aKdH");
+			this.grpAverageLines.Controls.Add(this.btnRestoreAll);
+			this.grpAverageLines.Controls.Add(this.btnDelete);
+			this.grpAverageLines.Controls.Add(this.btnDeleteAll);
+			this.grpAverageLines.Controls.Add(this.lstAverageLines);
+			this.grpAverageLines.Controls.Add(this.btnRestore);
+			this.grpAverageLines.Controls.Add(this.btnEdit);
+			this.grpAverageLines.Controls.Add(this.btnAdd);
+			this.grpAverageLines.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpAverageLines.Name = "irXro7aKdH";
+			this.grpAverageLines.TabStop = false;
 			// 
 			// qyL6K1YvQ5
 			// 
-			resources.ApplyResources(this.qyL6K1YvQ5, "qyL6K1YvQ5");
-			this.qyL6K1YvQ5.Name = "qyL6K1YvQ5";
-			this.qyL6K1YvQ5.Click += new System.EventHandler(this.btnRestoreAll_Click);
+			resources.ApplyResources(this.btnRestoreAll, "qyL6K1YvQ5");
+			this.btnRestoreAll.Name = "qyL6K1YvQ5";
+			this.btnRestoreAll.Click += new System.EventHandler(this.btnRestoreAll_Click);
 			// 
 			// RxK6D82c96
 			// 
-			resources.ApplyResources(this.RxK6D82c96, "RxK6D82c96");
-			this.RxK6D82c96.Name = "RxK6D82c96";
-			this.RxK6D82c96.Click += new System.EventHandler(this.btnDelete_Click);
+			resources.ApplyResources(this.btnDelete, "RxK6D82c96");
+			this.btnDelete.Name = "RxK6D82c96";
+			this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
 			// 
 			// IjX6F65YPF
 			// 
-			resources.ApplyResources(this.IjX6F65YPF, "IjX6F65YPF");
-			this.IjX6F65YPF.Name = "IjX6F65YPF";
-			this.IjX6F65YPF.Click += new System.EventHandler(this.btnDeleteAll_Click);
+			resources.ApplyResources(this.btnDeleteAll, "IjX6F65YPF");
+			this.btnDeleteAll.Name = "IjX6F65YPF";
+			this.btnDeleteAll.Click += new System.EventHandler(this.btnDeleteAll_Click);
 			// 
 			// JqZr8D7Wje
 			// 
-			resources.ApplyResources(this.JqZr8D7Wje, "JqZr8D7Wje");
-			this.JqZr8D7Wje.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			resources.ApplyResources(this.lstAverageLines, "JqZr8D7Wje");
+			this.lstAverageLines.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			// Columns are indexed in the order added here. Code reading SubItems by position
 			// depends on this order.
-			this.JqZr8D7Wje.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-						this.nbnrPXNSHS,
-						this.g0JrTUfbcL,
-						this.CdgrKQiQDw,
-						this.TWZrDnMnIA,
-						this.M6yrFawHTy,
-						this.kbCryX33Id});
-			this.JqZr8D7Wje.FullRowSelect = true;
+			this.lstAverageLines.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+						this.colAverageLineValue,
+						this.colAverageLineLabel,
+						this.colAverageLineStyle,
+						this.colAverageLineColor,
+						this.colAverageLineAxis,
+						this.colAverageLineWeight});
+			this.lstAverageLines.FullRowSelect = true;
 			// Column headers are not clickable, so the user can't re-sort rows, and row positions
 			// stay as inserted.
-			this.JqZr8D7Wje.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+			this.lstAverageLines.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
 			// Keeping the selection visible lets the row stay highlighted while focus moves to the
 			// buttons beside the list.
-			this.JqZr8D7Wje.HideSelection = false;
+			this.lstAverageLines.HideSelection = false;
 			// Single selection means a row action applies to at most one entry.
-			this.JqZr8D7Wje.MultiSelect = false;
-			this.JqZr8D7Wje.Name = "JqZr8D7Wje";
+			this.lstAverageLines.MultiSelect = false;
+			this.lstAverageLines.Name = "JqZr8D7Wje";
 			// With scrolling off, rows past the visible height can't be reached by scrolling.
-			this.JqZr8D7Wje.Scrollable = false;
-			this.JqZr8D7Wje.UseCompatibleStateImageBehavior = false;
-			this.JqZr8D7Wje.View = System.Windows.Forms.View.Details;
+			this.lstAverageLines.Scrollable = false;
+			this.lstAverageLines.UseCompatibleStateImageBehavior = false;
+			this.lstAverageLines.View = System.Windows.Forms.View.Details;
 			// DoubleClick on the list is raised only after a row is hit. The handler still needs
 			// to cope with an empty selection.
-			this.JqZr8D7Wje.DoubleClick += new System.EventHandler(this.EditSelectedLine);
+			this.lstAverageLines.DoubleClick += new System.EventHandler(this.EditSelectedLine);
 			// 
 			// nbnrPXNSHS
 			// 
-			resources.ApplyResources(this.nbnrPXNSHS, "nbnrPXNSHS");
+			resources.ApplyResources(this.colAverageLineValue, "nbnrPXNSHS");
 			// 
 			// g0JrTUfbcL
 			// 
-			resources.ApplyResources(this.g0JrTUfbcL, "g0JrTUfbcL");
+			resources.ApplyResources(this.colAverageLineLabel, "g0JrTUfbcL");
 			// 
 			// CdgrKQiQDw
 			// 
-			resources.ApplyResources(this.CdgrKQiQDw, "CdgrKQiQDw");
+			resources.ApplyResources(this.colAverageLineStyle, "CdgrKQiQDw");
 			// 
 			// TWZrDnMnIA
 			// 
-			resources.ApplyResources(this.TWZrDnMnIA, "TWZrDnMnIA");
+			resources.ApplyResources(this.colAverageLineColor, "TWZrDnMnIA");
 			// 
 			// M6yrFawHTy
 			// 
-			resources.ApplyResources(this.M6yrFawHTy, "M6yrFawHTy");
+			resources.ApplyResources(this.colAverageLineAxis, "M6yrFawHTy");
 			// 
 			// kbCryX33Id
 			// 
-			resources.ApplyResources(this.kbCryX33Id, "kbCryX33Id");
+			resources.ApplyResources(this.colAverageLineWeight, "kbCryX33Id");
 			// 
 			// FWir58lIT5
 			// 
-			resources.ApplyResources(this.FWir58lIT5, "FWir58lIT5");
-			this.FWir58lIT5.Name = "FWir58lIT5";
-			this.FWir58lIT5.Click += new System.EventHandler(this.btnRestore_Click);
+			resources.ApplyResources(this.btnRestore, "FWir58lIT5");
+			this.btnRestore.Name = "FWir58lIT5";
+			this.btnRestore.Click += new System.EventHandler(this.btnRestore_Click);
 			// 
 			// Jx5rWrxfj3
 			// 
-			resources.ApplyResources(this.Jx5rWrxfj3, "Jx5rWrxfj3");
-			this.Jx5rWrxfj3.Name = "Jx5rWrxfj3";
-			this.Jx5rWrxfj3.Click += new System.EventHandler(this.btnEdit_Click);
+			resources.ApplyResources(this.btnEdit, "Jx5rWrxfj3");
+			this.btnEdit.Name = "Jx5rWrxfj3";
+			this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
 			// 
 			// g7PrbrcQiZ
 			// 
-			resources.ApplyResources(this.g7PrbrcQiZ, "g7PrbrcQiZ");
-			this.g7PrbrcQiZ.Name = "g7PrbrcQiZ";
-			this.g7PrbrcQiZ.Click += new System.EventHandler(this.btnAdd_Click);
+			resources.ApplyResources(this.btnAdd, "g7PrbrcQiZ");
+			this.btnAdd.Name = "g7PrbrcQiZ";
+			this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
 			// 
 			// q1SrXkX0aU
 			// 
@@ -1570,8 +1570,8 @@ namespace Wizard2004
 			((System.ComponentModel.ISupportInitialize)(this.numHorizontalLineValue)).EndInit();
 			this.grpQuadrantLinesPreview.ResumeLayout(false);
 			this.pnlQuadrantLinesPreview.ResumeLayout(false);
-			this.rmDr4JebVb.ResumeLayout(false);
-			this.irXro7aKdH.ResumeLayout(false);
+			this.tabPageAverageLines.ResumeLayout(false);
+			this.grpAverageLines.ResumeLayout(false);
 			this.q1SrXkX0aU.ResumeLayout(false);
 			this.t35rahPrky.ResumeLayout(false);
 			this.n13rBJyROJ.ResumeLayout(false);

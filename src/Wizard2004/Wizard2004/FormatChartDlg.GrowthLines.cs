@@ -18,7 +18,7 @@ namespace Wizard2004
             {
                 // The first column holds the line value. Tag keeps the AverageLine object so
                 // handlers can get back from a list item to its line.
-                item = JqZr8D7Wje.Items.Add(averageLine.Value.ToString());
+                item = lstAverageLines.Items.Add(averageLine.Value.ToString());
                 item.Tag = averageLine;
                 item.SubItems.Add(averageLine.Label.Text.ToString());
                 item.SubItems.Add(averageLine.LineDashStyle.ToString());
