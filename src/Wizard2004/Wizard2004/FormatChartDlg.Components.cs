@@ -108,18 +108,18 @@ namespace Wizard2004
 			this.btnRestore = new System.Windows.Forms.Button();
 			this.btnEdit = new System.Windows.Forms.Button();
 			this.btnAdd = new System.Windows.Forms.Button();
-			this.q1SrXkX0aU = new System.Windows.Forms.TabPage();
-			this.t35rahPrky = new System.Windows.Forms.GroupBox();
-			this.n13rBJyROJ = new System.Windows.Forms.Panel();
-			this.iEmrjJcBso = new ChartControl();
-			this.GOqr60Ovm5 = new System.Windows.Forms.GroupBox();
-			this.wPYXiPHeGO = new System.Windows.Forms.Label();
-			this.xV8Xhfc0bv = new System.Windows.Forms.Label();
-			this.terXqmw0SJ = new System.Windows.Forms.Label();
-			this.jU9XV36QRq = new WizNumericUpDown();
-			this.yp6XALNSU0 = new WizNumericUpDown();
-			this.FFoXG1muey = new WizNumericUpDown();
-			this.dPsrzFoW3X = new System.Windows.Forms.CheckBox();
+			this.tabNormativeBand = new System.Windows.Forms.TabPage();
+			this.grpNormativeBandPreview = new System.Windows.Forms.GroupBox();
+			this.pnlNormativeBandPreview = new System.Windows.Forms.Panel();
+			this.chartNormativeBand = new ChartControl();
+			this.grpNormativeBand = new System.Windows.Forms.GroupBox();
+			this.lblIntercept = new System.Windows.Forms.Label();
+			this.lblBandWidth = new System.Windows.Forms.Label();
+			this.lblSlope = new System.Windows.Forms.Label();
+			this.numIntercept = new WizNumericUpDown();
+			this.numBandWidth = new WizNumericUpDown();
+			this.numSlope = new WizNumericUpDown();
+			this.chkAutomaticBand = new System.Windows.Forms.CheckBox();
 			this.BUrrNuHNeI = new System.Windows.Forms.TabPage();
 			this.cJgX2jfQsG = new System.Windows.Forms.GroupBox();
 			this.numberFormatCtrl = new NumberFormatEditor();
@@ -218,13 +218,13 @@ namespace Wizard2004
 			this.pnlQuadrantLinesPreview.SuspendLayout();
 			this.tabPageAverageLines.SuspendLayout();
 			this.grpAverageLines.SuspendLayout();
-			this.q1SrXkX0aU.SuspendLayout();
-			this.t35rahPrky.SuspendLayout();
-			this.n13rBJyROJ.SuspendLayout();
-			this.GOqr60Ovm5.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.jU9XV36QRq)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.yp6XALNSU0)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.FFoXG1muey)).BeginInit();
+			this.tabNormativeBand.SuspendLayout();
+			this.grpNormativeBandPreview.SuspendLayout();
+			this.pnlNormativeBandPreview.SuspendLayout();
+			this.grpNormativeBand.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.numIntercept)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.numBandWidth)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.numSlope)).BeginInit();
 			this.BUrrNuHNeI.SuspendLayout();
 			this.cJgX2jfQsG.SuspendLayout();
 			this.EnPrYxsrw5.SuspendLayout();
@@ -257,7 +257,7 @@ namespace Wizard2004
 			this.tcMain.Controls.Add(this.tabFitTest);
 			this.tcMain.Controls.Add(this.tabQuadrantLines);
 			this.tcMain.Controls.Add(this.tabPageAverageLines);
-			this.tcMain.Controls.Add(this.q1SrXkX0aU);
+			this.tcMain.Controls.Add(this.tabNormativeBand);
 			this.tcMain.Controls.Add(this.BUrrNuHNeI);
 			this.tcMain.Controls.Add(this.XiY6ElH849);
 			this.tcMain.Controls.Add(this.BtC6hwkHkT);
@@ -955,104 +955,104 @@ namespace Wizard2004
 			// 
 			// q1SrXkX0aU
 			// 
-			resources.ApplyResources(this.q1SrXkX0aU, "q1SrXkX0aU");
-			this.q1SrXkX0aU.BackColor = System.Drawing.SystemColors.Control;
-			this.q1SrXkX0aU.Controls.Add(this.t35rahPrky);
-			this.q1SrXkX0aU.Controls.Add(this.GOqr60Ovm5);
-			this.q1SrXkX0aU.Name = "q1SrXkX0aU";
+			resources.ApplyResources(this.tabNormativeBand, "q1SrXkX0aU");
+			this.tabNormativeBand.BackColor = System.Drawing.SystemColors.Control;
+			this.tabNormativeBand.Controls.Add(this.grpNormativeBandPreview);
+			this.tabNormativeBand.Controls.Add(this.grpNormativeBand);
+			this.tabNormativeBand.Name = "q1SrXkX0aU";
 			// 
 			// t35rahPrky
 			// 
-			resources.ApplyResources(this.t35rahPrky, "t35rahPrky");
-			this.t35rahPrky.Controls.Add(this.n13rBJyROJ);
-			this.t35rahPrky.Name = "t35rahPrky";
-			this.t35rahPrky.TabStop = false;
+			resources.ApplyResources(this.grpNormativeBandPreview, "t35rahPrky");
+			this.grpNormativeBandPreview.Controls.Add(this.pnlNormativeBandPreview);
+			this.grpNormativeBandPreview.Name = "t35rahPrky";
+			this.grpNormativeBandPreview.TabStop = false;
 			// 
 			// n13rBJyROJ
 			// 
-			resources.ApplyResources(this.n13rBJyROJ, "n13rBJyROJ");
-			this.n13rBJyROJ.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.n13rBJyROJ.Controls.Add(this.iEmrjJcBso);
-			this.n13rBJyROJ.Name = "n13rBJyROJ";
+			resources.ApplyResources(this.pnlNormativeBandPreview, "n13rBJyROJ");
+			this.pnlNormativeBandPreview.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.pnlNormativeBandPreview.Controls.Add(this.chartNormativeBand);
+			this.pnlNormativeBandPreview.Name = "n13rBJyROJ";
 			// 
 			// iEmrjJcBso
 			// 
-			resources.ApplyResources(this.iEmrjJcBso, "iEmrjJcBso");
-			this.iEmrjJcBso.ChartPolicy = null;
-			this.iEmrjJcBso.IsEnabled = true;
-			this.iEmrjJcBso.Name = "iEmrjJcBso";
-			this.iEmrjJcBso.ResizeMode = false;
-			this.iEmrjJcBso.TabStop = false;
-			this.iEmrjJcBso.Thumbnail = false;
-			this.iEmrjJcBso.ZoomPercentage = 1D;
+			resources.ApplyResources(this.chartNormativeBand, "iEmrjJcBso");
+			this.chartNormativeBand.ChartPolicy = null;
+			this.chartNormativeBand.IsEnabled = true;
+			this.chartNormativeBand.Name = "iEmrjJcBso";
+			this.chartNormativeBand.ResizeMode = false;
+			this.chartNormativeBand.TabStop = false;
+			this.chartNormativeBand.Thumbnail = false;
+			this.chartNormativeBand.ZoomPercentage = 1D;
 			// 
 			// GOqr60Ovm5
 			// 
-			resources.ApplyResources(this.GOqr60Ovm5, "GOqr60Ovm5");
-			this.GOqr60Ovm5.Controls.Add(this.wPYXiPHeGO);
-			this.GOqr60Ovm5.Controls.Add(this.xV8Xhfc0bv);
-			this.GOqr60Ovm5.Controls.Add(this.terXqmw0SJ);
-			this.GOqr60Ovm5.Controls.Add(this.jU9XV36QRq);
-			this.GOqr60Ovm5.Controls.Add(this.yp6XALNSU0);
-			this.GOqr60Ovm5.Controls.Add(this.FFoXG1muey);
-			this.GOqr60Ovm5.Controls.Add(this.dPsrzFoW3X);
-			this.GOqr60Ovm5.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.GOqr60Ovm5.Name = "GOqr60Ovm5";
-			this.GOqr60Ovm5.TabStop = false;
+			resources.ApplyResources(this.grpNormativeBand, "GOqr60Ovm5");
+			this.grpNormativeBand.Controls.Add(this.lblIntercept);
+			this.grpNormativeBand.Controls.Add(this.lblBandWidth);
+			this.grpNormativeBand.Controls.Add(this.lblSlope);
+			this.grpNormativeBand.Controls.Add(this.numIntercept);
+			this.grpNormativeBand.Controls.Add(this.numBandWidth);
+			this.grpNormativeBand.Controls.Add(this.numSlope);
+			this.grpNormativeBand.Controls.Add(this.chkAutomaticBand);
+			this.grpNormativeBand.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpNormativeBand.Name = "GOqr60Ovm5";
+			this.grpNormativeBand.TabStop = false;
 			// 
 			// wPYXiPHeGO
 			// 
-			resources.ApplyResources(this.wPYXiPHeGO, "wPYXiPHeGO");
-			this.wPYXiPHeGO.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.wPYXiPHeGO.Name = "wPYXiPHeGO";
+			resources.ApplyResources(this.lblIntercept, "wPYXiPHeGO");
+			this.lblIntercept.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.lblIntercept.Name = "wPYXiPHeGO";
 			// 
 			// xV8Xhfc0bv
 			// 
-			resources.ApplyResources(this.xV8Xhfc0bv, "xV8Xhfc0bv");
-			this.xV8Xhfc0bv.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.xV8Xhfc0bv.Name = "xV8Xhfc0bv";
+			resources.ApplyResources(this.lblBandWidth, "xV8Xhfc0bv");
+			this.lblBandWidth.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.lblBandWidth.Name = "xV8Xhfc0bv";
 			// 
 			// terXqmw0SJ
 			// 
-			resources.ApplyResources(this.terXqmw0SJ, "terXqmw0SJ");
-			this.terXqmw0SJ.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.terXqmw0SJ.Name = "terXqmw0SJ";
+			resources.ApplyResources(this.lblSlope, "terXqmw0SJ");
+			this.lblSlope.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.lblSlope.Name = "terXqmw0SJ";
 			// 
 			// jU9XV36QRq
 			// 
-			resources.ApplyResources(this.jU9XV36QRq, "jU9XV36QRq");
-			this.jU9XV36QRq.DecimalPlaces = 2;
+			resources.ApplyResources(this.numIntercept, "jU9XV36QRq");
+			this.numIntercept.DecimalPlaces = 2;
 			// The decimal bits {5, 0, 0, 65536} put scale 1 in bits 16 to 23, which gives 5 / 10^1
 			// = 0.5. Each arrow click moves the value by 0.5, and it shows with two decimals as
 			// 0.50.
-			this.jU9XV36QRq.Increment = new decimal(new int[] { 5, 0, 0, 65536 });
-			this.jU9XV36QRq.Name = "jU9XV36QRq";
-			this.jU9XV36QRq.ValueChanged += new System.EventHandler(this.NormativeBandIntercept_ValueChanged);
+			this.numIntercept.Increment = new decimal(new int[] { 5, 0, 0, 65536 });
+			this.numIntercept.Name = "jU9XV36QRq";
+			this.numIntercept.ValueChanged += new System.EventHandler(this.NormativeBandIntercept_ValueChanged);
 			// 
 			// yp6XALNSU0
 			// 
-			resources.ApplyResources(this.yp6XALNSU0, "yp6XALNSU0");
-			this.yp6XALNSU0.DecimalPlaces = 2;
+			resources.ApplyResources(this.numBandWidth, "yp6XALNSU0");
+			this.numBandWidth.DecimalPlaces = 2;
 			// Same half-unit step as the previous up-down, encoded the same way.
-			this.yp6XALNSU0.Increment = new decimal(new int[] { 5, 0, 0, 65536 });
-			this.yp6XALNSU0.Name = "yp6XALNSU0";
-			this.yp6XALNSU0.ValueChanged += new System.EventHandler(this.NormativeBandWidth_ValueChanged);
+			this.numBandWidth.Increment = new decimal(new int[] { 5, 0, 0, 65536 });
+			this.numBandWidth.Name = "yp6XALNSU0";
+			this.numBandWidth.ValueChanged += new System.EventHandler(this.NormativeBandWidth_ValueChanged);
 			// 
 			// FFoXG1muey
 			// 
-			resources.ApplyResources(this.FFoXG1muey, "FFoXG1muey");
-			this.FFoXG1muey.DecimalPlaces = 2;
+			resources.ApplyResources(this.numSlope, "FFoXG1muey");
+			this.numSlope.DecimalPlaces = 2;
 			// Same half-unit step as the other two up-downs in this group.
-			this.FFoXG1muey.Increment = new decimal(new int[] { 5, 0, 0, 65536 });
-			this.FFoXG1muey.Name = "FFoXG1muey";
-			this.FFoXG1muey.ValueChanged += new System.EventHandler(this.NormativeBandSlope_ValueChanged);
+			this.numSlope.Increment = new decimal(new int[] { 5, 0, 0, 65536 });
+			this.numSlope.Name = "FFoXG1muey";
+			this.numSlope.ValueChanged += new System.EventHandler(this.NormativeBandSlope_ValueChanged);
 			// 
 			// dPsrzFoW3X
 			// 
-			resources.ApplyResources(this.dPsrzFoW3X, "dPsrzFoW3X");
-			this.dPsrzFoW3X.Name = "dPsrzFoW3X";
+			resources.ApplyResources(this.chkAutomaticBand, "dPsrzFoW3X");
+			this.chkAutomaticBand.Name = "dPsrzFoW3X";
 			// This checkbox's handler also runs when code sets Checked.
-			this.dPsrzFoW3X.CheckedChanged += new System.EventHandler(this.NormativeBandAutomatic_CheckedChanged);
+			this.chkAutomaticBand.CheckedChanged += new System.EventHandler(this.NormativeBandAutomatic_CheckedChanged);
 			// 
 			// BUrrNuHNeI
 			// 
@@ -1572,13 +1572,13 @@ namespace Wizard2004
 			this.pnlQuadrantLinesPreview.ResumeLayout(false);
 			this.tabPageAverageLines.ResumeLayout(false);
 			this.grpAverageLines.ResumeLayout(false);
-			this.q1SrXkX0aU.ResumeLayout(false);
-			this.t35rahPrky.ResumeLayout(false);
-			this.n13rBJyROJ.ResumeLayout(false);
-			this.GOqr60Ovm5.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.jU9XV36QRq)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.yp6XALNSU0)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.FFoXG1muey)).EndInit();
+			this.tabNormativeBand.ResumeLayout(false);
+			this.grpNormativeBandPreview.ResumeLayout(false);
+			this.pnlNormativeBandPreview.ResumeLayout(false);
+			this.grpNormativeBand.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.numIntercept)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.numBandWidth)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.numSlope)).EndInit();
 			this.BUrrNuHNeI.ResumeLayout(false);
 			this.cJgX2jfQsG.ResumeLayout(false);
 			this.EnPrYxsrw5.ResumeLayout(false);

@@ -128,32 +128,32 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 
 		if (normativeBand == null) 
 		{
-			tcMain.TabPages.Remove(q1SrXkX0aU);
+			tcMain.TabPages.Remove(tabNormativeBand);
 			return;
 		}
 
-		AddCorrelationCalibrationThumbnail (n13rBJyROJ , iEmrjJcBso  , t35rahPrky);
+		AddCorrelationCalibrationThumbnail (pnlNormativeBandPreview , chartNormativeBand  , grpNormativeBandPreview);
 		
 		// Width may go down to -0.5; every upper bound and the slope and intercept lower bounds
 		// use the largest decimal magnitude, so in practice only the width has a real limit.
-		yp6XALNSU0.Minimum = new decimal(5, 0, 0, true, (byte)1);
-		yp6XALNSU0.Maximum = new decimal(-1, -1, -1, false, (byte)0);
-		FFoXG1muey.Minimum = new decimal(-1, -1, -1, true, (byte)0);
-		FFoXG1muey.Maximum = new decimal(-1, -1, -1, false, (byte)0);
-		jU9XV36QRq.Minimum = new decimal(-1, -1, -1, true, (byte)0);
-		jU9XV36QRq.Maximum = new decimal(-1, -1, -1, false, (byte)0);
+		numBandWidth.Minimum = new decimal(5, 0, 0, true, (byte)1);
+		numBandWidth.Maximum = new decimal(-1, -1, -1, false, (byte)0);
+		numSlope.Minimum = new decimal(-1, -1, -1, true, (byte)0);
+		numSlope.Maximum = new decimal(-1, -1, -1, false, (byte)0);
+		numIntercept.Minimum = new decimal(-1, -1, -1, true, (byte)0);
+		numIntercept.Maximum = new decimal(-1, -1, -1, false, (byte)0);
 		
 		// Detached while loading so that setting Checked from the model does not run the handler
 		// and recalculate the preview before the page is ready.
-		dPsrzFoW3X.CheckedChanged -= new EventHandler(NormativeBandAutomatic_CheckedChanged);
-		dPsrzFoW3X.Checked = normativeBand.NormativeBand.Automatic; 
-		dPsrzFoW3X.CheckedChanged += new EventHandler(NormativeBandAutomatic_CheckedChanged);
+		chkAutomaticBand.CheckedChanged -= new EventHandler(NormativeBandAutomatic_CheckedChanged);
+		chkAutomaticBand.Checked = normativeBand.NormativeBand.Automatic; 
+		chkAutomaticBand.CheckedChanged += new EventHandler(NormativeBandAutomatic_CheckedChanged);
 		
 		RecalculateNormativeBandParameters (normativeBand );
 		
-		yp6XALNSU0.Enabled = !normativeBand.NormativeBand.Automatic;
-		FFoXG1muey.Enabled = !normativeBand.NormativeBand.Automatic;
-		jU9XV36QRq.Enabled = !normativeBand.NormativeBand.Automatic;
+		numBandWidth.Enabled = !normativeBand.NormativeBand.Automatic;
+		numSlope.Enabled = !normativeBand.NormativeBand.Automatic;
+		numIntercept.Enabled = !normativeBand.NormativeBand.Automatic;
 	}
 				
 	private void NormativeBandAutomatic_CheckedChanged(object b, System.EventArgs c)
@@ -163,14 +163,14 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 		if (nBand == null) 
 			return;
 
-		nBand.NormativeBand.Automatic = dPsrzFoW3X.Checked;
+		nBand.NormativeBand.Automatic = chkAutomaticBand.Checked;
 	
-		yp6XALNSU0.Enabled = !nBand.NormativeBand.Automatic;
-		FFoXG1muey.Enabled = !nBand.NormativeBand.Automatic;
-		jU9XV36QRq.Enabled = !nBand.NormativeBand.Automatic;
+		numBandWidth.Enabled = !nBand.NormativeBand.Automatic;
+		numSlope.Enabled = !nBand.NormativeBand.Automatic;
+		numIntercept.Enabled = !nBand.NormativeBand.Automatic;
 	
 		m_chartPolicy.RecalculatePreviewChart();
-		iEmrjJcBso.InvalidateChart();
+		chartNormativeBand.InvalidateChart();
 	
 		// In automatic mode the band computes its own parameters, so the spinners are refreshed
 		// from it after the recalculation.
@@ -188,23 +188,23 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 	/// </summary>
 	private void RecalculateNormativeBandParameters(INormativeBand nBand)
 	{
-		FFoXG1muey.ValueChanged += new EventHandler(NormativeBandSlope_ValueChanged);
-		jU9XV36QRq.ValueChanged += new EventHandler(NormativeBandIntercept_ValueChanged);
-		yp6XALNSU0.ValueChanged += new EventHandler(NormativeBandWidth_ValueChanged);
+		numSlope.ValueChanged += new EventHandler(NormativeBandSlope_ValueChanged);
+		numIntercept.ValueChanged += new EventHandler(NormativeBandIntercept_ValueChanged);
+		numBandWidth.ValueChanged += new EventHandler(NormativeBandWidth_ValueChanged);
 
 		try 
 		{
 			// Rounded to 2 places, so a stored width of 1.2345 shows as 1.23 and is then stored
 			// back as 1.23.
-			yp6XALNSU0.Value = Math.Round(System.Convert.ToDecimal(nBand.NormativeBand.Width),2) ;
-			jU9XV36QRq.Value = Math.Round(Convert.ToDecimal(nBand.NormativeBand.Intercept), 2);
-			FFoXG1muey.Value = Math.Round(Convert.ToDecimal(nBand.NormativeBand.Slope), 2);
+			numBandWidth.Value = Math.Round(System.Convert.ToDecimal(nBand.NormativeBand.Width),2) ;
+			numIntercept.Value = Math.Round(Convert.ToDecimal(nBand.NormativeBand.Intercept), 2);
+			numSlope.Value = Math.Round(Convert.ToDecimal(nBand.NormativeBand.Slope), 2);
 		}
 		finally 
 		{
-			FFoXG1muey.ValueChanged  -= new EventHandler(NormativeBandSlope_ValueChanged);
-			jU9XV36QRq.ValueChanged -= new EventHandler(NormativeBandIntercept_ValueChanged);
-			yp6XALNSU0.ValueChanged -= new EventHandler(NormativeBandWidth_ValueChanged);
+			numSlope.ValueChanged  -= new EventHandler(NormativeBandSlope_ValueChanged);
+			numIntercept.ValueChanged -= new EventHandler(NormativeBandIntercept_ValueChanged);
+			numBandWidth.ValueChanged -= new EventHandler(NormativeBandWidth_ValueChanged);
 		}
 	}
 
@@ -215,11 +215,11 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 		if (nBand == null) 
 			return;
 
-		double slope = System.Convert.ToDouble(FFoXG1muey.Value);
+		double slope = System.Convert.ToDouble(numSlope.Value);
 		nBand.NormativeBand.Slope  = slope;
 	
 		m_chartPolicy.RecalculatePreviewChart();
-		iEmrjJcBso.InvalidateChart();
+		chartNormativeBand.InvalidateChart();
 	}
 
 	private void NormativeBandIntercept_ValueChanged(object b, System.EventArgs c)
@@ -229,12 +229,12 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 		if (nBand == null) 
 			return;
 		
-		double intercept = System.Convert.ToDouble(jU9XV36QRq.Value);
+		double intercept = System.Convert.ToDouble(numIntercept.Value);
 		
 		nBand.NormativeBand.Intercept  = intercept;
 		
 		m_chartPolicy.RecalculatePreviewChart();
-		iEmrjJcBso.InvalidateChart();
+		chartNormativeBand.InvalidateChart();
 	}
 
 	private void NormativeBandWidth_ValueChanged(object b, System.EventArgs c)
@@ -244,12 +244,12 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 		if (nBand == null) 
 			return;
 		
-		double width = Convert.ToDouble(yp6XALNSU0.Value);
+		double width = Convert.ToDouble(numBandWidth.Value);
 	
 		nBand.NormativeBand.Width = width;
 		
 		m_chartPolicy.RecalculatePreviewChart();
-		iEmrjJcBso.InvalidateChart();
+		chartNormativeBand.InvalidateChart();
 	}
 
 	private void InitializeQuadrantLinesPage()
