@@ -120,12 +120,12 @@ namespace Wizard2004
 			this.numBandWidth = new WizNumericUpDown();
 			this.numSlope = new WizNumericUpDown();
 			this.chkAutomaticBand = new System.Windows.Forms.CheckBox();
-			this.BUrrNuHNeI = new System.Windows.Forms.TabPage();
-			this.cJgX2jfQsG = new System.Windows.Forms.GroupBox();
+			this.tabRegressionLines = new System.Windows.Forms.TabPage();
+			this.grpRegressionNumberFormat = new System.Windows.Forms.GroupBox();
 			this.numberFormatCtrl = new NumberFormatEditor();
-			this.EnPrYxsrw5 = new System.Windows.Forms.GroupBox();
+			this.grpRegressionIncludes = new System.Windows.Forms.GroupBox();
 			this.chkIncludeObjectCount = new System.Windows.Forms.CheckBox();
-			this.tqZrr4PSlO = new System.Windows.Forms.CheckBox();
+			this.chkIncludeEquationBox = new System.Windows.Forms.CheckBox();
 			this.chkIncludeIntercept = new System.Windows.Forms.CheckBox();
 			this.chkIncludeSlope = new System.Windows.Forms.CheckBox();
 			this.XiY6ElH849 = new System.Windows.Forms.TabPage();
@@ -225,9 +225,9 @@ namespace Wizard2004
 			((System.ComponentModel.ISupportInitialize)(this.numIntercept)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.numBandWidth)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.numSlope)).BeginInit();
-			this.BUrrNuHNeI.SuspendLayout();
-			this.cJgX2jfQsG.SuspendLayout();
-			this.EnPrYxsrw5.SuspendLayout();
+			this.tabRegressionLines.SuspendLayout();
+			this.grpRegressionNumberFormat.SuspendLayout();
+			this.grpRegressionIncludes.SuspendLayout();
 			this.XiY6ElH849.SuspendLayout();
 			this.tRu6ecbXkr.SuspendLayout();
 			this.emA6IoQvLu.SuspendLayout();
@@ -258,7 +258,7 @@ namespace Wizard2004
 			this.tcMain.Controls.Add(this.tabQuadrantLines);
 			this.tcMain.Controls.Add(this.tabPageAverageLines);
 			this.tcMain.Controls.Add(this.tabNormativeBand);
-			this.tcMain.Controls.Add(this.BUrrNuHNeI);
+			this.tcMain.Controls.Add(this.tabRegressionLines);
 			this.tcMain.Controls.Add(this.XiY6ElH849);
 			this.tcMain.Controls.Add(this.BtC6hwkHkT);
 			this.tcMain.Controls.Add(this.growthLinesTab);
@@ -1056,19 +1056,19 @@ namespace Wizard2004
 			// 
 			// BUrrNuHNeI
 			// 
-			resources.ApplyResources(this.BUrrNuHNeI, "BUrrNuHNeI");
-			this.BUrrNuHNeI.BackColor = System.Drawing.SystemColors.Control;
-			this.BUrrNuHNeI.Controls.Add(this.cJgX2jfQsG);
-			this.BUrrNuHNeI.Controls.Add(this.EnPrYxsrw5);
-			this.BUrrNuHNeI.Name = "BUrrNuHNeI";
+			resources.ApplyResources(this.tabRegressionLines, "BUrrNuHNeI");
+			this.tabRegressionLines.BackColor = System.Drawing.SystemColors.Control;
+			this.tabRegressionLines.Controls.Add(this.grpRegressionNumberFormat);
+			this.tabRegressionLines.Controls.Add(this.grpRegressionIncludes);
+			this.tabRegressionLines.Name = "BUrrNuHNeI";
 			// 
 			// cJgX2jfQsG
 			// 
-			resources.ApplyResources(this.cJgX2jfQsG, "cJgX2jfQsG");
-			this.cJgX2jfQsG.Controls.Add(this.numberFormatCtrl);
-			this.cJgX2jfQsG.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.cJgX2jfQsG.Name = "cJgX2jfQsG";
-			this.cJgX2jfQsG.TabStop = false;
+			resources.ApplyResources(this.grpRegressionNumberFormat, "cJgX2jfQsG");
+			this.grpRegressionNumberFormat.Controls.Add(this.numberFormatCtrl);
+			this.grpRegressionNumberFormat.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpRegressionNumberFormat.Name = "cJgX2jfQsG";
+			this.grpRegressionNumberFormat.TabStop = false;
 			// 
 			// OrEXe4urIi
 			// 
@@ -1077,14 +1077,14 @@ namespace Wizard2004
 			// 
 			// EnPrYxsrw5
 			// 
-			resources.ApplyResources(this.EnPrYxsrw5, "EnPrYxsrw5");
-			this.EnPrYxsrw5.Controls.Add(this.chkIncludeObjectCount);
-			this.EnPrYxsrw5.Controls.Add(this.tqZrr4PSlO);
-			this.EnPrYxsrw5.Controls.Add(this.chkIncludeIntercept);
-			this.EnPrYxsrw5.Controls.Add(this.chkIncludeSlope);
-			this.EnPrYxsrw5.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.EnPrYxsrw5.Name = "EnPrYxsrw5";
-			this.EnPrYxsrw5.TabStop = false;
+			resources.ApplyResources(this.grpRegressionIncludes, "EnPrYxsrw5");
+			this.grpRegressionIncludes.Controls.Add(this.chkIncludeObjectCount);
+			this.grpRegressionIncludes.Controls.Add(this.chkIncludeEquationBox);
+			this.grpRegressionIncludes.Controls.Add(this.chkIncludeIntercept);
+			this.grpRegressionIncludes.Controls.Add(this.chkIncludeSlope);
+			this.grpRegressionIncludes.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpRegressionIncludes.Name = "EnPrYxsrw5";
+			this.grpRegressionIncludes.TabStop = false;
 			// 
 			// fWGXwH0IDu
 			// 
@@ -1095,8 +1095,8 @@ namespace Wizard2004
 			// 
 			// tqZrr4PSlO
 			// 
-			resources.ApplyResources(this.tqZrr4PSlO, "tqZrr4PSlO");
-			this.tqZrr4PSlO.Name = "tqZrr4PSlO";
+			resources.ApplyResources(this.chkIncludeEquationBox, "tqZrr4PSlO");
+			this.chkIncludeEquationBox.Name = "tqZrr4PSlO";
 			// 
 			// kr9rS4GE09
 			// 
@@ -1579,9 +1579,9 @@ namespace Wizard2004
 			((System.ComponentModel.ISupportInitialize)(this.numIntercept)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.numBandWidth)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.numSlope)).EndInit();
-			this.BUrrNuHNeI.ResumeLayout(false);
-			this.cJgX2jfQsG.ResumeLayout(false);
-			this.EnPrYxsrw5.ResumeLayout(false);
+			this.tabRegressionLines.ResumeLayout(false);
+			this.grpRegressionNumberFormat.ResumeLayout(false);
+			this.grpRegressionIncludes.ResumeLayout(false);
 			this.XiY6ElH849.ResumeLayout(false);
 			this.tRu6ecbXkr.ResumeLayout(false);
 			this.emA6IoQvLu.ResumeLayout(false);

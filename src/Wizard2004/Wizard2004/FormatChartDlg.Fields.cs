@@ -129,12 +129,12 @@ namespace Wizard2004
 		private WizNumericUpDown numBandWidth;
 		private WizNumericUpDown numSlope;
 		private System.Windows.Forms.CheckBox chkAutomaticBand;
-		private System.Windows.Forms.TabPage BUrrNuHNeI;
-		private System.Windows.Forms.GroupBox cJgX2jfQsG;
+		private System.Windows.Forms.TabPage tabRegressionLines;
+		private System.Windows.Forms.GroupBox grpRegressionNumberFormat;
 		private NumberFormatEditor numberFormatCtrl;
-		private System.Windows.Forms.GroupBox EnPrYxsrw5;
+		private System.Windows.Forms.GroupBox grpRegressionIncludes;
 		private System.Windows.Forms.CheckBox chkIncludeObjectCount;
-		private System.Windows.Forms.CheckBox tqZrr4PSlO;
+		private System.Windows.Forms.CheckBox chkIncludeEquationBox;
 		private System.Windows.Forms.CheckBox chkIncludeIntercept;
 		private System.Windows.Forms.CheckBox chkIncludeSlope;
 		private System.Windows.Forms.TabPage XiY6ElH849;
@@ -195,7 +195,7 @@ namespace Wizard2004
 		private System.Windows.Forms.Label lblRegularStyleWarning;
 		private System.Windows.Forms.TextBox textBoxTest;
 		private System.Windows.Forms.Label lblFontTest;
-		private System.Windows.Forms.CheckBox chkIncludeEquation { get { return tqZrr4PSlO; } }
+		private System.Windows.Forms.CheckBox chkIncludeEquation { get { return chkIncludeEquationBox; } }
 		private System.Windows.Forms.TabPage axisTab;
 		private System.Windows.Forms.TabPage tabPlotBar;
 		private System.Windows.Forms.TabPage calcTab;

@@ -84,14 +84,14 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 		// being disabled.
 		if (regressionLines == null)
 		{
-			tcMain.TabPages.Remove(BUrrNuHNeI);
+			tcMain.TabPages.Remove(tabRegressionLines);
 			return;
 		}
 
 		// The two editor fields are passed by ref, so the format editor may replace them.
 		numberFormatCtrl.InitializeFormatEditor(regressionLines.RegressionNumberFormat, ref validator, ref formatHandler, true);
 
-		tqZrr4PSlO.Checked = regressionLines.IncludeR2;
+		chkIncludeEquationBox.Checked = regressionLines.IncludeR2;
 		chkIncludeObjectCount.Checked = regressionLines.IncludeObjectCount;
 		chkIncludeIntercept.Checked = regressionLines.IncludeIntercept;
 		chkIncludeSlope.Checked = regressionLines.IncludeSlope;
