@@ -128,12 +128,12 @@ namespace Wizard2004
 			this.chkIncludeEquationBox = new System.Windows.Forms.CheckBox();
 			this.chkIncludeIntercept = new System.Windows.Forms.CheckBox();
 			this.chkIncludeSlope = new System.Windows.Forms.CheckBox();
-			this.XiY6ElH849 = new System.Windows.Forms.TabPage();
-			this.tRu6ecbXkr = new System.Windows.Forms.GroupBox();
-			this.emA6IoQvLu = new System.Windows.Forms.Panel();
-			this.i156vqrtle = new ChartControl();
-			this.Eu562i2Myq = new BorderOptions();
-			this.BtC6hwkHkT = new System.Windows.Forms.TabPage();
+			this.tabBorder = new System.Windows.Forms.TabPage();
+			this.grpBorderPreview = new System.Windows.Forms.GroupBox();
+			this.pnlBorderPreview = new System.Windows.Forms.Panel();
+			this.chartBorder = new ChartControl();
+			this.borderOptions = new BorderOptions();
+			this.tabFont = new System.Windows.Forms.TabPage();
 			this.UYp6JAXNAn = new System.Windows.Forms.PictureBox();
 			this.aBW6nmNpdW = new System.Windows.Forms.PictureBox();
 			this.BJF6955ld1 = new System.Windows.Forms.Label();
@@ -228,10 +228,10 @@ namespace Wizard2004
 			this.tabRegressionLines.SuspendLayout();
 			this.grpRegressionNumberFormat.SuspendLayout();
 			this.grpRegressionIncludes.SuspendLayout();
-			this.XiY6ElH849.SuspendLayout();
-			this.tRu6ecbXkr.SuspendLayout();
-			this.emA6IoQvLu.SuspendLayout();
-			this.BtC6hwkHkT.SuspendLayout();
+			this.tabBorder.SuspendLayout();
+			this.grpBorderPreview.SuspendLayout();
+			this.pnlBorderPreview.SuspendLayout();
+			this.tabFont.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.UYp6JAXNAn)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aBW6nmNpdW)).BeginInit();
 			this.growthLinesTab.SuspendLayout();
@@ -259,8 +259,8 @@ namespace Wizard2004
 			this.tcMain.Controls.Add(this.tabPageAverageLines);
 			this.tcMain.Controls.Add(this.tabNormativeBand);
 			this.tcMain.Controls.Add(this.tabRegressionLines);
-			this.tcMain.Controls.Add(this.XiY6ElH849);
-			this.tcMain.Controls.Add(this.BtC6hwkHkT);
+			this.tcMain.Controls.Add(this.tabBorder);
+			this.tcMain.Controls.Add(this.tabFont);
 			this.tcMain.Controls.Add(this.growthLinesTab);
 			this.tcMain.Controls.Add(this.barComparisonTab);
 			this.tcMain.Name = "q92rwkfcI0";
@@ -1110,67 +1110,67 @@ namespace Wizard2004
 			// 
 			// XiY6ElH849
 			// 
-			resources.ApplyResources(this.XiY6ElH849, "XiY6ElH849");
-			this.XiY6ElH849.BackColor = System.Drawing.SystemColors.Control;
-			this.XiY6ElH849.Controls.Add(this.tRu6ecbXkr);
-			this.XiY6ElH849.Controls.Add(this.Eu562i2Myq);
-			this.XiY6ElH849.Name = "XiY6ElH849";
+			resources.ApplyResources(this.tabBorder, "XiY6ElH849");
+			this.tabBorder.BackColor = System.Drawing.SystemColors.Control;
+			this.tabBorder.Controls.Add(this.grpBorderPreview);
+			this.tabBorder.Controls.Add(this.borderOptions);
+			this.tabBorder.Name = "XiY6ElH849";
 			// 
 			// tRu6ecbXkr
 			// 
-			resources.ApplyResources(this.tRu6ecbXkr, "tRu6ecbXkr");
-			this.tRu6ecbXkr.Controls.Add(this.emA6IoQvLu);
-			this.tRu6ecbXkr.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.tRu6ecbXkr.Name = "tRu6ecbXkr";
-			this.tRu6ecbXkr.TabStop = false;
+			resources.ApplyResources(this.grpBorderPreview, "tRu6ecbXkr");
+			this.grpBorderPreview.Controls.Add(this.pnlBorderPreview);
+			this.grpBorderPreview.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpBorderPreview.Name = "tRu6ecbXkr";
+			this.grpBorderPreview.TabStop = false;
 			// 
 			// emA6IoQvLu
 			// 
-			resources.ApplyResources(this.emA6IoQvLu, "emA6IoQvLu");
-			this.emA6IoQvLu.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.emA6IoQvLu.Controls.Add(this.i156vqrtle);
-			this.emA6IoQvLu.Name = "emA6IoQvLu";
+			resources.ApplyResources(this.pnlBorderPreview, "emA6IoQvLu");
+			this.pnlBorderPreview.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.pnlBorderPreview.Controls.Add(this.chartBorder);
+			this.pnlBorderPreview.Name = "emA6IoQvLu";
 			// 
 			// i156vqrtle
 			// 
-			resources.ApplyResources(this.i156vqrtle, "i156vqrtle");
-			this.i156vqrtle.ChartPolicy = null;
-			this.i156vqrtle.IsEnabled = true;
-			this.i156vqrtle.Name = "i156vqrtle";
-			this.i156vqrtle.ResizeMode = false;
-			this.i156vqrtle.TabStop = false;
-			this.i156vqrtle.Thumbnail = false;
-			this.i156vqrtle.ZoomPercentage = 1D;
+			resources.ApplyResources(this.chartBorder, "i156vqrtle");
+			this.chartBorder.ChartPolicy = null;
+			this.chartBorder.IsEnabled = true;
+			this.chartBorder.Name = "i156vqrtle";
+			this.chartBorder.ResizeMode = false;
+			this.chartBorder.TabStop = false;
+			this.chartBorder.Thumbnail = false;
+			this.chartBorder.ZoomPercentage = 1D;
 			// 
 			// Eu562i2Myq
 			// 
-			resources.ApplyResources(this.Eu562i2Myq, "Eu562i2Myq");
+			resources.ApplyResources(this.borderOptions, "Eu562i2Myq");
 			// The border options control starts with no border and no colors assigned. Both need
 			// values before it has anything to edit.
-			this.Eu562i2Myq.Border = null;
-			this.Eu562i2Myq.Colors = null;
-			this.Eu562i2Myq.Name = "Eu562i2Myq";
-			this.Eu562i2Myq.BackColor = System.Drawing.SystemColors.Control;
+			this.borderOptions.Border = null;
+			this.borderOptions.Colors = null;
+			this.borderOptions.Name = "Eu562i2Myq";
+			this.borderOptions.BackColor = System.Drawing.SystemColors.Control;
 			// BorderChange uses the control's own delegate type. The handler's signature must
 			// match BorderOptions.BorderChanged.
-			this.Eu562i2Myq.BorderChange += new BorderOptions.BorderChanged(this.BorderOptions_Changed);
+			this.borderOptions.BorderChange += new BorderOptions.BorderChanged(this.BorderOptions_Changed);
 			// 
 			// BtC6hwkHkT
 			// 
-			resources.ApplyResources(this.BtC6hwkHkT, "BtC6hwkHkT");
-			this.BtC6hwkHkT.BackColor = System.Drawing.SystemColors.Control;
-			this.BtC6hwkHkT.Controls.Add(this.UYp6JAXNAn);
-			this.BtC6hwkHkT.Controls.Add(this.aBW6nmNpdW);
-			this.BtC6hwkHkT.Controls.Add(this.BJF6955ld1);
-			this.BtC6hwkHkT.Controls.Add(this.do16Clhtit);
-			this.BtC6hwkHkT.Controls.Add(this.txtANSIFont);
-			this.BtC6hwkHkT.Controls.Add(this.txtAsianFont);
-			this.BtC6hwkHkT.Controls.Add(this.Jlc6HaSCvd);
-			this.BtC6hwkHkT.Controls.Add(this.hqu6phStyZ);
-			this.BtC6hwkHkT.Controls.Add(this.lstExistingFonts);
-			this.BtC6hwkHkT.Controls.Add(this.lstAsianFonts);
-			this.BtC6hwkHkT.Controls.Add(this.Etn6tPcO4H);
-			this.BtC6hwkHkT.Name = "BtC6hwkHkT";
+			resources.ApplyResources(this.tabFont, "BtC6hwkHkT");
+			this.tabFont.BackColor = System.Drawing.SystemColors.Control;
+			this.tabFont.Controls.Add(this.UYp6JAXNAn);
+			this.tabFont.Controls.Add(this.aBW6nmNpdW);
+			this.tabFont.Controls.Add(this.BJF6955ld1);
+			this.tabFont.Controls.Add(this.do16Clhtit);
+			this.tabFont.Controls.Add(this.txtANSIFont);
+			this.tabFont.Controls.Add(this.txtAsianFont);
+			this.tabFont.Controls.Add(this.Jlc6HaSCvd);
+			this.tabFont.Controls.Add(this.hqu6phStyZ);
+			this.tabFont.Controls.Add(this.lstExistingFonts);
+			this.tabFont.Controls.Add(this.lstAsianFonts);
+			this.tabFont.Controls.Add(this.Etn6tPcO4H);
+			this.tabFont.Name = "BtC6hwkHkT";
 			// 
 			// UYp6JAXNAn
 			// 
@@ -1582,11 +1582,11 @@ namespace Wizard2004
 			this.tabRegressionLines.ResumeLayout(false);
 			this.grpRegressionNumberFormat.ResumeLayout(false);
 			this.grpRegressionIncludes.ResumeLayout(false);
-			this.XiY6ElH849.ResumeLayout(false);
-			this.tRu6ecbXkr.ResumeLayout(false);
-			this.emA6IoQvLu.ResumeLayout(false);
-			this.BtC6hwkHkT.ResumeLayout(false);
-			this.BtC6hwkHkT.PerformLayout();
+			this.tabBorder.ResumeLayout(false);
+			this.grpBorderPreview.ResumeLayout(false);
+			this.pnlBorderPreview.ResumeLayout(false);
+			this.tabFont.ResumeLayout(false);
+			this.tabFont.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.UYp6JAXNAn)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aBW6nmNpdW)).EndInit();
 			this.growthLinesTab.ResumeLayout(false);

@@ -137,12 +137,12 @@ namespace Wizard2004
 		private System.Windows.Forms.CheckBox chkIncludeEquationBox;
 		private System.Windows.Forms.CheckBox chkIncludeIntercept;
 		private System.Windows.Forms.CheckBox chkIncludeSlope;
-		private System.Windows.Forms.TabPage XiY6ElH849;
-		private System.Windows.Forms.GroupBox tRu6ecbXkr;
-		private System.Windows.Forms.Panel emA6IoQvLu;
-		private ChartControl i156vqrtle;
-		private BorderOptions Eu562i2Myq;
-		private System.Windows.Forms.TabPage BtC6hwkHkT;
+		private System.Windows.Forms.TabPage tabBorder;
+		private System.Windows.Forms.GroupBox grpBorderPreview;
+		private System.Windows.Forms.Panel pnlBorderPreview;
+		private ChartControl chartBorder;
+		private BorderOptions borderOptions;
+		private System.Windows.Forms.TabPage tabFont;
 		private System.Windows.Forms.PictureBox UYp6JAXNAn;
 		private System.Windows.Forms.PictureBox aBW6nmNpdW;
 		private System.Windows.Forms.Label BJF6955ld1;

@@ -101,25 +101,25 @@ public partial class FormatChartDlg : System.Windows.Forms.Form
 	{
 		if (m_chartPolicy.ChartBorder == null) 
 		{
-			tcMain.TabPages.Remove(XiY6ElH849);
+			tcMain.TabPages.Remove(tabBorder);
 			return;
 		}
 
-		AddCorrelationCalibrationThumbnail (emA6IoQvLu , i156vqrtle , tRu6ecbXkr);
+		AddCorrelationCalibrationThumbnail (pnlBorderPreview , chartBorder , grpBorderPreview);
 
-		Eu562i2Myq.PreviewBackcolor = WizColor.FieldBackgroundColor.Color;
-		Eu562i2Myq.Colors = WizColor.WizardColors;
-		Eu562i2Myq.Border  = m_chartPolicy.ChartBorder;
-		Eu562i2Myq.Enabled  = true;
+		borderOptions.PreviewBackcolor = WizColor.FieldBackgroundColor.Color;
+		borderOptions.Colors = WizColor.WizardColors;
+		borderOptions.Border  = m_chartPolicy.ChartBorder;
+		borderOptions.Enabled  = true;
 	}
 	
 	private void BorderOptions_Changed(object b, System.EventArgs c)
 	{
 		// A clone is stored so that later edits in the border editor do not change the chart's
 		// border until this handler runs again.
-		m_chartPolicy.ChartBorder = (WizBorder) Eu562i2Myq.Border.Clone();
+		m_chartPolicy.ChartBorder = (WizBorder) borderOptions.Border.Clone();
 		m_chartPolicy.RecalculatePreviewChart();
-		i156vqrtle.InvalidateChart();
+		chartBorder.InvalidateChart();
 	}
 		
 	private void InitializeNormativeBandPage()
