@@ -146,21 +146,21 @@ namespace Wizard2004
 			this.lstAsianFonts = new System.Windows.Forms.ListBox();
 			this.Etn6tPcO4H = new System.Windows.Forms.Label();
 			this.growthLinesTab = new System.Windows.Forms.TabPage();
-			this.yqx6xIh7a6 = new System.Windows.Forms.GroupBox();
-			this.lU468uRZkA = new System.Windows.Forms.Button();
-			this.uc66PiUwSx = new System.Windows.Forms.Button();
-			this.Ler6TPEcSK = new System.Windows.Forms.Button();
+			this.grpGrowthLines = new System.Windows.Forms.GroupBox();
+			this.btnRestoreAllGrowthLines = new System.Windows.Forms.Button();
+			this.btnDeleteGrowthLine = new System.Windows.Forms.Button();
+			this.btnDeleteAllGrowthLines = new System.Windows.Forms.Button();
 			this.lstGrowthLines = new System.Windows.Forms.ListView();
-			this.oid6oK3OEP = new System.Windows.Forms.ColumnHeader();
-			this.V2t656MO4F = new System.Windows.Forms.ColumnHeader();
-			this.JgI6Wexufl = new System.Windows.Forms.ColumnHeader();
-			this.P4X6bUyesl = new System.Windows.Forms.ColumnHeader();
-			this.HHW6dgDZuA = new System.Windows.Forms.GroupBox();
-			this.TKh6lNjb2B = new System.Windows.Forms.Panel();
-			this.pA06f4yM30 = new ChartControl();
-			this.iug6cqAEHd = new System.Windows.Forms.Button();
-			this.HcS6sG966U = new System.Windows.Forms.Button();
-			this.kbd6m7fvsZ = new System.Windows.Forms.Button();
+			this.colGrowthLineNumber = new System.Windows.Forms.ColumnHeader();
+			this.colGrowthLineStart = new System.Windows.Forms.ColumnHeader();
+			this.colGrowthLineEnd = new System.Windows.Forms.ColumnHeader();
+			this.colGrowthLineLabel = new System.Windows.Forms.ColumnHeader();
+			this.grpGrowthLinesPreview = new System.Windows.Forms.GroupBox();
+			this.pnlGrowthLinesPreview = new System.Windows.Forms.Panel();
+			this.chartGrowthLines = new ChartControl();
+			this.btnRestoreGrowthLine = new System.Windows.Forms.Button();
+			this.btnEditGrowthLine = new System.Windows.Forms.Button();
+			this.btnAddGrowthLine = new System.Windows.Forms.Button();
 			this.barComparisonTab = new System.Windows.Forms.TabPage();
 			this.XsX6kcbFXr = new System.Windows.Forms.GroupBox();
 			this.DrP6QpKEv0 = new System.Windows.Forms.Button();
@@ -235,9 +235,9 @@ namespace Wizard2004
 			((System.ComponentModel.ISupportInitialize)(this.UYp6JAXNAn)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.aBW6nmNpdW)).BeginInit();
 			this.growthLinesTab.SuspendLayout();
-			this.yqx6xIh7a6.SuspendLayout();
-			this.HHW6dgDZuA.SuspendLayout();
-			this.TKh6lNjb2B.SuspendLayout();
+			this.grpGrowthLines.SuspendLayout();
+			this.grpGrowthLinesPreview.SuspendLayout();
+			this.pnlGrowthLinesPreview.SuspendLayout();
 			this.barComparisonTab.SuspendLayout();
 			this.XsX6kcbFXr.SuspendLayout();
 			this.Ujb6Xj9l1S.SuspendLayout();
@@ -1251,41 +1251,41 @@ namespace Wizard2004
 			// 
 			resources.ApplyResources(this.growthLinesTab, "AKv6RcUFtp");
 			this.growthLinesTab.BackColor = System.Drawing.SystemColors.Control;
-			this.growthLinesTab.Controls.Add(this.yqx6xIh7a6);
+			this.growthLinesTab.Controls.Add(this.grpGrowthLines);
 			this.growthLinesTab.Name = "AKv6RcUFtp";
 			// 
 			// yqx6xIh7a6
 			// 
-			resources.ApplyResources(this.yqx6xIh7a6, "yqx6xIh7a6");
-			this.yqx6xIh7a6.Controls.Add(this.lU468uRZkA);
-			this.yqx6xIh7a6.Controls.Add(this.uc66PiUwSx);
-			this.yqx6xIh7a6.Controls.Add(this.Ler6TPEcSK);
-			this.yqx6xIh7a6.Controls.Add(this.lstGrowthLines);
-			this.yqx6xIh7a6.Controls.Add(this.HHW6dgDZuA);
-			this.yqx6xIh7a6.Controls.Add(this.iug6cqAEHd);
-			this.yqx6xIh7a6.Controls.Add(this.HcS6sG966U);
-			this.yqx6xIh7a6.Controls.Add(this.kbd6m7fvsZ);
-			this.yqx6xIh7a6.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.yqx6xIh7a6.Name = "yqx6xIh7a6";
-			this.yqx6xIh7a6.TabStop = false;
+			resources.ApplyResources(this.grpGrowthLines, "yqx6xIh7a6");
+			this.grpGrowthLines.Controls.Add(this.btnRestoreAllGrowthLines);
+			this.grpGrowthLines.Controls.Add(this.btnDeleteGrowthLine);
+			this.grpGrowthLines.Controls.Add(this.btnDeleteAllGrowthLines);
+			this.grpGrowthLines.Controls.Add(this.lstGrowthLines);
+			this.grpGrowthLines.Controls.Add(this.grpGrowthLinesPreview);
+			this.grpGrowthLines.Controls.Add(this.btnRestoreGrowthLine);
+			this.grpGrowthLines.Controls.Add(this.btnEditGrowthLine);
+			this.grpGrowthLines.Controls.Add(this.btnAddGrowthLine);
+			this.grpGrowthLines.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpGrowthLines.Name = "yqx6xIh7a6";
+			this.grpGrowthLines.TabStop = false;
 			// 
 			// lU468uRZkA
 			// 
-			resources.ApplyResources(this.lU468uRZkA, "lU468uRZkA");
-			this.lU468uRZkA.Name = "lU468uRZkA";
-			this.lU468uRZkA.Click += new System.EventHandler(this.cmdClearBeta_Click);
+			resources.ApplyResources(this.btnRestoreAllGrowthLines, "lU468uRZkA");
+			this.btnRestoreAllGrowthLines.Name = "lU468uRZkA";
+			this.btnRestoreAllGrowthLines.Click += new System.EventHandler(this.cmdClearBeta_Click);
 			// 
 			// uc66PiUwSx
 			// 
-			resources.ApplyResources(this.uc66PiUwSx, "uc66PiUwSx");
-			this.uc66PiUwSx.Name = "uc66PiUwSx";
-			this.uc66PiUwSx.Click += new System.EventHandler(this.cmdDelete_Click);
+			resources.ApplyResources(this.btnDeleteGrowthLine, "uc66PiUwSx");
+			this.btnDeleteGrowthLine.Name = "uc66PiUwSx";
+			this.btnDeleteGrowthLine.Click += new System.EventHandler(this.cmdDelete_Click);
 			// 
 			// Ler6TPEcSK
 			// 
-			resources.ApplyResources(this.Ler6TPEcSK, "Ler6TPEcSK");
-			this.Ler6TPEcSK.Name = "Ler6TPEcSK";
-			this.Ler6TPEcSK.Click += new System.EventHandler(this.cmdClear_Click);
+			resources.ApplyResources(this.btnDeleteAllGrowthLines, "Ler6TPEcSK");
+			this.btnDeleteAllGrowthLines.Name = "Ler6TPEcSK";
+			this.btnDeleteAllGrowthLines.Click += new System.EventHandler(this.cmdClear_Click);
 			// 
 			// H7i64j54iT
 			// 
@@ -1293,10 +1293,10 @@ namespace Wizard2004
 			this.lstGrowthLines.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			// Four columns, indexed in the order added.
 			this.lstGrowthLines.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-						this.oid6oK3OEP,
-						this.V2t656MO4F,
-						this.JgI6Wexufl,
-						this.P4X6bUyesl});
+						this.colGrowthLineNumber,
+						this.colGrowthLineStart,
+						this.colGrowthLineEnd,
+						this.colGrowthLineLabel});
 			this.lstGrowthLines.FullRowSelect = true;
 			this.lstGrowthLines.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
 			this.lstGrowthLines.HideSelection = false;
@@ -1311,62 +1311,62 @@ namespace Wizard2004
 			// 
 			// oid6oK3OEP
 			// 
-			resources.ApplyResources(this.oid6oK3OEP, "oid6oK3OEP");
+			resources.ApplyResources(this.colGrowthLineNumber, "oid6oK3OEP");
 			// 
 			// V2t656MO4F
 			// 
-			resources.ApplyResources(this.V2t656MO4F, "V2t656MO4F");
+			resources.ApplyResources(this.colGrowthLineStart, "V2t656MO4F");
 			// 
 			// JgI6Wexufl
 			// 
-			resources.ApplyResources(this.JgI6Wexufl, "JgI6Wexufl");
+			resources.ApplyResources(this.colGrowthLineEnd, "JgI6Wexufl");
 			// 
 			// P4X6bUyesl
 			// 
-			resources.ApplyResources(this.P4X6bUyesl, "P4X6bUyesl");
+			resources.ApplyResources(this.colGrowthLineLabel, "P4X6bUyesl");
 			// 
 			// HHW6dgDZuA
 			// 
-			resources.ApplyResources(this.HHW6dgDZuA, "HHW6dgDZuA");
-			this.HHW6dgDZuA.Controls.Add(this.TKh6lNjb2B);
-			this.HHW6dgDZuA.Name = "HHW6dgDZuA";
-			this.HHW6dgDZuA.TabStop = false;
+			resources.ApplyResources(this.grpGrowthLinesPreview, "HHW6dgDZuA");
+			this.grpGrowthLinesPreview.Controls.Add(this.pnlGrowthLinesPreview);
+			this.grpGrowthLinesPreview.Name = "HHW6dgDZuA";
+			this.grpGrowthLinesPreview.TabStop = false;
 			// 
 			// TKh6lNjb2B
 			// 
-			resources.ApplyResources(this.TKh6lNjb2B, "TKh6lNjb2B");
-			this.TKh6lNjb2B.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.TKh6lNjb2B.Controls.Add(this.pA06f4yM30);
-			this.TKh6lNjb2B.Name = "TKh6lNjb2B";
+			resources.ApplyResources(this.pnlGrowthLinesPreview, "TKh6lNjb2B");
+			this.pnlGrowthLinesPreview.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.pnlGrowthLinesPreview.Controls.Add(this.chartGrowthLines);
+			this.pnlGrowthLinesPreview.Name = "TKh6lNjb2B";
 			// 
 			// pA06f4yM30
 			// 
-			resources.ApplyResources(this.pA06f4yM30, "pA06f4yM30");
-			this.pA06f4yM30.ChartPolicy = null;
-			this.pA06f4yM30.IsEnabled = true;
-			this.pA06f4yM30.Name = "pA06f4yM30";
-			this.pA06f4yM30.ResizeMode = false;
-			this.pA06f4yM30.TabStop = false;
-			this.pA06f4yM30.Thumbnail = false;
-			this.pA06f4yM30.ZoomPercentage = 1D;
+			resources.ApplyResources(this.chartGrowthLines, "pA06f4yM30");
+			this.chartGrowthLines.ChartPolicy = null;
+			this.chartGrowthLines.IsEnabled = true;
+			this.chartGrowthLines.Name = "pA06f4yM30";
+			this.chartGrowthLines.ResizeMode = false;
+			this.chartGrowthLines.TabStop = false;
+			this.chartGrowthLines.Thumbnail = false;
+			this.chartGrowthLines.ZoomPercentage = 1D;
 			// 
 			// iug6cqAEHd
 			// 
-			resources.ApplyResources(this.iug6cqAEHd, "iug6cqAEHd");
-			this.iug6cqAEHd.Name = "iug6cqAEHd";
-			this.iug6cqAEHd.Click += new System.EventHandler(this.cmdReset_Click);
+			resources.ApplyResources(this.btnRestoreGrowthLine, "iug6cqAEHd");
+			this.btnRestoreGrowthLine.Name = "iug6cqAEHd";
+			this.btnRestoreGrowthLine.Click += new System.EventHandler(this.cmdReset_Click);
 			// 
 			// HcS6sG966U
 			// 
-			resources.ApplyResources(this.HcS6sG966U, "HcS6sG966U");
-			this.HcS6sG966U.Name = "HcS6sG966U";
-			this.HcS6sG966U.Click += new System.EventHandler(this.cmdModify_Click);
+			resources.ApplyResources(this.btnEditGrowthLine, "HcS6sG966U");
+			this.btnEditGrowthLine.Name = "HcS6sG966U";
+			this.btnEditGrowthLine.Click += new System.EventHandler(this.cmdModify_Click);
 			// 
 			// kbd6m7fvsZ
 			// 
-			resources.ApplyResources(this.kbd6m7fvsZ, "kbd6m7fvsZ");
-			this.kbd6m7fvsZ.Name = "kbd6m7fvsZ";
-			this.kbd6m7fvsZ.Click += new System.EventHandler(this.cmdNew_Click);
+			resources.ApplyResources(this.btnAddGrowthLine, "kbd6m7fvsZ");
+			this.btnAddGrowthLine.Name = "kbd6m7fvsZ";
+			this.btnAddGrowthLine.Click += new System.EventHandler(this.cmdNew_Click);
 			// 
 			// lTw6y9Lkax
 			// 
@@ -1590,9 +1590,9 @@ namespace Wizard2004
 			((System.ComponentModel.ISupportInitialize)(this.UYp6JAXNAn)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.aBW6nmNpdW)).EndInit();
 			this.growthLinesTab.ResumeLayout(false);
-			this.yqx6xIh7a6.ResumeLayout(false);
-			this.HHW6dgDZuA.ResumeLayout(false);
-			this.TKh6lNjb2B.ResumeLayout(false);
+			this.grpGrowthLines.ResumeLayout(false);
+			this.grpGrowthLinesPreview.ResumeLayout(false);
+			this.pnlGrowthLinesPreview.ResumeLayout(false);
 			this.barComparisonTab.ResumeLayout(false);
 			this.XsX6kcbFXr.ResumeLayout(false);
 			this.Ujb6Xj9l1S.ResumeLayout(false);

@@ -50,7 +50,7 @@ namespace Wizard2004
 						this.m_chartPolicy.RecalculatePreviewChart();
 
 						// Redisplay
-                        this.pA06f4yM30.InvalidateChart();
+                        this.chartGrowthLines.InvalidateChart();
 						OnCheckAvailability();                                                
 					}
 				}
@@ -90,7 +90,7 @@ namespace Wizard2004
                     this.m_chartPolicy.RecalculatePreviewChart();
 
                     //Redisplay
-                    this.pA06f4yM30.InvalidateChart();
+                    this.chartGrowthLines.InvalidateChart();
                     OnCheckAvailability();
                 }
             }
@@ -153,7 +153,7 @@ namespace Wizard2004
             this.m_chartPolicy.RecalculateChart();
 
             this.m_chartPolicy.RecalculatePreviewChart();
-            this.pA06f4yM30.InvalidateChart();
+            this.chartGrowthLines.InvalidateChart();
 
             OnCheckAvailability();
 
@@ -167,7 +167,7 @@ namespace Wizard2004
                 this.m_chartPolicy.RecalculatePreviewChart();
 
                 //Redisplay
-                this.pA06f4yM30.InvalidateChart();
+                this.chartGrowthLines.InvalidateChart();
                 OnCheckAvailability();
             }
         }
@@ -191,7 +191,7 @@ namespace Wizard2004
                 (this.m_chartPolicy as IGrowthLines).RestoreGrowthLines(false);
                 (this.m_chartPolicy as IGrowthLines).SelectedGrowthLine = null;                
                 this.m_chartPolicy.RecalculatePreviewChart();
-                this.pA06f4yM30.InvalidateChart();
+                this.chartGrowthLines.InvalidateChart();
                 OnCheckAvailability();
             }
         }
@@ -202,7 +202,7 @@ namespace Wizard2004
             {
                 (this.m_chartPolicy as IGrowthLines).RestoreGrowthLines(true);
                 this.m_chartPolicy.RecalculatePreviewChart();
-                this.pA06f4yM30.InvalidateChart();
+                this.chartGrowthLines.InvalidateChart();
                 OnCheckAvailability();
             }
         }
@@ -224,13 +224,13 @@ namespace Wizard2004
             // is no finally block.
             bool fOldSetting = RuntimeUserMessage.WarningSilentMode;
             RuntimeUserMessage.WarningSilentMode = true;
-            AddCorrelationCalibrationThumbnail(TKh6lNjb2B, pA06f4yM30, HHW6dgDZuA);
+            AddCorrelationCalibrationThumbnail(pnlGrowthLinesPreview, chartGrowthLines, grpGrowthLinesPreview);
             RuntimeUserMessage.WarningSilentMode = fOldSetting;
 
             // These buttons start disabled. OnCheckAvailability enables them once lines are
             // listed.
-            iug6cqAEHd.Enabled = false;
-            HcS6sG966U.Enabled = false;
+            btnRestoreGrowthLine.Enabled = false;
+            btnEditGrowthLine.Enabled = false;
         }
 
         private void OnCheckAvailability()
@@ -245,17 +245,17 @@ namespace Wizard2004
                 ListGrowthLines((m_chartPolicy as IGrowthLines).GrowthLines);
             }
 
-            HcS6sG966U.Enabled = lstGrowthLines.Items.Count > 0;
-            iug6cqAEHd.Enabled = lstGrowthLines.Items.Count > 0;
-            lU468uRZkA.Enabled = lstGrowthLines.Items.Count > 0;
-            uc66PiUwSx.Enabled = lstGrowthLines.Items.Count > 0;
-            Ler6TPEcSK.Enabled = lstGrowthLines.Items.Count > 0;
+            btnEditGrowthLine.Enabled = lstGrowthLines.Items.Count > 0;
+            btnRestoreGrowthLine.Enabled = lstGrowthLines.Items.Count > 0;
+            btnRestoreAllGrowthLines.Enabled = lstGrowthLines.Items.Count > 0;
+            btnDeleteGrowthLine.Enabled = lstGrowthLines.Items.Count > 0;
+            btnDeleteAllGrowthLines.Enabled = lstGrowthLines.Items.Count > 0;
 
             bool bDisabledLineAvailable = false;
             foreach (WizardGrowthLine gLine in ((IGrowthLines)m_chartPolicy).GrowthLines)
             {
                 // A line counts as restorable when either the line itself or its label is not in
-                // Normal status. The Reset All button (lU468uRZkA) is enabled only if at least one
+                // Normal status. The Reset All button (btnRestoreAllGrowthLines) is enabled only if at least one
                 // such line exists.
                 if (gLine.LineStatus != AdornmentLineStatus.Normal || gLine.Label.Status != LabelStatusEnum.Normal)
                 {
@@ -263,9 +263,9 @@ namespace Wizard2004
                     break;
                 }
             }
-            // This overrides the plain count-based enabling of lU468uRZkA a few lines above. It
+            // This overrides the plain count-based enabling of btnRestoreAllGrowthLines a few lines above. It
             // must stay after the loop so the stricter rule wins.
-            lU468uRZkA.Enabled = lstGrowthLines.Items.Count > 0 && bDisabledLineAvailable;
+            btnRestoreAllGrowthLines.Enabled = lstGrowthLines.Items.Count > 0 && bDisabledLineAvailable;
         }
 
         private void ListGrowthLines(ArrayList lines)
