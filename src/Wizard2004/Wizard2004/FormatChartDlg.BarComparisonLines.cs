@@ -12,7 +12,7 @@ namespace Wizard2004
 	{
 		private void UpdateComparisonControls()
 		{
-			saY6NqWUKa.Items.Clear();
+			lstComparisonLines.Items.Clear();
 
 			if (m_chartPolicy is IBarComparisonLines)
 			{
@@ -21,11 +21,11 @@ namespace Wizard2004
 
 			// The buttons that act on lines are enabled only while the list has at least one
 			// entry.
-			P5l6jUH91o.Enabled = saY6NqWUKa.Items.Count > 0;
-			vD66BKCH5R.Enabled = saY6NqWUKa.Items.Count > 0;
-			DrP6QpKEv0.Enabled = saY6NqWUKa.Items.Count > 0;
-			sPg6ZmGiCK.Enabled = saY6NqWUKa.Items.Count > 0;
-			uRg6gMFt7h.Enabled = saY6NqWUKa.Items.Count > 0;
+			btnEditComparisonLine.Enabled = lstComparisonLines.Items.Count > 0;
+			btnRestoreComparisonLine.Enabled = lstComparisonLines.Items.Count > 0;
+			btnRestoreAllComparisonLines.Enabled = lstComparisonLines.Items.Count > 0;
+			btnDeleteComparisonLine.Enabled = lstComparisonLines.Items.Count > 0;
+			btnDeleteAllComparisonLines.Enabled = lstComparisonLines.Items.Count > 0;
 
 			bool isRestorable = false;
 
@@ -42,7 +42,7 @@ namespace Wizard2004
 
 			// Restore stays enabled only when at least one line has a non-automatic line status or
 			// label status, so the value set above is replaced here.
-			DrP6QpKEv0.Enabled = saY6NqWUKa.Items.Count > 0 && isRestorable;
+			btnRestoreAllComparisonLines.Enabled = lstComparisonLines.Items.Count > 0 && isRestorable;
 		}
 
 		private void FillLinesList(ArrayList lines)
@@ -61,7 +61,7 @@ namespace Wizard2004
 			{
 				foreach (BarComparisonLine line in lines)
 				{
-					item = saY6NqWUKa.Items.Add((i++).ToString());
+					item = lstComparisonLines.Items.Add((i++).ToString());
 					item.Tag = line;
 					item.SubItems.Add(((Segment)((WizardAdornmentLine)line).StartSegment).Bar.Name + " - " + ((Segment)((WizardAdornmentLine)line).StartSegment).Series.Name);
 					item.SubItems.Add(((Segment)((WizardAdornmentLine)line).EndSegment).Bar.Name + " - " + ((Segment)((WizardAdornmentLine)line).EndSegment).Series.Name);
@@ -72,7 +72,7 @@ namespace Wizard2004
 			{
 				foreach (BarComparisonLine line in lines)
 				{
-					item = saY6NqWUKa.Items.Add((i++).ToString());
+					item = lstComparisonLines.Items.Add((i++).ToString());
 
 					item.Tag = line;
 					item.SubItems.Add(((WizardAdornmentLine)line).StartBar.ToString());
@@ -131,7 +131,7 @@ namespace Wizard2004
 							}
 
 							m_chartPolicy.RecalculatePreviewChart();
-							EW96aktxOr.InvalidateChart();
+							chartComparisonLines.InvalidateChart();
 
 							UpdateComparisonControls();
 						}
@@ -165,8 +165,8 @@ namespace Wizard2004
 		{
 			ListViewItem item = null;
 
-			if (saY6NqWUKa.SelectedItems.Count > 0)
-				item = saY6NqWUKa.SelectedItems[0];
+			if (lstComparisonLines.SelectedItems.Count > 0)
+				item = lstComparisonLines.SelectedItems[0];
 
 			if (item == null)
 			{
@@ -182,7 +182,7 @@ namespace Wizard2004
 
 			((IBarComparisonLines)m_chartPolicy).RemoveBarComparisonLines(false, false);
 			m_chartPolicy.RecalculatePreviewChart();
-			EW96aktxOr.InvalidateChart();
+			chartComparisonLines.InvalidateChart();
 
 			UpdateComparisonControls();
 		}
@@ -191,8 +191,8 @@ namespace Wizard2004
 		{
 			ListViewItem item = null;
 
-			if (saY6NqWUKa.SelectedItems.Count > 0)
-				item = saY6NqWUKa.SelectedItems[0];
+			if (lstComparisonLines.SelectedItems.Count > 0)
+				item = lstComparisonLines.SelectedItems[0];
 
 			if (item == null)
 			{
@@ -242,7 +242,7 @@ namespace Wizard2004
 			m_chartPolicy.RecalculateChart();
 
 			m_chartPolicy.RecalculatePreviewChart();
-			EW96aktxOr.InvalidateChart();
+			chartComparisonLines.InvalidateChart();
 			UpdateComparisonControls();
 		}
 
@@ -254,7 +254,7 @@ namespace Wizard2004
 			(m_chartPolicy as IBarComparisonLines).RemoveBarComparisonLines(true, false);
 
 			m_chartPolicy.RecalculatePreviewChart();
-			EW96aktxOr.InvalidateChart();
+			chartComparisonLines.InvalidateChart();
 			UpdateComparisonControls();
 		}
 
@@ -262,8 +262,8 @@ namespace Wizard2004
 		{
 			ListViewItem item = null;
 
-			if (saY6NqWUKa.SelectedItems.Count > 0)
-				item = saY6NqWUKa.SelectedItems[0];
+			if (lstComparisonLines.SelectedItems.Count > 0)
+				item = lstComparisonLines.SelectedItems[0];
 
 			if (item == null)
 			{
@@ -279,7 +279,7 @@ namespace Wizard2004
 			(m_chartPolicy as IBarComparisonLines).SelectedBarComparisonLine = null;
 
 			m_chartPolicy.RecalculatePreviewChart();
-			EW96aktxOr.InvalidateChart();
+			chartComparisonLines.InvalidateChart();
 
 			UpdateComparisonControls();
 		}
@@ -292,7 +292,7 @@ namespace Wizard2004
 			(m_chartPolicy as IBarComparisonLines).RestoreBarComparisonLines(true);
 
 			m_chartPolicy.RecalculatePreviewChart();
-			EW96aktxOr.InvalidateChart();
+			chartComparisonLines.InvalidateChart();
 			UpdateComparisonControls();
 		}
 

@@ -162,21 +162,21 @@ namespace Wizard2004
 			this.btnEditGrowthLine = new System.Windows.Forms.Button();
 			this.btnAddGrowthLine = new System.Windows.Forms.Button();
 			this.barComparisonTab = new System.Windows.Forms.TabPage();
-			this.XsX6kcbFXr = new System.Windows.Forms.GroupBox();
-			this.DrP6QpKEv0 = new System.Windows.Forms.Button();
-			this.sPg6ZmGiCK = new System.Windows.Forms.Button();
-			this.uRg6gMFt7h = new System.Windows.Forms.Button();
-			this.saY6NqWUKa = new System.Windows.Forms.ListView();
-			this.e716YOvtW3 = new System.Windows.Forms.ColumnHeader();
-			this.yZh672Q5K1 = new System.Windows.Forms.ColumnHeader();
-			this.cVm6SDcJx6 = new System.Windows.Forms.ColumnHeader();
-			this.z5Y6rEh6fJ = new System.Windows.Forms.ColumnHeader();
-			this.Ujb6Xj9l1S = new System.Windows.Forms.GroupBox();
-			this.aGP66Omdsn = new System.Windows.Forms.Panel();
-			this.EW96aktxOr = new ChartControl();
-			this.vD66BKCH5R = new System.Windows.Forms.Button();
-			this.P5l6jUH91o = new System.Windows.Forms.Button();
-			this.c1L6zxrNp5 = new System.Windows.Forms.Button();
+			this.grpComparisonLines = new System.Windows.Forms.GroupBox();
+			this.btnRestoreAllComparisonLines = new System.Windows.Forms.Button();
+			this.btnDeleteComparisonLine = new System.Windows.Forms.Button();
+			this.btnDeleteAllComparisonLines = new System.Windows.Forms.Button();
+			this.lstComparisonLines = new System.Windows.Forms.ListView();
+			this.colComparisonLineNumber = new System.Windows.Forms.ColumnHeader();
+			this.colComparisonLineStart = new System.Windows.Forms.ColumnHeader();
+			this.colComparisonLineEnd = new System.Windows.Forms.ColumnHeader();
+			this.colComparisonLineLabel = new System.Windows.Forms.ColumnHeader();
+			this.grpComparisonLinesPreview = new System.Windows.Forms.GroupBox();
+			this.pnlComparisonLinesPreview = new System.Windows.Forms.Panel();
+			this.chartComparisonLines = new ChartControl();
+			this.btnRestoreComparisonLine = new System.Windows.Forms.Button();
+			this.btnEditComparisonLine = new System.Windows.Forms.Button();
+			this.btnAddComparisonLine = new System.Windows.Forms.Button();
 			this.PvyrELDDBW = new System.Windows.Forms.Button();
 			this.p3YrvQ2JpO = new System.Windows.Forms.Button();
 			// Each SuspendLayout here is matched by a ResumeLayout(false) near the end. This keeps
@@ -239,9 +239,9 @@ namespace Wizard2004
 			this.grpGrowthLinesPreview.SuspendLayout();
 			this.pnlGrowthLinesPreview.SuspendLayout();
 			this.barComparisonTab.SuspendLayout();
-			this.XsX6kcbFXr.SuspendLayout();
-			this.Ujb6Xj9l1S.SuspendLayout();
-			this.aGP66Omdsn.SuspendLayout();
+			this.grpComparisonLines.SuspendLayout();
+			this.grpComparisonLinesPreview.SuspendLayout();
+			this.pnlComparisonLinesPreview.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// q92rwkfcI0
@@ -1371,121 +1371,121 @@ namespace Wizard2004
 			// lTw6y9Lkax
 			// 
 			resources.ApplyResources(this.barComparisonTab, "lTw6y9Lkax");
-			this.barComparisonTab.Controls.Add(this.XsX6kcbFXr);
+			this.barComparisonTab.Controls.Add(this.grpComparisonLines);
 			this.barComparisonTab.Name = "lTw6y9Lkax";
 			// 
 			// XsX6kcbFXr
 			// 
-			resources.ApplyResources(this.XsX6kcbFXr, "XsX6kcbFXr");
-			this.XsX6kcbFXr.Controls.Add(this.DrP6QpKEv0);
-			this.XsX6kcbFXr.Controls.Add(this.sPg6ZmGiCK);
-			this.XsX6kcbFXr.Controls.Add(this.uRg6gMFt7h);
-			this.XsX6kcbFXr.Controls.Add(this.saY6NqWUKa);
-			this.XsX6kcbFXr.Controls.Add(this.Ujb6Xj9l1S);
-			this.XsX6kcbFXr.Controls.Add(this.vD66BKCH5R);
-			this.XsX6kcbFXr.Controls.Add(this.P5l6jUH91o);
-			this.XsX6kcbFXr.Controls.Add(this.c1L6zxrNp5);
-			this.XsX6kcbFXr.FlatStyle = System.Windows.Forms.FlatStyle.System;
-			this.XsX6kcbFXr.Name = "XsX6kcbFXr";
-			this.XsX6kcbFXr.TabStop = false;
+			resources.ApplyResources(this.grpComparisonLines, "XsX6kcbFXr");
+			this.grpComparisonLines.Controls.Add(this.btnRestoreAllComparisonLines);
+			this.grpComparisonLines.Controls.Add(this.btnDeleteComparisonLine);
+			this.grpComparisonLines.Controls.Add(this.btnDeleteAllComparisonLines);
+			this.grpComparisonLines.Controls.Add(this.lstComparisonLines);
+			this.grpComparisonLines.Controls.Add(this.grpComparisonLinesPreview);
+			this.grpComparisonLines.Controls.Add(this.btnRestoreComparisonLine);
+			this.grpComparisonLines.Controls.Add(this.btnEditComparisonLine);
+			this.grpComparisonLines.Controls.Add(this.btnAddComparisonLine);
+			this.grpComparisonLines.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.grpComparisonLines.Name = "XsX6kcbFXr";
+			this.grpComparisonLines.TabStop = false;
 			// 
 			// DrP6QpKEv0
 			// 
-			resources.ApplyResources(this.DrP6QpKEv0, "DrP6QpKEv0");
-			this.DrP6QpKEv0.Name = "DrP6QpKEv0";
-			this.DrP6QpKEv0.Click += new System.EventHandler(this.buttonComparisonRestoreAll_Click);
+			resources.ApplyResources(this.btnRestoreAllComparisonLines, "DrP6QpKEv0");
+			this.btnRestoreAllComparisonLines.Name = "DrP6QpKEv0";
+			this.btnRestoreAllComparisonLines.Click += new System.EventHandler(this.buttonComparisonRestoreAll_Click);
 			// 
 			// sPg6ZmGiCK
 			// 
-			resources.ApplyResources(this.sPg6ZmGiCK, "sPg6ZmGiCK");
-			this.sPg6ZmGiCK.Name = "sPg6ZmGiCK";
-			this.sPg6ZmGiCK.Click += new System.EventHandler(this.Button_ComparisonDelete_Click);
+			resources.ApplyResources(this.btnDeleteComparisonLine, "sPg6ZmGiCK");
+			this.btnDeleteComparisonLine.Name = "sPg6ZmGiCK";
+			this.btnDeleteComparisonLine.Click += new System.EventHandler(this.Button_ComparisonDelete_Click);
 			// 
 			// uRg6gMFt7h
 			// 
-			resources.ApplyResources(this.uRg6gMFt7h, "uRg6gMFt7h");
-			this.uRg6gMFt7h.Name = "uRg6gMFt7h";
-			this.uRg6gMFt7h.Click += new System.EventHandler(this.Button_ComparisonBarDeleteAll_Click);
+			resources.ApplyResources(this.btnDeleteAllComparisonLines, "uRg6gMFt7h");
+			this.btnDeleteAllComparisonLines.Name = "uRg6gMFt7h";
+			this.btnDeleteAllComparisonLines.Click += new System.EventHandler(this.Button_ComparisonBarDeleteAll_Click);
 			// 
 			// saY6NqWUKa
 			// 
-			resources.ApplyResources(this.saY6NqWUKa, "saY6NqWUKa");
-			this.saY6NqWUKa.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			resources.ApplyResources(this.lstComparisonLines, "saY6NqWUKa");
+			this.lstComparisonLines.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			// Column order here is the index order used when reading SubItems.
-			this.saY6NqWUKa.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-						this.e716YOvtW3,
-						this.yZh672Q5K1,
-						this.cVm6SDcJx6,
-						this.z5Y6rEh6fJ});
-			this.saY6NqWUKa.FullRowSelect = true;
-			this.saY6NqWUKa.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
-			this.saY6NqWUKa.HideSelection = false;
-			this.saY6NqWUKa.MultiSelect = false;
-			this.saY6NqWUKa.Name = "saY6NqWUKa";
-			this.saY6NqWUKa.Scrollable = false;
-			this.saY6NqWUKa.UseCompatibleStateImageBehavior = false;
-			this.saY6NqWUKa.View = System.Windows.Forms.View.Details;
+			this.lstComparisonLines.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+						this.colComparisonLineNumber,
+						this.colComparisonLineStart,
+						this.colComparisonLineEnd,
+						this.colComparisonLineLabel});
+			this.lstComparisonLines.FullRowSelect = true;
+			this.lstComparisonLines.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+			this.lstComparisonLines.HideSelection = false;
+			this.lstComparisonLines.MultiSelect = false;
+			this.lstComparisonLines.Name = "saY6NqWUKa";
+			this.lstComparisonLines.Scrollable = false;
+			this.lstComparisonLines.UseCompatibleStateImageBehavior = false;
+			this.lstComparisonLines.View = System.Windows.Forms.View.Details;
 			// A double-click runs the same kind of edit action as on the other list pages.
-			this.saY6NqWUKa.DoubleClick += new System.EventHandler(this.listViewLines_DoubleClick);
+			this.lstComparisonLines.DoubleClick += new System.EventHandler(this.listViewLines_DoubleClick);
 			// 
 			// e716YOvtW3
 			// 
-			resources.ApplyResources(this.e716YOvtW3, "e716YOvtW3");
+			resources.ApplyResources(this.colComparisonLineNumber, "e716YOvtW3");
 			// 
 			// yZh672Q5K1
 			// 
-			resources.ApplyResources(this.yZh672Q5K1, "yZh672Q5K1");
+			resources.ApplyResources(this.colComparisonLineStart, "yZh672Q5K1");
 			// 
 			// cVm6SDcJx6
 			// 
-			resources.ApplyResources(this.cVm6SDcJx6, "cVm6SDcJx6");
+			resources.ApplyResources(this.colComparisonLineEnd, "cVm6SDcJx6");
 			// 
 			// z5Y6rEh6fJ
 			// 
-			resources.ApplyResources(this.z5Y6rEh6fJ, "z5Y6rEh6fJ");
+			resources.ApplyResources(this.colComparisonLineLabel, "z5Y6rEh6fJ");
 			// 
 			// Ujb6Xj9l1S
 			// 
-			resources.ApplyResources(this.Ujb6Xj9l1S, "Ujb6Xj9l1S");
-			this.Ujb6Xj9l1S.Controls.Add(this.aGP66Omdsn);
-			this.Ujb6Xj9l1S.Name = "Ujb6Xj9l1S";
-			this.Ujb6Xj9l1S.TabStop = false;
+			resources.ApplyResources(this.grpComparisonLinesPreview, "Ujb6Xj9l1S");
+			this.grpComparisonLinesPreview.Controls.Add(this.pnlComparisonLinesPreview);
+			this.grpComparisonLinesPreview.Name = "Ujb6Xj9l1S";
+			this.grpComparisonLinesPreview.TabStop = false;
 			// 
 			// aGP66Omdsn
 			// 
-			resources.ApplyResources(this.aGP66Omdsn, "aGP66Omdsn");
-			this.aGP66Omdsn.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.aGP66Omdsn.Controls.Add(this.EW96aktxOr);
-			this.aGP66Omdsn.Name = "aGP66Omdsn";
+			resources.ApplyResources(this.pnlComparisonLinesPreview, "aGP66Omdsn");
+			this.pnlComparisonLinesPreview.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			this.pnlComparisonLinesPreview.Controls.Add(this.chartComparisonLines);
+			this.pnlComparisonLinesPreview.Name = "aGP66Omdsn";
 			// 
 			// EW96aktxOr
 			// 
-			resources.ApplyResources(this.EW96aktxOr, "EW96aktxOr");
-			this.EW96aktxOr.ChartPolicy = null;
-			this.EW96aktxOr.IsEnabled = true;
-			this.EW96aktxOr.Name = "EW96aktxOr";
-			this.EW96aktxOr.ResizeMode = false;
-			this.EW96aktxOr.TabStop = false;
-			this.EW96aktxOr.Thumbnail = false;
-			this.EW96aktxOr.ZoomPercentage = 1D;
+			resources.ApplyResources(this.chartComparisonLines, "EW96aktxOr");
+			this.chartComparisonLines.ChartPolicy = null;
+			this.chartComparisonLines.IsEnabled = true;
+			this.chartComparisonLines.Name = "EW96aktxOr";
+			this.chartComparisonLines.ResizeMode = false;
+			this.chartComparisonLines.TabStop = false;
+			this.chartComparisonLines.Thumbnail = false;
+			this.chartComparisonLines.ZoomPercentage = 1D;
 			// 
 			// vD66BKCH5R
 			// 
-			resources.ApplyResources(this.vD66BKCH5R, "vD66BKCH5R");
-			this.vD66BKCH5R.Name = "vD66BKCH5R";
-			this.vD66BKCH5R.Click += new System.EventHandler(this.ComparisonRestore_Click);
+			resources.ApplyResources(this.btnRestoreComparisonLine, "vD66BKCH5R");
+			this.btnRestoreComparisonLine.Name = "vD66BKCH5R";
+			this.btnRestoreComparisonLine.Click += new System.EventHandler(this.ComparisonRestore_Click);
 			// 
 			// P5l6jUH91o
 			// 
-			resources.ApplyResources(this.P5l6jUH91o, "P5l6jUH91o");
-			this.P5l6jUH91o.Name = "P5l6jUH91o";
-			this.P5l6jUH91o.Click += new System.EventHandler(this.comparisonbutton_Click);
+			resources.ApplyResources(this.btnEditComparisonLine, "P5l6jUH91o");
+			this.btnEditComparisonLine.Name = "P5l6jUH91o";
+			this.btnEditComparisonLine.Click += new System.EventHandler(this.comparisonbutton_Click);
 			// 
 			// c1L6zxrNp5
 			// 
-			resources.ApplyResources(this.c1L6zxrNp5, "c1L6zxrNp5");
-			this.c1L6zxrNp5.Name = "c1L6zxrNp5";
-			this.c1L6zxrNp5.Click += new System.EventHandler(this.Button_ComparisonAdd_Click);
+			resources.ApplyResources(this.btnAddComparisonLine, "c1L6zxrNp5");
+			this.btnAddComparisonLine.Name = "c1L6zxrNp5";
+			this.btnAddComparisonLine.Click += new System.EventHandler(this.Button_ComparisonAdd_Click);
 			// 
 			// PvyrELDDBW
 			// 
@@ -1594,9 +1594,9 @@ namespace Wizard2004
 			this.grpGrowthLinesPreview.ResumeLayout(false);
 			this.pnlGrowthLinesPreview.ResumeLayout(false);
 			this.barComparisonTab.ResumeLayout(false);
-			this.XsX6kcbFXr.ResumeLayout(false);
-			this.Ujb6Xj9l1S.ResumeLayout(false);
-			this.aGP66Omdsn.ResumeLayout(false);
+			this.grpComparisonLines.ResumeLayout(false);
+			this.grpComparisonLinesPreview.ResumeLayout(false);
+			this.pnlComparisonLinesPreview.ResumeLayout(false);
 			// ResumeLayout(false) resumes layout without forcing one now. The first real layout
 			// happens when the form is shown.
 			this.ResumeLayout(false);

@@ -359,11 +359,11 @@ namespace Wizard2004
             // It covers the bar comparison thumbnail and has the same gap if the call throws.
             bool fOldSetting = RuntimeUserMessage.WarningSilentMode;
             RuntimeUserMessage.WarningSilentMode = true;
-            AddCorrelationCalibrationThumbnail(aGP66Omdsn, EW96aktxOr, Ujb6Xj9l1S);
+            AddCorrelationCalibrationThumbnail(pnlComparisonLinesPreview, chartComparisonLines, grpComparisonLinesPreview);
             RuntimeUserMessage.WarningSilentMode = fOldSetting;
 
-            vD66BKCH5R.Enabled = false;
-            P5l6jUH91o.Enabled = false;
+            btnRestoreComparisonLine.Enabled = false;
+            btnEditComparisonLine.Enabled = false;
         }
         #endregion
     }
