@@ -177,8 +177,8 @@ namespace Wizard2004
 			this.btnRestoreComparisonLine = new System.Windows.Forms.Button();
 			this.btnEditComparisonLine = new System.Windows.Forms.Button();
 			this.btnAddComparisonLine = new System.Windows.Forms.Button();
-			this.PvyrELDDBW = new System.Windows.Forms.Button();
-			this.p3YrvQ2JpO = new System.Windows.Forms.Button();
+			this.btnCancel = new System.Windows.Forms.Button();
+			this.btnOK = new System.Windows.Forms.Button();
 			// Each SuspendLayout here is matched by a ResumeLayout(false) near the end. This keeps
 			// every container from re-laying out after each Add and property change. Remove one
 			// half and the containers either lay out repeatedly or stay suspended.
@@ -1489,34 +1489,34 @@ namespace Wizard2004
 			// 
 			// PvyrELDDBW
 			// 
-			resources.ApplyResources(this.PvyrELDDBW, "PvyrELDDBW");
+			resources.ApplyResources(this.btnCancel, "PvyrELDDBW");
 			// DialogResult Cancel closes the modal dialog with no handler code, so nothing here
 			// runs on cancel.
-			this.PvyrELDDBW.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.PvyrELDDBW.Name = "PvyrELDDBW";
+			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.btnCancel.Name = "PvyrELDDBW";
 			// 
 			// p3YrvQ2JpO
 			// 
-			resources.ApplyResources(this.p3YrvQ2JpO, "p3YrvQ2JpO");
+			resources.ApplyResources(this.btnOK, "p3YrvQ2JpO");
 			// DialogResult OK closes the modal dialog after the Click handler returns. The handler
 			// can set the form's DialogResult to None to keep it open, for example after failed
 			// validation.
-			this.p3YrvQ2JpO.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.p3YrvQ2JpO.Name = "p3YrvQ2JpO";
+			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.btnOK.Name = "p3YrvQ2JpO";
 			// The OK button's Click handler runs before the dialog closes.
-			this.p3YrvQ2JpO.Click += new System.EventHandler(this.plotOKBtn_Click);
+			this.btnOK.Click += new System.EventHandler(this.plotOKBtn_Click);
 			// 
 			// FormatChartDlg
 			// 
-			this.AcceptButton = this.p3YrvQ2JpO;
+			this.AcceptButton = this.btnOK;
 			// "$this" holds the form-level resources such as size, caption and font.
 			resources.ApplyResources(this, "$this");
 			// Escape presses Cancel and closes the dialog with DialogResult.Cancel.
-			this.CancelButton = this.PvyrELDDBW;
+			this.CancelButton = this.btnCancel;
 			// The OK and Cancel buttons sit on the form, outside the tab control, so they show on
 			// every page. Added before the tab control, they draw above it.
-			this.Controls.Add(this.PvyrELDDBW);
-			this.Controls.Add(this.p3YrvQ2JpO);
+			this.Controls.Add(this.btnCancel);
+			this.Controls.Add(this.btnOK);
 			this.Controls.Add(this.tcMain);
 			// A fixed dialog border with no maximize, minimize or size grip keeps the resource
 			// layout at its designed size.

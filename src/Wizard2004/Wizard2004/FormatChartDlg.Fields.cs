@@ -186,8 +186,8 @@ namespace Wizard2004
 		private System.Windows.Forms.Button btnRestoreComparisonLine;
 		private System.Windows.Forms.Button btnEditComparisonLine;
 		private System.Windows.Forms.Button btnAddComparisonLine;
-		private System.Windows.Forms.Button PvyrELDDBW;
-		private System.Windows.Forms.Button p3YrvQ2JpO;
+		private System.Windows.Forms.Button btnCancel;
+		private System.Windows.Forms.Button btnOK;
 
 		private System.Windows.Forms.PictureBox pbFontNotInstalled;
 		private System.Windows.Forms.PictureBox pbRegularStyleWarning;
