@@ -14,7 +14,7 @@ namespace Wizard2004
 		/// resumes at the end. Handlers hooked up here can fire while later properties are still
 		/// being set, so they must not assume every control is configured yet.
 		/// </summary>
-		void A147YoySmj()
+		void InitializeComponent()
 		{
 			// Localized text, sizes, positions and anchors come from the form's resources, keyed
 			// by each control's name. ApplyResources runs first in each block, so any property set
