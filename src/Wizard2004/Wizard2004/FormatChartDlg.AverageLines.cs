@@ -191,7 +191,7 @@ namespace Wizard2004
 				AverageLine tempLine = new AverageLine(m_chartPolicy, true);
 				if (m_chartPolicy is ILinearYAxis)
 				{
-					nYAxis = (LinearAxis)((ILinearYAxis)m_chartPolicy).YAxis;
+					nYAxis = ((ILinearYAxis)m_chartPolicy).YAxis;
 				}
 
 				if (m_chartPolicy is ILinearY2Axis)
@@ -303,7 +303,7 @@ namespace Wizard2004
                             {
 
                                 ((ILinearYAxis) m_chartPolicy).YAxis.GetAverageLines().Remove(averageLine);
-                                ((ArrayList)((ILinearY2Axis)m_chartPolicy).Y2Axis.GetAverageLines()).Add(selectedLine);
+                                ((ILinearY2Axis)m_chartPolicy).Y2Axis.GetAverageLines().Add(selectedLine);
                             }
                             else
                             {
@@ -327,7 +327,7 @@ namespace Wizard2004
                             {
 
                                 ((ILinearY2Axis) m_chartPolicy).Y2Axis.GetAverageLines().Remove(averageLine);
-                                ((ArrayList)((ILinearYAxis)m_chartPolicy).YAxis.GetAverageLines()).Add(selectedLine);
+                                ((ILinearYAxis)m_chartPolicy).YAxis.GetAverageLines().Add(selectedLine);
                             }
                             else
                             {
@@ -443,7 +443,7 @@ namespace Wizard2004
 				{
 					if (m_chartPolicy is ILinearY2Axis)
                     {
-						((LinearAxis)((ILinearY2Axis)m_chartPolicy).Y2Axis).GetAverageLines().Remove(averageLine);
+						((ILinearY2Axis)m_chartPolicy).Y2Axis.GetAverageLines().Remove(averageLine);
 					}
 				}
 				else
@@ -467,7 +467,7 @@ namespace Wizard2004
 				// primary linear Y axis.
 				if (m_chartPolicy is ILinearYAxis)
 				{
-					nYAxis = (LinearAxis)((ILinearYAxis)m_chartPolicy).YAxis;
+					nYAxis = ((ILinearYAxis)m_chartPolicy).YAxis;
 					if (m_chartPolicy is ILinearY2Axis)
 					{
 						y2Axis = ((ILinearY2Axis)m_chartPolicy).Y2Axis;

@@ -100,7 +100,7 @@ namespace Wizard2004
 					{
 						policy.BarComparisonLines.Add(policy.SelectedBarComparisonLine);
 
-						BarComparisonLineDlg dialog = new BarComparisonLineDlg(m_chartPolicy, (BarComparisonLine)policy.SelectedBarComparisonLine, Resources.Add);
+						BarComparisonLineDlg dialog = new BarComparisonLineDlg(m_chartPolicy, policy.SelectedBarComparisonLine, Resources.Add);
 						dialog.Colors = WizColor.WizardColors;
 
 						DialogResult result = dialog.ShowDialog(SessionUI.MainWindow);
@@ -139,7 +139,7 @@ namespace Wizard2004
 						{
 							// Initialize attached the new line to its bars or segments, so it is
 							// detached from them too.
-							BarComparisonLine cancelledLine = (BarComparisonLine)policy.SelectedBarComparisonLine;
+							BarComparisonLine cancelledLine = policy.SelectedBarComparisonLine;
 							if (!cancelledLine.IsLineChart && cancelledLine.IsStacked && cancelledLine.StartBar != null && cancelledLine.EndBar != null)
 							{
 								((IBarComparisonLinesContainer)cancelledLine.StartBar).RemoveLine(cancelledLine);

@@ -155,7 +155,7 @@ namespace Wizard2004
 			}
 
 			// Check the header background option if the header has a background color.
-			WizColor headerColor = ( WizColor )chart.Header.BackgroundColor;
+			WizColor headerColor = chart.Header.BackgroundColor;
 			this.cbHeaderBackground.Checked = headerColor != null;
 
 			// Stays null when the object is neither absolute nor relative;

@@ -129,7 +129,7 @@ namespace Wizard2004
             if (DialogResult.OK != res)
                 return;
 
-            WizardGrowthLine growthLine = (WizardGrowthLine)dlg.GetSelectedLine();
+            WizardGrowthLine growthLine = dlg.GetSelectedLine();
 
             // When the start or end boundaries changed, the existing lines are rearranged around
             // the selected one first. The edited line's moved midpoint is then reset and it is
