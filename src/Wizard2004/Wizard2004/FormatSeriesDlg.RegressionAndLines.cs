@@ -187,8 +187,8 @@ namespace Wizard2004
 				dataSet.RegressionLine.LineStyleInfo.SetLine(borderLineButton.DashStyle, borderLineButton.Weight, true);
 				return;
 			}
-			((RegressionLine)dataSet.RegressionLine).LineStyleInfo.SetAutoLine();
-			borderLineButton.RefreshSettings(((RegressionLine)dataSet.RegressionLine).LineStyleInfo.DashStyle, dataSet.RegressionLine.LineStyleInfo.Width, false);
+			dataSet.RegressionLine.LineStyleInfo.SetAutoLine();
+			borderLineButton.RefreshSettings(dataSet.RegressionLine.LineStyleInfo.DashStyle, dataSet.RegressionLine.LineStyleInfo.Width, false);
 		}
 		private void RegressionAutoColorCheckedChanged(object b, System.EventArgs c)
 		{
@@ -200,7 +200,7 @@ namespace Wizard2004
 			}
 			dataSet.RegressionLine.LineStyleInfo.SetAutoColor();
 			borderLineButton.DisplayColor = dataSet.RegressionLine.LineStyleInfo.Color;
-			fillColorButton.SetSelection(((RegressionLine)dataSet.RegressionLine).LineStyleInfo.Color);
+			fillColorButton.SetSelection(dataSet.RegressionLine.LineStyleInfo.Color);
 		}
 		private void RegressionLinesSelectedIndexChanged(object b, System.EventArgs c)
 		{

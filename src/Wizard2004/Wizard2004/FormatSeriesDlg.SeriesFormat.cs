@@ -85,7 +85,7 @@ namespace Wizard2004
 			// ConvertToNetLineSeries or ConvertToStackedBarSeries for each series.
 			dataTableCheckList.ItemCheck -= new System.Windows.Forms.ItemCheckEventHandler(this.netLineTypeLB_ItemCheck);
 			dataTableCheckList.Items.Clear();
-			foreach (ISeries ser in (ArrayList)isc.SeriesDisplayOrder)
+			foreach (ISeries ser in isc.SeriesDisplayOrder)
 			{
 				// OtherSeries is never offered as a net line.
 				if (ser is OtherSeries)
@@ -373,7 +373,7 @@ namespace Wizard2004
 			{
 				int[] selIndices = styleGridCtrl.SelectedItems();
 				int i;
-				for (i = 0; i < (int)selIndices.Length; i++)
+				for (i = 0; i < selIndices.Length; i++)
 				{
 					string sName = styleGridCtrl.ItemKey(selIndices[i]);
 					IDataSets isDataSets = chartPolicy as IDataSets;

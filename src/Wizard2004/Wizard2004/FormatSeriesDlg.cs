@@ -120,7 +120,7 @@ namespace Wizard2004
 			this.gbxMarkers.Text = WizardResourceManager.String(WizardResourceGlobals.This_new_element);
 			this.gbxAxisMax.Text = WizardResourceManager.String(WizardResourceGlobals.Linestyle_);
 			this.gbxAxisUnit.Text = WizardResourceManager.String(WizardResourceGlobals.Axis_Hash_Style);
-			this.gbxSubSubLines.Text = ((string)(WizardResourceManager.String(WizardResourceGlobals.Linestyle_)));
+			this.gbxSubSubLines.Text = WizardResourceManager.String(WizardResourceGlobals.Linestyle_);
 			this.cbAutoScaleXMaximum.Text = WizardResourceManager.String(WizardResourceGlobals.Maximum);
 			this.gbAddlChartOptions.Text = WizardResourceManager.String(WizardResourceGlobals.Additional_Chart_Options_);
 			this.cbAutoScaleYAxis.Text = WizardResourceManager.String(WizardResourceGlobals.MinPlusMax);
