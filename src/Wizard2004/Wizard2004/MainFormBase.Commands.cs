@@ -320,7 +320,7 @@ namespace Wizard2004
 						IChartPolicy thirdChartPolicy = (IChartPolicy)SessionUI.DeserializeObject("Template", this.chartPolicy.GetType());
             if (thirdChartPolicy != null)
             {
-              CheckChartPolicy(this.chartPolicy, (IChartPolicy)thirdChartPolicy);
+              CheckChartPolicy(this.chartPolicy, thirdChartPolicy);
             }
 						return true;
 					case "mnu_CreateTemplate":
