@@ -106,8 +106,7 @@ namespace Wizard2004
 			// three digits. For example "125%" becomes "125", which gives 1.25, and "100%" gives
 			// 1.0.
 			percent = percent.Substring(0, 3);
-			double percentlevel = System.Convert.ToDouble(percent) / 100;
-			return percentlevel;
+			return System.Convert.ToDouble(percent) / 100;
 		}
 		//*************************************************************************
 		//*  Command Name:  MekkoChartRibbonCommands
