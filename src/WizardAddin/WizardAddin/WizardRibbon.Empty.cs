@@ -1,6 +1,0 @@
-namespace WizardAddin
-{
-    public partial class WizardRibbon
-    {
-    }
-}
