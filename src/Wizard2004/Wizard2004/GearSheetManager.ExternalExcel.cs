@@ -71,7 +71,7 @@ namespace Wizard2004
 		{
 			try
 			{
-				if (!lZ5qaSRZbP.IsDisposed)
+				if (!sheetControl.IsDisposed)
 				{
 					UpdateSpreadSheetFromArray(X96qBO1qbm.ChartDataArray);
 				}
@@ -95,7 +95,7 @@ namespace Wizard2004
 		{
 			try
 			{
-				lZ5qaSRZbP.EnableEditInExcel = false;
+				sheetControl.EnableEditInExcel = false;
 
 				excelManager = new ExcelManager(X96qBO1qbm);
 				excelManager.ExcelClosed += new EventHandler(this.Excel_Closed);
@@ -103,7 +103,7 @@ namespace Wizard2004
 
 				// Multi-area selections are passed as one address per area so the external program
 				// can reproduce the same selection.
-				IRange toEdit = lZ5qaSRZbP.Selection;
+				IRange toEdit = sheetControl.Selection;
 				List<string> list = new List<string>(toEdit.Areas.Count);
 
 				using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHwnd(IntPtr.Zero)) //Note: very inexpensive, just an empty device context
@@ -119,7 +119,7 @@ namespace Wizard2004
 
 				// The formula bar is made editable again before opening; failures are logged and
 				// not rethrown, so the grid stays with edit-in-Excel disabled.
-				lZ5qaSRZbP.SetFormulaBarReadOnly(false);
+				sheetControl.SetFormulaBarReadOnly(false);
 				excelManager.Open(list);
 			}
 			catch (Exception ex)
@@ -164,11 +164,11 @@ namespace Wizard2004
 			// MergeOrAdd is keyed on the session's open time, so every change from one external
 			// session collapses into a single undo step.
 			Session.UndoStack.MergeOrAdd(X96qBO1qbm, UndoOperationEnum.ChartSpreadSheetEdit, manager.TimeOpened);
-			if (!lZ5qaSRZbP.IsDisposed)
+			if (!sheetControl.IsDisposed)
 			{
 				UpdateSpreadSheetFromArray(X96qBO1qbm.ChartDataArray);
-				lZ5qaSRZbP.SetSelection(SelectionAreas);
-				lZ5qaSRZbP.EnableEditInExcel = true;
+				sheetControl.SetSelection(SelectionAreas);
+				sheetControl.EnableEditInExcel = true;
 			}
 		}
 
@@ -242,7 +242,7 @@ namespace Wizard2004
 				// excelIsInEditMode reports false even if the close notification never arrives.
 				excelManager = null;
 
-				lZ5qaSRZbP.EnableEditInExcel = true;
+				sheetControl.EnableEditInExcel = true;
 
 				((System.Windows.Forms.Control)SessionUI.ChartView).Tag = null;
 			}
@@ -259,216 +259,216 @@ namespace Wizard2004
 		/// </summary>
 		private void Sheet_CommandGroupRegistration()
 		{
-			this.lZ5qaSRZbP.barManager.QueryShowPopupMenu += new DevExpress.XtraBars.QueryShowPopupMenuEventHandler(barManager_QueryShowPopupMenu);
+			this.sheetControl.barManager.QueryShowPopupMenu += new DevExpress.XtraBars.QueryShowPopupMenuEventHandler(barManager_QueryShowPopupMenu);
 
-			this.lZ5qaSRZbP.uxSerie100Percent.ItemClick += new ItemClickEventHandler(uxSerie100Percent_CheckedChanged);
+			this.sheetControl.uxSerie100Percent.ItemClick += new ItemClickEventHandler(uxSerie100Percent_CheckedChanged);
 
-			lZ5qaSRZbP.uxIsOutlier.ItemClick += new ItemClickEventHandler(uxIsOutlier_CheckedChanged);
-			lZ5qaSRZbP.menuSeriesIsOutlier.Click += new EventHandler(menuSeriesIsOutlier_Click);
-			lZ5qaSRZbP.uxInNormativeBand.ItemClick += new ItemClickEventHandler(uxInNormativeBand_CheckedChanged);
-			lZ5qaSRZbP.menuIncludeSeriesInNormativeBand.Click += new EventHandler(menuIncludeSeriesInNormativeBand_Click);
-			this.lZ5qaSRZbP.uxShowLine.ItemClick += new ItemClickEventHandler(uxShowLine_CheckedChanged);
-			this.lZ5qaSRZbP.menuSeriesShowLine.Click += new EventHandler(menuSeriesShowLine_Click);
-			this.lZ5qaSRZbP.uxShowRegressionLine.ItemClick += new ItemClickEventHandler(uxShowRegressionLine_CheckedChanged);
-			this.lZ5qaSRZbP.uxShowRegressionLabels.ItemClick += new ItemClickEventHandler(uxShowRegressionLabels_CheckedChanged);
+			sheetControl.uxIsOutlier.ItemClick += new ItemClickEventHandler(uxIsOutlier_CheckedChanged);
+			sheetControl.menuSeriesIsOutlier.Click += new EventHandler(menuSeriesIsOutlier_Click);
+			sheetControl.uxInNormativeBand.ItemClick += new ItemClickEventHandler(uxInNormativeBand_CheckedChanged);
+			sheetControl.menuIncludeSeriesInNormativeBand.Click += new EventHandler(menuIncludeSeriesInNormativeBand_Click);
+			this.sheetControl.uxShowLine.ItemClick += new ItemClickEventHandler(uxShowLine_CheckedChanged);
+			this.sheetControl.menuSeriesShowLine.Click += new EventHandler(menuSeriesShowLine_Click);
+			this.sheetControl.uxShowRegressionLine.ItemClick += new ItemClickEventHandler(uxShowRegressionLine_CheckedChanged);
+			this.sheetControl.uxShowRegressionLabels.ItemClick += new ItemClickEventHandler(uxShowRegressionLabels_CheckedChanged);
 
-			lZ5qaSRZbP.uxShowInData.ItemClick += new ItemClickEventHandler(uxShowInData_CheckedChanged);
-			lZ5qaSRZbP.menuSeriesShowInData.Click += new EventHandler(menuSeriesShowInData_Click);
-			lZ5qaSRZbP.menuBarShowInData.Click += new EventHandler(menuBarShowInData_Click);
+			sheetControl.uxShowInData.ItemClick += new ItemClickEventHandler(uxShowInData_CheckedChanged);
+			sheetControl.menuSeriesShowInData.Click += new EventHandler(menuSeriesShowInData_Click);
+			sheetControl.menuBarShowInData.Click += new EventHandler(menuBarShowInData_Click);
 
-			this.lZ5qaSRZbP.uxShowAsCAGR.ItemClick += new ItemClickEventHandler(uxShowAsCAGR_ItemClick);
-			this.lZ5qaSRZbP.ucDataFormat.ValueChanged += new EventHandler<EventArgs>(ucDataFormat_ValueChanged);
+			this.sheetControl.uxShowAsCAGR.ItemClick += new ItemClickEventHandler(uxShowAsCAGR_ItemClick);
+			this.sheetControl.ucDataFormat.ValueChanged += new EventHandler<EventArgs>(ucDataFormat_ValueChanged);
 
-			this.lZ5qaSRZbP.uxShowAsNetLine.ItemClick += ShowAsNetLineOrBar;
-			this.lZ5qaSRZbP.uxShowAsBar.ItemClick += ShowAsNetLineOrBar;
-			this.lZ5qaSRZbP.uxShowAsLine.ItemClick += ShowAsLine;
+			this.sheetControl.uxShowAsNetLine.ItemClick += ShowAsNetLineOrBar;
+			this.sheetControl.uxShowAsBar.ItemClick += ShowAsNetLineOrBar;
+			this.sheetControl.uxShowAsLine.ItemClick += ShowAsLine;
 
-			this.lZ5qaSRZbP.uxPlotOn2YAxis.ItemClick += new ItemClickEventHandler(uxPlotOn2YAxis_CheckedChanged);
-			this.lZ5qaSRZbP.menuSeriesShowAsNetLine.Click += new EventHandler(menuSeriesShowAsNetLine_Click);
-			this.lZ5qaSRZbP.menuSeriesShowAsBar.Click += new EventHandler(menuSeriesShowAsBar_Click);
-			this.lZ5qaSRZbP.menuSeriesShowAsLine.Click += new EventHandler(menuSeriesShowAsLine_Click);
-			this.lZ5qaSRZbP.menuSeriesShowOn2Y.Click += new EventHandler(menuSeriesShowOn2Y_Click);
+			this.sheetControl.uxPlotOn2YAxis.ItemClick += new ItemClickEventHandler(uxPlotOn2YAxis_CheckedChanged);
+			this.sheetControl.menuSeriesShowAsNetLine.Click += new EventHandler(menuSeriesShowAsNetLine_Click);
+			this.sheetControl.menuSeriesShowAsBar.Click += new EventHandler(menuSeriesShowAsBar_Click);
+			this.sheetControl.menuSeriesShowAsLine.Click += new EventHandler(menuSeriesShowAsLine_Click);
+			this.sheetControl.menuSeriesShowOn2Y.Click += new EventHandler(menuSeriesShowOn2Y_Click);
 
-			this.lZ5qaSRZbP.uxShowOnChart.ItemClick += new ItemClickEventHandler(uxShowOnChart_CheckedChanged);
-			this.lZ5qaSRZbP.menuSeriesShowOnChart.Click += new EventHandler(menuSeriesShowOnChart_Click);
-			this.lZ5qaSRZbP.menuSeriesShowRegressionLine.Click += new EventHandler(menuSeriesShowRegressionLine_Click);
+			this.sheetControl.uxShowOnChart.ItemClick += new ItemClickEventHandler(uxShowOnChart_CheckedChanged);
+			this.sheetControl.menuSeriesShowOnChart.Click += new EventHandler(menuSeriesShowOnChart_Click);
+			this.sheetControl.menuSeriesShowRegressionLine.Click += new EventHandler(menuSeriesShowRegressionLine_Click);
 
-			this.lZ5qaSRZbP.menuSeriesShowRegressionLabels.Click += new EventHandler(menuSeriesShowRegressionLabels_Click);
-			lZ5qaSRZbP.uxIsPlaceholderBar.ItemClick += new ItemClickEventHandler(uxIsPlaceholderBar_CheckedChanged);
-			this.lZ5qaSRZbP.menuBarShowAsPlaceholder.Click += new EventHandler(menuBarShowAsPlaceholder_Click);
+			this.sheetControl.menuSeriesShowRegressionLabels.Click += new EventHandler(menuSeriesShowRegressionLabels_Click);
+			sheetControl.uxIsPlaceholderBar.ItemClick += new ItemClickEventHandler(uxIsPlaceholderBar_CheckedChanged);
+			this.sheetControl.menuBarShowAsPlaceholder.Click += new EventHandler(menuBarShowAsPlaceholder_Click);
 
-			this.lZ5qaSRZbP.uxIsTotalCascadeBar.ItemClick += new ItemClickEventHandler(uxIsTotalCascadeBar_CheckedChanged);
-			this.lZ5qaSRZbP.menuBarShowAsTotalCascade.Click += new EventHandler(menuBarShowAsTotalCascade_Click);
+			this.sheetControl.uxIsTotalCascadeBar.ItemClick += new ItemClickEventHandler(uxIsTotalCascadeBar_CheckedChanged);
+			this.sheetControl.menuBarShowAsTotalCascade.Click += new EventHandler(menuBarShowAsTotalCascade_Click);
 
-			this.lZ5qaSRZbP.uxShowBarLabel.ItemClick += new ItemClickEventHandler(uxShowBarLabel_CheckedChanged);
-			this.lZ5qaSRZbP.uxreShowBarLabel2.Click += new EventHandler(uxreShowBarLabel2_Click);
-			this.lZ5qaSRZbP.menuShowBarLabel.Click += new EventHandler(menuShowBarLabel_Click);
+			this.sheetControl.uxShowBarLabel.ItemClick += new ItemClickEventHandler(uxShowBarLabel_CheckedChanged);
+			this.sheetControl.uxreShowBarLabel2.Click += new EventHandler(uxreShowBarLabel2_Click);
+			this.sheetControl.menuShowBarLabel.Click += new EventHandler(menuShowBarLabel_Click);
 
-			this.lZ5qaSRZbP.uxIncludeInSort.ItemClick += new ItemClickEventHandler(uxIncludeInSort_CheckedChanged);
-			this.lZ5qaSRZbP.menuIncludeBarInSort.Click += new EventHandler(menuIncludeBarInSort_Click);
+			this.sheetControl.uxIncludeInSort.ItemClick += new ItemClickEventHandler(uxIncludeInSort_CheckedChanged);
+			this.sheetControl.menuIncludeBarInSort.Click += new EventHandler(menuIncludeBarInSort_Click);
 
-			this.lZ5qaSRZbP.uxShowBarOnChart.ItemClick += new ItemClickEventHandler(uxShowBarOnChart_CheckedChanged);
-			this.lZ5qaSRZbP.uxShowBarAsData.ItemClick += new ItemClickEventHandler(uxShowBarAsData__CheckedChanged);
+			this.sheetControl.uxShowBarOnChart.ItemClick += new ItemClickEventHandler(uxShowBarOnChart_CheckedChanged);
+			this.sheetControl.uxShowBarAsData.ItemClick += new ItemClickEventHandler(uxShowBarAsData__CheckedChanged);
 
-			this.lZ5qaSRZbP.menuBarShowOnChart.Click += new EventHandler(menuBarShowOnChart_Click);
+			this.sheetControl.menuBarShowOnChart.Click += new EventHandler(menuBarShowOnChart_Click);
 
-			this.lZ5qaSRZbP.menuBarShowAsCAGR.Click += new EventHandler(menuBarShowAsCAGR_Click);
+			this.sheetControl.menuBarShowAsCAGR.Click += new EventHandler(menuBarShowAsCAGR_Click);
 
-			this.lZ5qaSRZbP.menuSetAs100.Click += new EventHandler(menuSetAs100_Click);
-			this.lZ5qaSRZbP.menuSetAsBarWidth.Click += new EventHandler(menuSetAsBarWidth_Click);
+			this.sheetControl.menuSetAs100.Click += new EventHandler(menuSetAs100_Click);
+			this.sheetControl.menuSetAsBarWidth.Click += new EventHandler(menuSetAsBarWidth_Click);
 
-			this.lZ5qaSRZbP.uxBarWidths.ItemClick += new ItemClickEventHandler(uxBarWidths_CheckedChanged);
-			this.lZ5qaSRZbP.reTotalLabelText.EditValueChanged += new EventHandler(uxsTotalLabelText_EditValueChanged);
+			this.sheetControl.uxBarWidths.ItemClick += new ItemClickEventHandler(uxBarWidths_CheckedChanged);
+			this.sheetControl.reTotalLabelText.EditValueChanged += new EventHandler(uxsTotalLabelText_EditValueChanged);
 		}
 
 		void uxBarWidths_CheckedChanged(object sender, ItemClickEventArgs e)
 		{
-			ShowBarWidthSlider(lZ5qaSRZbP.uxBarWidths.Checked);
+			ShowBarWidthSlider(sheetControl.uxBarWidths.Checked);
 		}
 		void menuSetAsBarWidth_Click(object sender, EventArgs e)
 		{
-			lZ5qaSRZbP.uxBarWidths.Checked = !lZ5qaSRZbP.uxBarWidths.Checked;
-			ShowBarWidthSlider(lZ5qaSRZbP.uxBarWidths.Checked);
+			sheetControl.uxBarWidths.Checked = !sheetControl.uxBarWidths.Checked;
+			ShowBarWidthSlider(sheetControl.uxBarWidths.Checked);
 		}
 
 		void uxInNormativeBand_CheckedChanged(object sender, ItemClickEventArgs e)
 		{
-			IncludeSeriesInNormativeBand(lZ5qaSRZbP.uxInNormativeBand.Checked);
+			IncludeSeriesInNormativeBand(sheetControl.uxInNormativeBand.Checked);
 		}
 		void menuIncludeSeriesInNormativeBand_Click(object sender, EventArgs e)
 		{
-			lZ5qaSRZbP.uxInNormativeBand.Checked = !lZ5qaSRZbP.uxInNormativeBand.Checked;
-			IncludeSeriesInNormativeBand(lZ5qaSRZbP.uxInNormativeBand.Checked);
+			sheetControl.uxInNormativeBand.Checked = !sheetControl.uxInNormativeBand.Checked;
+			IncludeSeriesInNormativeBand(sheetControl.uxInNormativeBand.Checked);
 		}
 
 		void uxSerie100Percent_CheckedChanged(object sender, ItemClickEventArgs e)
 		{
-			SetSeriesSelection100Percent(lZ5qaSRZbP.uxSerie100Percent.Checked);
+			SetSeriesSelection100Percent(sheetControl.uxSerie100Percent.Checked);
 		}
 
 		void menuBarShowAsCAGR_Click(object sender, EventArgs e)
 		{
-			lZ5qaSRZbP.uxShowAsCAGR.Checked = !lZ5qaSRZbP.uxShowAsCAGR.Checked;
+			sheetControl.uxShowAsCAGR.Checked = !sheetControl.uxShowAsCAGR.Checked;
 			// Bar options apply only when at least one bar is selected; with none, the toggle
 			// state changes but nothing is written or recorded for undo.
 			if (GAFhhCSlq5.Count > 0)
-				SetChartSeriesSelectionParamater_Helper(GAFhhCSlq5, UndoOperationEnum.BarVisibleChange, VcCAGR: lZ5qaSRZbP.uxShowAsCAGR.Checked);
+				SetChartSeriesSelectionParamater_Helper(GAFhhCSlq5, UndoOperationEnum.BarVisibleChange, VcCAGR: sheetControl.uxShowAsCAGR.Checked);
 		}
 
 		void uxShowAsCAGR_ItemClick(object sender, ItemClickEventArgs e)
 		{
 			if (GAFhhCSlq5.Count > 0)
-				SetChartSeriesSelectionParamater_Helper(GAFhhCSlq5, UndoOperationEnum.BarVisibleChange, VcCAGR: lZ5qaSRZbP.uxShowAsCAGR.Checked);
+				SetChartSeriesSelectionParamater_Helper(GAFhhCSlq5, UndoOperationEnum.BarVisibleChange, VcCAGR: sheetControl.uxShowAsCAGR.Checked);
 		}
 
 		void menuBarShowOnChart_Click(object sender, EventArgs e)
 		{
-			lZ5qaSRZbP.uxShowBarOnChart.Checked = !lZ5qaSRZbP.uxShowBarOnChart.Checked;
+			sheetControl.uxShowBarOnChart.Checked = !sheetControl.uxShowBarOnChart.Checked;
 			if (GAFhhCSlq5.Count > 0)
-				SetChartSeriesSelectionParamater_Helper(GAFhhCSlq5, UndoOperationEnum.BarVisibleChange, VcBool: lZ5qaSRZbP.uxShowBarOnChart.Checked);
+				SetChartSeriesSelectionParamater_Helper(GAFhhCSlq5, UndoOperationEnum.BarVisibleChange, VcBool: sheetControl.uxShowBarOnChart.Checked);
 		}
 
 		void uxShowBarOnChart_CheckedChanged(object sender, ItemClickEventArgs e)
 		{
 			if (GAFhhCSlq5.Count > 0)
-				SetChartSeriesSelectionParamater_Helper(GAFhhCSlq5, UndoOperationEnum.BarVisibleChange, VcBool: lZ5qaSRZbP.uxShowBarOnChart.Checked);
+				SetChartSeriesSelectionParamater_Helper(GAFhhCSlq5, UndoOperationEnum.BarVisibleChange, VcBool: sheetControl.uxShowBarOnChart.Checked);
 		}
 
 		void uxIncludeInSort_CheckedChanged(object sender, ItemClickEventArgs e)
 		{
-			IncludeInSort(lZ5qaSRZbP.uxIncludeInSort.Checked);
+			IncludeInSort(sheetControl.uxIncludeInSort.Checked);
 		}
 		void menuIncludeBarInSort_Click(object sender, EventArgs e)
 		{
-			lZ5qaSRZbP.uxIncludeInSort.Checked = !lZ5qaSRZbP.uxIncludeInSort.Checked;
-			IncludeInSort(lZ5qaSRZbP.uxIncludeInSort.Checked);
+			sheetControl.uxIncludeInSort.Checked = !sheetControl.uxIncludeInSort.Checked;
+			IncludeInSort(sheetControl.uxIncludeInSort.Checked);
 		}
 
 		void menuShowBarLabel_Click(object sender, EventArgs e)
 		{
-			lZ5qaSRZbP.uxShowBarLabel.Checked = !lZ5qaSRZbP.uxShowBarLabel.Checked;
-			ShowBarLabels(lZ5qaSRZbP.uxShowBarLabel.Checked);
+			sheetControl.uxShowBarLabel.Checked = !sheetControl.uxShowBarLabel.Checked;
+			ShowBarLabels(sheetControl.uxShowBarLabel.Checked);
 		}
 		void uxShowBarLabel_CheckedChanged(object sender, ItemClickEventArgs e)
 		{
-			ShowBarLabels(lZ5qaSRZbP.uxShowBarLabel.Checked);
+			ShowBarLabels(sheetControl.uxShowBarLabel.Checked);
 		}
 
 		void menuBarShowAsTotalCascade_Click(object sender, EventArgs e)
 		{
-			lZ5qaSRZbP.uxIsTotalCascadeBar.Checked = !lZ5qaSRZbP.uxIsTotalCascadeBar.Checked;
-			SetSeriesIsTotalCascadeBar(lZ5qaSRZbP.uxIsTotalCascadeBar.Checked);
+			sheetControl.uxIsTotalCascadeBar.Checked = !sheetControl.uxIsTotalCascadeBar.Checked;
+			SetSeriesIsTotalCascadeBar(sheetControl.uxIsTotalCascadeBar.Checked);
 		}
 		void uxIsTotalCascadeBar_CheckedChanged(object sender, ItemClickEventArgs e)
 		{
-			SetSeriesIsTotalCascadeBar(lZ5qaSRZbP.uxIsTotalCascadeBar.Checked);
+			SetSeriesIsTotalCascadeBar(sheetControl.uxIsTotalCascadeBar.Checked);
 		}
 
 		void menuBarShowAsPlaceholder_Click(object sender, EventArgs e)
 		{
-			lZ5qaSRZbP.uxIsPlaceholderBar.Checked = !lZ5qaSRZbP.uxIsPlaceholderBar.Checked;
-			SetBarIsPlaceholder(lZ5qaSRZbP.uxIsPlaceholderBar.Checked);
+			sheetControl.uxIsPlaceholderBar.Checked = !sheetControl.uxIsPlaceholderBar.Checked;
+			SetBarIsPlaceholder(sheetControl.uxIsPlaceholderBar.Checked);
 		}
 		void uxIsPlaceholderBar_CheckedChanged(object sender, ItemClickEventArgs e)
 		{
-			SetBarIsPlaceholder(lZ5qaSRZbP.uxIsPlaceholderBar.Checked);
+			SetBarIsPlaceholder(sheetControl.uxIsPlaceholderBar.Checked);
 		}
 
 		void menuSeriesIsOutlier_Click(object sender, EventArgs e)
 		{
-			lZ5qaSRZbP.uxIsOutlier.Checked = !lZ5qaSRZbP.uxIsOutlier.Checked;
-			SetSeriesIsOutlier(lZ5qaSRZbP.uxIsOutlier.Checked);
+			sheetControl.uxIsOutlier.Checked = !sheetControl.uxIsOutlier.Checked;
+			SetSeriesIsOutlier(sheetControl.uxIsOutlier.Checked);
 		}
 		private void uxIsOutlier_CheckedChanged(object sender, ItemClickEventArgs e)
 		{
-			SetSeriesIsOutlier(lZ5qaSRZbP.uxIsOutlier.Checked);
+			SetSeriesIsOutlier(sheetControl.uxIsOutlier.Checked);
 		}
 
 		void menuSeriesShowLine_Click(object sender, EventArgs e)
 		{
-			lZ5qaSRZbP.uxShowLine.Checked = !lZ5qaSRZbP.uxShowLine.Checked;
-			SetSeriesLine(lZ5qaSRZbP.uxShowLine.Checked);
+			sheetControl.uxShowLine.Checked = !sheetControl.uxShowLine.Checked;
+			SetSeriesLine(sheetControl.uxShowLine.Checked);
 		}
 
 		void uxShowLine_CheckedChanged(object sender, ItemClickEventArgs e)
 		{
-			SetSeriesLine(lZ5qaSRZbP.uxShowLine.Checked);
+			SetSeriesLine(sheetControl.uxShowLine.Checked);
 		}
 
 		void menuSeriesShowRegressionLabels_Click(object sender, EventArgs e)
 		{
-			lZ5qaSRZbP.uxShowRegressionLabels.Checked = !lZ5qaSRZbP.uxShowRegressionLabels.Checked;
-			SetSeriesSelectionRegressionLabels(lZ5qaSRZbP.uxShowRegressionLabels.Checked);
+			sheetControl.uxShowRegressionLabels.Checked = !sheetControl.uxShowRegressionLabels.Checked;
+			SetSeriesSelectionRegressionLabels(sheetControl.uxShowRegressionLabels.Checked);
 		}
 
 		void uxShowRegressionLabels_CheckedChanged(object sender, ItemClickEventArgs e)
 		{
-			SetSeriesSelectionRegressionLabels(lZ5qaSRZbP.uxShowRegressionLabels.Checked);
+			SetSeriesSelectionRegressionLabels(sheetControl.uxShowRegressionLabels.Checked);
 		}
 
 		void menuSeriesShowRegressionLine_Click(object sender, EventArgs e)
 		{
-			lZ5qaSRZbP.uxShowRegressionLine.Checked = !lZ5qaSRZbP.uxShowRegressionLine.Checked;
-			SetSeriesSelectionRegressionLineVisiblity(lZ5qaSRZbP.uxShowRegressionLine.Checked);
+			sheetControl.uxShowRegressionLine.Checked = !sheetControl.uxShowRegressionLine.Checked;
+			SetSeriesSelectionRegressionLineVisiblity(sheetControl.uxShowRegressionLine.Checked);
 		}
 
 		void uxShowRegressionLine_CheckedChanged(object sender, ItemClickEventArgs e)
 		{
-			SetSeriesSelectionRegressionLineVisiblity(lZ5qaSRZbP.uxShowRegressionLine.Checked);
+			SetSeriesSelectionRegressionLineVisiblity(sheetControl.uxShowRegressionLine.Checked);
 		}
 
 		void menuSeriesShowOnChart_Click(object sender, EventArgs e)
 		{
-			lZ5qaSRZbP.uxShowOnChart.Checked = !lZ5qaSRZbP.uxShowOnChart.Checked;
+			sheetControl.uxShowOnChart.Checked = !sheetControl.uxShowOnChart.Checked;
 			// Same rule for series: with an empty series selection only the checkbox changes.
 			if (t4mhqriGM2.Count > 0)
-				SetChartSeriesSelectionParamater_Helper(t4mhqriGM2, UndoOperationEnum.SeriesVisibleChange, VcBool: lZ5qaSRZbP.uxShowOnChart.Checked);
+				SetChartSeriesSelectionParamater_Helper(t4mhqriGM2, UndoOperationEnum.SeriesVisibleChange, VcBool: sheetControl.uxShowOnChart.Checked);
 		}
 
 		void menuSetAs100_Click(object sender, EventArgs e)
 		{
-			lZ5qaSRZbP.uxSerie100Percent.Checked = !lZ5qaSRZbP.uxSerie100Percent.Checked;
-			SetSeriesSelection100Percent(lZ5qaSRZbP.uxSerie100Percent.Checked);
+			sheetControl.uxSerie100Percent.Checked = !sheetControl.uxSerie100Percent.Checked;
+			SetSeriesSelection100Percent(sheetControl.uxSerie100Percent.Checked);
 		}
 
 		#endregion

@@ -88,14 +88,14 @@ namespace Wizard2004
 			IChartPolicy chartPolicy = (IChartPolicy)Session.UndoStack.Peek();
 			// The selection address is cached for undo and redo, and is also written into the
 			// policy's layout so it can be restored.
-			jMtqzDFobx = lZ5qaSRZbP.wview.RangeSelection.Address;
+			jMtqzDFobx = sheetControl.wview.RangeSelection.Address;
 
 			DebugControl.performanceMonitor.StartWatch("Sheet Modified");
 
-            X96qBO1qbm.GridLayout.SelectionAddress = lZ5qaSRZbP.wview.RangeSelection.Address;
-			X96qBO1qbm.GridLayout.OtherData = this.lZ5qaSRZbP.Layout;
+            X96qBO1qbm.GridLayout.SelectionAddress = sheetControl.wview.RangeSelection.Address;
+			X96qBO1qbm.GridLayout.OtherData = this.sheetControl.Layout;
 			if (ibjhVOqLlf != null)
-                ibjhVOqLlf(this, lZ5qaSRZbP.FormatChangeMode ? UndoOperationEnum.ChangeFormat : UndoOperationEnum.ChangeCellValue);
+                ibjhVOqLlf(this, sheetControl.FormatChangeMode ? UndoOperationEnum.ChangeFormat : UndoOperationEnum.ChangeCellValue);
 			
 			DebugControl.performanceMonitor.StopWatchAndLog("Sheet Modified");
 		}
@@ -106,8 +106,8 @@ namespace Wizard2004
 			// states are not drawn.
 			using (new LockPaint())
 			{
-				this.ProcessSelectionChange(lZ5qaSRZbP.wview.RangeSelection);
-				jMtqzDFobx = lZ5qaSRZbP.wview.RangeSelection.Address;
+				this.ProcessSelectionChange(sheetControl.wview.RangeSelection);
+				jMtqzDFobx = sheetControl.wview.RangeSelection.Address;
 
 				this.OnSheetChange();
 			}
@@ -118,7 +118,7 @@ namespace Wizard2004
 		/// </summary>
 		public void Recalculate()
 		{
-			lZ5qaSRZbP.Recalculate();
+			sheetControl.Recalculate();
 		}
 		#endregion // Properties and Methods of ISpreadSheet
 	}

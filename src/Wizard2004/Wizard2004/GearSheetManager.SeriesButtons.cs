@@ -30,7 +30,7 @@ namespace Wizard2004
             {
                 // The checked state goes in the show-on-chart slot, and the two other slots are
                 // passed as null.
-                RecalculateAndAddUndoStack(t4mhqriGM2, UndoOperationEnum.ShowLineInData, lZ5qaSRZbP.uxShowOnChart.Checked, null, null);
+                RecalculateAndAddUndoStack(t4mhqriGM2, UndoOperationEnum.ShowLineInData, sheetControl.uxShowOnChart.Checked, null, null);
             }
         }
 
@@ -42,8 +42,8 @@ namespace Wizard2004
         {
             // The pushed state is flipped before PlotOn2YAxis reads Checked, so the axis gets the
             // new state. Swapping these two lines would apply the old state.
-            DevExExtender.SetPushedStatus(lZ5qaSRZbP.uxPlotOn2YAxis, !lZ5qaSRZbP.uxPlotOn2YAxis.Checked);
-            PlotOn2YAxis(lZ5qaSRZbP.uxPlotOn2YAxis.Checked);
+            DevExExtender.SetPushedStatus(sheetControl.uxPlotOn2YAxis, !sheetControl.uxPlotOn2YAxis.Checked);
+            PlotOn2YAxis(sheetControl.uxPlotOn2YAxis.Checked);
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         void uxPlotOn2YAxis_ItemClick(object sender, ItemClickEventArgs e)
         {
-            PlotOn2YAxis(DevExExtender.GetPushedStatus(lZ5qaSRZbP.uxPlotOn2YAxis));
+            PlotOn2YAxis(DevExExtender.GetPushedStatus(sheetControl.uxPlotOn2YAxis));
         }
 
         /// <summary>
@@ -63,8 +63,8 @@ namespace Wizard2004
         void uxShowAsLine_ItemClick(object sender, EventArgs e)
         {
             // As with the axis button, toggle first so that ShowLine receives the new state.
-            DevExExtender.SetPushedStatus(lZ5qaSRZbP.uxShowAsLine, !lZ5qaSRZbP.uxShowAsLine.Checked);
-            ShowLine(lZ5qaSRZbP.uxShowAsLine.Checked);
+            DevExExtender.SetPushedStatus(sheetControl.uxShowAsLine, !sheetControl.uxShowAsLine.Checked);
+            ShowLine(sheetControl.uxShowAsLine.Checked);
         }
 
         /// <summary>
@@ -82,12 +82,12 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         void uxShowAsNetLine_ItemClick(object sender, EventArgs e)
         {
-            if (lZ5qaSRZbP.uxShowAsNetLine != null)
+            if (sheetControl.uxShowAsNetLine != null)
             {
                 // The net-line button toggles itself. If the button is missing or ends up
                 // unchecked, control falls through to ShowAsBar.
-                lZ5qaSRZbP.uxShowAsNetLine.Checked = !lZ5qaSRZbP.uxShowAsNetLine.Checked;
-                if (lZ5qaSRZbP.uxShowAsNetLine.Checked)
+                sheetControl.uxShowAsNetLine.Checked = !sheetControl.uxShowAsNetLine.Checked;
+                if (sheetControl.uxShowAsNetLine.Checked)
                 {
                     ShowAsNetLine();
                     return;
@@ -105,7 +105,7 @@ namespace Wizard2004
         {
             // Net line is chosen only when the clicked item is the net-line button and it is
             // checked. Any other item shows bars.
-            bool b = e.Item == lZ5qaSRZbP.uxShowAsNetLine && lZ5qaSRZbP.uxShowAsNetLine.Checked;
+            bool b = e.Item == sheetControl.uxShowAsNetLine && sheetControl.uxShowAsNetLine.Checked;
             if (b)
             {
                 ShowAsNetLine();
@@ -124,10 +124,10 @@ namespace Wizard2004
         {
             // The toggle comes before the selection check, so the button flips even when no series
             // is selected.
-            lZ5qaSRZbP.uxShowInData.Checked = !lZ5qaSRZbP.uxShowInData.Checked;
+            sheetControl.uxShowInData.Checked = !sheetControl.uxShowInData.Checked;
             if (t4mhqriGM2.Count > 0)
             {
-                RecalculateAndAddUndoStack(t4mhqriGM2, UndoOperationEnum.ShowLineInData, null, lZ5qaSRZbP.uxShowInData.Checked, null);
+                RecalculateAndAddUndoStack(t4mhqriGM2, UndoOperationEnum.ShowLineInData, null, sheetControl.uxShowInData.Checked, null);
             }
         }
 
@@ -139,7 +139,7 @@ namespace Wizard2004
         {
             if (t4mhqriGM2.Count > 0)
             {
-                RecalculateAndAddUndoStack(t4mhqriGM2, UndoOperationEnum.ShowLineInData, null, lZ5qaSRZbP.uxShowInData.Checked, null);
+                RecalculateAndAddUndoStack(t4mhqriGM2, UndoOperationEnum.ShowLineInData, null, sheetControl.uxShowInData.Checked, null);
             }
         }
 
@@ -151,10 +151,10 @@ namespace Wizard2004
         {
             // The pushed state is flipped before it is read for the undo step, so the new state is
             // recorded.
-            DevExExtender.SetPushedStatus(lZ5qaSRZbP.uxShowBarAsData, !lZ5qaSRZbP.uxShowBarAsData.Checked);
+            DevExExtender.SetPushedStatus(sheetControl.uxShowBarAsData, !sheetControl.uxShowBarAsData.Checked);
             if (GAFhhCSlq5.Count > 0)
             {
-                RecalculateAndAddUndoStack(GAFhhCSlq5, UndoOperationEnum.ShowBarInData, null, lZ5qaSRZbP.uxShowBarAsData.Checked, null);
+                RecalculateAndAddUndoStack(GAFhhCSlq5, UndoOperationEnum.ShowBarInData, null, sheetControl.uxShowBarAsData.Checked, null);
             }
         }
 
@@ -166,7 +166,7 @@ namespace Wizard2004
         {
             if (GAFhhCSlq5.Count > 0)
             {
-                RecalculateAndAddUndoStack(GAFhhCSlq5, UndoOperationEnum.ShowBarInData, null, lZ5qaSRZbP.uxShowBarAsData.Checked, null);
+                RecalculateAndAddUndoStack(GAFhhCSlq5, UndoOperationEnum.ShowBarInData, null, sheetControl.uxShowBarAsData.Checked, null);
             }
         }
 
@@ -178,13 +178,13 @@ namespace Wizard2004
         void m_sheetControl_QueryPopupMenu(object sender, QueryShowPopupMenuEventArgs e)
         {
             // No context menu is shown while a cell is being edited.
-            if (lZ5qaSRZbP.IsInCellEditMode)
+            if (sheetControl.IsInCellEditMode)
             {
                 e.Cancel = true;
                 return;
             }
             // The menu is rebuilt from the current selection each time it opens.
-            AfterRangeSelectionChanged(lZ5qaSRZbP.RangeSelection);
+            AfterRangeSelectionChanged(sheetControl.RangeSelection);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -258,7 +258,7 @@ namespace Wizard2004
             // The three lists are cleared just above, so they are always empty in that case.
             if (iseries == ibar) //no series and no bar, or both
             {
-                lZ5qaSRZbP.EnableMiniToolbar(false);
+                sheetControl.EnableMiniToolbar(false);
                 return;
             }
 
@@ -274,7 +274,7 @@ namespace Wizard2004
 
                 if (t4mhqriGM2.Count > 0)
                 {
-                    lZ5qaSRZbP.popupMenu1.RibbonToolbar = lZ5qaSRZbP.tbSeries;
+                    sheetControl.popupMenu1.RibbonToolbar = sheetControl.tbSeries;
 
                     tip = new ToolTipItem();
                     sltp = new SuperToolTip();
@@ -282,8 +282,8 @@ namespace Wizard2004
                     // data column. The caption and the tooltip share the same text.
                     tip.Text = horizontal ? Resources.Series_as_Data_Row : Resources.Series_as_Data_Column;
                     sltp.Items.Add(tip);
-                    lZ5qaSRZbP.uxShowInData.SuperTip = sltp;
-                    lZ5qaSRZbP.uxShowInData.Caption = tip.Text;
+                    sheetControl.uxShowInData.SuperTip = sltp;
+                    sheetControl.uxShowInData.Caption = tip.Text;
                 }
             }
             else if (ibar)
@@ -291,21 +291,21 @@ namespace Wizard2004
                 UpdateSelectedBars();
                 if (GAFhhCSlq5.Count > 0)
                 {
-                    lZ5qaSRZbP.popupMenu1.RibbonToolbar = lZ5qaSRZbP.tbBars;
+                    sheetControl.popupMenu1.RibbonToolbar = sheetControl.tbBars;
 
                     tip = new ToolTipItem();
 
                     tip.Text = Resources.Bar_as_Data_Column;
                     sltp = new SuperToolTip();
                     sltp.Items.Add(tip);
-                    lZ5qaSRZbP.uxShowBarAsData.SuperTip = sltp;
-                    lZ5qaSRZbP.uxShowBarAsData.Caption = tip.Text;
+                    sheetControl.uxShowBarAsData.SuperTip = sltp;
+                    sheetControl.uxShowBarAsData.Caption = tip.Text;
                     // The show-bar-on-chart button is visible only on a horizontal chart.
-                    DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowBarOnChart, horizontal);
+                    DevExExtender.SetVisibility(sheetControl.uxShowBarOnChart, horizontal);
                 }
                 else
                 {
-                    lZ5qaSRZbP.popupMenu1.RibbonToolbar = null;
+                    sheetControl.popupMenu1.RibbonToolbar = null;
                 }
             }
 
@@ -313,7 +313,7 @@ namespace Wizard2004
             // bars.
             if (t4mhqriGM2.Count == 0 && GAFhhCSlq5.Count == 0)
             {
-                lZ5qaSRZbP.EnableMiniToolbar(false);
+                sheetControl.EnableMiniToolbar(false);
             }
         }
 
@@ -321,12 +321,12 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         void SetButtonVisibility(bool seriesSelected)
         {
-            DevExExtender.SetVisibility(lZ5qaSRZbP.uxDataFormat, seriesSelected);
+            DevExExtender.SetVisibility(sheetControl.uxDataFormat, seriesSelected);
 
-            DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowOnChart, true);
-            DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowInData, seriesSelected);
+            DevExExtender.SetVisibility(sheetControl.uxShowOnChart, true);
+            DevExExtender.SetVisibility(sheetControl.uxShowInData, seriesSelected);
 
-            DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowAsCAGR, seriesSelected);
+            DevExExtender.SetVisibility(sheetControl.uxShowAsCAGR, seriesSelected);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -358,14 +358,14 @@ namespace Wizard2004
 
                 // The preview formats the sample value 1234.1234 with the first series' number
                 // format.
-                lZ5qaSRZbP.uxDataFormat.EditValue = d_series.DataTableEntry.NumberFormat.FormattedString(1234.1234, true, false);
-                lZ5qaSRZbP.ucDataFormat.InitializeEditor(d_series.DataTableEntry.NumberFormat, numberFormat, d_series.DataTableEntry.IsCustomNumberFormat, true);
+                sheetControl.uxDataFormat.EditValue = d_series.DataTableEntry.NumberFormat.FormattedString(1234.1234, true, false);
+                sheetControl.ucDataFormat.InitializeEditor(d_series.DataTableEntry.NumberFormat, numberFormat, d_series.DataTableEntry.IsCustomNumberFormat, true);
             }
 
-            lZ5qaSRZbP.uxShowOnChart.Checked = s1 ?? false;
-            lZ5qaSRZbP.uxShowInData.Checked = s2 ?? false;
+            sheetControl.uxShowOnChart.Checked = s1 ?? false;
+            sheetControl.uxShowInData.Checked = s2 ?? false;
 
-            ((DevExpress.XtraBars.BarItem)lZ5qaSRZbP.uxShowOnChart).Enabled = true;
+            ((DevExpress.XtraBars.BarItem)sheetControl.uxShowOnChart).Enabled = true;
             IBarUserWidths barUserWidths = X96qBO1qbm as IBarUserWidths;
             if (barUserWidths == null)
             {
@@ -375,7 +375,7 @@ namespace Wizard2004
             if (barUserWidths.BarWidthType == BarWidthTypeEnum.BetweenRows2)
             {
                 StackedBarSeries usingSeries1 = (StackedBarSeries)barUserWidths.Series[barUserWidths.BarWidthRowIndex];
-                ((DevExpress.XtraBars.BarItem)lZ5qaSRZbP.uxShowOnChart).Enabled = true;
+                ((DevExpress.XtraBars.BarItem)sheetControl.uxShowOnChart).Enabled = true;
             }
         }
 
@@ -415,17 +415,17 @@ namespace Wizard2004
                 {
                     bar.DataTableEntry.NumberFormat.ShowAsPercentage = true;
                 }
-                lZ5qaSRZbP.uxDataFormat.EditValue = bar.DataTableEntry.NumberFormat.FormattedString(1234.1234, true, false);
+                sheetControl.uxDataFormat.EditValue = bar.DataTableEntry.NumberFormat.FormattedString(1234.1234, true, false);
                 // The final editor argument is false for Net bars and true for all others.
-                lZ5qaSRZbP.ucDataFormat.InitializeEditor(bar.DataTableEntry.NumberFormat, numberFormat, bar.DataTableEntry.IsCustomNumberFormat, !p1.Value);
-                lZ5qaSRZbP.uxTotalLabelText.EditValue = bar.DataTableEntry.TotalText;
+                sheetControl.ucDataFormat.InitializeEditor(bar.DataTableEntry.NumberFormat, numberFormat, bar.DataTableEntry.IsCustomNumberFormat, !p1.Value);
+                sheetControl.uxTotalLabelText.EditValue = bar.DataTableEntry.TotalText;
             }
 
-            lZ5qaSRZbP.uxShowBarOnChart.Checked = (s1 ?? false);
-            lZ5qaSRZbP.uxShowBarAsData.Checked = (l1 ?? false);
+            sheetControl.uxShowBarOnChart.Checked = (s1 ?? false);
+            sheetControl.uxShowBarAsData.Checked = (l1 ?? false);
             // The CAGR button shows the merged Net state.
-            lZ5qaSRZbP.uxShowAsCAGR.Checked = (p1 ?? false);
-            ((BarItem)lZ5qaSRZbP.uxShowOnChart).Enabled = true;
+            sheetControl.uxShowAsCAGR.Checked = (p1 ?? false);
+            ((BarItem)sheetControl.uxShowOnChart).Enabled = true;
         }
     }
 }

@@ -40,18 +40,18 @@ namespace Wizard2004
             t4mhqriGM2.Clear();
 
             INormativeBand lNormativeBand = X96qBO1qbm as INormativeBand;
-            DevExExtender.SetVisibility(lZ5qaSRZbP.uxInNormativeBand, lNormativeBand != null);
+            DevExExtender.SetVisibility(sheetControl.uxInNormativeBand, lNormativeBand != null);
             
             lBubblePolicy = X96qBO1qbm as IBubbleChart;
-            DevExExtender.SetVisibility(lZ5qaSRZbP.uxIsOutlier, lBubblePolicy != null);
+            DevExExtender.SetVisibility(sheetControl.uxIsOutlier, lBubblePolicy != null);
 
             lScatterPolicy = X96qBO1qbm as IScatterChart;
 
             // regression
             {
-                DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowLine,             lScatterPolicy != null);
-                DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowRegressionLine,   lScatterPolicy != null);
-                DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowRegressionLabels, lScatterPolicy != null);
+                DevExExtender.SetVisibility(sheetControl.uxShowLine,             lScatterPolicy != null);
+                DevExExtender.SetVisibility(sheetControl.uxShowRegressionLine,   lScatterPolicy != null);
+                DevExExtender.SetVisibility(sheetControl.uxShowRegressionLabels, lScatterPolicy != null);
             }
 
             IXYChartPolicy lXYChartPolicy = X96qBO1qbm as IXYChartPolicy;
@@ -62,7 +62,7 @@ namespace Wizard2004
                 Boolean? lIsOutlier = null;
                 Boolean? lIsIncludeInNormativeBan = null;
 
-                DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowOnChart, true);
+                DevExExtender.SetVisibility(sheetControl.uxShowOnChart, true);
 
                 foreach (Series item in lXYChartPolicy.SeriesList)
                 {
@@ -108,10 +108,10 @@ namespace Wizard2004
 
                 // A state that was never set, because no series matched or no bubble series was
                 // present, shows as unchecked.
-                lZ5qaSRZbP.uxShowOnChart.Checked  = lShowOnChart.HasValue  ? lShowOnChart.Value  : false;
-                lZ5qaSRZbP.uxIsOutlier.Checked    = lIsOutlier.HasValue    ? lIsOutlier.Value    : false;
+                sheetControl.uxShowOnChart.Checked  = lShowOnChart.HasValue  ? lShowOnChart.Value  : false;
+                sheetControl.uxIsOutlier.Checked    = lIsOutlier.HasValue    ? lIsOutlier.Value    : false;
 
-                lZ5qaSRZbP.uxInNormativeBand.Checked = lIsIncludeInNormativeBan.HasValue ? lIsIncludeInNormativeBan.Value : false;
+                sheetControl.uxInNormativeBand.Checked = lIsIncludeInNormativeBan.HasValue ? lIsIncludeInNormativeBan.Value : false;
             }
 
             IBarChartPolicy barChartPolicy = X96qBO1qbm as IBarChartPolicy;
@@ -141,12 +141,12 @@ namespace Wizard2004
                 AddNumberFormats(lDataTable.DataTableNumberFormat);
             }
 
-            DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowAsNetLine, X96qBO1qbm is ISeriesAsNetLine);
+            DevExExtender.SetVisibility(sheetControl.uxShowAsNetLine, X96qBO1qbm is ISeriesAsNetLine);
 
 
-            DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowAsBar, (X96qBO1qbm is ISeriesAsNetLine || X96qBO1qbm is ISeriesDisplay));
+            DevExExtender.SetVisibility(sheetControl.uxShowAsBar, (X96qBO1qbm is ISeriesAsNetLine || X96qBO1qbm is ISeriesDisplay));
 
-            DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowAsLine, X96qBO1qbm is ISeriesDisplay);
+            DevExExtender.SetVisibility(sheetControl.uxShowAsLine, X96qBO1qbm is ISeriesDisplay);
 
             // This must run after the visibility calls above, because for ISeriesDisplay it can
             // hide the "as bar" item again when no bar series exists.
@@ -174,7 +174,7 @@ namespace Wizard2004
 
             // Cluster-bar charts always offer the second axis; linear Y2 charts offer it only when
             // the selection is made entirely of plain line series.
-            DevExExtender.SetVisibility(lZ5qaSRZbP.uxPlotOn2YAxis, X96qBO1qbm is IClusterBars || 
+            DevExExtender.SetVisibility(sheetControl.uxPlotOn2YAxis, X96qBO1qbm is IClusterBars || 
                                                                       X96qBO1qbm is ILinearY2Axis && lHasYAxis && lIsLineSerie.HasValue && lIsLineSerie.Value);
 
             // plot on 2nd Y Axis
@@ -191,15 +191,15 @@ namespace Wizard2004
                 }
             }
 
-            if (lHasYAxis) lZ5qaSRZbP.uxPlotOn2YAxis.Checked = isOnSecondYAxis.HasValue ? isOnSecondYAxis.Value : false;
+            if (lHasYAxis) sheetControl.uxPlotOn2YAxis.Checked = isOnSecondYAxis.HasValue ? isOnSecondYAxis.Value : false;
 
             // bar widths
 
             IBarUserWidths barUserWidths = X96qBO1qbm as IBarUserWidths;
-            DevExExtender.SetVisibility(lZ5qaSRZbP.uxBarWidths, barUserWidths != null);
+            DevExExtender.SetVisibility(sheetControl.uxBarWidths, barUserWidths != null);
             // The bar-width option works on a single series, so it is disabled for
             // multi-selections, though it stays visible.
-            lZ5qaSRZbP.uxBarWidths.Enabled = t4mhqriGM2.Count == 1;
+            sheetControl.uxBarWidths.Enabled = t4mhqriGM2.Count == 1;
 
             if (barUserWidths != null)
             {
@@ -209,9 +209,9 @@ namespace Wizard2004
 
                     // For a user width type, the box is checked only when the first selected
                     // series is the one chosen as width row.
-                    lZ5qaSRZbP.uxBarWidths.Checked = widthBarSeries == t4mhqriGM2[0];
+                    sheetControl.uxBarWidths.Checked = widthBarSeries == t4mhqriGM2[0];
                 }
-                else lZ5qaSRZbP.uxBarWidths.Checked = false;
+                else sheetControl.uxBarWidths.Checked = false;
             }
 
             ISerie100Percent lSerie100Percent = X96qBO1qbm as ISerie100Percent;
@@ -221,39 +221,39 @@ namespace Wizard2004
             {
                 is100PercentApplicable = true;
                 // As with bar widths, 100% marks a single row, so a multi-selection disables it.
-                lZ5qaSRZbP.uxSerie100Percent.Enabled = t4mhqriGM2.Count == 1;
+                sheetControl.uxSerie100Percent.Enabled = t4mhqriGM2.Count == 1;
 
                 if (lSerie100Percent.Serie100PercentType == Serie100PercentTypeEnum.User)
                 {
                     StackedBarSeries stackBarSeries = lSerie100Percent.Series[lSerie100Percent.Serie100PercentRowIndex] as StackedBarSeries;
 
-                    lZ5qaSRZbP.uxSerie100Percent.Checked = stackBarSeries == t4mhqriGM2[0];
+                    sheetControl.uxSerie100Percent.Checked = stackBarSeries == t4mhqriGM2[0];
                     
                 }
-                else lZ5qaSRZbP.uxSerie100Percent.Checked = false;                    
+                else sheetControl.uxSerie100Percent.Checked = false;                    
             }
 
-            DevExExtender.SetVisibility(lZ5qaSRZbP.uxSerie100Percent, is100PercentApplicable);
+            DevExExtender.SetVisibility(sheetControl.uxSerie100Percent, is100PercentApplicable);
 
-            lZ5qaSRZbP.UpdateFilledSeriesUI(t4mhqriGM2 != null);
+            sheetControl.UpdateFilledSeriesUI(t4mhqriGM2 != null);
         }
 
         private void SetShowAsLineCheckBoxes()
         {
             if (X96qBO1qbm is ISeriesAsNetLine)
             {
-                this.lZ5qaSRZbP.uxShowAsNetLine.Checked = HasAxis(typeof(NetLineSeries));
+                this.sheetControl.uxShowAsNetLine.Checked = HasAxis(typeof(NetLineSeries));
 
-                this.lZ5qaSRZbP.uxShowAsBar.Checked  = HasAxis(typeof(BarChartSeries));
+                this.sheetControl.uxShowAsBar.Checked  = HasAxis(typeof(BarChartSeries));
             }
 
             if (X96qBO1qbm is ISeriesDisplay)
             {
-                DevExExtender.SetVisibility(lZ5qaSRZbP.uxShowAsBar, HasAxis(typeof(BarChartSeries)));
+                DevExExtender.SetVisibility(sheetControl.uxShowAsBar, HasAxis(typeof(BarChartSeries)));
 
                 // A net-line display also derives from LineSeries, so "as line" is cleared
                 // whenever "as net line" is checked.
-                this.lZ5qaSRZbP.uxShowAsLine.Checked = HasAxis(typeof(LineSeries)) && !this.lZ5qaSRZbP.uxShowAsNetLine.Checked;
+                this.sheetControl.uxShowAsLine.Checked = HasAxis(typeof(LineSeries)) && !this.sheetControl.uxShowAsNetLine.Checked;
             }
         }
 
@@ -424,10 +424,10 @@ namespace Wizard2004
                 IDataTableEntryParent iData = item as IDataTableEntryParent;
                 if (iData != null)
                 {
-                    iData.DataTableEntry.IsCustomNumberFormat = lZ5qaSRZbP.ucDataFormat.IsCustomFormat;
+                    iData.DataTableEntry.IsCustomNumberFormat = sheetControl.ucDataFormat.IsCustomFormat;
                     // Each entry gets its own clone, so later edits in the format control do not
                     // reach entries already written.
-                    iData.DataTableEntry.NumberFormat = (NumberFormat)lZ5qaSRZbP.ucDataFormat.NumberFormat.Clone();
+                    iData.DataTableEntry.NumberFormat = (NumberFormat)sheetControl.ucDataFormat.NumberFormat.Clone();
 
                     if (str == null)
                         str = iData.DataTableEntry.NumberFormat.FormattedString(1234.1234, true, false);
@@ -435,11 +435,11 @@ namespace Wizard2004
             }
 
             // With no matching entries the format box keeps its previous text.
-            if (str != null) lZ5qaSRZbP.uxDataFormat.EditValue = str;
+            if (str != null) sheetControl.uxDataFormat.EditValue = str;
 
             RecalculateAndAddUndoStack(undoOperation);
 
-            NumberFormat.AddNewUnitsAndCurrencies(lZ5qaSRZbP.ucDataFormat.units, lZ5qaSRZbP.ucDataFormat.currencies);
+            NumberFormat.AddNewUnitsAndCurrencies(sheetControl.ucDataFormat.units, sheetControl.ucDataFormat.currencies);
         }
 
 
@@ -462,7 +462,7 @@ namespace Wizard2004
 
         public void ShowAsLine(object sender, DevExpress.XtraBars.ItemClickEventArgs e) 
         {
-            ShowAsLine(this.lZ5qaSRZbP.uxShowAsLine.Checked);
+            ShowAsLine(this.sheetControl.uxShowAsLine.Checked);
         }
         
         // ShowAsLine

@@ -109,7 +109,7 @@ namespace Wizard2004
                 // series were accepted.
                 if (bc.SetOutlierSeries(bs.RowIndex, b))
                     anySet = true;
-                else lZ5qaSRZbP.uxIsOutlier.Checked = false;
+                else sheetControl.uxIsOutlier.Checked = false;
             }
             // An undo step is recorded only if at least one bubble series was accepted; non-bubble
             // series are skipped.
@@ -151,11 +151,11 @@ namespace Wizard2004
                 if (ds.ShowRegressionLine)
                     PrepareOrAnd(ref showRegLineLabel, ds.ShowRegressionLineLabels);
             }
-            this.lZ5qaSRZbP.uxShowLine.Checked = (showLine.HasValue && (bool)showLine);
-            this.lZ5qaSRZbP.uxShowRegressionLine.Checked = (showRegLine.HasValue && (bool)showRegLine);
+            this.sheetControl.uxShowLine.Checked = (showLine.HasValue && (bool)showLine);
+            this.sheetControl.uxShowRegressionLine.Checked = (showRegLine.HasValue && (bool)showRegLine);
             // The label checkbox is enabled only while the regression-line flag is true.
-            this.lZ5qaSRZbP.uxShowRegressionLabels.Enabled = (showRegLine.HasValue && (bool)showRegLine);
-            this.lZ5qaSRZbP.uxShowRegressionLabels.Checked =
+            this.sheetControl.uxShowRegressionLabels.Enabled = (showRegLine.HasValue && (bool)showRegLine);
+            this.sheetControl.uxShowRegressionLabels.Checked =
                 (showRegLine.HasValue && (bool)showRegLine && showRegLineLabel.HasValue && (bool)showRegLineLabel);
         }
 

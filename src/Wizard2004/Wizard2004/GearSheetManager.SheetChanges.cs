@@ -78,9 +78,9 @@ namespace Wizard2004
 		{
 			// The flag is cleared before OnSheetChange so one edit triggers only one update per
 			// calculation.
-			if (lZ5qaSRZbP.isCalculating)
+			if (sheetControl.isCalculating)
 			{
-				lZ5qaSRZbP.isCalculating = false;
+				sheetControl.isCalculating = false;
 				OnSheetChange();
 			}
 		}
@@ -101,7 +101,7 @@ namespace Wizard2004
 
 			CalculateSpreadsheetFunction();
 			FocusSpreadSheet();
-			lZ5qaSRZbP.Focus();
+			sheetControl.Focus();
 		}
 
 		private IRange GetLimitCheckRange()
@@ -110,7 +110,7 @@ namespace Wizard2004
 			using (new SheetLock())
 			{
 				// start limit check rnage;
-				IRange range = lZ5qaSRZbP.GetUsedRange();
+				IRange range = sheetControl.GetUsedRange();
 				int lastColumn = 0;
 				int lastRow = 0;
 				if (range != null)
@@ -133,7 +133,7 @@ namespace Wizard2004
 				{
 					// The range always starts at A1, so its cell count covers empty rows and
 					// columns above and left of the used block. With no used range it is just A1.
-					IRange limitCheckRange = lZ5qaSRZbP.ActiveWorksheet.Range[lZ5qaSRZbP.ActiveWorksheet.Cells[0, 0].Address + ":" + lZ5qaSRZbP.ActiveWorksheet.Cells[lastRow, lastColumn].Address];
+					IRange limitCheckRange = sheetControl.ActiveWorksheet.Range[sheetControl.ActiveWorksheet.Cells[0, 0].Address + ":" + sheetControl.ActiveWorksheet.Cells[lastRow, lastColumn].Address];
 					limitRange = limitCheckRange;
 				}
 				catch { }
@@ -301,7 +301,7 @@ namespace Wizard2004
 		{
 			if (!Updating)
 			{
-				lZ5qaSRZbP.Focus();
+				sheetControl.Focus();
 			}
 			CalculateSpreadsheetFunction();
 
@@ -327,7 +327,7 @@ namespace Wizard2004
 				prev = SessionUI.MakeThreadLocal();
 				using (new SheetLock())
 				{
-					IRange range = lZ5qaSRZbP.Selection;
+					IRange range = sheetControl.Selection;
 					// Gantt charts show no selection function; the status bar is then cleared.
 					if (range != null && (X96qBO1qbm is SYROREL.Charts.Gantt.GanttChartPolicy) == false)
 					{
@@ -396,7 +396,7 @@ namespace Wizard2004
 
 				prev = SessionUI.MakeThreadLocal();
 
-				IRange usedRange = lZ5qaSRZbP.GetUsedRange();
+				IRange usedRange = sheetControl.GetUsedRange();
 				if (usedRange == null)
 					return 0;
 

@@ -380,15 +380,15 @@ namespace Wizard2004
                 {
                     try
                     {
-                        if (!lZ5qaSRZbP.IsDisposed)
+                        if (!sheetControl.IsDisposed)
                         {
                             // Exceptions during this reset are swallowed. The culture is still
                             // restored by the finally block.
                             using (new FH4drnGlZiFAA6Ohr3.jgX6QL5LdS1iB7CXsh())
                             {
-                                lZ5qaSRZbP.IsUpdating = true;
-                                lZ5qaSRZbP.ActiveWorksheet.Cells[0, 0].Select();
-                                lZ5qaSRZbP.IsUpdating = false;
+                                sheetControl.IsUpdating = true;
+                                sheetControl.ActiveWorksheet.Cells[0, 0].Select();
+                                sheetControl.IsUpdating = false;
                             }
                         }
                     }
@@ -425,15 +425,15 @@ namespace Wizard2004
                         // column, row only selects the whole row, and neither gives a null range.
                         if (cell.ColumnIndex != int.MinValue && cell.RowIndex != int.MinValue)
                         {
-                            range = lZ5qaSRZbP[cell.RowIndex, cell.ColumnIndex];
+                            range = sheetControl[cell.RowIndex, cell.ColumnIndex];
                         }
                         else if (cell.ColumnIndex != int.MinValue)
                         {
-                            range = lZ5qaSRZbP[1, cell.ColumnIndex].EntireColumn;
+                            range = sheetControl[1, cell.ColumnIndex].EntireColumn;
                         }
                         else if (cell.RowIndex != int.MinValue)
                         {
-                            range = lZ5qaSRZbP[cell.RowIndex, 1].EntireRow;
+                            range = sheetControl[cell.RowIndex, 1].EntireRow;
                         }
 
                         // If the first cell has no indexes, selection stays null and the next
@@ -480,7 +480,7 @@ namespace Wizard2004
             {
                 try
                 {
-                    SpreadsheetGear.IRange usedRange = lZ5qaSRZbP.GetUsedRange();
+                    SpreadsheetGear.IRange usedRange = sheetControl.GetUsedRange();
                     if (usedRange != null)
                     {
                         // This is Row - 1 + RowCount. For example, a used range with Row 2 and
@@ -518,14 +518,14 @@ namespace Wizard2004
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InitializeEventHandlers()
         {
-            if (lZ5qaSRZbP == null)
+            if (sheetControl == null)
             {
                 return;
             }
 
             // All three sheet events are wired in one call. They are never hooked when the sheet
             // is null.
-            lZ5qaSRZbP.InitializeEventHandlers(new SpreadsheetGear.Windows.Forms.CalculateEventHandler(Sheet_OnSheetCalculate), new SpreadsheetGear.Windows.Forms.RangeSelectionChangedEventHandler(Sheet_OnSheetSelectionChange), new SpreadsheetGear.Windows.Forms.RangeChangedEventHandler(Sheet_OnSheetChange));
+            sheetControl.InitializeEventHandlers(new SpreadsheetGear.Windows.Forms.CalculateEventHandler(Sheet_OnSheetCalculate), new SpreadsheetGear.Windows.Forms.RangeSelectionChangedEventHandler(Sheet_OnSheetSelectionChange), new SpreadsheetGear.Windows.Forms.RangeChangedEventHandler(Sheet_OnSheetChange));
             QH0VTZZFxL();
         }
 
@@ -556,7 +556,7 @@ namespace Wizard2004
                 return;
             }
 
-            lZ5qaSRZbP.isCalculating = false;
+            sheetControl.isCalculating = false;
             l5eV2fH95s(range);
 
             // Marks data linked from an external workbook as overwritten only when a source name

@@ -37,7 +37,7 @@ namespace Wizard2004
         private int lastUsedColCount;
         private int lastUsedRowCount;
         private bool layoutChanged;
-        private SheetControl lv;
+        private SheetControl sheetControl;
         private IChartPolicy policy;
         private bool suspendFormatting;
         private string mappingFile;
@@ -59,14 +59,14 @@ namespace Wizard2004
             // offers only the partial transpose.
             if (policy is IBubbleChart || policy is IScatterChart || policy is IGanttChartPolicy)
             {
-                lv.mnuTransposeDataOnly.Visibility = BarItemVisibility.Never;
-                lv.mnuTransposeChart.Visibility = BarItemVisibility.Never;
-                lv.mnuTransposePartially.Visibility = BarItemVisibility.Never;
+                sheetControl.mnuTransposeDataOnly.Visibility = BarItemVisibility.Never;
+                sheetControl.mnuTransposeChart.Visibility = BarItemVisibility.Never;
+                sheetControl.mnuTransposePartially.Visibility = BarItemVisibility.Never;
                 return;
             }
-            lv.mnuTransposeDataOnly.Visibility = BarItemVisibility.Never;
-            lv.mnuTransposeChart.Visibility = BarItemVisibility.Never;
-            lv.mnuTransposePartially.Visibility = BarItemVisibility.Always;
+            sheetControl.mnuTransposeDataOnly.Visibility = BarItemVisibility.Never;
+            sheetControl.mnuTransposeChart.Visibility = BarItemVisibility.Never;
+            sheetControl.mnuTransposePartially.Visibility = BarItemVisibility.Always;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -102,7 +102,7 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ApplyTransposeToSheet()
         {
-            lv.TransposeData = policy.TransposeData;
+            sheetControl.TransposeData = policy.TransposeData;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -115,14 +115,14 @@ namespace Wizard2004
                     // The format is saved before the sheet is replaced, then reapplied with the
                     // current transpose flag so the new sheet carries the same format.
                     SpreadSheetFormatEnum saveFormat = lastFormat;
-                    IRange rng = lv.wview.ActiveWorksheet.UsedRange;
+                    IRange rng = sheetControl.wview.ActiveWorksheet.UsedRange;
                     // The square side is the larger of the used row and column counts, so a 3x5
                     // block copies as 5x5 and every value stays inside the range once rows and
                     // columns swap.
                     int nRows = Math.Max(rng.RowCount, rng.ColumnCount);
-                    IRange theSourceRange = lv.wview.ActiveWorksheet.Cells[RowHeaderIndex, ColumnHeaderIndex,
+                    IRange theSourceRange = sheetControl.wview.ActiveWorksheet.Cells[RowHeaderIndex, ColumnHeaderIndex,
                                                                            nRows - 1, nRows - 1];
-                    IWorksheet transposeSheet = lv.wview.ActiveWorkbook.Worksheets.Add();
+                    IWorksheet transposeSheet = sheetControl.wview.ActiveWorkbook.Worksheets.Add();
                     IRange theDestRange = transposeSheet.Cells[RowHeaderIndex, ColumnHeaderIndex,
                                                                  nRows - 1, nRows - 1];
                     // The final argument passes preserveCellSetup through; the partial transpose
@@ -131,9 +131,9 @@ namespace Wizard2004
 
                     // Worksheets[0] is the original sheet here, because Add appended the copy
                     // after it; deleting it leaves the copy as the only sheet.
-                    lv.wview.ActiveWorkbook.Worksheets[0].Delete();
+                    sheetControl.wview.ActiveWorkbook.Worksheets[0].Delete();
 
-                    lv.wview.ActiveWorksheet.Cells[RowHeaderIndex, ColumnHeaderIndex].Select();
+                    sheetControl.wview.ActiveWorksheet.Cells[RowHeaderIndex, ColumnHeaderIndex].Select();
                     SetSpreadSheetFormat(saveFormat, true, policy.TransposeData);
                 }
             }
@@ -158,7 +158,7 @@ namespace Wizard2004
             }
 
             dataArray = (object[,])rng.Value;
-            lv.GetDataFromSpreadsheet(rng.RowCount,
+            sheetControl.GetDataFromSpreadsheet(rng.RowCount,
                                       rng.ColumnCount,
                                       out cellPrefixArray,
                                       out cellFormatArray,
@@ -175,7 +175,7 @@ namespace Wizard2004
             try
             {
                 var nrs = new StringBuilder();
-                nrs.Append(((ISheet)lv.ActiveWorksheet).Name + "!" + "$");
+                nrs.Append(((ISheet)sheetControl.ActiveWorksheet).Name + "!" + "$");
                 // Indexes are zero-based; a negative row index names a whole column and a negative
                 // column index names a whole row, and both are bumped to one-based A1 form before
                 // the text is built.
@@ -204,7 +204,7 @@ namespace Wizard2004
                 }
                 using (new FormWaitDialog())
                 {
-                    lv.ActiveWorkbook.Names.Add(name, nrs.ToString());
+                    sheetControl.ActiveWorkbook.Names.Add(name, nrs.ToString());
                 }
             }
             catch (Exception ex)
@@ -231,9 +231,9 @@ namespace Wizard2004
 
                 using (new FormWaitDialog())
                 {
-                    for (int i = 0; i < lv.ActiveWorkbook.Names.Count; i++)
+                    for (int i = 0; i < sheetControl.ActiveWorkbook.Names.Count; i++)
                     {
-                        sg_range = lv.ActiveWorkbook.Names[i];
+                        sg_range = sheetControl.ActiveWorkbook.Names[i];
                         try
                         {
                             // Row and Column are zero-based in SpreadsheetGear, so they already
@@ -279,7 +279,7 @@ namespace Wizard2004
 
             using (new FormWaitDialog())
             {
-                rng = lv.GetUsedRange();
+                rng = sheetControl.GetUsedRange();
 
                 // With no used range the chart gets an empty 0x0 grid; with fewer than two cells
                 // it gets a single null 1x1 slot.
@@ -489,7 +489,7 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateSpreadSheetFromArray(ChartData chartDataArray, GridLayout grLayout)
         {
-            if (lv.IsDisposed)
+            if (sheetControl.IsDisposed)
                 return;
 
             // The data is built in a separate workbook with manual calculation so formulas are not
@@ -511,10 +511,10 @@ namespace Wizard2004
                 {
                     // The workbook is copied through an Excel 97-2003 memory image into the
                     // control's workbook set, and only then is the temporary one closed.
-                    IWorkbook workbook = lv.ActiveWorkbook.WorkbookSet.Workbooks.OpenFromMemory(w.SaveToMemory(FileFormat.Excel8));
+                    IWorkbook workbook = sheetControl.ActiveWorkbook.WorkbookSet.Workbooks.OpenFromMemory(w.SaveToMemory(FileFormat.Excel8));
                     w.Close();
 
-                    lv.ActiveWorkbook = workbook;
+                    sheetControl.ActiveWorkbook = workbook;
                     // Automatic calculation is restored only on the workbook the control shows.
                     workbook.WorkbookSet.Calculation = Calculation.Automatic;
 
@@ -526,11 +526,11 @@ namespace Wizard2004
                     if (grLayout != null)
                     {
                         if (!String.IsNullOrEmpty(grLayout.SelectionAddress))
-                            lv.ActiveWorksheet.Cells[grLayout.SelectionAddress].Select();
+                            sheetControl.ActiveWorksheet.Cells[grLayout.SelectionAddress].Select();
 
                         // Layout is set after the selection, from the same WBLayout, and becomes
                         // null when OtherData is some other type.
-                        lv.Layout = grLayout.OtherData as WBLayout;
+                        sheetControl.Layout = grLayout.OtherData as WBLayout;
                     }
                 }
             }
