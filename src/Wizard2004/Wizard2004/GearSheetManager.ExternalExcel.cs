@@ -73,7 +73,7 @@ namespace Wizard2004
 			{
 				if (!sheetControl.IsDisposed)
 				{
-					UpdateSpreadSheetFromArray(X96qBO1qbm.ChartDataArray);
+					UpdateSpreadSheetFromArray(chartPolicy.ChartDataArray);
 				}
 			}
 			catch (Exception ex)
@@ -97,7 +97,7 @@ namespace Wizard2004
 			{
 				sheetControl.EnableEditInExcel = false;
 
-				excelManager = new ExcelManager(X96qBO1qbm);
+				excelManager = new ExcelManager(chartPolicy);
 				excelManager.ExcelClosed += new EventHandler(this.Excel_Closed);
 				excelManager.SheetChanged += new EventHandler(excelManager_SheetChanged);
 
@@ -141,10 +141,10 @@ namespace Wizard2004
 				if (excelManager.DataString != String.Empty)
 				{
 					excelManager.DataString = String.Empty;
-					X96qBO1qbm.ExcelDataSourceDataOverwritten = true;
+					chartPolicy.ExcelDataSourceDataOverwritten = true;
 				}
 
-				Session.UndoStack.MergeOrAdd(X96qBO1qbm, UndoOperationEnum.ChartSpreadSheetEdit, excelManager.TimeOpened);
+				Session.UndoStack.MergeOrAdd(chartPolicy, UndoOperationEnum.ChartSpreadSheetEdit, excelManager.TimeOpened);
 			}
 		}
 
@@ -163,10 +163,10 @@ namespace Wizard2004
 		{
 			// MergeOrAdd is keyed on the session's open time, so every change from one external
 			// session collapses into a single undo step.
-			Session.UndoStack.MergeOrAdd(X96qBO1qbm, UndoOperationEnum.ChartSpreadSheetEdit, manager.TimeOpened);
+			Session.UndoStack.MergeOrAdd(chartPolicy, UndoOperationEnum.ChartSpreadSheetEdit, manager.TimeOpened);
 			if (!sheetControl.IsDisposed)
 			{
-				UpdateSpreadSheetFromArray(X96qBO1qbm.ChartDataArray);
+				UpdateSpreadSheetFromArray(chartPolicy.ChartDataArray);
 				sheetControl.SetSelection(SelectionAreas);
 				sheetControl.EnableEditInExcel = true;
 			}

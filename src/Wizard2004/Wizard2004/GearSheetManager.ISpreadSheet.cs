@@ -92,8 +92,8 @@ namespace Wizard2004
 
 			DebugControl.performanceMonitor.StartWatch("Sheet Modified");
 
-            X96qBO1qbm.GridLayout.SelectionAddress = sheetControl.wview.RangeSelection.Address;
-			X96qBO1qbm.GridLayout.OtherData = this.sheetControl.Layout;
+            this.chartPolicy.GridLayout.SelectionAddress = sheetControl.wview.RangeSelection.Address;
+			this.chartPolicy.GridLayout.OtherData = this.sheetControl.Layout;
 			if (ibjhVOqLlf != null)
                 ibjhVOqLlf(this, sheetControl.FormatChangeMode ? UndoOperationEnum.ChangeFormat : UndoOperationEnum.ChangeCellValue);
 			

@@ -190,8 +190,8 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RecalculateAndAddUndoStack(UndoOperationEnum undoOperation)
         {
-            X96qBO1qbm.RecalculateChart();
-            GetUndoStack().Add(X96qBO1qbm, undoOperation, null);
+            chartPolicy.RecalculateChart();
+            GetUndoStack().Add(chartPolicy, undoOperation, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -220,7 +220,7 @@ namespace Wizard2004
             {
                 if (area.Row == 0 && area.Column > 0)
                 {
-                    if (X96qBO1qbm.TransposeData)
+                    if (chartPolicy.TransposeData)
                     {
                         iseries = true;
                     }
@@ -235,7 +235,7 @@ namespace Wizard2004
                 }
                 else if (area.Column == 0 && area.Row > 0)
                 {
-                    if (X96qBO1qbm.TransposeData)
+                    if (chartPolicy.TransposeData)
                     {
                         ibar = true;
                     }
@@ -264,7 +264,7 @@ namespace Wizard2004
 
             // Horizontal can only be true when the chart is an IDataTable. That table is then cast
             // to IBarChartPolicy, so it must implement that interface.
-            bool horizontal = X96qBO1qbm is IDataTable && ((IBarChartPolicy)(X96qBO1qbm as IDataTable)).ChartOrientation == ChartOrientation.Horizontal;
+            bool horizontal = chartPolicy is IDataTable && ((IBarChartPolicy)(chartPolicy as IDataTable)).ChartOrientation == ChartOrientation.Horizontal;
 
             if (iseries)
             {
@@ -366,7 +366,7 @@ namespace Wizard2004
             sheetControl.uxShowInData.Checked = s2 ?? false;
 
             ((DevExpress.XtraBars.BarItem)sheetControl.uxShowOnChart).Enabled = true;
-            IBarUserWidths barUserWidths = X96qBO1qbm as IBarUserWidths;
+            IBarUserWidths barUserWidths = chartPolicy as IBarUserWidths;
             if (barUserWidths == null)
             {
                 return;

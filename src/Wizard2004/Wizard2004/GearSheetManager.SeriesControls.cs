@@ -39,13 +39,13 @@ namespace Wizard2004
             // axis, bar-width or 100% controls.
             t4mhqriGM2.Clear();
 
-            INormativeBand lNormativeBand = X96qBO1qbm as INormativeBand;
+            INormativeBand lNormativeBand = chartPolicy as INormativeBand;
             DevExExtender.SetVisibility(sheetControl.uxInNormativeBand, lNormativeBand != null);
             
-            lBubblePolicy = X96qBO1qbm as IBubbleChart;
+            lBubblePolicy = chartPolicy as IBubbleChart;
             DevExExtender.SetVisibility(sheetControl.uxIsOutlier, lBubblePolicy != null);
 
-            lScatterPolicy = X96qBO1qbm as IScatterChart;
+            lScatterPolicy = chartPolicy as IScatterChart;
 
             // regression
             {
@@ -54,7 +54,7 @@ namespace Wizard2004
                 DevExExtender.SetVisibility(sheetControl.uxShowRegressionLabels, lScatterPolicy != null);
             }
 
-            IXYChartPolicy lXYChartPolicy = X96qBO1qbm as IXYChartPolicy;
+            IXYChartPolicy lXYChartPolicy = chartPolicy as IXYChartPolicy;
 
             if (lXYChartPolicy != null)
             {
@@ -114,7 +114,7 @@ namespace Wizard2004
                 sheetControl.uxInNormativeBand.Checked = lIsIncludeInNormativeBan.HasValue ? lIsIncludeInNormativeBan.Value : false;
             }
 
-            IBarChartPolicy barChartPolicy = X96qBO1qbm as IBarChartPolicy;
+            IBarChartPolicy barChartPolicy = chartPolicy as IBarChartPolicy;
 
             if (barChartPolicy != null)
             {
@@ -132,7 +132,7 @@ namespace Wizard2004
 
             // datatable
             
-            IDataTable lDataTable = X96qBO1qbm as IDataTable;
+            IDataTable lDataTable = chartPolicy as IDataTable;
 
             Boolean hasDataTable = lDataTable != null;
             EnableDataFormat(hasDataTable);
@@ -141,12 +141,12 @@ namespace Wizard2004
                 AddNumberFormats(lDataTable.DataTableNumberFormat);
             }
 
-            DevExExtender.SetVisibility(sheetControl.uxShowAsNetLine, X96qBO1qbm is ISeriesAsNetLine);
+            DevExExtender.SetVisibility(sheetControl.uxShowAsNetLine, chartPolicy is ISeriesAsNetLine);
 
 
-            DevExExtender.SetVisibility(sheetControl.uxShowAsBar, (X96qBO1qbm is ISeriesAsNetLine || X96qBO1qbm is ISeriesDisplay));
+            DevExExtender.SetVisibility(sheetControl.uxShowAsBar, (chartPolicy is ISeriesAsNetLine || chartPolicy is ISeriesDisplay));
 
-            DevExExtender.SetVisibility(sheetControl.uxShowAsLine, X96qBO1qbm is ISeriesDisplay);
+            DevExExtender.SetVisibility(sheetControl.uxShowAsLine, chartPolicy is ISeriesDisplay);
 
             // This must run after the visibility calls above, because for ISeriesDisplay it can
             // hide the "as bar" item again when no bar series exists.
@@ -174,14 +174,14 @@ namespace Wizard2004
 
             // Cluster-bar charts always offer the second axis; linear Y2 charts offer it only when
             // the selection is made entirely of plain line series.
-            DevExExtender.SetVisibility(sheetControl.uxPlotOn2YAxis, X96qBO1qbm is IClusterBars || 
-                                                                      X96qBO1qbm is ILinearY2Axis && lHasYAxis && lIsLineSerie.HasValue && lIsLineSerie.Value);
+            DevExExtender.SetVisibility(sheetControl.uxPlotOn2YAxis, chartPolicy is IClusterBars || 
+                                                                      chartPolicy is ILinearY2Axis && lHasYAxis && lIsLineSerie.HasValue && lIsLineSerie.Value);
 
             // plot on 2nd Y Axis
 
             Boolean? isOnSecondYAxis = null;
             
-            if (X96qBO1qbm is ILinearY2Axis && lHasYAxis)
+            if (chartPolicy is ILinearY2Axis && lHasYAxis)
             {
                 // This cast runs for every selected series, so all of them are expected to
                 // implement ISeriesAxis here.
@@ -195,7 +195,7 @@ namespace Wizard2004
 
             // bar widths
 
-            IBarUserWidths barUserWidths = X96qBO1qbm as IBarUserWidths;
+            IBarUserWidths barUserWidths = chartPolicy as IBarUserWidths;
             DevExExtender.SetVisibility(sheetControl.uxBarWidths, barUserWidths != null);
             // The bar-width option works on a single series, so it is disabled for
             // multi-selections, though it stays visible.
@@ -214,10 +214,10 @@ namespace Wizard2004
                 else sheetControl.uxBarWidths.Checked = false;
             }
 
-            ISerie100Percent lSerie100Percent = X96qBO1qbm as ISerie100Percent;
+            ISerie100Percent lSerie100Percent = chartPolicy as ISerie100Percent;
 
             Boolean is100PercentApplicable = false;
-            if (lSerie100Percent != null && lSerie100Percent.IsPercentAvailableForChartType(X96qBO1qbm.ChartType))
+            if (lSerie100Percent != null && lSerie100Percent.IsPercentAvailableForChartType(chartPolicy.ChartType))
             {
                 is100PercentApplicable = true;
                 // As with bar widths, 100% marks a single row, so a multi-selection disables it.
@@ -240,14 +240,14 @@ namespace Wizard2004
 
         private void SetShowAsLineCheckBoxes()
         {
-            if (X96qBO1qbm is ISeriesAsNetLine)
+            if (chartPolicy is ISeriesAsNetLine)
             {
                 this.sheetControl.uxShowAsNetLine.Checked = HasAxis(typeof(NetLineSeries));
 
                 this.sheetControl.uxShowAsBar.Checked  = HasAxis(typeof(BarChartSeries));
             }
 
-            if (X96qBO1qbm is ISeriesDisplay)
+            if (chartPolicy is ISeriesDisplay)
             {
                 DevExExtender.SetVisibility(sheetControl.uxShowAsBar, HasAxis(typeof(BarChartSeries)));
 
@@ -288,7 +288,7 @@ namespace Wizard2004
 
                         // Hiding or showing a stacked bar resets a user-chosen 100% row back to
                         // row 0.
-                        ISerie100Percent serie100Percent = X96qBO1qbm as ISerie100Percent;
+                        ISerie100Percent serie100Percent = chartPolicy as ISerie100Percent;
                         if (serie100Percent != null && serie100Percent.Serie100PercentType == Serie100PercentTypeEnum.User)
                             serie100Percent.SetUserSerie100PercentRow(0);
                     }
@@ -310,7 +310,7 @@ namespace Wizard2004
                         // chart-wide data-table format, when the chart has one.
                         if (iData.DataTableFormat == DataTableFormatEnum.Cagr)
                         {
-                            IDataTable dataTable = X96qBO1qbm as IDataTable;
+                            IDataTable dataTable = chartPolicy as IDataTable;
                             iData.DataTableEntry.IsCustomNumberFormat = false;
                             if (dataTable != null)
                                 iData.DataTableEntry.NumberFormat = (NumberFormat)dataTable.DataTableNumberFormat.Clone();
@@ -346,7 +346,7 @@ namespace Wizard2004
                     {
                         if (iData.DataTableFormat == DataTableFormatEnum.Cagr)
                         {
-                            IDataTable dataTable = X96qBO1qbm as IDataTable;
+                            IDataTable dataTable = chartPolicy as IDataTable;
                             iData.DataTableEntry.IsCustomNumberFormat = false;
                             if (dataTable != null)
                                 iData.DataTableEntry.NumberFormat = (NumberFormat)dataTable.DataTableNumberFormat.Clone();
@@ -389,7 +389,7 @@ namespace Wizard2004
                 if (item is IBar)    ((IBar)item).Visible    = visible;
             }
 
-            BarChartPolicy barChartPolicy = X96qBO1qbm as BarChartPolicy;
+            BarChartPolicy barChartPolicy = chartPolicy as BarChartPolicy;
             if (barChartPolicy != null) barChartPolicy.ApplyDataTableNumberFormat();
 
             // The panels are refreshed before the chart objects are rebuilt, and the undo step is
@@ -397,7 +397,7 @@ namespace Wizard2004
             if (t4mhqriGM2.Count > 0) UpdateUI();
             if (GAFhhCSlq5.Count > 0) UpdateBarUI();
 
-            X96qBO1qbm.UpdateChartObjects();
+            chartPolicy.UpdateChartObjects();
             RecalculateAndAddUndoStack(undoOperation);
         }
 
@@ -471,7 +471,7 @@ namespace Wizard2004
         {
             List<Int32> rowIndexColl;
 
-            if (X96qBO1qbm is ISeriesDisplay)
+            if (chartPolicy is ISeriesDisplay)
             {
                 // Row indexes are copied into a list before converting, because conversion can
                 // replace the series objects in the selection.
@@ -480,19 +480,19 @@ namespace Wizard2004
                 
                 // Only line charts carry a markers-only setting; every other chart converts with
                 // markers off.
-                Boolean keepMarkers = X96qBO1qbm is ILineChart ? ((ILineChart)X96qBO1qbm).UseMarkersOnly : false;
+                Boolean keepMarkers = chartPolicy is ILineChart ? ((ILineChart)chartPolicy).UseMarkersOnly : false;
 
                 foreach (Int32 lRowIndex in rowIndexColl)
                 {
-                    if (flag) ((ISeriesDisplay)X96qBO1qbm).ConvertToLineSeries(lRowIndex, keepMarkers);
-                    else      ((ISeriesDisplay)X96qBO1qbm).ConvertToStackedBarSeries(lRowIndex);
+                    if (flag) ((ISeriesDisplay)chartPolicy).ConvertToLineSeries(lRowIndex, keepMarkers);
+                    else      ((ISeriesDisplay)chartPolicy).ConvertToStackedBarSeries(lRowIndex);
                 }
 
                 UpdateUI();
                 RecalculateAndAddUndoStack(flag ? UndoOperationEnum.ShowObjectAsLine : UndoOperationEnum.ShowObjectAsBar);
 
                 // Segment selection is cleared after the undo step is recorded.
-                this.X96qBO1qbm.ClearAllSelectedSegments();
+                this.chartPolicy.ClearAllSelectedSegments();
             }
         }
 
@@ -503,7 +503,7 @@ namespace Wizard2004
         {
             ISeriesAsNetLine iSeriesAsNetLine;
 
-            iSeriesAsNetLine = X96qBO1qbm as ISeriesAsNetLine;
+            iSeriesAsNetLine = chartPolicy as ISeriesAsNetLine;
 
             if (iSeriesAsNetLine != null)
             {

@@ -12,7 +12,7 @@ namespace Wizard2004
         #region Bar Show As Methods
         public void ShowAsBar()
         {
-            ISeriesAsNetLine netLine = X96qBO1qbm as ISeriesAsNetLine;
+            ISeriesAsNetLine netLine = chartPolicy as ISeriesAsNetLine;
             if (netLine == null)
             {
                 EnableShowAsBar(false);
@@ -31,15 +31,15 @@ namespace Wizard2004
         }
         #endregion
         private void SetSeriesSecondaryAxis(bool b) {
-            if (!(X96qBO1qbm is ILinearY2Axis)) {
+            if (!(chartPolicy is ILinearY2Axis)) {
                 return;
             }
             foreach (ISeries iSeries in t4mhqriGM2)
             {
                 if (b) {
-                    (X96qBO1qbm as ILinearY2Axis).SetSeriesAxis(iSeries.RowIndex, DimensionEnum.AXIS_Y2);
+                    (chartPolicy as ILinearY2Axis).SetSeriesAxis(iSeries.RowIndex, DimensionEnum.AXIS_Y2);
                 } else {
-                    (X96qBO1qbm as ILinearY2Axis).SetSeriesAxis(iSeries.RowIndex, DimensionEnum.AXIS_Y1);
+                    (chartPolicy as ILinearY2Axis).SetSeriesAxis(iSeries.RowIndex, DimensionEnum.AXIS_Y1);
                 }
             }
             RecalculateAndAddUndoStack(b ?UndoOperationEnum.SeriesWithYc2Axis:UndoOperationEnum.SeriesWithYc1Axis );
@@ -52,7 +52,7 @@ namespace Wizard2004
             if (t4mhqriGM2.Count > 1 || (b && t4mhqriGM2.Count == 0))
                 return;
 
-            if (!(X96qBO1qbm is IBarUserWidths ibwc))
+            if (!(chartPolicy is IBarUserWidths ibwc))
                 return;
 
             // The series currently used for bar widths is released before another row is chosen,
@@ -76,7 +76,7 @@ namespace Wizard2004
             if (t4mhqriGM2.Count > 1 || (b && t4mhqriGM2.Count == 0)) {
                 return;
             }
-            if (!((object)X96qBO1qbm is ISerie100Percent sp)) {
+            if (!((object)chartPolicy is ISerie100Percent sp)) {
                 return;
             }
             // The current 100% base series is released first, in the same way as for bar widths.
@@ -97,7 +97,7 @@ namespace Wizard2004
         
         private void SetOutlierSeries(bool b)
         {
-            if (!(X96qBO1qbm is IBubbleChart bc))
+            if (!(chartPolicy is IBubbleChart bc))
                 return;
 
             bool anySet = false;
@@ -119,7 +119,7 @@ namespace Wizard2004
 
 
         private void SetSeriesInNormativeBand(bool b) {           
-            if (!(X96qBO1qbm is INormativeBand bc)) {
+            if (!(chartPolicy is INormativeBand bc)) {
                 return;
             }
             bool anySet = false;

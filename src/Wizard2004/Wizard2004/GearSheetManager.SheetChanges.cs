@@ -155,7 +155,7 @@ namespace Wizard2004
 					return;
 				}
 
-				ChartData dataArray = X96qBO1qbm.ChartDataArray;
+				ChartData dataArray = chartPolicy.ChartDataArray;
 				foreach (IRange rangeArea in b.Areas)
 				{
 					MappingData mappingData = GetMappingData(rangeArea, dataArray);
@@ -167,52 +167,52 @@ namespace Wizard2004
 						case ExcelRangeType.Rows:
 							// With TransposeData, sheet rows are chart bars, not series; rows are
 							// compared with the chart's column count.
-							if (X96qBO1qbm.TransposeData)
+							if (chartPolicy.TransposeData)
 							{
 								// Growth inserts and shrinking deletes exactly the changed rows;
 								// an equal count does nothing.
 								if (usedRange.RowCount > dataArray.ColumnCount)
 								{
-									X96qBO1qbm.InsertEmptyBar(mappingData.Index, mappingData.Count);
+									chartPolicy.InsertEmptyBar(mappingData.Index, mappingData.Count);
 								}
 								else if (usedRange.RowCount < dataArray.ColumnCount)
 								{
-									X96qBO1qbm.DeleteEmptyBar(mappingData.Index, mappingData.Count);
+									chartPolicy.DeleteEmptyBar(mappingData.Index, mappingData.Count);
 								}
 							}
 							else
 							{
 								if (usedRange.RowCount > dataArray.RowCount)
 								{
-									X96qBO1qbm.InsertEmptySeries(mappingData.Index, mappingData.Count);
+									chartPolicy.InsertEmptySeries(mappingData.Index, mappingData.Count);
 								}
 								else if (usedRange.RowCount < dataArray.RowCount)
 								{
-									X96qBO1qbm.DeleteEmptySeries(mappingData.Index, mappingData.Count);
+									chartPolicy.DeleteEmptySeries(mappingData.Index, mappingData.Count);
 								}
 							}
 							break;
 						case ExcelRangeType.Columns:
-							if (X96qBO1qbm.TransposeData)
+							if (chartPolicy.TransposeData)
 							{
 								if (usedRange.ColumnCount > dataArray.RowCount)
 								{
-									X96qBO1qbm.InsertEmptySeries(mappingData.Index, mappingData.Count);
+									chartPolicy.InsertEmptySeries(mappingData.Index, mappingData.Count);
 								}
 								else if (usedRange.ColumnCount < dataArray.RowCount)
 								{
-									X96qBO1qbm.DeleteEmptySeries(mappingData.Index, mappingData.Count);
+									chartPolicy.DeleteEmptySeries(mappingData.Index, mappingData.Count);
 								}
 							}
 							else
 							{
 								if (usedRange.ColumnCount > dataArray.ColumnCount)
 								{
-									X96qBO1qbm.InsertEmptyBar(mappingData.Index, mappingData.Count);
+									chartPolicy.InsertEmptyBar(mappingData.Index, mappingData.Count);
 								}
 								else if (usedRange.ColumnCount < dataArray.ColumnCount)
 								{
-									X96qBO1qbm.DeleteEmptyBar(mappingData.Index, mappingData.Count);
+									chartPolicy.DeleteEmptyBar(mappingData.Index, mappingData.Count);
 								}
 							}
 							break;
@@ -259,8 +259,8 @@ namespace Wizard2004
 				else 
 				{
 					//if a larger range has been selected, determine if it covers entire rows or columns of the data
-					int rows = X96qBO1qbm.TransposeData ? chartData.GetLastColumn()	: chartData.GetLastRow();
-					int cols = X96qBO1qbm.TransposeData ? chartData.GetLastRow()		: chartData.GetLastColumn();
+					int rows = chartPolicy.TransposeData ? chartData.GetLastColumn()	: chartData.GetLastRow();
+					int cols = chartPolicy.TransposeData ? chartData.GetLastRow()		: chartData.GetLastColumn();
 
 					// A block that spans all chart rows from row 0 is handled as whole columns,
 					// and the other way round.
@@ -310,7 +310,7 @@ namespace Wizard2004
 			{
 				// Start is passed 1-based and end 0-based. For B2:C3 (Row 1, Column 1, 2x2) this
 				// sends 2, 2, 2, 2.
-				X96qBO1qbm.DataSelectionChanged(range.Row + 1, range.Column + 1, range.Row + range.RowCount - 1, range.Column + range.ColumnCount - 1);
+				chartPolicy.DataSelectionChanged(range.Row + 1, range.Column + 1, range.Row + range.RowCount - 1, range.Column + range.ColumnCount - 1);
 			}
 		}
 		#endregion
@@ -329,7 +329,7 @@ namespace Wizard2004
 				{
 					IRange range = sheetControl.Selection;
 					// Gantt charts show no selection function; the status bar is then cleared.
-					if (range != null && (X96qBO1qbm is SYROREL.Charts.Gantt.GanttChartPolicy) == false)
+					if (range != null && (chartPolicy is SYROREL.Charts.Gantt.GanttChartPolicy) == false)
 					{
 						// Selections over 5,000,000 cells show "-" instead of being scanned.
 						if (range.CellCount > 5000000)

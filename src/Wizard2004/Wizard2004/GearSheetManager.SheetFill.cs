@@ -153,7 +153,7 @@ namespace Wizard2004
             DataCell[,] data;
             // When transposed, the switched grid is loaded, so rowCount and columnCount describe
             // the grid as shown in the sheet.
-            if (X96qBO1qbm.TransposeData)
+            if (chartPolicy.TransposeData)
             {
                 data = chartData.SwitchRowColChartData.Data;
             }
@@ -561,9 +561,9 @@ namespace Wizard2004
 
             // Marks data linked from an external workbook as overwritten only when a source name
             // is set and the edit counts as a data change.
-            if (X96qBO1qbm.ExcelDataSourceName != "" && IsDataConciderdChanged(range))
+            if (chartPolicy.ExcelDataSourceName != "" && IsDataConciderdChanged(range))
             {
-                X96qBO1qbm.ExcelDataSourceDataOverwritten = true;
+                chartPolicy.ExcelDataSourceDataOverwritten = true;
             }
 
             // The last changed address is stored before OnSheetChange runs, so handlers can read

@@ -38,7 +38,7 @@ namespace Wizard2004
         private int lastUsedRowCount;
         private bool layoutChanged;
         private SheetControl sheetControl;
-        private IChartPolicy policy;
+        private IChartPolicy chartPolicy;
         private bool suspendFormatting;
         private string mappingFile;
         private bool initialized;
@@ -57,7 +57,7 @@ namespace Wizard2004
         {
             // Bubble, scatter and Gantt charts never offer any transpose item; every other chart
             // offers only the partial transpose.
-            if (policy is IBubbleChart || policy is IScatterChart || policy is IGanttChartPolicy)
+            if (chartPolicy is IBubbleChart || chartPolicy is IScatterChart || chartPolicy is IGanttChartPolicy)
             {
                 sheetControl.mnuTransposeDataOnly.Visibility = BarItemVisibility.Never;
                 sheetControl.mnuTransposeChart.Visibility = BarItemVisibility.Never;
@@ -80,7 +80,7 @@ namespace Wizard2004
         {
             // The policy flag is toggled first so the sheet rebuild and ApplyTransposeToSheet both
             // read the new value.
-            policy.TransposeData = !policy.TransposeData;
+            chartPolicy.TransposeData = !chartPolicy.TransposeData;
             ImplemntTransposeFromContextMenu(true);
             ApplyTransposeToSheet();
         }
@@ -90,7 +90,7 @@ namespace Wizard2004
         {
             // Unlike the data-only path, the grid is not rebuilt here; only the sheet flag changes
             // and the chart is refreshed through OnSheetChange.
-            policy.TransposeData = !policy.TransposeData;
+            chartPolicy.TransposeData = !chartPolicy.TransposeData;
             ApplyTransposeToSheet();
 
             using (new FormWaitDialog())
@@ -102,7 +102,7 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ApplyTransposeToSheet()
         {
-            sheetControl.TransposeData = policy.TransposeData;
+            sheetControl.TransposeData = chartPolicy.TransposeData;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -134,7 +134,7 @@ namespace Wizard2004
                     sheetControl.wview.ActiveWorkbook.Worksheets[0].Delete();
 
                     sheetControl.wview.ActiveWorksheet.Cells[RowHeaderIndex, ColumnHeaderIndex].Select();
-                    SetSpreadSheetFormat(saveFormat, true, policy.TransposeData);
+                    SetSpreadSheetFormat(saveFormat, true, chartPolicy.TransposeData);
                 }
             }
             catch (Exception) { }
@@ -327,20 +327,20 @@ namespace Wizard2004
                     // XY charts keep at most five series slots along the series axis, the second
                     // dimension normally or the first when transposed; an upper bound of 7 becomes
                     // 4, giving indexes 0 to 4.
-                    if (!policy.TransposeData)
+                    if (!chartPolicy.TransposeData)
                     {
-                        if (policy is XYChartPolicy)
+                        if (chartPolicy is XYChartPolicy)
                             ymax = Math.Min(4, ymax);
                     }
                     else
-                        if (policy is XYChartPolicy)
+                        if (chartPolicy is XYChartPolicy)
                             xmax = Math.Min(4, xmax);
 
 
 
                     // When transposed the target array is allocated with swapped dimensions,
                     // matching the x and y swap done for each cell below.
-                    if (!policy.TransposeData)
+                    if (!chartPolicy.TransposeData)
                     {
                         chartDataArray.Data = new DataCell[xmax + 1, ymax + 1];
                     }
@@ -413,7 +413,7 @@ namespace Wizard2004
 
                             // Values are read at the sheet position (i, j) but stored at (j, i)
                             // when transposing.
-                            if (policy.TransposeData)
+                            if (chartPolicy.TransposeData)
                             {
                                 x = j;
                                 y = i;
@@ -483,7 +483,7 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateSpreadSheetFromArray(ChartData chartDataArray)
         {
-            UpdateSpreadSheetFromArray(chartDataArray, policy.GridLayout);
+            UpdateSpreadSheetFromArray(chartDataArray, chartPolicy.GridLayout);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
