@@ -461,8 +461,8 @@ namespace Wizard2004
 		{
 			sheetControl.uxShowOnChart.Checked = !sheetControl.uxShowOnChart.Checked;
 			// Same rule for series: with an empty series selection only the checkbox changes.
-			if (t4mhqriGM2.Count > 0)
-				SetChartSeriesSelectionParamater_Helper(t4mhqriGM2, UndoOperationEnum.SeriesVisibleChange, VcBool: sheetControl.uxShowOnChart.Checked);
+			if (series.Count > 0)
+				SetChartSeriesSelectionParamater_Helper(series, UndoOperationEnum.SeriesVisibleChange, VcBool: sheetControl.uxShowOnChart.Checked);
 		}
 
 		void menuSetAs100_Click(object sender, EventArgs e)

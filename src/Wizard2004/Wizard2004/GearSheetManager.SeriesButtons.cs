@@ -26,11 +26,11 @@ namespace Wizard2004
         {
             // An empty series selection records nothing. No recalculation and no undo step is
             // made.
-            if (t4mhqriGM2.Count > 0)
+            if (series.Count > 0)
             {
                 // The checked state goes in the show-on-chart slot, and the two other slots are
                 // passed as null.
-                RecalculateAndAddUndoStack(t4mhqriGM2, UndoOperationEnum.ShowLineInData, sheetControl.uxShowOnChart.Checked, null, null);
+                RecalculateAndAddUndoStack(series, UndoOperationEnum.ShowLineInData, sheetControl.uxShowOnChart.Checked, null, null);
             }
         }
 
@@ -125,9 +125,9 @@ namespace Wizard2004
             // The toggle comes before the selection check, so the button flips even when no series
             // is selected.
             sheetControl.uxShowInData.Checked = !sheetControl.uxShowInData.Checked;
-            if (t4mhqriGM2.Count > 0)
+            if (series.Count > 0)
             {
-                RecalculateAndAddUndoStack(t4mhqriGM2, UndoOperationEnum.ShowLineInData, null, sheetControl.uxShowInData.Checked, null);
+                RecalculateAndAddUndoStack(series, UndoOperationEnum.ShowLineInData, null, sheetControl.uxShowInData.Checked, null);
             }
         }
 
@@ -137,9 +137,9 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         void uxShowInData_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (t4mhqriGM2.Count > 0)
+            if (series.Count > 0)
             {
-                RecalculateAndAddUndoStack(t4mhqriGM2, UndoOperationEnum.ShowLineInData, null, sheetControl.uxShowInData.Checked, null);
+                RecalculateAndAddUndoStack(series, UndoOperationEnum.ShowLineInData, null, sheetControl.uxShowInData.Checked, null);
             }
         }
 
@@ -250,7 +250,7 @@ namespace Wizard2004
                 }
             }
 
-            t4mhqriGM2.Clear();
+            series.Clear();
             GAFhhCSlq5.Clear();
             EGphiZ8Owx.Clear();
 
@@ -268,11 +268,11 @@ namespace Wizard2004
 
             if (iseries)
             {
-                // UpdateSelectedSeries fills t4mhqriGM2. The count below is read only after that
+                // UpdateSelectedSeries fills series. The count below is read only after that
                 // call.
                 UpdateSelectedSeries();
 
-                if (t4mhqriGM2.Count > 0)
+                if (series.Count > 0)
                 {
                     sheetControl.popupMenu1.RibbonToolbar = sheetControl.tbSeries;
 
@@ -311,7 +311,7 @@ namespace Wizard2004
 
             // The toolbar is disabled when the selection matched headers but produced no series or
             // bars.
-            if (t4mhqriGM2.Count == 0 && GAFhhCSlq5.Count == 0)
+            if (series.Count == 0 && GAFhhCSlq5.Count == 0)
             {
                 sheetControl.EnableMiniToolbar(false);
             }
@@ -338,7 +338,7 @@ namespace Wizard2004
 
             // MergeState combines each series into a tri-state value. The states stay null when
             // the list is empty, and the null falls back to false below.
-            foreach (ISeries series in t4mhqriGM2)
+            foreach (ISeries series in this.series)
             {
                 IDataTableEntryParent d_series = series as IDataTableEntryParent;
 

@@ -37,7 +37,7 @@ namespace Wizard2004
             // The selection list is rebuilt from scratch on every refresh; when nothing in the
             // current rows matches a series, the method returns before touching the data-table,
             // axis, bar-width or 100% controls.
-            t4mhqriGM2.Clear();
+            series.Clear();
 
             INormativeBand lNormativeBand = chartPolicy as INormativeBand;
             DevExExtender.SetVisibility(sheetControl.uxInNormativeBand, lNormativeBand != null);
@@ -70,7 +70,7 @@ namespace Wizard2004
                     // leave the merged check states untouched.
                     if (iCqhOEhaY3.Contains(item.RowIndex))
                     {
-                        t4mhqriGM2.Add(item);
+                        series.Add(item);
 
                         // MergeCheckState folds each selected series into one tri-state value, so
                         // a mixed selection does not simply take the state of the last series
@@ -123,12 +123,12 @@ namespace Wizard2004
                 foreach (Int32 lRowIndex in iCqhOEhaY3)
                 {
                     if (barChartPolicy.Series.ContainsKey(lRowIndex))
-                        t4mhqriGM2.Add(barChartPolicy.Series[lRowIndex] as ISeries);
+                        series.Add(barChartPolicy.Series[lRowIndex] as ISeries);
                 }
             }
 
             // Nothing is selected, so the remaining controls keep whatever state they had before.
-            if (t4mhqriGM2.Count == 0) return;
+            if (series.Count == 0) return;
 
             // datatable
             
@@ -157,7 +157,7 @@ namespace Wizard2004
             // Null means no series was visited; true only when every selected series is a plain
             // LineSeries. Net-line series count as not line, and any mix collapses to false.
             Boolean? lIsLineSerie = null;
-            foreach (ISeries s in t4mhqriGM2)
+            foreach (ISeries s in series)
             {
                 Boolean lOK = false;
                 LineSeries lLineSeries = s as LineSeries;
@@ -185,7 +185,7 @@ namespace Wizard2004
             {
                 // This cast runs for every selected series, so all of them are expected to
                 // implement ISeriesAxis here.
-                foreach (ISeriesAxis item in t4mhqriGM2)
+                foreach (ISeriesAxis item in series)
                 {
                     MergeCheckState(ref isOnSecondYAxis, ((Axis)item.Axis).Dimension == DimensionEnum.Y2);
                 }
@@ -199,7 +199,7 @@ namespace Wizard2004
             DevExExtender.SetVisibility(sheetControl.uxBarWidths, barUserWidths != null);
             // The bar-width option works on a single series, so it is disabled for
             // multi-selections, though it stays visible.
-            sheetControl.uxBarWidths.Enabled = t4mhqriGM2.Count == 1;
+            sheetControl.uxBarWidths.Enabled = series.Count == 1;
 
             if (barUserWidths != null)
             {
@@ -209,7 +209,7 @@ namespace Wizard2004
 
                     // For a user width type, the box is checked only when the first selected
                     // series is the one chosen as width row.
-                    sheetControl.uxBarWidths.Checked = widthBarSeries == t4mhqriGM2[0];
+                    sheetControl.uxBarWidths.Checked = widthBarSeries == series[0];
                 }
                 else sheetControl.uxBarWidths.Checked = false;
             }
@@ -221,13 +221,13 @@ namespace Wizard2004
             {
                 is100PercentApplicable = true;
                 // As with bar widths, 100% marks a single row, so a multi-selection disables it.
-                sheetControl.uxSerie100Percent.Enabled = t4mhqriGM2.Count == 1;
+                sheetControl.uxSerie100Percent.Enabled = series.Count == 1;
 
                 if (lSerie100Percent.Serie100PercentType == Serie100PercentTypeEnum.User)
                 {
                     StackedBarSeries stackBarSeries = lSerie100Percent.Series[lSerie100Percent.Serie100PercentRowIndex] as StackedBarSeries;
 
-                    sheetControl.uxSerie100Percent.Checked = stackBarSeries == t4mhqriGM2[0];
+                    sheetControl.uxSerie100Percent.Checked = stackBarSeries == series[0];
                     
                 }
                 else sheetControl.uxSerie100Percent.Checked = false;                    
@@ -235,7 +235,7 @@ namespace Wizard2004
 
             DevExExtender.SetVisibility(sheetControl.uxSerie100Percent, is100PercentApplicable);
 
-            sheetControl.UpdateFilledSeriesUI(t4mhqriGM2 != null);
+            sheetControl.UpdateFilledSeriesUI(series != null);
         }
 
         private void SetShowAsLineCheckBoxes()
@@ -394,7 +394,7 @@ namespace Wizard2004
 
             // The panels are refreshed before the chart objects are rebuilt, and the undo step is
             // recorded last.
-            if (t4mhqriGM2.Count > 0) UpdateUI();
+            if (series.Count > 0) UpdateUI();
             if (GAFhhCSlq5.Count > 0) UpdateBarUI();
 
             chartPolicy.UpdateChartObjects();
@@ -408,7 +408,7 @@ namespace Wizard2004
         {
             // The series selection takes precedence over the bar selection when the grid gains
             // focus.
-            if (t4mhqriGM2.Count > 0)      ReadGridValues(t4mhqriGM2, UndoOperationEnum.PriravioObjectsUpdateStackUndoSteps);
+            if (series.Count > 0)      ReadGridValues(series, UndoOperationEnum.PriravioObjectsUpdateStackUndoSteps);
             else if (GAFhhCSlq5.Count > 0) ReadGridValues(GAFhhCSlq5, UndoOperationEnum.CategoryScoringUpdateStackUndoSteps);
         }
 
@@ -475,7 +475,7 @@ namespace Wizard2004
             {
                 // Row indexes are copied into a list before converting, because conversion can
                 // replace the series objects in the selection.
-                rowIndexColl = (from ser in this.t4mhqriGM2
+                rowIndexColl = (from ser in this.series
                                 select ser.RowIndex).ToList();
                 
                 // Only line charts carry a markers-only setting; every other chart converts with
@@ -509,7 +509,7 @@ namespace Wizard2004
             {
                 // Indexes are taken first so the selection can be rebuilt by UpdateUI after each
                 // conversion.
-                var lRowIndice = (from x in t4mhqriGM2 select x.RowIndex).ToList();
+                var lRowIndice = (from x in series select x.RowIndex).ToList();
                 foreach (var e in lRowIndice)
                 {
                     iSeriesAsNetLine.ConvertToNetLineSeries(e);

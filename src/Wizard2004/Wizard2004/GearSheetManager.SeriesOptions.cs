@@ -20,7 +20,7 @@ namespace Wizard2004
             }
             // Row indexes are copied to a list first, so the loop does not enumerate the selection
             // while each conversion and control refresh runs.
-            List<int> rowIndexes = t4mhqriGM2.Select(series => series.RowIndex).ToList();
+            List<int> rowIndexes = this.series.Select(series => series.RowIndex).ToList();
             foreach (int rowIndex in rowIndexes)
             {
                 netLine.ConvertToStackedBarSeries(rowIndex);
@@ -34,7 +34,7 @@ namespace Wizard2004
             if (!(chartPolicy is ILinearY2Axis)) {
                 return;
             }
-            foreach (ISeries iSeries in t4mhqriGM2)
+            foreach (ISeries iSeries in series)
             {
                 if (b) {
                     (chartPolicy as ILinearY2Axis).SetSeriesAxis(iSeries.RowIndex, DimensionEnum.AXIS_Y2);
@@ -49,7 +49,7 @@ namespace Wizard2004
         {
             // Bar widths and the 100% base come from a single series, so a selection of more than
             // one series changes nothing; an empty selection changes nothing when turning it on.
-            if (t4mhqriGM2.Count > 1 || (b && t4mhqriGM2.Count == 0))
+            if (series.Count > 1 || (b && series.Count == 0))
                 return;
 
             if (!(chartPolicy is IBarUserWidths ibwc))
@@ -66,14 +66,14 @@ namespace Wizard2004
             if (!b)
                 ibwc.SetUserBarWidthRow(0);
             else
-                ibwc.SetUserBarWidthRow(t4mhqriGM2[0].RowIndex);
+                ibwc.SetUserBarWidthRow(series[0].RowIndex);
 
             RecalculateAndAddUndoStack(UndoOperationEnum.BarFormatting);
             UpdateSheetControls();
         }
 
         private void SetSerie100PercentSeries(bool b) {
-            if (t4mhqriGM2.Count > 1 || (b && t4mhqriGM2.Count == 0)) {
+            if (series.Count > 1 || (b && series.Count == 0)) {
                 return;
             }
             if (!((object)chartPolicy is ISerie100Percent sp)) {
@@ -87,7 +87,7 @@ namespace Wizard2004
             if (!b) {
                 sp.SetUserSerie100PercentRow(0);
             } else {
-                sp.SetUserSerie100PercentRow(t4mhqriGM2[0].RowIndex);
+                sp.SetUserSerie100PercentRow(series[0].RowIndex);
             }
             RecalculateAndAddUndoStack(UndoOperationEnum.BarFormatting);
             UpdateSheetControls();
@@ -101,7 +101,7 @@ namespace Wizard2004
                 return;
 
             bool anySet = false;
-            foreach (ISeries iSeries in t4mhqriGM2)
+            foreach (ISeries iSeries in series)
             {
                 if (!(iSeries is BubbleSeries bs))
                     continue;
@@ -123,7 +123,7 @@ namespace Wizard2004
                 return;
             }
             bool anySet = false;
-            foreach (ISeries iSeries in t4mhqriGM2) {
+            foreach (ISeries iSeries in series) {
                 if (iSeries is BubbleSeries bs) {
                     bc.SeriesIncludedInNormativeBand(bs.RowIndex, b);
                     // anySet marks any bubble series in the selection, whatever the chart does

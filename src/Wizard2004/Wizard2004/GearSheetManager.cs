@@ -47,7 +47,7 @@ namespace Wizard2004
 
         public ExcelManager excelManager;
         public AutoResetEvent excelClosed;
-        private List<ISeries> seriesList;
+        private List<ISeries> series;
         private List<IBar> barList;
         private List<DataSets.DataSet> dataSetList;
         private List<int> indexList;
