@@ -351,27 +351,27 @@ namespace Wizard2004
 			sheetControl.uxShowAsCAGR.Checked = !sheetControl.uxShowAsCAGR.Checked;
 			// Bar options apply only when at least one bar is selected; with none, the toggle
 			// state changes but nothing is written or recorded for undo.
-			if (GAFhhCSlq5.Count > 0)
-				SetChartSeriesSelectionParamater_Helper(GAFhhCSlq5, UndoOperationEnum.BarVisibleChange, VcCAGR: sheetControl.uxShowAsCAGR.Checked);
+			if (bars.Count > 0)
+				SetChartSeriesSelectionParamater_Helper(bars, UndoOperationEnum.BarVisibleChange, VcCAGR: sheetControl.uxShowAsCAGR.Checked);
 		}
 
 		void uxShowAsCAGR_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			if (GAFhhCSlq5.Count > 0)
-				SetChartSeriesSelectionParamater_Helper(GAFhhCSlq5, UndoOperationEnum.BarVisibleChange, VcCAGR: sheetControl.uxShowAsCAGR.Checked);
+			if (bars.Count > 0)
+				SetChartSeriesSelectionParamater_Helper(bars, UndoOperationEnum.BarVisibleChange, VcCAGR: sheetControl.uxShowAsCAGR.Checked);
 		}
 
 		void menuBarShowOnChart_Click(object sender, EventArgs e)
 		{
 			sheetControl.uxShowBarOnChart.Checked = !sheetControl.uxShowBarOnChart.Checked;
-			if (GAFhhCSlq5.Count > 0)
-				SetChartSeriesSelectionParamater_Helper(GAFhhCSlq5, UndoOperationEnum.BarVisibleChange, VcBool: sheetControl.uxShowBarOnChart.Checked);
+			if (bars.Count > 0)
+				SetChartSeriesSelectionParamater_Helper(bars, UndoOperationEnum.BarVisibleChange, VcBool: sheetControl.uxShowBarOnChart.Checked);
 		}
 
 		void uxShowBarOnChart_CheckedChanged(object sender, ItemClickEventArgs e)
 		{
-			if (GAFhhCSlq5.Count > 0)
-				SetChartSeriesSelectionParamater_Helper(GAFhhCSlq5, UndoOperationEnum.BarVisibleChange, VcBool: sheetControl.uxShowBarOnChart.Checked);
+			if (bars.Count > 0)
+				SetChartSeriesSelectionParamater_Helper(bars, UndoOperationEnum.BarVisibleChange, VcBool: sheetControl.uxShowBarOnChart.Checked);
 		}
 
 		void uxIncludeInSort_CheckedChanged(object sender, ItemClickEventArgs e)

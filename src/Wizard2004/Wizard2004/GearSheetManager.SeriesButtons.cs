@@ -152,9 +152,9 @@ namespace Wizard2004
             // The pushed state is flipped before it is read for the undo step, so the new state is
             // recorded.
             DevExExtender.SetPushedStatus(sheetControl.uxShowBarAsData, !sheetControl.uxShowBarAsData.Checked);
-            if (GAFhhCSlq5.Count > 0)
+            if (bars.Count > 0)
             {
-                RecalculateAndAddUndoStack(GAFhhCSlq5, UndoOperationEnum.ShowBarInData, null, sheetControl.uxShowBarAsData.Checked, null);
+                RecalculateAndAddUndoStack(bars, UndoOperationEnum.ShowBarInData, null, sheetControl.uxShowBarAsData.Checked, null);
             }
         }
 
@@ -164,9 +164,9 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         void uxShowBarAsData_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (GAFhhCSlq5.Count > 0)
+            if (bars.Count > 0)
             {
-                RecalculateAndAddUndoStack(GAFhhCSlq5, UndoOperationEnum.ShowBarInData, null, sheetControl.uxShowBarAsData.Checked, null);
+                RecalculateAndAddUndoStack(bars, UndoOperationEnum.ShowBarInData, null, sheetControl.uxShowBarAsData.Checked, null);
             }
         }
 
@@ -211,7 +211,7 @@ namespace Wizard2004
             DevExpress.Utils.ToolTipItem tip;
             DevExpress.Utils.SuperToolTip sltp;
 
-            iCqhOEhaY3.Clear();
+            dataIndexes.Clear();
 
             // With a non-transposed table, selecting B1:D1 marks bars and adds indexes 1, 2 and 3.
             // Selecting A2:A3 marks series and adds 2 and 3. TransposeData swaps which kind each
@@ -230,7 +230,7 @@ namespace Wizard2004
                     }
                     for (int i = 0; i < area.ColumnCount; i++)
                     {
-                        iCqhOEhaY3.Add(area.Column + i);
+                        dataIndexes.Add(area.Column + i);
                     }
                 }
                 else if (area.Column == 0 && area.Row > 0)
@@ -245,14 +245,14 @@ namespace Wizard2004
                     }
                     for (int i = 0; i < area.RowCount; i++)
                     {
-                        iCqhOEhaY3.Add(area.Row + i);
+                        dataIndexes.Add(area.Row + i);
                     }
                 }
             }
 
             series.Clear();
-            GAFhhCSlq5.Clear();
-            EGphiZ8Owx.Clear();
+            bars.Clear();
+            dataSets.Clear();
 
             // A mixed selection, or one with no headers, disables the mini toolbar and returns.
             // The three lists are cleared just above, so they are always empty in that case.
@@ -289,7 +289,7 @@ namespace Wizard2004
             else if (ibar)
             {
                 UpdateSelectedBars();
-                if (GAFhhCSlq5.Count > 0)
+                if (bars.Count > 0)
                 {
                     sheetControl.popupMenu1.RibbonToolbar = sheetControl.tbBars;
 
@@ -311,7 +311,7 @@ namespace Wizard2004
 
             // The toolbar is disabled when the selection matched headers but produced no series or
             // bars.
-            if (series.Count == 0 && GAFhhCSlq5.Count == 0)
+            if (series.Count == 0 && bars.Count == 0)
             {
                 sheetControl.EnableMiniToolbar(false);
             }
@@ -390,7 +390,7 @@ namespace Wizard2004
             // This first pass visits every bar to merge the states. If the list holds any bar, p1
             // gets a value here, and the second loop runs only in that case. That is why p1.Value
             // below never sees null.
-            foreach (IBar b in GAFhhCSlq5)
+            foreach (IBar b in bars)
             {
                 IDataTableEntryParent bar = b as IDataTableEntryParent;
                 MergeState(ref s1, b.Visible && (bar.DataTableFormat == DataTableFormatEnum.NamePlusDataRemoveLabelColumn || bar.DataTableFormat == DataTableFormatEnum.NamePlusData));
@@ -400,7 +400,7 @@ namespace Wizard2004
             }
 
             // This second pass uses only the first bar to set up the editor and the total label.
-            foreach (IBar b in GAFhhCSlq5)
+            foreach (IBar b in bars)
             {
                 IDataTableEntryParent bar = b as IDataTableEntryParent;
                 if (next)

@@ -68,7 +68,7 @@ namespace Wizard2004
                 {
                     // Only series whose row index is among the selected rows take part; the others
                     // leave the merged check states untouched.
-                    if (iCqhOEhaY3.Contains(item.RowIndex))
+                    if (dataIndexes.Contains(item.RowIndex))
                     {
                         series.Add(item);
 
@@ -96,7 +96,7 @@ namespace Wizard2004
                                     // Each data set is added once even when several selected
                                     // scatter series share it, and the scan stops at the first
                                     // name match.
-                                    if (!EGphiZ8Owx.Contains(dataSet)) EGphiZ8Owx.Add(dataSet);
+                                    if (!dataSets.Contains(dataSet)) dataSets.Add(dataSet);
                                     break;
                                 }
                             }
@@ -120,7 +120,7 @@ namespace Wizard2004
             {
                 // Bar policies are keyed by row index, so selected rows with no bar series are
                 // skipped rather than looked up.
-                foreach (Int32 lRowIndex in iCqhOEhaY3)
+                foreach (Int32 lRowIndex in dataIndexes)
                 {
                     if (barChartPolicy.Series.ContainsKey(lRowIndex))
                         series.Add(barChartPolicy.Series[lRowIndex] as ISeries);
@@ -395,7 +395,7 @@ namespace Wizard2004
             // The panels are refreshed before the chart objects are rebuilt, and the undo step is
             // recorded last.
             if (series.Count > 0) UpdateUI();
-            if (GAFhhCSlq5.Count > 0) UpdateBarUI();
+            if (bars.Count > 0) UpdateBarUI();
 
             chartPolicy.UpdateChartObjects();
             RecalculateAndAddUndoStack(undoOperation);
@@ -409,7 +409,7 @@ namespace Wizard2004
             // The series selection takes precedence over the bar selection when the grid gains
             // focus.
             if (series.Count > 0)      ReadGridValues(series, UndoOperationEnum.PriravioObjectsUpdateStackUndoSteps);
-            else if (GAFhhCSlq5.Count > 0) ReadGridValues(GAFhhCSlq5, UndoOperationEnum.CategoryScoringUpdateStackUndoSteps);
+            else if (bars.Count > 0) ReadGridValues(bars, UndoOperationEnum.CategoryScoringUpdateStackUndoSteps);
         }
 
 
@@ -447,7 +447,7 @@ namespace Wizard2004
 
         private void TotalText_EditValueChanged(object sender, System.EventArgs e)
         {
-            foreach (IBar bar in GAFhhCSlq5)
+            foreach (IBar bar in bars)
             {
                 IDataTableEntryParent iData = bar as IDataTableEntryParent;
                 // The loop returns, skipping the undo step, at the first bar that is not a

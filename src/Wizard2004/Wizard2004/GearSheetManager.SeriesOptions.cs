@@ -142,7 +142,7 @@ namespace Wizard2004
             // Each flag starts as null and PrepareOrAnd folds in one value per data set; a flag
             // still null after the loop, such as when there are no data sets, shows as unchecked.
             bool? showLine = null, showRegLine = null, showRegLineLabel = null;
-            foreach (DataSet ds in this.EGphiZ8Owx)
+            foreach (DataSet ds in this.dataSets)
             {
                 PrepareOrAnd(ref showLine, ds.ShowConnectionLine);
                 PrepareOrAnd(ref showRegLine, ds.ShowRegressionLine);
@@ -161,7 +161,7 @@ namespace Wizard2004
 
         private void SetShowRegressionLabels(bool b)
         {
-            foreach (DataSet ds in this.EGphiZ8Owx) ds.ShowRegressionLineLabels = b;
+            foreach (DataSet ds in this.dataSets) ds.ShowRegressionLineLabels = b;
             // The checkboxes are refreshed before the undo step is recorded, so they match the
             // data sets just changed.
             RefreshLineOptions();
@@ -170,14 +170,14 @@ namespace Wizard2004
 
         private void SetShowRegressionLine(bool b)
         {
-            foreach (DataSet ds in this.EGphiZ8Owx) ds.ShowRegressionLine = b;
+            foreach (DataSet ds in this.dataSets) ds.ShowRegressionLine = b;
             RefreshLineOptions();
             RecalculateAndAddUndoStack(UndoOperationEnum.DataSetMemberChange);
         }
 
         private void SetShowConnectionLine(bool b)
         {
-            foreach (DataSet ds in this.EGphiZ8Owx) ds.ShowConnectionLine = b;
+            foreach (DataSet ds in this.dataSets) ds.ShowConnectionLine = b;
             RefreshLineOptions();
             RecalculateAndAddUndoStack(UndoOperationEnum.DataSetMemberChange);
         }

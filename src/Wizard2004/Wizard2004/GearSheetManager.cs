@@ -48,9 +48,9 @@ namespace Wizard2004
         public ExcelManager excelManager;
         public AutoResetEvent excelClosed;
         private List<ISeries> series;
-        private List<IBar> barList;
-        private List<DataSets.DataSet> dataSetList;
-        private List<int> indexList;
+        private List<IBar> bars;
+        private List<DataSets.DataSet> dataSets;
+        private List<int> dataIndexes;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateTransposeMenuItems()
