@@ -73,11 +73,11 @@ namespace Wizard2004
 		{
 			add
 			{
-				this.ibjhVOqLlf += value;
+				this.sheetChangedHandler += value;
 			}
 			remove
 			{
-				this.ibjhVOqLlf -= value;
+				this.sheetChangedHandler -= value;
 			}
 		}
 
@@ -88,14 +88,14 @@ namespace Wizard2004
 			IChartPolicy chartPolicy = (IChartPolicy)Session.UndoStack.Peek();
 			// The selection address is cached for undo and redo, and is also written into the
 			// policy's layout so it can be restored.
-			jMtqzDFobx = sheetControl.wview.RangeSelection.Address;
+			lastAddress = sheetControl.wview.RangeSelection.Address;
 
 			DebugControl.performanceMonitor.StartWatch("Sheet Modified");
 
             this.chartPolicy.GridLayout.SelectionAddress = sheetControl.wview.RangeSelection.Address;
 			this.chartPolicy.GridLayout.OtherData = this.sheetControl.Layout;
-			if (ibjhVOqLlf != null)
-                ibjhVOqLlf(this, sheetControl.FormatChangeMode ? UndoOperationEnum.ChangeFormat : UndoOperationEnum.ChangeCellValue);
+			if (sheetChangedHandler != null)
+                sheetChangedHandler(this, sheetControl.FormatChangeMode ? UndoOperationEnum.ChangeFormat : UndoOperationEnum.ChangeCellValue);
 			
 			DebugControl.performanceMonitor.StopWatchAndLog("Sheet Modified");
 		}
@@ -107,7 +107,7 @@ namespace Wizard2004
 			using (new LockPaint())
 			{
 				this.ProcessSelectionChange(sheetControl.wview.RangeSelection);
-				jMtqzDFobx = sheetControl.wview.RangeSelection.Address;
+				lastAddress = sheetControl.wview.RangeSelection.Address;
 
 				this.OnSheetChange();
 			}

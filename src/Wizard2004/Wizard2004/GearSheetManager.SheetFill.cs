@@ -568,7 +568,7 @@ namespace Wizard2004
 
             // The last changed address is stored before OnSheetChange runs, so handlers can read
             // it.
-            jMtqzDFobx = range.Address;
+            lastAddress = range.Address;
             OnSheetChange();
         }
     }

@@ -43,7 +43,7 @@ namespace Wizard2004
         private string mappingFile;
         private bool initialized;
         private string mappingFilePath;
-        private SheetChangedEventHandler SheetChanged;
+        private SheetChangedEventHandler sheetChangedHandler;
 
         public ExcelManager excelManager;
         public AutoResetEvent excelClosed;
