@@ -274,7 +274,7 @@ namespace Wizard2004
                 EndUpdate();
                 SessionUI.ResumeThreadLocal(culture);
                 Refresh();
-                XkZq6coNbD = true;
+                DataWritten = true;
             }
         }
 
@@ -504,14 +504,14 @@ namespace Wizard2004
             }
 
             // The result is never smaller than these minimums, even when the sheet is empty.
-            if (rowCount < SDwqrAJhOW)
+            if (rowCount < MinRowCount)
             {
-                rowCount = SDwqrAJhOW;
+                rowCount = MinRowCount;
             }
 
-            if (columnCount < wNEqXi2BbZ)
+            if (columnCount < MinColumnCount)
             {
-                columnCount = wNEqXi2BbZ;
+                columnCount = MinColumnCount;
             }
         }
 
