@@ -526,7 +526,7 @@ namespace Wizard2004
             // All three sheet events are wired in one call. They are never hooked when the sheet
             // is null.
             sheetControl.InitializeEventHandlers(new SpreadsheetGear.Windows.Forms.CalculateEventHandler(Sheet_OnSheetCalculate), new SpreadsheetGear.Windows.Forms.RangeSelectionChangedEventHandler(Sheet_OnSheetSelectionChange), new SpreadsheetGear.Windows.Forms.RangeChangedEventHandler(Sheet_OnSheetChange));
-            QH0VTZZFxL();
+            Sheet_CommandGroupRegistration();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -557,7 +557,7 @@ namespace Wizard2004
             }
 
             sheetControl.isCalculating = false;
-            l5eV2fH95s(range);
+            MapRange(range);
 
             // Marks data linked from an external workbook as overwritten only when a source name
             // is set and the edit counts as a data change.
