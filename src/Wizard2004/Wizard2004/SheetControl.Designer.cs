@@ -45,7 +45,7 @@ namespace Wizard2004
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SheetControl));
 			this.barManager = new DevExpress.XtraBars.BarManager(this.components);
-			this.z5VRTw4Ee7 = new DevExpress.XtraBars.Bar();
+			this.cellEditBar = new DevExpress.XtraBars.Bar();
 			this.mnuUndo = new DevExpress.XtraBars.BarButtonItem();
 			this.mnuRedo = new DevExpress.XtraBars.BarButtonItem();
 			this.pe6RZC47d7 = new DevExpress.XtraBars.BarButtonItem();
@@ -71,7 +71,7 @@ namespace Wizard2004
 			this.pI5xvYk1Y0 = new DevExpress.XtraBars.BarButtonItem();
 			this.yJkR7NabuX = new DevExpress.XtraBars.BarButtonItem();
 			this.gvDxWSZAql = new DevExpress.XtraBars.BarEditItem();
-			this.vSuxbQqWDb = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
+			this.categoryComboRepository = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
 			this.O0Ex8iCHkE = new DevExpress.XtraBars.BarButtonItem();
 			this.GyJxPgORxY = new DevExpress.XtraBars.BarButtonItem();
 			this.XMAcbcR9q2 = new DevExpress.XtraBars.BarButtonItem();
@@ -81,19 +81,19 @@ namespace Wizard2004
 			this.mnuTransposePartially = new DevExpress.XtraBars.BarCheckItem();
 			this.mnuEditInExcel = new DevExpress.XtraBars.BarButtonItem();
 			this.menuClose = new DevExpress.XtraBars.BarButtonItem();
-			this.zLccsjm9PA = new DevExpress.XtraBars.BarAndDockingController(this.components);
-			this.pg1RK9HXFY = new DevExpress.XtraBars.BarDockControl();
-			this.Qm2RDjpj0q = new DevExpress.XtraBars.BarDockControl();
-			this.G22RFYOLuG = new DevExpress.XtraBars.BarDockControl();
-			this.SGIRyiKa1m = new DevExpress.XtraBars.BarDockControl();
-			this.tFnRPVCkb1 = new System.Windows.Forms.ImageList(this.components);
+			this.barDockingController = new DevExpress.XtraBars.BarAndDockingController(this.components);
+			this.topDock = new DevExpress.XtraBars.BarDockControl();
+			this.bottomDock = new DevExpress.XtraBars.BarDockControl();
+			this.leftDock = new DevExpress.XtraBars.BarDockControl();
+			this.rightDock = new DevExpress.XtraBars.BarDockControl();
+			this.imageList = new System.Windows.Forms.ImageList(this.components);
 			this.h6ax2edb0s = new DevExpress.XtraBars.BarButtonItem();
 			this.hV5xsmLWMe = new DevExpress.XtraBars.BarSubItem();
 			this.Pmyxmm1mmm = new DevExpress.XtraBars.BarButtonItem();
 			this.StDxr4u9bl = new DevExpress.XtraBars.BarLinkContainerItem();
 			this.K4rcWs0ZJX = new DevExpress.XtraBars.BarButtonItem();
 			this.OcVcKEQKjI = new DevExpress.XtraBars.BarCheckItem();
-			this.E9ycAlAEjw = new SpreadsheetGear.Windows.Forms.WorkbookView();
+			this.workbookView = new SpreadsheetGear.Windows.Forms.WorkbookView();
 			this.popupMenu1 = new DevExpress.XtraBars.PopupMenu(this.components);
 			this.x6FctUj4Zh = new DevExpress.XtraBars.BarButtonItem();
 			this.Hegc3155aY = new DevExpress.XtraBars.BarButtonItem();
@@ -108,12 +108,12 @@ namespace Wizard2004
 			this.aYbcEKMDuP = new DevExpress.XtraBars.BarButtonItem();
 			this.Dlcc26CqAU = new DevExpress.XtraBars.BarButtonItem();
 			this.KHicwdSZ0c = new DevExpress.XtraBars.BarButtonItem();
-			this.E3TcHa3KIK = new DevExpress.XtraBars.Ribbon.RibbonControl();
+			this.ribbon = new DevExpress.XtraBars.Ribbon.RibbonControl();
 			this.uxShowOnChart = new DevExpress.XtraBars.BarCheckItem();
 			this.uxShowInData = new DevExpress.XtraBars.BarCheckItem();
 			this.uxDataFormat = new DevExpress.XtraBars.BarEditItem();
 			this.reFormat = new DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit();
-			this.tRXcpTLfTi = new DevExpress.XtraEditors.PopupContainerControl();
+			this.dataFormatPopup = new DevExpress.XtraEditors.PopupContainerControl();
 			this.ucDataFormat = new Wizard2004.TaskPane.ucDataFormat();
 			this.uxShowAsNetLine = new DevExpress.XtraBars.BarCheckItem();
 			this.uxShowAsBar = new DevExpress.XtraBars.BarCheckItem();
@@ -153,7 +153,7 @@ namespace Wizard2004
 			this.itemtodelete2 = new DevExpress.XtraBars.BarButtonItem();
 			this.tbSeries = new DevExpress.XtraBars.Ribbon.RibbonMiniToolbar(this.components);
 			this.tbBars = new DevExpress.XtraBars.Ribbon.RibbonMiniToolbar(this.components);
-			this.l2WcLYSGMa = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
+			this.barCheckRepository = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
 			this.statusBar = new System.Windows.Forms.StatusStrip();
 			this.RlhxBDYIp2 = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.HwvxjFUw1r = new System.Windows.Forms.ToolStripMenuItem();
@@ -164,10 +164,10 @@ namespace Wizard2004
 			this.NnEciEG4VH = new System.Windows.Forms.ToolStripMenuItem();
 			this.MOpcODVgjX = new System.Windows.Forms.ToolStripMenuItem();
 			this.yMHcGtIFRW = new System.Windows.Forms.ToolStripMenuItem();
-			this.ebExaCESlL = new System.Windows.Forms.ToolStripStatusLabel();
+			this.statusTextLabel = new System.Windows.Forms.ToolStripStatusLabel();
 			this.statusBarFunctionPanel = new System.Windows.Forms.ToolStripStatusLabel();
-			this.L1rcR6aS4d = new DevExpress.XtraBars.PopupMenu(this.components);
-			this.WN9Rk21Qpe = new SpreadsheetGear.Windows.Forms.FormulaBar();
+			this.contextPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+			this.formulaBar = new SpreadsheetGear.Windows.Forms.FormulaBar();
 			this.m34RBaY85K = new System.Windows.Forms.ToolStripMenuItem();
 			this.AVZRjPdKeQ = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.jstRzYn7PU = new System.Windows.Forms.ToolStripMenuItem();
@@ -240,19 +240,19 @@ namespace Wizard2004
 			this.S6ccTUuy50 = new System.Windows.Forms.ToolStripMenuItem();
 			this.popupMenu2 = new DevExpress.XtraBars.PopupMenu(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.vSuxbQqWDb)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.zLccsjm9PA)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.categoryComboRepository)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.barDockingController)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.popupMenu1)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.E3TcHa3KIK)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.ribbon)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.reFormat)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.tRXcpTLfTi)).BeginInit();
-			this.tRXcpTLfTi.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.dataFormatPopup)).BeginInit();
+			this.dataFormatPopup.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.reTotalLabelText)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.uxreShowBarLabel2)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.l2WcLYSGMa)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.barCheckRepository)).BeginInit();
 			this.statusBar.SuspendLayout();
 			this.RlhxBDYIp2.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.L1rcR6aS4d)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.contextPopupMenu)).BeginInit();
 			this.AVZRjPdKeQ.SuspendLayout();
 			this.y3Xx52EmEx.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.popupMenu2)).BeginInit();
@@ -265,18 +265,18 @@ namespace Wizard2004
 			this.barManager.AllowQuickCustomization = false;
 			this.barManager.AllowShowToolbarsPopup = false;
 			this.barManager.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
-            this.z5VRTw4Ee7});
+            this.cellEditBar});
 			this.barManager.Categories.AddRange(new DevExpress.XtraBars.BarManagerCategory[] {
             ((DevExpress.XtraBars.BarManagerCategory)(resources.GetObject("resource.Category"))),
             ((DevExpress.XtraBars.BarManagerCategory)(resources.GetObject("resource.Category1"))),
             ((DevExpress.XtraBars.BarManagerCategory)(resources.GetObject("resource.Category2")))});
-			this.barManager.Controller = this.zLccsjm9PA;
-			this.barManager.DockControls.Add(this.pg1RK9HXFY);
-			this.barManager.DockControls.Add(this.Qm2RDjpj0q);
-			this.barManager.DockControls.Add(this.G22RFYOLuG);
-			this.barManager.DockControls.Add(this.SGIRyiKa1m);
+			this.barManager.Controller = this.barDockingController;
+			this.barManager.DockControls.Add(this.topDock);
+			this.barManager.DockControls.Add(this.bottomDock);
+			this.barManager.DockControls.Add(this.leftDock);
+			this.barManager.DockControls.Add(this.rightDock);
 			this.barManager.Form = this;
-			this.barManager.Images = this.tFnRPVCkb1;
+			this.barManager.Images = this.imageList;
 			this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
             this.m0NRQtZQcH,
             this.pe6RZC47d7,
@@ -318,21 +318,21 @@ namespace Wizard2004
             this.mnuTransposeDataOnly,
             this.mnuTransposePartially,
             this.mnuTransposeChart});
-			this.barManager.MainMenu = this.z5VRTw4Ee7;
+			this.barManager.MainMenu = this.cellEditBar;
 			this.barManager.MaxItemId = 50;
 			this.barManager.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
-            this.vSuxbQqWDb});
+            this.categoryComboRepository});
 			this.barManager.UseAltKeyForMenu = false;
 			this.barManager.UseF10KeyForMenu = false;
 			this.barManager.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BhARVjuBtG);
 			// 
-			// z5VRTw4Ee7
+			// cellEditBar
 			// 
-			this.z5VRTw4Ee7.BarName = "Main menu";
-			this.z5VRTw4Ee7.DockCol = 0;
-			this.z5VRTw4Ee7.DockRow = 0;
-			this.z5VRTw4Ee7.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
-			this.z5VRTw4Ee7.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+			this.cellEditBar.BarName = "Main menu";
+			this.cellEditBar.DockCol = 0;
+			this.cellEditBar.DockRow = 0;
+			this.cellEditBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
+			this.cellEditBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.mnuUndo),
             new DevExpress.XtraBars.LinkPersistInfo(this.mnuRedo),
             new DevExpress.XtraBars.LinkPersistInfo(this.pe6RZC47d7, true),
@@ -367,13 +367,13 @@ namespace Wizard2004
             new DevExpress.XtraBars.LinkPersistInfo(this.mnuTransposePartially),
             new DevExpress.XtraBars.LinkPersistInfo(this.mnuEditInExcel, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.menuClose, true)});
-			this.z5VRTw4Ee7.OptionsBar.AllowQuickCustomization = false;
-			this.z5VRTw4Ee7.OptionsBar.DisableClose = true;
-			this.z5VRTw4Ee7.OptionsBar.DisableCustomization = true;
-			this.z5VRTw4Ee7.OptionsBar.DrawDragBorder = false;
-			this.z5VRTw4Ee7.OptionsBar.MultiLine = true;
-			this.z5VRTw4Ee7.OptionsBar.UseWholeRow = true;
-			resources.ApplyResources(this.z5VRTw4Ee7, "z5VRTw4Ee7");
+			this.cellEditBar.OptionsBar.AllowQuickCustomization = false;
+			this.cellEditBar.OptionsBar.DisableClose = true;
+			this.cellEditBar.OptionsBar.DisableCustomization = true;
+			this.cellEditBar.OptionsBar.DrawDragBorder = false;
+			this.cellEditBar.OptionsBar.MultiLine = true;
+			this.cellEditBar.OptionsBar.UseWholeRow = true;
+			resources.ApplyResources(this.cellEditBar, "z5VRTw4Ee7");
 			// 
 			// mnuUndo
 			// 
@@ -589,18 +589,18 @@ namespace Wizard2004
 			// gvDxWSZAql
 			// 
 			resources.ApplyResources(this.gvDxWSZAql, "gvDxWSZAql");
-			this.gvDxWSZAql.Edit = this.vSuxbQqWDb;
+			this.gvDxWSZAql.Edit = this.categoryComboRepository;
 			this.gvDxWSZAql.Id = 26;
 			this.gvDxWSZAql.Name = "gvDxWSZAql";
 			this.gvDxWSZAql.EditValueChanged += new System.EventHandler(this.cZqISKHmvR);
 			// 
-			// vSuxbQqWDb
+			// categoryComboRepository
 			// 
-			resources.ApplyResources(this.vSuxbQqWDb, "vSuxbQqWDb");
-			this.vSuxbQqWDb.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+			resources.ApplyResources(this.categoryComboRepository, "vSuxbQqWDb");
+			this.categoryComboRepository.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("vSuxbQqWDb.Buttons"))))});
-			this.vSuxbQqWDb.DropDownRows = 11;
-			this.vSuxbQqWDb.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
+			this.categoryComboRepository.DropDownRows = 11;
+			this.categoryComboRepository.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("vSuxbQqWDb.Items"), resources.GetObject("vSuxbQqWDb.Items1"), ((int)(resources.GetObject("vSuxbQqWDb.Items2")))),
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("vSuxbQqWDb.Items3"), resources.GetObject("vSuxbQqWDb.Items4"), ((int)(resources.GetObject("vSuxbQqWDb.Items5")))),
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("vSuxbQqWDb.Items6"), resources.GetObject("vSuxbQqWDb.Items7"), ((int)(resources.GetObject("vSuxbQqWDb.Items8")))),
@@ -612,7 +612,7 @@ namespace Wizard2004
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("vSuxbQqWDb.Items24"), resources.GetObject("vSuxbQqWDb.Items25"), ((int)(resources.GetObject("vSuxbQqWDb.Items26")))),
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("vSuxbQqWDb.Items27"), resources.GetObject("vSuxbQqWDb.Items28"), ((int)(resources.GetObject("vSuxbQqWDb.Items29")))),
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("vSuxbQqWDb.Items30"), resources.GetObject("vSuxbQqWDb.Items31"), ((int)(resources.GetObject("vSuxbQqWDb.Items32"))))});
-			this.vSuxbQqWDb.Name = "vSuxbQqWDb";
+			this.categoryComboRepository.Name = "vSuxbQqWDb";
 			// 
 			// O0Ex8iCHkE
 			// 
@@ -695,108 +695,108 @@ namespace Wizard2004
 			this.menuClose.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 			this.menuClose.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.L9DvBKSILP);
 			// 
-			// zLccsjm9PA
+			// barDockingController
 			// 
-			this.zLccsjm9PA.PropertiesBar.AllowLinkLighting = false;
-			this.zLccsjm9PA.PropertiesBar.DefaultGlyphSize = new System.Drawing.Size(16, 16);
-			this.zLccsjm9PA.PropertiesBar.DefaultLargeGlyphSize = new System.Drawing.Size(32, 32);
+			this.barDockingController.PropertiesBar.AllowLinkLighting = false;
+			this.barDockingController.PropertiesBar.DefaultGlyphSize = new System.Drawing.Size(16, 16);
+			this.barDockingController.PropertiesBar.DefaultLargeGlyphSize = new System.Drawing.Size(32, 32);
 			// 
-			// pg1RK9HXFY
+			// topDock
 			// 
-			this.pg1RK9HXFY.CausesValidation = false;
-			resources.ApplyResources(this.pg1RK9HXFY, "pg1RK9HXFY");
+			this.topDock.CausesValidation = false;
+			resources.ApplyResources(this.topDock, "pg1RK9HXFY");
 			// 
-			// Qm2RDjpj0q
+			// bottomDock
 			// 
-			this.Qm2RDjpj0q.CausesValidation = false;
-			resources.ApplyResources(this.Qm2RDjpj0q, "Qm2RDjpj0q");
+			this.bottomDock.CausesValidation = false;
+			resources.ApplyResources(this.bottomDock, "Qm2RDjpj0q");
 			// 
-			// G22RFYOLuG
+			// leftDock
 			// 
-			this.G22RFYOLuG.CausesValidation = false;
-			resources.ApplyResources(this.G22RFYOLuG, "G22RFYOLuG");
+			this.leftDock.CausesValidation = false;
+			resources.ApplyResources(this.leftDock, "G22RFYOLuG");
 			// 
-			// SGIRyiKa1m
+			// rightDock
 			// 
-			this.SGIRyiKa1m.CausesValidation = false;
-			resources.ApplyResources(this.SGIRyiKa1m, "SGIRyiKa1m");
+			this.rightDock.CausesValidation = false;
+			resources.ApplyResources(this.rightDock, "SGIRyiKa1m");
 			// 
-			// tFnRPVCkb1
+			// imageList
 			// 
-			this.tFnRPVCkb1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("tFnRPVCkb1.ImageStream")));
-			this.tFnRPVCkb1.TransparentColor = System.Drawing.Color.Transparent;
-			this.tFnRPVCkb1.Images.SetKeyName(0, "Image0.png");
-			this.tFnRPVCkb1.Images.SetKeyName(1, "Image1.png");
-			this.tFnRPVCkb1.Images.SetKeyName(2, "Image2.png");
-			this.tFnRPVCkb1.Images.SetKeyName(3, "Image3.png");
-			this.tFnRPVCkb1.Images.SetKeyName(4, "Image4.png");
-			this.tFnRPVCkb1.Images.SetKeyName(5, "Image5.png");
-			this.tFnRPVCkb1.Images.SetKeyName(6, "Image6.png");
-			this.tFnRPVCkb1.Images.SetKeyName(7, "Image7.png");
-			this.tFnRPVCkb1.Images.SetKeyName(8, "Image8.png");
-			this.tFnRPVCkb1.Images.SetKeyName(9, "Image9.png");
-			this.tFnRPVCkb1.Images.SetKeyName(10, "Image10.png");
-			this.tFnRPVCkb1.Images.SetKeyName(11, "Image11.png");
-			this.tFnRPVCkb1.Images.SetKeyName(12, "Image12.png");
-			this.tFnRPVCkb1.Images.SetKeyName(13, "Image13.png");
-			this.tFnRPVCkb1.Images.SetKeyName(14, "Image14.png");
-			this.tFnRPVCkb1.Images.SetKeyName(15, "Image15.png");
-			this.tFnRPVCkb1.Images.SetKeyName(16, "Image16.png");
-			this.tFnRPVCkb1.Images.SetKeyName(17, "Image17.png");
-			this.tFnRPVCkb1.Images.SetKeyName(18, "Image18.png");
-			this.tFnRPVCkb1.Images.SetKeyName(19, "Image19.png");
-			this.tFnRPVCkb1.Images.SetKeyName(20, "Image20.png");
-			this.tFnRPVCkb1.Images.SetKeyName(21, "Image21.png");
-			this.tFnRPVCkb1.Images.SetKeyName(22, "Image22.png");
-			this.tFnRPVCkb1.Images.SetKeyName(23, "Image23.png");
-			this.tFnRPVCkb1.Images.SetKeyName(24, "Image24.png");
-			this.tFnRPVCkb1.Images.SetKeyName(25, "Image25.png");
-			this.tFnRPVCkb1.Images.SetKeyName(26, "Image26.png");
-			this.tFnRPVCkb1.Images.SetKeyName(27, "Image27.png");
-			this.tFnRPVCkb1.Images.SetKeyName(28, "Image28.png");
-			this.tFnRPVCkb1.Images.SetKeyName(29, "Image29.png");
-			this.tFnRPVCkb1.Images.SetKeyName(30, "Image30.png");
-			this.tFnRPVCkb1.Images.SetKeyName(31, "Image31.png");
-			this.tFnRPVCkb1.Images.SetKeyName(32, "Image32.png");
-			this.tFnRPVCkb1.Images.SetKeyName(33, "Image33.png");
-			this.tFnRPVCkb1.Images.SetKeyName(34, "Image34.png");
-			this.tFnRPVCkb1.Images.SetKeyName(35, "Image35.png");
-			this.tFnRPVCkb1.Images.SetKeyName(36, "Image36.png");
-			this.tFnRPVCkb1.Images.SetKeyName(37, "Image37.png");
-			this.tFnRPVCkb1.Images.SetKeyName(38, "Image38.png");
-			this.tFnRPVCkb1.Images.SetKeyName(39, "Image39.png");
-			this.tFnRPVCkb1.Images.SetKeyName(40, "Image40.png");
-			tFnRPVCkb1.Images.SetKeyName(41, "_cursor.png");
-			tFnRPVCkb1.Images.SetKeyName(42, "_queryhelp.png");
-			tFnRPVCkb1.Images.SetKeyName(43, "Call.png");
-			tFnRPVCkb1.Images.SetKeyName(44, "Map.png");
-			tFnRPVCkb1.Images.SetKeyName(45, "Zone.png");
-			tFnRPVCkb1.Images.SetKeyName(46, "Cut.png");
-			tFnRPVCkb1.Images.SetKeyName(47, "NormativeBand.png");
-			tFnRPVCkb1.Images.SetKeyName(48, "MergedCell.png");
-			this.tFnRPVCkb1.Images.SetKeyName(49, "ALLco.png");
-			tFnRPVCkb1.Images.SetKeyName(50, "PlaceholderBar.png");
-			tFnRPVCkb1.Images.SetKeyName(51, "DeletedBar.png");
-			tFnRPVCkb1.Images.SetKeyName(52, "MergedSort.png");
-			tFnRPVCkb1.Images.SetKeyName(53, "SelectDistinct(4).png");
-			tFnRPVCkb1.Images.SetKeyName(54, "Dependencies(6).png");
-			tFnRPVCkb1.Images.SetKeyName(55, "RC_Regressionlabels.png");
-			tFnRPVCkb1.Images.SetKeyName(56, "Dropdown2.png");
-			this.tFnRPVCkb1.Images.SetKeyName(57, "Dropdown12.png");
-			this.tFnRPVCkb1.Images.SetKeyName(58, "Image58.png");
-			this.tFnRPVCkb1.Images.SetKeyName(59, "Image59.png");
-			this.tFnRPVCkb1.Images.SetKeyName(60, "Image60.png");
-			this.tFnRPVCkb1.Images.SetKeyName(61, "Image61.png");
-			this.tFnRPVCkb1.Images.SetKeyName(62, "Image62.png");
-			this.tFnRPVCkb1.Images.SetKeyName(63, "Image63.png");
-			tFnRPVCkb1.Images.SetKeyName(64, "Copy.png");
-			tFnRPVCkb1.Images.SetKeyName(65, "Paste.png");
-			tFnRPVCkb1.Images.SetKeyName(66, "Delete.png");
-			this.tFnRPVCkb1.Images.SetKeyName(67, "Image67.png");
-			this.tFnRPVCkb1.Images.SetKeyName(68, "Image68.png");
-			this.tFnRPVCkb1.Images.SetKeyName(69, "Image69.png");
-			this.tFnRPVCkb1.Images.SetKeyName(70, "Image70.png");
-			this.tFnRPVCkb1.Images.SetKeyName(71, "Image71.png");
+			this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("tFnRPVCkb1.ImageStream")));
+			this.imageList.TransparentColor = System.Drawing.Color.Transparent;
+			this.imageList.Images.SetKeyName(0, "Image0.png");
+			this.imageList.Images.SetKeyName(1, "Image1.png");
+			this.imageList.Images.SetKeyName(2, "Image2.png");
+			this.imageList.Images.SetKeyName(3, "Image3.png");
+			this.imageList.Images.SetKeyName(4, "Image4.png");
+			this.imageList.Images.SetKeyName(5, "Image5.png");
+			this.imageList.Images.SetKeyName(6, "Image6.png");
+			this.imageList.Images.SetKeyName(7, "Image7.png");
+			this.imageList.Images.SetKeyName(8, "Image8.png");
+			this.imageList.Images.SetKeyName(9, "Image9.png");
+			this.imageList.Images.SetKeyName(10, "Image10.png");
+			this.imageList.Images.SetKeyName(11, "Image11.png");
+			this.imageList.Images.SetKeyName(12, "Image12.png");
+			this.imageList.Images.SetKeyName(13, "Image13.png");
+			this.imageList.Images.SetKeyName(14, "Image14.png");
+			this.imageList.Images.SetKeyName(15, "Image15.png");
+			this.imageList.Images.SetKeyName(16, "Image16.png");
+			this.imageList.Images.SetKeyName(17, "Image17.png");
+			this.imageList.Images.SetKeyName(18, "Image18.png");
+			this.imageList.Images.SetKeyName(19, "Image19.png");
+			this.imageList.Images.SetKeyName(20, "Image20.png");
+			this.imageList.Images.SetKeyName(21, "Image21.png");
+			this.imageList.Images.SetKeyName(22, "Image22.png");
+			this.imageList.Images.SetKeyName(23, "Image23.png");
+			this.imageList.Images.SetKeyName(24, "Image24.png");
+			this.imageList.Images.SetKeyName(25, "Image25.png");
+			this.imageList.Images.SetKeyName(26, "Image26.png");
+			this.imageList.Images.SetKeyName(27, "Image27.png");
+			this.imageList.Images.SetKeyName(28, "Image28.png");
+			this.imageList.Images.SetKeyName(29, "Image29.png");
+			this.imageList.Images.SetKeyName(30, "Image30.png");
+			this.imageList.Images.SetKeyName(31, "Image31.png");
+			this.imageList.Images.SetKeyName(32, "Image32.png");
+			this.imageList.Images.SetKeyName(33, "Image33.png");
+			this.imageList.Images.SetKeyName(34, "Image34.png");
+			this.imageList.Images.SetKeyName(35, "Image35.png");
+			this.imageList.Images.SetKeyName(36, "Image36.png");
+			this.imageList.Images.SetKeyName(37, "Image37.png");
+			this.imageList.Images.SetKeyName(38, "Image38.png");
+			this.imageList.Images.SetKeyName(39, "Image39.png");
+			this.imageList.Images.SetKeyName(40, "Image40.png");
+			imageList.Images.SetKeyName(41, "_cursor.png");
+			imageList.Images.SetKeyName(42, "_queryhelp.png");
+			imageList.Images.SetKeyName(43, "Call.png");
+			imageList.Images.SetKeyName(44, "Map.png");
+			imageList.Images.SetKeyName(45, "Zone.png");
+			imageList.Images.SetKeyName(46, "Cut.png");
+			imageList.Images.SetKeyName(47, "NormativeBand.png");
+			imageList.Images.SetKeyName(48, "MergedCell.png");
+			this.imageList.Images.SetKeyName(49, "ALLco.png");
+			imageList.Images.SetKeyName(50, "PlaceholderBar.png");
+			imageList.Images.SetKeyName(51, "DeletedBar.png");
+			imageList.Images.SetKeyName(52, "MergedSort.png");
+			imageList.Images.SetKeyName(53, "SelectDistinct(4).png");
+			imageList.Images.SetKeyName(54, "Dependencies(6).png");
+			imageList.Images.SetKeyName(55, "RC_Regressionlabels.png");
+			imageList.Images.SetKeyName(56, "Dropdown2.png");
+			this.imageList.Images.SetKeyName(57, "Dropdown12.png");
+			this.imageList.Images.SetKeyName(58, "Image58.png");
+			this.imageList.Images.SetKeyName(59, "Image59.png");
+			this.imageList.Images.SetKeyName(60, "Image60.png");
+			this.imageList.Images.SetKeyName(61, "Image61.png");
+			this.imageList.Images.SetKeyName(62, "Image62.png");
+			this.imageList.Images.SetKeyName(63, "Image63.png");
+			imageList.Images.SetKeyName(64, "Copy.png");
+			imageList.Images.SetKeyName(65, "Paste.png");
+			imageList.Images.SetKeyName(66, "Delete.png");
+			this.imageList.Images.SetKeyName(67, "Image67.png");
+			this.imageList.Images.SetKeyName(68, "Image68.png");
+			this.imageList.Images.SetKeyName(69, "Image69.png");
+			this.imageList.Images.SetKeyName(70, "Image70.png");
+			this.imageList.Images.SetKeyName(71, "Image71.png");
 			// 
 			// h6ax2edb0s
 			// 
@@ -838,19 +838,19 @@ namespace Wizard2004
 			this.OcVcKEQKjI.Id = 49;
 			this.OcVcKEQKjI.Name = "OcVcKEQKjI";
 			// 
-			// E9ycAlAEjw
+			// workbookView
 			// 
-			resources.ApplyResources(this.E9ycAlAEjw, "E9ycAlAEjw");
-			this.E9ycAlAEjw.ExtraColor = new System.Drawing.Color[] {
+			resources.ApplyResources(this.workbookView, "E9ycAlAEjw");
+			this.workbookView.ExtraColor = new System.Drawing.Color[] {
         (System.Drawing.Color)(resources.GetObject("E9ycAlAEjw.ExtraColor"))};
-			this.E9ycAlAEjw.Name = "E9ycAlAEjw";
-			this.barManager.SetPopupContextMenu(this.E9ycAlAEjw, this.popupMenu1);
-			this.E9ycAlAEjw.WorkbookSetState = resources.GetString("E9ycAlAEjw.WorkbookSetState");
-			this.E9ycAlAEjw.RangeChanged += new SpreadsheetGear.Windows.Forms.RangeChangedEventHandler(this.AcVvK0iO2Y);
-			this.E9ycAlAEjw.RangeSelectionChanged += new SpreadsheetGear.Windows.Forms.RangeSelectionChangedEventHandler(this.VvtvPjPZcK);
-			this.E9ycAlAEjw.Enter += new System.EventHandler(this.NNLvZKt6h7);
-			this.E9ycAlAEjw.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FaFvysYKO6);
-			this.E9ycAlAEjw.Leave += new System.EventHandler(this.d00vgsuDGb);
+			this.workbookView.Name = "E9ycAlAEjw";
+			this.barManager.SetPopupContextMenu(this.workbookView, this.popupMenu1);
+			this.workbookView.WorkbookSetState = resources.GetString("E9ycAlAEjw.WorkbookSetState");
+			this.workbookView.RangeChanged += new SpreadsheetGear.Windows.Forms.RangeChangedEventHandler(this.AcVvK0iO2Y);
+			this.workbookView.RangeSelectionChanged += new SpreadsheetGear.Windows.Forms.RangeSelectionChangedEventHandler(this.VvtvPjPZcK);
+			this.workbookView.Enter += new System.EventHandler(this.NNLvZKt6h7);
+			this.workbookView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FaFvysYKO6);
+			this.workbookView.Leave += new System.EventHandler(this.d00vgsuDGb);
 			// 
 			// popupMenu1
 			// 
@@ -865,7 +865,7 @@ namespace Wizard2004
 			this.popupMenu1.ItemLinks.Add(this.MsHcJrnQUL, true);
 			this.popupMenu1.ItemLinks.Add(this.KHicwdSZ0c, true);
 			this.popupMenu1.Name = "popupMenu1";
-			this.popupMenu1.Ribbon = this.E3TcHa3KIK;
+			this.popupMenu1.Ribbon = this.ribbon;
 			this.popupMenu1.RibbonToolbar = this.tbSeries;
 			// 
 			// x6FctUj4Zh
@@ -982,14 +982,14 @@ namespace Wizard2004
             | System.Windows.Forms.Keys.Control))));
 			this.KHicwdSZ0c.Name = "KHicwdSZ0c";
 			// 
-			// E3TcHa3KIK
+			// ribbon
 			// 
-			resources.ApplyResources(this.E3TcHa3KIK, "E3TcHa3KIK");
-			this.E3TcHa3KIK.Controller = this.zLccsjm9PA;
-			this.E3TcHa3KIK.ExpandCollapseItem.Id = 0;
-			this.E3TcHa3KIK.Images = this.tFnRPVCkb1;
-			this.E3TcHa3KIK.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.E3TcHa3KIK.ExpandCollapseItem,
+			resources.ApplyResources(this.ribbon, "E3TcHa3KIK");
+			this.ribbon.Controller = this.barDockingController;
+			this.ribbon.ExpandCollapseItem.Id = 0;
+			this.ribbon.Images = this.imageList;
+			this.ribbon.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.ribbon.ExpandCollapseItem,
             this.uxShowOnChart,
             this.uxShowInData,
             this.uxDataFormat,
@@ -1040,17 +1040,17 @@ namespace Wizard2004
             this.itemtodelete2,
             this.uxShowBarOnChart,
             this.uxShowBarAsData});
-			this.E3TcHa3KIK.MaxItemId = 58;
-			this.E3TcHa3KIK.MiniToolbars.Add(this.tbSeries);
-			this.E3TcHa3KIK.MiniToolbars.Add(this.tbBars);
-			this.E3TcHa3KIK.Name = "E3TcHa3KIK";
-			this.E3TcHa3KIK.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+			this.ribbon.MaxItemId = 58;
+			this.ribbon.MiniToolbars.Add(this.tbSeries);
+			this.ribbon.MiniToolbars.Add(this.tbBars);
+			this.ribbon.Name = "E3TcHa3KIK";
+			this.ribbon.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.reFormat,
-            this.l2WcLYSGMa,
+            this.barCheckRepository,
             this.reTotalLabelText,
             this.uxreShowBarLabel2});
-			this.E3TcHa3KIK.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Above;
-			this.E3TcHa3KIK.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.h1pRqFKSKZ);
+			this.ribbon.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Above;
+			this.ribbon.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.h1pRqFKSKZ);
 			// 
 			// uxShowOnChart
 			// 
@@ -1091,15 +1091,15 @@ namespace Wizard2004
 			this.reFormat.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("reFormat.Buttons"))))});
 			this.reFormat.Name = "reFormat";
-			this.reFormat.PopupControl = this.tRXcpTLfTi;
+			this.reFormat.PopupControl = this.dataFormatPopup;
 			this.reFormat.PopupSizeable = false;
 			this.reFormat.ShowPopupCloseButton = false;
 			// 
-			// tRXcpTLfTi
+			// dataFormatPopup
 			// 
-			resources.ApplyResources(this.tRXcpTLfTi, "tRXcpTLfTi");
-			this.tRXcpTLfTi.Controls.Add(this.ucDataFormat);
-			this.tRXcpTLfTi.Name = "tRXcpTLfTi";
+			resources.ApplyResources(this.dataFormatPopup, "tRXcpTLfTi");
+			this.dataFormatPopup.Controls.Add(this.ucDataFormat);
+			this.dataFormatPopup.Name = "tRXcpTLfTi";
 			// 
 			// ucDataFormat
 			// 
@@ -1450,7 +1450,7 @@ namespace Wizard2004
 			this.tbSeries.AllowShowingWhenPopupIsOpen = true;
 			this.tbSeries.ItemLinks.Add(this.mVhcMnHkxd);
 			this.tbSeries.ItemLinks.Add(this.W9CcDQG2gG);
-			this.tbSeries.ParentControl = this.E9ycAlAEjw;
+			this.tbSeries.ParentControl = this.workbookView;
 			this.tbSeries.PopupMenu = this.popupMenu1;
 			// 
 			// tbBars
@@ -1458,19 +1458,19 @@ namespace Wizard2004
 			this.tbBars.AllowShowingWhenPopupIsOpen = true;
 			this.tbBars.ItemLinks.Add(this.HE5ceMgUD2);
 			this.tbBars.ItemLinks.Add(this.barButtonGroup2);
-			this.tbBars.ParentControl = this.E9ycAlAEjw;
+			this.tbBars.ParentControl = this.workbookView;
 			// 
-			// l2WcLYSGMa
+			// barCheckRepository
 			// 
-			resources.ApplyResources(this.l2WcLYSGMa, "l2WcLYSGMa");
-			this.l2WcLYSGMa.Name = "l2WcLYSGMa";
+			resources.ApplyResources(this.barCheckRepository, "l2WcLYSGMa");
+			this.barCheckRepository.Name = "l2WcLYSGMa";
 			// 
 			// statusBar
 			// 
 			this.statusBar.BackColor = System.Drawing.Color.LightGray;
 			this.statusBar.ContextMenuStrip = this.RlhxBDYIp2;
 			this.statusBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.ebExaCESlL,
+            this.statusTextLabel,
             this.statusBarFunctionPanel});
 			resources.ApplyResources(this.statusBar, "statusBar");
 			this.statusBar.Name = "statusBar";
@@ -1532,30 +1532,30 @@ namespace Wizard2004
 			this.yMHcGtIFRW.Name = "yMHcGtIFRW";
 			resources.ApplyResources(this.yMHcGtIFRW, "yMHcGtIFRW");
 			// 
-			// ebExaCESlL
+			// statusTextLabel
 			// 
-			resources.ApplyResources(this.ebExaCESlL, "ebExaCESlL");
-			this.ebExaCESlL.ForeColor = System.Drawing.Color.Red;
-			this.ebExaCESlL.Name = "ebExaCESlL";
-			this.ebExaCESlL.Spring = true;
+			resources.ApplyResources(this.statusTextLabel, "ebExaCESlL");
+			this.statusTextLabel.ForeColor = System.Drawing.Color.Red;
+			this.statusTextLabel.Name = "ebExaCESlL";
+			this.statusTextLabel.Spring = true;
 			// 
 			// statusBarFunctionPanel
 			// 
 			resources.ApplyResources(this.statusBarFunctionPanel, "statusBarFunctionPanel");
 			this.statusBarFunctionPanel.Name = "statusBarFunctionPanel";
 			// 
-			// L1rcR6aS4d
+			// contextPopupMenu
 			// 
-			this.L1rcR6aS4d.ItemLinks.Add(this.XS6cIm0mIy);
-			this.L1rcR6aS4d.ItemLinks.Add(this.nGJcvVjTLP);
-			this.L1rcR6aS4d.Name = "L1rcR6aS4d";
-			this.L1rcR6aS4d.Ribbon = this.E3TcHa3KIK;
+			this.contextPopupMenu.ItemLinks.Add(this.XS6cIm0mIy);
+			this.contextPopupMenu.ItemLinks.Add(this.nGJcvVjTLP);
+			this.contextPopupMenu.Name = "L1rcR6aS4d";
+			this.contextPopupMenu.Ribbon = this.ribbon;
 			// 
-			// WN9Rk21Qpe
+			// formulaBar
 			// 
-			resources.ApplyResources(this.WN9Rk21Qpe, "WN9Rk21Qpe");
-			this.WN9Rk21Qpe.Name = "WN9Rk21Qpe";
-			this.WN9Rk21Qpe.TabStop = false;
+			resources.ApplyResources(this.formulaBar, "WN9Rk21Qpe");
+			this.formulaBar.Name = "WN9Rk21Qpe";
+			this.formulaBar.TabStop = false;
 			// 
 			// m34RBaY85K
 			// 
@@ -1564,7 +1564,7 @@ namespace Wizard2004
 			// 
 			// AVZRjPdKeQ
 			// 
-			this.AVZRjPdKeQ.ImageList = this.tFnRPVCkb1;
+			this.AVZRjPdKeQ.ImageList = this.imageList;
 			this.AVZRjPdKeQ.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.jstRzYn7PU,
             this.Cq6xGv5IrY,
@@ -2025,38 +2025,38 @@ namespace Wizard2004
 			// 
 			this.popupMenu2.ItemLinks.Add(this.pI5xvYk1Y0, true);
 			this.popupMenu2.Name = "popupMenu2";
-			this.popupMenu2.Ribbon = this.E3TcHa3KIK;
+			this.popupMenu2.Ribbon = this.ribbon;
 			// 
 			// SheetControl
 			// 
 			resources.ApplyResources(this, "$this");
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.Controls.Add(this.tRXcpTLfTi);
-			this.Controls.Add(this.E9ycAlAEjw);
-			this.Controls.Add(this.E3TcHa3KIK);
-			this.Controls.Add(this.WN9Rk21Qpe);
+			this.Controls.Add(this.dataFormatPopup);
+			this.Controls.Add(this.workbookView);
+			this.Controls.Add(this.ribbon);
+			this.Controls.Add(this.formulaBar);
 			this.Controls.Add(this.statusBar);
-			this.Controls.Add(this.G22RFYOLuG);
-			this.Controls.Add(this.SGIRyiKa1m);
-			this.Controls.Add(this.Qm2RDjpj0q);
-			this.Controls.Add(this.pg1RK9HXFY);
+			this.Controls.Add(this.leftDock);
+			this.Controls.Add(this.rightDock);
+			this.Controls.Add(this.bottomDock);
+			this.Controls.Add(this.topDock);
 			this.Name = "SheetControl";
 			this.Load += new System.EventHandler(this.Vv7Iddx767);
 			((System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.vSuxbQqWDb)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.zLccsjm9PA)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.categoryComboRepository)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.barDockingController)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.popupMenu1)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.E3TcHa3KIK)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.ribbon)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.reFormat)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.tRXcpTLfTi)).EndInit();
-			this.tRXcpTLfTi.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.dataFormatPopup)).EndInit();
+			this.dataFormatPopup.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.reTotalLabelText)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.uxreShowBarLabel2)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.l2WcLYSGMa)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.barCheckRepository)).EndInit();
 			this.statusBar.ResumeLayout(false);
 			this.statusBar.PerformLayout();
 			this.RlhxBDYIp2.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.L1rcR6aS4d)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.contextPopupMenu)).EndInit();
 			this.AVZRjPdKeQ.ResumeLayout(false);
 			this.y3Xx52EmEx.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.popupMenu2)).EndInit();
@@ -2068,8 +2068,8 @@ namespace Wizard2004
 		#endregion
 
 		private DevExpress.XtraBars.BarManager barManager;
-		private DevExpress.XtraBars.Bar z5VRTw4Ee7;
-		private SpreadsheetGear.Windows.Forms.WorkbookView E9ycAlAEjw;
+		private DevExpress.XtraBars.Bar cellEditBar;
+		private SpreadsheetGear.Windows.Forms.WorkbookView workbookView;
 		private ToolStripMenuItem Cq6xGv5IrY;
 		private ToolStripMenuItem I7MxwgrI96;
 		private ToolStripMenuItem gnJxAfypRu;
@@ -2145,9 +2145,9 @@ namespace Wizard2004
 		private ToolStripMenuItem S6ccTUuy50;
 		private DevExpress.XtraBars.Ribbon.RibbonMiniToolbar tbSeries;
 		private DevExpress.XtraBars.Ribbon.RibbonMiniToolbar tbBars;
-		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit l2WcLYSGMa;
+		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit barCheckRepository;
 		private StatusStrip statusBar;
-		private ToolStripStatusLabel ebExaCESlL;
+		private ToolStripStatusLabel statusTextLabel;
 		private ToolStripStatusLabel statusBarFunctionPanel;
 		private ContextMenuStrip RlhxBDYIp2;
 		private ToolStripMenuItem HwvxjFUw1r;
@@ -2190,7 +2190,7 @@ namespace Wizard2004
 		private DevExpress.XtraBars.BarCheckItem uxShowInData;
 		private DevExpress.XtraBars.BarEditItem uxDataFormat;
 		private DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit reFormat;
-		private DevExpress.XtraEditors.PopupContainerControl tRXcpTLfTi;
+		private DevExpress.XtraEditors.PopupContainerControl dataFormatPopup;
 		private TaskPane.ucDataFormat ucDataFormat;
 		private DevExpress.XtraBars.BarCheckItem uxShowAsNetLine;
 		private DevExpress.XtraBars.BarButtonItem h6ax2edb0s;
@@ -2210,11 +2210,11 @@ namespace Wizard2004
 		private DevExpress.XtraBars.BarButtonItem aYbcEKMDuP;
 		private DevExpress.XtraBars.BarButtonItem Dlcc26CqAU;
 		private DevExpress.XtraBars.BarButtonItem KHicwdSZ0c;
-		private DevExpress.XtraBars.Ribbon.RibbonControl E3TcHa3KIK;
-		private DevExpress.XtraBars.BarAndDockingController zLccsjm9PA;
-		private DevExpress.XtraBars.BarDockControl pg1RK9HXFY;
-		private DevExpress.XtraBars.BarDockControl Qm2RDjpj0q;
-		private DevExpress.XtraBars.BarDockControl G22RFYOLuG;
+		private DevExpress.XtraBars.Ribbon.RibbonControl ribbon;
+		private DevExpress.XtraBars.BarAndDockingController barDockingController;
+		private DevExpress.XtraBars.BarDockControl topDock;
+		private DevExpress.XtraBars.BarDockControl bottomDock;
+		private DevExpress.XtraBars.BarDockControl leftDock;
 		private DevExpress.XtraBars.BarButtonItem menuClose;
 		private DevExpress.XtraBars.PopupMenu popupMenu2;
 

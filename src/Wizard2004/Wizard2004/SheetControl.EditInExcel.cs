@@ -64,7 +64,7 @@ namespace Wizard2004
 			{
 				// The bar item shows the selection summary as its null text and its value is
 				// cleared, so the summary is what appears.
-				vSuxbQqWDb.NullText = TextHelper.SameIfNotBlankVal(FormatCells.GetRangeResume(wview.RangeSelection));
+				categoryComboRepository.NullText = TextHelper.SameIfNotBlankVal(FormatCells.GetRangeResume(wview.RangeSelection));
 				gvDxWSZAql.EditValue = null;
 			}
 		}

@@ -97,7 +97,7 @@ namespace Wizard2004
       eFgxuraQAr.Enabled = !editMode;
       HeSREuQRPF = editMode;
 
-      foreach (BarItemLink link in z5VRTw4Ee7.ItemLinks)        //Disable Edit and Format menu dropdowns while editing
+      foreach (BarItemLink link in cellEditBar.ItemLinks)        //Disable Edit and Format menu dropdowns while editing
         link.Item.Enabled = !editMode;
 
       foreach (ToolStripItem item in AVZRjPdKeQ.Items)        //Disable context menu items while editing

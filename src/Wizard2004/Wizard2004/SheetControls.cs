@@ -114,8 +114,8 @@ namespace Wizard2004
         private void FormSheetControl_Load(object sender, EventArgs e)
         {
             // Set ContextMenuStrip images...
-            AVZRjPdKeQ.ImageList = tFnRPVCkb1;
-            y3Xx52EmEx.ImageList = tFnRPVCkb1;
+            AVZRjPdKeQ.ImageList = imageList;
+            y3Xx52EmEx.ImageList = imageList;
 
             jstRzYn7PU.ImageIndex = 0;
             Cq6xGv5IrY.ImageIndex = 1;
