@@ -48,34 +48,34 @@ namespace Wizard2004
 			this.cellEditBar = new DevExpress.XtraBars.Bar();
 			this.mnuUndo = new DevExpress.XtraBars.BarButtonItem();
 			this.mnuRedo = new DevExpress.XtraBars.BarButtonItem();
-			this.pe6RZC47d7 = new DevExpress.XtraBars.BarButtonItem();
-			this.m0NRQtZQcH = new DevExpress.XtraBars.BarButtonItem();
-			this.gc2Rg019oJ = new DevExpress.XtraBars.BarButtonItem();
-			this.QpRRNaW5NG = new DevExpress.XtraBars.BarButtonItem();
-			this.SU4xCIPCVl = new DevExpress.XtraBars.BarButtonItem();
-			this.ynjRYxWR9f = new DevExpress.XtraBars.BarButtonItem();
-			this.WtARSsf6k1 = new DevExpress.XtraBars.BarButtonItem();
-			this.aHTRr2Y52x = new DevExpress.XtraBars.BarButtonItem();
-			this.YmkRXkSXta = new DevExpress.XtraBars.BarButtonItem();
-			this.Hk6R6PKAdk = new DevExpress.XtraBars.BarButtonItem();
-			this.Lt2RaccDJh = new DevExpress.XtraBars.BarButtonItem();
-			this.jU9xXj85VP = new DevExpress.XtraBars.BarButtonItem();
-			this.wIsx0w0wHW = new DevExpress.XtraBars.BarButtonItem();
-			this.zsJx6yIlrr = new DevExpress.XtraBars.BarButtonItem();
-			this.OYJxnh7vGo = new DevExpress.XtraBars.BarButtonItem();
-			this.GEhx9Y04wS = new DevExpress.XtraBars.BarButtonItem();
-			this.E0nxeTpsT4 = new DevExpress.XtraBars.BarButtonItem();
-			this.i60xdktEUR = new DevExpress.XtraBars.BarButtonItem();
-			this.FwOxlWFeeh = new DevExpress.XtraBars.BarButtonItem();
-			this.BEvxIJmgv9 = new DevExpress.XtraBars.BarButtonItem();
-			this.pI5xvYk1Y0 = new DevExpress.XtraBars.BarButtonItem();
-			this.yJkR7NabuX = new DevExpress.XtraBars.BarButtonItem();
-			this.gvDxWSZAql = new DevExpress.XtraBars.BarEditItem();
+			this.deleteColumnsButton = new DevExpress.XtraBars.BarButtonItem();
+			this.insertColumnButton = new DevExpress.XtraBars.BarButtonItem();
+			this.deleteRowsButton = new DevExpress.XtraBars.BarButtonItem();
+			this.insertRowsButton = new DevExpress.XtraBars.BarButtonItem();
+			this.deleteCellsButton = new DevExpress.XtraBars.BarButtonItem();
+			this.insertCellsButton = new DevExpress.XtraBars.BarButtonItem();
+			this.cutButton = new DevExpress.XtraBars.BarButtonItem();
+			this.copyButton = new DevExpress.XtraBars.BarButtonItem();
+			this.pasteButton = new DevExpress.XtraBars.BarButtonItem();
+			this.pasteSpecialButton = new DevExpress.XtraBars.BarButtonItem();
+			this.pasteValuesButton = new DevExpress.XtraBars.BarButtonItem();
+			this.fillLeftButton = new DevExpress.XtraBars.BarButtonItem();
+			this.fillRightButton = new DevExpress.XtraBars.BarButtonItem();
+			this.fillUpButton = new DevExpress.XtraBars.BarButtonItem();
+			this.fillDownButton = new DevExpress.XtraBars.BarButtonItem();
+			this.insertDateButton = new DevExpress.XtraBars.BarButtonItem();
+			this.customSortButton = new DevExpress.XtraBars.BarButtonItem();
+			this.sortAscendingButton = new DevExpress.XtraBars.BarButtonItem();
+			this.sortDescendingButton = new DevExpress.XtraBars.BarButtonItem();
+			this.findButton = new DevExpress.XtraBars.BarButtonItem();
+			this.replaceButton = new DevExpress.XtraBars.BarButtonItem();
+			this.formatButton = new DevExpress.XtraBars.BarButtonItem();
+			this.categoryEditItem = new DevExpress.XtraBars.BarEditItem();
 			this.categoryComboRepository = new DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox();
-			this.O0Ex8iCHkE = new DevExpress.XtraBars.BarButtonItem();
-			this.GyJxPgORxY = new DevExpress.XtraBars.BarButtonItem();
-			this.XMAcbcR9q2 = new DevExpress.XtraBars.BarButtonItem();
-			this.q7Tc88jlYo = new DevExpress.XtraBars.BarStaticItem();
+			this.increaseDecimalButton = new DevExpress.XtraBars.BarButtonItem();
+			this.decreaseDecimalButton = new DevExpress.XtraBars.BarButtonItem();
+			this.closeButton = new DevExpress.XtraBars.BarButtonItem();
+			this.positionStatusItem = new DevExpress.XtraBars.BarStaticItem();
 			this.mnuTransposeDataOnly = new DevExpress.XtraBars.BarButtonItem();
 			this.mnuTransposeChart = new DevExpress.XtraBars.BarButtonItem();
 			this.mnuTransposePartially = new DevExpress.XtraBars.BarCheckItem();
@@ -87,27 +87,27 @@ namespace Wizard2004
 			this.leftDock = new DevExpress.XtraBars.BarDockControl();
 			this.rightDock = new DevExpress.XtraBars.BarDockControl();
 			this.imageList = new System.Windows.Forms.ImageList(this.components);
-			this.h6ax2edb0s = new DevExpress.XtraBars.BarButtonItem();
-			this.hV5xsmLWMe = new DevExpress.XtraBars.BarSubItem();
-			this.Pmyxmm1mmm = new DevExpress.XtraBars.BarButtonItem();
-			this.StDxr4u9bl = new DevExpress.XtraBars.BarLinkContainerItem();
-			this.K4rcWs0ZJX = new DevExpress.XtraBars.BarButtonItem();
-			this.OcVcKEQKjI = new DevExpress.XtraBars.BarCheckItem();
+			this.clearContentButton = new DevExpress.XtraBars.BarButtonItem();
+			this.toolsBarSubItem = new DevExpress.XtraBars.BarSubItem();
+			this.spellCheckButton = new DevExpress.XtraBars.BarButtonItem();
+			this.recentFilesContainer = new DevExpress.XtraBars.BarLinkContainerItem();
+			this.saveAsButton = new DevExpress.XtraBars.BarButtonItem();
+			this.autoFitCheckItem = new DevExpress.XtraBars.BarCheckItem();
 			this.workbookView = new SpreadsheetGear.Windows.Forms.WorkbookView();
 			this.popupMenu1 = new DevExpress.XtraBars.PopupMenu(this.components);
-			this.x6FctUj4Zh = new DevExpress.XtraBars.BarButtonItem();
-			this.Hegc3155aY = new DevExpress.XtraBars.BarButtonItem();
-			this.MRvc0PqcpG = new DevExpress.XtraBars.BarButtonItem();
-			this.imxcnF1OWH = new DevExpress.XtraBars.BarButtonItem();
-			this.G9HcUuIh7i = new DevExpress.XtraBars.BarButtonItem();
-			this.f0rcuX4rxC = new DevExpress.XtraBars.BarButtonItem();
-			this.UjGcos4PhI = new DevExpress.XtraBars.BarButtonItem();
-			this.kC0c1RLh7m = new DevExpress.XtraBars.BarButtonItem();
-			this.MsHcJrnQUL = new DevExpress.XtraBars.BarSubItem();
-			this.Cxvc9FQS4j = new DevExpress.XtraBars.BarButtonItem();
-			this.aYbcEKMDuP = new DevExpress.XtraBars.BarButtonItem();
-			this.Dlcc26CqAU = new DevExpress.XtraBars.BarButtonItem();
-			this.KHicwdSZ0c = new DevExpress.XtraBars.BarButtonItem();
+			this.normativeBandButton = new DevExpress.XtraBars.BarButtonItem();
+			this.sortAscButton = new DevExpress.XtraBars.BarButtonItem();
+			this.sortDescButton = new DevExpress.XtraBars.BarButtonItem();
+			this.zoomInButton = new DevExpress.XtraBars.BarButtonItem();
+			this.dataLabelsButton = new DevExpress.XtraBars.BarButtonItem();
+			this.trendLineButton = new DevExpress.XtraBars.BarButtonItem();
+			this.pageSetupButton = new DevExpress.XtraBars.BarButtonItem();
+			this.regressionButton = new DevExpress.XtraBars.BarButtonItem();
+			this.axisSubItem = new DevExpress.XtraBars.BarSubItem();
+			this.axisPrimaryButton = new DevExpress.XtraBars.BarButtonItem();
+			this.axisSecondaryButton = new DevExpress.XtraBars.BarButtonItem();
+			this.gridlinesButton = new DevExpress.XtraBars.BarButtonItem();
+			this.chartFormatButton = new DevExpress.XtraBars.BarButtonItem();
 			this.ribbon = new DevExpress.XtraBars.Ribbon.RibbonControl();
 			this.uxShowOnChart = new DevExpress.XtraBars.BarCheckItem();
 			this.uxShowInData = new DevExpress.XtraBars.BarCheckItem();
@@ -118,8 +118,8 @@ namespace Wizard2004
 			this.uxShowAsNetLine = new DevExpress.XtraBars.BarCheckItem();
 			this.uxShowAsBar = new DevExpress.XtraBars.BarCheckItem();
 			this.uxShowAsLine = new DevExpress.XtraBars.BarCheckItem();
-			this.mVhcMnHkxd = new DevExpress.XtraBars.BarButtonGroup();
-			this.uWtcffRN7K = new DevExpress.XtraBars.BarSubItem();
+			this.showAsGroup = new DevExpress.XtraBars.BarButtonGroup();
+			this.filterSubItem = new DevExpress.XtraBars.BarSubItem();
 			this.uxIsOutlier = new DevExpress.XtraBars.BarCheckItem();
 			this.uxShowLine = new DevExpress.XtraBars.BarCheckItem();
 			this.uxShowRegressionLine = new DevExpress.XtraBars.BarCheckItem();
@@ -138,17 +138,17 @@ namespace Wizard2004
 			this.uxShowBarLabel = new DevExpress.XtraBars.BarCheckItem();
 			this.uxShowBarLabel2 = new DevExpress.XtraBars.BarEditItem();
 			this.uxreShowBarLabel2 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
-			this.vlPcC7lnlY = new DevExpress.XtraBars.BarButtonItem();
-			this.HE5ceMgUD2 = new DevExpress.XtraBars.BarButtonGroup();
-			this.HWWc4ED8ma = new DevExpress.XtraBars.BarSubItem();
+			this.zoomOutButton = new DevExpress.XtraBars.BarButtonItem();
+			this.lineStyleGroup = new DevExpress.XtraBars.BarButtonGroup();
+			this.formatSubItem = new DevExpress.XtraBars.BarSubItem();
 			this.uxShowBarOnChart = new DevExpress.XtraBars.BarCheckItem();
 			this.uxShowBarAsData = new DevExpress.XtraBars.BarCheckItem();
-			this.XS6cIm0mIy = new DevExpress.XtraBars.BarCheckItem();
-			this.nGJcvVjTLP = new DevExpress.XtraBars.BarCheckItem();
-			this.OS0cx1xuCt = new DevExpress.XtraBars.BarStaticItem();
-			this.GkCccGxI4K = new DevExpress.XtraBars.BarStaticItem();
+			this.gridlinesCheckItem = new DevExpress.XtraBars.BarCheckItem();
+			this.legendCheckItem = new DevExpress.XtraBars.BarCheckItem();
+			this.cursorStatusItem = new DevExpress.XtraBars.BarStaticItem();
+			this.selectionStatusItem = new DevExpress.XtraBars.BarStaticItem();
 			this.barButtonGroup2 = new DevExpress.XtraBars.BarButtonGroup();
-			this.W9CcDQG2gG = new DevExpress.XtraBars.BarButtonGroup();
+			this.transposeGroup = new DevExpress.XtraBars.BarButtonGroup();
 			this.itemtodelete1 = new DevExpress.XtraBars.BarButtonItem();
 			this.itemtodelete2 = new DevExpress.XtraBars.BarButtonItem();
 			this.tbSeries = new DevExpress.XtraBars.Ribbon.RibbonMiniToolbar(this.components);
@@ -278,43 +278,43 @@ namespace Wizard2004
 			this.barManager.Form = this;
 			this.barManager.Images = this.imageList;
 			this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.m0NRQtZQcH,
-            this.pe6RZC47d7,
-            this.gc2Rg019oJ,
-            this.QpRRNaW5NG,
-            this.ynjRYxWR9f,
-            this.yJkR7NabuX,
-            this.WtARSsf6k1,
-            this.aHTRr2Y52x,
-            this.YmkRXkSXta,
-            this.Hk6R6PKAdk,
-            this.Lt2RaccDJh,
-            this.wIsx0w0wHW,
-            this.OYJxnh7vGo,
-            this.SU4xCIPCVl,
-            this.GEhx9Y04wS,
-            this.h6ax2edb0s,
-            this.E0nxeTpsT4,
-            this.BEvxIJmgv9,
-            this.pI5xvYk1Y0,
-            this.hV5xsmLWMe,
-            this.Pmyxmm1mmm,
-            this.i60xdktEUR,
-            this.FwOxlWFeeh,
-            this.gvDxWSZAql,
-            this.O0Ex8iCHkE,
-            this.GyJxPgORxY,
+            this.insertColumnButton,
+            this.deleteColumnsButton,
+            this.deleteRowsButton,
+            this.insertRowsButton,
+            this.insertCellsButton,
+            this.formatButton,
+            this.cutButton,
+            this.copyButton,
+            this.pasteButton,
+            this.pasteSpecialButton,
+            this.pasteValuesButton,
+            this.fillRightButton,
+            this.fillDownButton,
+            this.deleteCellsButton,
+            this.insertDateButton,
+            this.clearContentButton,
+            this.customSortButton,
+            this.findButton,
+            this.replaceButton,
+            this.toolsBarSubItem,
+            this.spellCheckButton,
+            this.sortAscendingButton,
+            this.sortDescendingButton,
+            this.categoryEditItem,
+            this.increaseDecimalButton,
+            this.decreaseDecimalButton,
             this.mnuEditInExcel,
-            this.StDxr4u9bl,
-            this.zsJx6yIlrr,
-            this.jU9xXj85VP,
+            this.recentFilesContainer,
+            this.fillUpButton,
+            this.fillLeftButton,
             this.menuClose,
             this.mnuUndo,
             this.mnuRedo,
-            this.K4rcWs0ZJX,
-            this.XMAcbcR9q2,
-            this.q7Tc88jlYo,
-            this.OcVcKEQKjI,
+            this.saveAsButton,
+            this.closeButton,
+            this.positionStatusItem,
+            this.autoFitCheckItem,
             this.mnuTransposeDataOnly,
             this.mnuTransposePartially,
             this.mnuTransposeChart});
@@ -335,33 +335,33 @@ namespace Wizard2004
 			this.cellEditBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.mnuUndo),
             new DevExpress.XtraBars.LinkPersistInfo(this.mnuRedo),
-            new DevExpress.XtraBars.LinkPersistInfo(this.pe6RZC47d7, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.m0NRQtZQcH),
-            new DevExpress.XtraBars.LinkPersistInfo(this.gc2Rg019oJ),
-            new DevExpress.XtraBars.LinkPersistInfo(this.QpRRNaW5NG),
-            new DevExpress.XtraBars.LinkPersistInfo(this.SU4xCIPCVl),
-            new DevExpress.XtraBars.LinkPersistInfo(this.ynjRYxWR9f),
-            new DevExpress.XtraBars.LinkPersistInfo(this.WtARSsf6k1, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.aHTRr2Y52x),
-            new DevExpress.XtraBars.LinkPersistInfo(this.YmkRXkSXta),
-            new DevExpress.XtraBars.LinkPersistInfo(this.Hk6R6PKAdk),
-            new DevExpress.XtraBars.LinkPersistInfo(this.Lt2RaccDJh),
-            new DevExpress.XtraBars.LinkPersistInfo(this.jU9xXj85VP),
-            new DevExpress.XtraBars.LinkPersistInfo(this.wIsx0w0wHW),
-            new DevExpress.XtraBars.LinkPersistInfo(this.zsJx6yIlrr),
-            new DevExpress.XtraBars.LinkPersistInfo(this.OYJxnh7vGo),
-            new DevExpress.XtraBars.LinkPersistInfo(this.GEhx9Y04wS, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.E0nxeTpsT4, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.i60xdktEUR),
-            new DevExpress.XtraBars.LinkPersistInfo(this.FwOxlWFeeh),
-            new DevExpress.XtraBars.LinkPersistInfo(this.BEvxIJmgv9, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.pI5xvYk1Y0),
-            new DevExpress.XtraBars.LinkPersistInfo(this.yJkR7NabuX, true),
-            new DevExpress.XtraBars.LinkPersistInfo(this.gvDxWSZAql),
-            new DevExpress.XtraBars.LinkPersistInfo(this.O0Ex8iCHkE),
-            new DevExpress.XtraBars.LinkPersistInfo(this.GyJxPgORxY),
-            new DevExpress.XtraBars.LinkPersistInfo(this.XMAcbcR9q2, true),
-            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.q7Tc88jlYo, ""),
+            new DevExpress.XtraBars.LinkPersistInfo(this.deleteColumnsButton, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.insertColumnButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.deleteRowsButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.insertRowsButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.deleteCellsButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.insertCellsButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.cutButton, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.copyButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.pasteButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.pasteSpecialButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.pasteValuesButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.fillLeftButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.fillRightButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.fillUpButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.fillDownButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.insertDateButton, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.customSortButton, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.sortAscendingButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.sortDescendingButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.findButton, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.replaceButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.formatButton, true),
+            new DevExpress.XtraBars.LinkPersistInfo(this.categoryEditItem),
+            new DevExpress.XtraBars.LinkPersistInfo(this.increaseDecimalButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.decreaseDecimalButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.closeButton, true),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.positionStatusItem, ""),
             new DevExpress.XtraBars.LinkPersistInfo(this.mnuTransposeDataOnly, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.mnuTransposeChart),
             new DevExpress.XtraBars.LinkPersistInfo(this.mnuTransposePartially),
@@ -393,206 +393,206 @@ namespace Wizard2004
 			this.mnuRedo.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 			this.mnuRedo.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mZQvzA2225);
 			// 
-			// pe6RZC47d7
+			// deleteColumnsButton
 			// 
-			resources.ApplyResources(this.pe6RZC47d7, "pe6RZC47d7");
-			this.pe6RZC47d7.CategoryGuid = System.Guid.Empty;
-			this.pe6RZC47d7.Id = 1;
-			this.pe6RZC47d7.ImageIndex = 6;
-			this.pe6RZC47d7.Name = "pe6RZC47d7";
-			this.pe6RZC47d7.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BkAIQeZfQU);
+			resources.ApplyResources(this.deleteColumnsButton, "pe6RZC47d7");
+			this.deleteColumnsButton.CategoryGuid = System.Guid.Empty;
+			this.deleteColumnsButton.Id = 1;
+			this.deleteColumnsButton.ImageIndex = 6;
+			this.deleteColumnsButton.Name = "pe6RZC47d7";
+			this.deleteColumnsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BkAIQeZfQU);
 			// 
-			// m0NRQtZQcH
+			// insertColumnButton
 			// 
-			resources.ApplyResources(this.m0NRQtZQcH, "m0NRQtZQcH");
-			this.m0NRQtZQcH.CategoryGuid = System.Guid.Empty;
-			this.m0NRQtZQcH.Id = 0;
-			this.m0NRQtZQcH.ImageIndex = 7;
-			this.m0NRQtZQcH.Name = "m0NRQtZQcH";
-			this.m0NRQtZQcH.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.x3fIg7oR4k);
+			resources.ApplyResources(this.insertColumnButton, "m0NRQtZQcH");
+			this.insertColumnButton.CategoryGuid = System.Guid.Empty;
+			this.insertColumnButton.Id = 0;
+			this.insertColumnButton.ImageIndex = 7;
+			this.insertColumnButton.Name = "m0NRQtZQcH";
+			this.insertColumnButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.x3fIg7oR4k);
 			// 
-			// gc2Rg019oJ
+			// deleteRowsButton
 			// 
-			resources.ApplyResources(this.gc2Rg019oJ, "gc2Rg019oJ");
-			this.gc2Rg019oJ.CategoryGuid = System.Guid.Empty;
-			this.gc2Rg019oJ.Id = 2;
-			this.gc2Rg019oJ.ImageIndex = 8;
-			this.gc2Rg019oJ.Name = "gc2Rg019oJ";
-			this.gc2Rg019oJ.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UgvIZqxb4x);
+			resources.ApplyResources(this.deleteRowsButton, "gc2Rg019oJ");
+			this.deleteRowsButton.CategoryGuid = System.Guid.Empty;
+			this.deleteRowsButton.Id = 2;
+			this.deleteRowsButton.ImageIndex = 8;
+			this.deleteRowsButton.Name = "gc2Rg019oJ";
+			this.deleteRowsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UgvIZqxb4x);
 			// 
-			// QpRRNaW5NG
+			// insertRowsButton
 			// 
-			resources.ApplyResources(this.QpRRNaW5NG, "QpRRNaW5NG");
-			this.QpRRNaW5NG.CategoryGuid = System.Guid.Empty;
-			this.QpRRNaW5NG.Id = 3;
-			this.QpRRNaW5NG.ImageIndex = 9;
-			this.QpRRNaW5NG.Name = "QpRRNaW5NG";
-			this.QpRRNaW5NG.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Xl6INwTtqW);
+			resources.ApplyResources(this.insertRowsButton, "QpRRNaW5NG");
+			this.insertRowsButton.CategoryGuid = System.Guid.Empty;
+			this.insertRowsButton.Id = 3;
+			this.insertRowsButton.ImageIndex = 9;
+			this.insertRowsButton.Name = "QpRRNaW5NG";
+			this.insertRowsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Xl6INwTtqW);
 			// 
-			// SU4xCIPCVl
+			// deleteCellsButton
 			// 
-			resources.ApplyResources(this.SU4xCIPCVl, "SU4xCIPCVl");
-			this.SU4xCIPCVl.CategoryGuid = System.Guid.Empty;
-			this.SU4xCIPCVl.Id = 15;
-			this.SU4xCIPCVl.ImageIndex = 10;
-			this.SU4xCIPCVl.Name = "SU4xCIPCVl";
-			this.SU4xCIPCVl.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.lWovLciE6k);
+			resources.ApplyResources(this.deleteCellsButton, "SU4xCIPCVl");
+			this.deleteCellsButton.CategoryGuid = System.Guid.Empty;
+			this.deleteCellsButton.Id = 15;
+			this.deleteCellsButton.ImageIndex = 10;
+			this.deleteCellsButton.Name = "SU4xCIPCVl";
+			this.deleteCellsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.lWovLciE6k);
 			// 
-			// ynjRYxWR9f
+			// insertCellsButton
 			// 
-			resources.ApplyResources(this.ynjRYxWR9f, "ynjRYxWR9f");
-			this.ynjRYxWR9f.CategoryGuid = System.Guid.Empty;
-			this.ynjRYxWR9f.Id = 4;
-			this.ynjRYxWR9f.ImageIndex = 11;
-			this.ynjRYxWR9f.Name = "ynjRYxWR9f";
-			this.ynjRYxWR9f.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.GVfIYXYS7T);
+			resources.ApplyResources(this.insertCellsButton, "ynjRYxWR9f");
+			this.insertCellsButton.CategoryGuid = System.Guid.Empty;
+			this.insertCellsButton.Id = 4;
+			this.insertCellsButton.ImageIndex = 11;
+			this.insertCellsButton.Name = "ynjRYxWR9f";
+			this.insertCellsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.GVfIYXYS7T);
 			// 
-			// WtARSsf6k1
+			// cutButton
 			// 
-			resources.ApplyResources(this.WtARSsf6k1, "WtARSsf6k1");
-			this.WtARSsf6k1.CategoryGuid = System.Guid.Empty;
-			this.WtARSsf6k1.Id = 7;
-			this.WtARSsf6k1.ImageIndex = 0;
-			this.WtARSsf6k1.Name = "WtARSsf6k1";
-			this.WtARSsf6k1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SJFvhO5x7L);
+			resources.ApplyResources(this.cutButton, "WtARSsf6k1");
+			this.cutButton.CategoryGuid = System.Guid.Empty;
+			this.cutButton.Id = 7;
+			this.cutButton.ImageIndex = 0;
+			this.cutButton.Name = "WtARSsf6k1";
+			this.cutButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SJFvhO5x7L);
 			// 
-			// aHTRr2Y52x
+			// copyButton
 			// 
-			resources.ApplyResources(this.aHTRr2Y52x, "aHTRr2Y52x");
-			this.aHTRr2Y52x.CategoryGuid = System.Guid.Empty;
-			this.aHTRr2Y52x.Id = 8;
-			this.aHTRr2Y52x.ImageIndex = 1;
-			this.aHTRr2Y52x.Name = "aHTRr2Y52x";
-			this.aHTRr2Y52x.Tag = "tag";
-			this.aHTRr2Y52x.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SUdviNAyKL);
+			resources.ApplyResources(this.copyButton, "aHTRr2Y52x");
+			this.copyButton.CategoryGuid = System.Guid.Empty;
+			this.copyButton.Id = 8;
+			this.copyButton.ImageIndex = 1;
+			this.copyButton.Name = "aHTRr2Y52x";
+			this.copyButton.Tag = "tag";
+			this.copyButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SUdviNAyKL);
 			// 
-			// YmkRXkSXta
+			// pasteButton
 			// 
-			resources.ApplyResources(this.YmkRXkSXta, "YmkRXkSXta");
-			this.YmkRXkSXta.CategoryGuid = System.Guid.Empty;
-			this.YmkRXkSXta.Id = 9;
-			this.YmkRXkSXta.ImageIndex = 2;
-			this.YmkRXkSXta.Name = "YmkRXkSXta";
-			this.YmkRXkSXta.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.B0LvOUCwpq);
+			resources.ApplyResources(this.pasteButton, "YmkRXkSXta");
+			this.pasteButton.CategoryGuid = System.Guid.Empty;
+			this.pasteButton.Id = 9;
+			this.pasteButton.ImageIndex = 2;
+			this.pasteButton.Name = "YmkRXkSXta";
+			this.pasteButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.B0LvOUCwpq);
 			// 
-			// Hk6R6PKAdk
+			// pasteSpecialButton
 			// 
-			resources.ApplyResources(this.Hk6R6PKAdk, "Hk6R6PKAdk");
-			this.Hk6R6PKAdk.CategoryGuid = System.Guid.Empty;
-			this.Hk6R6PKAdk.Id = 10;
-			this.Hk6R6PKAdk.ImageIndex = 3;
-			this.Hk6R6PKAdk.Name = "Hk6R6PKAdk";
-			this.Hk6R6PKAdk.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.vy7vpuoL99);
+			resources.ApplyResources(this.pasteSpecialButton, "Hk6R6PKAdk");
+			this.pasteSpecialButton.CategoryGuid = System.Guid.Empty;
+			this.pasteSpecialButton.Id = 10;
+			this.pasteSpecialButton.ImageIndex = 3;
+			this.pasteSpecialButton.Name = "Hk6R6PKAdk";
+			this.pasteSpecialButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.vy7vpuoL99);
 			// 
-			// Lt2RaccDJh
+			// pasteValuesButton
 			// 
-			resources.ApplyResources(this.Lt2RaccDJh, "Lt2RaccDJh");
-			this.Lt2RaccDJh.CategoryGuid = System.Guid.Empty;
-			this.Lt2RaccDJh.Id = 11;
-			this.Lt2RaccDJh.ImageIndex = 4;
-			this.Lt2RaccDJh.Name = "Lt2RaccDJh";
-			this.Lt2RaccDJh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.okmvHjaMGL);
+			resources.ApplyResources(this.pasteValuesButton, "Lt2RaccDJh");
+			this.pasteValuesButton.CategoryGuid = System.Guid.Empty;
+			this.pasteValuesButton.Id = 11;
+			this.pasteValuesButton.ImageIndex = 4;
+			this.pasteValuesButton.Name = "Lt2RaccDJh";
+			this.pasteValuesButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.okmvHjaMGL);
 			// 
-			// jU9xXj85VP
+			// fillLeftButton
 			// 
-			resources.ApplyResources(this.jU9xXj85VP, "jU9xXj85VP");
-			this.jU9xXj85VP.Id = 34;
-			this.jU9xXj85VP.ImageIndex = 15;
-			this.jU9xXj85VP.Name = "jU9xXj85VP";
-			this.jU9xXj85VP.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.EWFv6a9ogl);
+			resources.ApplyResources(this.fillLeftButton, "jU9xXj85VP");
+			this.fillLeftButton.Id = 34;
+			this.fillLeftButton.ImageIndex = 15;
+			this.fillLeftButton.Name = "jU9xXj85VP";
+			this.fillLeftButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.EWFv6a9ogl);
 			// 
-			// wIsx0w0wHW
+			// fillRightButton
 			// 
-			resources.ApplyResources(this.wIsx0w0wHW, "wIsx0w0wHW");
-			this.wIsx0w0wHW.CategoryGuid = System.Guid.Empty;
-			this.wIsx0w0wHW.Id = 13;
-			this.wIsx0w0wHW.ImageIndex = 13;
-			this.wIsx0w0wHW.Name = "wIsx0w0wHW";
-			this.wIsx0w0wHW.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.GQbvMUdvSB);
+			resources.ApplyResources(this.fillRightButton, "wIsx0w0wHW");
+			this.fillRightButton.CategoryGuid = System.Guid.Empty;
+			this.fillRightButton.Id = 13;
+			this.fillRightButton.ImageIndex = 13;
+			this.fillRightButton.Name = "wIsx0w0wHW";
+			this.fillRightButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.GQbvMUdvSB);
 			// 
-			// zsJx6yIlrr
+			// fillUpButton
 			// 
-			resources.ApplyResources(this.zsJx6yIlrr, "zsJx6yIlrr");
-			this.zsJx6yIlrr.Id = 33;
-			this.zsJx6yIlrr.ImageIndex = 14;
-			this.zsJx6yIlrr.Name = "zsJx6yIlrr";
-			this.zsJx6yIlrr.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.xrhvXfomxx);
+			resources.ApplyResources(this.fillUpButton, "zsJx6yIlrr");
+			this.fillUpButton.Id = 33;
+			this.fillUpButton.ImageIndex = 14;
+			this.fillUpButton.Name = "zsJx6yIlrr";
+			this.fillUpButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.xrhvXfomxx);
 			// 
-			// OYJxnh7vGo
+			// fillDownButton
 			// 
-			resources.ApplyResources(this.OYJxnh7vGo, "OYJxnh7vGo");
-			this.OYJxnh7vGo.CategoryGuid = System.Guid.Empty;
-			this.OYJxnh7vGo.Id = 14;
-			this.OYJxnh7vGo.ImageIndex = 12;
-			this.OYJxnh7vGo.Name = "OYJxnh7vGo";
-			this.OYJxnh7vGo.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.zoxvtwdZqV);
+			resources.ApplyResources(this.fillDownButton, "OYJxnh7vGo");
+			this.fillDownButton.CategoryGuid = System.Guid.Empty;
+			this.fillDownButton.Id = 14;
+			this.fillDownButton.ImageIndex = 12;
+			this.fillDownButton.Name = "OYJxnh7vGo";
+			this.fillDownButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.zoxvtwdZqV);
 			// 
-			// GEhx9Y04wS
+			// insertDateButton
 			// 
-			resources.ApplyResources(this.GEhx9Y04wS, "GEhx9Y04wS");
-			this.GEhx9Y04wS.CategoryGuid = System.Guid.Empty;
-			this.GEhx9Y04wS.Id = 16;
-			this.GEhx9Y04wS.ImageIndex = 16;
-			this.GEhx9Y04wS.Name = "GEhx9Y04wS";
-			this.GEhx9Y04wS.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.uAwvo0LWvZ);
+			resources.ApplyResources(this.insertDateButton, "GEhx9Y04wS");
+			this.insertDateButton.CategoryGuid = System.Guid.Empty;
+			this.insertDateButton.Id = 16;
+			this.insertDateButton.ImageIndex = 16;
+			this.insertDateButton.Name = "GEhx9Y04wS";
+			this.insertDateButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.uAwvo0LWvZ);
 			// 
-			// E0nxeTpsT4
+			// customSortButton
 			// 
-			resources.ApplyResources(this.E0nxeTpsT4, "E0nxeTpsT4");
-			this.E0nxeTpsT4.Id = 19;
-			this.E0nxeTpsT4.ImageIndex = 18;
-			this.E0nxeTpsT4.Name = "E0nxeTpsT4";
-			this.E0nxeTpsT4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.lfBvUU7cZq);
+			resources.ApplyResources(this.customSortButton, "E0nxeTpsT4");
+			this.customSortButton.Id = 19;
+			this.customSortButton.ImageIndex = 18;
+			this.customSortButton.Name = "E0nxeTpsT4";
+			this.customSortButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.lfBvUU7cZq);
 			// 
-			// i60xdktEUR
+			// sortAscendingButton
 			// 
-			resources.ApplyResources(this.i60xdktEUR, "i60xdktEUR");
-			this.i60xdktEUR.Id = 24;
-			this.i60xdktEUR.ImageIndex = 19;
-			this.i60xdktEUR.Name = "i60xdktEUR";
-			this.i60xdktEUR.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RY2vuMMIyb);
+			resources.ApplyResources(this.sortAscendingButton, "i60xdktEUR");
+			this.sortAscendingButton.Id = 24;
+			this.sortAscendingButton.ImageIndex = 19;
+			this.sortAscendingButton.Name = "i60xdktEUR";
+			this.sortAscendingButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RY2vuMMIyb);
 			// 
-			// FwOxlWFeeh
+			// sortDescendingButton
 			// 
-			resources.ApplyResources(this.FwOxlWFeeh, "FwOxlWFeeh");
-			this.FwOxlWFeeh.Id = 25;
-			this.FwOxlWFeeh.ImageIndex = 20;
-			this.FwOxlWFeeh.Name = "FwOxlWFeeh";
-			this.FwOxlWFeeh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.u8fv1E8eOO);
+			resources.ApplyResources(this.sortDescendingButton, "FwOxlWFeeh");
+			this.sortDescendingButton.Id = 25;
+			this.sortDescendingButton.ImageIndex = 20;
+			this.sortDescendingButton.Name = "FwOxlWFeeh";
+			this.sortDescendingButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.u8fv1E8eOO);
 			// 
-			// BEvxIJmgv9
+			// findButton
 			// 
-			resources.ApplyResources(this.BEvxIJmgv9, "BEvxIJmgv9");
-			this.BEvxIJmgv9.Id = 20;
-			this.BEvxIJmgv9.ImageIndex = 21;
-			this.BEvxIJmgv9.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.F | System.Windows.Forms.Keys.Control));
-			this.BEvxIJmgv9.Name = "BEvxIJmgv9";
-			this.BEvxIJmgv9.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.eTAv0odLg3);
+			resources.ApplyResources(this.findButton, "BEvxIJmgv9");
+			this.findButton.Id = 20;
+			this.findButton.ImageIndex = 21;
+			this.findButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.F | System.Windows.Forms.Keys.Control));
+			this.findButton.Name = "BEvxIJmgv9";
+			this.findButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.eTAv0odLg3);
 			// 
-			// pI5xvYk1Y0
+			// replaceButton
 			// 
-			resources.ApplyResources(this.pI5xvYk1Y0, "pI5xvYk1Y0");
-			this.pI5xvYk1Y0.Id = 21;
-			this.pI5xvYk1Y0.ImageIndex = 22;
-			this.pI5xvYk1Y0.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.H | System.Windows.Forms.Keys.Control));
-			this.pI5xvYk1Y0.Name = "pI5xvYk1Y0";
-			this.pI5xvYk1Y0.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.wwWvnnifSw);
+			resources.ApplyResources(this.replaceButton, "pI5xvYk1Y0");
+			this.replaceButton.Id = 21;
+			this.replaceButton.ImageIndex = 22;
+			this.replaceButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.H | System.Windows.Forms.Keys.Control));
+			this.replaceButton.Name = "pI5xvYk1Y0";
+			this.replaceButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.wwWvnnifSw);
 			// 
-			// yJkR7NabuX
+			// formatButton
 			// 
-			resources.ApplyResources(this.yJkR7NabuX, "yJkR7NabuX");
-			this.yJkR7NabuX.Id = 5;
-			this.yJkR7NabuX.ImageIndex = 5;
-			this.yJkR7NabuX.Name = "yJkR7NabuX";
-			this.yJkR7NabuX.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PdXvqdkPDw);
+			resources.ApplyResources(this.formatButton, "yJkR7NabuX");
+			this.formatButton.Id = 5;
+			this.formatButton.ImageIndex = 5;
+			this.formatButton.Name = "yJkR7NabuX";
+			this.formatButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PdXvqdkPDw);
 			// 
-			// gvDxWSZAql
+			// categoryEditItem
 			// 
-			resources.ApplyResources(this.gvDxWSZAql, "gvDxWSZAql");
-			this.gvDxWSZAql.Edit = this.categoryComboRepository;
-			this.gvDxWSZAql.Id = 26;
-			this.gvDxWSZAql.Name = "gvDxWSZAql";
-			this.gvDxWSZAql.EditValueChanged += new System.EventHandler(this.cZqISKHmvR);
+			resources.ApplyResources(this.categoryEditItem, "gvDxWSZAql");
+			this.categoryEditItem.Edit = this.categoryComboRepository;
+			this.categoryEditItem.Id = 26;
+			this.categoryEditItem.Name = "gvDxWSZAql";
+			this.categoryEditItem.EditValueChanged += new System.EventHandler(this.cZqISKHmvR);
 			// 
 			// categoryComboRepository
 			// 
@@ -614,39 +614,39 @@ namespace Wizard2004
             new DevExpress.XtraEditors.Controls.ImageComboBoxItem(resources.GetString("vSuxbQqWDb.Items30"), resources.GetObject("vSuxbQqWDb.Items31"), ((int)(resources.GetObject("vSuxbQqWDb.Items32"))))});
 			this.categoryComboRepository.Name = "vSuxbQqWDb";
 			// 
-			// O0Ex8iCHkE
+			// increaseDecimalButton
 			// 
-			resources.ApplyResources(this.O0Ex8iCHkE, "O0Ex8iCHkE");
-			this.O0Ex8iCHkE.Id = 27;
-			this.O0Ex8iCHkE.ImageIndex = 23;
-			this.O0Ex8iCHkE.Name = "O0Ex8iCHkE";
-			this.O0Ex8iCHkE.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BsxvA9nEnw);
+			resources.ApplyResources(this.increaseDecimalButton, "O0Ex8iCHkE");
+			this.increaseDecimalButton.Id = 27;
+			this.increaseDecimalButton.ImageIndex = 23;
+			this.increaseDecimalButton.Name = "O0Ex8iCHkE";
+			this.increaseDecimalButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BsxvA9nEnw);
 			// 
-			// GyJxPgORxY
+			// decreaseDecimalButton
 			// 
-			resources.ApplyResources(this.GyJxPgORxY, "GyJxPgORxY");
-			this.GyJxPgORxY.Id = 28;
-			this.GyJxPgORxY.ImageIndex = 24;
-			this.GyJxPgORxY.Name = "GyJxPgORxY";
-			this.GyJxPgORxY.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.vJYvVN4T0s);
+			resources.ApplyResources(this.decreaseDecimalButton, "GyJxPgORxY");
+			this.decreaseDecimalButton.Id = 28;
+			this.decreaseDecimalButton.ImageIndex = 24;
+			this.decreaseDecimalButton.Name = "GyJxPgORxY";
+			this.decreaseDecimalButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.vJYvVN4T0s);
 			// 
-			// XMAcbcR9q2
+			// closeButton
 			// 
-			this.XMAcbcR9q2.Border = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
-			resources.ApplyResources(this.XMAcbcR9q2, "XMAcbcR9q2");
-			this.XMAcbcR9q2.Id = 41;
-			this.XMAcbcR9q2.Name = "XMAcbcR9q2";
-			this.XMAcbcR9q2.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-			this.XMAcbcR9q2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.hsJRiysLp4);
+			this.closeButton.Border = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
+			resources.ApplyResources(this.closeButton, "XMAcbcR9q2");
+			this.closeButton.Id = 41;
+			this.closeButton.Name = "XMAcbcR9q2";
+			this.closeButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+			this.closeButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.hsJRiysLp4);
 			// 
-			// q7Tc88jlYo
+			// positionStatusItem
 			// 
-			this.q7Tc88jlYo.Border = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-			resources.ApplyResources(this.q7Tc88jlYo, "q7Tc88jlYo");
-			this.q7Tc88jlYo.Id = 42;
-			this.q7Tc88jlYo.Name = "q7Tc88jlYo";
-			this.q7Tc88jlYo.TextAlignment = System.Drawing.StringAlignment.Near;
-			this.q7Tc88jlYo.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+			this.positionStatusItem.Border = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+			resources.ApplyResources(this.positionStatusItem, "q7Tc88jlYo");
+			this.positionStatusItem.Id = 42;
+			this.positionStatusItem.Name = "q7Tc88jlYo";
+			this.positionStatusItem.TextAlignment = System.Drawing.StringAlignment.Near;
+			this.positionStatusItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 			// 
 			// mnuTransposeDataOnly
 			// 
@@ -798,45 +798,45 @@ namespace Wizard2004
 			this.imageList.Images.SetKeyName(70, "Image70.png");
 			this.imageList.Images.SetKeyName(71, "Image71.png");
 			// 
-			// h6ax2edb0s
+			// clearContentButton
 			// 
-			resources.ApplyResources(this.h6ax2edb0s, "h6ax2edb0s");
-			this.h6ax2edb0s.Id = 18;
-			this.h6ax2edb0s.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.Delete);
-			this.h6ax2edb0s.Name = "h6ax2edb0s";
-			this.h6ax2edb0s.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ENmv599id6);
+			resources.ApplyResources(this.clearContentButton, "h6ax2edb0s");
+			this.clearContentButton.Id = 18;
+			this.clearContentButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.Delete);
+			this.clearContentButton.Name = "h6ax2edb0s";
+			this.clearContentButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ENmv599id6);
 			// 
-			// hV5xsmLWMe
+			// toolsBarSubItem
 			// 
-			resources.ApplyResources(this.hV5xsmLWMe, "hV5xsmLWMe");
-			this.hV5xsmLWMe.Id = 22;
-			this.hV5xsmLWMe.Name = "hV5xsmLWMe";
-			this.hV5xsmLWMe.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+			resources.ApplyResources(this.toolsBarSubItem, "hV5xsmLWMe");
+			this.toolsBarSubItem.Id = 22;
+			this.toolsBarSubItem.Name = "hV5xsmLWMe";
+			this.toolsBarSubItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 			// 
-			// Pmyxmm1mmm
+			// spellCheckButton
 			// 
-			resources.ApplyResources(this.Pmyxmm1mmm, "Pmyxmm1mmm");
-			this.Pmyxmm1mmm.Id = 23;
-			this.Pmyxmm1mmm.Name = "Pmyxmm1mmm";
-			this.Pmyxmm1mmm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.vy7vpuoL99);
+			resources.ApplyResources(this.spellCheckButton, "Pmyxmm1mmm");
+			this.spellCheckButton.Id = 23;
+			this.spellCheckButton.Name = "Pmyxmm1mmm";
+			this.spellCheckButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.vy7vpuoL99);
 			// 
-			// StDxr4u9bl
+			// recentFilesContainer
 			// 
-			resources.ApplyResources(this.StDxr4u9bl, "StDxr4u9bl");
-			this.StDxr4u9bl.Id = 31;
-			this.StDxr4u9bl.Name = "StDxr4u9bl";
+			resources.ApplyResources(this.recentFilesContainer, "StDxr4u9bl");
+			this.recentFilesContainer.Id = 31;
+			this.recentFilesContainer.Name = "StDxr4u9bl";
 			// 
-			// K4rcWs0ZJX
+			// saveAsButton
 			// 
-			resources.ApplyResources(this.K4rcWs0ZJX, "K4rcWs0ZJX");
-			this.K4rcWs0ZJX.Id = 39;
-			this.K4rcWs0ZJX.Name = "K4rcWs0ZJX";
-			this.K4rcWs0ZJX.RibbonStyle = ((DevExpress.XtraBars.Ribbon.RibbonItemStyles)((DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText | DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText)));
+			resources.ApplyResources(this.saveAsButton, "K4rcWs0ZJX");
+			this.saveAsButton.Id = 39;
+			this.saveAsButton.Name = "K4rcWs0ZJX";
+			this.saveAsButton.RibbonStyle = ((DevExpress.XtraBars.Ribbon.RibbonItemStyles)((DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText | DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText)));
 			// 
-			// OcVcKEQKjI
+			// autoFitCheckItem
 			// 
-			this.OcVcKEQKjI.Id = 49;
-			this.OcVcKEQKjI.Name = "OcVcKEQKjI";
+			this.autoFitCheckItem.Id = 49;
+			this.autoFitCheckItem.Name = "OcVcKEQKjI";
 			// 
 			// workbookView
 			// 
@@ -854,133 +854,133 @@ namespace Wizard2004
 			// 
 			// popupMenu1
 			// 
-			this.popupMenu1.ItemLinks.Add(this.x6FctUj4Zh);
-			this.popupMenu1.ItemLinks.Add(this.Hegc3155aY);
-			this.popupMenu1.ItemLinks.Add(this.MRvc0PqcpG);
-			this.popupMenu1.ItemLinks.Add(this.imxcnF1OWH);
-			this.popupMenu1.ItemLinks.Add(this.G9HcUuIh7i, true);
-			this.popupMenu1.ItemLinks.Add(this.f0rcuX4rxC);
-			this.popupMenu1.ItemLinks.Add(this.UjGcos4PhI);
-			this.popupMenu1.ItemLinks.Add(this.kC0c1RLh7m);
-			this.popupMenu1.ItemLinks.Add(this.MsHcJrnQUL, true);
-			this.popupMenu1.ItemLinks.Add(this.KHicwdSZ0c, true);
+			this.popupMenu1.ItemLinks.Add(this.normativeBandButton);
+			this.popupMenu1.ItemLinks.Add(this.sortAscButton);
+			this.popupMenu1.ItemLinks.Add(this.sortDescButton);
+			this.popupMenu1.ItemLinks.Add(this.zoomInButton);
+			this.popupMenu1.ItemLinks.Add(this.dataLabelsButton, true);
+			this.popupMenu1.ItemLinks.Add(this.trendLineButton);
+			this.popupMenu1.ItemLinks.Add(this.pageSetupButton);
+			this.popupMenu1.ItemLinks.Add(this.regressionButton);
+			this.popupMenu1.ItemLinks.Add(this.axisSubItem, true);
+			this.popupMenu1.ItemLinks.Add(this.chartFormatButton, true);
 			this.popupMenu1.Name = "popupMenu1";
 			this.popupMenu1.Ribbon = this.ribbon;
 			this.popupMenu1.RibbonToolbar = this.tbSeries;
 			// 
-			// x6FctUj4Zh
+			// normativeBandButton
 			// 
-			resources.ApplyResources(this.x6FctUj4Zh, "x6FctUj4Zh");
-			this.x6FctUj4Zh.Id = 22;
-			this.x6FctUj4Zh.ImageIndex = 0;
-			this.x6FctUj4Zh.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.X
+			resources.ApplyResources(this.normativeBandButton, "x6FctUj4Zh");
+			this.normativeBandButton.Id = 22;
+			this.normativeBandButton.ImageIndex = 0;
+			this.normativeBandButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.X
             | System.Windows.Forms.Keys.Control))));
-			this.x6FctUj4Zh.Name = "x6FctUj4Zh";
+			this.normativeBandButton.Name = "x6FctUj4Zh";
 			// 
-			// Hegc3155aY
+			// sortAscButton
 			// 
-			resources.ApplyResources(this.Hegc3155aY, "Hegc3155aY");
-			this.Hegc3155aY.Id = 23;
-			this.Hegc3155aY.ImageIndex = 1;
-			this.Hegc3155aY.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.C
+			resources.ApplyResources(this.sortAscButton, "Hegc3155aY");
+			this.sortAscButton.Id = 23;
+			this.sortAscButton.ImageIndex = 1;
+			this.sortAscButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.C
             | System.Windows.Forms.Keys.Control))));
-			this.Hegc3155aY.Name = "Hegc3155aY";
+			this.sortAscButton.Name = "Hegc3155aY";
 			// 
-			// MRvc0PqcpG
+			// sortDescButton
 			// 
-			resources.ApplyResources(this.MRvc0PqcpG, "MRvc0PqcpG");
-			this.MRvc0PqcpG.Id = 24;
-			this.MRvc0PqcpG.ImageIndex = 2;
-			this.MRvc0PqcpG.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.V
+			resources.ApplyResources(this.sortDescButton, "MRvc0PqcpG");
+			this.sortDescButton.Id = 24;
+			this.sortDescButton.ImageIndex = 2;
+			this.sortDescButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.V
             | System.Windows.Forms.Keys.Control))));
-			this.MRvc0PqcpG.Name = "MRvc0PqcpG";
+			this.sortDescButton.Name = "MRvc0PqcpG";
 			// 
-			// imxcnF1OWH
+			// zoomInButton
 			// 
-			resources.ApplyResources(this.imxcnF1OWH, "imxcnF1OWH");
-			this.imxcnF1OWH.Id = 25;
-			this.imxcnF1OWH.ImageIndex = 3;
-			this.imxcnF1OWH.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.V | System.Windows.Forms.Keys.Control) 
+			resources.ApplyResources(this.zoomInButton, "imxcnF1OWH");
+			this.zoomInButton.Id = 25;
+			this.zoomInButton.ImageIndex = 3;
+			this.zoomInButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.V | System.Windows.Forms.Keys.Control) 
             | System.Windows.Forms.Keys.Alt))));
-			this.imxcnF1OWH.Name = "imxcnF1OWH";
+			this.zoomInButton.Name = "imxcnF1OWH";
 			// 
-			// G9HcUuIh7i
+			// dataLabelsButton
 			// 
-			resources.ApplyResources(this.G9HcUuIh7i, "G9HcUuIh7i");
-			this.G9HcUuIh7i.Id = 27;
-			this.G9HcUuIh7i.Name = "G9HcUuIh7i";
+			resources.ApplyResources(this.dataLabelsButton, "G9HcUuIh7i");
+			this.dataLabelsButton.Id = 27;
+			this.dataLabelsButton.Name = "G9HcUuIh7i";
 			// 
-			// f0rcuX4rxC
+			// trendLineButton
 			// 
-			resources.ApplyResources(this.f0rcuX4rxC, "f0rcuX4rxC");
-			this.f0rcuX4rxC.Id = 28;
-			this.f0rcuX4rxC.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)(((((((System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.MButton) 
+			resources.ApplyResources(this.trendLineButton, "f0rcuX4rxC");
+			this.trendLineButton.Id = 28;
+			this.trendLineButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)(((((((System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.MButton) 
             | System.Windows.Forms.Keys.Back) 
             | System.Windows.Forms.Keys.ShiftKey) 
             | System.Windows.Forms.Keys.Space) 
             | System.Windows.Forms.Keys.F17) 
             | System.Windows.Forms.Keys.Control))));
-			this.f0rcuX4rxC.Name = "f0rcuX4rxC";
+			this.trendLineButton.Name = "f0rcuX4rxC";
 			// 
-			// UjGcos4PhI
+			// pageSetupButton
 			// 
-			resources.ApplyResources(this.UjGcos4PhI, "UjGcos4PhI");
-			this.UjGcos4PhI.Id = 52;
-			this.UjGcos4PhI.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)(((((System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.MButton) 
+			resources.ApplyResources(this.pageSetupButton, "UjGcos4PhI");
+			this.pageSetupButton.Id = 52;
+			this.pageSetupButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)(((((System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.MButton) 
             | System.Windows.Forms.Keys.Back) 
             | System.Windows.Forms.Keys.Space) 
             | System.Windows.Forms.Keys.Shift))));
-			this.UjGcos4PhI.Name = "UjGcos4PhI";
+			this.pageSetupButton.Name = "UjGcos4PhI";
 			// 
-			// kC0c1RLh7m
+			// regressionButton
 			// 
-			resources.ApplyResources(this.kC0c1RLh7m, "kC0c1RLh7m");
-			this.kC0c1RLh7m.Id = 29;
-			this.kC0c1RLh7m.Name = "kC0c1RLh7m";
+			resources.ApplyResources(this.regressionButton, "kC0c1RLh7m");
+			this.regressionButton.Id = 29;
+			this.regressionButton.Name = "kC0c1RLh7m";
 			// 
-			// MsHcJrnQUL
+			// axisSubItem
 			// 
-			resources.ApplyResources(this.MsHcJrnQUL, "MsHcJrnQUL");
-			this.MsHcJrnQUL.Id = 31;
-			this.MsHcJrnQUL.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.Cxvc9FQS4j),
-            new DevExpress.XtraBars.LinkPersistInfo(this.aYbcEKMDuP),
-            new DevExpress.XtraBars.LinkPersistInfo(this.Dlcc26CqAU)});
-			this.MsHcJrnQUL.Name = "MsHcJrnQUL";
+			resources.ApplyResources(this.axisSubItem, "MsHcJrnQUL");
+			this.axisSubItem.Id = 31;
+			this.axisSubItem.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.axisPrimaryButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.axisSecondaryButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.gridlinesButton)});
+			this.axisSubItem.Name = "MsHcJrnQUL";
 			// 
-			// Cxvc9FQS4j
+			// axisPrimaryButton
 			// 
-			resources.ApplyResources(this.Cxvc9FQS4j, "Cxvc9FQS4j");
-			this.Cxvc9FQS4j.Id = 32;
-			this.Cxvc9FQS4j.ImageIndex = 19;
-			this.Cxvc9FQS4j.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.A | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Control))));
-			this.Cxvc9FQS4j.Name = "Cxvc9FQS4j";
+			resources.ApplyResources(this.axisPrimaryButton, "Cxvc9FQS4j");
+			this.axisPrimaryButton.Id = 32;
+			this.axisPrimaryButton.ImageIndex = 19;
+			this.axisPrimaryButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.A | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Control))));
+			this.axisPrimaryButton.Name = "Cxvc9FQS4j";
 			// 
-			// aYbcEKMDuP
+			// axisSecondaryButton
 			// 
-			resources.ApplyResources(this.aYbcEKMDuP, "aYbcEKMDuP");
-			this.aYbcEKMDuP.Id = 33;
-			this.aYbcEKMDuP.ImageIndex = 20;
-			this.aYbcEKMDuP.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Z | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Control))));
-			this.aYbcEKMDuP.Name = "aYbcEKMDuP";
+			resources.ApplyResources(this.axisSecondaryButton, "aYbcEKMDuP");
+			this.axisSecondaryButton.Id = 33;
+			this.axisSecondaryButton.ImageIndex = 20;
+			this.axisSecondaryButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Z | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Control))));
+			this.axisSecondaryButton.Name = "aYbcEKMDuP";
 			// 
-			// Dlcc26CqAU
+			// gridlinesButton
 			// 
-			resources.ApplyResources(this.Dlcc26CqAU, "Dlcc26CqAU");
-			this.Dlcc26CqAU.Id = 34;
-			this.Dlcc26CqAU.ImageIndex = 18;
-			this.Dlcc26CqAU.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Control))));
-			this.Dlcc26CqAU.Name = "Dlcc26CqAU";
+			resources.ApplyResources(this.gridlinesButton, "Dlcc26CqAU");
+			this.gridlinesButton.Id = 34;
+			this.gridlinesButton.ImageIndex = 18;
+			this.gridlinesButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Control))));
+			this.gridlinesButton.Name = "Dlcc26CqAU";
 			// 
-			// KHicwdSZ0c
+			// chartFormatButton
 			// 
-			resources.ApplyResources(this.KHicwdSZ0c, "KHicwdSZ0c");
-			this.KHicwdSZ0c.Id = 30;
-			this.KHicwdSZ0c.ImageIndex = 5;
-			this.KHicwdSZ0c.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.ShiftKey) 
+			resources.ApplyResources(this.chartFormatButton, "KHicwdSZ0c");
+			this.chartFormatButton.Id = 30;
+			this.chartFormatButton.ImageIndex = 5;
+			this.chartFormatButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.ShiftKey) 
             | System.Windows.Forms.Keys.Space) 
             | System.Windows.Forms.Keys.Control))));
-			this.KHicwdSZ0c.Name = "KHicwdSZ0c";
+			this.chartFormatButton.Name = "KHicwdSZ0c";
 			// 
 			// ribbon
 			// 
@@ -996,7 +996,7 @@ namespace Wizard2004
             this.uxShowAsNetLine,
             this.uxShowAsBar,
             this.uxShowAsLine,
-            this.mVhcMnHkxd,
+            this.showAsGroup,
             this.uxShowAsCAGR,
             this.uxPlotOn2YAxis,
             this.uxIsPlaceholderBar,
@@ -1006,36 +1006,36 @@ namespace Wizard2004
             this.uxTotalLabelText,
             this.uxShowBarLabel,
             this.uxShowBarLabel2,
-            this.x6FctUj4Zh,
-            this.Hegc3155aY,
-            this.MRvc0PqcpG,
-            this.imxcnF1OWH,
-            this.vlPcC7lnlY,
-            this.G9HcUuIh7i,
-            this.f0rcuX4rxC,
-            this.kC0c1RLh7m,
-            this.KHicwdSZ0c,
-            this.MsHcJrnQUL,
-            this.Cxvc9FQS4j,
-            this.aYbcEKMDuP,
-            this.Dlcc26CqAU,
-            this.HE5ceMgUD2,
-            this.XS6cIm0mIy,
-            this.nGJcvVjTLP,
-            this.OS0cx1xuCt,
-            this.GkCccGxI4K,
+            this.normativeBandButton,
+            this.sortAscButton,
+            this.sortDescButton,
+            this.zoomInButton,
+            this.zoomOutButton,
+            this.dataLabelsButton,
+            this.trendLineButton,
+            this.regressionButton,
+            this.chartFormatButton,
+            this.axisSubItem,
+            this.axisPrimaryButton,
+            this.axisSecondaryButton,
+            this.gridlinesButton,
+            this.lineStyleGroup,
+            this.gridlinesCheckItem,
+            this.legendCheckItem,
+            this.cursorStatusItem,
+            this.selectionStatusItem,
             this.uxBarWidths,
             this.uxIsOutlier,
             this.uxInNormativeBand,
             this.uxShowLine,
             this.uxShowRegressionLine,
             this.uxShowRegressionLabels,
-            this.uWtcffRN7K,
-            this.HWWc4ED8ma,
+            this.filterSubItem,
+            this.formatSubItem,
             this.barButtonGroup2,
-            this.UjGcos4PhI,
+            this.pageSetupButton,
             this.uxSerie100Percent,
-            this.W9CcDQG2gG,
+            this.transposeGroup,
             this.itemtodelete1,
             this.itemtodelete2,
             this.uxShowBarOnChart,
@@ -1133,18 +1133,18 @@ namespace Wizard2004
 			this.uxShowAsLine.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.J | System.Windows.Forms.Keys.Control))));
 			this.uxShowAsLine.Name = "uxShowAsLine";
 			// 
-			// mVhcMnHkxd
+			// showAsGroup
 			// 
-			this.mVhcMnHkxd.Id = 10;
-			this.mVhcMnHkxd.ItemLinks.Add(this.uWtcffRN7K);
-			this.mVhcMnHkxd.Name = "mVhcMnHkxd";
+			this.showAsGroup.Id = 10;
+			this.showAsGroup.ItemLinks.Add(this.filterSubItem);
+			this.showAsGroup.Name = "mVhcMnHkxd";
 			// 
-			// uWtcffRN7K
+			// filterSubItem
 			// 
-			resources.ApplyResources(this.uWtcffRN7K, "uWtcffRN7K");
-			this.uWtcffRN7K.CategoryGuid = new System.Guid("14f4be27-3330-44c1-9c38-503c03ec2983");
-			this.uWtcffRN7K.Id = 48;
-			this.uWtcffRN7K.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+			resources.ApplyResources(this.filterSubItem, "uWtcffRN7K");
+			this.filterSubItem.CategoryGuid = new System.Guid("14f4be27-3330-44c1-9c38-503c03ec2983");
+			this.filterSubItem.Id = 48;
+			this.filterSubItem.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.uxShowOnChart),
             new DevExpress.XtraBars.LinkPersistInfo(this.uxShowInData),
             new DevExpress.XtraBars.LinkPersistInfo(this.uxIsOutlier),
@@ -1158,9 +1158,9 @@ namespace Wizard2004
             new DevExpress.XtraBars.LinkPersistInfo(this.uxShowAsNetLine),
             new DevExpress.XtraBars.LinkPersistInfo(this.uxShowAsLine),
             new DevExpress.XtraBars.LinkPersistInfo(this.uxPlotOn2YAxis)});
-			this.uWtcffRN7K.Name = "uWtcffRN7K";
-			this.uWtcffRN7K.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
-			this.uWtcffRN7K.ShowMenuCaption = true;
+			this.filterSubItem.Name = "uWtcffRN7K";
+			this.filterSubItem.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
+			this.filterSubItem.ShowMenuCaption = true;
 			// 
 			// uxIsOutlier
 			// 
@@ -1332,26 +1332,26 @@ namespace Wizard2004
 			this.uxreShowBarLabel2.LookAndFeel.UseDefaultLookAndFeel = false;
 			this.uxreShowBarLabel2.Name = "uxreShowBarLabel2";
 			// 
-			// vlPcC7lnlY
+			// zoomOutButton
 			// 
-			resources.ApplyResources(this.vlPcC7lnlY, "vlPcC7lnlY");
-			this.vlPcC7lnlY.Id = 26;
-			this.vlPcC7lnlY.ImageIndex = 3;
-			this.vlPcC7lnlY.Name = "vlPcC7lnlY";
+			resources.ApplyResources(this.zoomOutButton, "vlPcC7lnlY");
+			this.zoomOutButton.Id = 26;
+			this.zoomOutButton.ImageIndex = 3;
+			this.zoomOutButton.Name = "vlPcC7lnlY";
 			// 
-			// HE5ceMgUD2
+			// lineStyleGroup
 			// 
-			resources.ApplyResources(this.HE5ceMgUD2, "HE5ceMgUD2");
-			this.HE5ceMgUD2.Id = 36;
-			this.HE5ceMgUD2.ItemLinks.Add(this.HWWc4ED8ma);
-			this.HE5ceMgUD2.Name = "HE5ceMgUD2";
+			resources.ApplyResources(this.lineStyleGroup, "HE5ceMgUD2");
+			this.lineStyleGroup.Id = 36;
+			this.lineStyleGroup.ItemLinks.Add(this.formatSubItem);
+			this.lineStyleGroup.Name = "HE5ceMgUD2";
 			// 
-			// HWWc4ED8ma
+			// formatSubItem
 			// 
-			resources.ApplyResources(this.HWWc4ED8ma, "HWWc4ED8ma");
-			this.HWWc4ED8ma.CategoryGuid = new System.Guid("14f4be27-3330-44c1-9c38-503c03ec2983");
-			this.HWWc4ED8ma.Id = 49;
-			this.HWWc4ED8ma.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+			resources.ApplyResources(this.formatSubItem, "HWWc4ED8ma");
+			this.formatSubItem.CategoryGuid = new System.Guid("14f4be27-3330-44c1-9c38-503c03ec2983");
+			this.formatSubItem.Id = 49;
+			this.formatSubItem.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.uxShowBarOnChart),
             new DevExpress.XtraBars.LinkPersistInfo(this.uxShowBarAsData),
             new DevExpress.XtraBars.LinkPersistInfo(this.uxShowAsCAGR),
@@ -1359,9 +1359,9 @@ namespace Wizard2004
             new DevExpress.XtraBars.LinkPersistInfo(this.uxIsTotalCascadeBar),
             new DevExpress.XtraBars.LinkPersistInfo(this.uxIncludeInSort),
             new DevExpress.XtraBars.LinkPersistInfo(this.uxShowBarLabel)});
-			this.HWWc4ED8ma.Name = "HWWc4ED8ma";
-			this.HWWc4ED8ma.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
-			this.HWWc4ED8ma.ShowMenuCaption = true;
+			this.formatSubItem.Name = "HWWc4ED8ma";
+			this.formatSubItem.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText;
+			this.formatSubItem.ShowMenuCaption = true;
 			// 
 			// uxShowBarOnChart
 			// 
@@ -1388,33 +1388,33 @@ namespace Wizard2004
 			this.uxShowBarAsData.Name = "uxShowBarAsData";
 			this.uxShowBarAsData.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText;
 			// 
-			// XS6cIm0mIy
+			// gridlinesCheckItem
 			// 
-			resources.ApplyResources(this.XS6cIm0mIy, "XS6cIm0mIy");
-			this.XS6cIm0mIy.Id = 37;
-			this.XS6cIm0mIy.Name = "XS6cIm0mIy";
+			resources.ApplyResources(this.gridlinesCheckItem, "XS6cIm0mIy");
+			this.gridlinesCheckItem.Id = 37;
+			this.gridlinesCheckItem.Name = "XS6cIm0mIy";
 			// 
-			// nGJcvVjTLP
+			// legendCheckItem
 			// 
-			resources.ApplyResources(this.nGJcvVjTLP, "nGJcvVjTLP");
-			this.nGJcvVjTLP.Id = 38;
-			this.nGJcvVjTLP.Name = "nGJcvVjTLP";
+			resources.ApplyResources(this.legendCheckItem, "nGJcvVjTLP");
+			this.legendCheckItem.Id = 38;
+			this.legendCheckItem.Name = "nGJcvVjTLP";
 			// 
-			// OS0cx1xuCt
+			// cursorStatusItem
 			// 
-			resources.ApplyResources(this.OS0cx1xuCt, "OS0cx1xuCt");
-			this.OS0cx1xuCt.CategoryGuid = new System.Guid("14f4be27-3330-44c1-9c38-503c03ec2983");
-			this.OS0cx1xuCt.Id = 39;
-			this.OS0cx1xuCt.Name = "OS0cx1xuCt";
-			this.OS0cx1xuCt.TextAlignment = System.Drawing.StringAlignment.Near;
+			resources.ApplyResources(this.cursorStatusItem, "OS0cx1xuCt");
+			this.cursorStatusItem.CategoryGuid = new System.Guid("14f4be27-3330-44c1-9c38-503c03ec2983");
+			this.cursorStatusItem.Id = 39;
+			this.cursorStatusItem.Name = "OS0cx1xuCt";
+			this.cursorStatusItem.TextAlignment = System.Drawing.StringAlignment.Near;
 			// 
-			// GkCccGxI4K
+			// selectionStatusItem
 			// 
-			resources.ApplyResources(this.GkCccGxI4K, "GkCccGxI4K");
-			this.GkCccGxI4K.CategoryGuid = System.Guid.Empty;
-			this.GkCccGxI4K.Id = 40;
-			this.GkCccGxI4K.Name = "GkCccGxI4K";
-			this.GkCccGxI4K.TextAlignment = System.Drawing.StringAlignment.Near;
+			resources.ApplyResources(this.selectionStatusItem, "GkCccGxI4K");
+			this.selectionStatusItem.CategoryGuid = System.Guid.Empty;
+			this.selectionStatusItem.Id = 40;
+			this.selectionStatusItem.Name = "GkCccGxI4K";
+			this.selectionStatusItem.TextAlignment = System.Drawing.StringAlignment.Near;
 			// 
 			// barButtonGroup2
 			// 
@@ -1425,13 +1425,13 @@ namespace Wizard2004
 			this.barButtonGroup2.ItemLinks.Add(this.uxTotalLabelText);
 			this.barButtonGroup2.Name = "barButtonGroup2";
 			// 
-			// W9CcDQG2gG
+			// transposeGroup
 			// 
-			resources.ApplyResources(this.W9CcDQG2gG, "W9CcDQG2gG");
-			this.W9CcDQG2gG.CategoryGuid = new System.Guid("14f4be27-3330-44c1-9c38-503c03ec2983");
-			this.W9CcDQG2gG.Id = 53;
-			this.W9CcDQG2gG.ItemLinks.Add(this.uxDataFormat);
-			this.W9CcDQG2gG.Name = "W9CcDQG2gG";
+			resources.ApplyResources(this.transposeGroup, "W9CcDQG2gG");
+			this.transposeGroup.CategoryGuid = new System.Guid("14f4be27-3330-44c1-9c38-503c03ec2983");
+			this.transposeGroup.Id = 53;
+			this.transposeGroup.ItemLinks.Add(this.uxDataFormat);
+			this.transposeGroup.Name = "W9CcDQG2gG";
 			// 
 			// itemtodelete1
 			// 
@@ -1448,15 +1448,15 @@ namespace Wizard2004
 			// tbSeries
 			// 
 			this.tbSeries.AllowShowingWhenPopupIsOpen = true;
-			this.tbSeries.ItemLinks.Add(this.mVhcMnHkxd);
-			this.tbSeries.ItemLinks.Add(this.W9CcDQG2gG);
+			this.tbSeries.ItemLinks.Add(this.showAsGroup);
+			this.tbSeries.ItemLinks.Add(this.transposeGroup);
 			this.tbSeries.ParentControl = this.workbookView;
 			this.tbSeries.PopupMenu = this.popupMenu1;
 			// 
 			// tbBars
 			// 
 			this.tbBars.AllowShowingWhenPopupIsOpen = true;
-			this.tbBars.ItemLinks.Add(this.HE5ceMgUD2);
+			this.tbBars.ItemLinks.Add(this.lineStyleGroup);
 			this.tbBars.ItemLinks.Add(this.barButtonGroup2);
 			this.tbBars.ParentControl = this.workbookView;
 			// 
@@ -1546,8 +1546,8 @@ namespace Wizard2004
 			// 
 			// contextPopupMenu
 			// 
-			this.contextPopupMenu.ItemLinks.Add(this.XS6cIm0mIy);
-			this.contextPopupMenu.ItemLinks.Add(this.nGJcvVjTLP);
+			this.contextPopupMenu.ItemLinks.Add(this.gridlinesCheckItem);
+			this.contextPopupMenu.ItemLinks.Add(this.legendCheckItem);
 			this.contextPopupMenu.Name = "L1rcR6aS4d";
 			this.contextPopupMenu.Ribbon = this.ribbon;
 			// 
@@ -2023,7 +2023,7 @@ namespace Wizard2004
 			// 
 			// popupMenu2
 			// 
-			this.popupMenu2.ItemLinks.Add(this.pI5xvYk1Y0, true);
+			this.popupMenu2.ItemLinks.Add(this.replaceButton, true);
 			this.popupMenu2.Name = "popupMenu2";
 			this.popupMenu2.Ribbon = this.ribbon;
 			// 
@@ -2135,10 +2135,10 @@ namespace Wizard2004
 		private ToolStripMenuItem PbYcm7rSpG;
 		private ToolStripMenuItem C3KcdML664;
 		private ToolStripMenuItem P4vclL45k2;
-		private DevExpress.XtraBars.BarStaticItem OS0cx1xuCt;
-		private DevExpress.XtraBars.BarStaticItem GkCccGxI4K;
+		private DevExpress.XtraBars.BarStaticItem cursorStatusItem;
+		private DevExpress.XtraBars.BarStaticItem selectionStatusItem;
 		private DevExpress.XtraBars.BarButtonGroup barButtonGroup2;
-		private DevExpress.XtraBars.BarButtonGroup W9CcDQG2gG;
+		private DevExpress.XtraBars.BarButtonGroup transposeGroup;
 		private DevExpress.XtraBars.BarButtonItem itemtodelete1;
 		private DevExpress.XtraBars.BarButtonItem itemtodelete2;
 		private ToolStripMenuItem kYScPdU5n6;
@@ -2159,8 +2159,8 @@ namespace Wizard2004
 		private ToolStripMenuItem MOpcODVgjX;
 		private ToolStripMenuItem yMHcGtIFRW;
 		private DevExpress.XtraBars.BarCheckItem uxShowAsLine;
-		private DevExpress.XtraBars.BarButtonGroup mVhcMnHkxd;
-		private DevExpress.XtraBars.BarSubItem uWtcffRN7K;
+		private DevExpress.XtraBars.BarButtonGroup showAsGroup;
+		private DevExpress.XtraBars.BarSubItem filterSubItem;
 		private DevExpress.XtraBars.BarCheckItem uxIsOutlier;
 		private DevExpress.XtraBars.BarCheckItem uxShowLine;
 		private DevExpress.XtraBars.BarCheckItem uxShowRegressionLine;
@@ -2179,13 +2179,13 @@ namespace Wizard2004
 		private DevExpress.XtraBars.BarCheckItem uxShowBarLabel;
 		private DevExpress.XtraBars.BarEditItem uxShowBarLabel2;
 		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit uxreShowBarLabel2;
-		private DevExpress.XtraBars.BarButtonItem vlPcC7lnlY;
-		private DevExpress.XtraBars.BarButtonGroup HE5ceMgUD2;
-		private DevExpress.XtraBars.BarSubItem HWWc4ED8ma;
+		private DevExpress.XtraBars.BarButtonItem zoomOutButton;
+		private DevExpress.XtraBars.BarButtonGroup lineStyleGroup;
+		private DevExpress.XtraBars.BarSubItem formatSubItem;
 		private DevExpress.XtraBars.BarCheckItem uxShowBarOnChart;
 		private DevExpress.XtraBars.BarCheckItem uxShowBarAsData;
-		private DevExpress.XtraBars.BarCheckItem XS6cIm0mIy;
-		private DevExpress.XtraBars.BarCheckItem nGJcvVjTLP;
+		private DevExpress.XtraBars.BarCheckItem gridlinesCheckItem;
+		private DevExpress.XtraBars.BarCheckItem legendCheckItem;
 		private DevExpress.XtraBars.BarCheckItem uxShowOnChart;
 		private DevExpress.XtraBars.BarCheckItem uxShowInData;
 		private DevExpress.XtraBars.BarEditItem uxDataFormat;
@@ -2193,23 +2193,23 @@ namespace Wizard2004
 		private DevExpress.XtraEditors.PopupContainerControl dataFormatPopup;
 		private TaskPane.ucDataFormat ucDataFormat;
 		private DevExpress.XtraBars.BarCheckItem uxShowAsNetLine;
-		private DevExpress.XtraBars.BarButtonItem h6ax2edb0s;
-		private DevExpress.XtraBars.BarSubItem hV5xsmLWMe;
-		private DevExpress.XtraBars.BarButtonItem Pmyxmm1mmm;
-		private DevExpress.XtraBars.BarLinkContainerItem StDxr4u9bl;
-		private DevExpress.XtraBars.BarButtonItem K4rcWs0ZJX;
-		private DevExpress.XtraBars.BarCheckItem OcVcKEQKjI;
+		private DevExpress.XtraBars.BarButtonItem clearContentButton;
+		private DevExpress.XtraBars.BarSubItem toolsBarSubItem;
+		private DevExpress.XtraBars.BarButtonItem spellCheckButton;
+		private DevExpress.XtraBars.BarLinkContainerItem recentFilesContainer;
+		private DevExpress.XtraBars.BarButtonItem saveAsButton;
+		private DevExpress.XtraBars.BarCheckItem autoFitCheckItem;
 		private DevExpress.XtraBars.PopupMenu popupMenu1;
-		private DevExpress.XtraBars.BarButtonItem imxcnF1OWH;
-		private DevExpress.XtraBars.BarButtonItem G9HcUuIh7i;
-		private DevExpress.XtraBars.BarButtonItem f0rcuX4rxC;
-		private DevExpress.XtraBars.BarButtonItem UjGcos4PhI;
-		private DevExpress.XtraBars.BarButtonItem kC0c1RLh7m;
-		private DevExpress.XtraBars.BarSubItem MsHcJrnQUL;
-		private DevExpress.XtraBars.BarButtonItem Cxvc9FQS4j;
-		private DevExpress.XtraBars.BarButtonItem aYbcEKMDuP;
-		private DevExpress.XtraBars.BarButtonItem Dlcc26CqAU;
-		private DevExpress.XtraBars.BarButtonItem KHicwdSZ0c;
+		private DevExpress.XtraBars.BarButtonItem zoomInButton;
+		private DevExpress.XtraBars.BarButtonItem dataLabelsButton;
+		private DevExpress.XtraBars.BarButtonItem trendLineButton;
+		private DevExpress.XtraBars.BarButtonItem pageSetupButton;
+		private DevExpress.XtraBars.BarButtonItem regressionButton;
+		private DevExpress.XtraBars.BarSubItem axisSubItem;
+		private DevExpress.XtraBars.BarButtonItem axisPrimaryButton;
+		private DevExpress.XtraBars.BarButtonItem axisSecondaryButton;
+		private DevExpress.XtraBars.BarButtonItem gridlinesButton;
+		private DevExpress.XtraBars.BarButtonItem chartFormatButton;
 		private DevExpress.XtraBars.Ribbon.RibbonControl ribbon;
 		private DevExpress.XtraBars.BarAndDockingController barDockingController;
 		private DevExpress.XtraBars.BarDockControl topDock;

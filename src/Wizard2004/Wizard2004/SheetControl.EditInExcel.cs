@@ -65,7 +65,7 @@ namespace Wizard2004
 				// The bar item shows the selection summary as its null text and its value is
 				// cleared, so the summary is what appears.
 				categoryComboRepository.NullText = TextHelper.SameIfNotBlankVal(FormatCells.GetRangeResume(wview.RangeSelection));
-				gvDxWSZAql.EditValue = null;
+				categoryEditItem.EditValue = null;
 			}
 		}
 
@@ -166,12 +166,12 @@ namespace Wizard2004
 		{
 			// This item is enabled only while the popup menu is open and is disabled again when it
 			// closes.
-			h6ax2edb0s.Enabled = true;
+			clearContentButton.Enabled = true;
 		}
 
 		private void popupMenu1_CloseUp(object sender, EventArgs e)
 		{
-			h6ax2edb0s.Enabled = false;
+			clearContentButton.Enabled = false;
 		}
 
 		public event EventHandler EditInExcel

@@ -63,7 +63,7 @@ namespace Wizard2004
             // The flag is stored before the two items are enabled so that later reads of it agree
             // with the toolbar state.
             this.ggpRmdL5eg = enable;
-            this.m0NRQtZQcH.Enabled = this.pe6RZC47d7.Enabled = this.ggpRmdL5eg;
+            this.insertColumnButton.Enabled = this.deleteColumnsButton.Enabled = this.ggpRmdL5eg;
         }
 
         #region Sort
@@ -264,11 +264,11 @@ namespace Wizard2004
         {
             // A null edit value happens when the combo is cleared; without this check the cast to
             // int would throw.
-            if (this.gvDxWSZAql.EditValue == null)
+            if (this.categoryEditItem.EditValue == null)
             {
                 return;
             }
-            this.ApplyNumberFormat((Category)(int)this.gvDxWSZAql.EditValue, 0, false);
+            this.ApplyNumberFormat((Category)(int)this.categoryEditItem.EditValue, 0, false);
         }
 
         private void OnGeneralFormatClick(object sender, EventArgs e)

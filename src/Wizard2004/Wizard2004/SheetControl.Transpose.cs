@@ -68,10 +68,10 @@ namespace Wizard2004 {
             String tag = (this.Tag as String);
             if ((isReadonly && (tag != null))) {
                 if (tag.StartsWith("F")) {
-                    q7Tc88jlYo.Caption = Resources.ProtectedSpreadsheet;
+                    positionStatusItem.Caption = Resources.ProtectedSpreadsheet;
                 }
                 else if (tag.StartsWith("C")) {
-                    q7Tc88jlYo.Caption = Resources.ConditionalFormattingWarning;
+                    positionStatusItem.Caption = Resources.ConditionalFormattingWarning;
                     // Runs after the loop above has disabled every item, so this item stays
                     // enabled in read-only mode.
                     mnuEditInExcel.Enabled = true;
@@ -86,20 +86,20 @@ namespace Wizard2004 {
             }
             // Both bar items are shown and enabled only in read-only mode and hidden otherwise.
             if (isReadonly) {
-                XMAcbcR9q2.Visibility = BarItemVisibility.Always;
-                XMAcbcR9q2.Enabled = true;
-                q7Tc88jlYo.Enabled = true;
+                closeButton.Visibility = BarItemVisibility.Always;
+                closeButton.Enabled = true;
+                positionStatusItem.Enabled = true;
             }
             else {
-                XMAcbcR9q2.Visibility = BarItemVisibility.Never;
+                closeButton.Visibility = BarItemVisibility.Never;
             }
             if (isReadonly) {
-                q7Tc88jlYo.Visibility = BarItemVisibility.Always;
-                XMAcbcR9q2.Enabled = true;
-                q7Tc88jlYo.Enabled = true;
+                positionStatusItem.Visibility = BarItemVisibility.Always;
+                closeButton.Enabled = true;
+                positionStatusItem.Enabled = true;
             }
             else {
-                q7Tc88jlYo.Visibility = BarItemVisibility.Never;
+                positionStatusItem.Visibility = BarItemVisibility.Never;
             }
         }
 

@@ -93,7 +93,7 @@ namespace Wizard2004
     {
       // Every menu and context item that could act on the sheet is turned off while a cell is in
       // edit mode, and turned back on when editing ends or is cancelled.
-      h6ax2edb0s.Enabled = !editMode;        //Disable mnu Paste while editing
+      clearContentButton.Enabled = !editMode;        //Disable mnu Paste while editing
       eFgxuraQAr.Enabled = !editMode;
       HeSREuQRPF = editMode;
 
