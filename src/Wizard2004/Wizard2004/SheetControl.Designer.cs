@@ -155,54 +155,54 @@ namespace Wizard2004
 			this.tbBars = new DevExpress.XtraBars.Ribbon.RibbonMiniToolbar(this.components);
 			this.barCheckRepository = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
 			this.statusBar = new System.Windows.Forms.StatusStrip();
-			this.RlhxBDYIp2 = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.HwvxjFUw1r = new System.Windows.Forms.ToolStripMenuItem();
-			this.m4AcV0u39M = new System.Windows.Forms.ToolStripSeparator();
-			this.jwvxzDDIKV = new System.Windows.Forms.ToolStripMenuItem();
-			this.xhEcqjmWS2 = new System.Windows.Forms.ToolStripMenuItem();
-			this.s4ichsU8yV = new System.Windows.Forms.ToolStripMenuItem();
-			this.NnEciEG4VH = new System.Windows.Forms.ToolStripMenuItem();
-			this.MOpcODVgjX = new System.Windows.Forms.ToolStripMenuItem();
-			this.yMHcGtIFRW = new System.Windows.Forms.ToolStripMenuItem();
+			this.rowHeaderContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+			this.rowHeaderHideMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.separator6 = new System.Windows.Forms.ToolStripSeparator();
+			this.rowHeaderShowMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.cellFormatMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.cellStyleMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.cellBorderMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.cellFillMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.rowHeaderHeightMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.statusTextLabel = new System.Windows.Forms.ToolStripStatusLabel();
 			this.statusBarFunctionPanel = new System.Windows.Forms.ToolStripStatusLabel();
 			this.contextPopupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
 			this.formulaBar = new SpreadsheetGear.Windows.Forms.FormulaBar();
-			this.m34RBaY85K = new System.Windows.Forms.ToolStripMenuItem();
-			this.AVZRjPdKeQ = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.jstRzYn7PU = new System.Windows.Forms.ToolStripMenuItem();
-			this.Cq6xGv5IrY = new System.Windows.Forms.ToolStripMenuItem();
-			this.I7MxwgrI96 = new System.Windows.Forms.ToolStripMenuItem();
-			this.gnJxAfypRu = new System.Windows.Forms.ToolStripMenuItem();
-			this.q5exJPMcuY = new System.Windows.Forms.ToolStripMenuItem();
-			this.fdAxVmH0vU = new System.Windows.Forms.ToolStripMenuItem();
-			this.AnJxqI8FrD = new System.Windows.Forms.ToolStripMenuItem();
+			this.editMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.cellContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+			this.cutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.copyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.hideMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.formatCellsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.unhideMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.pasteSpecialMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.pasteValueMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuUndo = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuRedo = new System.Windows.Forms.ToolStripMenuItem();
-			this.AvXx3T5IXU = new System.Windows.Forms.ToolStripSeparator();
-			this.nHdx7WxC6m = new System.Windows.Forms.ToolStripMenuItem();
-			this.elsxtpQst3 = new System.Windows.Forms.ToolStripMenuItem();
-			this.Qn9xSla8X7 = new System.Windows.Forms.ToolStripMenuItem();
-			this.JRixMh7PAU = new System.Windows.Forms.ToolStripMenuItem();
-			this.ltAxpDECUm = new System.Windows.Forms.ToolStripSeparator();
-			this.whDxHSh6GO = new System.Windows.Forms.ToolStripMenuItem();
-			this.dI6xxjipOP = new System.Windows.Forms.ToolStripMenuItem();
-			this.msyxOgjN7D = new System.Windows.Forms.ToolStripMenuItem();
-			this.DJmxcF53cL = new System.Windows.Forms.ToolStripMenuItem();
-			this.sGGc5lV8uT = new System.Windows.Forms.ToolStripMenuItem();
-			this.eFgxuraQAr = new System.Windows.Forms.ToolStripMenuItem();
-			this.MnZx1twG5q = new System.Windows.Forms.ToolStripSeparator();
-			this.GS7xU0Rfie = new System.Windows.Forms.ToolStripMenuItem();
-			this.TyYxDFWjOA = new System.Windows.Forms.ToolStripMenuItem();
-			this.VNFxRuS6W7 = new System.Windows.Forms.ToolStripMenuItem();
-			this.W9YxLC06j2 = new System.Windows.Forms.ToolStripSeparator();
-			this.GLBxif4b4k = new System.Windows.Forms.ToolStripMenuItem();
-			this.eF0xhamGsa = new System.Windows.Forms.ToolStripSeparator();
-			this.KgxxEyylqP = new System.Windows.Forms.ToolStripMenuItem();
-			this.y3Xx52EmEx = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.Jagx4mrZqW = new System.Windows.Forms.ToolStripMenuItem();
-			this.txKxokb7aa = new System.Windows.Forms.ToolStripMenuItem();
-			this.O7GxfZmD6L = new System.Windows.Forms.ToolStripMenuItem();
+			this.separator4 = new System.Windows.Forms.ToolStripSeparator();
+			this.copyLeftMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.copyRightMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.copyUpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.copyDownMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.separator2 = new System.Windows.Forms.ToolStripSeparator();
+			this.deleteCellsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.chartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.alignMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.reviewMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.clearConditionalFormatMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.clearContentMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.separator5 = new System.Windows.Forms.ToolStripSeparator();
+			this.insertTimeMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.insertDateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.insertTodayMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.separator3 = new System.Windows.Forms.ToolStripSeparator();
+			this.fontMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.separator1 = new System.Windows.Forms.ToolStripSeparator();
+			this.viewMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.chartContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
+			this.sortAscendingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.sortDescendingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.sortMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuSeriesShowInData = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuBarShowInData = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuSeriesShowAsNetLine = new System.Windows.Forms.ToolStripMenuItem();
@@ -223,21 +223,21 @@ namespace Wizard2004
 			this.menuIncludeSeriesInNormativeBand = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuSetAsBarWidth = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuSetAs100 = new System.Windows.Forms.ToolStripMenuItem();
-			this.QlGxTl1o20 = new System.Windows.Forms.ToolStripMenuItem();
-			this.hbrxKu8DSC = new System.Windows.Forms.ToolStripMenuItem();
-			this.aYMxFEoGb7 = new System.Windows.Forms.ToolStripMenuItem();
-			this.lyxxy7HN87 = new System.Windows.Forms.ToolStripMenuItem();
-			this.s26xkXEa9N = new System.Windows.Forms.ToolStripMenuItem();
-			this.BOtxQvr4Qe = new System.Windows.Forms.ToolStripMenuItem();
-			this.CC1xZptFjo = new System.Windows.Forms.ToolStripMenuItem();
-			this.A21xge6rZ3 = new System.Windows.Forms.ToolStripMenuItem();
-			this.aFTxNcTq58 = new System.Windows.Forms.ToolStripMenuItem();
-			this.I4uxY4D5qA = new System.Windows.Forms.ToolStripMenuItem();
-			this.PbYcm7rSpG = new System.Windows.Forms.ToolStripMenuItem();
-			this.C3KcdML664 = new System.Windows.Forms.ToolStripMenuItem();
-			this.P4vclL45k2 = new System.Windows.Forms.ToolStripMenuItem();
-			this.kYScPdU5n6 = new System.Windows.Forms.ToolStripMenuItem();
-			this.S6ccTUuy50 = new System.Windows.Forms.ToolStripMenuItem();
+			this.seriesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.barMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.areaMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.generalFormatMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.percentageFormatMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.scientificFormatMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.dateFormatMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.timeFormatMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.numberFormatMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.currencyFormatMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.findMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.replaceMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.editInExcelMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.nextPanelMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.previousPanelMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.popupMenu2 = new DevExpress.XtraBars.PopupMenu(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.categoryComboRepository)).BeginInit();
@@ -251,10 +251,10 @@ namespace Wizard2004
 			((System.ComponentModel.ISupportInitialize)(this.uxreShowBarLabel2)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.barCheckRepository)).BeginInit();
 			this.statusBar.SuspendLayout();
-			this.RlhxBDYIp2.SuspendLayout();
+			this.rowHeaderContextMenu.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.contextPopupMenu)).BeginInit();
-			this.AVZRjPdKeQ.SuspendLayout();
-			this.y3Xx52EmEx.SuspendLayout();
+			this.cellContextMenu.SuspendLayout();
+			this.chartContextMenu.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.popupMenu2)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -1468,7 +1468,7 @@ namespace Wizard2004
 			// statusBar
 			// 
 			this.statusBar.BackColor = System.Drawing.Color.LightGray;
-			this.statusBar.ContextMenuStrip = this.RlhxBDYIp2;
+			this.statusBar.ContextMenuStrip = this.rowHeaderContextMenu;
 			this.statusBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.statusTextLabel,
             this.statusBarFunctionPanel});
@@ -1476,61 +1476,61 @@ namespace Wizard2004
 			this.statusBar.Name = "statusBar";
 			this.statusBar.SizingGrip = false;
 			// 
-			// RlhxBDYIp2
+			// rowHeaderContextMenu
 			// 
-			this.RlhxBDYIp2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.HwvxjFUw1r,
-            this.m4AcV0u39M,
-            this.jwvxzDDIKV,
-            this.xhEcqjmWS2,
-            this.s4ichsU8yV,
-            this.NnEciEG4VH,
-            this.MOpcODVgjX,
-            this.yMHcGtIFRW});
-			this.RlhxBDYIp2.Name = "RlhxBDYIp2";
-			resources.ApplyResources(this.RlhxBDYIp2, "RlhxBDYIp2");
+			this.rowHeaderContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.rowHeaderHideMenuItem,
+            this.separator6,
+            this.rowHeaderShowMenuItem,
+            this.cellFormatMenuItem,
+            this.cellStyleMenuItem,
+            this.cellBorderMenuItem,
+            this.cellFillMenuItem,
+            this.rowHeaderHeightMenuItem});
+			this.rowHeaderContextMenu.Name = "RlhxBDYIp2";
+			resources.ApplyResources(this.rowHeaderContextMenu, "RlhxBDYIp2");
 			// 
-			// HwvxjFUw1r
+			// rowHeaderHideMenuItem
 			// 
-			this.HwvxjFUw1r.Name = "HwvxjFUw1r";
-			resources.ApplyResources(this.HwvxjFUw1r, "HwvxjFUw1r");
+			this.rowHeaderHideMenuItem.Name = "HwvxjFUw1r";
+			resources.ApplyResources(this.rowHeaderHideMenuItem, "HwvxjFUw1r");
 			// 
-			// m4AcV0u39M
+			// separator6
 			// 
-			this.m4AcV0u39M.Name = "m4AcV0u39M";
-			resources.ApplyResources(this.m4AcV0u39M, "m4AcV0u39M");
+			this.separator6.Name = "m4AcV0u39M";
+			resources.ApplyResources(this.separator6, "m4AcV0u39M");
 			// 
-			// jwvxzDDIKV
+			// rowHeaderShowMenuItem
 			// 
-			this.jwvxzDDIKV.Name = "jwvxzDDIKV";
-			resources.ApplyResources(this.jwvxzDDIKV, "jwvxzDDIKV");
+			this.rowHeaderShowMenuItem.Name = "jwvxzDDIKV";
+			resources.ApplyResources(this.rowHeaderShowMenuItem, "jwvxzDDIKV");
 			// 
-			// xhEcqjmWS2
+			// cellFormatMenuItem
 			// 
-			this.xhEcqjmWS2.Name = "xhEcqjmWS2";
-			resources.ApplyResources(this.xhEcqjmWS2, "xhEcqjmWS2");
+			this.cellFormatMenuItem.Name = "xhEcqjmWS2";
+			resources.ApplyResources(this.cellFormatMenuItem, "xhEcqjmWS2");
 			// 
-			// s4ichsU8yV
+			// cellStyleMenuItem
 			// 
-			this.s4ichsU8yV.Name = "s4ichsU8yV";
-			resources.ApplyResources(this.s4ichsU8yV, "s4ichsU8yV");
+			this.cellStyleMenuItem.Name = "s4ichsU8yV";
+			resources.ApplyResources(this.cellStyleMenuItem, "s4ichsU8yV");
 			// 
-			// NnEciEG4VH
+			// cellBorderMenuItem
 			// 
-			this.NnEciEG4VH.Name = "NnEciEG4VH";
-			resources.ApplyResources(this.NnEciEG4VH, "NnEciEG4VH");
+			this.cellBorderMenuItem.Name = "NnEciEG4VH";
+			resources.ApplyResources(this.cellBorderMenuItem, "NnEciEG4VH");
 			// 
-			// MOpcODVgjX
+			// cellFillMenuItem
 			// 
-			this.MOpcODVgjX.Name = "MOpcODVgjX";
-			resources.ApplyResources(this.MOpcODVgjX, "MOpcODVgjX");
+			this.cellFillMenuItem.Name = "MOpcODVgjX";
+			resources.ApplyResources(this.cellFillMenuItem, "MOpcODVgjX");
 			// 
-			// yMHcGtIFRW
+			// rowHeaderHeightMenuItem
 			// 
-			this.yMHcGtIFRW.Checked = true;
-			this.yMHcGtIFRW.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.yMHcGtIFRW.Name = "yMHcGtIFRW";
-			resources.ApplyResources(this.yMHcGtIFRW, "yMHcGtIFRW");
+			this.rowHeaderHeightMenuItem.Checked = true;
+			this.rowHeaderHeightMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+			this.rowHeaderHeightMenuItem.Name = "yMHcGtIFRW";
+			resources.ApplyResources(this.rowHeaderHeightMenuItem, "yMHcGtIFRW");
 			// 
 			// statusTextLabel
 			// 
@@ -1557,104 +1557,104 @@ namespace Wizard2004
 			this.formulaBar.Name = "WN9Rk21Qpe";
 			this.formulaBar.TabStop = false;
 			// 
-			// m34RBaY85K
+			// editMenuItem
 			// 
-			this.m34RBaY85K.Name = "m34RBaY85K";
-			resources.ApplyResources(this.m34RBaY85K, "m34RBaY85K");
+			this.editMenuItem.Name = "m34RBaY85K";
+			resources.ApplyResources(this.editMenuItem, "m34RBaY85K");
 			// 
-			// AVZRjPdKeQ
+			// cellContextMenu
 			// 
-			this.AVZRjPdKeQ.ImageList = this.imageList;
-			this.AVZRjPdKeQ.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.jstRzYn7PU,
-            this.Cq6xGv5IrY,
-            this.I7MxwgrI96,
-            this.gnJxAfypRu,
-            this.q5exJPMcuY,
-            this.fdAxVmH0vU,
-            this.AnJxqI8FrD,
+			this.cellContextMenu.ImageList = this.imageList;
+			this.cellContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.cutMenuItem,
+            this.copyMenuItem,
+            this.hideMenuItem,
+            this.formatCellsMenuItem,
+            this.unhideMenuItem,
+            this.pasteSpecialMenuItem,
+            this.pasteValueMenuItem,
             this.menuUndo,
             this.menuRedo,
-            this.AvXx3T5IXU,
-            this.nHdx7WxC6m,
-            this.elsxtpQst3,
-            this.Qn9xSla8X7,
-            this.JRixMh7PAU,
-            this.ltAxpDECUm,
-            this.whDxHSh6GO,
-            this.dI6xxjipOP,
-            this.msyxOgjN7D,
-            this.DJmxcF53cL,
-            this.sGGc5lV8uT,
-            this.eFgxuraQAr,
-            this.MnZx1twG5q,
-            this.GS7xU0Rfie,
-            this.TyYxDFWjOA,
-            this.VNFxRuS6W7,
-            this.W9YxLC06j2,
-            this.GLBxif4b4k,
-            this.eF0xhamGsa,
-            this.KgxxEyylqP,
-            this.QlGxTl1o20,
-            this.hbrxKu8DSC,
-            this.aYMxFEoGb7,
-            this.lyxxy7HN87,
-            this.s26xkXEa9N,
-            this.BOtxQvr4Qe,
-            this.CC1xZptFjo,
-            this.A21xge6rZ3,
-            this.aFTxNcTq58,
-            this.I4uxY4D5qA,
-            this.PbYcm7rSpG,
-            this.C3KcdML664,
-            this.P4vclL45k2,
-            this.kYScPdU5n6,
-            this.S6ccTUuy50});
-			this.AVZRjPdKeQ.Name = "AVZRjPdKeQ";
-			this.AVZRjPdKeQ.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
-			resources.ApplyResources(this.AVZRjPdKeQ, "AVZRjPdKeQ");
+            this.separator4,
+            this.copyLeftMenuItem,
+            this.copyRightMenuItem,
+            this.copyUpMenuItem,
+            this.copyDownMenuItem,
+            this.separator2,
+            this.deleteCellsMenuItem,
+            this.chartMenuItem,
+            this.alignMenuItem,
+            this.reviewMenuItem,
+            this.clearConditionalFormatMenuItem,
+            this.clearContentMenuItem,
+            this.separator5,
+            this.insertTimeMenuItem,
+            this.insertDateMenuItem,
+            this.insertTodayMenuItem,
+            this.separator3,
+            this.fontMenuItem,
+            this.separator1,
+            this.viewMenuItem,
+            this.seriesMenuItem,
+            this.barMenuItem,
+            this.areaMenuItem,
+            this.generalFormatMenuItem,
+            this.percentageFormatMenuItem,
+            this.scientificFormatMenuItem,
+            this.dateFormatMenuItem,
+            this.timeFormatMenuItem,
+            this.numberFormatMenuItem,
+            this.currencyFormatMenuItem,
+            this.findMenuItem,
+            this.replaceMenuItem,
+            this.editInExcelMenuItem,
+            this.nextPanelMenuItem,
+            this.previousPanelMenuItem});
+			this.cellContextMenu.Name = "AVZRjPdKeQ";
+			this.cellContextMenu.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
+			resources.ApplyResources(this.cellContextMenu, "AVZRjPdKeQ");
 			// 
-			// jstRzYn7PU
+			// cutMenuItem
 			// 
-			this.jstRzYn7PU.Name = "jstRzYn7PU";
-			resources.ApplyResources(this.jstRzYn7PU, "jstRzYn7PU");
-			this.jstRzYn7PU.Click += new System.EventHandler(this.NLLvwTD8ly);
+			this.cutMenuItem.Name = "jstRzYn7PU";
+			resources.ApplyResources(this.cutMenuItem, "jstRzYn7PU");
+			this.cutMenuItem.Click += new System.EventHandler(this.NLLvwTD8ly);
 			// 
-			// Cq6xGv5IrY
+			// copyMenuItem
 			// 
-			this.Cq6xGv5IrY.Name = "Cq6xGv5IrY";
-			resources.ApplyResources(this.Cq6xGv5IrY, "Cq6xGv5IrY");
-			this.Cq6xGv5IrY.Click += new System.EventHandler(this.CFgvJwMiVZ);
+			this.copyMenuItem.Name = "Cq6xGv5IrY";
+			resources.ApplyResources(this.copyMenuItem, "Cq6xGv5IrY");
+			this.copyMenuItem.Click += new System.EventHandler(this.CFgvJwMiVZ);
 			// 
-			// I7MxwgrI96
+			// hideMenuItem
 			// 
-			this.I7MxwgrI96.Name = "I7MxwgrI96";
-			resources.ApplyResources(this.I7MxwgrI96, "I7MxwgrI96");
-			this.I7MxwgrI96.Click += new System.EventHandler(this.CFgvJwMiVZ);
+			this.hideMenuItem.Name = "I7MxwgrI96";
+			resources.ApplyResources(this.hideMenuItem, "I7MxwgrI96");
+			this.hideMenuItem.Click += new System.EventHandler(this.CFgvJwMiVZ);
 			// 
-			// gnJxAfypRu
+			// formatCellsMenuItem
 			// 
-			this.gnJxAfypRu.Name = "gnJxAfypRu";
-			resources.ApplyResources(this.gnJxAfypRu, "gnJxAfypRu");
-			this.gnJxAfypRu.Click += new System.EventHandler(this.iFUv91qhtH);
+			this.formatCellsMenuItem.Name = "gnJxAfypRu";
+			resources.ApplyResources(this.formatCellsMenuItem, "gnJxAfypRu");
+			this.formatCellsMenuItem.Click += new System.EventHandler(this.iFUv91qhtH);
 			// 
-			// q5exJPMcuY
+			// unhideMenuItem
 			// 
-			this.q5exJPMcuY.Name = "q5exJPMcuY";
-			resources.ApplyResources(this.q5exJPMcuY, "q5exJPMcuY");
-			this.q5exJPMcuY.Click += new System.EventHandler(this.iFUv91qhtH);
+			this.unhideMenuItem.Name = "q5exJPMcuY";
+			resources.ApplyResources(this.unhideMenuItem, "q5exJPMcuY");
+			this.unhideMenuItem.Click += new System.EventHandler(this.iFUv91qhtH);
 			// 
-			// fdAxVmH0vU
+			// pasteSpecialMenuItem
 			// 
-			this.fdAxVmH0vU.Name = "fdAxVmH0vU";
-			resources.ApplyResources(this.fdAxVmH0vU, "fdAxVmH0vU");
-			this.fdAxVmH0vU.Click += new System.EventHandler(this.KhevE1IjNQ);
+			this.pasteSpecialMenuItem.Name = "fdAxVmH0vU";
+			resources.ApplyResources(this.pasteSpecialMenuItem, "fdAxVmH0vU");
+			this.pasteSpecialMenuItem.Click += new System.EventHandler(this.KhevE1IjNQ);
 			// 
-			// AnJxqI8FrD
+			// pasteValueMenuItem
 			// 
-			this.AnJxqI8FrD.Name = "AnJxqI8FrD";
-			resources.ApplyResources(this.AnJxqI8FrD, "AnJxqI8FrD");
-			this.AnJxqI8FrD.Click += new System.EventHandler(this.XIhv2qEZMY);
+			this.pasteValueMenuItem.Name = "AnJxqI8FrD";
+			resources.ApplyResources(this.pasteValueMenuItem, "AnJxqI8FrD");
+			this.pasteValueMenuItem.Click += new System.EventHandler(this.XIhv2qEZMY);
 			// 
 			// menuUndo
 			// 
@@ -1668,128 +1668,128 @@ namespace Wizard2004
 			resources.ApplyResources(this.menuRedo, "menuRedo");
 			this.menuRedo.Click += new System.EventHandler(this.ITJRAilEJC);
 			// 
-			// AvXx3T5IXU
+			// separator4
 			// 
-			this.AvXx3T5IXU.Name = "AvXx3T5IXU";
-			resources.ApplyResources(this.AvXx3T5IXU, "AvXx3T5IXU");
+			this.separator4.Name = "AvXx3T5IXU";
+			resources.ApplyResources(this.separator4, "AvXx3T5IXU");
 			// 
-			// nHdx7WxC6m
+			// copyLeftMenuItem
 			// 
-			this.nHdx7WxC6m.Name = "nHdx7WxC6m";
-			resources.ApplyResources(this.nHdx7WxC6m, "nHdx7WxC6m");
-			this.nHdx7WxC6m.Click += new System.EventHandler(this.iwyvSUbEIH);
+			this.copyLeftMenuItem.Name = "nHdx7WxC6m";
+			resources.ApplyResources(this.copyLeftMenuItem, "nHdx7WxC6m");
+			this.copyLeftMenuItem.Click += new System.EventHandler(this.iwyvSUbEIH);
 			// 
-			// elsxtpQst3
+			// copyRightMenuItem
 			// 
-			this.elsxtpQst3.Name = "elsxtpQst3";
-			resources.ApplyResources(this.elsxtpQst3, "elsxtpQst3");
-			this.elsxtpQst3.Click += new System.EventHandler(this.IVPvR4qRFw);
+			this.copyRightMenuItem.Name = "elsxtpQst3";
+			resources.ApplyResources(this.copyRightMenuItem, "elsxtpQst3");
+			this.copyRightMenuItem.Click += new System.EventHandler(this.IVPvR4qRFw);
 			// 
-			// Qn9xSla8X7
+			// copyUpMenuItem
 			// 
-			this.Qn9xSla8X7.Name = "Qn9xSla8X7";
-			resources.ApplyResources(this.Qn9xSla8X7, "Qn9xSla8X7");
-			this.Qn9xSla8X7.Click += new System.EventHandler(this.q1LvrMCAxw);
+			this.copyUpMenuItem.Name = "Qn9xSla8X7";
+			resources.ApplyResources(this.copyUpMenuItem, "Qn9xSla8X7");
+			this.copyUpMenuItem.Click += new System.EventHandler(this.q1LvrMCAxw);
 			// 
-			// JRixMh7PAU
+			// copyDownMenuItem
 			// 
-			this.JRixMh7PAU.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.JRixMh7PAU.Name = "JRixMh7PAU";
-			resources.ApplyResources(this.JRixMh7PAU, "JRixMh7PAU");
-			this.JRixMh7PAU.Click += new System.EventHandler(this.T4hvxq7ebr);
+			this.copyDownMenuItem.ForeColor = System.Drawing.SystemColors.ControlText;
+			this.copyDownMenuItem.Name = "JRixMh7PAU";
+			resources.ApplyResources(this.copyDownMenuItem, "JRixMh7PAU");
+			this.copyDownMenuItem.Click += new System.EventHandler(this.T4hvxq7ebr);
 			// 
-			// ltAxpDECUm
+			// separator2
 			// 
-			this.ltAxpDECUm.Name = "ltAxpDECUm";
-			resources.ApplyResources(this.ltAxpDECUm, "ltAxpDECUm");
+			this.separator2.Name = "ltAxpDECUm";
+			resources.ApplyResources(this.separator2, "ltAxpDECUm");
 			// 
-			// whDxHSh6GO
+			// deleteCellsMenuItem
 			// 
-			this.whDxHSh6GO.Name = "whDxHSh6GO";
-			resources.ApplyResources(this.whDxHSh6GO, "whDxHSh6GO");
-			this.whDxHSh6GO.Click += new System.EventHandler(this.raqvID8rva);
+			this.deleteCellsMenuItem.Name = "whDxHSh6GO";
+			resources.ApplyResources(this.deleteCellsMenuItem, "whDxHSh6GO");
+			this.deleteCellsMenuItem.Click += new System.EventHandler(this.raqvID8rva);
 			// 
-			// dI6xxjipOP
+			// chartMenuItem
 			// 
-			this.dI6xxjipOP.Name = "dI6xxjipOP";
-			resources.ApplyResources(this.dI6xxjipOP, "dI6xxjipOP");
-			this.dI6xxjipOP.Click += new System.EventHandler(this.raqvID8rva);
+			this.chartMenuItem.Name = "dI6xxjipOP";
+			resources.ApplyResources(this.chartMenuItem, "dI6xxjipOP");
+			this.chartMenuItem.Click += new System.EventHandler(this.raqvID8rva);
 			// 
-			// msyxOgjN7D
+			// alignMenuItem
 			// 
-			this.msyxOgjN7D.Name = "msyxOgjN7D";
-			resources.ApplyResources(this.msyxOgjN7D, "msyxOgjN7D");
-			this.msyxOgjN7D.Click += new System.EventHandler(this.i4VvekFt7U);
+			this.alignMenuItem.Name = "msyxOgjN7D";
+			resources.ApplyResources(this.alignMenuItem, "msyxOgjN7D");
+			this.alignMenuItem.Click += new System.EventHandler(this.i4VvekFt7U);
 			// 
-			// DJmxcF53cL
+			// reviewMenuItem
 			// 
-			this.DJmxcF53cL.Name = "DJmxcF53cL";
-			resources.ApplyResources(this.DJmxcF53cL, "DJmxcF53cL");
-			this.DJmxcF53cL.Click += new System.EventHandler(this.i4VvekFt7U);
+			this.reviewMenuItem.Name = "DJmxcF53cL";
+			resources.ApplyResources(this.reviewMenuItem, "DJmxcF53cL");
+			this.reviewMenuItem.Click += new System.EventHandler(this.i4VvekFt7U);
 			// 
-			// sGGc5lV8uT
+			// clearConditionalFormatMenuItem
 			// 
-			this.sGGc5lV8uT.Name = "sGGc5lV8uT";
-			resources.ApplyResources(this.sGGc5lV8uT, "sGGc5lV8uT");
-			this.sGGc5lV8uT.Click += new System.EventHandler(this.j4BvlQ0aSa);
+			this.clearConditionalFormatMenuItem.Name = "sGGc5lV8uT";
+			resources.ApplyResources(this.clearConditionalFormatMenuItem, "sGGc5lV8uT");
+			this.clearConditionalFormatMenuItem.Click += new System.EventHandler(this.j4BvlQ0aSa);
 			// 
-			// eFgxuraQAr
+			// clearContentMenuItem
 			// 
-			this.eFgxuraQAr.Name = "eFgxuraQAr";
-			resources.ApplyResources(this.eFgxuraQAr, "eFgxuraQAr");
-			this.eFgxuraQAr.Click += new System.EventHandler(this.ah7vdcmmaH);
+			this.clearContentMenuItem.Name = "eFgxuraQAr";
+			resources.ApplyResources(this.clearContentMenuItem, "eFgxuraQAr");
+			this.clearContentMenuItem.Click += new System.EventHandler(this.ah7vdcmmaH);
 			// 
-			// MnZx1twG5q
+			// separator5
 			// 
-			this.MnZx1twG5q.Name = "MnZx1twG5q";
-			resources.ApplyResources(this.MnZx1twG5q, "MnZx1twG5q");
+			this.separator5.Name = "MnZx1twG5q";
+			resources.ApplyResources(this.separator5, "MnZx1twG5q");
 			// 
-			// GS7xU0Rfie
+			// insertTimeMenuItem
 			// 
-			this.GS7xU0Rfie.Name = "GS7xU0Rfie";
-			resources.ApplyResources(this.GS7xU0Rfie, "GS7xU0Rfie");
-			this.GS7xU0Rfie.Click += new System.EventHandler(this.ODjvmSpLCa);
+			this.insertTimeMenuItem.Name = "GS7xU0Rfie";
+			resources.ApplyResources(this.insertTimeMenuItem, "GS7xU0Rfie");
+			this.insertTimeMenuItem.Click += new System.EventHandler(this.ODjvmSpLCa);
 			// 
-			// TyYxDFWjOA
+			// insertDateMenuItem
 			// 
-			this.TyYxDFWjOA.Name = "TyYxDFWjOA";
-			resources.ApplyResources(this.TyYxDFWjOA, "TyYxDFWjOA");
-			this.TyYxDFWjOA.Click += new System.EventHandler(this.dcxvcQEu5w);
+			this.insertDateMenuItem.Name = "TyYxDFWjOA";
+			resources.ApplyResources(this.insertDateMenuItem, "TyYxDFWjOA");
+			this.insertDateMenuItem.Click += new System.EventHandler(this.dcxvcQEu5w);
 			// 
-			// VNFxRuS6W7
+			// insertTodayMenuItem
 			// 
-			this.VNFxRuS6W7.Name = "VNFxRuS6W7";
-			resources.ApplyResources(this.VNFxRuS6W7, "VNFxRuS6W7");
-			this.VNFxRuS6W7.Click += new System.EventHandler(this.d0rvsCCsZo);
+			this.insertTodayMenuItem.Name = "VNFxRuS6W7";
+			resources.ApplyResources(this.insertTodayMenuItem, "VNFxRuS6W7");
+			this.insertTodayMenuItem.Click += new System.EventHandler(this.d0rvsCCsZo);
 			// 
-			// W9YxLC06j2
+			// separator3
 			// 
-			this.W9YxLC06j2.Name = "W9YxLC06j2";
-			resources.ApplyResources(this.W9YxLC06j2, "W9YxLC06j2");
+			this.separator3.Name = "W9YxLC06j2";
+			resources.ApplyResources(this.separator3, "W9YxLC06j2");
 			// 
-			// GLBxif4b4k
+			// fontMenuItem
 			// 
-			this.GLBxif4b4k.Name = "GLBxif4b4k";
-			resources.ApplyResources(this.GLBxif4b4k, "GLBxif4b4k");
-			this.GLBxif4b4k.Click += new System.EventHandler(this.cZ7vvnbJxx);
+			this.fontMenuItem.Name = "GLBxif4b4k";
+			resources.ApplyResources(this.fontMenuItem, "GLBxif4b4k");
+			this.fontMenuItem.Click += new System.EventHandler(this.cZ7vvnbJxx);
 			// 
-			// eF0xhamGsa
+			// separator1
 			// 
-			this.eF0xhamGsa.Name = "eF0xhamGsa";
-			resources.ApplyResources(this.eF0xhamGsa, "eF0xhamGsa");
+			this.separator1.Name = "eF0xhamGsa";
+			resources.ApplyResources(this.separator1, "eF0xhamGsa");
 			// 
-			// KgxxEyylqP
+			// viewMenuItem
 			// 
-			this.KgxxEyylqP.DropDown = this.y3Xx52EmEx;
-			this.KgxxEyylqP.Name = "KgxxEyylqP";
-			resources.ApplyResources(this.KgxxEyylqP, "KgxxEyylqP");
+			this.viewMenuItem.DropDown = this.chartContextMenu;
+			this.viewMenuItem.Name = "KgxxEyylqP";
+			resources.ApplyResources(this.viewMenuItem, "KgxxEyylqP");
 			// 
-			// y3Xx52EmEx
+			// chartContextMenu
 			// 
-			this.y3Xx52EmEx.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.Jagx4mrZqW,
-            this.txKxokb7aa,
-            this.O7GxfZmD6L,
+			this.chartContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.sortAscendingMenuItem,
+            this.sortDescendingMenuItem,
+            this.sortMenuItem,
             this.menuSeriesShowInData,
             this.menuBarShowInData,
             this.menuSeriesShowAsNetLine,
@@ -1810,27 +1810,27 @@ namespace Wizard2004
             this.menuIncludeSeriesInNormativeBand,
             this.menuSetAsBarWidth,
             this.menuSetAs100});
-			this.y3Xx52EmEx.Name = "y3Xx52EmEx";
-			resources.ApplyResources(this.y3Xx52EmEx, "y3Xx52EmEx");
-			this.y3Xx52EmEx.Opening += new System.ComponentModel.CancelEventHandler(this.VOZRnV54T6);
+			this.chartContextMenu.Name = "y3Xx52EmEx";
+			resources.ApplyResources(this.chartContextMenu, "y3Xx52EmEx");
+			this.chartContextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.VOZRnV54T6);
 			// 
-			// Jagx4mrZqW
+			// sortAscendingMenuItem
 			// 
-			this.Jagx4mrZqW.Name = "Jagx4mrZqW";
-			resources.ApplyResources(this.Jagx4mrZqW, "Jagx4mrZqW");
-			this.Jagx4mrZqW.Click += new System.EventHandler(this.xTrvbTViog);
+			this.sortAscendingMenuItem.Name = "Jagx4mrZqW";
+			resources.ApplyResources(this.sortAscendingMenuItem, "Jagx4mrZqW");
+			this.sortAscendingMenuItem.Click += new System.EventHandler(this.xTrvbTViog);
 			// 
-			// txKxokb7aa
+			// sortDescendingMenuItem
 			// 
-			this.txKxokb7aa.Name = "txKxokb7aa";
-			resources.ApplyResources(this.txKxokb7aa, "txKxokb7aa");
-			this.txKxokb7aa.Click += new System.EventHandler(this.zWPv8aHHWx);
+			this.sortDescendingMenuItem.Name = "txKxokb7aa";
+			resources.ApplyResources(this.sortDescendingMenuItem, "txKxokb7aa");
+			this.sortDescendingMenuItem.Click += new System.EventHandler(this.zWPv8aHHWx);
 			// 
-			// O7GxfZmD6L
+			// sortMenuItem
 			// 
-			this.O7GxfZmD6L.Name = "O7GxfZmD6L";
-			resources.ApplyResources(this.O7GxfZmD6L, "O7GxfZmD6L");
-			this.O7GxfZmD6L.Click += new System.EventHandler(this.BC9vWNVpbY);
+			this.sortMenuItem.Name = "O7GxfZmD6L";
+			resources.ApplyResources(this.sortMenuItem, "O7GxfZmD6L");
+			this.sortMenuItem.Click += new System.EventHandler(this.BC9vWNVpbY);
 			// 
 			// menuSeriesShowInData
 			// 
@@ -1932,94 +1932,94 @@ namespace Wizard2004
 			this.menuSetAs100.Name = "menuSetAs100";
 			resources.ApplyResources(this.menuSetAs100, "menuSetAs100");
 			// 
-			// QlGxTl1o20
+			// seriesMenuItem
 			// 
-			this.QlGxTl1o20.Name = "QlGxTl1o20";
-			resources.ApplyResources(this.QlGxTl1o20, "QlGxTl1o20");
-			this.QlGxTl1o20.Click += new System.EventHandler(this.Kb1vFuyNRG);
+			this.seriesMenuItem.Name = "QlGxTl1o20";
+			resources.ApplyResources(this.seriesMenuItem, "QlGxTl1o20");
+			this.seriesMenuItem.Click += new System.EventHandler(this.Kb1vFuyNRG);
 			// 
-			// hbrxKu8DSC
+			// barMenuItem
 			// 
-			this.hbrxKu8DSC.Name = "hbrxKu8DSC";
-			resources.ApplyResources(this.hbrxKu8DSC, "hbrxKu8DSC");
-			this.hbrxKu8DSC.Click += new System.EventHandler(this.Mc1vkYfKMr);
+			this.barMenuItem.Name = "hbrxKu8DSC";
+			resources.ApplyResources(this.barMenuItem, "hbrxKu8DSC");
+			this.barMenuItem.Click += new System.EventHandler(this.Mc1vkYfKMr);
 			// 
-			// aYMxFEoGb7
+			// areaMenuItem
 			// 
-			this.aYMxFEoGb7.Name = "aYMxFEoGb7";
-			resources.ApplyResources(this.aYMxFEoGb7, "aYMxFEoGb7");
+			this.areaMenuItem.Name = "aYMxFEoGb7";
+			resources.ApplyResources(this.areaMenuItem, "aYMxFEoGb7");
 			// 
-			// lyxxy7HN87
+			// generalFormatMenuItem
 			// 
-			this.lyxxy7HN87.Name = "lyxxy7HN87";
-			resources.ApplyResources(this.lyxxy7HN87, "lyxxy7HN87");
-			this.lyxxy7HN87.Click += new System.EventHandler(this.ylFIr671x7);
+			this.generalFormatMenuItem.Name = "lyxxy7HN87";
+			resources.ApplyResources(this.generalFormatMenuItem, "lyxxy7HN87");
+			this.generalFormatMenuItem.Click += new System.EventHandler(this.ylFIr671x7);
 			// 
-			// s26xkXEa9N
+			// percentageFormatMenuItem
 			// 
-			this.s26xkXEa9N.Name = "s26xkXEa9N";
-			resources.ApplyResources(this.s26xkXEa9N, "s26xkXEa9N");
-			this.s26xkXEa9N.Click += new System.EventHandler(this.pqlIXAc3uo);
+			this.percentageFormatMenuItem.Name = "s26xkXEa9N";
+			resources.ApplyResources(this.percentageFormatMenuItem, "s26xkXEa9N");
+			this.percentageFormatMenuItem.Click += new System.EventHandler(this.pqlIXAc3uo);
 			// 
-			// BOtxQvr4Qe
+			// scientificFormatMenuItem
 			// 
-			this.BOtxQvr4Qe.Name = "BOtxQvr4Qe";
-			resources.ApplyResources(this.BOtxQvr4Qe, "BOtxQvr4Qe");
-			this.BOtxQvr4Qe.Click += new System.EventHandler(this.SKaI6JsdX1);
+			this.scientificFormatMenuItem.Name = "BOtxQvr4Qe";
+			resources.ApplyResources(this.scientificFormatMenuItem, "BOtxQvr4Qe");
+			this.scientificFormatMenuItem.Click += new System.EventHandler(this.SKaI6JsdX1);
 			// 
-			// CC1xZptFjo
+			// dateFormatMenuItem
 			// 
-			this.CC1xZptFjo.Name = "CC1xZptFjo";
-			resources.ApplyResources(this.CC1xZptFjo, "CC1xZptFjo");
-			this.CC1xZptFjo.Click += new System.EventHandler(this.yHPIaxRBdV);
+			this.dateFormatMenuItem.Name = "CC1xZptFjo";
+			resources.ApplyResources(this.dateFormatMenuItem, "CC1xZptFjo");
+			this.dateFormatMenuItem.Click += new System.EventHandler(this.yHPIaxRBdV);
 			// 
-			// A21xge6rZ3
+			// timeFormatMenuItem
 			// 
-			this.A21xge6rZ3.Name = "A21xge6rZ3";
-			resources.ApplyResources(this.A21xge6rZ3, "A21xge6rZ3");
-			this.A21xge6rZ3.Click += new System.EventHandler(this.ObwIBwMIV7);
+			this.timeFormatMenuItem.Name = "A21xge6rZ3";
+			resources.ApplyResources(this.timeFormatMenuItem, "A21xge6rZ3");
+			this.timeFormatMenuItem.Click += new System.EventHandler(this.ObwIBwMIV7);
 			// 
-			// aFTxNcTq58
+			// numberFormatMenuItem
 			// 
-			this.aFTxNcTq58.Name = "aFTxNcTq58";
-			resources.ApplyResources(this.aFTxNcTq58, "aFTxNcTq58");
-			this.aFTxNcTq58.Click += new System.EventHandler(this.ts2IjB9E8n);
+			this.numberFormatMenuItem.Name = "aFTxNcTq58";
+			resources.ApplyResources(this.numberFormatMenuItem, "aFTxNcTq58");
+			this.numberFormatMenuItem.Click += new System.EventHandler(this.ts2IjB9E8n);
 			// 
-			// I4uxY4D5qA
+			// currencyFormatMenuItem
 			// 
-			this.I4uxY4D5qA.Name = "I4uxY4D5qA";
-			resources.ApplyResources(this.I4uxY4D5qA, "I4uxY4D5qA");
-			this.I4uxY4D5qA.Click += new System.EventHandler(this.RJmIzQstaa);
+			this.currencyFormatMenuItem.Name = "I4uxY4D5qA";
+			resources.ApplyResources(this.currencyFormatMenuItem, "I4uxY4D5qA");
+			this.currencyFormatMenuItem.Click += new System.EventHandler(this.RJmIzQstaa);
 			// 
-			// PbYcm7rSpG
+			// findMenuItem
 			// 
-			this.PbYcm7rSpG.Name = "PbYcm7rSpG";
-			resources.ApplyResources(this.PbYcm7rSpG, "PbYcm7rSpG");
-			this.PbYcm7rSpG.Click += new System.EventHandler(this.ITlv3A5Dr8);
+			this.findMenuItem.Name = "PbYcm7rSpG";
+			resources.ApplyResources(this.findMenuItem, "PbYcm7rSpG");
+			this.findMenuItem.Click += new System.EventHandler(this.ITlv3A5Dr8);
 			// 
-			// C3KcdML664
+			// replaceMenuItem
 			// 
-			this.C3KcdML664.Name = "C3KcdML664";
-			resources.ApplyResources(this.C3KcdML664, "C3KcdML664");
-			this.C3KcdML664.Click += new System.EventHandler(this.zqHvCAMHiJ);
+			this.replaceMenuItem.Name = "C3KcdML664";
+			resources.ApplyResources(this.replaceMenuItem, "C3KcdML664");
+			this.replaceMenuItem.Click += new System.EventHandler(this.zqHvCAMHiJ);
 			// 
-			// P4vclL45k2
+			// editInExcelMenuItem
 			// 
-			this.P4vclL45k2.Name = "P4vclL45k2";
-			resources.ApplyResources(this.P4vclL45k2, "P4vclL45k2");
-			this.P4vclL45k2.Click += new System.EventHandler(this.IHkv7CLMdp);
+			this.editInExcelMenuItem.Name = "P4vclL45k2";
+			resources.ApplyResources(this.editInExcelMenuItem, "P4vclL45k2");
+			this.editInExcelMenuItem.Click += new System.EventHandler(this.IHkv7CLMdp);
 			// 
-			// kYScPdU5n6
+			// nextPanelMenuItem
 			// 
-			this.kYScPdU5n6.Name = "kYScPdU5n6";
-			resources.ApplyResources(this.kYScPdU5n6, "kYScPdU5n6");
-			this.kYScPdU5n6.Click += new System.EventHandler(this.CRwRO06u2I);
+			this.nextPanelMenuItem.Name = "kYScPdU5n6";
+			resources.ApplyResources(this.nextPanelMenuItem, "kYScPdU5n6");
+			this.nextPanelMenuItem.Click += new System.EventHandler(this.CRwRO06u2I);
 			// 
-			// S6ccTUuy50
+			// previousPanelMenuItem
 			// 
-			this.S6ccTUuy50.Name = "S6ccTUuy50";
-			resources.ApplyResources(this.S6ccTUuy50, "S6ccTUuy50");
-			this.S6ccTUuy50.Click += new System.EventHandler(this.qOFRHLSW5e);
+			this.previousPanelMenuItem.Name = "S6ccTUuy50";
+			resources.ApplyResources(this.previousPanelMenuItem, "S6ccTUuy50");
+			this.previousPanelMenuItem.Click += new System.EventHandler(this.qOFRHLSW5e);
 			// 
 			// popupMenu2
 			// 
@@ -2055,10 +2055,10 @@ namespace Wizard2004
 			((System.ComponentModel.ISupportInitialize)(this.barCheckRepository)).EndInit();
 			this.statusBar.ResumeLayout(false);
 			this.statusBar.PerformLayout();
-			this.RlhxBDYIp2.ResumeLayout(false);
+			this.rowHeaderContextMenu.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.contextPopupMenu)).EndInit();
-			this.AVZRjPdKeQ.ResumeLayout(false);
-			this.y3Xx52EmEx.ResumeLayout(false);
+			this.cellContextMenu.ResumeLayout(false);
+			this.chartContextMenu.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.popupMenu2)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
@@ -2070,38 +2070,38 @@ namespace Wizard2004
 		private DevExpress.XtraBars.BarManager barManager;
 		private DevExpress.XtraBars.Bar cellEditBar;
 		private SpreadsheetGear.Windows.Forms.WorkbookView workbookView;
-		private ToolStripMenuItem Cq6xGv5IrY;
-		private ToolStripMenuItem I7MxwgrI96;
-		private ToolStripMenuItem gnJxAfypRu;
-		private ToolStripMenuItem q5exJPMcuY;
-		private ToolStripMenuItem fdAxVmH0vU;
-		private ToolStripMenuItem AnJxqI8FrD;
+		private ToolStripMenuItem copyMenuItem;
+		private ToolStripMenuItem hideMenuItem;
+		private ToolStripMenuItem formatCellsMenuItem;
+		private ToolStripMenuItem unhideMenuItem;
+		private ToolStripMenuItem pasteSpecialMenuItem;
+		private ToolStripMenuItem pasteValueMenuItem;
 		private ToolStripMenuItem menuUndo;
 		private ToolStripMenuItem menuRedo;
-		private ToolStripSeparator AvXx3T5IXU;
-		private ToolStripMenuItem nHdx7WxC6m;
-		private ToolStripMenuItem elsxtpQst3;
-		private ToolStripMenuItem Qn9xSla8X7;
-		private ToolStripMenuItem JRixMh7PAU;
-		private ToolStripSeparator ltAxpDECUm;
-		private ToolStripMenuItem whDxHSh6GO;
-		private ToolStripMenuItem dI6xxjipOP;
-		private ToolStripMenuItem msyxOgjN7D;
-		private ToolStripMenuItem DJmxcF53cL;
-		private ToolStripMenuItem sGGc5lV8uT;
-		private ToolStripMenuItem eFgxuraQAr;
-		private ToolStripSeparator MnZx1twG5q;
-		private ToolStripMenuItem GS7xU0Rfie;
-		private ToolStripMenuItem TyYxDFWjOA;
-		private ToolStripMenuItem VNFxRuS6W7;
-		private ToolStripSeparator W9YxLC06j2;
-		private ToolStripMenuItem GLBxif4b4k;
-		private ToolStripSeparator eF0xhamGsa;
-		private ToolStripMenuItem KgxxEyylqP;
-		private ContextMenuStrip y3Xx52EmEx;
-		private ToolStripMenuItem Jagx4mrZqW;
-		private ToolStripMenuItem txKxokb7aa;
-		private ToolStripMenuItem O7GxfZmD6L;
+		private ToolStripSeparator separator4;
+		private ToolStripMenuItem copyLeftMenuItem;
+		private ToolStripMenuItem copyRightMenuItem;
+		private ToolStripMenuItem copyUpMenuItem;
+		private ToolStripMenuItem copyDownMenuItem;
+		private ToolStripSeparator separator2;
+		private ToolStripMenuItem deleteCellsMenuItem;
+		private ToolStripMenuItem chartMenuItem;
+		private ToolStripMenuItem alignMenuItem;
+		private ToolStripMenuItem reviewMenuItem;
+		private ToolStripMenuItem clearConditionalFormatMenuItem;
+		private ToolStripMenuItem clearContentMenuItem;
+		private ToolStripSeparator separator5;
+		private ToolStripMenuItem insertTimeMenuItem;
+		private ToolStripMenuItem insertDateMenuItem;
+		private ToolStripMenuItem insertTodayMenuItem;
+		private ToolStripSeparator separator3;
+		private ToolStripMenuItem fontMenuItem;
+		private ToolStripSeparator separator1;
+		private ToolStripMenuItem viewMenuItem;
+		private ContextMenuStrip chartContextMenu;
+		private ToolStripMenuItem sortAscendingMenuItem;
+		private ToolStripMenuItem sortDescendingMenuItem;
+		private ToolStripMenuItem sortMenuItem;
 		private ToolStripMenuItem menuSeriesShowInData;
 		private ToolStripMenuItem menuBarShowInData;
 		private ToolStripMenuItem menuSeriesShowAsNetLine;
@@ -2122,42 +2122,42 @@ namespace Wizard2004
 		private ToolStripMenuItem menuIncludeSeriesInNormativeBand;
 		private ToolStripMenuItem menuSetAsBarWidth;
 		private ToolStripMenuItem menuSetAs100;
-		private ToolStripMenuItem QlGxTl1o20;
-		private ToolStripMenuItem hbrxKu8DSC;
-		private ToolStripMenuItem aYMxFEoGb7;
-		private ToolStripMenuItem lyxxy7HN87;
-		private ToolStripMenuItem s26xkXEa9N;
-		private ToolStripMenuItem BOtxQvr4Qe;
-		private ToolStripMenuItem CC1xZptFjo;
-		private ToolStripMenuItem A21xge6rZ3;
-		private ToolStripMenuItem aFTxNcTq58;
-		private ToolStripMenuItem I4uxY4D5qA;
-		private ToolStripMenuItem PbYcm7rSpG;
-		private ToolStripMenuItem C3KcdML664;
-		private ToolStripMenuItem P4vclL45k2;
+		private ToolStripMenuItem seriesMenuItem;
+		private ToolStripMenuItem barMenuItem;
+		private ToolStripMenuItem areaMenuItem;
+		private ToolStripMenuItem generalFormatMenuItem;
+		private ToolStripMenuItem percentageFormatMenuItem;
+		private ToolStripMenuItem scientificFormatMenuItem;
+		private ToolStripMenuItem dateFormatMenuItem;
+		private ToolStripMenuItem timeFormatMenuItem;
+		private ToolStripMenuItem numberFormatMenuItem;
+		private ToolStripMenuItem currencyFormatMenuItem;
+		private ToolStripMenuItem findMenuItem;
+		private ToolStripMenuItem replaceMenuItem;
+		private ToolStripMenuItem editInExcelMenuItem;
 		private DevExpress.XtraBars.BarStaticItem cursorStatusItem;
 		private DevExpress.XtraBars.BarStaticItem selectionStatusItem;
 		private DevExpress.XtraBars.BarButtonGroup barButtonGroup2;
 		private DevExpress.XtraBars.BarButtonGroup transposeGroup;
 		private DevExpress.XtraBars.BarButtonItem itemtodelete1;
 		private DevExpress.XtraBars.BarButtonItem itemtodelete2;
-		private ToolStripMenuItem kYScPdU5n6;
-		private ToolStripMenuItem S6ccTUuy50;
+		private ToolStripMenuItem nextPanelMenuItem;
+		private ToolStripMenuItem previousPanelMenuItem;
 		private DevExpress.XtraBars.Ribbon.RibbonMiniToolbar tbSeries;
 		private DevExpress.XtraBars.Ribbon.RibbonMiniToolbar tbBars;
 		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit barCheckRepository;
 		private StatusStrip statusBar;
 		private ToolStripStatusLabel statusTextLabel;
 		private ToolStripStatusLabel statusBarFunctionPanel;
-		private ContextMenuStrip RlhxBDYIp2;
-		private ToolStripMenuItem HwvxjFUw1r;
-		private ToolStripSeparator m4AcV0u39M;
-		private ToolStripMenuItem jwvxzDDIKV;
-		private ToolStripMenuItem xhEcqjmWS2;
-		private ToolStripMenuItem s4ichsU8yV;
-		private ToolStripMenuItem NnEciEG4VH;
-		private ToolStripMenuItem MOpcODVgjX;
-		private ToolStripMenuItem yMHcGtIFRW;
+		private ContextMenuStrip rowHeaderContextMenu;
+		private ToolStripMenuItem rowHeaderHideMenuItem;
+		private ToolStripSeparator separator6;
+		private ToolStripMenuItem rowHeaderShowMenuItem;
+		private ToolStripMenuItem cellFormatMenuItem;
+		private ToolStripMenuItem cellStyleMenuItem;
+		private ToolStripMenuItem cellBorderMenuItem;
+		private ToolStripMenuItem cellFillMenuItem;
+		private ToolStripMenuItem rowHeaderHeightMenuItem;
 		private DevExpress.XtraBars.BarCheckItem uxShowAsLine;
 		private DevExpress.XtraBars.BarButtonGroup showAsGroup;
 		private DevExpress.XtraBars.BarSubItem filterSubItem;

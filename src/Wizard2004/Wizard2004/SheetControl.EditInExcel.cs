@@ -77,7 +77,7 @@ namespace Wizard2004
 
 		private void ShowContextMenuAtCursor(object sender, EventArgs e)
 		{
-			AVZRjPdKeQ.Show(Cursor.Position);
+			cellContextMenu.Show(Cursor.Position);
 		}
 
 		private void _wview_KeyDown(object sender, KeyEventArgs e)

@@ -94,16 +94,16 @@ namespace Wizard2004
       // Every menu and context item that could act on the sheet is turned off while a cell is in
       // edit mode, and turned back on when editing ends or is cancelled.
       clearContentButton.Enabled = !editMode;        //Disable mnu Paste while editing
-      eFgxuraQAr.Enabled = !editMode;
+      clearContentMenuItem.Enabled = !editMode;
       HeSREuQRPF = editMode;
 
       foreach (BarItemLink link in cellEditBar.ItemLinks)        //Disable Edit and Format menu dropdowns while editing
         link.Item.Enabled = !editMode;
 
-      foreach (ToolStripItem item in AVZRjPdKeQ.Items)        //Disable context menu items while editing
+      foreach (ToolStripItem item in cellContextMenu.Items)        //Disable context menu items while editing
         item.Enabled = !editMode;
 
-      foreach (ToolStripItem item in y3Xx52EmEx.Items)        //Disable context menu items while editing
+      foreach (ToolStripItem item in chartContextMenu.Items)        //Disable context menu items while editing
         item.Enabled = !editMode;
 
       // Listeners are told only after the menus have changed, so they see the final enabled state.
@@ -323,7 +323,7 @@ namespace Wizard2004
     {
       // Only menu items whose name ends with the given name are checked. All other menu items are
       // unchecked.
-      foreach (ToolStripItem item in RlhxBDYIp2.Items)
+      foreach (ToolStripItem item in rowHeaderContextMenu.Items)
         if (item is ToolStripMenuItem)
           (item as ToolStripMenuItem).Checked = item.Name.EndsWith(name);
     }

@@ -114,33 +114,33 @@ namespace Wizard2004
         private void FormSheetControl_Load(object sender, EventArgs e)
         {
             // Set ContextMenuStrip images...
-            AVZRjPdKeQ.ImageList = imageList;
-            y3Xx52EmEx.ImageList = imageList;
+            cellContextMenu.ImageList = imageList;
+            chartContextMenu.ImageList = imageList;
 
-            jstRzYn7PU.ImageIndex = 0;
-            Cq6xGv5IrY.ImageIndex = 1;
-            gnJxAfypRu.ImageIndex = 2;
-            fdAxVmH0vU.ImageIndex = 3;
-            AnJxqI8FrD.ImageIndex = 4;
-            GLBxif4b4k.ImageIndex = 5;
-            GS7xU0Rfie.ImageIndex = 16;
-            msyxOgjN7D.ImageIndex = 10;
-            whDxHSh6GO.ImageIndex = 11;
-            JRixMh7PAU.ImageIndex = 12;
-            elsxtpQst3.ImageIndex = 13;
-            Qn9xSla8X7.ImageIndex = 14;
-            nHdx7WxC6m.ImageIndex = 15;
-            O7GxfZmD6L.ImageIndex = 18;
-            Jagx4mrZqW.ImageIndex = 19;
-            txKxokb7aa.ImageIndex = 20;
+            cutMenuItem.ImageIndex = 0;
+            copyMenuItem.ImageIndex = 1;
+            formatCellsMenuItem.ImageIndex = 2;
+            pasteSpecialMenuItem.ImageIndex = 3;
+            pasteValueMenuItem.ImageIndex = 4;
+            fontMenuItem.ImageIndex = 5;
+            insertTimeMenuItem.ImageIndex = 16;
+            alignMenuItem.ImageIndex = 10;
+            deleteCellsMenuItem.ImageIndex = 11;
+            copyDownMenuItem.ImageIndex = 12;
+            copyRightMenuItem.ImageIndex = 13;
+            copyUpMenuItem.ImageIndex = 14;
+            copyLeftMenuItem.ImageIndex = 15;
+            sortMenuItem.ImageIndex = 18;
+            sortAscendingMenuItem.ImageIndex = 19;
+            sortDescendingMenuItem.ImageIndex = 20;
 
             // Add the Go... menu item as the last one
             ToolStripMenuItem GotoMenuItem = wview.ContextMenuStrip.Items[langGWFB.TP7Ar1B5Wvj(19387)] as ToolStripMenuItem;
             GotoMenuItem.ShortcutKeys = Keys.G | Keys.Control;
-            AVZRjPdKeQ.Items.Add(GotoMenuItem);
+            cellContextMenu.Items.Add(GotoMenuItem);
 
             // Set this active ContextMenuStrip
-            wview.ContextMenuStrip = AVZRjPdKeQ;
+            wview.ContextMenuStrip = cellContextMenu;
         }
 
         public event EventHandler PasteConditionalFormat
