@@ -324,7 +324,7 @@ namespace Wizard2004
             this.categoryComboRepository});
 			this.barManager.UseAltKeyForMenu = false;
 			this.barManager.UseF10KeyForMenu = false;
-			this.barManager.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BhARVjuBtG);
+			this.barManager.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnEmptyItemClicked);
 			// 
 			// cellEditBar
 			// 
@@ -382,7 +382,7 @@ namespace Wizard2004
 			this.mnuUndo.ImageIndex = 26;
 			this.mnuUndo.Name = "mnuUndo";
 			this.mnuUndo.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-			this.mnuUndo.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SjDvjVNTPQ);
+			this.mnuUndo.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnChartUndoItemClicked);
 			// 
 			// mnuRedo
 			// 
@@ -391,7 +391,7 @@ namespace Wizard2004
 			this.mnuRedo.ImageIndex = 27;
 			this.mnuRedo.Name = "mnuRedo";
 			this.mnuRedo.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-			this.mnuRedo.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mZQvzA2225);
+			this.mnuRedo.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnChartRedoItemClicked);
 			// 
 			// deleteColumnsButton
 			// 
@@ -400,7 +400,7 @@ namespace Wizard2004
 			this.deleteColumnsButton.Id = 1;
 			this.deleteColumnsButton.ImageIndex = 6;
 			this.deleteColumnsButton.Name = "pe6RZC47d7";
-			this.deleteColumnsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BkAIQeZfQU);
+			this.deleteColumnsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DeleteColumnsClick);
 			// 
 			// insertColumnButton
 			// 
@@ -409,7 +409,7 @@ namespace Wizard2004
 			this.insertColumnButton.Id = 0;
 			this.insertColumnButton.ImageIndex = 7;
 			this.insertColumnButton.Name = "m0NRQtZQcH";
-			this.insertColumnButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.x3fIg7oR4k);
+			this.insertColumnButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.InsertColumnClick);
 			// 
 			// deleteRowsButton
 			// 
@@ -418,7 +418,7 @@ namespace Wizard2004
 			this.deleteRowsButton.Id = 2;
 			this.deleteRowsButton.ImageIndex = 8;
 			this.deleteRowsButton.Name = "gc2Rg019oJ";
-			this.deleteRowsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.UgvIZqxb4x);
+			this.deleteRowsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DeleteRowsClick);
 			// 
 			// insertRowsButton
 			// 
@@ -427,7 +427,7 @@ namespace Wizard2004
 			this.insertRowsButton.Id = 3;
 			this.insertRowsButton.ImageIndex = 9;
 			this.insertRowsButton.Name = "QpRRNaW5NG";
-			this.insertRowsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Xl6INwTtqW);
+			this.insertRowsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.InsertRowClick);
 			// 
 			// deleteCellsButton
 			// 
@@ -436,7 +436,7 @@ namespace Wizard2004
 			this.deleteCellsButton.Id = 15;
 			this.deleteCellsButton.ImageIndex = 10;
 			this.deleteCellsButton.Name = "SU4xCIPCVl";
-			this.deleteCellsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.lWovLciE6k);
+			this.deleteCellsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DeleteCellsClick);
 			// 
 			// insertCellsButton
 			// 
@@ -445,7 +445,7 @@ namespace Wizard2004
 			this.insertCellsButton.Id = 4;
 			this.insertCellsButton.ImageIndex = 11;
 			this.insertCellsButton.Name = "ynjRYxWR9f";
-			this.insertCellsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.GVfIYXYS7T);
+			this.insertCellsButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.InsertCellsClick);
 			// 
 			// cutButton
 			// 
@@ -454,7 +454,7 @@ namespace Wizard2004
 			this.cutButton.Id = 7;
 			this.cutButton.ImageIndex = 0;
 			this.cutButton.Name = "WtARSsf6k1";
-			this.cutButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SJFvhO5x7L);
+			this.cutButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CutClick);
 			// 
 			// copyButton
 			// 
@@ -464,7 +464,7 @@ namespace Wizard2004
 			this.copyButton.ImageIndex = 1;
 			this.copyButton.Name = "aHTRr2Y52x";
 			this.copyButton.Tag = "tag";
-			this.copyButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SUdviNAyKL);
+			this.copyButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CopyClick);
 			// 
 			// pasteButton
 			// 
@@ -473,7 +473,7 @@ namespace Wizard2004
 			this.pasteButton.Id = 9;
 			this.pasteButton.ImageIndex = 2;
 			this.pasteButton.Name = "YmkRXkSXta";
-			this.pasteButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.B0LvOUCwpq);
+			this.pasteButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PasteClick);
 			// 
 			// pasteSpecialButton
 			// 
@@ -482,7 +482,7 @@ namespace Wizard2004
 			this.pasteSpecialButton.Id = 10;
 			this.pasteSpecialButton.ImageIndex = 3;
 			this.pasteSpecialButton.Name = "Hk6R6PKAdk";
-			this.pasteSpecialButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.vy7vpuoL99);
+			this.pasteSpecialButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PasteSpecialClick);
 			// 
 			// pasteValuesButton
 			// 
@@ -491,7 +491,7 @@ namespace Wizard2004
 			this.pasteValuesButton.Id = 11;
 			this.pasteValuesButton.ImageIndex = 4;
 			this.pasteValuesButton.Name = "Lt2RaccDJh";
-			this.pasteValuesButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.okmvHjaMGL);
+			this.pasteValuesButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PasteValueClick);
 			// 
 			// fillLeftButton
 			// 
@@ -499,7 +499,7 @@ namespace Wizard2004
 			this.fillLeftButton.Id = 34;
 			this.fillLeftButton.ImageIndex = 15;
 			this.fillLeftButton.Name = "jU9xXj85VP";
-			this.fillLeftButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.EWFv6a9ogl);
+			this.fillLeftButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCopyLeftItemClicked);
 			// 
 			// fillRightButton
 			// 
@@ -508,7 +508,7 @@ namespace Wizard2004
 			this.fillRightButton.Id = 13;
 			this.fillRightButton.ImageIndex = 13;
 			this.fillRightButton.Name = "wIsx0w0wHW";
-			this.fillRightButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.GQbvMUdvSB);
+			this.fillRightButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CopyRightClick);
 			// 
 			// fillUpButton
 			// 
@@ -516,7 +516,7 @@ namespace Wizard2004
 			this.fillUpButton.Id = 33;
 			this.fillUpButton.ImageIndex = 14;
 			this.fillUpButton.Name = "zsJx6yIlrr";
-			this.fillUpButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.xrhvXfomxx);
+			this.fillUpButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCopyUpItemClicked);
 			// 
 			// fillDownButton
 			// 
@@ -525,7 +525,7 @@ namespace Wizard2004
 			this.fillDownButton.Id = 14;
 			this.fillDownButton.ImageIndex = 12;
 			this.fillDownButton.Name = "OYJxnh7vGo";
-			this.fillDownButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.zoxvtwdZqV);
+			this.fillDownButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.CopyDownClick);
 			// 
 			// insertDateButton
 			// 
@@ -534,7 +534,7 @@ namespace Wizard2004
 			this.insertDateButton.Id = 16;
 			this.insertDateButton.ImageIndex = 16;
 			this.insertDateButton.Name = "GEhx9Y04wS";
-			this.insertDateButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.uAwvo0LWvZ);
+			this.insertDateButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.InsertDateItemClick);
 			// 
 			// customSortButton
 			// 
@@ -542,7 +542,7 @@ namespace Wizard2004
 			this.customSortButton.Id = 19;
 			this.customSortButton.ImageIndex = 18;
 			this.customSortButton.Name = "E0nxeTpsT4";
-			this.customSortButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.lfBvUU7cZq);
+			this.customSortButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SortClick);
 			// 
 			// sortAscendingButton
 			// 
@@ -550,7 +550,7 @@ namespace Wizard2004
 			this.sortAscendingButton.Id = 24;
 			this.sortAscendingButton.ImageIndex = 19;
 			this.sortAscendingButton.Name = "i60xdktEUR";
-			this.sortAscendingButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.RY2vuMMIyb);
+			this.sortAscendingButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SortAscendingClick);
 			// 
 			// sortDescendingButton
 			// 
@@ -558,7 +558,7 @@ namespace Wizard2004
 			this.sortDescendingButton.Id = 25;
 			this.sortDescendingButton.ImageIndex = 20;
 			this.sortDescendingButton.Name = "FwOxlWFeeh";
-			this.sortDescendingButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.u8fv1E8eOO);
+			this.sortDescendingButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.SortDescendingClick);
 			// 
 			// findButton
 			// 
@@ -567,7 +567,7 @@ namespace Wizard2004
 			this.findButton.ImageIndex = 21;
 			this.findButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.F | System.Windows.Forms.Keys.Control));
 			this.findButton.Name = "BEvxIJmgv9";
-			this.findButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.eTAv0odLg3);
+			this.findButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.FindClick);
 			// 
 			// replaceButton
 			// 
@@ -576,7 +576,7 @@ namespace Wizard2004
 			this.replaceButton.ImageIndex = 22;
 			this.replaceButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.H | System.Windows.Forms.Keys.Control));
 			this.replaceButton.Name = "pI5xvYk1Y0";
-			this.replaceButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.wwWvnnifSw);
+			this.replaceButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ReplaceClick);
 			// 
 			// formatButton
 			// 
@@ -584,7 +584,7 @@ namespace Wizard2004
 			this.formatButton.Id = 5;
 			this.formatButton.ImageIndex = 5;
 			this.formatButton.Name = "yJkR7NabuX";
-			this.formatButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PdXvqdkPDw);
+			this.formatButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.FormatClick);
 			// 
 			// categoryEditItem
 			// 
@@ -592,7 +592,7 @@ namespace Wizard2004
 			this.categoryEditItem.Edit = this.categoryComboRepository;
 			this.categoryEditItem.Id = 26;
 			this.categoryEditItem.Name = "gvDxWSZAql";
-			this.categoryEditItem.EditValueChanged += new System.EventHandler(this.cZqISKHmvR);
+			this.categoryEditItem.EditValueChanged += new System.EventHandler(this.OnCategoryEditValueChanged);
 			// 
 			// categoryComboRepository
 			// 
@@ -620,7 +620,7 @@ namespace Wizard2004
 			this.increaseDecimalButton.Id = 27;
 			this.increaseDecimalButton.ImageIndex = 23;
 			this.increaseDecimalButton.Name = "O0Ex8iCHkE";
-			this.increaseDecimalButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BsxvA9nEnw);
+			this.increaseDecimalButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.IncreaseDecimalClick);
 			// 
 			// decreaseDecimalButton
 			// 
@@ -628,7 +628,7 @@ namespace Wizard2004
 			this.decreaseDecimalButton.Id = 28;
 			this.decreaseDecimalButton.ImageIndex = 24;
 			this.decreaseDecimalButton.Name = "GyJxPgORxY";
-			this.decreaseDecimalButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.vJYvVN4T0s);
+			this.decreaseDecimalButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.DecreaseDecimalClick);
 			// 
 			// closeButton
 			// 
@@ -637,7 +637,7 @@ namespace Wizard2004
 			this.closeButton.Id = 41;
 			this.closeButton.Name = "XMAcbcR9q2";
 			this.closeButton.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-			this.closeButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.hsJRiysLp4);
+			this.closeButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnToggleClicked);
 			// 
 			// positionStatusItem
 			// 
@@ -655,7 +655,7 @@ namespace Wizard2004
 			this.mnuTransposeDataOnly.Id = 46;
 			this.mnuTransposeDataOnly.ImageIndex = 69;
 			this.mnuTransposeDataOnly.Name = "mnuTransposeDataOnly";
-			this.mnuTransposeDataOnly.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HJ2RpD7arY);
+			this.mnuTransposeDataOnly.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnTransposeDataClicked);
 			// 
 			// mnuTransposeChart
 			// 
@@ -664,7 +664,7 @@ namespace Wizard2004
 			this.mnuTransposeChart.Id = 48;
 			this.mnuTransposeChart.ImageIndex = 70;
 			this.mnuTransposeChart.Name = "mnuTransposeChart";
-			this.mnuTransposeChart.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.w6PR3H0428);
+			this.mnuTransposeChart.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnTransposeChartClicked);
 			// 
 			// mnuTransposePartially
 			// 
@@ -673,7 +673,7 @@ namespace Wizard2004
 			this.mnuTransposePartially.Id = 47;
 			this.mnuTransposePartially.ImageIndex = 71;
 			this.mnuTransposePartially.Name = "mnuTransposePartially";
-			this.mnuTransposePartially.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.LZ6RtGMPXk);
+			this.mnuTransposePartially.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnTransposePartiallyClicked);
 			// 
 			// mnuEditInExcel
 			// 
@@ -693,7 +693,7 @@ namespace Wizard2004
 			this.menuClose.Id = 35;
 			this.menuClose.Name = "menuClose";
 			this.menuClose.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
-			this.menuClose.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.L9DvBKSILP);
+			this.menuClose.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCloseItemClicked);
 			// 
 			// barDockingController
 			// 
@@ -804,7 +804,7 @@ namespace Wizard2004
 			this.clearContentButton.Id = 18;
 			this.clearContentButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(System.Windows.Forms.Keys.Delete);
 			this.clearContentButton.Name = "h6ax2edb0s";
-			this.clearContentButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ENmv599id6);
+			this.clearContentButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ClearContentItemClick);
 			// 
 			// toolsBarSubItem
 			// 
@@ -818,7 +818,7 @@ namespace Wizard2004
 			resources.ApplyResources(this.spellCheckButton, "Pmyxmm1mmm");
 			this.spellCheckButton.Id = 23;
 			this.spellCheckButton.Name = "Pmyxmm1mmm";
-			this.spellCheckButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.vy7vpuoL99);
+			this.spellCheckButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PasteSpecialClick);
 			// 
 			// recentFilesContainer
 			// 
@@ -846,11 +846,11 @@ namespace Wizard2004
 			this.workbookView.Name = "E9ycAlAEjw";
 			this.barManager.SetPopupContextMenu(this.workbookView, this.popupMenu1);
 			this.workbookView.WorkbookSetState = resources.GetString("E9ycAlAEjw.WorkbookSetState");
-			this.workbookView.RangeChanged += new SpreadsheetGear.Windows.Forms.RangeChangedEventHandler(this.AcVvK0iO2Y);
+			this.workbookView.RangeChanged += new SpreadsheetGear.Windows.Forms.RangeChangedEventHandler(this.OnRangeChanged);
 			this.workbookView.RangeSelectionChanged += new SpreadsheetGear.Windows.Forms.RangeSelectionChangedEventHandler(this.VvtvPjPZcK);
-			this.workbookView.Enter += new System.EventHandler(this.NNLvZKt6h7);
-			this.workbookView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FaFvysYKO6);
-			this.workbookView.Leave += new System.EventHandler(this.d00vgsuDGb);
+			this.workbookView.Enter += new System.EventHandler(this.EnableRangeItem);
+			this.workbookView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
+			this.workbookView.Leave += new System.EventHandler(this.DisableRangeItem);
 			// 
 			// popupMenu1
 			// 
@@ -1050,7 +1050,7 @@ namespace Wizard2004
             this.reTotalLabelText,
             this.uxreShowBarLabel2});
 			this.ribbon.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Above;
-			this.ribbon.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.h1pRqFKSKZ);
+			this.ribbon.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.HandleRibbonCommand);
 			// 
 			// uxShowOnChart
 			// 
@@ -1618,55 +1618,55 @@ namespace Wizard2004
 			// 
 			this.cutMenuItem.Name = "jstRzYn7PU";
 			resources.ApplyResources(this.cutMenuItem, "jstRzYn7PU");
-			this.cutMenuItem.Click += new System.EventHandler(this.NLLvwTD8ly);
+			this.cutMenuItem.Click += new System.EventHandler(this.CutMenuClick);
 			// 
 			// copyMenuItem
 			// 
 			this.copyMenuItem.Name = "Cq6xGv5IrY";
 			resources.ApplyResources(this.copyMenuItem, "Cq6xGv5IrY");
-			this.copyMenuItem.Click += new System.EventHandler(this.CFgvJwMiVZ);
+			this.copyMenuItem.Click += new System.EventHandler(this.CopyMenuClick);
 			// 
 			// hideMenuItem
 			// 
 			this.hideMenuItem.Name = "I7MxwgrI96";
 			resources.ApplyResources(this.hideMenuItem, "I7MxwgrI96");
-			this.hideMenuItem.Click += new System.EventHandler(this.CFgvJwMiVZ);
+			this.hideMenuItem.Click += new System.EventHandler(this.CopyMenuClick);
 			// 
 			// formatCellsMenuItem
 			// 
 			this.formatCellsMenuItem.Name = "gnJxAfypRu";
 			resources.ApplyResources(this.formatCellsMenuItem, "gnJxAfypRu");
-			this.formatCellsMenuItem.Click += new System.EventHandler(this.iFUv91qhtH);
+			this.formatCellsMenuItem.Click += new System.EventHandler(this.PasteMenuClick);
 			// 
 			// unhideMenuItem
 			// 
 			this.unhideMenuItem.Name = "q5exJPMcuY";
 			resources.ApplyResources(this.unhideMenuItem, "q5exJPMcuY");
-			this.unhideMenuItem.Click += new System.EventHandler(this.iFUv91qhtH);
+			this.unhideMenuItem.Click += new System.EventHandler(this.PasteMenuClick);
 			// 
 			// pasteSpecialMenuItem
 			// 
 			this.pasteSpecialMenuItem.Name = "fdAxVmH0vU";
 			resources.ApplyResources(this.pasteSpecialMenuItem, "fdAxVmH0vU");
-			this.pasteSpecialMenuItem.Click += new System.EventHandler(this.KhevE1IjNQ);
+			this.pasteSpecialMenuItem.Click += new System.EventHandler(this.PasteSpecialMenuClick);
 			// 
 			// pasteValueMenuItem
 			// 
 			this.pasteValueMenuItem.Name = "AnJxqI8FrD";
 			resources.ApplyResources(this.pasteValueMenuItem, "AnJxqI8FrD");
-			this.pasteValueMenuItem.Click += new System.EventHandler(this.XIhv2qEZMY);
+			this.pasteValueMenuItem.Click += new System.EventHandler(this.PasteValueMenuClick);
 			// 
 			// menuUndo
 			// 
 			this.menuUndo.Name = "menuUndo";
 			resources.ApplyResources(this.menuUndo, "menuUndo");
-			this.menuUndo.Click += new System.EventHandler(this.XL3RGqlQJf);
+			this.menuUndo.Click += new System.EventHandler(this.OnUndoStackUndo);
 			// 
 			// menuRedo
 			// 
 			this.menuRedo.Name = "menuRedo";
 			resources.ApplyResources(this.menuRedo, "menuRedo");
-			this.menuRedo.Click += new System.EventHandler(this.ITJRAilEJC);
+			this.menuRedo.Click += new System.EventHandler(this.OnUndoStackRedo);
 			// 
 			// separator4
 			// 
@@ -1677,26 +1677,26 @@ namespace Wizard2004
 			// 
 			this.copyLeftMenuItem.Name = "nHdx7WxC6m";
 			resources.ApplyResources(this.copyLeftMenuItem, "nHdx7WxC6m");
-			this.copyLeftMenuItem.Click += new System.EventHandler(this.iwyvSUbEIH);
+			this.copyLeftMenuItem.Click += new System.EventHandler(this.OnCopyLeftClicked);
 			// 
 			// copyRightMenuItem
 			// 
 			this.copyRightMenuItem.Name = "elsxtpQst3";
 			resources.ApplyResources(this.copyRightMenuItem, "elsxtpQst3");
-			this.copyRightMenuItem.Click += new System.EventHandler(this.IVPvR4qRFw);
+			this.copyRightMenuItem.Click += new System.EventHandler(this.CopyRightMenuClick);
 			// 
 			// copyUpMenuItem
 			// 
 			this.copyUpMenuItem.Name = "Qn9xSla8X7";
 			resources.ApplyResources(this.copyUpMenuItem, "Qn9xSla8X7");
-			this.copyUpMenuItem.Click += new System.EventHandler(this.q1LvrMCAxw);
+			this.copyUpMenuItem.Click += new System.EventHandler(this.OnCopyUpClicked);
 			// 
 			// copyDownMenuItem
 			// 
 			this.copyDownMenuItem.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.copyDownMenuItem.Name = "JRixMh7PAU";
 			resources.ApplyResources(this.copyDownMenuItem, "JRixMh7PAU");
-			this.copyDownMenuItem.Click += new System.EventHandler(this.T4hvxq7ebr);
+			this.copyDownMenuItem.Click += new System.EventHandler(this.CopyDownMenuClick);
 			// 
 			// separator2
 			// 
@@ -1707,37 +1707,37 @@ namespace Wizard2004
 			// 
 			this.deleteCellsMenuItem.Name = "whDxHSh6GO";
 			resources.ApplyResources(this.deleteCellsMenuItem, "whDxHSh6GO");
-			this.deleteCellsMenuItem.Click += new System.EventHandler(this.raqvID8rva);
+			this.deleteCellsMenuItem.Click += new System.EventHandler(this.InsertCellsMenuClick);
 			// 
 			// chartMenuItem
 			// 
 			this.chartMenuItem.Name = "dI6xxjipOP";
 			resources.ApplyResources(this.chartMenuItem, "dI6xxjipOP");
-			this.chartMenuItem.Click += new System.EventHandler(this.raqvID8rva);
+			this.chartMenuItem.Click += new System.EventHandler(this.InsertCellsMenuClick);
 			// 
 			// alignMenuItem
 			// 
 			this.alignMenuItem.Name = "msyxOgjN7D";
 			resources.ApplyResources(this.alignMenuItem, "msyxOgjN7D");
-			this.alignMenuItem.Click += new System.EventHandler(this.i4VvekFt7U);
+			this.alignMenuItem.Click += new System.EventHandler(this.DeleteCellsMenuClick);
 			// 
 			// reviewMenuItem
 			// 
 			this.reviewMenuItem.Name = "DJmxcF53cL";
 			resources.ApplyResources(this.reviewMenuItem, "DJmxcF53cL");
-			this.reviewMenuItem.Click += new System.EventHandler(this.i4VvekFt7U);
+			this.reviewMenuItem.Click += new System.EventHandler(this.DeleteCellsMenuClick);
 			// 
 			// clearConditionalFormatMenuItem
 			// 
 			this.clearConditionalFormatMenuItem.Name = "sGGc5lV8uT";
 			resources.ApplyResources(this.clearConditionalFormatMenuItem, "sGGc5lV8uT");
-			this.clearConditionalFormatMenuItem.Click += new System.EventHandler(this.j4BvlQ0aSa);
+			this.clearConditionalFormatMenuItem.Click += new System.EventHandler(this.ClearConditionalFormatClick);
 			// 
 			// clearContentMenuItem
 			// 
 			this.clearContentMenuItem.Name = "eFgxuraQAr";
 			resources.ApplyResources(this.clearContentMenuItem, "eFgxuraQAr");
-			this.clearContentMenuItem.Click += new System.EventHandler(this.ah7vdcmmaH);
+			this.clearContentMenuItem.Click += new System.EventHandler(this.ClearContentClick);
 			// 
 			// separator5
 			// 
@@ -1748,19 +1748,19 @@ namespace Wizard2004
 			// 
 			this.insertTimeMenuItem.Name = "GS7xU0Rfie";
 			resources.ApplyResources(this.insertTimeMenuItem, "GS7xU0Rfie");
-			this.insertTimeMenuItem.Click += new System.EventHandler(this.ODjvmSpLCa);
+			this.insertTimeMenuItem.Click += new System.EventHandler(this.InsertCurrentTimeClick);
 			// 
 			// insertDateMenuItem
 			// 
 			this.insertDateMenuItem.Name = "TyYxDFWjOA";
 			resources.ApplyResources(this.insertDateMenuItem, "TyYxDFWjOA");
-			this.insertDateMenuItem.Click += new System.EventHandler(this.dcxvcQEu5w);
+			this.insertDateMenuItem.Click += new System.EventHandler(this.InsertDateMenuClick);
 			// 
 			// insertTodayMenuItem
 			// 
 			this.insertTodayMenuItem.Name = "VNFxRuS6W7";
 			resources.ApplyResources(this.insertTodayMenuItem, "VNFxRuS6W7");
-			this.insertTodayMenuItem.Click += new System.EventHandler(this.d0rvsCCsZo);
+			this.insertTodayMenuItem.Click += new System.EventHandler(this.InsertTodayClick);
 			// 
 			// separator3
 			// 
@@ -1771,7 +1771,7 @@ namespace Wizard2004
 			// 
 			this.fontMenuItem.Name = "GLBxif4b4k";
 			resources.ApplyResources(this.fontMenuItem, "GLBxif4b4k");
-			this.fontMenuItem.Click += new System.EventHandler(this.cZ7vvnbJxx);
+			this.fontMenuItem.Click += new System.EventHandler(this.FontMenuClick);
 			// 
 			// separator1
 			// 
@@ -1818,19 +1818,19 @@ namespace Wizard2004
 			// 
 			this.sortAscendingMenuItem.Name = "Jagx4mrZqW";
 			resources.ApplyResources(this.sortAscendingMenuItem, "Jagx4mrZqW");
-			this.sortAscendingMenuItem.Click += new System.EventHandler(this.xTrvbTViog);
+			this.sortAscendingMenuItem.Click += new System.EventHandler(this.SortAscendingMenuClick);
 			// 
 			// sortDescendingMenuItem
 			// 
 			this.sortDescendingMenuItem.Name = "txKxokb7aa";
 			resources.ApplyResources(this.sortDescendingMenuItem, "txKxokb7aa");
-			this.sortDescendingMenuItem.Click += new System.EventHandler(this.zWPv8aHHWx);
+			this.sortDescendingMenuItem.Click += new System.EventHandler(this.SortDescendingMenuClick);
 			// 
 			// sortMenuItem
 			// 
 			this.sortMenuItem.Name = "O7GxfZmD6L";
 			resources.ApplyResources(this.sortMenuItem, "O7GxfZmD6L");
-			this.sortMenuItem.Click += new System.EventHandler(this.BC9vWNVpbY);
+			this.sortMenuItem.Click += new System.EventHandler(this.SortMenuClick);
 			// 
 			// menuSeriesShowInData
 			// 
@@ -1953,73 +1953,73 @@ namespace Wizard2004
 			// 
 			this.generalFormatMenuItem.Name = "lyxxy7HN87";
 			resources.ApplyResources(this.generalFormatMenuItem, "lyxxy7HN87");
-			this.generalFormatMenuItem.Click += new System.EventHandler(this.ylFIr671x7);
+			this.generalFormatMenuItem.Click += new System.EventHandler(this.GeneralFormatClick);
 			// 
 			// percentageFormatMenuItem
 			// 
 			this.percentageFormatMenuItem.Name = "s26xkXEa9N";
 			resources.ApplyResources(this.percentageFormatMenuItem, "s26xkXEa9N");
-			this.percentageFormatMenuItem.Click += new System.EventHandler(this.pqlIXAc3uo);
+			this.percentageFormatMenuItem.Click += new System.EventHandler(this.PercentageFormatClick);
 			// 
 			// scientificFormatMenuItem
 			// 
 			this.scientificFormatMenuItem.Name = "BOtxQvr4Qe";
 			resources.ApplyResources(this.scientificFormatMenuItem, "BOtxQvr4Qe");
-			this.scientificFormatMenuItem.Click += new System.EventHandler(this.SKaI6JsdX1);
+			this.scientificFormatMenuItem.Click += new System.EventHandler(this.ScientificFormatClick);
 			// 
 			// dateFormatMenuItem
 			// 
 			this.dateFormatMenuItem.Name = "CC1xZptFjo";
 			resources.ApplyResources(this.dateFormatMenuItem, "CC1xZptFjo");
-			this.dateFormatMenuItem.Click += new System.EventHandler(this.yHPIaxRBdV);
+			this.dateFormatMenuItem.Click += new System.EventHandler(this.DateFormatClick);
 			// 
 			// timeFormatMenuItem
 			// 
 			this.timeFormatMenuItem.Name = "A21xge6rZ3";
 			resources.ApplyResources(this.timeFormatMenuItem, "A21xge6rZ3");
-			this.timeFormatMenuItem.Click += new System.EventHandler(this.ObwIBwMIV7);
+			this.timeFormatMenuItem.Click += new System.EventHandler(this.TimeFormatClick);
 			// 
 			// numberFormatMenuItem
 			// 
 			this.numberFormatMenuItem.Name = "aFTxNcTq58";
 			resources.ApplyResources(this.numberFormatMenuItem, "aFTxNcTq58");
-			this.numberFormatMenuItem.Click += new System.EventHandler(this.ts2IjB9E8n);
+			this.numberFormatMenuItem.Click += new System.EventHandler(this.NumberFormatClick);
 			// 
 			// currencyFormatMenuItem
 			// 
 			this.currencyFormatMenuItem.Name = "I4uxY4D5qA";
 			resources.ApplyResources(this.currencyFormatMenuItem, "I4uxY4D5qA");
-			this.currencyFormatMenuItem.Click += new System.EventHandler(this.RJmIzQstaa);
+			this.currencyFormatMenuItem.Click += new System.EventHandler(this.CurrencyFormatClick);
 			// 
 			// findMenuItem
 			// 
 			this.findMenuItem.Name = "PbYcm7rSpG";
 			resources.ApplyResources(this.findMenuItem, "PbYcm7rSpG");
-			this.findMenuItem.Click += new System.EventHandler(this.ITlv3A5Dr8);
+			this.findMenuItem.Click += new System.EventHandler(this.FindMenuClick);
 			// 
 			// replaceMenuItem
 			// 
 			this.replaceMenuItem.Name = "C3KcdML664";
 			resources.ApplyResources(this.replaceMenuItem, "C3KcdML664");
-			this.replaceMenuItem.Click += new System.EventHandler(this.zqHvCAMHiJ);
+			this.replaceMenuItem.Click += new System.EventHandler(this.ReplaceMenuClick);
 			// 
 			// editInExcelMenuItem
 			// 
 			this.editInExcelMenuItem.Name = "P4vclL45k2";
 			resources.ApplyResources(this.editInExcelMenuItem, "P4vclL45k2");
-			this.editInExcelMenuItem.Click += new System.EventHandler(this.IHkv7CLMdp);
+			this.editInExcelMenuItem.Click += new System.EventHandler(this.OnEditInExcelEvent);
 			// 
 			// nextPanelMenuItem
 			// 
 			this.nextPanelMenuItem.Name = "kYScPdU5n6";
 			resources.ApplyResources(this.nextPanelMenuItem, "kYScPdU5n6");
-			this.nextPanelMenuItem.Click += new System.EventHandler(this.CRwRO06u2I);
+			this.nextPanelMenuItem.Click += new System.EventHandler(this.MoveToNextPanel);
 			// 
 			// previousPanelMenuItem
 			// 
 			this.previousPanelMenuItem.Name = "S6ccTUuy50";
 			resources.ApplyResources(this.previousPanelMenuItem, "S6ccTUuy50");
-			this.previousPanelMenuItem.Click += new System.EventHandler(this.qOFRHLSW5e);
+			this.previousPanelMenuItem.Click += new System.EventHandler(this.MoveToPreviousPanel);
 			// 
 			// popupMenu2
 			// 
@@ -2041,7 +2041,7 @@ namespace Wizard2004
 			this.Controls.Add(this.bottomDock);
 			this.Controls.Add(this.topDock);
 			this.Name = "SheetControl";
-			this.Load += new System.EventHandler(this.Vv7Iddx767);
+			this.Load += new System.EventHandler(this.InitializeMenus);
 			((System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.categoryComboRepository)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.barDockingController)).EndInit();
