@@ -14,15 +14,15 @@ namespace Wizard2004
 	{
 		public event EventHandler SheetChanged
 		{
-			add { P49RliO2xv += value; }
-			remove { P49RliO2xv -= value; }
+			add { sheetChangedHandler += value; }
+			remove { sheetChangedHandler -= value; }
 		}
 
 		private void OnSheetChanged()
 		{
-			if (P49RliO2xv != null)
+			if (sheetChangedHandler != null)
 			{
-				P49RliO2xv(this, new EventArgs());
+				sheetChangedHandler(this, new EventArgs());
 			}
 		}
 
@@ -176,15 +176,15 @@ namespace Wizard2004
 
 		public event EventHandler EditInExcel
 		{
-			add { o4sRfX9q8a += value; }
-			remove { o4sRfX9q8a -= value; }
+			add { editInExcelHandler += value; }
+			remove { editInExcelHandler -= value; }
 		}
 
 		private void OnEditInExcel()
 		{
-			if (o4sRfX9q8a != null)
+			if (editInExcelHandler != null)
 			{
-				o4sRfX9q8a(this, new EventArgs());
+				editInExcelHandler(this, new EventArgs());
 			}
 		}
 
@@ -274,8 +274,8 @@ namespace Wizard2004
 
 		public event EventHandler<EventArgs> CloseClicked
 		{
-			add { GUGR4okFLt += value; }
-			remove { GUGR4okFLt -= value; }
+			add { closeClickedHandler += value; }
+			remove { closeClickedHandler -= value; }
 		}
 
 		private void mnuCloseFrm_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -289,9 +289,9 @@ namespace Wizard2004
 		/// </summary>
 		public void OnCloseClicked()
 		{
-			if (GUGR4okFLt != null)
+			if (closeClickedHandler != null)
 			{
-				GUGR4okFLt(this, new EventArgs());
+				closeClickedHandler(this, new EventArgs());
 			}
 			// Only a Form parent is closed; inside any other container the event is the only
 			// effect.

@@ -108,8 +108,8 @@ namespace Wizard2004 {
 
         private void menuEditModeConvert_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
             // The sender is this control and the flag passed is always true.
-            if ((nBfRJ5JhAT != null)) {
-                nBfRJ5JhAT(this, true);
+            if ((enablerDisablerHandler != null)) {
+                enablerDisablerHandler(this, true);
             }
         }
 
@@ -129,18 +129,18 @@ namespace Wizard2004 {
         public event EventHandler<MoveToTaskPaneRequestEventArgs> MoveToTaskPaneRequest {
             add 
             {
-                Gp1RoiOqcF += value;
+                moveToTaskPaneHandlers += value;
             }
             remove 
             {
-                Gp1RoiOqcF -= value;
+                moveToTaskPaneHandlers -= value;
             }
         }
 
         /// <exclude />
         protected void MoveToPanel(bool next) {
-            if ((Gp1RoiOqcF != null)) {
-                Gp1RoiOqcF(this, new MoveToTaskPaneRequestEventArgs(next));
+            if ((moveToTaskPaneHandlers != null)) {
+                moveToTaskPaneHandlers(this, new MoveToTaskPaneRequestEventArgs(next));
             }
         }
 
@@ -159,17 +159,17 @@ namespace Wizard2004 {
         public event EventHandler TransposeData {
             add 
             {
-                mAER59JZ8S += value;
+                transposeDataHandler += value;
             }
             remove 
             {
-                mAER59JZ8S -= value;
+                transposeDataHandler -= value;
             }
         }
 
         private void ExecTransposeDataChart() {
-            if ((mAER59JZ8S != null)) {
-                mAER59JZ8S(this, new System.EventArgs());
+            if ((transposeDataHandler != null)) {
+                transposeDataHandler(this, new System.EventArgs());
             }
         }
 
@@ -179,11 +179,11 @@ namespace Wizard2004 {
         public event EventHandler SwitchRowsColumns {
             add 
             {
-                RjKRWWYPAE += value;
+                switchRowsColumnsHandler += value;
             }
             remove 
             {
-                RjKRWWYPAE -= value;
+                switchRowsColumnsHandler -= value;
             }
         }
 
@@ -191,8 +191,8 @@ namespace Wizard2004 {
         /// transposePartially is not passed on; subscribers receive empty EventArgs.
         /// </summary>
         private void ExecSwitchRowsColumns(bool transposePartially) {
-            if ((RjKRWWYPAE != null)) {
-                RjKRWWYPAE(this, new System.EventArgs());
+            if ((switchRowsColumnsHandler != null)) {
+                switchRowsColumnsHandler(this, new System.EventArgs());
             }
         }
 
@@ -232,17 +232,17 @@ namespace Wizard2004 {
         public event EventHandler TransposeChart {
             add 
             {
-                pSURbF7Njn += value;
+                transposeChartHandlers += value;
             }
             remove 
             {
-                pSURbF7Njn -= value;
+                transposeChartHandlers -= value;
             }
         }
 
         private void ExecuteTransposeChartImpl() {
-            if ((pSURbF7Njn != null)) {
-                pSURbF7Njn.Invoke(this, new EventArgs());
+            if ((transposeChartHandlers != null)) {
+                transposeChartHandlers.Invoke(this, new EventArgs());
             }
         }
 

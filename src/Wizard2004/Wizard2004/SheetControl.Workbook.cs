@@ -107,8 +107,8 @@ namespace Wizard2004
         item.Enabled = !editMode;
 
       // Listeners are told only after the menus have changed, so they see the final enabled state.
-      if (cZJR9WDIP8 != null)                            // If anyone listening for this event, send the message
-        cZJR9WDIP8(this, editMode);
+      if (cellEditModeChangedHandler != null)                            // If anyone listening for this event, send the message
+        cellEditModeChangedHandler(this, editMode);
     }
 
     //Invoke the SpreadsheetGear Spreadsheet's lock/release member functions

@@ -145,13 +145,13 @@ namespace Wizard2004
 
         public event EventHandler PasteConditionalFormat
         {
-            add { TvwRsUc8pF += value; }
-            remove { TvwRsUc8pF -= value; }
+            add { pasteConditionalFormatHandler += value; }
+            remove { pasteConditionalFormatHandler -= value; }
         }
 
         private void OnPasteConditionalFormat()
         {
-            var handler = TvwRsUc8pF;
+            var handler = pasteConditionalFormatHandler;
             if (handler != null) handler(this, new EventArgs());
         }
 
@@ -327,8 +327,8 @@ namespace Wizard2004
                     FormatCells form = new FormatCells(wview);
                     form.StartPosition = FormStartPosition.CenterParent;
                     form.ShowDialog();
-                    if (this.sXlRwu6mIg != null)
-                        this.sXlRwu6mIg(this, form.DialogResult == DialogResult.OK ? form.ApplyFormatCount : -form.ApplyFormatCount);
+                    if (this.formatChangesCompleted != null)
+                        this.formatChangesCompleted(this, form.DialogResult == DialogResult.OK ? form.ApplyFormatCount : -form.ApplyFormatCount);
                 }
                 finally
                 {
