@@ -24,24 +24,24 @@ namespace Wizard2004
 			{
 				// The counter allows nesting, so the control counts as updating until every "true"
 				// has been matched by a "false".
-				return u97RcE0xlU > 0;
+				return updateCount > 0;
 			}
 			set 
 			{
 				if (value == true)
 				{
-					u97RcE0xlU++;
+					updateCount++;
 				}
 				else
 				{
-					u97RcE0xlU--;
+					updateCount--;
 				}
 				// An unmatched "false" is logged and the count is reset to zero, so a later "true"
 				// still marks the control as updating.
-				if (u97RcE0xlU < 0)
+				if (updateCount < 0)
 				{
-					Logger.LogError("_isUpdating is negative", u97RcE0xlU.ToString());
-					u97RcE0xlU = 0;
+					Logger.LogError("_isUpdating is negative", updateCount.ToString());
+					updateCount = 0;
 				}
 			}
 		}
@@ -222,9 +222,9 @@ namespace Wizard2004
 
 			if (sourcerange.HasFormatConditions && sourcerange.FormatConditions.Count > 0)
 			{
-				if (!PNARvmsAuj)
+				if (!conditionsShown)
 				{
-					PNARvmsAuj = true;
+					conditionsShown = true;
 				}
 				formatconditions = sourcerange.FormatConditions;
 				returncondition = new FormatConditions();

@@ -27,18 +27,18 @@ namespace Wizard2004
             using (FH4drnGlZiFAA6Ohr3.jgX6QL5LdS1iB7CXsh Wj = new FH4drnGlZiFAA6Ohr3.jgX6QL5LdS1iB7CXsh())
             {
                 // A selection made only of whole rows is deleted without asking the user. Whole
-                // columns are deleted the same way only when ggpRmdL5eg is set.
+                // columns are deleted the same way only when allowColumnInsert is set.
                 if (wview.RangeSelection.EntireRow.Address == wview.RangeSelection.Address)
                         wview.RangeSelection.EntireRow.Delete();
-                else if (wview.RangeSelection.EntireColumn.Address == wview.RangeSelection.Address && this.ggpRmdL5eg)
+                else if (wview.RangeSelection.EntireColumn.Address == wview.RangeSelection.Address && this.allowColumnInsert)
                 {
                     wview.RangeSelection.EntireColumn.Delete();
                 }
                 else
                 {
 
-                    using (q24MVh097KDqlvMgYy.NZnwDohAO3eSM7ggT1 Fr = new q24MVh097KDqlvMgYy.NZnwDohAO3eSM7ggT1(KFNRdHFCAw))
-                    using (DeleteCells DelDlg = new DeleteCells(this.ggpRmdL5eg))
+                    using (q24MVh097KDqlvMgYy.NZnwDohAO3eSM7ggT1 Fr = new q24MVh097KDqlvMgYy.NZnwDohAO3eSM7ggT1(findReplace))
+                    using (DeleteCells DelDlg = new DeleteCells(this.allowColumnInsert))
                     {
                         // Any result other than OK leaves the sheet unchanged.
                         if (DelDlg.ShowDialog() != DialogResult.OK) return;
@@ -129,8 +129,8 @@ namespace Wizard2004
 
                 if (anyCells)
                 {
-                    using (q24MVh097KDqlvMgYy.NZnwDohAO3eSM7ggT1 Fr = new q24MVh097KDqlvMgYy.NZnwDohAO3eSM7ggT1(KFNRdHFCAw))
-                    using (DeleteCells DelDlg = new DeleteCells(ggpRmdL5eg))
+                    using (q24MVh097KDqlvMgYy.NZnwDohAO3eSM7ggT1 Fr = new q24MVh097KDqlvMgYy.NZnwDohAO3eSM7ggT1(findReplace))
+                    using (DeleteCells DelDlg = new DeleteCells(allowColumnInsert))
                     {
                         // Only Cancel stops here, so any other dialog result goes on to delete.
                         if (DelDlg.ShowDialog() == DialogResult.Cancel) return;
@@ -295,7 +295,7 @@ namespace Wizard2004
 
             using (FH4drnGlZiFAA6Ohr3.jgX6QL5LdS1iB7CXsh Wj = new FH4drnGlZiFAA6Ohr3.jgX6QL5LdS1iB7CXsh())
             {
-                if (this.ggpRmdL5eg)
+                if (this.allowColumnInsert)
                 {
                     // A whole-row selection gets no column insert, because its EntireColumn would
                     // span every column.

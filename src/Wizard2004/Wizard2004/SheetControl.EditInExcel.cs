@@ -72,7 +72,7 @@ namespace Wizard2004
 		private void _wview_RangeChanged(object sender, RangeChangedEventArgs e)
 		{
 			// Any cell change sets this flag; other code reads it to know the sheet was modified.
-			cKpR2gkDq2 = true;
+			isDirty = true;
 		}
 
 		private void ShowContextMenuAtCursor(object sender, EventArgs e)
@@ -252,14 +252,14 @@ namespace Wizard2004
 		{
 			// The read-only flag is cleared while the view commits its edit and restored
 			// afterwards, so the pending edit can be written even on a read-only sheet.
-			bool _readOnlyOldValue = jlMRxmYPBU;
-			jlMRxmYPBU = false;
+			bool _readOnlyOldValue = errorShown;
+			errorShown = false;
 			wview.EndEdit();
 			// If the flag was set again during the commit, read-only mode is reapplied before the
 			// saved value is put back.
-			if (jlMRxmYPBU)
+			if (errorShown)
 				SetReadOnly(true);
-			jlMRxmYPBU = _readOnlyOldValue;
+			errorShown = _readOnlyOldValue;
 		}
 
 		internal void InvokeShowHideMethod(bool show)
@@ -328,9 +328,9 @@ namespace Wizard2004
 				// called back when the undo stack changes.
 				Session.UndoStackChanged -= Session_UndoStackChanged;
 			}
-			if (disposing && (this.pjuR8DuPX8 != null))
+			if (disposing && (this.components != null))
 			{
-				this.pjuR8DuPX8.Dispose();
+				this.components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -21,7 +21,7 @@ namespace Wizard2004
       }
       // The flag is cleared first, so only a change during this fill triggers the follow-up call
       // at the end.
-      cKpR2gkDq2 = false;
+      isDirty = false;
       IsUpdating = true;
       try
       {
@@ -85,7 +85,7 @@ namespace Wizard2004
         // This is reset in finally, so a failed fill never leaves the control marked as updating.
         IsUpdating = false;
       }
-      if (cKpR2gkDq2)
+      if (isDirty)
       {
         WFMvD0DyqW();
       }
@@ -97,7 +97,7 @@ namespace Wizard2004
       {
         return;
       }
-      cKpR2gkDq2 = false;
+      isDirty = false;
       IsUpdating = true;
       try
       {
@@ -156,7 +156,7 @@ namespace Wizard2004
       {
         IsUpdating = false;
       }
-      if (cKpR2gkDq2)
+      if (isDirty)
       {
         WFMvD0DyqW();
       }
@@ -168,7 +168,7 @@ namespace Wizard2004
       {
         return;
       }
-      cKpR2gkDq2 = false;
+      isDirty = false;
       IsUpdating = true;
       try
       {
@@ -225,7 +225,7 @@ namespace Wizard2004
       {
         IsUpdating = false;
       }
-      if (cKpR2gkDq2)
+      if (isDirty)
       {
         WFMvD0DyqW();
       }
@@ -237,7 +237,7 @@ namespace Wizard2004
       {
         return;
       }
-      cKpR2gkDq2 = false;
+      isDirty = false;
       IsUpdating = true;
       try
       {
@@ -292,7 +292,7 @@ namespace Wizard2004
       {
         IsUpdating = false;
       }
-      if (cKpR2gkDq2)
+      if (isDirty)
       {
         WFMvD0DyqW();
       }
@@ -331,7 +331,7 @@ namespace Wizard2004
     public void InsertDate()
     {
       // Other dialogs are hidden only while the date dialog is open. Cancel inserts nothing.
-      using (new DialogHider(KFNRdHFCAw))
+      using (new DialogHider(findReplace))
       {
         InsertDate b = new InsertDate();
         if (b.ShowDialog() == DialogResult.OK)
@@ -351,7 +351,7 @@ namespace Wizard2004
       }
       using (new WaitCursor())
       {
-        if (HeSREuQRPF)
+        if (isEditing)
         {
           return;
         }

@@ -30,7 +30,7 @@ namespace Wizard2004
                 IRange range;
                 using (new WaitCursor())
                 {
-                    if (!this.HeSREuQRPF)
+                    if (!this.isEditing)
                     {
                         // A selection that is both entire columns and entire rows is the whole
                         // sheet; narrowing it to the used range keeps the delete from touching
@@ -62,8 +62,8 @@ namespace Wizard2004
         {
             // The flag is stored before the two items are enabled so that later reads of it agree
             // with the toolbar state.
-            this.ggpRmdL5eg = enable;
-            this.insertColumnButton.Enabled = this.deleteColumnsButton.Enabled = this.ggpRmdL5eg;
+            this.allowColumnInsert = enable;
+            this.insertColumnButton.Enabled = this.deleteColumnsButton.Enabled = this.allowColumnInsert;
         }
 
         #region Sort
@@ -79,7 +79,7 @@ namespace Wizard2004
             }
             // The find/replace form is hidden while the modal sort dialog is up and restored when
             // the using block ends, including on cancel.
-            using (new FormHider(this.KFNRdHFCAw))
+            using (new FormHider(this.findReplace))
             {
                 SpreadsheetGear.IRange rangeToSort;
                 using (new WaitCursor())
@@ -191,23 +191,23 @@ namespace Wizard2004
         /// </summary>
         private void ShowFind(bool showReplaceTab)
         {
-            if (this.KFNRdHFCAw != null)
+            if (this.findReplace != null)
             {
-                this.KFNRdHFCAw.Activate();
+                this.findReplace.Activate();
                 return;
             }
-            this.KFNRdHFCAw = new FindReplace(showReplaceTab, wview);
-            this.KFNRdHFCAw.DataReplaced += new EventHandler(this.OnFindReplaceDataReplaced);
+            this.findReplace = new FindReplace(showReplaceTab, wview);
+            this.findReplace.DataReplaced += new EventHandler(this.OnFindReplaceDataReplaced);
             // The closed handler clears the field, which lets the next ShowFind create a new form.
-            this.KFNRdHFCAw.FormClosed += new FormClosedEventHandler(this.OnFindReplaceClosed);
-            this.KFNRdHFCAw.Show(this);
+            this.findReplace.FormClosed += new FormClosedEventHandler(this.OnFindReplaceClosed);
+            this.findReplace.Show(this);
         }
         private void OnFindReplaceClosed(object sender, FormClosedEventArgs e)
         {
             // The handler is detached before the reference is dropped so the closed form no longer
             // raises data-changed on this control.
-            this.KFNRdHFCAw.DataReplaced -= new EventHandler(this.OnFindReplaceDataReplaced);
-            this.KFNRdHFCAw = null;
+            this.findReplace.DataReplaced -= new EventHandler(this.OnFindReplaceDataReplaced);
+            this.findReplace = null;
         }
         private void OnFindReplaceDataReplaced(object sender, EventArgs e)
         {

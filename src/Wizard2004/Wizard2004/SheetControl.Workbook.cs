@@ -50,17 +50,17 @@ namespace Wizard2004
           wview.ActiveWorksheet.Cells[address].Select();
 
           //Change default font for ALL styles
-          if (!string.IsNullOrEmpty(YANReUQKaH))
+          if (!string.IsNullOrEmpty(fontName))
             foreach (IStyle s in wview.ActiveWorkbook.Styles)
             {
               // A non-empty font name overrides every style in the new workbook. Otherwise only
               // the styles recorded as using missing fonts are reset.
-              s.Font.Name = YANReUQKaH;
-              s.Font.Size = fERRIAXVcu;
+              s.Font.Name = fontName;
+              s.Font.Size = fontSize;
             }
           else
           {
-            d0aRRUedqA.Clear();
+            missingFontStyles.Clear();
             CheckAndUpdateFonts();
             ResetRegularFonts();
           }
@@ -95,7 +95,7 @@ namespace Wizard2004
       // edit mode, and turned back on when editing ends or is cancelled.
       clearContentButton.Enabled = !editMode;        //Disable mnu Paste while editing
       clearContentMenuItem.Enabled = !editMode;
-      HeSREuQRPF = editMode;
+      isEditing = editMode;
 
       foreach (BarItemLink link in cellEditBar.ItemLinks)        //Disable Edit and Format menu dropdowns while editing
         link.Item.Enabled = !editMode;
@@ -141,7 +141,7 @@ namespace Wizard2004
             break;
           }
         if (!found)
-          d0aRRUedqA.Add(i);
+          missingFontStyles.Add(i);
       }
     }
 
@@ -151,7 +151,7 @@ namespace Wizard2004
     /// </summary>
     void ResetRegularFonts()
     {
-        foreach (int index in d0aRRUedqA)
+        foreach (int index in missingFontStyles)
         {
             IStyle s = wview.ActiveWorkbook.Styles[index];
             s.Font.Name = "Arial";
@@ -206,8 +206,8 @@ namespace Wizard2004
 
     public bool RetainLayout
     {
-      get { return CXhcFQ28oY; }
-      set { CXhcFQ28oY = value; }
+      get { return retainLayout; }
+      set { retainLayout = value; }
     }
 
     void UndoStack_Changed(object sender, EventArgs e)
@@ -259,7 +259,7 @@ namespace Wizard2004
         se.Message = Resources.ProtectedSpreadsheet;
 
       // The flag is set for every error shown, whether or not its message was rewritten.
-      jlMRxmYPBU = true;
+      errorShown = true;
     }
 
     protected override void OnKeyDown(KeyEventArgs e)

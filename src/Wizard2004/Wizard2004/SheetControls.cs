@@ -159,7 +159,7 @@ namespace Wizard2004
         {
             if (!CanModifySelection()) return;
 
-            using (new FindReplaceScope.Guard(KFNRdHFCAw))
+            using (new FindReplaceScope.Guard(findReplace))
             {
 				PasteSpecial form = new PasteSpecial();
 			    form.StartPosition = FormStartPosition.CenterParent;
@@ -167,14 +167,14 @@ namespace Wizard2004
 				{
                     // This is the same reset and fire pattern used in Paste. The flag is cleared
                     // before the paste and checked right after it.
-                    PNARvmsAuj = false;
+                    conditionsShown = false;
 					wview.PasteSpecial(form.PasteType, form.PasteOperation, 
 						form.SkipBlanksCells, form.TransposeCells);
 
-                    if (PNARvmsAuj)
+                    if (conditionsShown)
                     {
                         OnPasteConditionalFormat();
-                        PNARvmsAuj = false;
+                        conditionsShown = false;
                     }
 				}
 			}
@@ -280,13 +280,13 @@ namespace Wizard2004
             // The flag is reset before each paste so that only this paste can set it. It is
             // cleared again after the event fires, so a later paste does not raise the event a
             // second time.
-            PNARvmsAuj = false;
+            conditionsShown = false;
             wview.Paste();
 
-            if (!PNARvmsAuj) return;
+            if (!conditionsShown) return;
 
             OnPasteConditionalFormat();
-            PNARvmsAuj = false;
+            conditionsShown = false;
         }
 
 		public void Cut()
@@ -320,7 +320,7 @@ namespace Wizard2004
             }
 
             FormatChangeMode = true;
-            using (new FindReplaceScope.Guard(KFNRdHFCAw))
+            using (new FindReplaceScope.Guard(findReplace))
             {
                 try
                 {
@@ -370,17 +370,17 @@ namespace Wizard2004
                 using (new WaitScope.Guard())
                 {
                     // An entire-row selection inserts rows directly. An entire-column selection
-                    // inserts columns directly only when ggpRmdL5eg is set; otherwise it falls
+                    // inserts columns directly only when allowColumnInsert is set; otherwise it falls
                     // through to the dialog.
                     if (wview.RangeSelection.IsEntireRows)
                         wview.RangeSelection.EntireRow.Insert();
-                    else if (wview.RangeSelection.IsEntireColumns && ggpRmdL5eg)
+                    else if (wview.RangeSelection.IsEntireColumns && allowColumnInsert)
                         wview.RangeSelection.EntireColumn.Insert();
                     else
                     {
-                        using (new FindReplaceScope.Guard(KFNRdHFCAw))
+                        using (new FindReplaceScope.Guard(findReplace))
                         {
-                            InsertCells form = new InsertCells(ggpRmdL5eg);
+                            InsertCells form = new InsertCells(allowColumnInsert);
                             if (form.ShowDialog() == DialogResult.OK)
                             {
                                 if (form.GetInsertOption() == InsertOption.EntireRow)
