@@ -486,7 +486,7 @@ namespace Wizard2004
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void BeginUpdate()
 		{
-			WgFI23OkgP();
+			LockView();
 			// The wrapper's own step runs before the view's BeginUpdate. In EndUpdate the order is
 			// the same, own step first and then the view.
 			wview.BeginUpdate();
@@ -498,7 +498,7 @@ namespace Wizard2004
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void EndUpdate()
 		{
-			HJJIenTesX();
+			ReleaseView();
 			wview.EndUpdate();
 		}
 

@@ -16,7 +16,7 @@ namespace Wizard2004
     {
         public void DeleteCells2()
         {
-            if (!juTIKFu4nW()) return;
+            if (!IsSingleArea()) return;
 
             if (this.ActiveWorksheet.ProtectContents)
             {
@@ -198,7 +198,7 @@ namespace Wizard2004
                 this.IsUpdating = false;
                 // This runs after IsUpdating is cleared, so it runs on success and on failure
                 // alike.
-                this.WFMvD0DyqW();
+                this.RaiseSheetChanged();
             }
 
 
@@ -285,7 +285,7 @@ namespace Wizard2004
 
         public void InsertColumn()
         {
-            if (!juTIKFu4nW()) return;
+            if (!IsSingleArea()) return;
 
             if (this.ActiveWorksheet.ProtectContents)
             {
@@ -309,7 +309,7 @@ namespace Wizard2004
 
         public void InsertRow()
         {
-            if (!juTIKFu4nW()) return;
+            if (!IsSingleArea()) return;
 
             if (this.ActiveWorksheet.ProtectContents)
             {

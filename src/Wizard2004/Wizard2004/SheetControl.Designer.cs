@@ -847,7 +847,7 @@ namespace Wizard2004
 			this.barManager.SetPopupContextMenu(this.workbookView, this.popupMenu1);
 			this.workbookView.WorkbookSetState = resources.GetString("E9ycAlAEjw.WorkbookSetState");
 			this.workbookView.RangeChanged += new SpreadsheetGear.Windows.Forms.RangeChangedEventHandler(this.OnRangeChanged);
-			this.workbookView.RangeSelectionChanged += new SpreadsheetGear.Windows.Forms.RangeSelectionChangedEventHandler(this.VvtvPjPZcK);
+			this.workbookView.RangeSelectionChanged += new SpreadsheetGear.Windows.Forms.RangeSelectionChangedEventHandler(this.OnRangeSelectionChanged);
 			this.workbookView.Enter += new System.EventHandler(this.EnableRangeItem);
 			this.workbookView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
 			this.workbookView.Leave += new System.EventHandler(this.DisableRangeItem);
@@ -1812,7 +1812,7 @@ namespace Wizard2004
             this.menuSetAs100});
 			this.chartContextMenu.Name = "y3Xx52EmEx";
 			resources.ApplyResources(this.chartContextMenu, "y3Xx52EmEx");
-			this.chartContextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.VOZRnV54T6);
+			this.chartContextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.OnChartContextMenuOpening);
 			// 
 			// sortAscendingMenuItem
 			// 

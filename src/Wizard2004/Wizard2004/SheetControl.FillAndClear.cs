@@ -15,7 +15,7 @@ namespace Wizard2004
     public void CopyRight()
     {
       // The method does nothing when this check fails.
-      if (!TQVIThB4li())
+      if (!IsWithinCellLimit())
       {
         return;
       }
@@ -87,13 +87,13 @@ namespace Wizard2004
       }
       if (isDirty)
       {
-        WFMvD0DyqW();
+        RaiseSheetChanged();
       }
     }
 
     public void CopyDown()
     {
-      if (!TQVIThB4li())
+      if (!IsWithinCellLimit())
       {
         return;
       }
@@ -158,13 +158,13 @@ namespace Wizard2004
       }
       if (isDirty)
       {
-        WFMvD0DyqW();
+        RaiseSheetChanged();
       }
     }
 
     public void CopyUp()
     {
-      if (!TQVIThB4li())
+      if (!IsWithinCellLimit())
       {
         return;
       }
@@ -227,13 +227,13 @@ namespace Wizard2004
       }
       if (isDirty)
       {
-        WFMvD0DyqW();
+        RaiseSheetChanged();
       }
     }
 
     public void CopyLeft()
     {
-      if (!TQVIThB4li())
+      if (!IsWithinCellLimit())
       {
         return;
       }
@@ -294,7 +294,7 @@ namespace Wizard2004
       }
       if (isDirty)
       {
-        WFMvD0DyqW();
+        RaiseSheetChanged();
       }
     }
 
