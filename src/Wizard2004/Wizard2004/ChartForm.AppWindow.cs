@@ -44,9 +44,9 @@ namespace Wizard2004 {
 
         public Dictionary<TaskPaneEnum, TaskPaneLocation> TaskPanesLocations {
             get {
-                // Task pane locations are read from U4knf8w7SR on each call, not stored on this
+                // Task pane locations are read from baseForm on each call, not stored on this
                 // form.
-                return U4knf8w7SR.TaskPanesLocations;
+                return baseForm.TaskPanesLocations;
             }
         }
 
@@ -259,7 +259,7 @@ namespace Wizard2004 {
             get {
                 // A popup menu being open also counts as activated, so focus moving to the menu
                 // does not look like deactivation.
-                return lVXn5GuoxT || U4knf8w7SR.isPopupMenuActive;
+                return lVXn5GuoxT || baseForm.isPopupMenuActive;
             }
         }
 

@@ -21,12 +21,12 @@ namespace Wizard2004
         {
             CloseTaskPanes();
 
-            U4knf8w7SR.SelectChartType(newType);
+            baseForm.SelectChartType(newType);
         }
 
         public string paletteForDisplay
         {
-            get { return U4knf8w7SR.getPaletteNameForDisplay(); }
+            get { return baseForm.getPaletteNameForDisplay(); }
         }
 
         internal void ErrorHandler(Exception e, string msg)
@@ -385,7 +385,7 @@ namespace Wizard2004
         {
             // The mini toolbar is hidden first so it does not stay open over a chart whose state
             // the undo has just changed.
-            U4knf8w7SR.HideRibbonMiniToolbar();
+            baseForm.HideRibbonMiniToolbar();
             ChartForm_Undo(e.Operation);
         }
 
@@ -446,7 +446,7 @@ namespace Wizard2004
         {
             // The flags are set after the call, so the handler still sees the values that were in
             // place when the popup opened.
-            U4knf8w7SR.ucColor_ColorChanged(sender, e);
+            baseForm.ucColor_ColorChanged(sender, e);
 
             E7Tnogkhhv = false;
             nKfn4VKKLI = true;
@@ -464,7 +464,7 @@ namespace Wizard2004
             }
             else if (ModifierKeys == Keys.Alt)
             {
-                U4knf8w7SR.OpenChartFormatDialog(FormatChartTabs.ColorAndStyle);
+                baseForm.OpenChartFormatDialog(FormatChartTabs.ColorAndStyle);
                 return;
             }
             else
@@ -488,7 +488,7 @@ namespace Wizard2004
                 nKfn4VKKLI = false;// to be safe
                 E7Tnogkhhv = true;
                 
-                U4knf8w7SR.ItemClick(sender, e);
+                baseForm.ItemClick(sender, e);
 
                 nKfn4VKKLI = true;
                 E7Tnogkhhv = false;
@@ -516,7 +516,7 @@ namespace Wizard2004
             // with keyboard focus before the popup handler runs.
             this.popColor.Focus();
             this.ucColor.Focus();
-            U4knf8w7SR.popColor_Popup(sender, e);
+            baseForm.popColor_Popup(sender, e);
         }
         #endregion
 
@@ -531,7 +531,7 @@ namespace Wizard2004
             // ucColor, before delegating.
             popColor.Select();
             ucColor.Focus();
-            U4knf8w7SR.popPattern_Popup(sender, e); 
+            baseForm.popPattern_Popup(sender, e); 
         }
 
         #endregion

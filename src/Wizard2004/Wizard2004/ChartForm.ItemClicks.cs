@@ -36,7 +36,7 @@ namespace Wizard2004
 
         private void WidthSize_ShowingEditor(object sender, ItemCancelEventArgs e)
         {
-            U4knf8w7SR.WidthSize_ShowingEditor(sender, e);
+            baseForm.WidthSize_ShowingEditor(sender, e);
             nKfn4VKKLI = false;
             E7Tnogkhhv = true;
         }

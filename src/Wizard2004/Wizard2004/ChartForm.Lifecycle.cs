@@ -37,7 +37,7 @@ namespace Wizard2004
                 Session.UndoStack.UndoOp != UndoOperationEnum.MoveSegmentLabelText &&
                 Session.UndoStack.UndoOp != UndoOperationEnum.EditSegmentLineAttachPoints)
             {
-                U4knf8w7SR.UpdateUndoRedoButtons();
+                baseForm.UpdateUndoRedoButtons();
                 RefreshMekkoAddInRibbon();
             }
 
@@ -139,7 +139,7 @@ namespace Wizard2004
         public void Form_Activated(object sender, EventArgs e)
         {
             lVXn5GuoxT = true;
-            U4knf8w7SR.isPopupMenuActive = false;
+            baseForm.isPopupMenuActive = false;
             if (E7Tnogkhhv)
             {
                 return;
@@ -168,7 +168,7 @@ namespace Wizard2004
                 Cursor.Current = Cursors.WaitCursor;
                 // A fresh MainFormBase is made on every call; the handlers below are wired to it
                 // before Init(this) runs.
-                U4knf8w7SR = new MainFormBase();
+                baseForm = new MainFormBase();
                 chartDisplay.Enabled = true;
                 chartDisplay.Thumbnail = false;
                 // This assumes the chart policy is an ILabelManager; if it is not, the cast yields
@@ -180,10 +180,10 @@ namespace Wizard2004
                 // This is a static hook, so the most recently set-up chart form receives the
                 // format-bar callbacks.
                 CP.Controller.OnInitFormatBarsMenu = InitFormatBarsMenu;
-                U4knf8w7SR.RefreshMekkoAddInRibbon = RefreshMekkoAddInRibbon;
-                U4knf8w7SR.Init(this);
+                baseForm.RefreshMekkoAddInRibbon = RefreshMekkoAddInRibbon;
+                baseForm.Init(this);
                 CheckLabelManagerPanel();
-                U4knf8w7SR.tLineSeries = tLineSeries;
+                baseForm.tLineSeries = tLineSeries;
                 // Stays false until FinalizeOpening sets it, which marks the window as fully
                 // opened.
                 gw1nWvVrk7 = false;
@@ -216,7 +216,7 @@ namespace Wizard2004
                 if (aargs.Control != null)
                 {
                     // If the control is not a LabelManagerCtrl2, null is passed.
-                    U4knf8w7SR.OpenLabelManager(aargs.Control as LabelManagerCtrl2);
+                    baseForm.OpenLabelManager(aargs.Control as LabelManagerCtrl2);
                 }
             }
             catch (Exception ex)
@@ -368,13 +368,13 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CleanupChart()
         {
-            // The static context-menu hook is cleared before U4knf8w7SR is disposed, so the
+            // The static context-menu hook is cleared before baseForm is disposed, so the
             // toolbar manager does not call into a disposed object.
             ToolBarManager.PrepareContextMenu = null;
             Session.UndoStackChanged -= Session_UndoStackChanged;
             Session.UndoRedoChanged -= qwE05CTuFu;
-            ColorOptions.CustomColorsChanged -= U4knf8w7SR.ColorOptions_CustomColorsChanged;
-            U4knf8w7SR.Dispose();
+            ColorOptions.CustomColorsChanged -= baseForm.ColorOptions_CustomColorsChanged;
+            baseForm.Dispose();
 
             // The delegate is copied to a local before the null check, so a handler removed in
             // between cannot cause a null call.
@@ -393,7 +393,7 @@ namespace Wizard2004
             // being replaced.
             ToolBarManager.PopupMenus = null;
             ToolBarManager.ItemClickedHandler = aG80T9Rjmc;
-            ToolBarManager.PrepareContextMenu = U4knf8w7SR.WizardToolBarManager_OnPrepareContextMenu;
+            ToolBarManager.PrepareContextMenu = baseForm.WizardToolBarManager_OnPrepareContextMenu;
             // The slot order is the index that the toolbar manager uses to look up each menu.
             // Slots 10–15 and 17 use field values, so those fields must hold exactly those indexes
             // and must not collide with the fixed slots.

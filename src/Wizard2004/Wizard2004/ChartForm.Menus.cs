@@ -162,34 +162,34 @@ namespace Wizard2004
 
         public void EnableDisableUndoOptions()
         {
-            U4knf8w7SR.EnableDisableUndoOptions();
+            baseForm.EnableDisableUndoOptions();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
 
         public void ConfigureChartMenu()
         {
-            U4knf8w7SR.ConfigureChartMenu();
+            baseForm.ConfigureChartMenu();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
 
         public void SetUpMainMenu()
         {
-            U4knf8w7SR.SetUpMainMenu();
+            baseForm.SetUpMainMenu();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
 
         public void UpdateZoomPercentCombo(double zoom)
         {
-            U4knf8w7SR.UpdateZoomPercentComboInternal(zoom);
+            baseForm.UpdateZoomPercentComboInternal(zoom);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
 
         public void UpdateMenus()
         {
             // Menus are only configured while there is an active chart.
-            if (U4knf8w7SR.ActiveChart != null)
+            if (baseForm.ActiveChart != null)
             {
-                MainFormBase.ConfigureChartMenu(U4knf8w7SR.ActiveChart);
+                MainFormBase.ConfigureChartMenu(baseForm.ActiveChart);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
