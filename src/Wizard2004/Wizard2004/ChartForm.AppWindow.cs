@@ -55,21 +55,21 @@ namespace Wizard2004 {
 
         public bool AllowClose {
             get {
-                return nKfn4VKKLI;
+                return fAllowClose;
             }
             set {
-                nKfn4VKKLI = value;
+                fAllowClose = value;
             }
         }
 
         public bool IsActivating {
-            get { return E7Tnogkhhv; }
-            set { E7Tnogkhhv = value; }
+            get { return fActivating; }
+            set { fActivating = value; }
         }
 
 
         public bool FinalizedOpening {
-            get { return gw1nWvVrk7; }
+            get { return finalizedOpening; }
         }
 
 
@@ -259,7 +259,7 @@ namespace Wizard2004 {
             get {
                 // A popup menu being open also counts as activated, so focus moving to the menu
                 // does not look like deactivation.
-                return lVXn5GuoxT || baseForm.isPopupMenuActive;
+                return fActivated || baseForm.isPopupMenuActive;
             }
         }
 

@@ -448,8 +448,8 @@ namespace Wizard2004
             // place when the popup opened.
             baseForm.ucColor_ColorChanged(sender, e);
 
-            E7Tnogkhhv = false;
-            nKfn4VKKLI = true;
+            fActivating = false;
+            fAllowClose = true;
         }
 
         #region ColorStyles
@@ -483,15 +483,15 @@ namespace Wizard2004
             try
             {
                 // The flags are set before the delegated click and swapped back after it, so the
-                // call runs with E7Tnogkhhv set. If the call throws, the catch leaves them in that
+                // call runs with fActivating set. If the call throws, the catch leaves them in that
                 // state.
-                nKfn4VKKLI = false;// to be safe
-                E7Tnogkhhv = true;
+                fAllowClose = false;// to be safe
+                fActivating = true;
                 
                 baseForm.ItemClick(sender, e);
 
-                nKfn4VKKLI = true;
-                E7Tnogkhhv = false;
+                fAllowClose = true;
+                fActivating = false;
             }
             catch (Exception ex)
             {
@@ -509,8 +509,8 @@ namespace Wizard2004
         {
             // These are the same flag values the colour style click sets before it delegates, and
             // ucColor_ColorChanged reverses them.
-            nKfn4VKKLI = false;
-            E7Tnogkhhv = true;
+            fAllowClose = false;
+            fActivating = true;
 
             // The popup gets focus before the colour control inside it, so the control ends up
             // with keyboard focus before the popup handler runs.
@@ -524,8 +524,8 @@ namespace Wizard2004
 
         private void popPattern_Popup(object sender, EventArgs e)
         {
-            nKfn4VKKLI = false;
-            E7Tnogkhhv = true;
+            fAllowClose = false;
+            fActivating = true;
 
             // The pattern popup selects and focuses popColor, not its own popup, and then focuses
             // ucColor, before delegating.

@@ -29,22 +29,22 @@ namespace Wizard2004
             if (popupControl is ColorPopup && (popupControl as ColorPopup).Tag == null ||
                 popupControl is PatternPopup && (popupControl as PatternPopup).Tag == null)
             {
-                nKfn4VKKLI = true;
-                E7Tnogkhhv = false;
+                fAllowClose = true;
+                fActivating = false;
             }
         }
 
         private void WidthSize_ShowingEditor(object sender, ItemCancelEventArgs e)
         {
             baseForm.WidthSize_ShowingEditor(sender, e);
-            nKfn4VKKLI = false;
-            E7Tnogkhhv = true;
+            fAllowClose = false;
+            fActivating = true;
         }
 
         private void fillKitchenComboBox_ItemClick(object sender, ItemClickEventArgs e)
         {
-            nKfn4VKKLI = true;
-            E7Tnogkhhv = false;
+            fAllowClose = true;
+            fActivating = false;
         }
 
         private void LinewidthTextBox_ItemClick(object sender, ItemClickEventArgs e)
@@ -54,8 +54,8 @@ namespace Wizard2004
 
         private void linefillKitchenComboBox_ItemClick(object sender, EventArgs e)
         {
-            nKfn4VKKLI = true;
-            E7Tnogkhhv = false;
+            fAllowClose = true;
+            fActivating = false;
         }
 
         private void KitchenComboBox_ItemClick(object sender, ItemClickEventArgs e)

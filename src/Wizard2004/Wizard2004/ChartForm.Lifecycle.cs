@@ -138,24 +138,24 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Form_Activated(object sender, EventArgs e)
         {
-            lVXn5GuoxT = true;
+            fActivated = true;
             baseForm.isPopupMenuActive = false;
-            if (E7Tnogkhhv)
+            if (fActivating)
             {
                 return;
             }
 
             // Setting the flag and clearing it right away means the method never returns early
-            // after its first run; every activation reaches the line that sets nKfn4VKKLI.
-            E7Tnogkhhv = true;
-            E7Tnogkhhv = false;
-            nKfn4VKKLI = true;
+            // after its first run; every activation reaches the line that sets fAllowClose.
+            fActivating = true;
+            fActivating = false;
+            fAllowClose = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Form_Deactivated(object sender, EventArgs e)
         {
-            lVXn5GuoxT = false;
+            fActivated = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -186,7 +186,7 @@ namespace Wizard2004
                 baseForm.tLineSeries = tLineSeries;
                 // Stays false until FinalizeOpening sets it, which marks the window as fully
                 // opened.
-                gw1nWvVrk7 = false;
+                finalizedOpening = false;
             }
             finally
             {
@@ -197,7 +197,7 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void FinalizeOpening()
         {
-            gw1nWvVrk7 = true;
+            finalizedOpening = true;
             menuCloseEditor.Enabled = true;
         }
 
