@@ -200,55 +200,55 @@ namespace Wizard2004 {
 
         public event EventHandler<ThemeAppliedEventArgs> ThemeApplied {
             add {
-                EventHandler<ThemeAppliedEventArgs> theEventObj = JW1nb2sxQc;
+                EventHandler<ThemeAppliedEventArgs> theEventObj = themeAppliedHandler;
                 EventHandler<ThemeAppliedEventArgs> currentEventObj;
                 // Lock-free subscribe: retry until no other thread replaced the delegate between
                 // the read and the CompareExchange, so concurrent adds are never lost.
                 do {
                     currentEventObj = theEventObj;
                     EventHandler<ThemeAppliedEventArgs> newEventObj = (EventHandler<ThemeAppliedEventArgs>)Delegate.Combine(currentEventObj, value);
-                    theEventObj = Interlocked.CompareExchange(ref JW1nb2sxQc, newEventObj, currentEventObj);
+                    theEventObj = Interlocked.CompareExchange(ref themeAppliedHandler, newEventObj, currentEventObj);
                 } while (theEventObj != currentEventObj);
             }
             remove {
-                EventHandler<ThemeAppliedEventArgs> theEventObj = JW1nb2sxQc;
+                EventHandler<ThemeAppliedEventArgs> theEventObj = themeAppliedHandler;
                 EventHandler<ThemeAppliedEventArgs> currentEventObj;
                 // Same retry loop as add; removing a handler that was never added leaves the list
                 // unchanged.
                 do {
                     currentEventObj = theEventObj;
                     EventHandler<ThemeAppliedEventArgs> newEventObj = (EventHandler<ThemeAppliedEventArgs>)Delegate.Remove(currentEventObj, value);
-                    theEventObj = Interlocked.CompareExchange(ref JW1nb2sxQc, newEventObj, currentEventObj);
+                    theEventObj = Interlocked.CompareExchange(ref themeAppliedHandler, newEventObj, currentEventObj);
                 } while (theEventObj != currentEventObj);
             }
         }
         public event EventHandler<ShowTaskPaneEventArgs> ShowTaskPane {
             add {
-                EventHandler<ShowTaskPaneEventArgs> theEventObj = AeYn8AZATt;
+                EventHandler<ShowTaskPaneEventArgs> theEventObj = showTaskPaneHandler;
                 EventHandler<ShowTaskPaneEventArgs> currentEventObj;
                 // Same compare-and-swap pattern as ThemeApplied, applied to the ShowTaskPane
                 // handlers.
                 do {
                     currentEventObj = theEventObj;
                     EventHandler<ShowTaskPaneEventArgs> newEventObj = (EventHandler<ShowTaskPaneEventArgs>)Delegate.Combine(currentEventObj, value);
-                    theEventObj = Interlocked.CompareExchange(ref AeYn8AZATt, newEventObj, currentEventObj);
+                    theEventObj = Interlocked.CompareExchange(ref showTaskPaneHandler, newEventObj, currentEventObj);
                 } while (theEventObj != currentEventObj);
             }
             remove {
-                EventHandler<ShowTaskPaneEventArgs> theEventObj = AeYn8AZATt;
+                EventHandler<ShowTaskPaneEventArgs> theEventObj = showTaskPaneHandler;
                 EventHandler<ShowTaskPaneEventArgs> currentEventObj;
                 do {
                     currentEventObj = theEventObj;
                     EventHandler<ShowTaskPaneEventArgs> newEventObj = (EventHandler<ShowTaskPaneEventArgs>)Delegate.Remove(currentEventObj, value);
-                    theEventObj = Interlocked.CompareExchange(ref AeYn8AZATt, newEventObj, currentEventObj);
+                    theEventObj = Interlocked.CompareExchange(ref showTaskPaneHandler, newEventObj, currentEventObj);
                 } while (theEventObj != currentEventObj);
             }
         }
         public void OnThemeApplied(string themeFileName) {
             // The field is read twice, so a handler removed on another thread between the check
             // and the call could leave it null.
-            if (JW1nb2sxQc != null) {
-                JW1nb2sxQc(this, new ThemeAppliedEventArgs(themeFileName));
+            if (themeAppliedHandler != null) {
+                themeAppliedHandler(this, new ThemeAppliedEventArgs(themeFileName));
             }
         }  
 

@@ -83,9 +83,9 @@ namespace Wizard2004
 
         public void OnShowTaskPane(ShowTaskPaneEventArgs e)
         {
-            if (AeYn8AZATt != null)
+            if (showTaskPaneHandler != null)
             {
-                AeYn8AZATt(this, e);
+                showTaskPaneHandler(this, e);
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -103,12 +103,12 @@ namespace Wizard2004
             [MethodImpl(MethodImplOptions.NoInlining)]
             add
             {
-                hCWnKt5V7f += value;
+                moveToTaskPaneRequestHandler += value;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             remove
             {
-                hCWnKt5V7f -= value;
+                moveToTaskPaneRequestHandler -= value;
             }
         }
 
@@ -119,19 +119,19 @@ namespace Wizard2004
 
         private void TitleClicked(object sender, EventArgs e)
         {
-            if (hCWnKt5V7f != null)
+            if (moveToTaskPaneRequestHandler != null)
             {
                 //Move to title task pane
-                hCWnKt5V7f(this, new MoveToTaskPaneRequestEventArgs(true));
+                moveToTaskPaneRequestHandler(this, new MoveToTaskPaneRequestEventArgs(true));
             }
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
 
         private void LabelClicked(object sender, EventArgs e)
         {
-            if (hCWnKt5V7f != null)
+            if (moveToTaskPaneRequestHandler != null)
             {
-                hCWnKt5V7f(this, new MoveToTaskPaneRequestEventArgs(false));
+                moveToTaskPaneRequestHandler(this, new MoveToTaskPaneRequestEventArgs(false));
             }
         }
         /// <summary>
