@@ -273,8 +273,8 @@ namespace Wizard2004 {
 
 
         public bool OpenDataEditor {
-            get { return Yx1uRUXG2W; }
-            set { Yx1uRUXG2W = value; }
+            get { return openDataEditor; }
+            set { openDataEditor = value; }
         }
 
         /// <summary>

@@ -64,7 +64,7 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ActivateDataEditor()
         {
-            nZl0I20jnu();
+            EditChartData();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -116,7 +116,7 @@ namespace Wizard2004
             // The flag is cleared after opening so that the editor opens at most once per request.
             if (OpenDataEditor)
             {
-                nZl0I20jnu();
+                EditChartData();
                 OpenDataEditor = false;
             }
         }
