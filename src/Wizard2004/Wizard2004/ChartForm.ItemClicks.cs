@@ -170,7 +170,7 @@ namespace Wizard2004
             int borderSmall = IMGResources.GripV.Height / 2;
 
             //Override wndProc to define resizable chevrons on the edge of the control
-            if (m.Msg == xd5n2JFD7p && ((int)m.WParam & 0xfff0) == x3DnlE38Sx)
+            if (m.Msg == WM_SYSCOMMAND && ((int)m.WParam & 0xfff0) == SC_MAXIMIZE)
             {
                 // Swallows this system command here, before the base handler sees it, and reports
                 // it as handled.
@@ -211,7 +211,7 @@ namespace Wizard2004
                         // image, not just the padding width.
                         if (pt.Y <= IMGResources.GripTL.Height)
                         {
-                            m.Result = (IntPtr)C1XnRSoVGg;
+                            m.Result = (IntPtr)HTTOPLEFT;
                             break;
                         }
                         if (pt.Y >= ClientSize.Height - IMGResources.GripBL.Height)
@@ -225,7 +225,7 @@ namespace Wizard2004
                         if (pt.Y >= ClientSize.Height / 2 - borderSmall &&
                             pt.Y <= ClientSize.Height / 2 + borderSmall)
                         {
-                            m.Result = (IntPtr)X3Jnehwlk6;
+                            m.Result = (IntPtr)HTLEFT;
                             break;
                         }
                         // 2 is HTCAPTION, so the band outside the grips drags the whole window
@@ -237,18 +237,18 @@ namespace Wizard2004
                     {
                         if (pt.Y <= IMGResources.GripTR.Height)
                         {
-                            m.Result = (IntPtr)CtSnxMMDJF;
+                            m.Result = (IntPtr)HTTOPRIGHT;
                             break;
                         }
                         if (pt.Y >= ClientSize.Height - IMGResources.GripBR.Height)
                         {
-                            m.Result = new IntPtr(vqYnmHa4KL);
+                            m.Result = new IntPtr(HTBOTTOMRIGHT);
                             break;
                         }
                         if (pt.Y >= ClientSize.Height / 2 - borderSmall &&
                             pt.Y <= ClientSize.Height / 2 + borderSmall)
                         {
-                            m.Result = (IntPtr)VX2nIKEA4Z;
+                            m.Result = (IntPtr)HTRIGHT;
                             break;
                         }
                         m.Result = (IntPtr)2;
@@ -259,18 +259,18 @@ namespace Wizard2004
                     {
                         if (pt.X <= IMGResources.GripTL.Width)
                         {
-                            m.Result = (IntPtr)C1XnRSoVGg;
+                            m.Result = (IntPtr)HTTOPLEFT;
                             break;
                         }
                         if (pt.X >= ClientSize.Width - IMGResources.GripTR.Width)
                         {
-                            m.Result = (IntPtr)CtSnxMMDJF;
+                            m.Result = (IntPtr)HTTOPRIGHT;
                             break;
                         }
                         if (pt.X >= ClientSize.Width / 2 - borderSmall &&
                             pt.X <= ClientSize.Width / 2 + borderSmall)
                         {
-                            m.Result = (IntPtr)B7envomPiM;
+                            m.Result = (IntPtr)HTTOP;
                             break;
                         }
                         m.Result = (IntPtr)2;
@@ -285,13 +285,13 @@ namespace Wizard2004
                         }
                         if (pt.X >= ClientSize.Width - IMGResources.GripBR.Width)
                         {
-                            m.Result = (IntPtr)vqYnmHa4KL;
+                            m.Result = (IntPtr)HTBOTTOMRIGHT;
                             break;
                         }
                         if (pt.X >= ClientSize.Width / 2 - borderSmall &&
                             pt.X <= ClientSize.Width / 2 + borderSmall)
                         {
-                            m.Result = (IntPtr)An9ncaaj9h;
+                            m.Result = (IntPtr)HTBOTTOM;
                             break;
                         }
                         // A point inside the content area keeps the base handler's answer.
