@@ -222,11 +222,11 @@ namespace Wizard2004
         private void VerticalScrollBarScroll(object sender, ScrollEventArgs e)
         {
             chartDisplay.FinishInPlaceEdit(sender, e);
-            float percentPos = System.Convert.ToSingle(e.NewValue) / System.Convert.ToSingle(BD5uI0pwEI.Maximum);
+            float percentPos = System.Convert.ToSingle(e.NewValue) / System.Convert.ToSingle(vScrollBar.Maximum);
 
             // The fraction is passed on only when the new value lies within the bar's Minimum and
             // Maximum.
-            if (e.NewValue >= BD5uI0pwEI.Minimum & e.NewValue < BD5uI0pwEI.Maximum)
+            if (e.NewValue >= vScrollBar.Minimum & e.NewValue < vScrollBar.Maximum)
             {
                 chartDisplay.ScrollY(percentPos);
             }
@@ -240,8 +240,8 @@ namespace Wizard2004
         private void HorizontalScrollBarScroll(object sender, ScrollEventArgs e)
         {
             chartDisplay.FinishInPlaceEdit(sender, e);
-            float percentPos = System.Convert.ToSingle(e.NewValue) / System.Convert.ToSingle(YS8uvyFGNd.Maximum);
-            if (e.NewValue >= YS8uvyFGNd.Minimum & e.NewValue < YS8uvyFGNd.Maximum)
+            float percentPos = System.Convert.ToSingle(e.NewValue) / System.Convert.ToSingle(hScrollBar.Maximum);
+            if (e.NewValue >= hScrollBar.Minimum & e.NewValue < hScrollBar.Maximum)
             {
                 chartDisplay.ScrollX(percentPos);
             }
@@ -258,60 +258,60 @@ namespace Wizard2004
             //Vertical remained on the current number of charts
             if (chartDisplay.MinOffSetY != chartDisplay.MaxOffSetY)
             {
-                BD5uI0pwEI.Maximum = (int)chartDisplay.ContentHeight;
-                BD5uI0pwEI.Minimum = (int)chartDisplay.MinOffSetY;
-                int LargeChange = BD5uI0pwEI.Maximum / 10;
+                vScrollBar.Maximum = (int)chartDisplay.ContentHeight;
+                vScrollBar.Minimum = (int)chartDisplay.MinOffSetY;
+                int LargeChange = vScrollBar.Maximum / 10;
                 int newSmallChange = LargeChange / 20;
-                BD5uI0pwEI.SmallChange = newSmallChange;
-                BD5uI0pwEI.LargeChange = LargeChange;
+                vScrollBar.SmallChange = newSmallChange;
+                vScrollBar.LargeChange = LargeChange;
                 // A WinForms scrollbar's Value can reach only Maximum - LargeChange + 1, so
                 // Maximum is raised by LargeChange to keep the full content reachable. For
                 // example, a ContentHeight of 1000 gives LargeChange 100, SmallChange 5 and
                 // Maximum 1100.
-                BD5uI0pwEI.Maximum = BD5uI0pwEI.Maximum + LargeChange;
+                vScrollBar.Maximum = vScrollBar.Maximum + LargeChange;
                 // Value is only set when the offset lies strictly inside the range. Otherwise
                 // Value stays as it was, because the setter throws for values outside
                 // Minimum..Maximum.
-                if (chartDisplay.OffSetY > BD5uI0pwEI.Minimum &
-                    chartDisplay.OffSetY < BD5uI0pwEI.Maximum)
+                if (chartDisplay.OffSetY > vScrollBar.Minimum &
+                    chartDisplay.OffSetY < vScrollBar.Maximum)
                 {
-                    BD5uI0pwEI.Value = (int)chartDisplay.OffSetY;
+                    vScrollBar.Value = (int)chartDisplay.OffSetY;
                 }
-                BD5uI0pwEI.Visible = true;
+                vScrollBar.Visible = true;
             }
             else
             {
-                BD5uI0pwEI.Visible = false;
+                vScrollBar.Visible = false;
             }
 
             //Horizontal scroll bar
             if (chartDisplay.MinOffSetX != chartDisplay.MaxOffSetX)
             {
-                YS8uvyFGNd.Maximum = (int)chartDisplay.MaxOffSetX;
-                YS8uvyFGNd.Minimum = (int)chartDisplay.MinOffSetX;
-                int LargeChange = YS8uvyFGNd.Maximum / 10;
+                hScrollBar.Maximum = (int)chartDisplay.MaxOffSetX;
+                hScrollBar.Minimum = (int)chartDisplay.MinOffSetX;
+                int LargeChange = hScrollBar.Maximum / 10;
                 // Unlike the vertical bar, this step comes from Maximum and not from LargeChange.
                 // For example, a MaxOffSetX of 400 gives LargeChange 40, SmallChange 20 and then
                 // Maximum 440.
-                SmallChange = YS8uvyFGNd.Maximum / 20;
-                YS8uvyFGNd.SmallChange = SmallChange;
-                YS8uvyFGNd.LargeChange = LargeChange;
-                YS8uvyFGNd.Maximum = YS8uvyFGNd.Maximum + LargeChange;
+                SmallChange = hScrollBar.Maximum / 20;
+                hScrollBar.SmallChange = SmallChange;
+                hScrollBar.LargeChange = LargeChange;
+                hScrollBar.Maximum = hScrollBar.Maximum + LargeChange;
 
-                if (chartDisplay.OffSetX > YS8uvyFGNd.Minimum &
-                    chartDisplay.OffSetX < YS8uvyFGNd.Maximum)
+                if (chartDisplay.OffSetX > hScrollBar.Minimum &
+                    chartDisplay.OffSetX < hScrollBar.Maximum)
                 {
-                    YS8uvyFGNd.Value = (int)chartDisplay.OffSetX;
+                    hScrollBar.Value = (int)chartDisplay.OffSetX;
                 }
-                YS8uvyFGNd.Visible = true;
+                hScrollBar.Visible = true;
                 // This runs only when the horizontal bar is shown. Each bar's Maximum then grows
                 // by the thickness of the other bar.
-                BD5uI0pwEI.Maximum = (BD5uI0pwEI.Maximum + YS8uvyFGNd.Height);
-                YS8uvyFGNd.Maximum = (YS8uvyFGNd.Maximum + BD5uI0pwEI.Width);
+                vScrollBar.Maximum = (vScrollBar.Maximum + hScrollBar.Height);
+                hScrollBar.Maximum = (hScrollBar.Maximum + vScrollBar.Width);
             }
             else
             {
-                YS8uvyFGNd.Visible = false;
+                hScrollBar.Visible = false;
             }
         }
     }
