@@ -308,13 +308,13 @@ namespace Wizard2004
                         // resetting the cursor to the arrow.
                         m.Result = (IntPtr)1;
                     }
-                    // These cases return early, so GgknPeBVwG is updated only after a hit-test.
+                    // These cases return early, so res is updated only after a hit-test.
                     return;
                 default:
                     return;
             }
 
-            GgknPeBVwG = m.Result;
+            res = m.Result;
         }
 
         protected override void OnPaintBackground(PaintEventArgs e)
@@ -490,12 +490,12 @@ namespace Wizard2004
         {
             // Reselecting the same object does not refresh the selection controls; a null
             // selection always goes through.
-            if (J52nTYQ1x9 != null && J52nTYQ1x9 == e.SelectedObject)
+            if (SelectedObject != null && SelectedObject == e.SelectedObject)
             {
                 return;
             }
 
-            J52nTYQ1x9 = e.SelectedObject;
+            SelectedObject = e.SelectedObject;
             UpdateSelectionControls(true);
         }
 

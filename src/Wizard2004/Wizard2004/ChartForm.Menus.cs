@@ -27,39 +27,39 @@ namespace Wizard2004
         private void RightMouseClick(bool b)
         {
             ShowTaskPaneEventArgs e = null; ;
-            if (J52nTYQ1x9 is Legend)
+            if (SelectedObject is Legend)
             {
                 e = new ShowTaskPaneEventArgs(TaskPaneEnum.Legend, false);
             }
-            else if (J52nTYQ1x9 is Legend.LegendItem)
+            else if (SelectedObject is Legend.LegendItem)
             {
                 e = new ShowTaskPaneEventArgs(TaskPaneEnum.Legend, false);
             }
-            else if (J52nTYQ1x9 is WizLabel && (J52nTYQ1x9 as WizLabel).LabelType == LabelTypeEnum.DataLabel)
+            else if (SelectedObject is WizLabel && (SelectedObject as WizLabel).LabelType == LabelTypeEnum.DataLabel)
             {
                 e = new ShowTaskPaneEventArgs(TaskPaneEnum.Legend, false);
             }
-            else if (J52nTYQ1x9 is SegmentComparisonLine)
+            else if (SelectedObject is SegmentComparisonLine)
             {
                 e = new ShowTaskPaneEventArgs(TaskPaneEnum.SegmentComparisonLine, false);
             }
-            else if (J52nTYQ1x9 is BarComparisonLine)
+            else if (SelectedObject is BarComparisonLine)
             {
                 e = new ShowTaskPaneEventArgs(TaskPaneEnum.BarComparisonLine, false);
             }
-            else if (J52nTYQ1x9 is WizardGrowthLine)
+            else if (SelectedObject is WizardGrowthLine)
             {
                 e = new ShowTaskPaneEventArgs(TaskPaneEnum.WizardGrowthLine, false);
             }
-            else if (J52nTYQ1x9 is AverageLine)
+            else if (SelectedObject is AverageLine)
             {
                 e = new ShowTaskPaneEventArgs(TaskPaneEnum.WizardAverageLine, false);
             }
-            else if (J52nTYQ1x9 is VerticalLine)
+            else if (SelectedObject is VerticalLine)
             {
                 e = new ShowTaskPaneEventArgs(TaskPaneEnum.VerticalLine, false);
             }
-            else if (J52nTYQ1x9 is Axis | J52nTYQ1x9 is ReferenceBubble)
+            else if (SelectedObject is Axis | SelectedObject is ReferenceBubble)
             {
                 e = new ShowTaskPaneEventArgs(TaskPaneEnum.Axis, false);
             }
@@ -143,7 +143,7 @@ namespace Wizard2004
         {
             // The stored element is cleared first, so a later right-click falls back to the Series
             // pane.
-            J52nTYQ1x9 = null;
+            SelectedObject = null;
             chartDisplay.DeselectAll();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
