@@ -238,14 +238,14 @@ namespace Wizard2004
             }
 
             var axisBreak = (chartPolicy as IAxisBreak);
-            z6unBX6O1I.Visibility = VpXnjnrY7r.Visibility = MainFormBase.IsVisible(axisBreak.IsVisible());
+            menuAxisBrkStyleSlanted.Visibility = menuAxisBrkStyleHoriz.Visibility = MainFormBase.IsVisible(axisBreak.IsVisible());
             if (axisBreak.SupportsAxisBreakStyles())
             {
-                CUOnaPTDEv.RibbonToolbar = FPtCACcPFG;
+                pMenuAxisBreak.RibbonToolbar = tAxisBreak;
             }
             else
             {
-                CUOnaPTDEv.RibbonToolbar = null;
+                pMenuAxisBreak.RibbonToolbar = null;
             }
         }
 
@@ -405,7 +405,7 @@ namespace Wizard2004
             pMenu[4] = pMenuSegment;
             pMenu[5] = pMenuLegend;
             pMenu[6] = pMenuLabel;
-            pMenu[7] = tklC0GrdqR;
+            pMenu[7] = pMenuLabelEdit;
             pMenu[8] = pMenuSeries;
             pMenu[9] = pMenuChart;
             pMenu[HTLEFT] = pMenuLegendItem;
@@ -422,7 +422,7 @@ namespace Wizard2004
             pMenu[21] = pMenuNetLine;
             pMenu[22] = pMenuGrwLine;
             pMenu[23] = pMenuLabelManager2;
-            pMenu[24] = CUOnaPTDEv;
+            pMenu[24] = pMenuAxisBreak;
             pMenu[25] = pMenuBarComparisonLine;
             pMenu[26] = pMenuVerticalLine;
             pMenu[27] = pMenuSegmentComparisonLine;
