@@ -51,14 +51,14 @@ namespace Wizard2004
             // Detaching twice is harmless, because removing a handler that is no longer attached
             // does nothing.
             Session.UndoStackChanged -= Session_UndoStackChanged;
-            Session.ColorPaletteChanged -= syroRel09YH3T6;
+            Session.ColorPaletteChanged -= Session_ColorPaletteChanged;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ChartForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             Session.UndoStackChanged -= Session_UndoStackChanged;
-            Session.ColorPaletteChanged -= syroRel09YH3T6;
+            Session.ColorPaletteChanged -= Session_ColorPaletteChanged;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -176,7 +176,7 @@ namespace Wizard2004
                 var labelManager = (chartDisplay.ChartPolicy as ILabelManager);
                 labelManager.SubscribeToEvents();
                 chartDisplay.BackColor = Presentation.GetCurrentPresentation().WizardBackgroundColor.Color;
-                AVj0JFF4ZH();
+                InitializeUI();
                 // This is a static hook, so the most recently set-up chart form receives the
                 // format-bar callbacks.
                 CP.Controller.OnInitFormatBarsMenu = InitFormatBarsMenu;
@@ -372,7 +372,7 @@ namespace Wizard2004
             // toolbar manager does not call into a disposed object.
             ToolBarManager.PrepareContextMenu = null;
             Session.UndoStackChanged -= Session_UndoStackChanged;
-            Session.UndoRedoChanged -= qwE05CTuFu;
+            Session.UndoRedoChanged -= Session_UndoRedoChanged;
             ColorOptions.CustomColorsChanged -= baseForm.ColorOptions_CustomColorsChanged;
             baseForm.Dispose();
 
@@ -392,7 +392,7 @@ namespace Wizard2004
             // The menus are cleared first so that the old array is not used while the handlers are
             // being replaced.
             ToolBarManager.PopupMenus = null;
-            ToolBarManager.ItemClickedHandler = aG80T9Rjmc;
+            ToolBarManager.ItemClickedHandler = ItemClick;
             ToolBarManager.PrepareContextMenu = baseForm.WizardToolBarManager_OnPrepareContextMenu;
             // The slot order is the index that the toolbar manager uses to look up each menu.
             // Slots 10–15 and 17 use field values, so those fields must hold exactly those indexes
