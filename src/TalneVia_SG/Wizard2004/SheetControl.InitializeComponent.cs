@@ -78,10 +78,10 @@ namespace Wizard2004
             autoFitCheckItem = new BarCheckItem();
             workbookView = new WorkbookView();
             sheetPopupMenu = new PopupMenu();
-            normativeBandButton = new BarButtonItem();
-            sortAscButton = new BarButtonItem();
-            sortDescButton = new BarButtonItem();
-            zoomInButton = new BarButtonItem();
+            cutRibbonButton = new BarButtonItem();
+            copyRibbonButton = new BarButtonItem();
+            pasteRibbonButton = new BarButtonItem();
+            pasteSpecialRibbonButton = new BarButtonItem();
             dataLabelsButton = new BarButtonItem();
             trendLineButton = new BarButtonItem();
             pageSetupButton = new BarButtonItem();
@@ -830,10 +830,10 @@ namespace Wizard2004
             // 
             // sheetPopupMenu
             // 
-            sheetPopupMenu.ItemLinks.Add(normativeBandButton);
-            sheetPopupMenu.ItemLinks.Add(sortAscButton);
-            sheetPopupMenu.ItemLinks.Add(sortDescButton);
-            sheetPopupMenu.ItemLinks.Add(zoomInButton);
+            sheetPopupMenu.ItemLinks.Add(cutRibbonButton);
+            sheetPopupMenu.ItemLinks.Add(copyRibbonButton);
+            sheetPopupMenu.ItemLinks.Add(pasteRibbonButton);
+            sheetPopupMenu.ItemLinks.Add(pasteSpecialRibbonButton);
             sheetPopupMenu.ItemLinks.Add(dataLabelsButton, true);
             sheetPopupMenu.ItemLinks.Add(trendLineButton);
             sheetPopupMenu.ItemLinks.Add(pageSetupButton);
@@ -844,37 +844,37 @@ namespace Wizard2004
             sheetPopupMenu.Ribbon = ribbon;
             sheetPopupMenu.RibbonToolbar = tbSeries;
             // 
-            // normativeBandButton
+            // cutRibbonButton
             // 
-            resources.ApplyResources(normativeBandButton, ResourceStrings.Strings.Get(32288));
-            normativeBandButton.Id = 22;
-            normativeBandButton.ImageOptions.ImageIndex = 0;
-            normativeBandButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.X);
-            normativeBandButton.Name = ResourceStrings.Strings.Get(32302);
+            resources.ApplyResources(cutRibbonButton, ResourceStrings.Strings.Get(32288));
+            cutRibbonButton.Id = 22;
+            cutRibbonButton.ImageOptions.ImageIndex = 0;
+            cutRibbonButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.X);
+            cutRibbonButton.Name = ResourceStrings.Strings.Get(32302);
             // 
-            // sortAscButton
+            // copyRibbonButton
             // 
-            resources.ApplyResources(sortAscButton, ResourceStrings.Strings.Get(32316));
-            sortAscButton.Id = 23;
-            sortAscButton.ImageOptions.ImageIndex = 1;
-            sortAscButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.C);
-            sortAscButton.Name = ResourceStrings.Strings.Get(32332);
+            resources.ApplyResources(copyRibbonButton, ResourceStrings.Strings.Get(32316));
+            copyRibbonButton.Id = 23;
+            copyRibbonButton.ImageOptions.ImageIndex = 1;
+            copyRibbonButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.C);
+            copyRibbonButton.Name = ResourceStrings.Strings.Get(32332);
             // 
-            // sortDescButton
+            // pasteRibbonButton
             // 
-            resources.ApplyResources(sortDescButton, ResourceStrings.Strings.Get(32348));
-            sortDescButton.Id = 24;
-            sortDescButton.ImageOptions.ImageIndex = 2;
-            sortDescButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.V);
-            sortDescButton.Name = ResourceStrings.Strings.Get(32366);
+            resources.ApplyResources(pasteRibbonButton, ResourceStrings.Strings.Get(32348));
+            pasteRibbonButton.Id = 24;
+            pasteRibbonButton.ImageOptions.ImageIndex = 2;
+            pasteRibbonButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.V);
+            pasteRibbonButton.Name = ResourceStrings.Strings.Get(32366);
             // 
-            // zoomInButton
+            // pasteSpecialRibbonButton
             // 
-            resources.ApplyResources(zoomInButton, ResourceStrings.Strings.Get(32384));
-            zoomInButton.Id = 25;
-            zoomInButton.ImageOptions.ImageIndex = 3;
-            zoomInButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.Alt | Keys.V);
-            zoomInButton.Name = ResourceStrings.Strings.Get(32416);
+            resources.ApplyResources(pasteSpecialRibbonButton, ResourceStrings.Strings.Get(32384));
+            pasteSpecialRibbonButton.Id = 25;
+            pasteSpecialRibbonButton.ImageOptions.ImageIndex = 3;
+            pasteSpecialRibbonButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.Alt | Keys.V);
+            pasteSpecialRibbonButton.Name = ResourceStrings.Strings.Get(32416);
             // 
             // dataLabelsButton
             // 
@@ -953,8 +953,8 @@ namespace Wizard2004
             ribbon.Items.AddRange(new BarItem[] {
                 ribbon.ExpandCollapseItem, uxShowOnChart, uxShowInData, uxDataFormat, uxShowAsNetLine, uxShowAsBar,
                 uxShowAsLine, showAsGroup, uxShowAsCAGR, uxPlotOn2YAxis, uxIsPlaceholderBar, uxIsTotalCascadeBar,
-                uxPH1, uxIncludeInSort, uxTotalLabelText, uxShowBarLabel, uxShowBarLabel2, normativeBandButton,
-                sortAscButton, sortDescButton, zoomInButton, zoomOutButton, dataLabelsButton, trendLineButton,
+                uxPH1, uxIncludeInSort, uxTotalLabelText, uxShowBarLabel, uxShowBarLabel2, cutRibbonButton,
+                copyRibbonButton, pasteRibbonButton, pasteSpecialRibbonButton, zoomOutButton, dataLabelsButton, trendLineButton,
                 regressionButton, chartFormatButton, axisSubItem, axisPrimaryButton, axisSecondaryButton,
                 gridlinesButton, lineStyleGroup, gridlinesCheckItem, legendCheckItem, cursorStatusItem,
                 selectionStatusItem, uxBarWidths, uxIsOutlier, uxInNormativeBand, uxShowLine, uxShowRegressionLine,

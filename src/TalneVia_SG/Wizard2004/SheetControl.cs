@@ -204,10 +204,10 @@ namespace Wizard2004
         public BarCheckItem uxShowBarLabel;
         public BarEditItem uxShowBarLabel2;
         public RepositoryItemCheckEdit uxreShowBarLabel2;
-        private BarButtonItem normativeBandButton;
-        private BarButtonItem sortAscButton;
-        private BarButtonItem sortDescButton;
-        private BarButtonItem zoomInButton;
+        private BarButtonItem cutRibbonButton;
+        private BarButtonItem copyRibbonButton;
+        private BarButtonItem pasteRibbonButton;
+        private BarButtonItem pasteSpecialRibbonButton;
         private BarButtonItem zoomOutButton;
         private BarButtonItem dataLabelsButton;
         private BarButtonItem trendLineButton;

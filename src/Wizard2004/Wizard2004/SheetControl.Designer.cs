@@ -95,10 +95,10 @@ namespace Wizard2004
 			this.autoFitCheckItem = new DevExpress.XtraBars.BarCheckItem();
 			this.workbookView = new SpreadsheetGear.Windows.Forms.WorkbookView();
 			this.popupMenu1 = new DevExpress.XtraBars.PopupMenu(this.components);
-			this.normativeBandButton = new DevExpress.XtraBars.BarButtonItem();
-			this.sortAscButton = new DevExpress.XtraBars.BarButtonItem();
-			this.sortDescButton = new DevExpress.XtraBars.BarButtonItem();
-			this.zoomInButton = new DevExpress.XtraBars.BarButtonItem();
+			this.cutRibbonButton = new DevExpress.XtraBars.BarButtonItem();
+			this.copyRibbonButton = new DevExpress.XtraBars.BarButtonItem();
+			this.pasteRibbonButton = new DevExpress.XtraBars.BarButtonItem();
+			this.pasteSpecialRibbonButton = new DevExpress.XtraBars.BarButtonItem();
 			this.dataLabelsButton = new DevExpress.XtraBars.BarButtonItem();
 			this.trendLineButton = new DevExpress.XtraBars.BarButtonItem();
 			this.pageSetupButton = new DevExpress.XtraBars.BarButtonItem();
@@ -854,10 +854,10 @@ namespace Wizard2004
 			// 
 			// popupMenu1
 			// 
-			this.popupMenu1.ItemLinks.Add(this.normativeBandButton);
-			this.popupMenu1.ItemLinks.Add(this.sortAscButton);
-			this.popupMenu1.ItemLinks.Add(this.sortDescButton);
-			this.popupMenu1.ItemLinks.Add(this.zoomInButton);
+			this.popupMenu1.ItemLinks.Add(this.cutRibbonButton);
+			this.popupMenu1.ItemLinks.Add(this.copyRibbonButton);
+			this.popupMenu1.ItemLinks.Add(this.pasteRibbonButton);
+			this.popupMenu1.ItemLinks.Add(this.pasteSpecialRibbonButton);
 			this.popupMenu1.ItemLinks.Add(this.dataLabelsButton, true);
 			this.popupMenu1.ItemLinks.Add(this.trendLineButton);
 			this.popupMenu1.ItemLinks.Add(this.pageSetupButton);
@@ -868,41 +868,41 @@ namespace Wizard2004
 			this.popupMenu1.Ribbon = this.ribbon;
 			this.popupMenu1.RibbonToolbar = this.tbSeries;
 			// 
-			// normativeBandButton
+			// cutRibbonButton
 			// 
-			resources.ApplyResources(this.normativeBandButton, "x6FctUj4Zh");
-			this.normativeBandButton.Id = 22;
-			this.normativeBandButton.ImageIndex = 0;
-			this.normativeBandButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.X
+			resources.ApplyResources(this.cutRibbonButton, "x6FctUj4Zh");
+			this.cutRibbonButton.Id = 22;
+			this.cutRibbonButton.ImageIndex = 0;
+			this.cutRibbonButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.X
             | System.Windows.Forms.Keys.Control))));
-			this.normativeBandButton.Name = "x6FctUj4Zh";
+			this.cutRibbonButton.Name = "x6FctUj4Zh";
 			// 
-			// sortAscButton
+			// copyRibbonButton
 			// 
-			resources.ApplyResources(this.sortAscButton, "Hegc3155aY");
-			this.sortAscButton.Id = 23;
-			this.sortAscButton.ImageIndex = 1;
-			this.sortAscButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.C
+			resources.ApplyResources(this.copyRibbonButton, "Hegc3155aY");
+			this.copyRibbonButton.Id = 23;
+			this.copyRibbonButton.ImageIndex = 1;
+			this.copyRibbonButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.C
             | System.Windows.Forms.Keys.Control))));
-			this.sortAscButton.Name = "Hegc3155aY";
+			this.copyRibbonButton.Name = "Hegc3155aY";
 			// 
-			// sortDescButton
+			// pasteRibbonButton
 			// 
-			resources.ApplyResources(this.sortDescButton, "MRvc0PqcpG");
-			this.sortDescButton.Id = 24;
-			this.sortDescButton.ImageIndex = 2;
-			this.sortDescButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.V
+			resources.ApplyResources(this.pasteRibbonButton, "MRvc0PqcpG");
+			this.pasteRibbonButton.Id = 24;
+			this.pasteRibbonButton.ImageIndex = 2;
+			this.pasteRibbonButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.V
             | System.Windows.Forms.Keys.Control))));
-			this.sortDescButton.Name = "MRvc0PqcpG";
+			this.pasteRibbonButton.Name = "MRvc0PqcpG";
 			// 
-			// zoomInButton
+			// pasteSpecialRibbonButton
 			// 
-			resources.ApplyResources(this.zoomInButton, "imxcnF1OWH");
-			this.zoomInButton.Id = 25;
-			this.zoomInButton.ImageIndex = 3;
-			this.zoomInButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.V | System.Windows.Forms.Keys.Control) 
+			resources.ApplyResources(this.pasteSpecialRibbonButton, "imxcnF1OWH");
+			this.pasteSpecialRibbonButton.Id = 25;
+			this.pasteSpecialRibbonButton.ImageIndex = 3;
+			this.pasteSpecialRibbonButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.V | System.Windows.Forms.Keys.Control) 
             | System.Windows.Forms.Keys.Alt))));
-			this.zoomInButton.Name = "imxcnF1OWH";
+			this.pasteSpecialRibbonButton.Name = "imxcnF1OWH";
 			// 
 			// dataLabelsButton
 			// 
@@ -1006,10 +1006,10 @@ namespace Wizard2004
             this.uxTotalLabelText,
             this.uxShowBarLabel,
             this.uxShowBarLabel2,
-            this.normativeBandButton,
-            this.sortAscButton,
-            this.sortDescButton,
-            this.zoomInButton,
+            this.cutRibbonButton,
+            this.copyRibbonButton,
+            this.pasteRibbonButton,
+            this.pasteSpecialRibbonButton,
             this.zoomOutButton,
             this.dataLabelsButton,
             this.trendLineButton,
@@ -2200,7 +2200,7 @@ namespace Wizard2004
 		private DevExpress.XtraBars.BarButtonItem saveAsButton;
 		private DevExpress.XtraBars.BarCheckItem autoFitCheckItem;
 		private DevExpress.XtraBars.PopupMenu popupMenu1;
-		private DevExpress.XtraBars.BarButtonItem zoomInButton;
+		private DevExpress.XtraBars.BarButtonItem pasteSpecialRibbonButton;
 		private DevExpress.XtraBars.BarButtonItem dataLabelsButton;
 		private DevExpress.XtraBars.BarButtonItem trendLineButton;
 		private DevExpress.XtraBars.BarButtonItem pageSetupButton;
