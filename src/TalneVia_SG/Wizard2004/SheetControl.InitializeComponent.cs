@@ -83,14 +83,14 @@ namespace Wizard2004
             pasteRibbonButton = new BarButtonItem();
             pasteSpecialRibbonButton = new BarButtonItem();
             dataLabelsButton = new BarButtonItem();
-            trendLineButton = new BarButtonItem();
+            deleteCellsRibbonButton = new BarButtonItem();
             pageSetupButton = new BarButtonItem();
             regressionButton = new BarButtonItem();
             axisSubItem = new BarSubItem();
             axisPrimaryButton = new BarButtonItem();
             axisSecondaryButton = new BarButtonItem();
             gridlinesButton = new BarButtonItem();
-            chartFormatButton = new BarButtonItem();
+            formatRibbonButton = new BarButtonItem();
             ribbon = new RibbonControl();
             uxShowOnChart = new BarCheckItem();
             uxShowInData = new BarCheckItem();
@@ -835,11 +835,11 @@ namespace Wizard2004
             sheetPopupMenu.ItemLinks.Add(pasteRibbonButton);
             sheetPopupMenu.ItemLinks.Add(pasteSpecialRibbonButton);
             sheetPopupMenu.ItemLinks.Add(dataLabelsButton, true);
-            sheetPopupMenu.ItemLinks.Add(trendLineButton);
+            sheetPopupMenu.ItemLinks.Add(deleteCellsRibbonButton);
             sheetPopupMenu.ItemLinks.Add(pageSetupButton);
             sheetPopupMenu.ItemLinks.Add(regressionButton);
             sheetPopupMenu.ItemLinks.Add(axisSubItem, true);
-            sheetPopupMenu.ItemLinks.Add(chartFormatButton, true);
+            sheetPopupMenu.ItemLinks.Add(formatRibbonButton, true);
             sheetPopupMenu.Name = ResourceStrings.Strings.Get(32264);
             sheetPopupMenu.Ribbon = ribbon;
             sheetPopupMenu.RibbonToolbar = tbSeries;
@@ -882,12 +882,12 @@ namespace Wizard2004
             dataLabelsButton.Id = 27;
             dataLabelsButton.Name = ResourceStrings.Strings.Get(32468);
             // 
-            // trendLineButton
+            // deleteCellsRibbonButton
             // 
-            resources.ApplyResources(trendLineButton, ResourceStrings.Strings.Get(32488));
-            trendLineButton.Id = 28;
-            trendLineButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.OemMinus);
-            trendLineButton.Name = ResourceStrings.Strings.Get(32508);
+            resources.ApplyResources(deleteCellsRibbonButton, ResourceStrings.Strings.Get(32488));
+            deleteCellsRibbonButton.Id = 28;
+            deleteCellsRibbonButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.OemMinus);
+            deleteCellsRibbonButton.Name = ResourceStrings.Strings.Get(32508);
             // 
             // pageSetupButton
             // 
@@ -936,13 +936,13 @@ namespace Wizard2004
             gridlinesButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.Shift | Keys.S);
             gridlinesButton.Name = ResourceStrings.Strings.Get(32864);
             // 
-            // chartFormatButton
+            // formatRibbonButton
             // 
-            resources.ApplyResources(chartFormatButton, ResourceStrings.Strings.Get(32892));
-            chartFormatButton.Id = 30;
-            chartFormatButton.ImageOptions.ImageIndex = 5;
-            chartFormatButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.D1);
-            chartFormatButton.Name = ResourceStrings.Strings.Get(32922);
+            resources.ApplyResources(formatRibbonButton, ResourceStrings.Strings.Get(32892));
+            formatRibbonButton.Id = 30;
+            formatRibbonButton.ImageOptions.ImageIndex = 5;
+            formatRibbonButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.D1);
+            formatRibbonButton.Name = ResourceStrings.Strings.Get(32922);
             // 
             // ribbon
             // 
@@ -954,8 +954,8 @@ namespace Wizard2004
                 ribbon.ExpandCollapseItem, uxShowOnChart, uxShowInData, uxDataFormat, uxShowAsNetLine, uxShowAsBar,
                 uxShowAsLine, showAsGroup, uxShowAsCAGR, uxPlotOn2YAxis, uxIsPlaceholderBar, uxIsTotalCascadeBar,
                 uxPH1, uxIncludeInSort, uxTotalLabelText, uxShowBarLabel, uxShowBarLabel2, cutRibbonButton,
-                copyRibbonButton, pasteRibbonButton, pasteSpecialRibbonButton, zoomOutButton, dataLabelsButton, trendLineButton,
-                regressionButton, chartFormatButton, axisSubItem, axisPrimaryButton, axisSecondaryButton,
+                copyRibbonButton, pasteRibbonButton, pasteSpecialRibbonButton, zoomOutButton, dataLabelsButton, deleteCellsRibbonButton,
+                regressionButton, formatRibbonButton, axisSubItem, axisPrimaryButton, axisSecondaryButton,
                 gridlinesButton, lineStyleGroup, gridlinesCheckItem, legendCheckItem, cursorStatusItem,
                 selectionStatusItem, uxBarWidths, uxIsOutlier, uxInNormativeBand, uxShowLine, uxShowRegressionLine,
                 uxShowRegressionLabels, filterSubItem, formatSubItem, barButtonGroup2, pageSetupButton,

@@ -7,7 +7,7 @@ namespace Wizard2004
 {
 	public partial class SheetControl : UserControl, ISheetControl
 	{
-		private BarButtonItem chartFormatButton;
+		private BarButtonItem formatRibbonButton;
 
 		public SheetControl()
 		{

@@ -210,7 +210,7 @@ namespace Wizard2004
         private BarButtonItem pasteSpecialRibbonButton;
         private BarButtonItem zoomOutButton;
         private BarButtonItem dataLabelsButton;
-        private BarButtonItem trendLineButton;
+        private BarButtonItem deleteCellsRibbonButton;
         private BarButtonItem regressionButton;
         private BarButtonItem axesButton;
         private BarSubItem axisSubItem;

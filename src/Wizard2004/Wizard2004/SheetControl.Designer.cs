@@ -100,14 +100,14 @@ namespace Wizard2004
 			this.pasteRibbonButton = new DevExpress.XtraBars.BarButtonItem();
 			this.pasteSpecialRibbonButton = new DevExpress.XtraBars.BarButtonItem();
 			this.dataLabelsButton = new DevExpress.XtraBars.BarButtonItem();
-			this.trendLineButton = new DevExpress.XtraBars.BarButtonItem();
+			this.deleteCellsRibbonButton = new DevExpress.XtraBars.BarButtonItem();
 			this.pageSetupButton = new DevExpress.XtraBars.BarButtonItem();
 			this.regressionButton = new DevExpress.XtraBars.BarButtonItem();
 			this.axisSubItem = new DevExpress.XtraBars.BarSubItem();
 			this.axisPrimaryButton = new DevExpress.XtraBars.BarButtonItem();
 			this.axisSecondaryButton = new DevExpress.XtraBars.BarButtonItem();
 			this.gridlinesButton = new DevExpress.XtraBars.BarButtonItem();
-			this.chartFormatButton = new DevExpress.XtraBars.BarButtonItem();
+			this.formatRibbonButton = new DevExpress.XtraBars.BarButtonItem();
 			this.ribbon = new DevExpress.XtraBars.Ribbon.RibbonControl();
 			this.uxShowOnChart = new DevExpress.XtraBars.BarCheckItem();
 			this.uxShowInData = new DevExpress.XtraBars.BarCheckItem();
@@ -859,11 +859,11 @@ namespace Wizard2004
 			this.popupMenu1.ItemLinks.Add(this.pasteRibbonButton);
 			this.popupMenu1.ItemLinks.Add(this.pasteSpecialRibbonButton);
 			this.popupMenu1.ItemLinks.Add(this.dataLabelsButton, true);
-			this.popupMenu1.ItemLinks.Add(this.trendLineButton);
+			this.popupMenu1.ItemLinks.Add(this.deleteCellsRibbonButton);
 			this.popupMenu1.ItemLinks.Add(this.pageSetupButton);
 			this.popupMenu1.ItemLinks.Add(this.regressionButton);
 			this.popupMenu1.ItemLinks.Add(this.axisSubItem, true);
-			this.popupMenu1.ItemLinks.Add(this.chartFormatButton, true);
+			this.popupMenu1.ItemLinks.Add(this.formatRibbonButton, true);
 			this.popupMenu1.Name = "popupMenu1";
 			this.popupMenu1.Ribbon = this.ribbon;
 			this.popupMenu1.RibbonToolbar = this.tbSeries;
@@ -910,17 +910,17 @@ namespace Wizard2004
 			this.dataLabelsButton.Id = 27;
 			this.dataLabelsButton.Name = "G9HcUuIh7i";
 			// 
-			// trendLineButton
+			// deleteCellsRibbonButton
 			// 
-			resources.ApplyResources(this.trendLineButton, "f0rcuX4rxC");
-			this.trendLineButton.Id = 28;
-			this.trendLineButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)(((((((System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.MButton) 
+			resources.ApplyResources(this.deleteCellsRibbonButton, "f0rcuX4rxC");
+			this.deleteCellsRibbonButton.Id = 28;
+			this.deleteCellsRibbonButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)(((((((System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.MButton) 
             | System.Windows.Forms.Keys.Back) 
             | System.Windows.Forms.Keys.ShiftKey) 
             | System.Windows.Forms.Keys.Space) 
             | System.Windows.Forms.Keys.F17) 
             | System.Windows.Forms.Keys.Control))));
-			this.trendLineButton.Name = "f0rcuX4rxC";
+			this.deleteCellsRibbonButton.Name = "f0rcuX4rxC";
 			// 
 			// pageSetupButton
 			// 
@@ -972,15 +972,15 @@ namespace Wizard2004
 			this.gridlinesButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Control))));
 			this.gridlinesButton.Name = "Dlcc26CqAU";
 			// 
-			// chartFormatButton
+			// formatRibbonButton
 			// 
-			resources.ApplyResources(this.chartFormatButton, "KHicwdSZ0c");
-			this.chartFormatButton.Id = 30;
-			this.chartFormatButton.ImageIndex = 5;
-			this.chartFormatButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.ShiftKey) 
+			resources.ApplyResources(this.formatRibbonButton, "KHicwdSZ0c");
+			this.formatRibbonButton.Id = 30;
+			this.formatRibbonButton.ImageIndex = 5;
+			this.formatRibbonButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((((System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.ShiftKey) 
             | System.Windows.Forms.Keys.Space) 
             | System.Windows.Forms.Keys.Control))));
-			this.chartFormatButton.Name = "KHicwdSZ0c";
+			this.formatRibbonButton.Name = "KHicwdSZ0c";
 			// 
 			// ribbon
 			// 
@@ -1012,9 +1012,9 @@ namespace Wizard2004
             this.pasteSpecialRibbonButton,
             this.zoomOutButton,
             this.dataLabelsButton,
-            this.trendLineButton,
+            this.deleteCellsRibbonButton,
             this.regressionButton,
-            this.chartFormatButton,
+            this.formatRibbonButton,
             this.axisSubItem,
             this.axisPrimaryButton,
             this.axisSecondaryButton,
@@ -2202,14 +2202,14 @@ namespace Wizard2004
 		private DevExpress.XtraBars.PopupMenu popupMenu1;
 		private DevExpress.XtraBars.BarButtonItem pasteSpecialRibbonButton;
 		private DevExpress.XtraBars.BarButtonItem dataLabelsButton;
-		private DevExpress.XtraBars.BarButtonItem trendLineButton;
+		private DevExpress.XtraBars.BarButtonItem deleteCellsRibbonButton;
 		private DevExpress.XtraBars.BarButtonItem pageSetupButton;
 		private DevExpress.XtraBars.BarButtonItem regressionButton;
 		private DevExpress.XtraBars.BarSubItem axisSubItem;
 		private DevExpress.XtraBars.BarButtonItem axisPrimaryButton;
 		private DevExpress.XtraBars.BarButtonItem axisSecondaryButton;
 		private DevExpress.XtraBars.BarButtonItem gridlinesButton;
-		private DevExpress.XtraBars.BarButtonItem chartFormatButton;
+		private DevExpress.XtraBars.BarButtonItem formatRibbonButton;
 		private DevExpress.XtraBars.Ribbon.RibbonControl ribbon;
 		private DevExpress.XtraBars.BarAndDockingController barDockingController;
 		private DevExpress.XtraBars.BarDockControl topDock;
