@@ -86,10 +86,10 @@ namespace Wizard2004
             deleteCellsRibbonButton = new BarButtonItem();
             pageSetupButton = new BarButtonItem();
             regressionButton = new BarButtonItem();
-            axisSubItem = new BarSubItem();
-            axisPrimaryButton = new BarButtonItem();
-            axisSecondaryButton = new BarButtonItem();
-            gridlinesButton = new BarButtonItem();
+            sortSubItem = new BarSubItem();
+            sortAscendingRibbonButton = new BarButtonItem();
+            sortDescendingRibbonButton = new BarButtonItem();
+            customSortRibbonButton = new BarButtonItem();
             formatRibbonButton = new BarButtonItem();
             ribbon = new RibbonControl();
             uxShowOnChart = new BarCheckItem();
@@ -838,7 +838,7 @@ namespace Wizard2004
             sheetPopupMenu.ItemLinks.Add(deleteCellsRibbonButton);
             sheetPopupMenu.ItemLinks.Add(pageSetupButton);
             sheetPopupMenu.ItemLinks.Add(regressionButton);
-            sheetPopupMenu.ItemLinks.Add(axisSubItem, true);
+            sheetPopupMenu.ItemLinks.Add(sortSubItem, true);
             sheetPopupMenu.ItemLinks.Add(formatRibbonButton, true);
             sheetPopupMenu.Name = ResourceStrings.Strings.Get(32264);
             sheetPopupMenu.Ribbon = ribbon;
@@ -902,39 +902,39 @@ namespace Wizard2004
             regressionButton.Id = 29;
             regressionButton.Name = ResourceStrings.Strings.Get(32664);
             // 
-            // axisSubItem
+            // sortSubItem
             // 
-            resources.ApplyResources(axisSubItem, ResourceStrings.Strings.Get(32696));
-            axisSubItem.Id = 31;
-            axisSubItem.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
-                new LinkPersistInfo(axisPrimaryButton),
-                new LinkPersistInfo(axisSecondaryButton),
-                new LinkPersistInfo(gridlinesButton) });
-            axisSubItem.Name = ResourceStrings.Strings.Get(32726);
+            resources.ApplyResources(sortSubItem, ResourceStrings.Strings.Get(32696));
+            sortSubItem.Id = 31;
+            sortSubItem.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
+                new LinkPersistInfo(sortAscendingRibbonButton),
+                new LinkPersistInfo(sortDescendingRibbonButton),
+                new LinkPersistInfo(customSortRibbonButton) });
+            sortSubItem.Name = ResourceStrings.Strings.Get(32726);
             // 
-            // axisPrimaryButton
+            // sortAscendingRibbonButton
             // 
-            resources.ApplyResources(axisPrimaryButton, ResourceStrings.Strings.Get(32756));
-            axisPrimaryButton.Id = 32;
-            axisPrimaryButton.ImageOptions.ImageIndex = 19;
-            axisPrimaryButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.Shift | Keys.A);
-            axisPrimaryButton.Name = ResourceStrings.Strings.Get(32776);
+            resources.ApplyResources(sortAscendingRibbonButton, ResourceStrings.Strings.Get(32756));
+            sortAscendingRibbonButton.Id = 32;
+            sortAscendingRibbonButton.ImageOptions.ImageIndex = 19;
+            sortAscendingRibbonButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.Shift | Keys.A);
+            sortAscendingRibbonButton.Name = ResourceStrings.Strings.Get(32776);
             // 
-            // axisSecondaryButton
+            // sortDescendingRibbonButton
             // 
-            resources.ApplyResources(axisSecondaryButton, ResourceStrings.Strings.Get(32796));
-            axisSecondaryButton.Id = 33;
-            axisSecondaryButton.ImageOptions.ImageIndex = 20;
-            axisSecondaryButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.Shift | Keys.Z);
-            axisSecondaryButton.Name = ResourceStrings.Strings.Get(32816);
+            resources.ApplyResources(sortDescendingRibbonButton, ResourceStrings.Strings.Get(32796));
+            sortDescendingRibbonButton.Id = 33;
+            sortDescendingRibbonButton.ImageOptions.ImageIndex = 20;
+            sortDescendingRibbonButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.Shift | Keys.Z);
+            sortDescendingRibbonButton.Name = ResourceStrings.Strings.Get(32816);
             // 
-            // gridlinesButton
+            // customSortRibbonButton
             // 
-            resources.ApplyResources(gridlinesButton, ResourceStrings.Strings.Get(32836));
-            gridlinesButton.Id = 34;
-            gridlinesButton.ImageOptions.ImageIndex = 18;
-            gridlinesButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.Shift | Keys.S);
-            gridlinesButton.Name = ResourceStrings.Strings.Get(32864);
+            resources.ApplyResources(customSortRibbonButton, ResourceStrings.Strings.Get(32836));
+            customSortRibbonButton.Id = 34;
+            customSortRibbonButton.ImageOptions.ImageIndex = 18;
+            customSortRibbonButton.ItemShortcut = new BarShortcut(Keys.Control | Keys.Shift | Keys.S);
+            customSortRibbonButton.Name = ResourceStrings.Strings.Get(32864);
             // 
             // formatRibbonButton
             // 
@@ -955,8 +955,8 @@ namespace Wizard2004
                 uxShowAsLine, showAsGroup, uxShowAsCAGR, uxPlotOn2YAxis, uxIsPlaceholderBar, uxIsTotalCascadeBar,
                 uxPH1, uxIncludeInSort, uxTotalLabelText, uxShowBarLabel, uxShowBarLabel2, cutRibbonButton,
                 copyRibbonButton, pasteRibbonButton, pasteSpecialRibbonButton, zoomOutButton, dataLabelsButton, deleteCellsRibbonButton,
-                regressionButton, formatRibbonButton, axisSubItem, axisPrimaryButton, axisSecondaryButton,
-                gridlinesButton, lineStyleGroup, gridlinesCheckItem, legendCheckItem, cursorStatusItem,
+                regressionButton, formatRibbonButton, sortSubItem, sortAscendingRibbonButton, sortDescendingRibbonButton,
+                customSortRibbonButton, lineStyleGroup, gridlinesCheckItem, legendCheckItem, cursorStatusItem,
                 selectionStatusItem, uxBarWidths, uxIsOutlier, uxInNormativeBand, uxShowLine, uxShowRegressionLine,
                 uxShowRegressionLabels, filterSubItem, formatSubItem, barButtonGroup2, pageSetupButton,
                 uxSerie100Percent, transposeGroup, itemtodelete1, itemtodelete2, uxShowBarOnChart, uxShowBarAsData });

@@ -213,10 +213,10 @@ namespace Wizard2004
         private BarButtonItem deleteCellsRibbonButton;
         private BarButtonItem regressionButton;
         private BarButtonItem axesButton;
-        private BarSubItem axisSubItem;
-        private BarButtonItem axisPrimaryButton;
-        private BarButtonItem axisSecondaryButton;
-        private BarButtonItem gridlinesButton;
+        private BarSubItem sortSubItem;
+        private BarButtonItem sortAscendingRibbonButton;
+        private BarButtonItem sortDescendingRibbonButton;
+        private BarButtonItem customSortRibbonButton;
         private BarButtonGroup lineStyleGroup;
         private BarCheckItem gridlinesCheckItem;
         private BarCheckItem legendCheckItem;

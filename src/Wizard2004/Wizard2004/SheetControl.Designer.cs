@@ -103,10 +103,10 @@ namespace Wizard2004
 			this.deleteCellsRibbonButton = new DevExpress.XtraBars.BarButtonItem();
 			this.pageSetupButton = new DevExpress.XtraBars.BarButtonItem();
 			this.regressionButton = new DevExpress.XtraBars.BarButtonItem();
-			this.axisSubItem = new DevExpress.XtraBars.BarSubItem();
-			this.axisPrimaryButton = new DevExpress.XtraBars.BarButtonItem();
-			this.axisSecondaryButton = new DevExpress.XtraBars.BarButtonItem();
-			this.gridlinesButton = new DevExpress.XtraBars.BarButtonItem();
+			this.sortSubItem = new DevExpress.XtraBars.BarSubItem();
+			this.sortAscendingRibbonButton = new DevExpress.XtraBars.BarButtonItem();
+			this.sortDescendingRibbonButton = new DevExpress.XtraBars.BarButtonItem();
+			this.customSortRibbonButton = new DevExpress.XtraBars.BarButtonItem();
 			this.formatRibbonButton = new DevExpress.XtraBars.BarButtonItem();
 			this.ribbon = new DevExpress.XtraBars.Ribbon.RibbonControl();
 			this.uxShowOnChart = new DevExpress.XtraBars.BarCheckItem();
@@ -862,7 +862,7 @@ namespace Wizard2004
 			this.popupMenu1.ItemLinks.Add(this.deleteCellsRibbonButton);
 			this.popupMenu1.ItemLinks.Add(this.pageSetupButton);
 			this.popupMenu1.ItemLinks.Add(this.regressionButton);
-			this.popupMenu1.ItemLinks.Add(this.axisSubItem, true);
+			this.popupMenu1.ItemLinks.Add(this.sortSubItem, true);
 			this.popupMenu1.ItemLinks.Add(this.formatRibbonButton, true);
 			this.popupMenu1.Name = "popupMenu1";
 			this.popupMenu1.Ribbon = this.ribbon;
@@ -938,39 +938,39 @@ namespace Wizard2004
 			this.regressionButton.Id = 29;
 			this.regressionButton.Name = "kC0c1RLh7m";
 			// 
-			// axisSubItem
+			// sortSubItem
 			// 
-			resources.ApplyResources(this.axisSubItem, "MsHcJrnQUL");
-			this.axisSubItem.Id = 31;
-			this.axisSubItem.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.axisPrimaryButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.axisSecondaryButton),
-            new DevExpress.XtraBars.LinkPersistInfo(this.gridlinesButton)});
-			this.axisSubItem.Name = "MsHcJrnQUL";
+			resources.ApplyResources(this.sortSubItem, "MsHcJrnQUL");
+			this.sortSubItem.Id = 31;
+			this.sortSubItem.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.sortAscendingRibbonButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.sortDescendingRibbonButton),
+            new DevExpress.XtraBars.LinkPersistInfo(this.customSortRibbonButton)});
+			this.sortSubItem.Name = "MsHcJrnQUL";
 			// 
-			// axisPrimaryButton
+			// sortAscendingRibbonButton
 			// 
-			resources.ApplyResources(this.axisPrimaryButton, "Cxvc9FQS4j");
-			this.axisPrimaryButton.Id = 32;
-			this.axisPrimaryButton.ImageIndex = 19;
-			this.axisPrimaryButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.A | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Control))));
-			this.axisPrimaryButton.Name = "Cxvc9FQS4j";
+			resources.ApplyResources(this.sortAscendingRibbonButton, "Cxvc9FQS4j");
+			this.sortAscendingRibbonButton.Id = 32;
+			this.sortAscendingRibbonButton.ImageIndex = 19;
+			this.sortAscendingRibbonButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.A | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Control))));
+			this.sortAscendingRibbonButton.Name = "Cxvc9FQS4j";
 			// 
-			// axisSecondaryButton
+			// sortDescendingRibbonButton
 			// 
-			resources.ApplyResources(this.axisSecondaryButton, "aYbcEKMDuP");
-			this.axisSecondaryButton.Id = 33;
-			this.axisSecondaryButton.ImageIndex = 20;
-			this.axisSecondaryButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Z | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Control))));
-			this.axisSecondaryButton.Name = "aYbcEKMDuP";
+			resources.ApplyResources(this.sortDescendingRibbonButton, "aYbcEKMDuP");
+			this.sortDescendingRibbonButton.Id = 33;
+			this.sortDescendingRibbonButton.ImageIndex = 20;
+			this.sortDescendingRibbonButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Z | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Control))));
+			this.sortDescendingRibbonButton.Name = "aYbcEKMDuP";
 			// 
-			// gridlinesButton
+			// customSortRibbonButton
 			// 
-			resources.ApplyResources(this.gridlinesButton, "Dlcc26CqAU");
-			this.gridlinesButton.Id = 34;
-			this.gridlinesButton.ImageIndex = 18;
-			this.gridlinesButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Control))));
-			this.gridlinesButton.Name = "Dlcc26CqAU";
+			resources.ApplyResources(this.customSortRibbonButton, "Dlcc26CqAU");
+			this.customSortRibbonButton.Id = 34;
+			this.customSortRibbonButton.ImageIndex = 18;
+			this.customSortRibbonButton.ItemShortcut = new DevExpress.XtraBars.BarShortcut(((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Control))));
+			this.customSortRibbonButton.Name = "Dlcc26CqAU";
 			// 
 			// formatRibbonButton
 			// 
@@ -1015,10 +1015,10 @@ namespace Wizard2004
             this.deleteCellsRibbonButton,
             this.regressionButton,
             this.formatRibbonButton,
-            this.axisSubItem,
-            this.axisPrimaryButton,
-            this.axisSecondaryButton,
-            this.gridlinesButton,
+            this.sortSubItem,
+            this.sortAscendingRibbonButton,
+            this.sortDescendingRibbonButton,
+            this.customSortRibbonButton,
             this.lineStyleGroup,
             this.gridlinesCheckItem,
             this.legendCheckItem,
@@ -2205,10 +2205,10 @@ namespace Wizard2004
 		private DevExpress.XtraBars.BarButtonItem deleteCellsRibbonButton;
 		private DevExpress.XtraBars.BarButtonItem pageSetupButton;
 		private DevExpress.XtraBars.BarButtonItem regressionButton;
-		private DevExpress.XtraBars.BarSubItem axisSubItem;
-		private DevExpress.XtraBars.BarButtonItem axisPrimaryButton;
-		private DevExpress.XtraBars.BarButtonItem axisSecondaryButton;
-		private DevExpress.XtraBars.BarButtonItem gridlinesButton;
+		private DevExpress.XtraBars.BarSubItem sortSubItem;
+		private DevExpress.XtraBars.BarButtonItem sortAscendingRibbonButton;
+		private DevExpress.XtraBars.BarButtonItem sortDescendingRibbonButton;
+		private DevExpress.XtraBars.BarButtonItem customSortRibbonButton;
 		private DevExpress.XtraBars.BarButtonItem formatRibbonButton;
 		private DevExpress.XtraBars.Ribbon.RibbonControl ribbon;
 		private DevExpress.XtraBars.BarAndDockingController barDockingController;
