@@ -72,7 +72,7 @@ namespace Wizard2004
             imageList = new ImageList();
             clearContentButton = new BarButtonItem();
             toolsBarSubItem = new BarSubItem();
-            spellCheckButton = new BarButtonItem();
+            pasteSpecialButton2 = new BarButtonItem();
             recentFilesContainer = new BarLinkContainerItem();
             saveAsButton = new BarButtonItem();
             autoFitCheckItem = new BarCheckItem();
@@ -265,7 +265,7 @@ namespace Wizard2004
                 hideButton, insertColumnButton, deleteColumnsButton, deleteRowsButton, insertRowsButton, insertCellsButton, formatButton,
                 cutButton, copyButton, pasteButton, pasteSpecialButton, pasteValuesButton, fillRightButton,
                 fillDownButton, deleteCellsButton, insertDateButton, clearContentButton, customSortButton,
-                findButton, replaceButton, toolsBarSubItem, spellCheckButton, sortAscendingButton, sortDescendingButton,
+                findButton, replaceButton, toolsBarSubItem, pasteSpecialButton2, sortAscendingButton, sortDescendingButton,
                 categoryEditItem, increaseDecimalButton, decreaseDecimalButton, mnuEditInExcel, recentFilesContainer,
                 fillUpButton, fillLeftButton, menuClose, mnuUndo, mnuRedo, saveAsButton, closeButton,
                 positionStatusItem, autoFitCheckItem, mnuTransposeDataOnly, mnuTransposePartially, mnuTransposeChart });
@@ -791,12 +791,12 @@ namespace Wizard2004
             toolsBarSubItem.Name = ResourceStrings.Strings.Get(31900);
             toolsBarSubItem.Visibility = BarItemVisibility.Never;
             // 
-            // spellCheckButton
+            // pasteSpecialButton2
             // 
-            resources.ApplyResources(spellCheckButton, ResourceStrings.Strings.Get(31926));
-            spellCheckButton.Id = 23;
-            spellCheckButton.Name = ResourceStrings.Strings.Get(31958);
-            spellCheckButton.ItemClick += new ItemClickEventHandler(PasteSpecialClick);
+            resources.ApplyResources(pasteSpecialButton2, ResourceStrings.Strings.Get(31926));
+            pasteSpecialButton2.Id = 23;
+            pasteSpecialButton2.Name = ResourceStrings.Strings.Get(31958);
+            pasteSpecialButton2.ItemClick += new ItemClickEventHandler(PasteSpecialClick);
             // 
             // recentFilesContainer
             // 

@@ -133,7 +133,7 @@ namespace Wizard2004
         private ToolStripMenuItem chartMenuItem;
         private ToolStripMenuItem reviewMenuItem;
         private BarSubItem toolsBarSubItem;
-        private BarButtonItem spellCheckButton;
+        private BarButtonItem pasteSpecialButton2;
         private BarButtonItem sortAscendingButton;
         private BarButtonItem sortDescendingButton;
         private ToolStripMenuItem sortMenuItem;

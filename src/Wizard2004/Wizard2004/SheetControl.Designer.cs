@@ -89,7 +89,7 @@ namespace Wizard2004
 			this.imageList = new System.Windows.Forms.ImageList(this.components);
 			this.clearContentButton = new DevExpress.XtraBars.BarButtonItem();
 			this.toolsBarSubItem = new DevExpress.XtraBars.BarSubItem();
-			this.spellCheckButton = new DevExpress.XtraBars.BarButtonItem();
+			this.pasteSpecialButton2 = new DevExpress.XtraBars.BarButtonItem();
 			this.recentFilesContainer = new DevExpress.XtraBars.BarLinkContainerItem();
 			this.saveAsButton = new DevExpress.XtraBars.BarButtonItem();
 			this.autoFitCheckItem = new DevExpress.XtraBars.BarCheckItem();
@@ -298,7 +298,7 @@ namespace Wizard2004
             this.findButton,
             this.replaceButton,
             this.toolsBarSubItem,
-            this.spellCheckButton,
+            this.pasteSpecialButton2,
             this.sortAscendingButton,
             this.sortDescendingButton,
             this.categoryEditItem,
@@ -813,12 +813,12 @@ namespace Wizard2004
 			this.toolsBarSubItem.Name = "hV5xsmLWMe";
 			this.toolsBarSubItem.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
 			// 
-			// spellCheckButton
+			// pasteSpecialButton2
 			// 
-			resources.ApplyResources(this.spellCheckButton, "Pmyxmm1mmm");
-			this.spellCheckButton.Id = 23;
-			this.spellCheckButton.Name = "Pmyxmm1mmm";
-			this.spellCheckButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PasteSpecialClick);
+			resources.ApplyResources(this.pasteSpecialButton2, "Pmyxmm1mmm");
+			this.pasteSpecialButton2.Id = 23;
+			this.pasteSpecialButton2.Name = "Pmyxmm1mmm";
+			this.pasteSpecialButton2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.PasteSpecialClick);
 			// 
 			// recentFilesContainer
 			// 
@@ -2195,7 +2195,7 @@ namespace Wizard2004
 		private DevExpress.XtraBars.BarCheckItem uxShowAsNetLine;
 		private DevExpress.XtraBars.BarButtonItem clearContentButton;
 		private DevExpress.XtraBars.BarSubItem toolsBarSubItem;
-		private DevExpress.XtraBars.BarButtonItem spellCheckButton;
+		private DevExpress.XtraBars.BarButtonItem pasteSpecialButton2;
 		private DevExpress.XtraBars.BarLinkContainerItem recentFilesContainer;
 		private DevExpress.XtraBars.BarButtonItem saveAsButton;
 		private DevExpress.XtraBars.BarCheckItem autoFitCheckItem;
