@@ -121,7 +121,7 @@ namespace Wizard2004
             chartContextMenu.ImageList = imageList;
             cutMenuItem.ImageIndex = 0;
             copyMenuItem.ImageIndex = 1;
-            formatCellsMenuItem.ImageIndex = 2;
+            pasteMenuItem.ImageIndex = 2;
             pasteSpecialMenuItem.ImageIndex = 3;
             pasteValueMenuItem.ImageIndex = 4;
             fontMenuItem.ImageIndex = 5;

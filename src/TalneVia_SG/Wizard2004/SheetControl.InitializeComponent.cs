@@ -155,9 +155,9 @@ namespace Wizard2004
             cellContextMenu = new ContextMenuStrip();
             cutMenuItem = new ToolStripMenuItem();
             copyMenuItem = new ToolStripMenuItem();
-            hideMenuItem = new ToolStripMenuItem();
-            formatCellsMenuItem = new ToolStripMenuItem();
-            unhideMenuItem = new ToolStripMenuItem();
+            copyMenuItem2 = new ToolStripMenuItem();
+            pasteMenuItem = new ToolStripMenuItem();
+            pasteMenuItem2 = new ToolStripMenuItem();
             pasteSpecialMenuItem = new ToolStripMenuItem();
             pasteValueMenuItem = new ToolStripMenuItem();
             menuUndo = new ToolStripMenuItem();
@@ -1451,7 +1451,7 @@ namespace Wizard2004
             // 
             cellContextMenu.ImageList = imageList;
             cellContextMenu.Items.AddRange(new ToolStripItem[] {
-                cutMenuItem, copyMenuItem, hideMenuItem, formatCellsMenuItem, unhideMenuItem, pasteSpecialMenuItem,
+                cutMenuItem, copyMenuItem, copyMenuItem2, pasteMenuItem, pasteMenuItem2, pasteSpecialMenuItem,
                 pasteValueMenuItem, menuUndo, menuRedo, separator4, copyLeftMenuItem, copyRightMenuItem,
                 copyUpMenuItem, copyDownMenuItem, separator2, deleteCellsMenuItem, chartMenuItem, alignMenuItem,
                 reviewMenuItem, clearConditionalFormatMenuItem, clearContentMenuItem, separator5, insertTimeMenuItem, insertDateMenuItem,
@@ -1475,23 +1475,23 @@ namespace Wizard2004
             resources.ApplyResources(copyMenuItem, ResourceStrings.Strings.Get(38004));
             copyMenuItem.Click += new EventHandler(CopyMenuClick);
             // 
-            // hideMenuItem
+            // copyMenuItem2
             // 
-            hideMenuItem.Name = ResourceStrings.Strings.Get(38024);
-            resources.ApplyResources(hideMenuItem, ResourceStrings.Strings.Get(38046));
-            hideMenuItem.Click += new EventHandler(CopyMenuClick);
+            copyMenuItem2.Name = ResourceStrings.Strings.Get(38024);
+            resources.ApplyResources(copyMenuItem2, ResourceStrings.Strings.Get(38046));
+            copyMenuItem2.Click += new EventHandler(CopyMenuClick);
             // 
-            // formatCellsMenuItem
+            // pasteMenuItem
             // 
-            formatCellsMenuItem.Name = ResourceStrings.Strings.Get(38068);
-            resources.ApplyResources(formatCellsMenuItem, ResourceStrings.Strings.Get(38090));
-            formatCellsMenuItem.Click += new EventHandler(PasteMenuClick);
+            pasteMenuItem.Name = ResourceStrings.Strings.Get(38068);
+            resources.ApplyResources(pasteMenuItem, ResourceStrings.Strings.Get(38090));
+            pasteMenuItem.Click += new EventHandler(PasteMenuClick);
             // 
-            // unhideMenuItem
+            // pasteMenuItem2
             // 
-            unhideMenuItem.Name = ResourceStrings.Strings.Get(38112);
-            resources.ApplyResources(unhideMenuItem, ResourceStrings.Strings.Get(38136));
-            unhideMenuItem.Click += new EventHandler(PasteMenuClick);
+            pasteMenuItem2.Name = ResourceStrings.Strings.Get(38112);
+            resources.ApplyResources(pasteMenuItem2, ResourceStrings.Strings.Get(38136));
+            pasteMenuItem2.Click += new EventHandler(PasteMenuClick);
             // 
             // pasteSpecialMenuItem
             // 

@@ -103,7 +103,7 @@ namespace Wizard2004
         private ContextMenuStrip cellContextMenu;
         private ToolStripMenuItem cutMenuItem;
         private ToolStripMenuItem copyMenuItem;
-        private ToolStripMenuItem formatCellsMenuItem;
+        private ToolStripMenuItem pasteMenuItem;
         private ToolStripMenuItem pasteSpecialMenuItem;
         private ToolStripMenuItem pasteValueMenuItem;
         private ToolStripSeparator separator1;
@@ -121,8 +121,8 @@ namespace Wizard2004
         private ToolStripMenuItem insertTimeMenuItem;
         private ToolStripMenuItem clearContentMenuItem;
         private ToolStripSeparator separator5;
-        private ToolStripMenuItem hideMenuItem;
-        private ToolStripMenuItem unhideMenuItem;
+        private ToolStripMenuItem copyMenuItem2;
+        private ToolStripMenuItem pasteMenuItem2;
         private BarButtonItem insertDateButton;
         private ToolStripMenuItem viewMenuItem;
         private BarButtonItem clearContentButton;

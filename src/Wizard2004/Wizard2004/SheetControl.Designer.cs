@@ -172,9 +172,9 @@ namespace Wizard2004
 			this.cellContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.cutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.copyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.hideMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.formatCellsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.unhideMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.copyMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+			this.pasteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.pasteMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
 			this.pasteSpecialMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.pasteValueMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuUndo = new System.Windows.Forms.ToolStripMenuItem();
@@ -1568,9 +1568,9 @@ namespace Wizard2004
 			this.cellContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.cutMenuItem,
             this.copyMenuItem,
-            this.hideMenuItem,
-            this.formatCellsMenuItem,
-            this.unhideMenuItem,
+            this.copyMenuItem2,
+            this.pasteMenuItem,
+            this.pasteMenuItem2,
             this.pasteSpecialMenuItem,
             this.pasteValueMenuItem,
             this.menuUndo,
@@ -1626,23 +1626,23 @@ namespace Wizard2004
 			resources.ApplyResources(this.copyMenuItem, "Cq6xGv5IrY");
 			this.copyMenuItem.Click += new System.EventHandler(this.CopyMenuClick);
 			// 
-			// hideMenuItem
+			// copyMenuItem2
 			// 
-			this.hideMenuItem.Name = "I7MxwgrI96";
-			resources.ApplyResources(this.hideMenuItem, "I7MxwgrI96");
-			this.hideMenuItem.Click += new System.EventHandler(this.CopyMenuClick);
+			this.copyMenuItem2.Name = "I7MxwgrI96";
+			resources.ApplyResources(this.copyMenuItem2, "I7MxwgrI96");
+			this.copyMenuItem2.Click += new System.EventHandler(this.CopyMenuClick);
 			// 
-			// formatCellsMenuItem
+			// pasteMenuItem
 			// 
-			this.formatCellsMenuItem.Name = "gnJxAfypRu";
-			resources.ApplyResources(this.formatCellsMenuItem, "gnJxAfypRu");
-			this.formatCellsMenuItem.Click += new System.EventHandler(this.PasteMenuClick);
+			this.pasteMenuItem.Name = "gnJxAfypRu";
+			resources.ApplyResources(this.pasteMenuItem, "gnJxAfypRu");
+			this.pasteMenuItem.Click += new System.EventHandler(this.PasteMenuClick);
 			// 
-			// unhideMenuItem
+			// pasteMenuItem2
 			// 
-			this.unhideMenuItem.Name = "q5exJPMcuY";
-			resources.ApplyResources(this.unhideMenuItem, "q5exJPMcuY");
-			this.unhideMenuItem.Click += new System.EventHandler(this.PasteMenuClick);
+			this.pasteMenuItem2.Name = "q5exJPMcuY";
+			resources.ApplyResources(this.pasteMenuItem2, "q5exJPMcuY");
+			this.pasteMenuItem2.Click += new System.EventHandler(this.PasteMenuClick);
 			// 
 			// pasteSpecialMenuItem
 			// 
@@ -2071,9 +2071,9 @@ namespace Wizard2004
 		private DevExpress.XtraBars.Bar cellEditBar;
 		private SpreadsheetGear.Windows.Forms.WorkbookView workbookView;
 		private ToolStripMenuItem copyMenuItem;
-		private ToolStripMenuItem hideMenuItem;
-		private ToolStripMenuItem formatCellsMenuItem;
-		private ToolStripMenuItem unhideMenuItem;
+		private ToolStripMenuItem copyMenuItem2;
+		private ToolStripMenuItem pasteMenuItem;
+		private ToolStripMenuItem pasteMenuItem2;
 		private ToolStripMenuItem pasteSpecialMenuItem;
 		private ToolStripMenuItem pasteValueMenuItem;
 		private ToolStripMenuItem menuUndo;

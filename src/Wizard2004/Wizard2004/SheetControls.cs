@@ -119,7 +119,7 @@ namespace Wizard2004
 
             cutMenuItem.ImageIndex = 0;
             copyMenuItem.ImageIndex = 1;
-            formatCellsMenuItem.ImageIndex = 2;
+            pasteMenuItem.ImageIndex = 2;
             pasteSpecialMenuItem.ImageIndex = 3;
             pasteValueMenuItem.ImageIndex = 4;
             fontMenuItem.ImageIndex = 5;
