@@ -129,7 +129,7 @@ namespace Wizard2004
             sortAscendingMenuItem.ImageIndex = 19;
             sortDescendingMenuItem.ImageIndex = 20;
             insertTimeMenuItem.ImageIndex = 16;
-            deleteCellsMenuItem.ImageIndex = 11;
+            insertCellsMenuItem.ImageIndex = 11;
             alignMenuItem.ImageIndex = 10;
             copyDownMenuItem.ImageIndex = 12;
             copyRightMenuItem.ImageIndex = 13;

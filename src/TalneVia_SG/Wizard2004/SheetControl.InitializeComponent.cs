@@ -168,8 +168,8 @@ namespace Wizard2004
             copyUpMenuItem = new ToolStripMenuItem();
             copyDownMenuItem = new ToolStripMenuItem();
             separator2 = new ToolStripSeparator();
-            deleteCellsMenuItem = new ToolStripMenuItem();
-            chartMenuItem = new ToolStripMenuItem();
+            insertCellsMenuItem = new ToolStripMenuItem();
+            insertCellsMenuItem2 = new ToolStripMenuItem();
             alignMenuItem = new ToolStripMenuItem();
             reviewMenuItem = new ToolStripMenuItem();
             clearConditionalFormatMenuItem = new ToolStripMenuItem();
@@ -1453,7 +1453,7 @@ namespace Wizard2004
             cellContextMenu.Items.AddRange(new ToolStripItem[] {
                 cutMenuItem, copyMenuItem, copyMenuItem2, pasteMenuItem, pasteMenuItem2, pasteSpecialMenuItem,
                 pasteValueMenuItem, menuUndo, menuRedo, separator4, copyLeftMenuItem, copyRightMenuItem,
-                copyUpMenuItem, copyDownMenuItem, separator2, deleteCellsMenuItem, chartMenuItem, alignMenuItem,
+                copyUpMenuItem, copyDownMenuItem, separator2, insertCellsMenuItem, insertCellsMenuItem2, alignMenuItem,
                 reviewMenuItem, clearConditionalFormatMenuItem, clearContentMenuItem, separator5, insertTimeMenuItem, insertDateMenuItem,
                 insertTodayMenuItem, separator3, fontMenuItem, separator1, viewMenuItem, seriesMenuItem, barMenuItem,
                 areaMenuItem, generalFormatMenuItem, percentageFormatMenuItem, scientificFormatMenuItem, dateFormatMenuItem, timeFormatMenuItem,
@@ -1552,17 +1552,17 @@ namespace Wizard2004
             separator2.Name = ResourceStrings.Strings.Get(38676);
             resources.ApplyResources(separator2, ResourceStrings.Strings.Get(38716));
             // 
-            // deleteCellsMenuItem
+            // insertCellsMenuItem
             // 
-            deleteCellsMenuItem.Name = ResourceStrings.Strings.Get(38756);
-            resources.ApplyResources(deleteCellsMenuItem, ResourceStrings.Strings.Get(38790));
-            deleteCellsMenuItem.Click += new EventHandler(InsertCellsMenuClick);
+            insertCellsMenuItem.Name = ResourceStrings.Strings.Get(38756);
+            resources.ApplyResources(insertCellsMenuItem, ResourceStrings.Strings.Get(38790));
+            insertCellsMenuItem.Click += new EventHandler(InsertCellsMenuClick);
             // 
-            // chartMenuItem
+            // insertCellsMenuItem2
             // 
-            chartMenuItem.Name = ResourceStrings.Strings.Get(38824);
-            resources.ApplyResources(chartMenuItem, ResourceStrings.Strings.Get(38860));
-            chartMenuItem.Click += new EventHandler(InsertCellsMenuClick);
+            insertCellsMenuItem2.Name = ResourceStrings.Strings.Get(38824);
+            resources.ApplyResources(insertCellsMenuItem2, ResourceStrings.Strings.Get(38860));
+            insertCellsMenuItem2.Click += new EventHandler(InsertCellsMenuClick);
             // 
             // alignMenuItem
             // 

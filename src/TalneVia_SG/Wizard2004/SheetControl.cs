@@ -109,7 +109,7 @@ namespace Wizard2004
         private ToolStripSeparator separator1;
         private ToolStripMenuItem fontMenuItem;
         private ToolStripMenuItem alignMenuItem;
-        private ToolStripMenuItem deleteCellsMenuItem;
+        private ToolStripMenuItem insertCellsMenuItem;
         private ToolStripSeparator separator2;
         private ToolStripSeparator separator3;
         private ToolStripMenuItem copyDownMenuItem;
@@ -130,7 +130,7 @@ namespace Wizard2004
         private BarButtonItem findButton;
         private BarButtonItem replaceButton;
         private ToolStripMenuItem insertTodayMenuItem;
-        private ToolStripMenuItem chartMenuItem;
+        private ToolStripMenuItem insertCellsMenuItem2;
         private ToolStripMenuItem reviewMenuItem;
         private BarSubItem toolsBarSubItem;
         private BarButtonItem pasteSpecialButton2;

@@ -185,8 +185,8 @@ namespace Wizard2004
 			this.copyUpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.copyDownMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.separator2 = new System.Windows.Forms.ToolStripSeparator();
-			this.deleteCellsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.chartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.insertCellsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.insertCellsMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
 			this.alignMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.reviewMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.clearConditionalFormatMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1581,8 +1581,8 @@ namespace Wizard2004
             this.copyUpMenuItem,
             this.copyDownMenuItem,
             this.separator2,
-            this.deleteCellsMenuItem,
-            this.chartMenuItem,
+            this.insertCellsMenuItem,
+            this.insertCellsMenuItem2,
             this.alignMenuItem,
             this.reviewMenuItem,
             this.clearConditionalFormatMenuItem,
@@ -1703,17 +1703,17 @@ namespace Wizard2004
 			this.separator2.Name = "ltAxpDECUm";
 			resources.ApplyResources(this.separator2, "ltAxpDECUm");
 			// 
-			// deleteCellsMenuItem
+			// insertCellsMenuItem
 			// 
-			this.deleteCellsMenuItem.Name = "whDxHSh6GO";
-			resources.ApplyResources(this.deleteCellsMenuItem, "whDxHSh6GO");
-			this.deleteCellsMenuItem.Click += new System.EventHandler(this.InsertCellsMenuClick);
+			this.insertCellsMenuItem.Name = "whDxHSh6GO";
+			resources.ApplyResources(this.insertCellsMenuItem, "whDxHSh6GO");
+			this.insertCellsMenuItem.Click += new System.EventHandler(this.InsertCellsMenuClick);
 			// 
-			// chartMenuItem
+			// insertCellsMenuItem2
 			// 
-			this.chartMenuItem.Name = "dI6xxjipOP";
-			resources.ApplyResources(this.chartMenuItem, "dI6xxjipOP");
-			this.chartMenuItem.Click += new System.EventHandler(this.InsertCellsMenuClick);
+			this.insertCellsMenuItem2.Name = "dI6xxjipOP";
+			resources.ApplyResources(this.insertCellsMenuItem2, "dI6xxjipOP");
+			this.insertCellsMenuItem2.Click += new System.EventHandler(this.InsertCellsMenuClick);
 			// 
 			// alignMenuItem
 			// 
@@ -2084,8 +2084,8 @@ namespace Wizard2004
 		private ToolStripMenuItem copyUpMenuItem;
 		private ToolStripMenuItem copyDownMenuItem;
 		private ToolStripSeparator separator2;
-		private ToolStripMenuItem deleteCellsMenuItem;
-		private ToolStripMenuItem chartMenuItem;
+		private ToolStripMenuItem insertCellsMenuItem;
+		private ToolStripMenuItem insertCellsMenuItem2;
 		private ToolStripMenuItem alignMenuItem;
 		private ToolStripMenuItem reviewMenuItem;
 		private ToolStripMenuItem clearConditionalFormatMenuItem;

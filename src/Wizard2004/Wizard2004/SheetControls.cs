@@ -125,7 +125,7 @@ namespace Wizard2004
             fontMenuItem.ImageIndex = 5;
             insertTimeMenuItem.ImageIndex = 16;
             alignMenuItem.ImageIndex = 10;
-            deleteCellsMenuItem.ImageIndex = 11;
+            insertCellsMenuItem.ImageIndex = 11;
             copyDownMenuItem.ImageIndex = 12;
             copyRightMenuItem.ImageIndex = 13;
             copyUpMenuItem.ImageIndex = 14;
