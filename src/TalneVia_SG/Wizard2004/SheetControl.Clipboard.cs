@@ -130,7 +130,7 @@ namespace Wizard2004
             sortDescendingMenuItem.ImageIndex = 20;
             insertTimeMenuItem.ImageIndex = 16;
             insertCellsMenuItem.ImageIndex = 11;
-            alignMenuItem.ImageIndex = 10;
+            deleteCellsMenuItem.ImageIndex = 10;
             copyDownMenuItem.ImageIndex = 12;
             copyRightMenuItem.ImageIndex = 13;
             copyLeftMenuItem.ImageIndex = 15;

@@ -170,8 +170,8 @@ namespace Wizard2004
             separator2 = new ToolStripSeparator();
             insertCellsMenuItem = new ToolStripMenuItem();
             insertCellsMenuItem2 = new ToolStripMenuItem();
-            alignMenuItem = new ToolStripMenuItem();
-            reviewMenuItem = new ToolStripMenuItem();
+            deleteCellsMenuItem = new ToolStripMenuItem();
+            deleteCellsMenuItem2 = new ToolStripMenuItem();
             clearConditionalFormatMenuItem = new ToolStripMenuItem();
             clearContentMenuItem = new ToolStripMenuItem();
             separator5 = new ToolStripSeparator();
@@ -1453,8 +1453,8 @@ namespace Wizard2004
             cellContextMenu.Items.AddRange(new ToolStripItem[] {
                 cutMenuItem, copyMenuItem, copyMenuItem2, pasteMenuItem, pasteMenuItem2, pasteSpecialMenuItem,
                 pasteValueMenuItem, menuUndo, menuRedo, separator4, copyLeftMenuItem, copyRightMenuItem,
-                copyUpMenuItem, copyDownMenuItem, separator2, insertCellsMenuItem, insertCellsMenuItem2, alignMenuItem,
-                reviewMenuItem, clearConditionalFormatMenuItem, clearContentMenuItem, separator5, insertTimeMenuItem, insertDateMenuItem,
+                copyUpMenuItem, copyDownMenuItem, separator2, insertCellsMenuItem, insertCellsMenuItem2, deleteCellsMenuItem,
+                deleteCellsMenuItem2, clearConditionalFormatMenuItem, clearContentMenuItem, separator5, insertTimeMenuItem, insertDateMenuItem,
                 insertTodayMenuItem, separator3, fontMenuItem, separator1, viewMenuItem, seriesMenuItem, barMenuItem,
                 areaMenuItem, generalFormatMenuItem, percentageFormatMenuItem, scientificFormatMenuItem, dateFormatMenuItem, timeFormatMenuItem,
                 numberFormatMenuItem, currencyFormatMenuItem, findMenuItem, replaceMenuItem, editInExcelMenuItem,
@@ -1564,17 +1564,17 @@ namespace Wizard2004
             resources.ApplyResources(insertCellsMenuItem2, ResourceStrings.Strings.Get(38860));
             insertCellsMenuItem2.Click += new EventHandler(InsertCellsMenuClick);
             // 
-            // alignMenuItem
+            // deleteCellsMenuItem
             // 
-            alignMenuItem.Name = ResourceStrings.Strings.Get(38896);
-            resources.ApplyResources(alignMenuItem, ResourceStrings.Strings.Get(38930));
-            alignMenuItem.Click += new EventHandler(DeleteCellsMenuClick);
+            deleteCellsMenuItem.Name = ResourceStrings.Strings.Get(38896);
+            resources.ApplyResources(deleteCellsMenuItem, ResourceStrings.Strings.Get(38930));
+            deleteCellsMenuItem.Click += new EventHandler(DeleteCellsMenuClick);
             // 
-            // reviewMenuItem
+            // deleteCellsMenuItem2
             // 
-            reviewMenuItem.Name = ResourceStrings.Strings.Get(38964);
-            resources.ApplyResources(reviewMenuItem, ResourceStrings.Strings.Get(38998));
-            reviewMenuItem.Click += new EventHandler(DeleteCellsMenuClick);
+            deleteCellsMenuItem2.Name = ResourceStrings.Strings.Get(38964);
+            resources.ApplyResources(deleteCellsMenuItem2, ResourceStrings.Strings.Get(38998));
+            deleteCellsMenuItem2.Click += new EventHandler(DeleteCellsMenuClick);
             // 
             // clearConditionalFormatMenuItem
             // 

@@ -108,7 +108,7 @@ namespace Wizard2004
         private ToolStripMenuItem pasteValueMenuItem;
         private ToolStripSeparator separator1;
         private ToolStripMenuItem fontMenuItem;
-        private ToolStripMenuItem alignMenuItem;
+        private ToolStripMenuItem deleteCellsMenuItem;
         private ToolStripMenuItem insertCellsMenuItem;
         private ToolStripSeparator separator2;
         private ToolStripSeparator separator3;
@@ -131,7 +131,7 @@ namespace Wizard2004
         private BarButtonItem replaceButton;
         private ToolStripMenuItem insertTodayMenuItem;
         private ToolStripMenuItem insertCellsMenuItem2;
-        private ToolStripMenuItem reviewMenuItem;
+        private ToolStripMenuItem deleteCellsMenuItem2;
         private BarSubItem toolsBarSubItem;
         private BarButtonItem pasteSpecialButton2;
         private BarButtonItem sortAscendingButton;

@@ -187,8 +187,8 @@ namespace Wizard2004
 			this.separator2 = new System.Windows.Forms.ToolStripSeparator();
 			this.insertCellsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.insertCellsMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-			this.alignMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.reviewMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.deleteCellsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.deleteCellsMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
 			this.clearConditionalFormatMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.clearContentMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.separator5 = new System.Windows.Forms.ToolStripSeparator();
@@ -1583,8 +1583,8 @@ namespace Wizard2004
             this.separator2,
             this.insertCellsMenuItem,
             this.insertCellsMenuItem2,
-            this.alignMenuItem,
-            this.reviewMenuItem,
+            this.deleteCellsMenuItem,
+            this.deleteCellsMenuItem2,
             this.clearConditionalFormatMenuItem,
             this.clearContentMenuItem,
             this.separator5,
@@ -1715,17 +1715,17 @@ namespace Wizard2004
 			resources.ApplyResources(this.insertCellsMenuItem2, "dI6xxjipOP");
 			this.insertCellsMenuItem2.Click += new System.EventHandler(this.InsertCellsMenuClick);
 			// 
-			// alignMenuItem
+			// deleteCellsMenuItem
 			// 
-			this.alignMenuItem.Name = "msyxOgjN7D";
-			resources.ApplyResources(this.alignMenuItem, "msyxOgjN7D");
-			this.alignMenuItem.Click += new System.EventHandler(this.DeleteCellsMenuClick);
+			this.deleteCellsMenuItem.Name = "msyxOgjN7D";
+			resources.ApplyResources(this.deleteCellsMenuItem, "msyxOgjN7D");
+			this.deleteCellsMenuItem.Click += new System.EventHandler(this.DeleteCellsMenuClick);
 			// 
-			// reviewMenuItem
+			// deleteCellsMenuItem2
 			// 
-			this.reviewMenuItem.Name = "DJmxcF53cL";
-			resources.ApplyResources(this.reviewMenuItem, "DJmxcF53cL");
-			this.reviewMenuItem.Click += new System.EventHandler(this.DeleteCellsMenuClick);
+			this.deleteCellsMenuItem2.Name = "DJmxcF53cL";
+			resources.ApplyResources(this.deleteCellsMenuItem2, "DJmxcF53cL");
+			this.deleteCellsMenuItem2.Click += new System.EventHandler(this.DeleteCellsMenuClick);
 			// 
 			// clearConditionalFormatMenuItem
 			// 
@@ -2086,8 +2086,8 @@ namespace Wizard2004
 		private ToolStripSeparator separator2;
 		private ToolStripMenuItem insertCellsMenuItem;
 		private ToolStripMenuItem insertCellsMenuItem2;
-		private ToolStripMenuItem alignMenuItem;
-		private ToolStripMenuItem reviewMenuItem;
+		private ToolStripMenuItem deleteCellsMenuItem;
+		private ToolStripMenuItem deleteCellsMenuItem2;
 		private ToolStripMenuItem clearConditionalFormatMenuItem;
 		private ToolStripMenuItem clearContentMenuItem;
 		private ToolStripSeparator separator5;

@@ -124,7 +124,7 @@ namespace Wizard2004
             pasteValueMenuItem.ImageIndex = 4;
             fontMenuItem.ImageIndex = 5;
             insertTimeMenuItem.ImageIndex = 16;
-            alignMenuItem.ImageIndex = 10;
+            deleteCellsMenuItem.ImageIndex = 10;
             insertCellsMenuItem.ImageIndex = 11;
             copyDownMenuItem.ImageIndex = 12;
             copyRightMenuItem.ImageIndex = 13;
