@@ -206,8 +206,8 @@ namespace Wizard2004
             menuIncludeSeriesInNormativeBand = new ToolStripMenuItem();
             menuSetAsBarWidth = new ToolStripMenuItem();
             menuSetAs100 = new ToolStripMenuItem();
-            seriesMenuItem = new ToolStripMenuItem();
-            barMenuItem = new ToolStripMenuItem();
+            showCellMenuItem = new ToolStripMenuItem();
+            showCellMenuItem2 = new ToolStripMenuItem();
             areaMenuItem = new ToolStripMenuItem();
             generalFormatMenuItem = new ToolStripMenuItem();
             percentageFormatMenuItem = new ToolStripMenuItem();
@@ -1455,7 +1455,7 @@ namespace Wizard2004
                 pasteValueMenuItem, menuUndo, menuRedo, separator4, copyLeftMenuItem, copyRightMenuItem,
                 copyUpMenuItem, copyDownMenuItem, separator2, insertCellsMenuItem, insertCellsMenuItem2, deleteCellsMenuItem,
                 deleteCellsMenuItem2, clearConditionalFormatMenuItem, clearContentMenuItem, separator5, insertTimeMenuItem, insertDateMenuItem,
-                insertTodayMenuItem, separator3, fontMenuItem, separator1, viewMenuItem, seriesMenuItem, barMenuItem,
+                insertTodayMenuItem, separator3, fontMenuItem, separator1, viewMenuItem, showCellMenuItem, showCellMenuItem2,
                 areaMenuItem, generalFormatMenuItem, percentageFormatMenuItem, scientificFormatMenuItem, dateFormatMenuItem, timeFormatMenuItem,
                 numberFormatMenuItem, currencyFormatMenuItem, findMenuItem, replaceMenuItem, editInExcelMenuItem,
                 nextPanelMenuItem, previousPanelMenuItem });
@@ -1764,17 +1764,17 @@ namespace Wizard2004
             menuSetAs100.Name = ResourceStrings.Strings.Get(41804);
             resources.ApplyResources(menuSetAs100, ResourceStrings.Strings.Get(41832));
             // 
-            // seriesMenuItem
+            // showCellMenuItem
             // 
-            seriesMenuItem.Name = ResourceStrings.Strings.Get(41860);
-            resources.ApplyResources(seriesMenuItem, ResourceStrings.Strings.Get(41880));
-            seriesMenuItem.Click += new EventHandler(ShowContextMenu);
+            showCellMenuItem.Name = ResourceStrings.Strings.Get(41860);
+            resources.ApplyResources(showCellMenuItem, ResourceStrings.Strings.Get(41880));
+            showCellMenuItem.Click += new EventHandler(ShowContextMenu);
             // 
-            // barMenuItem
+            // showCellMenuItem2
             // 
-            barMenuItem.Name = ResourceStrings.Strings.Get(41900);
-            resources.ApplyResources(barMenuItem, ResourceStrings.Strings.Get(41944));
-            barMenuItem.Click += new EventHandler(ShowContextMenu);
+            showCellMenuItem2.Name = ResourceStrings.Strings.Get(41900);
+            resources.ApplyResources(showCellMenuItem2, ResourceStrings.Strings.Get(41944));
+            showCellMenuItem2.Click += new EventHandler(ShowContextMenu);
             // 
             // areaMenuItem
             // 

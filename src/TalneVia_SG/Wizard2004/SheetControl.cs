@@ -144,8 +144,8 @@ namespace Wizard2004
         private RepositoryItemImageComboBox categoryComboRepository;
         private BarButtonItem increaseDecimalButton;
         private BarButtonItem decreaseDecimalButton;
-        private ToolStripMenuItem seriesMenuItem;
-        private ToolStripMenuItem barMenuItem;
+        private ToolStripMenuItem showCellMenuItem;
+        private ToolStripMenuItem showCellMenuItem2;
         private ToolStripMenuItem insertDateMenuItem;
         private ToolStripMenuItem areaMenuItem;
         private ToolStripMenuItem generalFormatMenuItem;

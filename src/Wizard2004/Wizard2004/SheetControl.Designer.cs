@@ -223,8 +223,8 @@ namespace Wizard2004
 			this.menuIncludeSeriesInNormativeBand = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuSetAsBarWidth = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuSetAs100 = new System.Windows.Forms.ToolStripMenuItem();
-			this.seriesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.barMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.showCellMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.showCellMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
 			this.areaMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.generalFormatMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.percentageFormatMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1595,8 +1595,8 @@ namespace Wizard2004
             this.fontMenuItem,
             this.separator1,
             this.viewMenuItem,
-            this.seriesMenuItem,
-            this.barMenuItem,
+            this.showCellMenuItem,
+            this.showCellMenuItem2,
             this.areaMenuItem,
             this.generalFormatMenuItem,
             this.percentageFormatMenuItem,
@@ -1932,17 +1932,17 @@ namespace Wizard2004
 			this.menuSetAs100.Name = "menuSetAs100";
 			resources.ApplyResources(this.menuSetAs100, "menuSetAs100");
 			// 
-			// seriesMenuItem
+			// showCellMenuItem
 			// 
-			this.seriesMenuItem.Name = "QlGxTl1o20";
-			resources.ApplyResources(this.seriesMenuItem, "QlGxTl1o20");
-			this.seriesMenuItem.Click += new System.EventHandler(this.Kb1vFuyNRG);
+			this.showCellMenuItem.Name = "QlGxTl1o20";
+			resources.ApplyResources(this.showCellMenuItem, "QlGxTl1o20");
+			this.showCellMenuItem.Click += new System.EventHandler(this.Kb1vFuyNRG);
 			// 
-			// barMenuItem
+			// showCellMenuItem2
 			// 
-			this.barMenuItem.Name = "hbrxKu8DSC";
-			resources.ApplyResources(this.barMenuItem, "hbrxKu8DSC");
-			this.barMenuItem.Click += new System.EventHandler(this.Mc1vkYfKMr);
+			this.showCellMenuItem2.Name = "hbrxKu8DSC";
+			resources.ApplyResources(this.showCellMenuItem2, "hbrxKu8DSC");
+			this.showCellMenuItem2.Click += new System.EventHandler(this.Mc1vkYfKMr);
 			// 
 			// areaMenuItem
 			// 
@@ -2122,8 +2122,8 @@ namespace Wizard2004
 		private ToolStripMenuItem menuIncludeSeriesInNormativeBand;
 		private ToolStripMenuItem menuSetAsBarWidth;
 		private ToolStripMenuItem menuSetAs100;
-		private ToolStripMenuItem seriesMenuItem;
-		private ToolStripMenuItem barMenuItem;
+		private ToolStripMenuItem showCellMenuItem;
+		private ToolStripMenuItem showCellMenuItem2;
 		private ToolStripMenuItem areaMenuItem;
 		private ToolStripMenuItem generalFormatMenuItem;
 		private ToolStripMenuItem percentageFormatMenuItem;
