@@ -289,6 +289,21 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>A bar's clone has a segment list of its own: segments added to or cleared from the clone stay off
+        /// the bar it was cloned from.</summary>
+        [Fact]
+        public void ABarsCloneHasItsOwnSegments()
+        {
+            var bar = new Bar("2021", 1);
+            bar.AddSegmentToBar(new Segment(1, 1, "10", 10));
+            var clone = (Bar)bar.Clone();
+            clone.AddSegmentToBar(new Segment(2, 1, "5", 5));
+            Assert.Equal(2, clone.SegmentList.Count);
+            Assert.Single(bar.SegmentList.Values);
+            clone.ClearSegmentList();
+            Assert.Single(bar.SegmentList.Values);
+        }
+
         /// <summary>Opens the editor on a new chart of the sub-type, checks it is a chart of the type the factory makes
         /// for that pick, gives it the grid, checks the chart's own parts, then that every row has a legend item, that
         /// the editor's picture of the chart is not blank and that the chart's picture shows its labels and its lines.</summary>

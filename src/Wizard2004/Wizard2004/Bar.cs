@@ -61,14 +61,15 @@ namespace Wizard2004
 		/// </summary>
 		public Bar(IBar b)
 		{
-            // The empty list is replaced two lines later, so the copy shares the source bar's
-            // SortedList; adding or removing segments on either bar affects both. Visible segments
-            // start empty and totals start at zero until RefreshBarData runs.
+            // The empty list is replaced two lines later by a copy of the source bar's SortedList:
+            // the copy holds the same segments, and adding or removing segments on either bar
+            // leaves the other's list as it is. Visible segments start empty and totals start at
+            // zero until RefreshBarData runs.
             this.segmentList = new SortedList();
             this.visibleSegments = new ArrayList();
             this.name = b.Name;
             this.columnIndex = b.ColumnIndex;
-            this.segmentList = b.SegmentList;
+            this.segmentList = (SortedList)b.SegmentList.Clone();
             this.visible = b.Visible;
             this.namedRange = b.NamedRange;
             this.hasCustomData = b.HasCustomData;
