@@ -304,6 +304,33 @@ namespace Wizard.Tests
             Assert.Single(bar.SegmentList.Values);
         }
 
+        /// <summary>A segment comparison line on a new column chart whose last series is shown as a line (its point comes
+        /// first in its bar's shown points, last among the bar's segments), drawn from the first bar's first bar segment to
+        /// the last bar's, swaps its ends when its direction is changed: its start is its old end and its end its old
+        /// start.</summary>
+        [Fact]
+        public void ASegmentComparisonLineSwapsItsEnds()
+        {
+            using (var editor = new Editor(session, ChartSubTypeEnum.stbCol)) {
+                editor.Data(Editor.Grid);
+                var chart = (BarChartPolicy)editor.Chart;
+                chart.ConvertToLineSeries(3, false);
+                chart.RecalculateChart();
+                var line = new SegmentComparisonLine(chart);
+                chart.InsertSegmentComparisonLine(line, false);
+                var first = (ClusterBar)chart.BarsDisplayOrder[0];
+                var last = (ClusterBar)chart.BarsDisplayOrder[chart.BarsDisplayOrder.Count - 1];
+                DataPointSegment start = (DataPointSegment)first.VisibleBarSegments[0], end = (DataPointSegment)last.VisibleBarSegments[0];
+                line.StartBar = first;
+                line.StartSegment = start;
+                line.EndBar = last;
+                line.EndSegment = end;
+                chart.ChangeSegmentComparisonLineDirection();
+                Assert.Same(end, line.StartSegment);
+                Assert.Same(start, line.EndSegment);
+            }
+        }
+
         /// <summary>Opens the editor on a new chart of the sub-type, checks it is a chart of the type the factory makes
         /// for that pick, gives it the grid, checks the chart's own parts, then that every row has a legend item, that
         /// the editor's picture of the chart is not blank and that the chart's picture shows its labels and its lines.</summary>

@@ -371,7 +371,7 @@ namespace Wizard2004
 			{
 				//cluster chart
 				int oldStartBarIndex = barsDisplayOrder.IndexOf(selectedSegmentComparisonLine.StartBar);
-				int oldStartSegIndex = ((ClusterBar)selectedSegmentComparisonLine.StartBar).VisibleSegments.IndexOf(selectedSegmentComparisonLine.StartSegment);
+				int oldStartSegIndex = ((ClusterBar)selectedSegmentComparisonLine.StartBar).VisibleDataPointSegments.IndexOf(selectedSegmentComparisonLine.StartSegment);
 
 				selectedSegmentComparisonLine.StartBar = (Bar)barsDisplayOrder[barsDisplayOrder.IndexOf(selectedSegmentComparisonLine.EndBar)];
 
