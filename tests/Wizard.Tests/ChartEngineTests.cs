@@ -331,6 +331,30 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>A series of a stacked bar and line chart with no second value axis, made in the editor's session,
+        /// stays a bar series with its bar segments when it is shown as a line while the value axis is a 100% axis (a
+        /// line has no place there).</summary>
+        [Fact]
+        public void ASeriesStaysABarWhereNoAxisTakesTheLine()
+        {
+            using (var editor = new Editor(session, ChartSubTypeEnum.stbCol2dStacked)) {
+                var chart = new StackedBarLineChartPolicy();
+                chart.Size = editor.Chart.Size;
+                chart.InitializeChartData();
+                var cells = new DataCell[Editor.Grid.GetLength(0), Editor.Grid.GetLength(1)];
+                double value;
+                for (int r = 0; r < cells.GetLength(0); r++)
+                    for (int c = 0; c < cells.GetLength(1); c++)
+                        cells[r, c] = new DataCell(r, c, string.Empty, double.TryParse(Editor.Grid[r, c], out value) ? (object)value : Editor.Grid[r, c]);
+                chart.ChartDataArray.Data = cells;
+                chart.UpdateChartObjects();
+                ((ILinearYAxis)chart).YAxis.IsHundredPercent = true;
+                chart.ConvertToLineSeries(1, false);
+                Assert.IsType<StackedBarSeries>(chart.Series[1]);
+                Assert.All(Segments(chart).Cast<ISegment>(), s => Assert.IsAssignableFrom<BarSegment>(s));
+            }
+        }
+
         /// <summary>Opens the editor on a new chart of the sub-type, checks it is a chart of the type the factory makes
         /// for that pick, gives it the grid, checks the chart's own parts, then that every row has a legend item, that
         /// the editor's picture of the chart is not blank and that the chart's picture shows its labels and its lines.</summary>

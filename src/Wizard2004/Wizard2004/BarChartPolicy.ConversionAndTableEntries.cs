@@ -97,12 +97,14 @@ namespace Wizard2004
 			{
 				ResultingAxis = (LinearAxis)(this as ILinearYAxis).YAxis;
 				// A line cannot be drawn on a 100% Y axis. It moves to the Y2 axis, and if there
-				// is no Y2 axis the series is left unchanged.
+				// is no Y2 axis the series and its segments are left unchanged.
 				if (ResultingAxis.IsHundredPercent == true)
 				{
 					ResultingAxis = (this as ILinearY2Axis)?.Y2Axis;
 					if (ResultingAxis != null)
 						series[currentSeries.RowIndex] = new LineSeries(currentSeries, ResultingAxis, useMarkersOnly);
+					else
+						return;
 				}
 				else
 					series[currentSeries.RowIndex] = new LineSeries(currentSeries as StackedBarSeries, useMarkersOnly);
@@ -113,13 +115,11 @@ namespace Wizard2004
 				if (lin.IsHundredPercent == true)
 				{
 					ILinearY2Axis liny2 = this as ILinearY2Axis;
-					// Without a Y2 axis the series is left unchanged, but its segments below are
-					// still replaced.
-					if (this is ILinearY2Axis)
-					{
-						if (liny2.Y2Axis != null)
-							series[GetSeriesRowIndex(currentSeries)] = new LineSeries(currentSeries, liny2.Y2Axis, useMarkersOnly);
-					}
+					// Without a Y2 axis the series and its segments are left unchanged.
+					if (this is ILinearY2Axis && liny2.Y2Axis != null)
+						series[GetSeriesRowIndex(currentSeries)] = new LineSeries(currentSeries, liny2.Y2Axis, useMarkersOnly);
+					else
+						return;
 				}
 				else
 					series[GetSeriesRowIndex(currentSeries)] = new LineSeries(currentSeries, (currentSeries as ISeriesAxis).Axis, useMarkersOnly);
