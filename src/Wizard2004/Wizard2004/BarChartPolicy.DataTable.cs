@@ -230,7 +230,7 @@ namespace Wizard2004
 
 		/// <summary>
 		/// Growth lines that no longer fit the bars are dropped. With removeModified, lines whose
-		/// status is not Current are dropped too. Removal is collected first because the list
+		/// status is not Automatic are dropped too. Removal is collected first because the list
 		/// cannot change while it is being enumerated.
 		/// </summary>
 		public void UpdateGrowthLines(bool InsOrDelEmptyBar, bool removeModified)
