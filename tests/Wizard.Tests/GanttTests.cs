@@ -546,5 +546,19 @@ namespace Wizard.Tests
                 Assert.Equal(TextToShow.None, bar.TextToShow);
             }
         }
+
+        /// <summary>The ribbon's Asian font list offers the editor's Asian fonts, and the one picked is the chart's Asian font.</summary>
+        [Fact]
+        public void TheAsianFontListOffersTheAsianFonts()
+        {
+            using (var g = new GanttEditor(session)) {
+                var ribbon = session.AddIn.wizRibbon;
+                var control = new HostRibbonControl("wmf_ChartAsianFont", null, null);
+                var labels = Enumerable.Range(0, (int)ribbon.GetAsianFontsCount(control)).Select(i => ribbon.GetAsianFontsLabel(control, i)).ToList();
+                Assert.Equal(g.Form.ChartAsianFonts, labels);
+                ribbon.SetChartAsianFont(control, "", labels.Count - 1);
+                Assert.Equal(labels.Last(), g.Chart.DefaultAsianFontName);
+            }
+        }
     }
 }

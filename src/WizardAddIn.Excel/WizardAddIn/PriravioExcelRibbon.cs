@@ -380,7 +380,7 @@ namespace WizardAddin
         {
             get
             {
-                return Globals.MainExcelAddIn.chartEditor.ChartForm.ChartLatinFonts;
+                return Globals.MainExcelAddIn.chartEditor.ChartForm.ChartAsianFonts;
             }
         }
 

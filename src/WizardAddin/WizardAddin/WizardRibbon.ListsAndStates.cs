@@ -90,7 +90,7 @@ namespace WizardAddin
         {
             get
             {
-                return MainAddIn.chartEditor.ChartForm.ChartLatinFonts;
+                return MainAddIn.chartEditor.ChartForm.ChartAsianFonts;
             }
         }
         protected List<string> ChartFontSizes
