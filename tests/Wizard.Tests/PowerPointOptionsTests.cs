@@ -242,5 +242,19 @@ namespace Wizard.Tests
             }
             Assert.Equal(docs, Settings.Current.DocsPath);
         }
+
+        // A settings file's version number is written with a dot: a file of version 3.5 imported without its colours
+        // is taken as one older than version 4 (99).
+        [Fact]
+        public void ImportReadsTheSettingsFilesDottedVersion()
+        {
+            string file = Path.GetTempFileName();
+            try {
+                File.WriteAllText(file, "<PriravioCreator NestingLevel=\"3.5\"/>");
+                Assert.Equal(99, new SYROREL.PreferenceData(false).ImportFromFile(file, true));
+            } finally {
+                File.Delete(file);
+            }
+        }
     }
 }

@@ -248,9 +248,10 @@ namespace SYROREL
 
             try
             {
-                // Parsing switches to "id-ID". If that culture cannot be created, the current
+                // Parsing switches to the invariant culture, whose decimal separator is the
+                // dot the version numbers are written with. If it cannot be set, the current
                 // culture is kept.
-                DataAccess.currentThread.CurrentCulture = new CultureInfo("id-ID");
+                DataAccess.currentThread.CurrentCulture = CultureInfo.InvariantCulture;
             }
             catch
             {
