@@ -383,13 +383,6 @@ namespace Wizard2004
 					}
 				}
 
-				// Localization happens after each label, so later comparisons run against the
-				// localized name.
-				if (!string.IsNullOrEmpty(asianffstr))
-				{
-					asianffstr = Localization.GetLocalizedFontName(asianffstr);
-				}
-
 				// The first visible label's colour seeds the field, and any later mismatch clears
 				// the single-colour flag.
 				if (selectedLabelsColor == null)
@@ -410,6 +403,12 @@ namespace Wizard2004
 			}
 
 			selectedLabelsColor = SelectedLabelsColor;
+
+			// Localized once all labels are compared, so each label is compared by its raw name.
+			if (!string.IsNullOrEmpty(asianffstr))
+			{
+				asianffstr = Localization.GetLocalizedFontName(asianffstr);
+			}
 
 			Shell.Window.SetToolChecked("FormatFontBold", boldset ?? false);
 			Shell.Window.SetToolChecked("FormatFontItalic", italicset ?? false);
