@@ -421,5 +421,27 @@ namespace Wizard.Tests
                 session.AddIn.CloseAllTaskPanes(null);
             }
         }
+
+        /// <summary>A calculated average line (as a chart file keeps one), presented for its pane once a series is on the
+        /// second axis, moved to the second axis (where it cannot be calculated) and back is calculated again.</summary>
+        [Fact]
+        public void AverageLineMovedToTheSecondAxisAndBackIsCalculatedAgain()
+        {
+            using (var editor = new Editor(session)) {
+                editor.Data(Editor.Grid);
+                editor.Command("InsertAverageLine");
+                AverageLine line = Assert.Single(((ILinearYAxis)editor.Chart).YAxis.AverageLines.Cast<AverageLine>());
+                line.LineStatus = AdornmentLineStatus.Automatic;
+                ((ILinearY2Axis)editor.Chart).SetSeriesAxis(3, DimensionEnum.Y2);
+                editor.Chart.RecalculateChart();
+                var model = new AdornmentLinesPresentation();
+                model.Initialize(editor.Chart, line, ((IBarChartPolicy)editor.Chart).BarsDisplayOrder);
+                Assert.True(model.GroupAxisVisible && model.AverageValueIsCalculated);
+                model.OnAxisDimensionChanged(DimensionEnum.Y2);
+                Assert.Equal(AdornmentLineStatus.Modified, line.LineStatus);
+                model.OnAxisDimensionChanged(DimensionEnum.Y);
+                Assert.Equal(AdornmentLineStatus.Automatic, line.LineStatus);
+            }
+        }
     }
 }

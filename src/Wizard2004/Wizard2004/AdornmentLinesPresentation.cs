@@ -623,15 +623,15 @@ namespace Wizard2004
                     // The line may be calculated only when no other calculated line exists on its
                     // axis and the chart supports calculation.
                     lineStatus = !(ChartPolicy as IAverageLines).ChartHasCalculatedLine((ChartPolicy as IAverageLines).selectedAverageLine.YAxis) && AverageLine.ChartSupportCalculation(ChartPolicy);
+                    // Automatic status means the value comes from the chart data. Any other status
+                    // keeps the value the user stored on the line.
+                    AverageValueIsCalculated = SelectedLine.LineStatus == AdornmentLineStatus.Automatic;
                     // These flags are captured once per dialog session and read back by
                     // OnAxisDimensionChanged when the user switches axis side.
                     oldLineStyle = Ext2.IsXorY(AverageLine.YAxis) && AverageValueIsCalculated
                         || !(ChartPolicy as IAverageLines).ChartHasCalculatedLine(AverageLine.YAxis) && AverageLine.ChartSupportCalculation(ChartPolicy);
                     oldLineStatus = Ext2.IsX2orY2(AverageLine.YAxis) && AverageValueIsCalculated
                         || !(ChartPolicy as IAverageLines).ChartHasCalculatedLine(AverageLine.YAxis) && AverageLine.ChartSupportCalculation(ChartPolicy);
-                    // Automatic status means the value comes from the chart data. Any other status
-                    // keeps the value the user stored on the line.
-                    AverageValueIsCalculated = SelectedLine.LineStatus == AdornmentLineStatus.Automatic;
                     AverageValue = AverageValueIsCalculated ? AverageLine.GetCalculatedValue(ChartPolicy) : SelectedLine.Value;
                     // The value is rounded to two decimals for display, for example 12.3456
                     // becomes 12.35.
