@@ -58,9 +58,10 @@ namespace Wizard2004 {
         public void SetSelectedGanttTimelinesMenu(WizTimeLineSelectedStyle selectedTimelinesStyle) {
             // The enabling calls must come before the values are set. Disabling labels or
             // milestones clears the shared editors (including TLStartDate), which would wipe the
-            // values filled in below.
-            EnableTimelineStyleControls(true, true);
+            // values filled in below. Milestones are disabled first, so that the timeline
+            // controls enabled after them keep the shared TLStartDate enabled.
             EnableMilestoneStyleControls(false);
+            EnableTimelineStyleControls(true, true);
             this.EnableStyleControls(true);
             Shell.Window["GanttTLStartDate"].Checked = selectedTimelinesStyle.StartDateLabel.Visible;
             ((UIToolItem)Shell.Window["GanttTLEndDate"]).Checked = selectedTimelinesStyle.EndDateLabel.Visible;
@@ -92,8 +93,8 @@ namespace Wizard2004 {
             // Date lines get the marker and line controls but not the label checks. Because
             // enableLabels is false, all timeline editors are cleared first and then refilled
             // below.
-            this.EnableTimelineStyleControls(true, false);
             this.EnableMilestoneStyleControls(false);
+            this.EnableTimelineStyleControls(true, false);
             this.EnableStyleControls(true);
             this.SetTLWeightValue(Shell.Window["TLStartMarkerWeight"], selectedDateLineStyle.StartMarkerStyle,1);
             this.SetTLWeightValue((UIToolItem)Shell.Window["TLEndMarkerWeight"], selectedDateLineStyle.EndMarkerStyle,1);
