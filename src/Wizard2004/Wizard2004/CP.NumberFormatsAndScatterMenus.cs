@@ -176,8 +176,9 @@ namespace Wizard2004
                                 }
                                 // Data table entries are keyed by their parent's string form, so
                                 // entries sharing a parent collapse to one item while entries
-                                // under different parents stay separate.
-                                string key = dataTableEntry.Parent.ToString();
+                                // under different parents stay separate. Entries without a parent
+                                // share the empty key.
+                                string key = Convert.ToString(dataTableEntry.Parent);
                                 dictionary[key] = new NForDTE(dataTableEntry.NumberFormat, dataTableEntry);
                             }
                         }
