@@ -443,5 +443,30 @@ namespace Wizard.Tests
                 Assert.Equal(AdornmentLineStatus.Automatic, line.LineStatus);
             }
         }
+
+        /// <summary>Vertical picked for the value axis title in the axes pane of a horizontal 100% chart (which has no second
+        /// axis) is turned horizontal, as on the other horizontal charts; the setting for new charts stays as it was.</summary>
+        [Fact]
+        public void AxesPaneKeepsTheValueAxisTitleOfAHorizontalChartHorizontal()
+        {
+            using (var editor = new Editor(session)) {
+                editor.Data(Editor.Grid);
+                editor.Agree();
+                editor.Gallery(GeneralizedType.Stacked100);
+                editor.Answer = null;
+                Assert.IsNotAssignableFrom<ILinearY2Axis>(editor.Chart);
+                Assert.True(CP.Controller.Execute("menuChartAxesOrientationHorizontal"));
+                OrientationEnum setting = Settings.Current.VerticalAxisTitleOrientation;
+                WithShift(() => editor.Command("FormatAxes"));
+                var axis = Dialogs.All(Assert.IsType<Wizard2004.TaskPane.Axes._FormatAxes>(Page())).OfType<Wizard2004.TaskPane.Axes.LinearAxisControl>().First();
+                var orientation = Find<ImageComboBoxEdit>(axis, "uxTitleOrientation");
+                Reveal(orientation);
+                Dialogs.All(orientation).OfType<ComboBox>().Single().SelectedIndex = 2;
+                Slides.Pump();
+                Assert.Equal(OrientationEnum.Horizontal, editor.Chart.VerticalAxisTitleOrientation);
+                Assert.Equal(setting, Settings.Current.VerticalAxisTitleOrientation);
+                session.AddIn.CloseAllTaskPanes(null);
+            }
+        }
     }
 }

@@ -360,31 +360,30 @@ namespace Wizard2004
 						{
 							secondLinearAxis.Y2Axis.Label.SetFontSize( lastFontSize2 );
 						}
+					}
 
-						// Only charts that expose a second Y axis reach the orientation clamp and
-						// the settings update; a chart with only a primary Y axis stores the value
-						// unchanged.
-						if( this.ChartOrientation != ChartOrientation.Horizontal )
+					// The orientation clamp and the settings update apply to every chart, with
+					// or without a second Y axis.
+					if( this.ChartOrientation != ChartOrientation.Horizontal )
+					{
+						// The choice made on a non-horizontal chart also becomes the global
+						// default, and margins are revalidated only when that default actually
+						// changes.
+						if( Settings.Current.VerticalAxisTitleOrientation != value )
 						{
-							// The choice made on a non-horizontal chart also becomes the global
-							// default, and margins are revalidated only when that default actually
-							// changes.
-							if( Settings.Current.VerticalAxisTitleOrientation != value )
-							{
-								Settings.Current.VerticalAxisTitleOrientation = value;
+							Settings.Current.VerticalAxisTitleOrientation = value;
 
-								this.ChartLayout.ValidateMargins();
-							}
+							this.ChartLayout.ValidateMargins();
 						}
-						else
+					}
+					else
+					{
+						// On a horizontal chart the vertical axis title is always forced to
+						// horizontal, whatever orientation was requested, and the global
+						// setting is left untouched.
+						if( value != OrientationEnum.Horizontal )
 						{
-							// On a horizontal chart the vertical axis title is always forced to
-							// horizontal, whatever orientation was requested, and the global
-							// setting is left untouched.
-							if( value != OrientationEnum.Horizontal )
-							{
-								value = OrientationEnum.Horizontal;
-							}
+							value = OrientationEnum.Horizontal;
 						}
 					}
 				}	// if( TestModes.IsInTestMode == false )
