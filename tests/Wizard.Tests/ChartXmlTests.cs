@@ -197,6 +197,21 @@ namespace Wizard.Tests
             }
         }
 
+        // A series border a person changes on a cluster chart (the border panes mark it custom) is written and read back,
+        // and the chart opens.
+        [Fact]
+        public void ASeriesBorderOfItsOwnIsWrittenAndReadBack()
+        {
+            NewSession();
+            var chart = (BarBubbleScatterChartPolicy)NewChart(GeneralizedType.ClusterBar);
+            WizBorder border = ((ICustomStyle)chart.Series[1]).Style.Border;
+            border.IsCustom = true;
+            var read = (BarBubbleScatterChartPolicy)Read(Write(chart));
+            Assert.NotNull(read);
+            Assert.True(((ICustomStyle)read.Series[1]).Style.Border.IsCustom);
+            Assert.Equal(border.AllowPartialBorder, ((ICustomStyle)read.Series[1]).Style.Border.AllowPartialBorder);
+        }
+
         // A chart saved to a file (the full wizard's Save Chart XML) and loaded from it (its Load Chart XML, the
         // editor's Import XML): a file stands alone, without a presentation; the chart comes back at the size it was
         // written with, with its data, and is drawn with its labels and lines, with no error shown.

@@ -29,7 +29,7 @@ namespace ChartFactory {
       // IncludeGrandTotal is written only when false. A reader that finds no attribute must
       // therefore treat it as true.
       if (!lines.IncludeGrandTotal) {
-        this.xmlWriter.WriteAttributeString("IncludeGrandTotal", false.ToString());
+        this.xmlWriter.WriteAttributeString("IncludeGrandTotal", XmlConvert.ToString(false));
       }
       this.ExportLabel(((IWizLabel)lines.LabelGrandTotal).LabelType.ToString(), (IWizLabel)lines.LabelGrandTotal);
       // The factory default format is never written, so an unchanged format adds nothing to the
@@ -47,7 +47,7 @@ namespace ChartFactory {
       this.xmlWriter.WriteStartElement("Border");
       this.xmlWriter.WriteAttributeString("IsCustom", XmlConvert.ToString(border.IsCustom));
       this.xmlWriter.WriteAttributeString("BorderType", XmlConvert.ToString((int)border.BorderType));
-      this.xmlWriter.WriteAttributeString("AllowPartialBorder", border.AllowPartialBorder.ToString());
+      this.xmlWriter.WriteAttributeString("AllowPartialBorder", XmlConvert.ToString(border.AllowPartialBorder));
       this.WriteColor(border.Color, "Color");
       this.xmlWriter.WriteAttributeString("DashStyle", XmlConvert.ToString((int)border.Style));
       this.xmlWriter.WriteAttributeString("Width", XmlConvert.ToString((float)border.Width));
