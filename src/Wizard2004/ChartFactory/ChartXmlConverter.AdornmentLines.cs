@@ -480,7 +480,7 @@ namespace ChartFactory
 				gl.ValueInLabelText = XmlConvert.ToBoolean(att);
 			}
 
-			gl.ValueInLabelText = NodeExt.Get<bool>(node, XmlTag.REPLACE_LABEL_TEXT, false);
+			gl.ValueInLabelText = NodeExt.Get<bool>(node, XmlTag.REPLACE_LABEL_TEXT, gl.ValueInLabelText);
 			gl.NumberFormatFollowsDefaults = true;
 
 			// A missing GROWTH_PERCENT_CALCULATION attribute marks a line saved before values and
