@@ -366,9 +366,10 @@ namespace ChartFactory
 
                     if (comparisonLine.IsLineChart)
                     {
-                        // The line chart path does no bounds check, unlike the stacked and cluster
-                        // paths.
-                        comparisonLine.StartSegment = (comparisonLine.StartBar as DataPointBar).VisibleSegments[nStartBarSegment] as DataPointSegment;
+                        if (nStartBarSegment < (comparisonLine.StartBar as DataPointBar).VisibleSegments.Count)
+                        {
+                            comparisonLine.StartSegment = (comparisonLine.StartBar as DataPointBar).VisibleSegments[nStartBarSegment] as DataPointSegment;
+                        }
                     }
                     else if (nStartBarSegment < (comparisonLine.StartBar as ClusterBar).VisibleDataPointSegments.Count)
                     {
@@ -391,7 +392,10 @@ namespace ChartFactory
 
                     if (comparisonLine.IsLineChart)
                     {
-                        comparisonLine.EndSegment = (comparisonLine.EndBar as DataPointBar).VisibleSegments[nEndBarSegment] as DataPointSegment;
+                        if (nEndBarSegment < (comparisonLine.EndBar as DataPointBar).VisibleSegments.Count)
+                        {
+                            comparisonLine.EndSegment = (comparisonLine.EndBar as DataPointBar).VisibleSegments[nEndBarSegment] as DataPointSegment;
+                        }
                     }
                     else if (nEndBarSegment < (comparisonLine.EndBar as ClusterBar).VisibleDataPointSegments.Count)
                     {
