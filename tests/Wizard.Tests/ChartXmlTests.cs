@@ -197,6 +197,16 @@ namespace Wizard.Tests
             }
         }
 
+        // A chart with a normative band (the ROS/ROA vs RMS bubble chart) writes the band's element once (its name comes
+        // from the hidden strings: h127364 here).
+        [Fact]
+        public void ANormativeBandIsWrittenOnce()
+        {
+            NewSession();
+            byte[] data = Write(NewChart(GeneralizedType.RosRoavsRmsBubble));
+            Assert.Single(XElement.Parse(new StreamReader(new MemoryStream(data)).ReadToEnd()).Descendants("h127364"));
+        }
+
         // A series border a person changes on a cluster chart (the border panes mark it custom) is written and read back,
         // and the chart opens.
         [Fact]

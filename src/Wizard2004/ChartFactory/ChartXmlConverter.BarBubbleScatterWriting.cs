@@ -396,10 +396,6 @@ namespace ChartFactory
             {
                 this.SerializeAxis(growthShare);
             }
-            if (this.bb_scatChart is INormativeBand)
-            {
-                this.WriteNormativeBandToFile(this.bb_scatChart as INormativeBand);
-            }
             IGrandTotal grandTotal = this.bb_scatChart as IGrandTotal;
             if (grandTotal != null)
             {
