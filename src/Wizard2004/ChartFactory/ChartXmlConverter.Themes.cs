@@ -28,16 +28,15 @@ namespace ChartFactory
 			xmlWriter.WriteStartElement(elementName);
 			if (useAuto)
 			{
-				// When useAuto is true this attribute is written up front; if n.UseAutoFormat also
-				// differs from defn, the same attribute name is written a second time further
-				// down.
+				// When useAuto is true this attribute is written up front, and not a second time
+				// from n.UseAutoFormat further down.
 				xmlWriter.WriteAttributeString("UseAutoFormat", XmlConvert.ToString(useAuto));
 			}
 			// ShowAsPercentage and ScaleDigits are always written, while the flags in between are
 			// written only when they differ from defn, so a reader must take defn as the value for
 			// any absent flag.
 			xmlWriter.WriteAttributeString("ShowAsPercentage", XmlConvert.ToString(n.ShowAsPercentage));
-			if (n.UseAutoFormat != defn.UseAutoFormat) xmlWriter.WriteAttributeString("UseAutoFormat", XmlConvert.ToString(n.UseAutoFormat));
+			if (!useAuto && n.UseAutoFormat != defn.UseAutoFormat) xmlWriter.WriteAttributeString("UseAutoFormat", XmlConvert.ToString(n.UseAutoFormat));
 			if (n.UseThousandSeparator != defn.UseThousandSeparator) xmlWriter.WriteAttributeString("UseThousandSeparator", XmlConvert.ToString(n.UseThousandSeparator));
 			if (n.DecimalPlaces != defn.DecimalPlaces) xmlWriter.WriteAttributeString("DecimalPlaces", XmlConvert.ToString(n.DecimalPlaces));
 			if (n.ShowSign != defn.ShowSign) xmlWriter.WriteAttributeString("ShowSign", XmlConvert.ToString(n.ShowSign));
