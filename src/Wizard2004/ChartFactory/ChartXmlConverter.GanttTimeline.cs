@@ -101,13 +101,14 @@ namespace ChartFactory
 				return;
 			// Period elements are written only when they carry something: the period matches the
 			// custom shading period on start, end and level, or it has a label to serialize, or it
-			// has a background colour. Because && binds tighter than ||, the three matching tests
-			// form one condition. The matching period is marked "custom_shading" for Level1FromXml.
-			if (this.gc.CustomShadingPeriod != null && p.StartPeriodDate == this.gc.CustomShadingPeriod.StartPeriodDate && p.EndPeriodDate == this.gc.CustomShadingPeriod.EndPeriodDate && p.Level == this.gc.CustomShadingPeriod.Level || p.Label.ShouldSerialize() || p.BackgroundColor != null)
+			// has a background colour. The matching period is marked "custom_shading" for
+			// Level1FromXml.
+			bool isCustomShading = this.gc.CustomShadingPeriod != null && p.StartPeriodDate == this.gc.CustomShadingPeriod.StartPeriodDate && p.EndPeriodDate == this.gc.CustomShadingPeriod.EndPeriodDate && p.Level == this.gc.CustomShadingPeriod.Level;
+			if (isCustomShading || p.Label.ShouldSerialize() || p.BackgroundColor != null)
 			{
 				this.xmlWriter.WriteStartElement("level2_header");
 				this.xmlWriter.WriteAttributeString("index", index.ToString());
-				if (this.gc.CustomShadingPeriod != null && p.StartPeriodDate == this.gc.CustomShadingPeriod.StartPeriodDate && p.EndPeriodDate == this.gc.CustomShadingPeriod.EndPeriodDate && p.Level == this.gc.CustomShadingPeriod.Level)
+				if (isCustomShading)
 					this.xmlWriter.WriteAttributeString("custom_shading", XmlConvert.ToString(true));
 				if (p.BackgroundColor != null)
 					this.ColorStylesToXml(p.BackgroundColor, "period_color");
