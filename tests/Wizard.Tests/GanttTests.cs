@@ -262,6 +262,18 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>The ribbon's calendar, given a new chart range and OK, sets the time scale to that range.</summary>
+        [Fact]
+        public void TheCalendarSetsTheChartRange()
+        {
+            using (var g = new GanttEditor(session)) {
+                var range = new DateRange(new DateTime(2030, 1, 7), new DateTime(2030, 3, 29));
+                using (Slides.Answer<CalendarForm>(f => { f.DateRange = range; f.DialogResult = DialogResult.OK; }))
+                    g.Click("GanttCalendar");
+                Assert.Equal(range, g.Chart.TimelinesHeader.Range);
+            }
+        }
+
         /// <summary>The header rows are shown and hidden from the ribbon toggles (ShowYears...ShowDays), and the toggles read back pressed.</summary>
         [Theory]
         [InlineData("ShowYears", IntervalType.Years)]

@@ -310,8 +310,8 @@ namespace NewGantt.WinUI
 			if (SelectedObjects.Count > 1) return;
 			CalendarForm dlg = new CalendarForm(chartPolicy.TimelinesHeader.FirstDayOfTheWeek, chartPolicy.TimelinesHeader.WeekNumberRule);
 			// Objects with a range open with that range, single-date objects open with their date,
-			// and anything else opens with the header's range. On OK, only the first two kinds are
-			// written back, so the chart range case changes nothing here.
+			// and anything else opens with the header's range. On OK, each is written back where it
+			// came from; the chart range is then kept as chosen.
 			if (SelectedObject is IStartEndDates)
 				dlg.DateRange = (SelectedObject as IStartEndDates).Range;
 			else if (SelectedObject is ISingleDate)
@@ -335,6 +335,11 @@ namespace NewGantt.WinUI
 					(SelectedObject as IStartEndDates).Range = dlg.DateRange;
 				else if (SelectedObject is ISingleDate)
 					(SelectedObject as ISingleDate).StartDate = dlg.Date;
+				else
+				{
+					chartPolicy.TimelinesHeader.Range = dlg.DateRange;
+					chartPolicy.TimelinesHeader.DateRangeIsManual = true;
+				}
 				chartPolicy.RecalculateChart();
 				this.Invalidate(true);
 				Wizard2004.Session.UndoStack.Add(chartPolicy, Wizard2004.UndoOperationEnum.kHide, null);
