@@ -42,6 +42,7 @@ namespace NewGantt.WinUI {
             new DevExpress.XtraEditors.Controls.RadioGroupItem(resources.GetObject("uxFirstDayOfTheWeek.Properties.Items2"), resources.GetString("uxFirstDayOfTheWeek.Properties.Items3"))});
 			this.uxFirstDayOfTheWeek.Properties.LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.Flat;
 			this.uxFirstDayOfTheWeek.Properties.LookAndFeel.UseDefaultLookAndFeel = false;
+			this.uxFirstDayOfTheWeek.SelectedIndexChanged += new System.EventHandler(this.uxSundayMonday_SelectedIndexChanged);
 			// 
 			// uxSystemFirstDay
 			// 
