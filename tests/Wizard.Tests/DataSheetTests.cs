@@ -326,6 +326,16 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>A category name selected in the sheet selects the label of its bar in the chart.</summary>
+        [Fact]
+        public void SelectingACategoryCellSelectsItsBarLabel()
+        {
+            using (var sheet = new DataSheet("SG")) {
+                sheet.Select(0, 1, 0, 1);
+                Assert.True(((IBarLabel)((BarChartPolicy)sheet.Chart).Bars[1]).Label.Selected);
+            }
+        }
+
         /// <summary>Transposing the chart from the sheet swaps its rows and columns; transposing again gives the grid back.</summary>
         [Fact]
         public void TransposesTheChart()

@@ -308,9 +308,9 @@ namespace Wizard2004
 			IRange range = r.RangeSelection;
 			if (!Updating)
 			{
-				// Start is passed 1-based and end 0-based. For B2:C3 (Row 1, Column 1, 2x2) this
-				// sends 2, 2, 2, 2.
-				chartPolicy.DataSelectionChanged(range.Row + 1, range.Column + 1, range.Row + range.RowCount - 1, range.Column + range.ColumnCount - 1);
+				// Start and end are passed 1-based. For B2:C3 (Row 1, Column 1, 2x2) this sends
+				// 2, 2, 3, 3.
+				chartPolicy.DataSelectionChanged(range.Row + 1, range.Column + 1, range.Row + range.RowCount, range.Column + range.ColumnCount);
 			}
 		}
 		#endregion

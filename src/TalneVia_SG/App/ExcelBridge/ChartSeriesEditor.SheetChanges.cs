@@ -329,7 +329,7 @@ namespace App.ExcelBridge
             IRange selectedRange = e.RangeSelection;
 
 			if ( !Updating )
-				chartPolicy.DataSelectionChanged(selectedRange.Row + 1, selectedRange.Column + 1, selectedRange.Row + selectedRange.RowCount - 1, selectedRange.Column + selectedRange.ColumnCount - 1);
+				chartPolicy.DataSelectionChanged(selectedRange.Row + 1, selectedRange.Column + 1, selectedRange.Row + selectedRange.RowCount, selectedRange.Column + selectedRange.ColumnCount);
 		}
 		#endregion
 
