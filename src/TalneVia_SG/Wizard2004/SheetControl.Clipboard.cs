@@ -341,12 +341,10 @@ namespace Wizard2004
                 return;
             }
 
-            // When ConfirmClipboardPaste returns false, a copy then paste of the current selection
-            // runs instead of pasting the clipboard.
+            // When ConfirmClipboardPaste returns false, the paste has been dealt with or cancelled
+            // there, and the clipboard is not pasted here.
             if ((ConfirmClipboardPaste() == false))
             {
-                WorkbookView.Copy();
-                WorkbookView.Paste();
                 return;
             }
 

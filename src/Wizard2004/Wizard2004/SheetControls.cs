@@ -267,13 +267,10 @@ namespace Wizard2004
 
             if (!CanModifySelection()) return;
 
-            // A false result, including Cancel, makes the caller copy the current selection and
-            // paste it back onto itself. The view's own Paste is never run on clipboard content
-            // that is too big.
+            // A false result, including Cancel, ends the paste here. The view's own Paste is never
+            // run on clipboard content that is too big.
             if (! CanPasteClipboard())
             {
-                wview.Copy();
-                wview.Paste();
                 return;
             }
 
