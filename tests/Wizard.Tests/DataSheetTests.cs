@@ -326,6 +326,19 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>A value typed after the decimals button was clicked on a text cell (which it leaves alone) is recorded as a data change.</summary>
+        [Fact]
+        public void DecimalsOnATextCellLeaveLaterEditsDataChanges()
+        {
+            using (var sheet = new DataSheet("SG")) {
+                sheet.Select(1, 1, 1, 1);
+                sheet.Command("NumberFormatClick");
+                sheet.Command("IncreaseDecimalClick");
+                sheet.Type(2, 1, "7");
+                Assert.Equal(UndoOperationEnum.ChartData, sheet.Changes.Last());
+            }
+        }
+
         /// <summary>A category name selected in the sheet selects the label of its bar in the chart.</summary>
         [Fact]
         public void SelectingACategoryCellSelectsItsBarLabel()

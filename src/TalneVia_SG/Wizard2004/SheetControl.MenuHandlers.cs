@@ -237,7 +237,6 @@ namespace Wizard2004
         /// </summary>
         private void AdjustDecimalPlaces(int c)
         {
-            FormatChangeMode = true;
             using (new WorkbookLockGuard())
             {
                 Category cat = FormatCells.GetCategory(WorkbookView.RangeSelection);
@@ -248,6 +247,7 @@ namespace Wizard2004
                 // Category value 0 is changed only when the top-left cell of the selection holds a
                 // number.
                 if ((int)cat == 0 && WorkbookView.RangeSelection[0, 0].ValueType != SpreadsheetGear.ValueType.Number) return;
+                FormatChangeMode = true;
                 FormatCells.Open(WorkbookView, c, false);
             }
             FormatChangeMode = false;
