@@ -184,6 +184,24 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>A tick inside or across a top (X2) axis, as the axis draws it, lies on the axis and reaches below it
+        /// into the plot, as the bottom axis's reaches above it.</summary>
+        [Theory]
+        [InlineData(TickMarkPositionEnum.Inside)]
+        [InlineData(TickMarkPositionEnum.Cross)]
+        public void ATopAxisTickIsDrawnOnTheAxis(TickMarkPositionEnum position)
+        {
+            var tick = new TickMark(AxisType.XAxis, 0) { Location = new PointF(1000, 1000) };
+            using (var picture = new Bitmap(80, 80)) {
+                using (Graphics g = Graphics.FromImage(picture)) {
+                    g.PageUnit = GraphicsUnit.Display;
+                    tick.Draw(g, position, DimensionEnum.X2, new Pen(Color.Black, 1), false);
+                }
+                PointF below = Conv.HimetricsToPixel(new PointF(1000, 1000 + TickMark.FTickMarkLength / 2));
+                Assert.True(picture.GetPixel((int)below.X, (int)below.Y).A > 0, position + ": the tick is not drawn below the axis");
+            }
+        }
+
         /// <summary>A value axis maximum typed as the Format Axes pane sets it (a manual scale) gives the chart back: its
         /// recalculation ends (it runs on a thread of its own, so a fit test that never ends fails the test), its ticks run
         /// from 0 to that maximum at the axis's interval and its tick labels are drawn.</summary>

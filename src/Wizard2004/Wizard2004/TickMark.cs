@@ -138,12 +138,17 @@ namespace Wizard2004
 
 				case 90:
 				case 270:
+					// Swapping the side negates the length before the start is placed, so the
+					// tick is mirrored about the location.
+					if (swapSide) 
+						len = -len;
+
 					switch (tickMarkPosition)
 					{
 						case TickMarkPositionEnum.Cross:
-							// For a cross tick the length is doubled and the start moved up by
-							// half of it. With the default length of 215.19, the line spans
-							// 430.38, centred on the location.
+							// For a cross tick the length is doubled and the start moved up (down
+							// when swapped) by half of it. With the default length of 215.19, the
+							// line spans 430.38, centred on the location.
 							len *= 2;
 							pt1 = new PointF(location.X, location.Y - len/2);
 							break;
@@ -156,11 +161,6 @@ namespace Wizard2004
 							pt1 = location;
 							break;
 					}
-					// Swapping the side negates the length, so the line runs upward from pt1
-					// instead of downward.
-					if (swapSide) 
-						len = -len;
-
 					pt2 = new PointF(pt1.X, pt1.Y + len);
 					break;
 				// Angles other than 0, 90, 180 and 270 leave both points at the location, which
