@@ -96,8 +96,8 @@ namespace Wizard2004
             aux.isMovable = this.isMovable;
             aux.nonCJKVFamily = this.nonCJKVFamily;
             aux.cjkvFamily = this.cjkvFamily;
-            // This assigns a new ManualLabelFitter to this label, not to the clone.
-            this.labelFitter = new ManualHorizLeftVertCenter(this);
+            // The clone gets a fitter of its own.
+            aux.labelFitter = new ManualHorizLeftVertCenter(aux);
             return aux;
         }
     }
