@@ -30,8 +30,10 @@ namespace Wizard2004
 		}
 		private string ConvertOldStyleClassName(string ClassName)
 		{
-			// "X:Y" becomes "YToX". A ClassName with no ':' makes Split return one element, so
-			// index 1 throws.
+			// "X:Y" becomes "YToX". A ClassName with no ':' is already in the new form and comes
+			// back unchanged.
+			if (ClassName.IndexOf(':') < 0)
+				return ClassName;
 			string s = ClassName.Split(':')[0];
 			return ClassName.Split(':')[1].ToString() + "To" + s.ToString();
 		}
