@@ -86,9 +86,8 @@ namespace Wizard2004
             avml.isMovable = this.isMovable;
             avml.nonCJKVFamily = this.nonCJKVFamily;
             avml.cjkvFamily = this.cjkvFamily;
-            // The fitter is assigned to this label, not to avml, so the returned clone keeps
-            // whatever fitter its constructor gives it.
-            this.labelFitter = new ManualHorizLeftVertCenter(this);
+            // The clone gets a fitter of its own.
+            avml.labelFitter = new ManualHorizLeftVertCenter(avml);
 
             return avml;
         }
