@@ -321,6 +321,32 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>A legend placed by hand shows Manual in its pane's position list; a place picked there moves it, and
+        /// Manual picked again leaves it there.</summary>
+        [Fact]
+        public void LegendPaneTakesManualPickedAgain()
+        {
+            using (var editor = new Editor(session)) {
+                editor.Data(Editor.Grid);
+                Legend legend = ((ILegend)editor.Chart).Legend;
+                if (!legend.Visible)
+                    editor.Command("ShowHideLegend");
+                legend.AutomaticPosition = false;
+                WithShift(() => editor.Command("FormatLegend"));
+                Control page = Assert.IsType<Wizard2004.TaskPane.Legend.FormatLegend>(Page());
+                var position = Find<ComboBoxEdit>(page, "cmbPosition");
+                Reveal(position);
+                object manual = Assert.IsType<string>(position.SelectedItem);
+                position.SelectedItem = position.Properties.Items.Cast<object>().OfType<EnumForDevXDropdown>().Single(i => (LegendDefaultPositionEnum)i.GetEnumValue() == LegendDefaultPositionEnum.Right);
+                Slides.Pump();
+                Assert.Equal(LegendDefaultPositionEnum.Right, legend.DefaultPosition);
+                position.SelectedItem = manual;
+                Slides.Pump();
+                Assert.Equal(LegendDefaultPositionEnum.Right, legend.DefaultPosition);
+                session.AddIn.CloseAllTaskPanes(null);
+            }
+        }
+
         /// <summary>Every legend item is placed, at a place of its own, and its key is drawn there on the chart's picture.
         /// (At the top and the left the fit test hides items: README.)</summary>
         static void ShowsItsItems(Editor editor, Legend legend, string what)

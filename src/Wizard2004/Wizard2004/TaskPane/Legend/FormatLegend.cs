@@ -325,7 +325,8 @@ namespace Wizard2004.TaskPane.Legend
 
         private void cmbPosition_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.initializing)
+            // The Manual entry is a plain string naming no position, so picking it moves nothing.
+            if (this.initializing || !(cmbPosition.SelectedItem is EnumForDevXDropdown))
                 return;
 
             ILegend ilp = chartPolicy as ILegend;
