@@ -535,21 +535,21 @@ namespace Wizard2004
 
         private void DeSelectAllButton_Click(object sender, System.EventArgs e)
         {
-            // Every task gets shading turned on. The grid is then rebuilt so the check boxes
+            // Every task gets its shading cleared. The grid is then rebuilt so the check boxes
             // match.
             foreach (WizTask task in workflow.Tasks.Values)
             {
-                SetTaskShading(task, true);
+                SetTaskShading(task, false);
             }
             TaskGrid.RefreshTaskData(workflow.Tasks.Values);
         }
 
         private void SelectAllButton_Click(object sender, System.EventArgs e)
         {
-            // Every task gets its shading cleared. The grid is then rebuilt from the task data.
+            // Every task gets shading turned on. The grid is then rebuilt from the task data.
             foreach (WizTask task in workflow.Tasks.Values)
             {
-                SetTaskShading(task, false);
+                SetTaskShading(task, true);
             }
             TaskGrid.RefreshTaskData(workflow.Tasks.Values);
         }
