@@ -310,9 +310,8 @@ namespace Wizard2004.TaskPane.Series
         }
 
         /// <summary>
-        /// Clears the selection. When any row holds a series with the same RowIndex, the handle
-        /// stored through FocusedDataRow is selected and focused. With no match the selection stays
-        /// empty.
+        /// Clears the selection. The first row that holds a series with the same RowIndex is
+        /// selected and focused. With no match the selection stays empty.
         /// </summary>
         public void SelectRowFromPreviousTab(ISeries serie)
         {
@@ -333,8 +332,8 @@ namespace Wizard2004.TaskPane.Series
                 ISeries s = (ISeries)gvShowMode.GetDataRow(rowIdx)["Object"];
                 if (serie.RowIndex == s.RowIndex)
                 {
-                    gvShowMode.SelectRow(selectedRowIdx);
-                    gvShowMode.FocusedRowHandle = selectedRowIdx;
+                    gvShowMode.SelectRow(rowIdx);
+                    gvShowMode.FocusedRowHandle = rowIdx;
                     ChangeFocus();
                     return;
                 }
