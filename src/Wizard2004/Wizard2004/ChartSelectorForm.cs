@@ -100,8 +100,8 @@ namespace Wizard2004
                     // the tree selection and defaultChartType.
                     if (type.ClassSubTypes.ContainsKey(this.defaultChartSubType))
                     {
-                        this.treeViewCharts.SelectedNode = node2;
                         this.defaultChartType = (ChartSubType) type.ClassSubTypes[this.defaultChartSubType];
+                        this.treeViewCharts.SelectedNode = node2;
                     }
                 }
             }
