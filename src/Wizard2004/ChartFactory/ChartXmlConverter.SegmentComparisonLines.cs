@@ -314,8 +314,8 @@ namespace ChartFactory
                 }
             }
 
-            // Segments are resolved only after both bars are found. A stale index that is past the
-            // end of the visible list is skipped, and the segment keeps its earlier value.
+            // Segments are resolved only after both bars are found. A stale index that is outside
+            // the visible list is skipped, and the segment keeps its earlier value.
             if (comparisonLine.IsStacked && comparisonLine.StartBar != null && comparisonLine.EndBar != null)
             {
                 movedOffset = node.GetAttribute(@"startBarSegmentIndex", string.Empty);
@@ -324,7 +324,7 @@ namespace ChartFactory
                 {
                     nIndex = XmlConvert.ToInt32(movedOffset);
 
-                    if (nIndex < (comparisonLine.StartBar as StackedBar).VisibleDataPointSegments.Count)
+                    if (nIndex >= 0 && nIndex < (comparisonLine.StartBar as StackedBar).VisibleDataPointSegments.Count)
                     {
                         if ((comparisonLine.StartBar as StackedBar).VisibleDataPointSegments[nIndex] is BarSegment)
                         {
@@ -343,7 +343,7 @@ namespace ChartFactory
                 {
                     int nEndBarSegment = XmlConvert.ToInt32(movedOffset);
 
-                    if (nEndBarSegment < (comparisonLine.EndBar as StackedBar).VisibleDataPointSegments.Count)
+                    if (nEndBarSegment >= 0 && nEndBarSegment < (comparisonLine.EndBar as StackedBar).VisibleDataPointSegments.Count)
                     {
                         if ((comparisonLine.EndBar as StackedBar).VisibleDataPointSegments[nEndBarSegment] is BarSegment)
                         {
@@ -366,12 +366,12 @@ namespace ChartFactory
 
                     if (comparisonLine.IsLineChart)
                     {
-                        if (nStartBarSegment < (comparisonLine.StartBar as DataPointBar).VisibleSegments.Count)
+                        if (nStartBarSegment >= 0 && nStartBarSegment < (comparisonLine.StartBar as DataPointBar).VisibleSegments.Count)
                         {
                             comparisonLine.StartSegment = (comparisonLine.StartBar as DataPointBar).VisibleSegments[nStartBarSegment] as DataPointSegment;
                         }
                     }
-                    else if (nStartBarSegment < (comparisonLine.StartBar as ClusterBar).VisibleDataPointSegments.Count)
+                    else if (nStartBarSegment >= 0 && nStartBarSegment < (comparisonLine.StartBar as ClusterBar).VisibleDataPointSegments.Count)
                     {
                         if ((comparisonLine.StartBar as ClusterBar).VisibleDataPointSegments[nStartBarSegment] is ClusterBarSegment)
                         {
@@ -392,12 +392,12 @@ namespace ChartFactory
 
                     if (comparisonLine.IsLineChart)
                     {
-                        if (nEndBarSegment < (comparisonLine.EndBar as DataPointBar).VisibleSegments.Count)
+                        if (nEndBarSegment >= 0 && nEndBarSegment < (comparisonLine.EndBar as DataPointBar).VisibleSegments.Count)
                         {
                             comparisonLine.EndSegment = (comparisonLine.EndBar as DataPointBar).VisibleSegments[nEndBarSegment] as DataPointSegment;
                         }
                     }
-                    else if (nEndBarSegment < (comparisonLine.EndBar as ClusterBar).VisibleDataPointSegments.Count)
+                    else if (nEndBarSegment >= 0 && nEndBarSegment < (comparisonLine.EndBar as ClusterBar).VisibleDataPointSegments.Count)
                     {
                         if ((comparisonLine.EndBar as ClusterBar).VisibleDataPointSegments[nEndBarSegment] is ClusterBarSegment)
                         {
