@@ -760,6 +760,8 @@ namespace ChartFactory
 				}
 			}
 
+			navigator.MoveToRoot() ;
+
 			IQuadrantLines iQuadrant = bb_scatChart as IQuadrantLines ;
 
 			if ( iQuadrant != null )
