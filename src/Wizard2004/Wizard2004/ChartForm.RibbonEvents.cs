@@ -159,7 +159,7 @@ namespace Wizard2004
             // OK is the default so that every early return lets the legacy editor launch.
             var dialogResult = DialogResult.OK;
             var isFirstChecked = false;
-            var flagspath21219 = Settings.Current.CustomDataPath + "c:\\Temp\\UI_.flags";
+            var flagspath21219 = Settings.Current.CustomDataPath + "\\UI_.flags";
             try
             {
                 // With this setting the method returns before touching the flag file, so no file
