@@ -384,12 +384,9 @@ namespace Wizard2004
 					this.Format();
 					break;
 				case "miAscending":
-					// The plain Sort runs before the ordered sort, so both run for one click.
-					this.Sort();
 					this.Sort(SpreadsheetGear.SortOrder.Ascending);
 					break;
 				case "miDescending":
-					this.Sort();
 					this.Sort(SpreadsheetGear.SortOrder.Descending);
 					break;
 				default:
