@@ -206,6 +206,25 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>The thousands separator ticked in the bar totals' number format box is the chart's bar totals
+        /// format.</summary>
+        [Fact]
+        public void BarTotalsBoxSetsTheThousandsSeparator()
+        {
+            using (var editor = new Editor(session)) {
+                editor.Data(Editor.Grid);
+                editor.Command("FormatBars");
+                var pane = Pane<Wizard2004.TaskPane.BarsSeries.FormatBarsSeries>();
+                NumberFormat format = ((IBarTotals)editor.Chart).BarTotalsNumberFormat;
+                bool before = format.UseThousandSeparator;
+                CheckEdit separator = Find<CheckEdit>(Dialogs.All(pane).OfType<Wizard2004.TaskPane.Bars.BarTotalsControl>().Single(), "uxSeparator");
+                separator.Checked = !separator.Checked;
+                Slides.Pump();
+                Assert.NotEqual(before, ((IBarTotals)editor.Chart).BarTotalsNumberFormat.UseThousandSeparator);
+                session.AddIn.CloseAllTaskPanes(null);
+            }
+        }
+
         /// <summary>Format Series opens the bars and series pane on its series page; a palette colour clicked there
         /// colours the series selected in its list (drawn in the colour chart styles; the new chart's no-shading style
         /// draws series in black); Undo gives back the colours it had, Redo the colour.</summary>

@@ -16,13 +16,13 @@ namespace Wizard2004
         NewLine,
         ShowPlusSign,
         TheSame,
-        ShowAsPercent,
-        ShowPercentSign,
-        ShowPercentInBrackets,
-        DecimalPlacesIsAuto,
-        CurrencySelected,
-        UnitsSelected,
-        ShowSeparator,
-        ShowOnNewLine
+        ShowAsPercent = ShowAsPercentage,
+        ShowPercentSign = ShowSign,
+        ShowPercentInBrackets = ShowBrackets,
+        DecimalPlacesIsAuto = UseAutoFormat,
+        CurrencySelected = CurrencyInfo,
+        UnitsSelected = UnitInfo,
+        ShowSeparator = UseThousandSeparator,
+        ShowOnNewLine = NewLine
     }
 }
