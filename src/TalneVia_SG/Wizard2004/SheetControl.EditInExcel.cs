@@ -361,18 +361,15 @@ namespace Wizard2004
             else if (name == ResourceStrings.Strings.TBTsuX3KLA(23938)) Format();
             else if (name == ResourceStrings.Strings.TBTsuX3KLA(23968))
             {
-                // The sort-related commands all call Sort() before their own step.
                 Sort();
                 Format();
             }
             else if (name == ResourceStrings.Strings.TBTsuX3KLA(23984))
             {
-                Sort();
                 SortRange(SpreadsheetGear.SortOrder.Ascending);
             }
             else if (name == ResourceStrings.Strings.TBTsuX3KLA(24004))
             {
-                Sort();
                 SortRange(SpreadsheetGear.SortOrder.Descending);
             }
         }
