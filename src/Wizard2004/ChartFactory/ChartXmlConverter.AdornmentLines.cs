@@ -413,10 +413,10 @@ namespace ChartFactory
 					int segmentNumber = XmlConvert.ToInt32(att);
 					if (gl.IsLineChart == true)
 					{
-						// An index at or past the visible segment count is ignored, so the segment
+						// An index outside the visible segments is ignored, so the segment
 						// is left unset when fewer segments are visible now than when the file was
 						// saved.
-						if (segmentNumber < ((DataPointBar)gl.StartBar).VisibleSegmentsCount)
+						if (segmentNumber >= 0 && segmentNumber < ((DataPointBar)gl.StartBar).VisibleSegmentsCount)
 						{
 							gl.StartSegment = (DataPointSegment)((DataPointBar)gl.StartBar).VisibleSegments[segmentNumber];
 						}
@@ -424,7 +424,7 @@ namespace ChartFactory
 					else
 					{
 						// Other charts index into visible bar segments plus the 'other' segments.
-						if (segmentNumber < (gl.StartBar as ClusterBar).VisibleBarSegmentsAndOtherSegments.Count)
+						if (segmentNumber >= 0 && segmentNumber < (gl.StartBar as ClusterBar).VisibleBarSegmentsAndOtherSegments.Count)
 						{
 							gl.StartSegment = (ClusterBarSegment)(gl.StartBar as ClusterBar).VisibleBarSegmentsAndOtherSegments[segmentNumber];
 						}
@@ -437,14 +437,14 @@ namespace ChartFactory
 					int endSegmentNumber = XmlConvert.ToInt32(att);
 					if (gl.IsLineChart == true)
 					{
-						if (endSegmentNumber < ((DataPointBar)gl.EndBar).VisibleSegmentsCount)
+						if (endSegmentNumber >= 0 && endSegmentNumber < ((DataPointBar)gl.EndBar).VisibleSegmentsCount)
 						{
 							gl.EndSegment = (DataPointSegment)((DataPointBar)gl.EndBar).VisibleSegments[endSegmentNumber];
 						}
 					}
 					else
 					{
-						if (endSegmentNumber < ((ClusterBar)gl.EndBar).VisibleBarSegmentsAndOtherSegments.Count)
+						if (endSegmentNumber >= 0 && endSegmentNumber < ((ClusterBar)gl.EndBar).VisibleBarSegmentsAndOtherSegments.Count)
 						{
 							gl.EndSegment = (ClusterBarSegment)((ClusterBar)gl.EndBar).VisibleBarSegmentsAndOtherSegments[endSegmentNumber];
 						}

@@ -221,12 +221,12 @@ namespace ChartFactory
                     int i = XmlConvert.ToInt32(attribute);
                     if (barComparisonLine.IsLineChart)
                     {
-                        if (i < ((DataPointBar)barComparisonLine.StartBar).VisibleSegments.Count)
+                        if (i >= 0 && i < ((DataPointBar)barComparisonLine.StartBar).VisibleSegments.Count)
                         {
                             barComparisonLine.StartSegment = (DataPointSegment)((DataPointBar)barComparisonLine.StartBar).VisibleSegments[i];
                         }
                     }
-                    else if (i < ((ClusterBar)barComparisonLine.StartBar).VisibleBarSegmentsAndOtherSegments.Count)
+                    else if (i >= 0 && i < ((ClusterBar)barComparisonLine.StartBar).VisibleBarSegmentsAndOtherSegments.Count)
                     {
                         ((IBarComparisonLinesContainer)barComparisonLine.StartSegment).RemoveLine(barComparisonLine);
                         barComparisonLine.StartSegment = (ClusterBarSegment)((ClusterBar)barComparisonLine.StartBar).VisibleBarSegmentsAndOtherSegments[i];
@@ -238,12 +238,12 @@ namespace ChartFactory
                     int i = XmlConvert.ToInt32(attribute);
                     if (barComparisonLine.IsLineChart)
                     {
-                        if (i < ((DataPointBar)barComparisonLine.EndBar).VisibleSegments.Count)
+                        if (i >= 0 && i < ((DataPointBar)barComparisonLine.EndBar).VisibleSegments.Count)
                         {
                             barComparisonLine.EndSegment = (DataPointSegment)((DataPointBar)barComparisonLine.EndBar).VisibleSegments[i];
                         }
                     }
-                    else if (i < ((ClusterBar)barComparisonLine.EndBar).VisibleBarSegmentsAndOtherSegments.Count)
+                    else if (i >= 0 && i < ((ClusterBar)barComparisonLine.EndBar).VisibleBarSegmentsAndOtherSegments.Count)
                     {
                         ((IBarComparisonLinesContainer)barComparisonLine.EndSegment).RemoveLine(barComparisonLine);
                         barComparisonLine.EndSegment = (ClusterBarSegment)((ClusterBar)barComparisonLine.EndBar).VisibleBarSegmentsAndOtherSegments[i];
