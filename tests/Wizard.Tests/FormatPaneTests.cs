@@ -215,8 +215,7 @@ namespace Wizard.Tests
                 editor.Data(Editor.Grid);
                 editor.Command("FormatBars");
                 var pane = Pane<Wizard2004.TaskPane.BarsSeries.FormatBarsSeries>();
-                NumberFormat format = ((IBarTotals)editor.Chart).BarTotalsNumberFormat;
-                bool before = format.UseThousandSeparator;
+                bool before = ((IBarTotals)editor.Chart).BarTotalsNumberFormat.UseThousandSeparator;
                 CheckEdit separator = Find<CheckEdit>(Dialogs.All(pane).OfType<Wizard2004.TaskPane.Bars.BarTotalsControl>().Single(), "uxSeparator");
                 separator.Checked = !separator.Checked;
                 Slides.Pump();
