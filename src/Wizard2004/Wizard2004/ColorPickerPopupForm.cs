@@ -20,6 +20,11 @@ namespace Wizard2004
         /// </summary>
         private Container components = null;
 
+        public ColorPickerPopupForm()
+        {
+            InitializeComponent();
+        }
+
         public void Initialize(WizColor selectedColor, WizardColors colorPalette)
         {
             this.selectedColor = selectedColor;
