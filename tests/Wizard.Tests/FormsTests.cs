@@ -53,5 +53,23 @@ namespace Wizard.Tests
             }
             Assert.True(failures.Count == 0, failures.Count + " failed:\n" + string.Join("\n", failures));
         }
+
+        // A colour clicked in the colour popup is reported as picked (OK, with that colour), also after its picker closes
+        // again as focus leaves it.
+        [Fact]
+        public void ColourPopupReportsTheClickedColour()
+        {
+            Wizard2004.SessionUI.InitializeSession();
+            var colours = Wizard2004.WizColor.WizardColors;
+            using (var popup = new Wizard2004.ColorPickerPopupForm()) {
+                popup.Initialize(colours.SortedItemList[1], colours);
+                var picker = popup.Controls.OfType<Wizard2004.ColorPicker>().Single();
+                typeof(Wizard2004.ColorOptions).GetMethod("OnColorClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picker.colorOptionsOtherColors,
+                    new object[] { new Wizard2004.ColorOptions.ColorEventArgs(colours.SortedItemList[1], colours.SortedItemList[2]) });
+                typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picker, new object[] { EventArgs.Empty });
+                Assert.Equal(DialogResult.OK, popup.DialogResult);
+                Assert.Equal(colours.SortedItemList[2], popup.SelectedColor);
+            }
+        }
     }
 }

@@ -97,8 +97,9 @@ namespace Wizard2004
         private void colorPicker1_Closing(object sender, System.EventArgs ev)
         {
             // Picking the same color again is reported as Cancel, so callers only see OK for a
-            // real change.
-            if (this.selectedColor.Equals(this.colorPicker1.SelectedColor))
+            // real change; an OK set by an earlier Closing of the same pick (the picker raises it
+            // again on Leave or focus loss as the popup closes) is kept.
+            if (this.selectedColor.Equals(this.colorPicker1.SelectedColor) && this.DialogResult != DialogResult.OK)
             {
                 this.DialogResult = DialogResult.Cancel;
             }
