@@ -115,7 +115,7 @@ namespace Wizard.Tests
             throw new MissingMethodException(handler);
         }
 
-        /// <summary>Runs the job; each message box it shows is read and closed as a person would; their texts.</summary>
+        /// <summary>Runs the job; each message box it shows is read and closed as a person would; their texts (another dialog's type name).</summary>
         public static List<string> Messages(Action job)
         {
             var decliner = (Timer)typeof(OfficeHost.Program).GetField("decliner", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
@@ -125,7 +125,7 @@ namespace Wizard.Tests
             var timer = new Timer { Interval = 20 };
             timer.Tick += (s, e) => {
                 foreach (Form f in Application.OpenForms.OfType<Form>().Where(f => f.Modal && f.Visible && seen.Add(f)).ToList()) {
-                    texts.Add(Dialogs.MessageText(f));
+                    texts.Add(f.GetType().Name == "MessageBoxForm" ? Dialogs.MessageText(f) : f.GetType().Name);
                     Dialogs.Cancel(f);
                 }
             };
@@ -309,6 +309,19 @@ namespace Wizard.Tests
                 sheet.Command(descending);
                 Assert.Equal(new[] { "West", "South", "North" }, new[] { sheet.Text(1, 0), sheet.Text(2, 0), sheet.Text(3, 0) });
                 Assert.Equal(new object[] { "West", 1.0 }, new[] { sheet.Value(1, 0), sheet.Value(1, 1) });
+            }
+        }
+
+        /// <summary>The ribbon's Sort item, through the ribbon's shared handler, opens the sort dialog and nothing after it.</summary>
+        [Fact]
+        public void TheRibbonsSortItemOpensOnlyTheSortDialog()
+        {
+            using (var sheet = new DataSheet("SG")) {
+                sheet.Select(1, 0, 3, 3);
+                // The handler tells the item by its name: its hidden text's placeholder here.
+                var item = new DevExpress.XtraBars.BarButtonItem { Name = "h23968" };
+                var shown = DataSheet.Messages(() => sheet.Command("HandleRibbonCommand", null, new DevExpress.XtraBars.ItemClickEventArgs(item, null)));
+                Assert.Equal(new[] { "SortDlg" }, shown);
             }
         }
 

@@ -362,7 +362,6 @@ namespace Wizard2004
             else if (name == ResourceStrings.Strings.TBTsuX3KLA(23968))
             {
                 Sort();
-                Format();
             }
             else if (name == ResourceStrings.Strings.TBTsuX3KLA(23984))
             {

@@ -380,8 +380,6 @@ namespace Wizard2004
 					break;
 				case "miSort":
 					this.Sort();
-					// Sort runs before Format here, the same order as the menu sequence.
-					this.Format();
 					break;
 				case "miAscending":
 					this.Sort(SpreadsheetGear.SortOrder.Ascending);
