@@ -262,6 +262,30 @@ namespace Wizard.Tests
             }
         }
 
+        // The legacy editor's warning comes again once the time chosen in the settings has passed since it last came:
+        // for Monthly, not a week after it but a month after it.
+        [Fact]
+        public void MonthlyLegacyEditorWarningComesAgainAfterAMonth()
+        {
+            string file = Settings.Current.CustomDataPath + "\\legacyCheck.txt";
+            byte[] before = File.Exists(file) ? File.ReadAllBytes(file) : null;
+            var frequency = Settings.Current.LegacyEditorWarningFrequency;
+            using (var form = new ChartFormBBS(true)) {
+                try {
+                    Settings.Current.LegacyEditorWarningFrequency = CheckingFrequency.Monthly;
+                    File.WriteAllText(file, "");
+                    Func<List<string>> warn = () => DataSheet.Messages(() => typeof(ChartFormBBS).GetMethod("ShowFullEditorWarning", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null));
+                    File.SetLastWriteTime(file, DateTime.Now.AddDays(-8));
+                    Assert.Empty(warn());
+                    File.SetLastWriteTime(file, DateTime.Now.AddDays(-31));
+                    Assert.Single(warn());
+                } finally {
+                    Settings.Current.LegacyEditorWarningFrequency = frequency;
+                    if (before != null) File.WriteAllBytes(file, before); else File.Delete(file);
+                }
+            }
+        }
+
         // The add-in writes the layout file when the editor closes (margins, link connectors, the recent custom colours and
         // the colour buttons' last colours) and restores it when it opens.
         [Fact]

@@ -186,13 +186,13 @@ namespace Wizard2004
                         maxHours = int.MaxValue;
                         break;
                     case CheckingFrequency.EveryDay:
-                        maxHours = 1;
-                        break;
-                    case CheckingFrequency.EveryWeek:
                         maxHours = 24;
                         break;
-                    case CheckingFrequency.EveryMonth:
+                    case CheckingFrequency.EveryWeek:
                         maxHours = 168;
+                        break;
+                    case CheckingFrequency.EveryMonth:
+                        maxHours = 720; // 30 days
                         break;
                     default:
                         maxHours = 0;

@@ -527,6 +527,9 @@ namespace Wizard2004
 					case CheckingFrequency.Weekly:
 						timeSpan = 168; // number of hours in a week
 						break;
+					case CheckingFrequency.Monthly:
+						timeSpan = 720; // number of hours in 30 days
+						break;
 					// A frequency not listed here gives a zero-hour window, so the warning is
 					// shown on every call once any time has passed.
 					default:
