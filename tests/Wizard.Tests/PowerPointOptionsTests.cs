@@ -192,6 +192,21 @@ namespace Wizard.Tests
             }
         }
 
+        // The colour dialog's current colour shows its caption in black on a light colour and in white on a dark one,
+        // whichever colour it was given before.
+        [Fact]
+        public void ColourDialogCaptionReadsOnTheCurrentColour()
+        {
+            using (var colour = new AColorDialog.ucColor()) {
+                var caption = colour.Controls.Find("pnlCurrent", true).Single().Controls[0];
+                colour.Color = System.Drawing.Color.White;
+                colour.Color = System.Drawing.Color.Navy;
+                Assert.Equal(System.Drawing.Color.White, caption.ForeColor);
+                colour.Color = System.Drawing.Color.Yellow;
+                Assert.Equal(System.Drawing.Color.Black, caption.ForeColor);
+            }
+        }
+
         // The two option toggles set the settings the chart save reads (chart size follows the shape; charts saved as
         // grouped shapes), and show them pressed.
         [Fact]

@@ -47,8 +47,9 @@ namespace AColorDialog
                 this.ucValue.Color = this.color;
 
                 this.SetPanelColors(this.pnlCurrent, this.color);
-                this.SetPreviewPanelTextColor(this.pnlCurrent);
                 this.SetPreviewNewPanelColors(this.color);
+                // After the Dark/Light choice follows the new colour, so the caption reads on it.
+                this.SetPreviewPanelTextColor(this.pnlCurrent);
             }
         }
 
