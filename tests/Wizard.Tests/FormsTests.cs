@@ -71,5 +71,17 @@ namespace Wizard.Tests
                 Assert.Equal(colours.SortedItemList[2], popup.SelectedColor);
             }
         }
+
+        // The label menus' Place All Manual has a shortcut of its own, not Restore All's: Alt with Place's Ctrl+F5, as Alt
+        // with F6 and F11 annotates and smart-places all unplaced labels.
+        [Fact]
+        public void PlaceAllManualHasAShortcutOfItsOwn()
+        {
+            Wizard2004.SessionUI.InitializeSession();
+            using (var form = new Wizard2004.ChartFormBBS(true)) {
+                Assert.Equal(Keys.Alt | Keys.Shift | Keys.F5, form.menuRestoreAll.ItemShortcut.Key);
+                Assert.Equal(Keys.Control | Keys.Alt | Keys.F5, form.menuPlaceAllManual.ItemShortcut.Key);
+            }
+        }
     }
 }

@@ -258,7 +258,7 @@ namespace Wizard2004
             resources.ApplyResources(this.menuPlaceAllManual, "menuPlaceAllManual");
             this.menuPlaceAllManual.Enabled = false;
             this.menuPlaceAllManual.Id = 1143;
-            this.menuPlaceAllManual.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.F5));
+            this.menuPlaceAllManual.ItemShortcut = new DevExpress.XtraBars.BarShortcut((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.F5));
             this.menuPlaceAllManual.Name = "menuPlaceAllManual";
             //
             // menuShowAllLMLabels
