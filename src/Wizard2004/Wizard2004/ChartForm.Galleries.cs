@@ -370,6 +370,8 @@ namespace Wizard2004
                     return IMGResources.XY_Linear_Bubble;
                 case MekkoChartNames.XY_Linear_Bubble:
                     return IMGResources.XY_Linear_Bubble;
+                case MekkoChartNames.Area:
+                    return IMGResources.Area;
                 case MekkoChartNames._100Pct_Area:
                     return IMGResources._100Pct_Area;
                 case MekkoChartNames._100pct_Stacked_bar:
