@@ -307,6 +307,28 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>A colour of its own given to a scatter chart's data set after a palette colour stays the set's and
+        /// colours its labels, also where one point's label was moved in between and keeps the palette colour.</summary>
+        [Fact]
+        public void ADataSetKeepsTheColourGivenToItsFont()
+        {
+            using (var editor = new Editor(session, ChartSubTypeEnum.stbXyScatter)) {
+                editor.Data(new[,] { { "", "X", "Y", "Set" }, { "North", "1", "2", "7" }, { "South", "2", "4.5", "7" }, { "East", "3", "5.5", "7" } });
+                var chart = (ScatterChartPolicy)editor.Chart;
+                DataSets.DataSet set = Assert.Single(((IDataSets)chart).DataSets.Cast<DataSets.DataSet>());
+                var points = set.DataSetItemsList.Values.Cast<DataPointSeries>().OrderBy(p => p.RowIndex).ToList();
+                chart.ApplyFontToDataSets(new ArrayList { set }, new FontMultiselect(set.CustomFont, null, null, false) { Color = WizColor.WizardColors.GetByDisplayOrderUI(7), ColorIsAuto = false });
+                chart.RecalculateChart();
+                var label = (WizLabel)points[0].Label;
+                label.Move(new PointF(label.LabelRect.X + 100, label.LabelRect.Y + 100));
+                var own = new WizColor(Color.FromArgb(255, 10, 20, 30).ToArgb());
+                chart.ApplyFontToDataSets(new ArrayList { set }, new FontMultiselect(set.CustomFont, null, null, false) { Color = own, ColorIsAuto = false });
+                chart.RecalculateChart();
+                Assert.Equal(own.Color.ToArgb(), set.CustomFont.FontColor.Color.ToArgb());
+                Assert.All(points.Skip(1), p => Assert.Equal(own.Color.ToArgb(), p.Label.Color.Color.ToArgb()));
+            }
+        }
+
         /// <summary>A bar's clone has a segment list of its own: segments added to or cleared from the clone stay off
         /// the bar it was cloned from.</summary>
         [Fact]

@@ -187,9 +187,8 @@ namespace Wizard2004
                     // This assumes every series of an XY chart is a DataPointSeries. Any other
                     // series type yields a null key access here.
                     var dataSet = (this as XYChartPolicy).dataSets.GetDataSet((series as DataPointSeries).DataSetKey);
-                    // The guard tests the data set's font colour but reads DisplayOrderUI from the
-                    // series font. The two must agree, or this throws or is skipped.
-                    if (dataSet?.CustomFont?.FontColor != null && series.CustomFont.FontColor.DisplayOrderUI > 0)
+                    // Only a data set font colour that refers to a palette entry is looked up again.
+                    if (dataSet?.CustomFont?.FontColor != null && dataSet.CustomFont.FontColor.DisplayOrderUI > 0)
                     {
                         dataSet.CustomFont.FontColor = WizColor.WizardColors.GetByDisplayOrderUI(dataSet.CustomFont.FontColor.DisplayOrderUI);
                         dataSet.UpdateCustomFontForSeries(new DefaultFontWithAttributes(dataSet.CustomFont));
