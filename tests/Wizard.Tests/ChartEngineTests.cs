@@ -329,6 +329,15 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>A date whose format begins with the Asian culture marker and the culture's hex id up to the first
+        /// "d" is written in that culture: Monday 7 January 2030 under 411 (Japanese) as "月曜日".</summary>
+        [Fact]
+        public void ADateIsWrittenInTheCultureItsFormatNames()
+        {
+            MethodInfo text = typeof(ChartPolicy).GetMethod("GetStringFromData", BindingFlags.Static | BindingFlags.NonPublic);
+            Assert.Equal("月曜日 ", text.Invoke(null, new object[] { new DateTime(2030, 1, 7), "(Asian411ddddd M\\" }));
+        }
+
         /// <summary>A bar's clone has a segment list of its own: segments added to or cleared from the clone stay off
         /// the bar it was cloned from.</summary>
         [Fact]

@@ -149,11 +149,11 @@ namespace Wizard2004
 						bool needsCulture=!formatStr.StartsWith("\\") && !formatStr.EndsWith("\\");
 						if(!needsBuild && formatStr.StartsWith("(Asian"))
 						{
-							// For "(Asian" formats the culture id is read as hex from index 3 up
-							// to the first "d". This assumes a "d" exists past index 3; otherwise
-							// Substring throws and the catch returns "".
+							// For "(Asian" formats the culture id is read as hex from after the
+							// marker (index 6) up to the first "d". This assumes a "d" exists past
+							// the marker; otherwise Substring throws and the catch returns "".
 							culture=new CultureInfo(Convert.ToInt32("0x"+
-								formatStr.Substring(3,dPos-3),16));
+								formatStr.Substring(6,dPos-6),16));
 						}
 						else
 						{
