@@ -247,6 +247,22 @@ namespace Wizard.Tests
             }
         }
 
+        // A segment comparison line with no bars (a new line on a cluster chart, which finds none to join here, inserted
+        // as the engine inserts one) joins nothing and is not drawn; it does not stop the chart being saved, and the chart
+        // is read back with its data, without the line.
+        [Fact]
+        public void AChartWithASegmentComparisonLineWithoutBarsIsWrittenAndReadBack()
+        {
+            NewSession();
+            ChartPolicy chart = NewChart(GeneralizedType.ClusterBar);
+            var line = new SegmentComparisonLine(chart);
+            Assert.Null(line.StartBar);
+            ((ISegmentComparisonLines)chart).InsertSegmentComparisonLine(line, false);
+            ChartPolicy read = Read(Write(chart));
+            Assert.Equal(Values(chart), Values(read));
+            Assert.Empty(((ISegmentComparisonLines)read).SegmentComparisonLines);
+        }
+
         // A segment link a person draws (Link Segment Top) on a stacked column chart in the editor is a manual link,
         // written in its default style and read back as one; selected and given a colour with the link colour menu (as its
         // colour popup hands the colour to the controller), it is drawn in that colour, and written and read back with it.

@@ -127,7 +127,10 @@ namespace ChartFactory
 
             foreach (SegmentComparisonLine line in lines.SegmentComparisonLines)
             {
-                WriteSegmentComparisonLine(line);
+                // A line without both bars joins nothing and is not drawn; it is not written, as
+                // its segment indexes cannot be and the reader could not place it.
+                if (line.StartBar != null && line.EndBar != null)
+                    WriteSegmentComparisonLine(line);
             }
 
             xmlWriter.WriteEndElement();
