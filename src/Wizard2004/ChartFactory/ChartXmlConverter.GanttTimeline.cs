@@ -151,7 +151,8 @@ namespace ChartFactory
 				ColorStylesToXml(h.BackgroundColor, "header_color");
 
 			// A nested "time_axis" element holds the level-1 periods; TimePeriodsFromXml reads it
-			// as the first "time_axis" child and looks for "tp_munit" entries in it.
+			// as the first "time_axis" child and looks for "level2_header" entries in it, the
+			// element TimePeriodToXml writes for the periods of both levels.
 			xmlWriter.WriteStartElement("time_axis");
 			for (int i = 0; i < ((ArrayList)h.Level1TimePeriods).Count; i++)
 			{
@@ -201,7 +202,7 @@ namespace ChartFactory
 			XPathNodeIterator axes = htPath.Select("time_axis");
 			if (axes.MoveNext())
 			{
-				XPathNodeIterator indexes = axes.Current.Select("tp_munit");
+				XPathNodeIterator indexes = axes.Current.Select("level2_header");
 				while (indexes.MoveNext())
 					Level1FromXml(gc.Header.Level1TimePeriods, indexes.Current);
 			}
