@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Xml;
 using System.Xml.Linq;
 using Wizard2004;
 using Xunit;
@@ -205,6 +207,26 @@ namespace Wizard.Tests
             NewSession();
             byte[] data = Write(NewChart(GeneralizedType.RosRoavsRmsBubble));
             Assert.Single(XElement.Parse(new StreamReader(new MemoryStream(data)).ReadToEnd()).Descendants("h127364"));
+        }
+
+        // A growth-share chart's reference lines moved from their defaults, saved on a machine whose decimal separator is a
+        // comma, are written in the XML form the reader parses.
+        [Fact]
+        public void GrowthShareLinesAreWrittenInTheXmlNumberForm()
+        {
+            NewSession();
+            var chart = (IGrowthShare)NewChart(GeneralizedType.GrowthShareBubble);
+            chart.CompetitiveLineValue = 2.5;
+            chart.GrowthLineValue = 0.25;
+            chart.ShareLineValue = 0.75;
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            byte[] data;
+            try {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                data = Write((ChartPolicy)chart);
+            } finally { Thread.CurrentThread.CurrentCulture = culture; }
+            XElement axis = XElement.Parse(new StreamReader(new MemoryStream(data)).ReadToEnd()).Descendants("growthShare").Single();
+            Assert.Equal(new[] { 2.5, 0.25, 0.75 }, new[] { "competitiveLineValue", "growthLineValue", "shareLineValue" }.Select(a => XmlConvert.ToDouble((string)axis.Attribute(a))));
         }
 
         // A series border a person changes on a cluster chart (the border panes mark it custom) is written and read back,

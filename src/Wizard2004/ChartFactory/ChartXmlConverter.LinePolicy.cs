@@ -31,17 +31,16 @@ namespace ChartFactory
 			// from the literal 0.1 and would then be written.
 			if ( axis.CompetitiveLineValue != 1.0 )
 			{
-				// ToString() uses the current culture, so the written number follows the machine's
-				// decimal separator rather than the invariant XML form.
-				xmlWriter.WriteAttributeString( "competitiveLineValue", axis.CompetitiveLineValue.ToString() );
+				// Written in XmlConvert's invariant form, as the reader parses it.
+				xmlWriter.WriteAttributeString( "competitiveLineValue", XmlConvert.ToString( axis.CompetitiveLineValue ) );
 			}
 			if ( axis.GrowthLineValue != 0.1 )
 			{
-				xmlWriter.WriteAttributeString( "growthLineValue", axis.GrowthLineValue.ToString() );
+				xmlWriter.WriteAttributeString( "growthLineValue", XmlConvert.ToString( axis.GrowthLineValue ) );
 			}
 			if ( axis.ShareLineValue != 1.5 )
 			{
-				xmlWriter.WriteAttributeString( "shareLineValue", axis.ShareLineValue.ToString() );
+				xmlWriter.WriteAttributeString( "shareLineValue", XmlConvert.ToString( axis.ShareLineValue ) );
 			}
 			xmlWriter.WriteEndElement();
 		}
