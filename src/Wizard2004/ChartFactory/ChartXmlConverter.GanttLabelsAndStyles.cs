@@ -19,7 +19,7 @@ namespace ChartFactory
         private void ExportMilestoneLabels(WizMilestone wizMilestone, string StartMarkerStyle)
         {
             xmlWriter.WriteStartElement("Milestone");
-            xmlWriter.WriteAttributeString("StartMarkerStyle", StartMarkerStyle);
+            xmlWriter.WriteAttributeString("Index", StartMarkerStyle);
 
             if (wizMilestone.StartDateLabel.Visible)
                 xmlWriter.WriteAttributeString("ShowStartMarkerLabel", XmlConvert.ToString(true));
@@ -27,7 +27,7 @@ namespace ChartFactory
             if (wizMilestone.CustomLabel.Visible)
                 xmlWriter.WriteAttributeString("ShowCustomLabel", XmlConvert.ToString(true));
                         
-            ExportLabel(((IWizLabel)wizMilestone).LabelType.ToString(), wizMilestone.StartDateLabel);
+            ExportLabel(wizMilestone.StartDateLabel.LabelType.ToString(), wizMilestone.StartDateLabel);
             ExportLabel(wizMilestone.CustomLabel.LabelType.ToString(), wizMilestone.CustomLabel);
             ExportMarkerStyle(0, wizMilestone.StartMarkerStyle);
 
