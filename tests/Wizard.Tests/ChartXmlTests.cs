@@ -229,6 +229,30 @@ namespace Wizard.Tests
             Assert.Equal(new[] { 2.5, 0.25, 0.75 }, new[] { "competitiveLineValue", "growthLineValue", "shareLineValue" }.Select(a => XmlConvert.ToDouble((string)axis.Attribute(a))));
         }
 
+        // A scatter chart's line widths of its own (a data set's line and its regression line, written in the XML number
+        // form) are read back as written on a machine whose decimal separator is a comma.
+        [Fact]
+        public void ScatterLineWidthsAreReadBackOnACommaDecimalMachine()
+        {
+            NewSession();
+            var chart = (ScatterChartPolicy)NewChart(GeneralizedType.Scatter);
+            DataSets.DataSet set = ((DataSets)chart.DataSets).Values.Cast<DataSets.DataSet>().First();
+            set.SeriesStyle.IsLineStyleCustom = true;
+            set.SeriesStyle.LineWidth = 1.5f;
+            set.RegressionLine.LineStyleInfo.IsCustom = true;
+            set.RegressionLine.LineStyleInfo.Width = 2.5f;
+            byte[] data = Write(chart);
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            ScatterChartPolicy read;
+            try {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                read = (ScatterChartPolicy)Read(data);
+            } finally { Thread.CurrentThread.CurrentCulture = culture; }
+            DataSets.DataSet readSet = ((DataSets)read.DataSets).GetDataSet(set.Name);
+            Assert.Equal(1.5f, readSet.SeriesStyle.LineWidth);
+            Assert.Equal(2.5f, readSet.RegressionLine.LineStyleInfo.Width);
+        }
+
         // A series border a person changes on a cluster chart (the border panes mark it custom) is written and read back,
         // and the chart opens.
         [Fact]

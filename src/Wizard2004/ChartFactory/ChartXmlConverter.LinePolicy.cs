@@ -160,9 +160,8 @@ namespace ChartFactory
 			attribute = child.GetAttribute( "width", string.Empty );
 			if ( attribute != string.Empty )
 			{
-				// System.Convert.ToSingle parses with the current culture, while the writer used
-				// XmlConvert, so a comma-decimal culture may misread a fractional width.
-				regressionLine.LineStyleInfo.Width = System.Convert.ToSingle( attribute );
+				// Parsed with XmlConvert, the invariant form the writer uses.
+				regressionLine.LineStyleInfo.Width = XmlConvert.ToSingle( attribute );
 				regressionLine.LineStyleInfo.IsCustom = true;
 			}
 			else
@@ -286,7 +285,7 @@ namespace ChartFactory
 			if ( attribute != string.Empty )
 			{
 				line.SeriesStyle.IsLineStyleCustom = true;
-				( (SeriesLineStyle)line.SeriesStyle ).LineWidth = System.Convert.ToSingle( attribute );
+				( (SeriesLineStyle)line.SeriesStyle ).LineWidth = XmlConvert.ToSingle( attribute );
 			}
 			else
 			{
