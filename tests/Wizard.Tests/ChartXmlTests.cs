@@ -253,6 +253,28 @@ namespace Wizard.Tests
             Assert.Equal(2.5f, readSet.RegressionLine.LineStyleInfo.Width);
         }
 
+        // The theme a chart is written with keeps the settings' Gantt colours (a bar and a milestone colour changed),
+        // each under its own slot, as the theme reader reads them back.
+        [Fact]
+        public void TheThemeKeepsTheGanttColours()
+        {
+            NewSession();
+            NewGantt.ChartAppearances gantt = Settings.Current.ChartAppearance.Gantt;
+            WizColor bar = gantt.Bar.BackColor, milestone = gantt.Milestone.BackColor;
+            try {
+                gantt.Bar.BackColor = WizColor.WizardColors.GetByDisplayOrderUI(7);
+                gantt.Milestone.BackColor = WizColor.WizardColors.GetByDisplayOrderUI(8);
+                Assert.NotEqual(gantt.Bar.BackColor.Name, gantt.Milestone.BackColor.Name);
+                var theme = new ChartFactory.xTheme();
+                theme.FromXml(new System.Xml.XPath.XPathDocument(new MemoryStream(Write(NewChart(GeneralizedType.ClusterBar)))).CreateNavigator().SelectSingleNode("chart/Theme"));
+                Assert.Equal(gantt.Bar.BackColor.Name, theme.Gantt["BarBackground"]);
+                Assert.Equal(gantt.Milestone.BackColor.Name, theme.Gantt["Milestone"]);
+            } finally {
+                gantt.Bar.BackColor = bar;
+                gantt.Milestone.BackColor = milestone;
+            }
+        }
+
         // A series border a person changes on a cluster chart (the border panes mark it custom) is written and read back,
         // and the chart opens.
         [Fact]

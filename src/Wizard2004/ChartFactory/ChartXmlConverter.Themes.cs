@@ -225,12 +225,40 @@ namespace ChartFactory
 			theme.LinesStyleOff.Color = InitToString(((Wizard2004.LinesRegistryDrawOrder)Wizard2004.Settings.Current.LinesRegistryDrawOrders[Wizard2004.RegistryDrawOrderEnum.LinesColor_StyleOff]).Colors);
 			theme.LinesStyleOff.NoShading = SetNoShading(((Wizard2004.LinesRegistryDrawOrder)Wizard2004.Settings.Current.LinesRegistryDrawOrders[Wizard2004.RegistryDrawOrderEnum.LinesNoShading_StyleOff]).Colors);
 
-			// Every Gantt colour slot is written with the no-shading colour's name, whatever
-			// colour is currently set for it.
+			// Every Gantt colour slot starts with the no-shading colour's name; the slots the Gantt
+			// appearance holds then take its colours, as GanttChartXmlConverter writes them.
 			foreach (var en in Enum.GetValues(typeof(SYROREL.GanttColorsEnum)))
 			{
 				theme.Gantt[en.ToString()] = Wizard2004.WizColor.NoShadingColor.Name;
 			}
+			NewGantt.ChartAppearances ca = Wizard2004.Settings.Current.ChartAppearance.Gantt;
+			theme.Gantt[SYROREL.GanttColorsEnum.HeaderBackground.ToString()] = ca.Header.BackColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.BorderAndLines.ToString()] = Wizard2004.WizColor.GanttBorderAndLinesColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.TaskList.ToString()] = ca.Task.BackColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.TaskSeparators.ToString()] = ca.Task.BorderColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.TaskShading.ToString()] = ca.TaskZebra.BackColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.TaskGridlines.ToString()] = ca.TaskZebra.BorderColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.TimePeriodHightlight.ToString()] = ca.PeriodZebra.BackColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.TimeShading.ToString()] = ca.PeriodZebra.BackColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.TimeSeparators.ToString()] = ca.PeriodZebra.BorderColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.ProcessBackground.ToString()] = ca.Process.BackColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.ProcessBorder.ToString()] = ca.Process.BorderColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.ProcessBackgroundAlt.ToString()] = ca.ProcessAlt.BackColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.ProcessBorderAlt.ToString()] = ca.ProcessAlt.BorderColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.BarBackground.ToString()] = ca.Bar.BackColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.BarBorder.ToString()] = ca.Bar.BorderColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.BarBackgroundAlt.ToString()] = ca.BarAlt.BackColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.BarBorderAlt.ToString()] = ca.BarAlt.BorderColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.DateShading.ToString()] = ca.DateShading.BackColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.DateShadingAlt.ToString()] = ca.DateShadingAlt.BackColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.DateShadingBorder.ToString()] = ca.DateShading.BorderColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.DateShadingBorderAlt.ToString()] = ca.DateShadingAlt.BorderColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.Dateline.ToString()] = ca.DateLine.BackColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.DatelineAlt.ToString()] = ca.DateLineAlt.BackColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.Milestone.ToString()] = ca.Milestone.BackColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.MilestoneAlt.ToString()] = ca.MilestoneAlt.BackColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.LineBracket.ToString()] = ca.Line.BackColor.Name;
+			theme.Gantt[SYROREL.GanttColorsEnum.LineBracketAlt.ToString()] = ca.LineAlt.BackColor.Name;
 
 			theme.NetLineColor = chart.ChartAppearance.ChartLines.NetLineSeries.Color.Name;
 			theme.AxesLinesColor = chart.ChartAppearance.ChartLines.ValueAxes.Color.Name;
