@@ -146,6 +146,26 @@ namespace Wizard.Tests
             }
         }
 
+        // The older theme list (SYROREL's) of the themes the program installs, with the selection saved beside them
+        // naming a default: GetUIPalettes gives the themes the selection shows, and the default theme's path.
+        [Fact]
+        public void UIPalettesNameTheSavedDefaultTheme()
+        {
+            string folder = Path.Combine(Settings.Current.InstallationPath, SYROREL.Priravio5.ThemesList.PALETTES_PREINSTALLED_CUSTOM_FOLDER);
+            Assert.False(Directory.Exists(folder));
+            try {
+                Directory.CreateDirectory(folder);
+                foreach (string name in new[] { "Blue", "Green", "Grey" })
+                    File.WriteAllText(Path.Combine(folder, name + ".xml"), "<Theme/>");
+                File.WriteAllText(Path.Combine(folder, "Empty presentation.xml"),
+                    "<settings><themef selectname=\"Blue\"/><themef selectname=\"Green\" selectType=\"DEFAULT\"/></settings>");
+                Assert.Equal(new[] { "Blue.xml", "Green.xml" }, SYROREL.Priravio5.ThemesList.GetUIPalettes().Select(f => f.Name));
+                Assert.Equal(Path.Combine(folder, "Green.xml"), SYROREL.Priravio5.ThemesList.DefaultThemeFilePath);
+            } finally {
+                Directory.Delete(folder, true);
+            }
+        }
+
         // The settings page's "save to file" writes a file its "load from file" reads back: the negative number
         // format, the value axis title's place and outer-label-only formatting come back as saved.
         [Fact]

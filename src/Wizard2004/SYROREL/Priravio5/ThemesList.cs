@@ -34,8 +34,8 @@ namespace SYROREL.Priravio5
             DsThemes dsThemes = new DsThemes();
             ThemesList themesList = new ThemesList();
             themesList.Load(dsThemes);
-            DsThemes.ThemesRow[] rows = (DsThemes.ThemesRow[])dsThemes.Themes.Select("GroupNo=1");
-            // Empty string when no row has GroupNo 1.
+            DsThemes.ThemesRow[] rows = (DsThemes.ThemesRow[])dsThemes.Themes.Select("Default=true");
+            // Empty string when no row is the default.
             defaultThemeFilePath = rows.Length > 0 ? rows[0].Path : "";
 
             // Only visible rows are returned, whatever their group.
