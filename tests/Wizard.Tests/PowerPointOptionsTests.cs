@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -164,6 +165,29 @@ namespace Wizard.Tests
             } finally {
                 Directory.Delete(folder, true);
             }
+        }
+
+        // A colour theme file (an Office theme, or a template holding one) gives the palette its scheme colours: Dark 1,
+        // a system colour, as well as Accent 1, an RGB colour.
+        [Theory]
+        [InlineData(".thmx", "theme/theme/theme1.xml")]
+        [InlineData(".potx", "ppt/theme/theme1.xml")]
+        public void ThemeFileGivesThePaletteItsSchemeColours(string extension, string part)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "scheme" + extension);
+            try {
+                using (var zip = new ZipArchive(File.Create(file), ZipArchiveMode.Create)) {
+                    using (var w = new StreamWriter(zip.CreateEntry("[Content_Types].xml").Open()))
+                        w.Write("<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"xml\" ContentType=\"application/xml\"/></Types>");
+                    using (var w = new StreamWriter(zip.CreateEntry(part).Open()))
+                        w.Write("<a:theme xmlns:a=\"http://schemas.openxmlformats.org/drawingml/2006/main\"><a:themeElements><a:clrScheme>"
+                            + "<a:dk1><a:sysClr val=\"windowText\" lastClr=\"000000\"/></a:dk1><a:accent1><a:srgbClr val=\"4F81BD\"/></a:accent1></a:clrScheme></a:themeElements></a:theme>");
+                }
+                var colors = new WizardColors(0);
+                SYROREL.PPColorScheme.LoadColors(file, colors, false);
+                Assert.Equal(System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.WindowText).ToArgb() & 0xFFFFFF, colors.GetByName("Dark 1")?.Color.ToArgb() & 0xFFFFFF);
+                Assert.Equal(0x4F81BD, colors.GetByName("Accent 1").Color.ToArgb() & 0xFFFFFF);
+            } finally { File.Delete(file); }
         }
 
         // The settings page's "save to file" writes a file its "load from file" reads back: the negative number

@@ -35,7 +35,7 @@ namespace SYROREL
             }
             if (fileExtension == ".thmx")
             {
-                cs.LoadColorsFromThmx(fileName, "/ppt/", wColors, createShades);
+                cs.LoadColorsFromThmx(fileName, "/theme/", wColors, createShades);
                 return;
             }
             if (fileExtension == ".potx")
@@ -47,7 +47,7 @@ namespace SYROREL
         }
 
         /// <summary>
-        /// Builds the theme part path from root, e.g. "/ppt/" gives "/ppt/theme/theme/theme1.xml".
+        /// Builds the theme part path from root, e.g. "/ppt/" gives "/ppt/theme/theme1.xml".
         /// The package is opened read-only, and the finally block releases it even when the part is
         /// missing or parsing fails.
         /// </summary>
@@ -55,7 +55,7 @@ namespace SYROREL
         public void LoadColorsFromThmx (string fileName, string root, Wizard2004.WizardColors wColors,
                                         bool createShades)
         {
-            string themePath = root + "theme/theme/theme1.xml";
+            string themePath = root + "theme/theme1.xml";
             System.IO.Packaging.Package package = null;
             XmlTextReader reader = null;
             Uri uri;
@@ -107,7 +107,7 @@ namespace SYROREL
 
         /// <summary>
         /// Returns null when the scheme slot is absent or its value cannot be parsed, so callers
-        /// must handle a missing color. Only the first matching node is used, and scrgbClr is
+        /// must handle a missing color. Only the first matching node is used, and sysClr is
         /// consulted only when no srgbClr exists.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -134,7 +134,7 @@ namespace SYROREL
             else
             {
                 elements = navigator.Select(string.Format(
-                    "a:theme/a:themeElements/a:clrScheme/a:{0}/a:scrgbClr", schemeColor),
+                    "a:theme/a:themeElements/a:clrScheme/a:{0}/a:sysClr", schemeColor),
                                                 namespaceManager);
 
                 if (elements.MoveNext())
