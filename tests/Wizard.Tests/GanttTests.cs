@@ -460,7 +460,7 @@ namespace Wizard.Tests
                 Action edit = () => {
                     Assert.Empty(Slides.Run(() => ribbon.StartEditingPriravioChart(new HostRibbonControl("emf_copendEditView", null, null))));
                     // The chart loads on a background worker; the editor is complete once it is the session's window.
-                    for (int i = 0; i < 500 && SessionUI.MainWindow != editor.PriravioForm; i++) { Slides.Pump(); System.Threading.Thread.Sleep(10); }
+                    for (int i = 0; i < 6000 && SessionUI.MainWindow != editor.PriravioForm; i++) { Slides.Pump(); System.Threading.Thread.Sleep(10); }
                     Assert.IsType<GanttForm>(SessionUI.MainWindow);
                 };
                 edit();

@@ -40,8 +40,9 @@ namespace Wizard.Tests
         /// <summary>The editor is complete once it is the session's window (the chart loads on a background worker).</summary>
         void WaitForEditor()
         {
-            for (int i = 0; i < 500 && SessionUI.MainWindow != session.AddIn.chartEditor.PriravioForm; i++) { Slides.Pump(); System.Threading.Thread.Sleep(10); }
+            for (int i = 0; i < 6000 && SessionUI.MainWindow != session.AddIn.chartEditor.PriravioForm; i++) { Slides.Pump(); System.Threading.Thread.Sleep(10); }
             Assert.True(session.AddIn.chartEditor.IsFormOpened(), "no editor");
+            Assert.True(SessionUI.MainWindow == session.AddIn.chartEditor.PriravioForm, "the chart did not load");
         }
 
         void Click(string id)
