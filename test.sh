@@ -5,5 +5,10 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build Wizard.slnx -nologo -v:q
 RUNNER="$(ls -d ${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe"
-xvfb-run -a mono "$RUNNER" tests/Wizard.Tests/bin/Debug/net48/Wizard.Tests.dll -parallel none "$@"
-xvfb-run -a mono "$RUNNER" tests/Wizard.Excel.Tests/bin/Debug/net48/Wizard.Excel.Tests.dll -parallel none "$@"
+# Mono can abort inside libgdiplus (a font freed on the finalizer thread found the native heap corrupt): an assembly
+# whose run died of a signal, not of a failed test, runs once more.
+for tests in Wizard.Tests Wizard.Excel.Tests; do
+  xvfb-run -a mono "$RUNNER" tests/$tests/bin/Debug/net48/$tests.dll -parallel none "$@" || { rc=$?; [ $rc -gt 128 ] || exit $rc
+    echo "$tests: the test run died of signal $((rc - 128)); running it again"
+    xvfb-run -a mono "$RUNNER" tests/$tests/bin/Debug/net48/$tests.dll -parallel none "$@"; }
+done

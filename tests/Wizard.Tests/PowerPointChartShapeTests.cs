@@ -61,12 +61,18 @@ namespace Wizard.Tests
             return new Done(() => { timer.Stop(); timer.Dispose(); decliner.Start(); });
         }
 
+        /// <summary>The host's UI thread's context: work the add-in hands back to that thread (a BackgroundWorker's completion)
+        /// runs there when it is pumped, not on a pool thread as under the test runner's own context.</summary>
+        static readonly WindowsFormsSynchronizationContext UIContext = new WindowsFormsSynchronizationContext();
+
         /// <summary>
         /// Runs a ribbon job on the add-in's UI thread as a click would, with the queued work pumped; each modal dialog it opens
         /// is recorded by its type name and answered by the next answer (Cancel when none is left). Returns the names.
         /// </summary>
         public static List<string> Run(Action job, params Action<Form>[] answers)
         {
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(UIContext);
             var decliner = (Timer)typeof(Program).GetField("decliner", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
             decliner.Stop();
             var shown = new List<string>();
@@ -90,6 +96,7 @@ namespace Wizard.Tests
             } finally {
                 timer.Dispose();
                 decliner.Start();
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
             }
             return shown;
         }

@@ -37,10 +37,11 @@ namespace Wizard.Tests
                 .ToLookup(f => Path.GetFileName(f).Split('-')[0]);
         }
 
-        /// <summary>The editor is complete once it is the session's window (the chart loads on a background worker).</summary>
+        /// <summary>The editor is complete once it is the session's window (the chart loads on a background worker) and its
+        /// resize timer has finished its opening.</summary>
         void WaitForEditor()
         {
-            for (int i = 0; i < 6000 && SessionUI.MainWindow != session.AddIn.chartEditor.PriravioForm; i++) { Slides.Pump(); System.Threading.Thread.Sleep(10); }
+            for (int i = 0; i < 6000 && !(SessionUI.MainWindow == session.AddIn.chartEditor.PriravioForm && (SessionUI.MainWindow as IChartForm)?.FinalizedOpening == true); i++) { Slides.Pump(); System.Threading.Thread.Sleep(10); }
             Assert.True(session.AddIn.chartEditor.IsFormOpened(), "no editor");
             Assert.True(SessionUI.MainWindow == session.AddIn.chartEditor.PriravioForm, "the chart did not load");
         }
