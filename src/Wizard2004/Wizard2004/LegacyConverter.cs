@@ -2185,9 +2185,8 @@ public class LegacyConverter : ILegacyConverter
 
 		/// <summary>
 		/// Returns the built-in unit for the symbol. An empty or null symbol gives null. A symbol
-		/// that is not built in is registered as a custom unit, and the value returned is the null
-		/// lookup result. ArgumentException from the lookup or the registration is logged and gives
-		/// null.
+		/// that is not built in is registered as a custom unit, and that custom unit is returned.
+		/// ArgumentException from the lookup or the registration is logged and gives null.
 		/// </summary>
 		private static NumberFormat.Unit AddUnit (string symbol, short numberOfSpacesBefore, short numberOfSpacesAfter)
 		{
@@ -2203,6 +2202,7 @@ public class LegacyConverter : ILegacyConverter
 				if (unit == null)
 				{
 					NumberFormat.CustomUnits.AddUnit(numberOfSpacesBefore, numberOfSpacesAfter, symbol);
+					unit = NumberFormat.CustomUnits.GetUnit(symbol);
 				}
 				return unit;
 			}
@@ -2215,7 +2215,7 @@ public class LegacyConverter : ILegacyConverter
 
 		/// <summary>
 		/// Same pattern for currencies: a built-in currency for a known symbol, null for an empty
-		/// one. An unknown symbol is registered as custom and the lookup result is returned. Only
+		/// one. An unknown symbol is registered as custom and that custom currency is returned. Only
 		/// ArgumentNullException is caught here, so other exceptions reach the caller.
 		/// </summary>
 		private static NumberFormat.Currency AddCurrency (string symbol, bool isBefore, short numberOfSpaces)
@@ -2232,6 +2232,7 @@ public class LegacyConverter : ILegacyConverter
 				if (currency == null)
 				{
 					NumberFormat.CustomCurrencies.AddCurrency(isBefore, numberOfSpaces, symbol);
+					currency = NumberFormat.CustomCurrencies.GetCurrency(symbol);
 				}
 				return currency;
 			}
