@@ -337,6 +337,23 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>Each quarter row format of the ribbon's list shows the quarter's dates, with no format token left in its text.</summary>
+        [Fact]
+        public void EachQuarterRowFormatShowsItsDates()
+        {
+            using (var g = new GanttEditor(session)) {
+                g.Toggle("ShowQuarters", true);
+                TimelinesHeaderRow quarters = g.Chart.TimelinesHeader[IntervalType.Quarters];
+                string[] formats = quarters.GetAvailableFormats();
+                for (int i = 0; i < formats.Length - 1; i++) {
+                    session.AddIn.wizRibbon.SetTimelineFormat(new HostRibbonControl("wmf_TimelineFormat", "quarters", null), "", i);
+                    Assert.DoesNotContain("%", quarters.Cells[0].Text);
+                    if (formats[i].EndsWith("%d-%m"))
+                        Assert.EndsWith(quarters.Cells[0].Value.ToString("dd-MM"), quarters.Cells[0].Text);
+                }
+            }
+        }
+
         /// <summary>The task list style, the task columns and the extra columns from the ribbon, read back as pressed.</summary>
         [Fact]
         public void SetsTheTaskListLayout()

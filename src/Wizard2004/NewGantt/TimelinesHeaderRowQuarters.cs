@@ -46,7 +46,7 @@ namespace NewGantt
             if (format.Contains("%qF"))
             {
                 string bg = WizDictionary.Translate("st_Q_ord2bg", this.StyleController.CultureID);
-                formatResult = format.Replace("%qF", bg).Replace("%Q", "{0}");
+                formatResult = format.Replace("%qF", bg).Replace("%Q", "{0}").Replace("%F", "{1:MMMM}");
             }
             else if (format.Contains("%QF"))
             {
@@ -81,7 +81,7 @@ namespace NewGantt
                 // The format is rewritten into composite-format placeholders: {0} is the quarter
                 // number and {1} is the date. Month names follow the thread's current culture.
                 // Literal braces in the format would make string.Format throw.
-                formatResult = format.Replace("%Q", "{0}").Replace("%COQ", "{0}").Replace("%F", "{1:MMMM}").Replace("%J", "{1:MMM}").Replace("%K", "{1:MMMM}");
+                formatResult = format.Replace("%Q", "{0}").Replace("%COQ", "{0}").Replace("%F", "{1:MMMM}").Replace("%J", "{1:MMM}").Replace("%K", "{1:MMMM}").Replace("%d", "{1:dd}").Replace("%m", "{1:MM}");
             }
 
             return string.Format(formatResult.Replace("%Y", "{1:yyyy}"), replacement, dt);
