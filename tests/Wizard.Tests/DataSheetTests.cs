@@ -312,6 +312,25 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>In the Sort dialog a person ticks Case sensitive and confirms: "b" then comes before "B".</summary>
+        [Theory]
+        [InlineData("SG", "SortClick")]
+        [InlineData("DX", "mnuSort_ItemClick")]
+        public void SortsCaseSensitivelyWhenAsked(string id, string sort)
+        {
+            using (var sheet = new DataSheet(id)) {
+                sheet.Type(1, 0, "B");
+                sheet.Type(2, 0, "b");
+                sheet.Select(1, 0, 3, 3);
+                using (Slides.Answer<Form>(f => {
+                    Dialogs.All(f).OfType<CheckBox>().Single(c => c.Text.ToLower() == "case sensitive").Checked = true;
+                    Dialogs.All(f).OfType<Button>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
+                }))
+                    sheet.Command(sort);
+                Assert.Equal(new[] { "b", "B", "West" }, new[] { sheet.Text(1, 0), sheet.Text(2, 0), sheet.Text(3, 0) });
+            }
+        }
+
         /// <summary>The ribbon's Sort item, through the ribbon's shared handler, opens the sort dialog and nothing after it.</summary>
         [Fact]
         public void TheRibbonsSortItemOpensOnlyTheSortDialog()

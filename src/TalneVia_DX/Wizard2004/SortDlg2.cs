@@ -294,7 +294,11 @@ namespace Wizard2004
                     DevExpress.Spreadsheet.SortField field = new DevExpress.Spreadsheet.SortField();
                     field.ColumnOffset = (int)orderedKeys[i]["Index"];
                     SpreadsheetSortOrder s = (SpreadsheetSortOrder)(orderedKeys[i]["SortOrder"]);
-                    field.Comparer = (s == SpreadsheetSortOrder.Ascending) ? wview.ActiveWorksheet.Comparers.Ascending : wview.ActiveWorksheet.Comparers.Descending;
+                    IComparer<CellValue> order = (s == SpreadsheetSortOrder.Ascending) ? wview.ActiveWorksheet.Comparers.Ascending : wview.ActiveWorksheet.Comparers.Descending;
+                    // Case sensitive: values that differ only in case are ordered by a case-sensitive
+                    // text comparison, in the level's direction.
+                    field.Comparer = !chbCaseSensitive.Checked ? order : Comparer<CellValue>.Create((x, y) => order.Compare(x, y) != 0 ? order.Compare(x, y)
+                        : (s == SpreadsheetSortOrder.Ascending ? 1 : -1) * string.Compare(x.ToString(), y.ToString(), StringComparison.CurrentCulture));
                     sortFileds.Add(field);
                 }
                 else
@@ -329,6 +333,7 @@ namespace Wizard2004
             // Static state, so the next dialog starts from these settings.
             _sortFileds = sortFileds;
             topToBottom = rbSortTopBotoom.Checked;
+            caseSensitive = chbCaseSensitive.Checked;
             dataHasHeaders = chbDataHasHeaders.Checked;
             savedKeys = keys;
             savedBaseColumnIndex = baseColumnIndex;
