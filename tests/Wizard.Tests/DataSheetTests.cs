@@ -528,6 +528,19 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>Two cells on a white fill shaded red by a condition (value over 50): each keeps its red in the chart's data.</summary>
+        [Fact]
+        public void EachConditionallyShadedCellKeepsItsColour()
+        {
+            using (var sheet = new DataSheet("SG")) {
+                SpreadsheetGear.IRange cells = ((SheetControl)sheet.Control).ActiveWorksheet.Range["B2:C2"];
+                cells.Interior.Color = Color.White;
+                cells.FormatConditions.Add(SpreadsheetGear.FormatConditionType.CellValue, SpreadsheetGear.FormatConditionOperator.Greater, "=50", null).Interior.Color = Color.Red;
+                sheet.Type(3, 1, "7");
+                Assert.Equal(new int?[] { Color.Red.ToArgb(), Color.Red.ToArgb() }, new[] { 1, 2 }.Select(c => sheet.Chart.ChartDataArray[1, c].BackColor?.Color.ToArgb()));
+            }
+        }
+
         /// <summary>Copy up over areas of the same columns spreads the last row of the bottom area into the areas above.</summary>
         [Fact]
         public void CopiesUpFromTheBottomArea()

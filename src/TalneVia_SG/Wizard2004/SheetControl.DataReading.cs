@@ -140,20 +140,17 @@ namespace Wizard2004 {
             string f2 = "";
             WizColor fill;
 
-            // The colour is compared with transparent's RGB at full alpha, so any non-black fill
-            // resets conditionsShown. That lets the condition block below run for this cell.
+            // The colour is compared with transparent's RGB at full alpha, so any fill other than
+            // opaque white resets conditionsShown.
             if ( !rng.Interior.Color.Equals(System.Drawing.Color.FromArgb(System.Drawing.Color.Transparent.R, System.Drawing.Color.Transparent.G, System.Drawing.Color.Transparent.B)) ) {
                 conditionsShown = false; // there are cond. formatting
             }
 
-            // conditionsShown is shared state across calls. A conditional cell right after another
-            // conditional cell with no fill of its own returns null here before its own fill is
-            // read.
+            // conditionsShown is shared state across calls; a paste reads it afterwards to tell
+            // whether conditional formats were read.
             if (fcSS != null && rng.FormatConditionsDefined && rng.FormatConditions.Count > 0){
                 if (conditionsShown == false) {
                     conditionsShown = true;
-                } else {
-                    return null; // already checked
                 }
 
                 fmc = new FormatConditions();
