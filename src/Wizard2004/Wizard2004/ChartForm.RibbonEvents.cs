@@ -377,9 +377,8 @@ namespace Wizard2004
         [MethodImpl(MethodImplOptions.NoInlining)]
         private double ParsePercentage(string b)
         {
-            // Only the first three characters are parsed, so "45%" gives 0.45. Input shorter than
-            // three characters throws, and any trailing digits are dropped.
-            b = b.Substring(0, 3);
+            // The trailing percent sign is dropped, so "45%" gives 0.45.
+            b = b.TrimEnd('%');
             return Convert.ToDouble(b) / 100.0;
         }
     }
