@@ -329,6 +329,8 @@ namespace Wizard2004
                     return WizardResourceManager.String("ChartForm_100PercentArea_Hover");
                 case MekkoChartNames._100pct_Stacked_bar:
                     return WizardResourceManager.String("ChartForm_100Stacked_Hover");
+                case MekkoChartNames.Area:
+                    return WizardResourceManager.String("chartSubTypeAreaName");
                 default:
                     // Names with no case of their own fall through to this hover text.
                     return WizardResourceManager.String("ChartForm_100Bar_Hover"); 
