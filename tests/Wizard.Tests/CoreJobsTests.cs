@@ -36,6 +36,16 @@ namespace Wizard.Tests
             + "1,2,\"2001\"\r\n1,3,\"2002\"\r\n2,1,\"North\"\r\n2,2,10\r\n2,3,20\r\n3,1,\"South\"\r\n3,2,30\r\n3,3,40\r\n"
             + "0,0,\"\"\r\n0,0,\"\"\r\n";
 
+        // A legacy chart of version 1.6 whose bar totals show a currency and a unit that are not built in: "Kr" before the
+        // number and "kt" after it (format 5); then its value, category and bubble axes, and its data.
+        const string LegacySpecWithOwnUnit = "\"MKOTXT\",\"Priravio Graphics\",\"1.6\"\r\n"
+            + "2,5,1,0,#TRUE#,5,#TRUE#,0,#TRUE#,\"Kr\",#TRUE#,0,\"kt\",0,0,1,#FALSE#,1,#TRUE#,0,#TRUE#,\"\",#FALSE#,0,\"\",0,0,\"\","
+            + "1,#TRUE#,0,#TRUE#,\"\",#FALSE#,0,\"\",0,0,#FALSE#,1,#FALSE#,#FALSE#,#FALSE#,#FALSE#,#FALSE#,#FALSE#,1,\"\"\r\n"
+            + "2,1,#TRUE#,0,#TRUE#,\"\",#FALSE#,0,\"\",0,0,1,0,100,20,#TRUE#,1,1,\"Value\",#FALSE#,0,#FALSE#,0,\"\"\r\n"
+            + "1,1,#TRUE#,0,#TRUE#,\"\",#FALSE#,0,\"\",0,0,1,0,100,20,#TRUE#,1,1,\"Category\",#FALSE#,0,#FALSE#,0,\"\"\r\n"
+            + "3,1,#TRUE#,0,#TRUE#,\"\",#FALSE#,0,\"\",0,0,1,0,1,0.2,#TRUE#,1,0,\"\",#FALSE#,\"\"\r\n"
+            + "1,2,\"2001\"\r\n2,1,\"North\"\r\n2,2,30\r\n0,0,\"\"\r\n0,0,\"\"\r\n";
+
         static object[] ChartArguments = { 9287L, 18256L, "", "PowerPointX", 16777215, "Normal", "US_LETTER_PAPER_8_1_2_BY_11_INCHS", "2003", 1033L, "Legacy.pptx" };
 
         /// <summary>Runs a static job in a new application domain and returns what it left under "result".</summary>
@@ -85,6 +95,21 @@ namespace Wizard.Tests
             Assert.Equal("North", Convert.ToString(grid[2, 0]));
             Assert.Equal("South", Convert.ToString(grid[3, 0]));
             Assert.Equal(new[] { 10.0, 20.0, 30.0, 40.0 }, new[] { grid[2, 1], grid[2, 2], grid[3, 1], grid[3, 2] }.Select(v => Convert.ToDouble(v)).ToArray());
+        }
+
+        // A legacy chart converted as the headless entries convert it before loading it: its bar totals keep the file's own
+        // currency and unit, so a total of 30 reads Kr30kt.
+        [Fact]
+        public void LegacyChartKeepsACurrencyAndUnitThatAreNotBuiltIn()
+        {
+            Assert.Equal("Kr30kt", (string)InDomain(() => {
+                SessionUI.InitializeSession();
+                bool converted;
+                var chart = new MemoryStream(Converter.ConvertWizspec(Encoding.ASCII.GetBytes(LegacySpecWithOwnUnit), out converted));
+                var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                for (int i = 0; i < 5; i++) formatter.Deserialize(chart); // version, data grid, presentation, custom currencies and units
+                Result(((IBarTotals)formatter.Deserialize(chart)).BarTotalsNumberFormat.FormattedString(30));
+            }));
         }
 
         // A chart kept as XML (a sample chart, as the program writes one) gives the caller its data grid: the header
