@@ -395,6 +395,21 @@ namespace Wizard.Tests
             }
         }
 
+        /// <summary>Transpose data only swaps the sheet's rows and columns, every cell kept, and the chart's data follows.</summary>
+        [Theory]
+        [InlineData("SG", "OnTransposeDataClicked")]
+        [InlineData("DX", "mnuTransposeDataOnly_ItemClick_1")]
+        public void TransposesTheDataOnly(string id, string transpose)
+        {
+            using (var sheet = new DataSheet(id)) {
+                sheet.Command(transpose);
+                var cells = Enumerable.Range(0, 16);
+                var transposed = cells.Select(i => Convert.ToString(DataSheet.Sample[i % 4, i / 4]));
+                Assert.Equal(transposed, cells.Select(i => sheet.Text(i / 4, i % 4)));
+                Assert.Equal(transposed, cells.Select(i => Convert.ToString(sheet.Value(i / 4, i % 4))));
+            }
+        }
+
         /// <summary>The selected row's series is plotted on the second Y axis of a line chart, and back on the first.</summary>
         [Fact]
         public void PlotsTheSelectedSeriesOnTheSecondAxis()

@@ -143,27 +143,27 @@ namespace Wizard2004
             {
                 DevExpress.Spreadsheet.Worksheet ws = dataGrid.wview.ActiveWorksheet;
                 SpreadSheetFormatEnum currentSheetFormat = sheetFormat;
-                Range ssRange = dataGrid.wview.ActiveWorksheet.Selection;
+                Range ssRange = dataGrid.wview.ActiveWorksheet.GetUsedRange();
 
-                // The size used is the larger side of the selection, giving a square extent of lgh
-                // × lgh.
+                // The size used is the larger side of the used range, giving a square extent of lgh
+                // × lgh from A1.
                 int lgh = System.Math.Max(ssRange.RowCount, ssRange.ColumnCount);
 
-                CellCollection dstRng = dataGrid.wview.ActiveWorksheet.Cells;
-
                 Worksheet wS = dataGrid.wview.Document.Worksheets.Add();
-                Range fromRg = wS.Cells[lgh - 1, lgh - 1];
+                CellCollection dstRng = wS.Cells;
+                Range fromRg = ws.Range.FromLTRB(0, 0, lgh - 1, lgh - 1);
 
-                dstRng.CopyFrom(fromRg, DevExpress.Spreadsheet.PasteSpecial.AllExceptBorders);
+                dstRng.CopyFrom(fromRg, DevExpress.Spreadsheet.PasteSpecial.AllExceptBorders, transpose);
 
-                // The worksheet at index 0 is removed after the copy. Selection is then reset to
-                // A1 on whichever sheet is active.
+                // The original worksheet at index 0 is removed after the copy, so the new sheet
+                // becomes the active one. Selection is then reset to A1 on it.
                 dataGrid.wview.Document.Worksheets.RemoveAt(0);
 
                 dataGrid.wview.ActiveWorksheet.Selection = (DevExpress.Spreadsheet.Range) dataGrid.wview.ActiveWorksheet.Cells[0, 0];
 
                 // The headers are reapplied in the format that was current before the transpose.
                 SetSpreadSheetFormat(currentSheetFormat, true, chartPolicy.TransposeData);
+                OnSheetChange();
             }
             catch (Exception ex)
             {

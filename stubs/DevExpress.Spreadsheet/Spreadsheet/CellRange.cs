@@ -398,6 +398,21 @@ namespace DevExpress.Spreadsheet
             Model.Paste(Clip.Take(src), First.Top, First.Left, what == PasteSpecial.All ? Clip.What.All : Clip.What.AllExceptBorders);
         }
 
+        /// <summary>Each source cell is taken before any is written, then written at its offsets (swapped when transposed).</summary>
+        public void CopyFrom(Range source, PasteSpecial what, bool transposed)
+        {
+            var src = (CellRange)source;
+            Area a = src.First;
+            var clips = new List<Clip>();
+            for (int r = a.Top; r <= a.Bottom; r++)
+                for (int c = a.Left; c <= a.Right; c++) clips.Add(Clip.Take(src, new Area(r, c, r, c)));
+            foreach (Clip clip in clips) {
+                int r = clip.Area.Top - a.Top, c = clip.Area.Left - a.Left;
+                clip.PasteTo(Model, First.Top + (transposed ? c : r), First.Left + (transposed ? r : c), what == PasteSpecial.All ? Clip.What.All : Clip.What.AllExceptBorders);
+            }
+            Book.OnChanged();
+        }
+
         public override bool Equals(object obj)
         {
             var o = obj as CellRange;

@@ -142,6 +142,8 @@ namespace DevExpress.Spreadsheet
     {
         Range this[string reference] { get; }
         void CopyFrom(Range source, PasteSpecial what);
+        /// <summary>Transposed, the source cell at (row, column) goes to (column, row) counted from the top-left.</summary>
+        void CopyFrom(Range source, PasteSpecial what, bool transposed);
     }
 
     public interface Column : Range

@@ -138,6 +138,7 @@ namespace App.ExcelBridge
 
                     // Set appropriate format for this sheet
                     this.SetSpreadSheetFormat(spreadSheetFormatEnum, true, chartPolicy.TransposeData);
+                    RefreshChartData();
                 }
             }
             catch (Exception ee3)
