@@ -411,5 +411,35 @@ namespace Wizard.Tests
                 Slides.Clear(slide);
             }
         }
+
+        // Ungroup (save as PowerPoint elements) on the Line sample with its value axis scaled by hand from 6 to 12 (some
+        // values below, some above) and the 2022 label made bold: the chart left on the slide is a group of shapes whose
+        // lines stay on the chart, and each label's text box has its own width and style.
+        [Fact]
+        public void UngroupingDrawsTheLinesOnTheChartAndEachLabelInItsOwnBox()
+        {
+            PptSlide slide = Slides.Current(session);
+            try {
+                Click("5.01");
+                var chart = (ChartPolicy)Session.ChartPolicy;
+                LinearAxis axis = ((ILinearYAxis)chart).YAxis;
+                axis.IsScaleComputed = false;
+                axis.ScaleMinValue = 6;
+                axis.ScaleMaxValue = 12;
+                ((WizLabel)chart.GetChartLabels().First(l => l.Text == "2022")).SetBold(true);
+                chart.UpdateChartObjects();
+                chart.RecalculateChart();
+                EditorMenu("menuUngroupChart");
+                IList<PptShape> shapes = ((PptShape)slide.Shapes.Cast<PPT.Shape>().Single()).Children;
+                RectangleF place = RectangleF.Inflate(new RectangleF(shapes[0].Left, shapes[0].Top, shapes[0].Width, shapes[0].Height), 0.1f, 0.1f);
+                Assert.All(shapes.Where(s => s.Type == Microsoft.Office.Core.MsoShapeType.msoFreeform).SelectMany(s => s.Points), p => Assert.True(place.Contains(p), p + " lies off the chart"));
+                Func<string, PptShape> label = t => shapes.Single(s => s.PlainText == t);
+                Assert.True(label("2021").Width > label("6").Width);
+                Assert.Equal(new[] { false, true, false }, new[] { "2021", "2022", "2023" }.Select(t => label(t).TextFrame.TextRange.Font.Bold == Microsoft.Office.Core.MsoTriState.msoTrue));
+            } finally {
+                Close();
+                Slides.Clear(slide);
+            }
+        }
     }
 }

@@ -901,8 +901,8 @@ namespace WizardAddin
             else
             {
                 DebugControl.performanceMonitor.ResumeWatch("Adding Labels");
-                // A duplicate keeps the size of the label it was copied from. Only position and
-                // rotation are updated, so width and height from the first label stay in use.
+                // A duplicate starts with the size of the label it was copied from; its position,
+                // size and rotation are then set to this label's.
                 sh = standardLabel.Duplicate();
                 DebugControl.performanceMonitor.PauseWatch("Adding Labels");
                 DebugControl.performanceMonitor.ResumeWatch("Add Text to label");
@@ -910,6 +910,8 @@ namespace WizardAddin
                 DebugControl.performanceMonitor.ResumeWatch("Resize label");
                 sh.Top = y;
                 sh.Left = x;
+                if (sh.Height != height) sh.Height = height;
+                if (sh.Width != width) sh.Width = width;
                 if (sh.Rotation != (float)rotationAngle)
                 {
                     sh.Rotation = (float)rotationAngle;
@@ -1129,9 +1131,10 @@ namespace WizardAddin
 			// check Length == 0 then return without adding a shape.
 			for (int i = 0; i < pts.Length - 1; i++)
 			{
-				// ClipLine takes the array slots by ref, so clipping segment i can move pts[i+1]
-				// before segment i+1 starts from it. The caller's array is changed in place.
-				MsoTriState res = ClipLine(ref pts[i], ref pts[i + 1]);
+				// ClipLine works on copies of the segment's two points, so segment i+1 starts from
+				// its own, unclipped point and the caller's array is left as it was.
+				PointF p1 = pts[i], p2 = pts[i + 1];
+				MsoTriState res = ClipLine(ref p1, ref p2);
 
 				switch (res)
 				{
@@ -1139,12 +1142,12 @@ namespace WizardAddin
 						continue;
 					case (MsoTriState.msoTrue):
 						{
-							resPts.Add(pts[i]);
+							resPts.Add(p1);
 							// A fully inside segment adds only its start point so shared points
 							// are not repeated. The last segment also adds its end point, so the
 							// polyline closes.
 							if (i+1 == pts.Length-1)
-								resPts.Add(pts[i+1]);
+								resPts.Add(p2);
 							break;
 						}
 					default:
@@ -1152,8 +1155,8 @@ namespace WizardAddin
 							// A clipped segment adds both of its cut end points, so a polyline
 							// that leaves and re-enters the area joins the pieces with a straight
 							// edge.
-							resPts.Add(pts[i]);
-							resPts.Add(pts[i+1]);
+							resPts.Add(p1);
+							resPts.Add(p2);
 							break;
 						}
 				}

@@ -1000,8 +1000,8 @@ namespace WizardAddin
             }
             Microsoft.Office.Interop.PowerPoint.Shape sh;
             // The first label on a drawing is created and fully formatted. Every later label is a
-            // Duplicate of the previous one, so name, bold, italic, underline, margins and
-            // anchoring are inherited rather than set again.
+            // Duplicate of the previous one: margins and anchoring are inherited, and its size and
+            // font are set where they differ from the previous label's.
             if (standardLabel == null)
             {
                 // 1) First Instance of a label - Never Entered It before !
@@ -1059,14 +1059,23 @@ namespace WizardAddin
                 DebugControl.performanceMonitor.ResumeWatch("Resize label");
                 sh.Top = y;
                 sh.Left = x;
+                if (sh.Height != height) sh.Height = height;
+                if (sh.Width != width) sh.Width = width;
                 if (sh.Rotation != (float)angle)
                     sh.Rotation = (float)angle;
                 DebugControl.performanceMonitor.PauseWatch("Resize label");
                 DebugControl.performanceMonitor.ResumeWatch("SetFont label");
                 var ppFont = sh.TextFrame.TextRange.Font;
-                // Only size and colour are compared and reapplied on a duplicate. Any other font
-                // attribute that differs from the first label is not carried over.
+                // Each font attribute is compared with the duplicate's and set only where this
+                // label's differs.
+                if (ppFont.Name != font.Name) ppFont.Name = font.Name;
                 if (ppFont.Size != font.SizeInPoints) ppFont.Size = font.SizeInPoints;
+                var bold = font.Bold ? Microsoft.Office.Core.MsoTriState.msoTrue : Microsoft.Office.Core.MsoTriState.msoFalse;
+                if (ppFont.Bold != bold) ppFont.Bold = bold;
+                var italic = font.Italic ? Microsoft.Office.Core.MsoTriState.msoTrue : Microsoft.Office.Core.MsoTriState.msoFalse;
+                if (ppFont.Italic != italic) ppFont.Italic = italic;
+                var underline = font.Underline ? Microsoft.Office.Core.MsoTriState.msoTrue : Microsoft.Office.Core.MsoTriState.msoFalse;
+                if (ppFont.Underline != underline) ppFont.Underline = underline;
                 var toRgb = Color.FromArgb(0,
                     ((System.Drawing.SolidBrush)b).Color.B,
                     ((System.Drawing.SolidBrush)b).Color.G,
@@ -1075,7 +1084,7 @@ namespace WizardAddin
                     ppFont.Color.RGB = toRgb;
                 DebugControl.performanceMonitor.PauseWatch("SetFont label");
                 // The new label becomes the template, so the next duplicate starts from its size,
-                // colour and rotation.
+                // font and rotation.
                 standardLabel = sh;
             }
             shapeList.Add(sh.Name);
@@ -1338,25 +1347,26 @@ namespace WizardAddin
         private PointF[] ClipPolyLine(PointF[] pts)
         {
             List<PointF> l = new List<PointF>();
-            // ClipLine changes pts[i] and pts[i + 1] in place through ref. The end point clipped
-            // for one segment is therefore the start point of the next, and the caller's array is
-            // altered.
+            // Each segment is clipped on copies of its two points, so the next segment starts
+            // from its own, unclipped point and the caller's array is left as it was. The clipped
+            // pieces are still joined into one polyline.
             for (int i = 0; i < pts.Length-1; ++i)
             {
-                switch (ClipLine(ref pts[i], ref pts[i + 1]))
+                PointF p1 = pts[i], p2 = pts[i + 1];
+                switch (ClipLine(ref p1, ref p2))
                 {
                     // For a fully inside segment only its start is added, so shared points are not
                     // repeated; the end point is added only for the last segment.
                     case Microsoft.Office.Core.MsoTriState.msoTrue:
-                        l.Add(pts[i]);
-                        if (i == pts.Length - 2) { l.Add(pts[i + 1]); }
+                        l.Add(p1);
+                        if (i == pts.Length - 2) { l.Add(p2); }
                         break;
                     case Microsoft.Office.Core.MsoTriState.msoFalse:
                         break;
-                    // A partly inside segment adds both of its, now clipped, end points.
+                    // A partly inside segment adds both of its clipped end points.
                     default:
-                        l.Add(pts[i]);
-                        l.Add(pts[i + 1]);
+                        l.Add(p1);
+                        l.Add(p2);
                         break;
                 }
             }
