@@ -297,8 +297,10 @@ namespace Wizard2004
                     IComparer<CellValue> order = (s == SpreadsheetSortOrder.Ascending) ? wview.ActiveWorksheet.Comparers.Ascending : wview.ActiveWorksheet.Comparers.Descending;
                     // Case sensitive: values that differ only in case are ordered by a case-sensitive
                     // text comparison, in the level's direction.
-                    field.Comparer = !chbCaseSensitive.Checked ? order : Comparer<CellValue>.Create((x, y) => order.Compare(x, y) != 0 ? order.Compare(x, y)
-                        : (s == SpreadsheetSortOrder.Ascending ? 1 : -1) * string.Compare(x.ToString(), y.ToString(), StringComparison.CurrentCulture));
+                    field.Comparer = !chbCaseSensitive.Checked ? order : Comparer<CellValue>.Create((x, y) => {
+                        int byDefault = order.Compare(x, y);
+                        return byDefault != 0 ? byDefault : (s == SpreadsheetSortOrder.Ascending ? 1 : -1) * string.Compare(x.ToString(), y.ToString(), StringComparison.CurrentCulture);
+                    });
                     sortFileds.Add(field);
                 }
                 else
